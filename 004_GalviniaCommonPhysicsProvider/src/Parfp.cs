@@ -1,0 +1,14 @@
+using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Common.ResourceStrings;
+
+namespace Galvinia.Common.PhysicsProvider
+{
+    class Parfp : Parcable
+    {
+        public Parfp()
+        {
+        }
+    }
+}

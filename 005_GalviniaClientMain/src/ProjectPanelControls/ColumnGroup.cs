@@ -1,0 +1,12 @@
+using DevExpress.Mvvm.Native ;
+using DevExpress.XtraBars.Alerter ;
+using DevExpress.XtraSpreadsheet.Model ;
+using Galvinia.Infrastructure.ProjectPanel ;
+
+namespace Galvinia.Client.Main.ProjectPanelControls
+{
+/// <summary>
+/// Numbering starts at 1, so zero, the default, matches no group.
+/// </summary>
+public enum ColumnGroup { Circuit = 1, Connection, Segment }
+}

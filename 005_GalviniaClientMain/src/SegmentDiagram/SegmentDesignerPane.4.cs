@@ -1,0 +1,367 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using MindFusion.Diagramming;
+using Galvinia.Common.BizLib;
+using Galvinia.Common.BizLib.CircuitOperations;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.Lookup;
+using Galvinia.Client.Main.Common;
+using Galvinia.Client.Main.Extensions;
+using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects.Connection;
+using Galvinia.Common.Enumerations;
+using Galvinia.Infrastructure.ProjectPanel.View;
+using Galvinia.Configuration.Memory;
+using Galvinia.Client.Main.CustomControls;
+using Galvinia.Configuration;
+using DevExpress.XtraEditors;
+using Galvinia.Client.Main.Camera;
+using Galvinia.Common.ImportExportObjects.Infrastructure;
+using Galvinia.CompuTrace.API.Infrastructure;
+using Galvinia.CompuTrace.API.Infrastructure.Extensibility;
+using Galvinia.Infrastructure.ProjectPanel.Extensibility;
+using Galvinia.Common.DomainObjects.Base;
+using Galvinia.Client.Main.DialogBoxes;
+using Galvinia.Common.BizLib.Common;
+using Galvinia.Collaboration.Client;
+using Galvinia.Collaboration.Common;
+using Galvinia.Collaboration.Common.Data;
+using Galvinia.Client.App;
+using Galvinia.Client.Main.ProjectExplorer;
+using Galvinia.Common.Enumerations.UI;
+using Galvinia.Entrance.v1.Service;
+using MindFusion.Extensions;
+using Galvinia.CompuTrace.API.DTO;
+using Galvinia.Common.ImportExportObjects;
+using Galvinia.Common.ImportExportObjects.CSVFormat;
+using DevExpress.XtraGrid.Columns;
+using Galvinia.Client.Main.Utils;
+using Galvinia.Client.Model;
+using Galvinia.Configuration.AssemblyAttributes;
+using DevExpress.XtraWizard;
+using Galvinia.CompuTrace.API.Infrastructure.Patterns;
+using Galvinia.CompuTrace.Data;
+using Galvinia.Common.BizLib.CircuitFileManager;
+using Galvinia.Common.ImportExportObjects.CSVFormatV3;
+using Galvinia.Installation.Database;
+using Galvinia.Client.Main.Accessors;
+using Galvinia.Client.Main.Model;
+using Galvinia.CompuTrace.API.Infrastructure.Languages;
+using Galvinia.Common.Controls.Spreadsheets.Communication.Messages;
+using Galvinia.Client.Main.Language;
+using Galvinia.Client.Main.DialogBoxes.CableLibrary;
+using Galvinia.CompuTrace.API.DTO.ModelViews;
+using Galvinia.Common.ImportExportObjects.SegmentDownload;
+using Galvinia.Common.Base.Extensions;
+using Galvinia.Infrastructure.ProjectPanel.Base;
+using DevExpress.XtraEditors.Filtering.Templates;
+using Galvinia.Client.Main.PropertyPanel;
+
+namespace Galvinia.Client.Main.SegmentDiagram
+{
+    public partial class SegmentDesignerPane : DomainHeatTraceUserControl
+    {
+        void moveBeforeSegment_tSplice_ItemClickHandler(object sender, ItemClickEventArgs e)
+        {
+            Segment segment = GetSelectedSegment();
+            // The segment is made active before it is deleted from the diagram.
+            ModelContext.ChangeActiveSegment(segment);
+
+            UnselectNodesAndLinks();
+            DeleteSegmentAsPartOfMoveOperation(segment);
+
+            // The detached segment still holds its NodeStart reference after deletion. Removing it
+            // from that node's list keeps the source node from listing a segment that no longer
+            // exists in the diagram.
+            var sourceNodeStart = segment.NodeStart;
+            sourceNodeStart.OutgoingSegments.Remove(segment);
+            // OK we have the segment data, we need to find the right segment
+            m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
+
+            // The menu item caption is the target segment's name. Single throws if no segment or
+            // more than one segment has that name, so segment names must be unique within the
+            // connection.
+            Segment segmentData = ModelContext.Connection.Segments.Single(y => y.Name == e.Item.Caption);
+            Node targetNodeStart = segmentData.NodeStart;
+
+            // This selection is how the target is handed to the transformation below: exactly one
+            // node, the target's start node, is left selected. Every diagram node must be a
+            // SegmentDiagramNode, or the cast yields null and the lookup throws.
+            m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == targetNodeStart).Selected = true;
+
+            ApplySingleNodeTransformation(OperationType.SpliceSpliceMove, NodeTransformationSegmentOption.BothNodes);
+            var newSegmentsCollection = targetNodeStart.OutgoingSegments;
+
+            // The segment the transformation just created is taken to be the last outgoing segment
+            // of the target node. The moved segment's properties and name are copied onto it, so
+            // the user sees the same segment in its new place.
+            CloneProvider.CopySegmentProperties(segment, newSegmentsCollection.Last(), true, true);
+            newSegmentsCollection.Last().SegmentName = segment.SegmentName;
+
+            UpdateNodesAndLinksAppearance();
+        }
+        void moveAfterSegment_end_ItemClickHandler(object sender, ItemClickEventArgs e)
+        {
+            Segment segment = GetSelectedSegment();
+            ModelContext.ChangeActiveSegment(segment);
+
+            UnselectNodesAndLinks();
+            DeleteSegmentAsPartOfMoveOperation(segment);
+
+            var sourceNodeStart = segment.NodeStart;
+            sourceNodeStart.OutgoingSegments.Remove(segment);
+            // OK we have the segment data, we need to find the right segment
+            m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
+
+            Segment segmentData = ModelContext.Connection.Segments.Single(y => y.Name == e.Item.Caption);
+            Node targetNodeEnd = segmentData.NodeEnd;
+
+            m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == targetNodeEnd).Selected = true;
+
+            ApplySingleNodeTransformation(OperationType.EndEndMove, NodeTransformationSegmentOption.BothNodes);
+
+            // Here the target is the chosen segment's end node, and the new segment is read
+            // through its OutgoingSegment rather than the last entry of a list.
+            CloneProvider.CopySegmentProperties(segment, targetNodeEnd.OutgoingSegment, true, true);
+            targetNodeEnd.OutgoingSegment.SegmentName = segment.SegmentName;
+
+            UpdateNodesAndLinksAppearance();
+        }
+        void moveAfterSegment_loop_ItemClickHandler(object sender, ItemClickEventArgs e)
+        {
+            Segment segment = GetSelectedSegment();
+            ModelContext.ChangeActiveSegment(segment);
+
+            UnselectNodesAndLinks();
+            DeleteSegmentAsPartOfMoveOperation(segment);
+
+            var sourceNodeStart = segment.NodeStart;
+            sourceNodeStart.OutgoingSegments.Remove(segment);
+            // OK we have the segment data, we need to find the right segment
+            m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
+
+            Segment segmentData = ModelContext.Connection.Segments.Single(y => y.Name == e.Item.Caption);
+            Node targetNodeEnd = segmentData.NodeEnd;
+
+            m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == targetNodeEnd).Selected = true;
+
+            // The same QueueQueueMove operation is used for both "before" and "after" loop moves.
+            // Only the selected target node differs.
+            ApplySingleNodeTransformation(OperationType.QueueQueueMove, NodeTransformationSegmentOption.BothNodes);
+
+            CloneProvider.CopySegmentProperties(segment, targetNodeEnd.OutgoingSegment, true, true);
+            targetNodeEnd.OutgoingSegments.Last().SegmentName = segment.SegmentName;
+
+            UpdateNodesAndLinksAppearance();
+        }
+
+        void moveBeforeSegment_loop_ItemClickHandler(object sender, ItemClickEventArgs e)
+        {
+            Segment segment = GetSelectedSegment();
+            ModelContext.ChangeActiveSegment(segment);
+
+            UnselectNodesAndLinks();
+            DeleteSegmentAsPartOfMoveOperation(segment);
+
+            var sourceNodeStart = segment.NodeStart;
+            sourceNodeStart.OutgoingSegments.Remove(segment);
+            // OK we have the segment data, we need to find the right segment
+            m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
+
+            Segment segmentData = ModelContext.Connection.Segments.Single(y => y.Name == e.Item.Caption);
+            Node targetNodeStart = segmentData.NodeStart;
+
+            m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == targetNodeStart).Selected = true;
+
+            ApplySingleNodeTransformation(OperationType.QueueQueueMove, NodeTransformationSegmentOption.BothNodes);
+
+            CloneProvider.CopySegmentProperties(segment, targetNodeStart.OutgoingSegment, true, true);
+            targetNodeStart.OutgoingSegments.Last().SegmentName = segment.SegmentName;
+            UpdateNodesAndLinksAppearance();
+        }
+        void moveToPower_ItemClickHandler(object sender, ItemClickEventArgs e)
+        {
+            // Clicking the submenu header itself also raises ItemClick. Only its leaf items, one
+            // per target, go on to perform the move.
+            if (e.Item is BarSubItem)
+                return;
+
+            Segment originalSegment = GetSelectedSegment();
+
+            m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
+            m_SegmentDiagram.Links.ForEach(x => x.Selected = false);
+
+            // Only a tee-started segment ending in a queue, end or splice drops its start node.
+            // Every other segment drops its end node instead. Both branches use RemoveStartNode
+            // and differ only in which node is selected and the segment option.
+            if (ShouldRemoveStartNode(originalSegment))
+            {
+                m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == originalSegment.NodeStart).Selected = true;
+                ApplySingleNodeTransformation(OperationType.RemoveStartNode, NodeTransformationSegmentOption.FirstNodeOnly);
+            }
+            else
+            {
+                m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == originalSegment.NodeEnd).Selected = true;
+                ApplySingleNodeTransformation(OperationType.RemoveStartNode, NodeTransformationSegmentOption.LastNodeOnly);
+            }
+
+            // Unlike the move handlers, the segment is detached from its start node only after the
+            // node removal has run.
+            originalSegment.NodeStart.OutgoingSegments.Remove(originalSegment);
+
+            m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
+            // The power node is taken from the first segment that starts at a POWER or POWER_T
+            // node. First throws if the connection has no such segment.
+            Node powerNode = ModelContext.Connection.Segments.First(y => y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.POWER || 
+            y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.POWER_T).NodeStart;
+
+            m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == powerNode).Selected = true;
+            // A plain power node gets a power segment. A POWER_T node gets a tee splice segment.
+            if (powerNode.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.POWER)
+            {
+                ApplySingleNodeTransformation(OperationType.CreatePowerSegment, NodeTransformationSegmentOption.BothNodes);
+            }
+            else
+            {
+                ApplySingleNodeTransformation(OperationType.CreateTSpliceSegment, NodeTransformationSegmentOption.BothNodes);
+            }
+
+            // originalSegment is already detached but still carries its properties, which are
+            // copied onto the segment just appended to the power node.
+            CloneProvider.CopySegmentProperties(originalSegment, powerNode.OutgoingSegments.Last(), true, true);
+            powerNode.OutgoingSegments.Last().SegmentName = originalSegment.SegmentName;
+
+            UpdateNodesAndLinksAppearance();
+        }
+
+        void convertToLoopButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Loop conversion sets the end node to LOOP and the start node to SPLICE. Each Single
+            // throws unless the reference data holds exactly one node type with that value.
+            GetSelectedSegment().NodeEnd.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
+            (int)e_NodeType.LOOP).Single();
+            GetSelectedSegment().NodeStart.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
+                (int)e_NodeType.SPLICE).Single();
+
+            // Only the end node's diagram appearance is refreshed here before the rebind.
+            this.UpdateSegmentDiagramNodeAppearance(this.FindDiagramNode(GetSelectedSegment().NodeEnd));
+            Rebind();
+        }
+
+        void convertLoopSegmentToTSpliceSegmentButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // This reverses the loop conversion: the end node becomes END and the start node
+            // becomes QUEUE.
+            GetSelectedSegment().NodeEnd.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
+            (int)e_NodeType.END).Single();
+            GetSelectedSegment().NodeStart.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
+                (int)e_NodeType.QUEUE).Single();
+
+            this.UpdateSegmentDiagramNodeAppearance(this.FindDiagramNode(GetSelectedSegment().NodeEnd));
+            Rebind();
+        }
+
+        /// <summary>
+        /// Determines if the segment can have it's start node removed. If this is not the case the segment could have it's end node 
+        /// removed instead.
+        /// </summary>
+        /// <param name="segment"></param>
+        /// <returns></returns>
+        private bool ShouldRemoveStartNode(Segment segment)
+        {
+            // Returns true only when the start node is TEE and the end node is QUEUE, END or
+            // SPLICE.
+            if(segment.NodeStart.NodeType.EnumValue == e_NodeType.TEE && segment.NodeEnd.NodeType.EnumValue == e_NodeType.QUEUE)
+            {
+                return true;
+            }
+            else if ((segment.NodeStart.NodeType.EnumValue == e_NodeType.TEE && segment.NodeEnd.NodeType.EnumValue == e_NodeType.END))
+            {
+                return true;
+            }
+            else if (segment.NodeStart.NodeType.EnumValue == e_NodeType.TEE && segment.NodeEnd.NodeType.EnumValue == e_NodeType.SPLICE)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// What are all nodes
+        /// </summary>
+        Func<Segment, bool> allNodes
+        {
+            get
+            {
+                // A predicate that accepts every segment, so every segment is offered as a target
+                // for a splice move before it.
+                return s => true;
+            }
+        }
+
+        #region Helper Methods
+        /// <summary>
+        /// Get the selected segment
+        /// </summary>
+        /// <returns></returns>
+        private Segment GetSelectedSegment()
+        {
+            // Each call reads the current diagram selection, so callers that call this repeatedly
+            // rely on the selection not changing between calls.
+            return m_SegmentDiagram.Selection.GetCircuitSelection().SingleSegment;
+        }
+        #endregion
+
+        void moveSegmentAfter_AsTSpliceLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            // These lists are filled when the menu is about to show them, so the candidate targets
+            // match the segment selected at that moment. Each generated item is wired to the given
+            // click handler.
+            PopulateContainerWithDesiredSegments(canMoveSegmentTSpliceAfter(GetSelectedSegment()), sender as BarLinkContainerItem,
+                new ItemClickEventHandler(moveAfterSegment_tSplice_ItemClickHandler));
+        }
+        void moveSegmentAfter_AsSpliceLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            PopulateContainerWithDesiredSegments(excludeSegmentParent(GetSelectedSegment()), sender as BarLinkContainerItem,
+                new ItemClickEventHandler(moveAfterSegment_splice_ItemClickHandler));
+        }
+        void moveSegmentAfter_AsEndLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            PopulateContainerWithDesiredSegments(nodeEndIsNodeTypeEnd, sender as BarLinkContainerItem,
+                new ItemClickEventHandler(moveAfterSegment_end_ItemClickHandler));
+        }
+        void moveSegmentAfter_AsLoopLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            PopulateContainerWithDesiredSegments(canMoveSegmentLoopAfter(GetSelectedSegment()), sender as BarLinkContainerItem,
+                new ItemClickEventHandler(moveAfterSegment_loop_ItemClickHandler));
+        }
+
+        void moveSegmentBefore_AsTSpliceLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            PopulateContainerWithDesiredSegments(nodeStartIsNotNodeTypePowerOrTSplice, sender as BarLinkContainerItem,
+                new ItemClickEventHandler(moveBeforeSegment_tSplice_ItemClickHandler));
+        }
+        void moveSegmentBefore_AsLoopLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            PopulateContainerWithDesiredSegments(nodeStartIsNodeTypeSplice, sender as BarLinkContainerItem,
+                 new ItemClickEventHandler(moveBeforeSegment_loop_ItemClickHandler));
+        }
+        void moveSegmentBefore_AsSpliceLinkContainerItem_GetItemData(object sender, EventArgs e)
+        {
+            PopulateContainerWithDesiredSegments(allNodes, sender as BarLinkContainerItem,
+                new ItemClickEventHandler(moveBeforeSegment_splice_ItemClickHandler));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Galvinia.Common.Base;
+
+namespace Galvinia.Common.BizLib.EntityFactory
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class ConnectionDefaultComponentFactory
+    {
+    }
+}

@@ -1,0 +1,105 @@
+using AutoMapper;
+using Newtonsoft.Json;
+using ProjectCircuitPanel.V3.DomainModel.Interface;
+using System;
+using System.Collections.Generic;
+
+namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
+{
+    public class DesignHeaterSet : CircuitBase, ICircuitLoad, ILoad, IDesignHeaterSet
+    {
+        /// <summary>
+        /// Only this constructor creates the breaker collection. Objects built from a circuit load
+        /// start with it unset.
+        /// </summary>
+        public DesignHeaterSet()
+        {
+            DesignHeaterSetBreakers = new HashSet<DesignHeaterSetBreaker>();
+        }
+
+        public DesignHeaterSet(DataModel.ICircuitLoad circuitLoad) : base(circuitLoad)
+        {
+
+            DataModel.ICircuitLoad cl = circuitLoad;
+            // DesignHeaterSetID and ID hold the same LoadItemID.
+            this.DesignHeaterSetID = cl.LoadItemID;
+            this.ID = cl.LoadItemID;
+            this.HeaterSetName = cl.LoadName;
+            this.Name = cl.LoadName;
+            // Combines circuit and load names, for example "C1" and "HS2" give "C1: HS2".
+            this.CircuitName = cl.CircuitName + ": " + cl.LoadName;
+            this.CurrentBOW = cl.CurrentBOW;
+            this.CurrentTOW = cl.CurrentTOW;
+            this.OperatingWatts = cl.OperatingWatts ?? 0;
+            this.OperatingCurrent = cl.OperatingAmps ?? 0;
+            // MaximumCurrent and MaxAmps both come from MaxAmps, and null becomes 0 for each.
+            this.MaximumCurrent = cl.MaxAmps ?? 0;
+            this.ConnectionID = cl.ConnectionID;
+            this.BreakerID = cl.BreakerID;
+            // With no connection, DesignConnectionID is Guid.Empty, while ConnectionID stays null.
+            this.DesignConnectionID = this.ConnectionID ?? Guid.Empty;
+            this.CurrentBOW = cl.CurrentBOW;
+            this.CurrentTOW = cl.CurrentTOW;
+            // The window amps replace null with 0. CurrentTOW and CurrentBOW keep the null.
+            this.TopOfWindowAmps = this.CurrentTOW ?? 0;
+            this.BottomOfWindowAmps = this.CurrentBOW ?? 0;
+            this.AllHeaterSetsOnSingleBreaker = cl.IsAllHeaterSetsOnSingleBreaker;
+            this.MaxAmps = cl.MaxAmps ?? 0;
+            this.Voltage = cl.Volts ?? 0;
+            if (this.BreakerID != null)
+            {
+                // Heater sets use "Panel: Breaker", unlike the " - " used by circuits.
+                this.BreakerNumber = circuitLoad.PanelName + ": " + circuitLoad.BreakerNumber;
+            }
+        }
+
+        public Guid DesignHeaterSetID { get; set; }
+
+        public Guid DesignConnectionID { get; set; }
+
+        public string HeaterSetName { get; set; }
+
+        public double Length { get; set; }
+
+        public double OperatingCurrent { get; set; }
+
+        public double MaximumCurrent { get; set; }
+
+        public double? CurrentBOW { get; set; }
+
+        public double? CurrentTOW { get; set; }
+
+        [JsonIgnore]
+        public virtual DesignConnection DesignConnection { get; set; }
+
+        /// <summary>
+        /// Navigation Property to enable Entity Framework to facilitate full guaranteed delete
+        /// of HeaterSet when receiving a delete SignalR notification
+        /// </summary>
+        public virtual ICollection<DesignHeaterSetBreaker> DesignHeaterSetBreakers { get; set; }
+
+
+        /// <summary>
+        /// Explicit interface members have their own storage. Values set through IDesignHeaterSet
+        /// are separate from the nullable CurrentBOW/CurrentTOW above.
+        /// </summary>
+        double IDesignHeaterSet.CurrentBOW { get; set; }
+        double IDesignHeaterSet.CurrentTOW { get; set; }
+
+    }
+
+    /// <summary>
+    /// Join Table linking DesignHeaterSets with Breakers
+    /// </summary>
+    public class DesignHeaterSetBreaker
+    {
+        /// <summary>
+        /// One row per heater set/breaker pair, keyed by DesignHeaterSetBreakerID.
+        /// </summary>
+        public Guid DesignHeaterSetBreakerID { get; set; }
+
+        public Guid DesignHeaterSetID { get; set; }
+
+        public Guid BreakerID { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+
+#region External Processes
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using System.Threading;
+#endregion
+
+namespace Galvinia.Common.Base
+{
+    /// <summary>
+    /// Represents helper utilities for external processes
+    /// </summary>
+    /// https://stackoverflow.com/questions/5752346/prompt-a-running-process-to-focus-to-its-window
+    public class ProcessHelper
+    {
+        /// <summary>
+        ///  handle to window
+        /// </summary>
+        /// <param name="hWnd"></param>
+        /// <returns></returns>
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern bool SetForegroundWindow(IntPtr hWnd);
+
+        /// <summary>
+        /// Sources via https://stackoverflow.com/questions/5752346/prompt-a-running-process-to-focus-to-its-window
+        /// </summary>
+        /// <param name="process"></param>
+        public static void SetFocusToExternalApp(Process process)
+        {
+            // MainWindowHandle is zero when the process has no visible main window; the call then
+            // has no window to bring forward.
+            var h = process.MainWindowHandle;
+            // Short pause before asking Windows to switch focus to the window.
+            Thread.Sleep(100);
+            SetForegroundWindow(h);
+        }
+    }
+}

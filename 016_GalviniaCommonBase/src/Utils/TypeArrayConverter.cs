@@ -1,0 +1,54 @@
+using System;
+
+namespace Galvinia.Common.Base.Utils
+{
+   /// <summary>
+   /// Joins values into comma-separated text and splits it back. No escaping is done, so a value
+   /// whose text contains a comma will not round-trip.
+   /// </summary>
+   public static class TypeArrayConverter
+   {
+      /// <summary>
+      /// ToString uses the current culture, so a double such as 1.5 may be written as "1,5", which
+      /// FromString then reads as two items.
+      /// </summary>
+      public static string ToString<T>(T[] Values)
+      {
+         string sValues = string.Empty;
+
+         foreach (T value in Values)
+         {
+            sValues += value.ToString() + ",";
+         }
+
+         if (sValues.Length > 0)
+         {
+            sValues = sValues.Remove(sValues.Length - 1, 1);    // Remove last comma
+         }
+        
+         return sValues;
+      }
+
+      public static T[] FromString<T>(string Values)
+      {
+
+         // An empty input still yields one element, so an empty string converts like a single
+         // empty value.
+         string[] taskParams = Values.Split(',');
+         int numParams = taskParams.Length;
+         int index = 0;
+
+         T[] taskValues = new T[numParams];
+
+         foreach (string taskParam in taskParams)
+         {
+            T taskValue = (T)Convert.ChangeType(taskParam, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+            taskValues[index] = taskValue;
+            index++;
+         }
+
+         return taskValues;
+      }
+   }
+     
+} // end namespace Galvinia.Common.Base.Utils

@@ -1,0 +1,12 @@
+namespace Galvinia.Common.Base
+{
+    /// <summary>
+    /// Zero means no unit chosen.
+    /// </summary>
+    public enum e_TemperatureUnits
+    {
+        None = 0,
+        Celcius = 1,
+        Fahrenheit = 2
+    }
+}

@@ -1,0 +1,55 @@
+namespace Galvinia.Common.Controls.Utility
+{
+    using System;
+    using System.Windows.Forms;
+
+    public static class ControlUtilities
+    {
+        /// <summary>
+        /// Number of wait-cursor calls still running, shared by all controls; nested calls go 1, 2,
+        /// back to 1, and only reaching 0 restores the cursors.
+        /// </summary>
+        private static int depth;
+
+        public static void SafeUseWaitCursor(this Control control, Action action)
+        {
+            depth++;
+            Application.UseWaitCursor = true;
+            control.Cursor = Cursors.WaitCursor;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                // Done in finally so an action that throws still lowers the count.
+                depth--;
+                if (depth == 0)
+                {
+                    Application.UseWaitCursor = false;
+                    control.Cursor = Cursors.Default;
+                }
+            }
+        }
+
+        public static T SafeUseWaitCursor<T>(this Control control, Func<T> func)
+        {
+            depth++;
+            Application.UseWaitCursor = true;
+            control.Cursor = Cursors.WaitCursor;
+            try
+            {
+                return func();
+            }
+            finally
+            {
+                depth--;
+                if (depth == 0)
+                {
+                    Application.UseWaitCursor = false;
+                    control.Cursor = Cursors.Default;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using Galvinia.Common.Base;
+using LM = Galvinia.Common.Resources.LocalizedMessages;
+
+namespace Galvinia.Common.DataAccess
+{
+	public partial class CircuitReferenceDrawingType : Galvinia.Common.DataAccess.Interfaces.ILocalizableEntity
+	{
+	}
+}

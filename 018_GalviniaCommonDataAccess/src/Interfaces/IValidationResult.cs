@@ -1,0 +1,15 @@
+using System;
+using Entrance.Resources;
+
+namespace Galvinia.Common.DataAccess.Interfaces
+{
+    /// <summary>
+    /// Validation outcome; UseMessageBox says whether ErrorMessage is shown in a message box.
+    /// </summary>
+    public interface IValidationResult 
+    {
+        Boolean IsValid { get; }
+        String ErrorMessage { get; }
+        Boolean UseMessageBox { get; }
+    }
+}

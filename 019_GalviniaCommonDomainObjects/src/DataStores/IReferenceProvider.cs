@@ -1,0 +1,13 @@
+using System;
+
+namespace Galvinia.Common.DomainObjects.DataStores
+{
+    /// <summary>
+    /// Marked obsolete; new code should get the reference store through the data store factory.
+    /// </summary>
+    [Obsolete]
+    public interface IReferenceProvider
+    {
+        IReferenceDataStore ReferenceDataStore { get; }
+    }
+}

@@ -1,0 +1,36 @@
+using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
+using Galvinia.Common.Base;
+
+using Newtonsoft.Json;
+
+namespace Galvinia.CompuTrace.Domain.Interface
+{
+  public partial interface ISTATICDATA_VCorCoefficient_CT
+  {
+    /// <summary>
+    /// Lookup is by class, field and position, as in the Q coefficient table.
+    /// </summary>
+    global::System.String ClassName { get; set; }
+    global::System.String FieldName { get; set; }
+    global::System.Int32 ArrayPosition { get; set; }
+    /// <summary>
+    /// Five coefficients per row, kept in fixed order.
+    /// </summary>
+    global::System.Double coef1 { get; set; }
+    global::System.Double coef2 { get; set; }
+    global::System.Double coef3 { get; set; }
+    global::System.Double coef4 { get; set; }
+    global::System.Double coef5 { get; set; }
+    global::System.Guid InstanceID { get; set; }
+    bool IsNew { get; set; }
+    bool IsSelfDirty { get; set; }
+    bool IsDirty { get; set; }
+    bool PropertyChangeEventsEnabled { get; set; }
+    bool IsDeleted { get; set; }
+    global::System.Guid CorrelationID { get; set; }
+    bool IsReference { get; set; }
+    bool IsReferenceDto { get; set; }
+    [JsonIgnore]
+    global::Galvinia.Common.DomainObjects.DataObjects.Interfaces.IValidationResult LastValidationResult { get; set; }
+  }
+}

@@ -1,0 +1,40 @@
+using System.Linq;
+using Galvinia.CompuTrace.API.DTO;
+using Galvinia.CompuTrace.Domain.Interface;
+
+namespace Galvinia.CompuTrace.Data.DTO
+{
+    /// <summary>
+    /// Copies an external load circuit owner record with revision, hash and conflict flag into a
+    /// transfer object.
+    /// </summary>
+    public class ExternalLoadCircuitOwnerMapper : ExternalLoadCircuitOwner
+    {
+        public ExternalLoadCircuitOwnerMapper() : base()
+        {
+
+        }
+
+        public ExternalLoadCircuitOwnerMapper(IExternalLoadCircuitOwner source)
+        {
+            // A null source leaves an empty object rather than throwing.
+            if (source == null)
+                return;
+
+            base.AddTypeIDValue(source);
+            this.ExternalLoadCircuitID = source.ExternalLoadCircuitID;
+            this.UserID = source.UserID;
+            this.ServerRevision = source.ServerRevision;
+            this.ServerRevisionDate = source.ServerRevisionDate;
+            // ToArray gives an independent copy of the hash; null stays null.
+            this.HashValue = source?.HashValue?.ToArray();
+            this.ClientRevision = source.ClientRevision;
+            this.IsConflict = source.IsConflict;
+            this.IsDirty = source.IsDirty;
+            this.IsSelfDirty = source.IsSelfDirty;
+            this.IsDeleted = source.IsDeleted;
+            this.IsNew = source.IsNew;
+        }
+
+    }
+}

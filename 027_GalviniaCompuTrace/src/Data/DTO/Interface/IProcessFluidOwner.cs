@@ -1,0 +1,49 @@
+using Galvinia.CompuTrace.Repository.DataModel;
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace Galvinia.CompuTrace.Data.DTO.Interface
+{
+    /// <summary>
+    /// Revisions
+    /// </summary>
+    public interface IProcessFluidOwner : INullableGuid
+    {
+        #region Attributes
+        [Required]
+        Guid ProcessFluidID { get; set; }
+
+        [Required]
+        Guid UserID { get; set; }
+
+        /// <summary>
+        /// Revision
+        /// </summary>
+        Guid? ServerRevision { get; set; }
+
+        /// <summary>
+        /// Revision
+        /// </summary>
+        DateTime? ServerRevisionDate { get; set; }
+
+        /// <summary>
+        /// MaxLength limits the byte count, so a 128-byte hash passes and 129 bytes fails. A null
+        /// hash passes.
+        /// </summary>
+        [MaxLength(128)]
+        byte[] HashValue { get; set; }
+
+        /// <summary>
+        /// Revision
+        /// </summary>
+        Guid? ClientRevision { get; set; }
+
+        #endregion
+
+        #region Navigation Properties
+        User User { get; set; }
+
+        #endregion
+
+    }
+}

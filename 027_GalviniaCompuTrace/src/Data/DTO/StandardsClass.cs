@@ -1,0 +1,44 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Galvinia.CompuTrace.Data.DTO.Interface;
+using Galvinia.CompuTrace.Repository.DataModel;
+namespace Galvinia.CompuTrace.Data.DTO
+{
+    /// <summary>
+    /// A standards class record; its key is StandardsClassID, while ID is a separate copied value.
+    /// </summary>
+    public class StandardsClass : DomainKeyEntity, IStandardsClass, INullableGuid
+    {
+        #region Constructors 
+        public StandardsClass() { } 
+        public StandardsClass(IStandardsClass source)
+        {
+            // A null source leaves ID as Guid.Empty and all strings null.
+            if (source == null)
+                return;
+            // StandardsClassID is not copied, only ID, so the copy has a new key that starts as
+            // Guid.Empty.
+            ID = source.ID;
+            Class = source.Class;
+            ClassTypeID = source.ClassTypeID;
+            ElectricalStandardsClassID = source.ElectricalStandardsClassID;
+            Description = source.Description;
+        }
+        #endregion
+        #region Properties 
+        public virtual Guid StandardsClassID { get; set; }
+        /// <summary>
+        /// ID is not virtual, unlike the other properties, so a subclass cannot override it.
+        /// </summary>
+        [Required]
+        public Guid ID { get; set; }
+        [MaxLength(100)]
+        public virtual string Class { get; set; }
+        [Required]
+        public virtual int ClassTypeID { get; set; }
+        public virtual int? ElectricalStandardsClassID { get; set; }
+        [MaxLength(200)]
+        public virtual string Description { get; set; }
+        #endregion
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Galvinia.CompuTrace.Data;
+using Galvinia.CompuTrace.Data.DTO;
+using Galvinia.CompuTrace.Data.DTO.Interface;
+using Galvinia.CompuTrace.Repository.DataModel.Base;
+
+namespace Galvinia.CompuTrace.Repository.DataModel.Commands
+{
+    public class ReadConnectionDefaultComponentCommand : ReadCommand<Data.DTO.ConnectionDefaultComponent>
+    {
+        /// <summary>
+        /// The connection-side and component-side constructors take caller criteria; null or empty
+        /// is rejected to avoid an unfiltered read.
+        /// </summary>
+        public ReadConnectionDefaultComponentCommand(Data.DTO.Interface.IConnection parent, string criteria)
+            : base(parent)
+        {
+            if (string.IsNullOrEmpty(criteria))
+                throw new InvalidOperationException("Criteria cannot be null for the ConnectionDefaultComponent ReadCommand.");
+
+            _executeSql = selectSql + " " + criteria;
+        }
+
+        public ReadConnectionDefaultComponentCommand(Data.DTO.Interface.IDefaultComponent parent, string criteria)
+            : base(parent)
+        {
+            if (string.IsNullOrEmpty(criteria))
+                throw new InvalidOperationException("Criteria cannot be null for the ConnectionDefaultComponent ReadCommand.");
+
+            _executeSql = selectSql + " " + criteria;
+        }
+
+        public ReadConnectionDefaultComponentCommand(Data.DTO.Interface.IDefaultComponent source)
+            : base(source)
+        {
+            // The key filter matches both @ConnectionID and @DefaultComponentID, so the source
+            // must supply both values.
+            _executeSql = selectSql + " " + whereSql;
+        }
+        
+        readonly string selectSql = @"
+                SELECT [ConnectionID], [DefaultComponentID] 
+                FROM [ConnectionDefaultComponent]
+                ";
+
+        readonly string whereSql = @"
+                WHERE [ConnectionDefaultComponent].[ConnectionID] = @ConnectionID 
+                AND [ConnectionDefaultComponent].[DefaultComponentID] = @DefaultComponentID
+                ";
+
+        private IConnectionDefaultComponent _instance
+        {
+            get
+            {
+                return (IConnectionDefaultComponent)_source;
+            }
+        }
+
+        public virtual IEnumerable<Data.DTO.ConnectionDefaultComponent> Get(SqlConnection connection)
+        {
+            var fooBar = base.Get(connection).ToList();
+
+            return fooBar;
+        }
+
+        /// <summary>
+        /// Unlike Get, Load attaches each link's DefaultComponent with one extra query per row.
+        /// </summary>
+        public virtual IEnumerable<Data.DTO.ConnectionDefaultComponent> Load(SqlConnection connection)
+        {
+            var fooBar = base.Get(connection).ToList();
+            fooBar.ForEach(i =>
+            {
+                var defaultComponents = new ReadDefaultComponentCommand((Data.DTO.Interface.IConnectionDefaultComponent)i).Load(connection);
+                // Only the first matching component is kept; with no match, DefaultComponent is
+                // set to null.
+                i.DefaultComponent = (defaultComponents != null ? defaultComponents.FirstOrDefault() : null);
+            });
+
+            return fooBar;
+        }
+    }
+}

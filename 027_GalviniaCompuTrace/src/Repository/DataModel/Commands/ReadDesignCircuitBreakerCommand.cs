@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Galvinia.CompuTrace.Data;
+using Galvinia.CompuTrace.Data.DTO;
+using Galvinia.CompuTrace.Data.DTO.Interface;
+using Galvinia.CompuTrace.Repository.DataModel.Base;
+
+namespace Galvinia.CompuTrace.Repository.DataModel.Commands
+{
+    public class ReadDesignCircuitBreakerCommand : ReadCommand<Data.DTO.DesignCircuitBreaker>
+    {
+        /// <summary>
+        /// The breaker-side and circuit-side constructors both need explicit criteria, because the
+        /// default key filter only fits a DesignCircuitBreaker ID.
+        /// </summary>
+        public ReadDesignCircuitBreakerCommand(Data.DTO.Interface.IBreaker parent, string criteria)
+            : base(parent)
+        {
+            // Empty criteria would read the whole link table, so it is rejected.
+            if (string.IsNullOrEmpty(criteria))
+                throw new InvalidOperationException("Criteria cannot be null for the DesignCircuitBreaker ReadCommand.");
+
+            _executeSql = selectSql + " " + criteria;
+        }
+
+        public ReadDesignCircuitBreakerCommand(Data.DTO.Interface.IDesignCircuit parent, string criteria)
+            : base(parent)
+        {
+            if (string.IsNullOrEmpty(criteria))
+                throw new InvalidOperationException("Criteria cannot be null for the DesignCircuitBreaker ReadCommand.");
+
+            _executeSql = selectSql + " " + criteria;
+        }
+
+        public ReadDesignCircuitBreakerCommand(Data.DTO.Interface.IDesignCircuit source)
+            : base(source)
+        {
+            // This filter needs @DesignCircuitBreakerID to bind from the design circuit source.
+            _executeSql = selectSql + " " + whereSql;
+        }
+        
+        readonly string selectSql = @"
+                SELECT [DesignCircuitBreakerID], [DesignCircuitID], [BreakerID]
+                FROM [DesignCircuitBreaker]
+                ";
+
+        readonly string whereSql = @"
+                WHERE [DesignCircuitBreaker].[DesignCircuitBreakerID] = @DesignCircuitBreakerID
+                ";
+
+        private IDesignCircuitBreaker _instance
+        {
+            get
+            {
+                return (IDesignCircuitBreaker)_source;
+            }
+        }
+
+        /// <summary>
+        /// Get and Load are identical and return link rows only, not the breakers or circuits.
+        /// </summary>
+        public virtual IEnumerable<Data.DTO.DesignCircuitBreaker> Get(SqlConnection connection)
+        {
+            var fooBar = base.Get(connection).ToList();
+
+            return fooBar;
+        }
+
+        public virtual IEnumerable<Data.DTO.DesignCircuitBreaker> Load(SqlConnection connection)
+        {
+            var fooBar = base.Get(connection).ToList();
+
+            return fooBar;
+        }
+    }
+}
