@@ -5,7 +5,6 @@ using Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migrations_1
 {
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
     }

@@ -13,7 +13,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// database, and duplicate Guids are not rejected. No table here depends on another, so the
         /// tables can be created in any order.
         /// </summary>
-        public override void Up()
+        void Up13()
         {
             // The key is the pair ChannelId and PointId, so each row holds one channel and point
             // combination, and a second insert of the same pair fails. ChannelId is an identity
@@ -117,7 +117,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
                         Type = c.String(nullable: false, maxLength: 50),
                         Position = c.String(),
                         CreatedTime = c.DateTime(nullable: false),
-                        Reserved = c.Date(nullable: false),
+                        Reserved = c.DateTime(nullable: false, storeType: "date"),
                         ReservedGuid = c.Guid(nullable: false),
                         RecordState = c.Boolean(nullable: false),
                     })
@@ -661,7 +661,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// Down removes only the columns that Up adds at its end, in the reverse order of adding
         /// them. Every table that Up creates is left in place by this method.
         /// </summary>
-        public override void Down()
+        void Down13()
         {
             // Each DropColumn needs its column to exist, so this method stops with an error if any
             // of these columns has already been removed.

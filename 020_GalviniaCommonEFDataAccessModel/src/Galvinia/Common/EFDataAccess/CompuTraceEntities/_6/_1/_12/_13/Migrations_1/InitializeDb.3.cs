@@ -5,23 +5,7 @@ using System.Resources;
 
 namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migrations_1
 {
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        private readonly ResourceManager Resources = new ResourceManager(typeof(InitializeDb));
-        string IMigrationMetadata.Id
-        {
-            get { return "201912261645129_InitializeDb"; }
-        }
-        
-        string IMigrationMetadata.Source
-        {
-            get { return null; }
-        }
-        
-        string IMigrationMetadata.Target
-        {
-            get { return Resources.GetString("Target"); }
-        }
     }
 }

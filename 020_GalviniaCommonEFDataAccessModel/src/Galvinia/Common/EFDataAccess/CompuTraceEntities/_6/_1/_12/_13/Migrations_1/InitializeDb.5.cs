@@ -7,27 +7,9 @@ using System.Resources;
 
 namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migrations_1
 {
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        private readonly ResourceManager Resources = new ResourceManager(typeof(InitializeDb));
-        
-        string IMigrationMetadata.Id
-        {
-            get { return "201707101316292_InitializeDb"; }
-        }
-        
-        string IMigrationMetadata.Source
-        {
-            get { return null; }
-        }
-        
-        string IMigrationMetadata.Target
-        {
-            get { return Resources.GetString("Target"); }
-        }
-        
-        public override void Up()
+        void Up5()
         {
             CreateTable(
                 "cBaseMap.ReferenceManual",
@@ -159,7 +141,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
             
         }
         
-        public override void Down()
+        void Down5()
         {
             DropForeignKey("cBaseMap.SubstationRefMan", "SubstationID", "cBaseMap.Substation");
             DropForeignKey("cBaseMap.Organization", "ChangeBarConnectionGUID", "cBaseMap.ChangeBarConnection");

@@ -6,10 +6,9 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
 
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        public override void Up()
+        void Up6()
         {
             CreateTable(
                 "dbo.MOBIS_ASSEMBLY_DETAIL",

@@ -5,10 +5,9 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        public override void Up()
+        void Up7()
         {
             CreateTable(
                 "dbo.AccessToken",
@@ -186,7 +185,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
             
         }
         
-        public override void Down()
+        void Down7()
         {
             DropForeignKey("dbo.AccessToken", "UserId", "dbo.User");
             DropForeignKey("dbo.UserGroupUser", "UserId", "dbo.User");

@@ -5,10 +5,9 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        public override void Up()
+        void Up9()
         {
             CreateTable(
                 "ct_660.Adaptors",
@@ -438,7 +437,7 @@ VALUES('6dafe138-d8e8-437b-bd9d-a2bd00f50ae2', 'Sample Data Center', '', '100 Ex
             #endregion
         }
         
-        public override void Down()
+        void Down9()
         {
             DropForeignKey("ct_660.Cables", "Creator_guid", "ct_660.Users");
             DropForeignKey("ct_660.TypeCodes", "Creator_guid", "ct_660.Users");

@@ -5,6 +5,30 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     public sealed partial class InitializeDb : DbMigration
     {
         /// <summary>
+        /// The pieces InitializeDb.N.cs each hold part of the steps; Up runs them in file order and
+        /// Down undoes them in reverse.
+        /// </summary>
+        public override void Up()
+        {
+            Up5();
+            Up6();
+            Up7();
+            Up9();
+            Up10();
+            Up13();
+        }
+
+        public override void Down()
+        {
+            Down13();
+            Down10();
+            Down9();
+            Down7();
+            Down5();
+            Down2();
+        }
+
+        /// <summary>
         /// Runs the scripts in numeric order, so a later script can rely on rows that an earlier
         /// one inserted. The statements are queued as migration operations and execute only when
         /// the migration itself runs.
