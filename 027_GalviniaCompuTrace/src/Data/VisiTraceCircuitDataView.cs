@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Galvinia.CompuTrace.Data.Base.Entities;
 
 namespace Galvinia.CompuTrace.Data
 {

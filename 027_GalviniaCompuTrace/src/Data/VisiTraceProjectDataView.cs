@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Galvinia.CompuTrace.Data.LegacyDTO;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 using Galvinia.CompuTrace.Data.DTO;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Data.DTO.Helpers;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 using Galvinia.CompuTrace.Data.DTO;
 using System.Data.SqlClient;

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 using Galvinia.CompuTrace.Repository.DataModel;
@@ -27,6 +28,8 @@ namespace Galvinia.CompuTrace.Data.DTO
             configuration_type = source.configuration_type;
             configuration_value = source.configuration_value;
         }
+
+        public virtual Guid? ID { get; set; }
 
         /// <inheritdoc cref="ILocalConfiguration.configuration_name"/>
         [Required]

@@ -28,10 +28,10 @@ namespace Galvinia.CompuTrace.Data.DTO
         #region Properties 
         public virtual Guid StandardsClassID { get; set; }
         /// <summary>
-        /// ID is not virtual, unlike the other properties, so a subclass cannot override it.
+        /// IStandardsClass's Guid ID is the inherited ID, so the commands bind one @ID.
         /// </summary>
         [Required]
-        public Guid ID { get; set; }
+        Guid IStandardsClass.ID { get => ID ?? Guid.Empty; set => ID = value; }
         [MaxLength(100)]
         public virtual string Class { get; set; }
         [Required]

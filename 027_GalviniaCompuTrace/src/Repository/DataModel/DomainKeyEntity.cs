@@ -41,6 +41,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 
 		protected static List<string> PropertiesForCallback { get; set; } = new List<string>();
 
+		//----Used by repository system---------------
+		public virtual Guid? ID { get; set; }
+
 		public virtual bool IsNew { get; set; }
 		public virtual bool IsSelfDirty { get; set; }
 		public virtual bool IsDirty { get; set; }

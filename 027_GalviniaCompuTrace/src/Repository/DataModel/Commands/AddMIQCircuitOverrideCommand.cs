@@ -1,7 +1,6 @@
 using Dapper;
 using Galvinia.CompuTrace.Data.DTO;
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Data.Repository.DataModel.Interface;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands

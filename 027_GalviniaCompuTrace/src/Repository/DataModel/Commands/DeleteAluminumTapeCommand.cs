@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -10,7 +9,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// Deletes AluminumTape rows on the caller's connection and transaction.
 	/// </summary>
 	public class DeleteAluminumTapeCommand : 
-		Commands.DeleteCommand<AluminumTape>
+		DeleteCommand<AluminumTape>
 	{
 		private string _whereProject = " WHERE Project.AluminumTapeID = @AluminumTapeID";
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 using Galvinia.CompuTrace.Repository.DataModel;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.Utility;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {

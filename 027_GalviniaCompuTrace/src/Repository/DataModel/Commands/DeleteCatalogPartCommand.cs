@@ -1,6 +1,5 @@
 using Galvinia.CompuTrace.Data.DTO;
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Repository.DataModel.Commands.Interface;
 using System;
 using System.Data.SqlClient;
 

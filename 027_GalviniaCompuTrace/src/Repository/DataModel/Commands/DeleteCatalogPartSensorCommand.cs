@@ -5,7 +5,6 @@ using Dapper;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Dapper;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data;
 using Galvinia.CompuTrace.Data.DTO;
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Data.Parameters;
-using Galvinia.CompuTrace.Data.Types;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -88,7 +86,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		private ICircuitOwner _instance
         {
             // The cast throws unless _source implements ICircuitOwner.
-            get { return (ICircuitOwner) ((Command) this)._source; }
+            get { return (ICircuitOwner) this._source; }
         }
 
 		#region "Extended Properties"

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -78,7 +76,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		private ICircumferentialFixingTape _instance
         {
             // This throws if _source is not an ICircumferentialFixingTape.
-            get { return (ICircumferentialFixingTape) ((Command) this)._source; }
+            get { return (ICircumferentialFixingTape) this._source; }
         }
 
 		#region "Extended Properties"

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -186,7 +184,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // Delete reads the child collections through this cast, so _source must implement
             // IConnection.
-            get { return (IConnection) ((Command) this)._source; }
+            get { return (IConnection) this._source; }
         }
 
 		#region "Extended Properties"

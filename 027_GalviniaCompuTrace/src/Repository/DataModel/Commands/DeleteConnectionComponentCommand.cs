@@ -1,8 +1,6 @@
 using Dapper;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Identifiers;
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Data.EnumType;
 using System;
 using System.Data.SqlClient;
 using System.Linq;

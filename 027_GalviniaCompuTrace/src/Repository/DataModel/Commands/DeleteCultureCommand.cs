@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -75,7 +73,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		private ICulture _instance
         {
             // The cast throws unless _source implements ICulture.
-            get { return (ICulture) ((Command) this)._source; }
+            get { return (ICulture) this._source; }
         }
 
 		#region "Extended Properties"

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -121,7 +119,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // Delete uses this to reach DesignCircuitBreakers, so _source must implement
             // IDesignCircuit or the cast throws.
-            get { return (IDesignCircuit) ((Command) this)._source; }
+            get { return (IDesignCircuit) this._source; }
         }
 
 		#region "Extended Properties"

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -77,7 +75,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		private IInsulationKValue _instance
         {
             // The cast fails at run time if _source does not implement IInsulationKValue.
-            get { return (IInsulationKValue) ((Command) this)._source; }
+            get { return (IInsulationKValue) this._source; }
         }
 
 		#region "Extended Properties"

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -11,7 +10,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// that refer to the type, all on the caller's connection and transaction.
 	/// </summary>
 	public class DeleteInsulationTypeCommand : 
-		Commands.DeleteCommand<InsulationType>
+		DeleteCommand<InsulationType>
 	{
 		private string _whereInsulationDimension = " WHERE InsulationDimension.InsulationTypeID = @InsulationTypeID";
 		private string _whereInsulationKValue = " WHERE InsulationKValue.InsulationTypeID = @InsulationTypeID";

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
-using Galvinia.CompuTrace.Repository.SQL.Service;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.DataLayer;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -118,7 +116,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		private IMIQCircuitOverride _instance
         {
             // The cast throws unless _source implements IMIQCircuitOverride.
-            get { return (IMIQCircuitOverride) ((Command) this)._source; }
+            get { return (IMIQCircuitOverride) this._source; }
         }
 
 		#region "Extended Properties"

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -10,7 +9,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// Deletes Panel rows after removing the breaker and panel-owner rows that refer to the panel.
 	/// </summary>
 	public class DeletePanelCommand : 
-		Commands.DeleteCommand<Panel>
+		DeleteCommand<Panel>
 	{
 		private string _whereBreaker = " WHERE Breaker.PanelID = @PanelID";
 		private string _wherePanelOwner = " WHERE PanelOwner.PanelID = @PanelID";

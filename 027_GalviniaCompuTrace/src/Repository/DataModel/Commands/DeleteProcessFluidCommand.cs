@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -11,7 +10,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// fluid.
 	/// </summary>
 	public class DeleteProcessFluidCommand : 
-		Commands.DeleteCommand<ProcessFluid>
+		DeleteCommand<ProcessFluid>
 	{
 		private string _whereCircuit = " WHERE Circuit.ProcessFluidID = @ProcessFluidID";
 		private string _whereProcessFluidOwner = " WHERE ProcessFluidOwner.ProcessFluidID = @ProcessFluidID";

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -11,7 +10,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// nothing is removed before it.
 	/// </summary>
 	public class DeleteProjectCatalogPartExtraRequirementCommand : 
-		Commands.DeleteCommand<ProjectCatalogPartExtraRequirement>
+		DeleteCommand<ProjectCatalogPartExtraRequirement>
 	{
 		private readonly string deleteSql =
 			@"

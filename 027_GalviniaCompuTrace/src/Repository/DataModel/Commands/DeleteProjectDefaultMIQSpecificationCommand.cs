@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -10,7 +9,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// Deletes ProjectDefaultMIQSpecification rows; there are no dependents to clear first.
 	/// </summary>
 	public class DeleteProjectDefaultMIQSpecificationCommand : 
-		Commands.DeleteCommand<ProjectDefaultMIQSpecification>
+		DeleteCommand<ProjectDefaultMIQSpecification>
 	{
 		private readonly string deleteSql =
 			@"

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -10,7 +9,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// Deletes ProjectDefaultTagName rows; nothing depends on them, so there is no cascade.
 	/// </summary>
 	public class DeleteProjectDefaultTagNameCommand : 
-		Commands.DeleteCommand<ProjectDefaultTagName>
+		DeleteCommand<ProjectDefaultTagName>
 	{
 		private readonly string deleteSql =
 			@"

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -10,7 +9,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// Deletes SegmentProjectPipeType rows; the type has no dependent records to remove first.
 	/// </summary>
 	public class DeleteSegmentProjectPipeTypeCommand : 
-		Commands.DeleteCommand<SegmentProjectPipeType>
+		DeleteCommand<SegmentProjectPipeType>
 	{
 		private readonly string deleteSql =
 			@"

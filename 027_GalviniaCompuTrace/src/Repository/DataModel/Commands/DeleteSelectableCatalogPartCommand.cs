@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.DTO.Collection;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
@@ -11,7 +10,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	/// components and the extra-requirement rows that refer to the part.
 	/// </summary>
 	public class DeleteSelectableCatalogPartCommand : 
-		Commands.DeleteCommand<SelectableCatalogPart>
+		DeleteCommand<SelectableCatalogPart>
 	{
 		private string _whereAvailableComponent = " WHERE AvailableComponent.SelectableCatalogPartID = @SelectableCatalogPartID";
 		/// <summary>

@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Repository.DataModel.Cache;
-using Galvinia.CompuTrace.Repository.DataModel.Queries;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {

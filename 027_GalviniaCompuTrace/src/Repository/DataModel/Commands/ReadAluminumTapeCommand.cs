@@ -6,7 +6,6 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
     using Galvinia.CompuTrace.Data.DTO;
     using Galvinia.CompuTrace.Data.DTO.Interface;
-    using Galvinia.CompuTrace.Repository.DataModel.Commands.Interface;
 
     /// <summary>
     /// This is the repository class for a read operation on the database

@@ -7,8 +7,6 @@ using System.Threading.Tasks;
 using Dapper;
 
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Repository.Common;
-using Galvinia.CompuTrace.Repository.Interface;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {
@@ -30,6 +28,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             _source = source;
         }
+
+        /// <summary>
+        /// Reads the entities; derived commands load their child lists too.
+        /// </summary>
+        public virtual IEnumerable<TEntity> Load(SqlConnection connection) => Get(connection);
 
         /// <summary>
         ///     Selects the entities from the existing table.

@@ -5,7 +5,6 @@ using System.Linq;
 using Galvinia.CompuTrace.Data;
 using Galvinia.CompuTrace.Data.DTO;
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Repository.DataModel.Base;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {

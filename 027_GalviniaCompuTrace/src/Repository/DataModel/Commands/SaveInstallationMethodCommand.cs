@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Galvinia.CompuTrace.Data.DTO.Interface;
-using Galvinia.CompuTrace.Data.Repository.DataModel.Helper.Commands;
 using Dapper;
 using Galvinia.CompuTrace.Data.DTO;
 

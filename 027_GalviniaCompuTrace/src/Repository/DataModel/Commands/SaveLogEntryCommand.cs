@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Galvinia.CompuTrace.Data.Repository.DataModel.Helper.Commands;
 using Dapper;
 using Galvinia.CompuTrace.Data.DTO;
 

@@ -3,8 +3,6 @@ using System.Data;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
 using Galvinia.CompuTrace.Data.DTO.Interface;
 using Galvinia.CompuTrace.Data.DTO;
-using Galvinia.CompuTrace.Data.Helper;
-using Galvinia.CompuTrace.Data.Repository.DataModel.Commands;
 using System.Data.SqlClient;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands

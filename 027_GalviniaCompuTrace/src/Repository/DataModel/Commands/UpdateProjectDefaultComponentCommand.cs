@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Galvinia.CompuTrace.Data.Repository.DataModel.Helper.Commands;
-using Galvinia.CompuTrace.Data.Repository.DataModel.Helper;
 
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {

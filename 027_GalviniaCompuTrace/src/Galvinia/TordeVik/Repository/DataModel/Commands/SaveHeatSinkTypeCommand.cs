@@ -1,7 +1,7 @@
 using System.Data.SqlClient;
-using Galvinia.TordeVik.Data.DTO.Interface;
+using Galvinia.CompuTrace.Data.DTO.Interface;
 
-namespace Galvinia.TordeVik.Repository.DataModel.Commands
+namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {
     /// <summary>
     /// Saves one HeatSinkType record by its change state, keyed on HeatSinkTypeID.

@@ -1,7 +1,7 @@
 using System.Data.SqlClient;
-using Galvinia.TordeVik.Data.DTO.Interface;
+using Galvinia.CompuTrace.Data.DTO.Interface;
 
-namespace Galvinia.TordeVik.Repository.DataModel.Commands
+namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {
     /// <summary>
     /// Saves one MIQUsageMarking record by its change state: delete, insert, or update. Only one of

@@ -1,0 +1,54 @@
+using System.Data.SqlClient;
+using Galvinia.CompuTrace.Data.DTO.Interface;
+
+namespace Galvinia.CompuTrace.Repository.DataModel.Commands
+{
+    /// <summary>
+    /// Saves one ConnectionMIQUsageMarking row by its state (delete, insert or update).
+    /// </summary>
+    public class SaveConnectionMIQUsageMarkingCommand : UpdateConnectionMIQUsageMarkingCommand
+    {
+        readonly string whereSql = @"
+               WHERE [ConnectionMIQUsageMarking].[ConnectionMIQUsageMarkingID] = @ConnectionMIQUsageMarkingID
+               ";
+
+        public SaveConnectionMIQUsageMarkingCommand(IConnectionMIQUsageMarking source) : base(source)
+        { }
+
+        IConnectionMIQUsageMarking _instance => (IConnectionMIQUsageMarking)_source;
+        IEntityState _instanceState => (IEntityState)_source;
+
+        public override void Save(SqlConnection connection, SqlTransaction dbTransaction = null)
+        {
+            var instanceState = _instanceState;
+            if (instanceState.IsDeleted)
+            {
+                new DeleteConnectionMIQUsageMarkingCommand(_instance, whereSql).Delete(connection, dbTransaction);
+                return;
+            }
+            if (instanceState.IsNew)
+            {
+                new AddConnectionMIQUsageMarkingCommand(_instance).Add(connection, dbTransaction);
+                return;
+            }
+            if (instanceState.IsDirty)
+            {
+                if (instanceState.IsSelfDirty)
+                {
+                    Execute(connection, dbTransaction);
+                    instanceState.IsSelfDirty = false;
+                }
+
+                Save(instanceState, connection, dbTransaction);
+            }
+        }
+
+        public virtual void Save(IEntityState instance, SqlConnection connection, SqlTransaction dbTransaction)
+        {
+            if (instance.IsSelfDirty)
+            {
+                Update(connection, dbTransaction);
+            }
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Linq;
+using Galvinia.CompuTrace.Data.DTO;
+using Galvinia.CompuTrace.Repository.DataModel.Commands;
+using Xunit;
+
+namespace Galvinia.Tests.CompuTraceRepository
+{
+    public class UpdateCommandTests
+    {
+        // An open connection that records the command Dapper sends instead of running it.
+        private class RecordingConnection : DbConnection
+        {
+            public RecordingCommand Last;
+            public override string ConnectionString { get; set; }
+            public override string Database => "";
+            public override string DataSource => "";
+            public override string ServerVersion => "";
+            public override ConnectionState State => ConnectionState.Open;
+            protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
+            public override void ChangeDatabase(string databaseName) { }
+            public override void Close() { }
+            public override void Open() { }
+            protected override DbCommand CreateDbCommand() => Last = new RecordingCommand();
+        }
+
+        private class RecordingCommand : DbCommand
+        {
+            private readonly SqlCommand parameters = new SqlCommand();
+            public Dictionary<string, object> Sent;
+            public override string CommandText { get; set; }
+            public override int CommandTimeout { get; set; }
+            public override CommandType CommandType { get; set; }
+            public override bool DesignTimeVisible { get; set; }
+            public override UpdateRowSource UpdatedRowSource { get; set; }
+            protected override DbConnection DbConnection { get; set; }
+            protected override DbParameterCollection DbParameterCollection => parameters.Parameters;
+            protected override DbTransaction DbTransaction { get; set; }
+            public override void Cancel() { }
+            // Dapper clears the parameters after running, so they are kept here as they were sent.
+            public override int ExecuteNonQuery()
+            {
+                Sent = parameters.Parameters.Cast<SqlParameter>().ToDictionary(p => p.ParameterName.TrimStart('@'), p => p.Value);
+                return 1;
+            }
+            public override object ExecuteScalar() => null;
+            public override void Prepare() { }
+            protected override DbParameter CreateDbParameter() => new SqlParameter();
+            protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => throw new NotSupportedException();
+        }
+
+        [Fact]
+        public void UpdateSetsTheInsertColumnsWhereTheSaveKeyMatches()
+        {
+            var owner = new CircuitOwner { CircuitID = Guid.NewGuid(), UserID = Guid.NewGuid(), IsConflict = true };
+            var cn = new RecordingConnection();
+
+            new UpdateCircuitOwnerCommand(owner).Execute(cn, null);
+
+            Assert.StartsWith("UPDATE [CircuitOwner] SET [UserID] = @UserID, [ServerRevision] = @ServerRevision,", cn.Last.CommandText);
+            Assert.EndsWith("[IsConflict] = @IsConflict  WHERE CircuitOwner.CircuitID = @CircuitID", cn.Last.CommandText);
+            Assert.Equal(owner.CircuitID, cn.Last.Sent["CircuitID"]);
+            Assert.Equal(owner.UserID, cn.Last.Sent["UserID"]);
+            Assert.Equal(true, cn.Last.Sent["IsConflict"]);
+        }
+
+        [Fact]
+        public void StandardsClassUpdateBindsOneID()
+        {
+            var standardsClass = new StandardsClass { ID = Guid.NewGuid(), Class = "I", ClassTypeID = 1 };
+            var cn = new RecordingConnection();
+
+            new UpdateStandardsClassCommand(standardsClass).Execute(cn, null);
+
+            Assert.EndsWith("WHERE StandardsClass.ID = @ID", cn.Last.CommandText);
+            Assert.Equal(standardsClass.ID, cn.Last.Sent["ID"]);
+        }
+    }
+}
