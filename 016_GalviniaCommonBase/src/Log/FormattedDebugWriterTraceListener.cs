@@ -27,11 +27,8 @@ namespace Galvinia.Common.Base.Log
             }
         }
 
-        /// <summary>
-        /// Both writers discard output, so this listener produces nothing anywhere.
-        /// </summary>
-        public override void Write(string message) { }
+        public override void Write(string message) { Debug.Write(message); }
 
-        public override void WriteLine(string message) { }
+        public override void WriteLine(string message) { Debug.WriteLine(message); }
     }
 }

@@ -7,7 +7,7 @@ namespace Galvinia.Common.Base.Metadata
     /// </summary>
     internal interface IUserProvider
     {
-        string CurrentUserName { get; set; }
+        string CurrentUserName { get; }
 
         IUserInformation CreateUserForCurrent();
     }

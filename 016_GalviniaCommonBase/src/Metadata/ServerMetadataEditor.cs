@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Linq;
-using Galvinia.Common.Base.Common;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Configuration.AssemblyAttributes;
 

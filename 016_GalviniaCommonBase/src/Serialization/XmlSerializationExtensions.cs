@@ -70,6 +70,18 @@ namespace Galvinia.Common.Base.Serialization
       } // end public static T TryReadPropertyMember<T>()
 
 
+      /// <summary>Reads the text of the element named after the enum member.</summary>
+      public static string ReadElementString( this XmlReader reader, Enum ePropertyMember )
+      {
+         return reader.ReadElementString( ePropertyMember.ToString() );
+      }
+
+      /// <summary>Writes an element named after the enum member.</summary>
+      public static void WriteElementString( this XmlWriter writer, Enum ePropertyMember, string value )
+      {
+         writer.WriteElementString( ePropertyMember.ToString(), value );
+      }
+
       /// <summary>
       /// Allows conditional skipping of a property member value.
       /// </summary>

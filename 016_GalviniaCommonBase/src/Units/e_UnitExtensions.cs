@@ -1,6 +1,7 @@
 namespace Galvinia.Common.Base.Units
 {
     #region Using Directives
+    using System;
     using System.ComponentModel;
     using System.Linq;
 

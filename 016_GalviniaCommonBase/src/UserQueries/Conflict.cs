@@ -6,7 +6,7 @@ namespace Galvinia.Common.Base.UserQueries
     /// <summary>
     /// Summary description for Conflict.
     /// </summary>
-    public class Conflict
+    namespace Conflict
     {
         #region Conflict Resolution Enumeration
 

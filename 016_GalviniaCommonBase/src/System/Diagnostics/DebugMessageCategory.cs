@@ -21,6 +21,14 @@ namespace System.Diagnostics
         BillOfMaterials,
         DesignSerialization,
         LineListImport,
-        XmlSerialization
+        XmlSerialization,
+
+        // Severity flags that DebugHelper.WriteLine tests one by one; above the values of
+        // the members before them, so no earlier member carries one.
+        Information = 1 << 4,
+        Error = 1 << 5,
+        Warning = 1 << 6,
+        Emphasis = 1 << 7,
+        Verbose = 1 << 8
     }
 }
