@@ -97,6 +97,8 @@ namespace Galvinia.Server.Tools.DBTool
                             break;
                         }   // End of case e_ActionType.eCreate:
                     case e_ActionType.eCreateUpgrade:
+                    // Recreate runs the same path; CreateDatabase skips its exists check for it.
+                    case e_ActionType.Recreate:
                     // Both create-and-upgrade actions share this path; create results 0 (created)
                     // and 2 (already exists) both go on to upgrade, and any other create result is
                     // returned as is.

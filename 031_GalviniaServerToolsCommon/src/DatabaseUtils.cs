@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Security.Principal;
 using System.Xml;
+using Galvinia.Common.Base;
 using Galvinia.Configuration.AssemblyAttributes;
 
 namespace Galvinia.Server.Tools.Common {
@@ -38,10 +39,15 @@ namespace Galvinia.Server.Tools.Common {
          if ( environment != e_EnvironmentType.Local ) {
             // Local uses the bare key. Any other environment prefixes its enum name, for example
             // "<Environment>Update2".
-            configKeyName = environment.ToString() + configKeyName;
+            configKeyName = GetEnvironmentName( environment ) + configKeyName;
          }
 
          return ConfigurationManager.AppSettings[configKeyName];
+      }
+
+      // The enum has alias names (eLocal, Client, ...) and ToString may return any of them; keys and ApplyIn use Local / Global.
+      private static string GetEnvironmentName( e_EnvironmentType environment ) {
+         return environment == e_EnvironmentType.Local ? "Local" : environment == e_EnvironmentType.Global ? "Global" : environment.ToString();
       }
 
       public static string[] GetUpdateFileNames( e_EnvironmentType environment ) {
@@ -138,7 +144,7 @@ namespace Galvinia.Server.Tools.Common {
 
          // Default the catalog depending on the type of installation
          if ( oParameters.Catalog.IsNullOrEmpty() ) {
-            UInt16 uType_Database = oParameters.RunForServer ? (UInt16)CompuTraceDatabaseType.GLOBAL : (UInt16)CompuTraceDatabaseType.LOCAL;
+            UInt16 uType_Database = oParameters.RunForServer ? (UInt16)CompuTraceDatabaseType.Global : (UInt16)CompuTraceDatabaseType.Local;
             oParameters.Catalog = ConnectionStrings.GetDefaultInitialCatalog( (CompuTraceDatabaseType)uType_Database );
          }
 
@@ -415,7 +421,7 @@ END
                      bUseTransaction = bool.Parse( transactionAttr.Value );
                   }
 
-                  if ( ( oCurrentVersion.Revision < iTempID ) && strApplyIn.Contains( eEnvironment.ToString().ToLower() ) && strApplyTo.Contains( strVersion_ApplyTo ) ) {
+                  if ( ( oCurrentVersion.Revision < iTempID ) && strApplyIn.Contains( GetEnvironmentName( eEnvironment ).ToLower() ) && strApplyTo.Contains( strVersion_ApplyTo ) ) {
                      string strQuery = oNode_Entry.InnerText;
 
                      if ( bUseTransaction ) {
@@ -644,7 +650,7 @@ END
                   // we look in order to hit the current entry first considering how many proc rename type changes go on
                   if ( ( int.Parse( oNode.Attributes[ID].Value.ToString() ) > oCurrentVersion.Revision ) &&
                         oNode.Attributes[APPLY_TO].Value.ToString().Contains( strVersion ) &&
-                        oNode.Attributes[APPLY_IN].Value.ToLower().Contains( eEnvironment.ToString().ToLower() ) ) {
+                        oNode.Attributes[APPLY_IN].Value.ToLower().Contains( GetEnvironmentName( eEnvironment ).ToLower() ) ) {
                      // e_ChangeType.All accepts every Type. Any other value must appear in the
                      // Type attribute, compared in lower case.
                      if ( eChangeType == e_ChangeType.All ||

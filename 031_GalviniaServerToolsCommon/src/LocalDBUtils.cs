@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Security.Principal;
+using Galvinia.Common.Base;
 using Galvinia.Configuration.AssemblyAttributes;
 
 namespace Galvinia.Server.Tools.Common

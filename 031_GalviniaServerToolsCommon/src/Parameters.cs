@@ -13,7 +13,8 @@ namespace Galvinia.Server.Tools.Common
         Schema,
         Procedure,
         Data,
-        Script
+        Script,
+        All
     }
 
     public enum e_ActionType
@@ -23,14 +24,25 @@ namespace Galvinia.Server.Tools.Common
         Create,
         All,
         Recreate,
-        Version
+        Version,
+        eInvalid = Unknown,
+        eUpgrade = Upgrade,
+        eCreate = Create,
+        eCreateUpgrade = All,
+        eVersion = Version,
+        eCreateUpgradeForServer
     }
 
     public enum e_EnvironmentType
     {
         Unknown,
         Local,
-        Global
+        Global,
+        eLocal = Local,
+        eGlobal = Global,
+        Client = Local,
+        Production = Local,
+        Offline1 = Local
     }
 
     /// <summary>
@@ -110,7 +122,7 @@ namespace Galvinia.Server.Tools.Common
                     this.SilentRun = true;
                     this.UseLocalDB = true;
                     this.Server = @"(LocalDB)\v11.0";
-                    this.Catalog = ConnectionStrings.GetDefaultInitialCatalog(CompuTraceDatabaseType.Client) + "-" + System.Guid.NewGuid().ToString();
+                    this.Catalog = ConnectionStrings.GetDefaultInitialCatalog(CompuTraceDatabaseType.Local) + "-" + System.Guid.NewGuid().ToString();
                 }
 
                 return;
@@ -139,6 +151,9 @@ namespace Galvinia.Server.Tools.Common
                         // The whole argument is lowercased, so the version value is lowercase,
                         // unlike the other values.
                         Version = sParameter.ToLower().Substring(sParameter.IndexOf(":") + 1);
+                        // Without another action, /version asks for the schema version.
+                        if (this.Action == e_ActionType.Unknown)
+                            this.Action = e_ActionType.Version;
                     }
                     else if (sParameter.ToLower().Contains("/environment"))
                     {
