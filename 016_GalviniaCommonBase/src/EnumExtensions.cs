@@ -1,5 +1,7 @@
 using Galvinia.Common.Resources;
 using System;
+using System.Linq;
+using System.Reflection;
 
 namespace Galvinia.Common.Base
 {
@@ -11,7 +13,7 @@ namespace Galvinia.Common.Base
             // line then throws.
             var attributes = (
                 LocalizableDescriptionAttribute[])e.GetType()
-                .GetField(e.ToString())
+                .GetField(e.GetCanonicalName())
                 .GetCustomAttributes(typeof(LocalizableDescriptionAttribute), false);
             if (attributes.Length > 0)
             {
@@ -20,6 +22,18 @@ namespace Galvinia.Common.Base
 
             // Without the attribute, the member name itself is shown.
             return e.ToString();
+        }
+
+        /// <summary>
+        /// The first declared name of the value. Names added later as aliases share its value,
+        /// and ToString may give any of them.
+        /// </summary>
+        public static string GetCanonicalName(this Enum e)
+        {
+            var field = e.GetType().GetFields(BindingFlags.Public | BindingFlags.Static)
+                .OrderBy(f => f.MetadataToken)
+                .FirstOrDefault(f => f.GetValue(null).Equals(e));
+            return field != null ? field.Name : e.ToString();
         }
     }
 

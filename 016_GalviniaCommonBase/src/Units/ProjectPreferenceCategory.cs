@@ -30,10 +30,29 @@ namespace Galvinia.Common.Base.Units
         /// <summary>
         /// Represents data with an insulation unit as part of its display format.
         /// </summary>
-        Insulation = 4
+        Insulation = 4,
 
         // NOTE: These are in the tbl_ProjectPreferences table.  If a value is added, and
         //       someone uses a later database with an older version of the app, so anything
         //       having to do with this table won't work.
+        PipeSpecification = Pipe,
+        PipeLength = Pipe,
+        InsulationSpecification = Insulation,
+        TemperatureHandling = Temperature,
+        eSiteConditions = Temperature,
+        GeneralDimensions = General,
+        BillOfMaterialsEntryQuantity = General,
+        CableSpools = General,
+        CurrentProject = General,
+        Default = General,
+        Design = General,
+        DesignSummary = General,
+        Fluid = General,
+        HeaterGeneralInformation = General,
+        LinearDensity = General,
+        LinearLength = General,
+        Output = General,
+        ElectricalInput = Invariant,
+        None = Invariant
     }
 }

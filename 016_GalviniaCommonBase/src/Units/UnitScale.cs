@@ -37,6 +37,19 @@ namespace Galvinia.Common.Base.Units
         /// <summary>
         /// A factor of 1000 of the default unit.
         /// </summary>
-        Large = 1
+        Large = 1,
+        Base = Default,
+        None = Default,
+        Normal = Default,
+        Standard = Default,
+        One = Default,
+        Full = Default,
+        Whole = Default,
+        NotApplicable = Default,
+        Milli = Tiny,
+        Centi = Small,
+        Hundredth = Small,
+        Micro = -3,
+        Tenth = -4
     }
 }

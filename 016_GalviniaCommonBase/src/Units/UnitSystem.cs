@@ -27,6 +27,14 @@ namespace Galvinia.Common.Base.Units
         /// imperial system of units.
         /// </summary>
         [LocalizableDescription(nameof(e_Resources.e_UnitSystem_Imperial))]
-        Imperial = 2
+        Imperial = 2,
+        DEFAULT = Unknown,
+        English = Imperial,
+        METRIC = Metric,
+        SI = Metric,
+        US = Imperial,
+        USC = Imperial,
+        U_Standard = Imperial,
+        Source = Imperial
     }
 }

@@ -104,8 +104,49 @@ namespace Galvinia.Common.Base.Units
         /// <summary>
         /// Currency.  May need to break this down into more subunits.
         /// </summary>
-        Currency = 300
+        Currency = 300,
 
         // N.b. keep in mind none of these are in the DB yet.
+        Amp = Current,
+        Amps = Current,
+        ElectricalCurrent = Current,
+        DensitySolid = Density,
+        Distance = Length,
+        LINEAR_DIMENSION = Length,
+        LengthShort = Length,
+        PipeLength = Length,
+        Thickness = Length,
+        DistanceSmall = Length,
+        Enthalpy = LatentHeat,
+        SpecificEnergy = LatentHeat,
+        HeatLossFlow = PowerPerUnitLength,
+        LinearPower = PowerPerUnitLength,
+        NormalPower = PowerPerUnitLength,
+        PowerPerLength = PowerPerUnitLength,
+        WattPerLength = PowerPerUnitLength,
+        Heater = CatalogPartCount,
+        KValue = ThermalConductivity,
+        Thermal_Conductivity = ThermalConductivity,
+        MonetaryValueShort = Currency,
+        NA = None,
+        NotApplicable = None,
+        NotDefined = None,
+        Unitless = None,
+        Percent = Percentage,
+        PercentWholeNumber = Percentage,
+        Product = Ratio,
+        UnitRatio = Ratio,
+        Quantity = Count,
+        Specific_Heat = SpecificHeat,
+        TemperatureDifference = Temperature,
+        eTemperature = Temperature,
+        Velocity = Speed,
+        Wind = Speed,
+        WindSpeed = Speed,
+        Volt = VoltageAC,
+        Voltage = VoltageAC,
+        Watts = Power,
+        HeatFlux = 15,
+        TimeMinute = 16
     }
 }

@@ -191,7 +191,7 @@ namespace Galvinia.Common.Base.Units
             var enumValue = (Int32)unitScale;
             
             // Compute the concrete enum type we're after.
-            var typeImperialMetricEnum = Type.GetType( typeof(UnitType).Namespace + "." + unitType + unitSystem, false );
+            var typeImperialMetricEnum = Type.GetType( typeof(UnitType).Namespace + "." + unitType.GetCanonicalName() + unitSystem.GetCanonicalName(), false );
 
             // Check that it exists -- it may not always be defined...
             if(typeImperialMetricEnum != null && typeImperialMetricEnum.IsEnum)

@@ -23,7 +23,15 @@ namespace Galvinia.Common.Base.UserQueries
             /// <summary>
             /// Use imported object.
             /// </summary>
-            UseImportedObject
+            UseImportedObject,
+            Default = UseCurrentDbObject,
+            OverwriteExisting = UseImportedObject,
+            Overwrite = UseImportedObject,
+            Replace = UseImportedObject,
+            eReplace = UseImportedObject,
+            ImportOverridesTarget = UseImportedObject,
+            Rename = 2,
+            Cancel = 3
         }
 
         #endregion
@@ -43,7 +51,10 @@ namespace Galvinia.Common.Base.UserQueries
             /// <summary>
             /// The object being imported already exists
             /// </summary>
-            ObjectExists
+            ObjectExists,
+            NameExists = ObjectExists,
+            AlternateNameNeeded = NameCollision,
+            DuplicateNameOnImport = NameCollision
         }
 
         #endregion

@@ -7,7 +7,15 @@ namespace Galvinia.Common.Base.Metadata.MetadataItems
     {
         PrivateProjects = 0,
         SynchronizedProjects,
-        Server
+        Server,
+        Local = PrivateProjects,
+        Remote = SynchronizedProjects,
+        SyncDB = SynchronizedProjects,
+        LocalServerDB = SynchronizedProjects,
+        ServerDatabase = Server,
+        CompuTrace = Server,
+        Global = 3,
+        FromMetadataXML = 4
     };
 
     public interface IProjectDatabase : IMetadataElement<IProjectDatabase>

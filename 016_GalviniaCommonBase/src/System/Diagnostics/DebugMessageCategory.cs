@@ -22,13 +22,26 @@ namespace System.Diagnostics
         DesignSerialization,
         LineListImport,
         XmlSerialization,
+        AP_DETAIL,
+        AutoDesignKeyInfo,
+        CABLE_AUTO_SELECTION,
+        COMRecipeCreation,
+        CommonBase,
+        DETAIL,
+        Debug,
+        Design,
+        HEATER_VOLTAGE,
+        PhysicsParallelSegmentLines,
+        PhysicsSeriesSegmentLines,
+        Sensor,
+        VerboseOutput,
 
-        // Severity flags that DebugHelper.WriteLine tests one by one; above the values of
-        // the members before them, so no earlier member carries one.
-        Information = 1 << 4,
-        Error = 1 << 5,
-        Warning = 1 << 6,
-        Emphasis = 1 << 7,
-        Verbose = 1 << 8
+        // Severity flags that DebugHelper.WriteLine tests one by one; above the values of the
+        // categories, so no category carries one.
+        Information = 1 << 16,
+        Error = 1 << 17,
+        Warning = 1 << 18,
+        Emphasis = 1 << 19,
+        Verbose = 1 << 20
     }
 }
