@@ -7,7 +7,7 @@ namespace ProjectCircuitPanel.Presenter
 	/// Tree row for one load or multi-assignment placed on a breaker of a panel; it keeps the
 	/// breaker so a phase edit on the row reaches the domain object.
 	/// </summary>
-	public class AssignedCircuitTreeRecord : CircuitTreeRecord, ProjectCircuitPanel.Presenters.Interface.IAssignedCircuitTreeRecord
+	public class AssignedCircuitTreeRecord : CircuitTreeRecord, ProjectCircuitPanel.Presenters.Interface.IAssignedCircuitTreeRecord, ProjectCircuitPanel.Presenters.Interface.IBreakerTreeRecord
 	{
 		private IBreaker _breaker;
 

@@ -13,6 +13,7 @@ namespace ProjectCircuitPanel.Presenters
     using ProjectCircuitPanel.V3.DomainModel.PanelBreaker;
     using ProjectCircuitPanel.V3.Presenters.Interface;
     using Panel = ProjectCircuitPanel.V3.DomainModel.PanelBreaker.Panel;
+    using IBreakerAssignment = ProjectCircuitPanel.V3.DomainModel.Interface.IBreakerAssignment;
 
     public class PanelPresenter : IPanelPresenter, IDisposable
     {
@@ -118,6 +119,11 @@ namespace ProjectCircuitPanel.Presenters
         /// The load check runs against FormPanel, while the flags are refreshed for the panel
         /// passed in. Callers pass FormPanel so both refer to the same panel.
         /// </summary>
+        public void ValidatePanel()
+        {
+            ValidatePanel(this.FormPanel);
+        }
+
         private void ValidatePanel(IPanel panel)
         {
             Model.ValidatePanelCircuitBreakerLoad(this.FormPanel);

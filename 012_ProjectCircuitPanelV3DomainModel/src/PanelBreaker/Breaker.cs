@@ -13,7 +13,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
     /// A panel breaker that holds its assigned loads, keeps a comma-joined header of their names,
     /// and checks the combined load against cable and breaker-size limits.
     /// </summary>
-    public class Breaker : IBreaker, IBreakerLoadValidator, IBreakerHeader
+    public class Breaker : Interface.IBreaker, IBreakerLoadValidator, IBreakerHeader
     {
         protected Domain.ProjectCircuit.Panel.ICheckCircuitBreakerLoad _breakerLoadChecker;
 

@@ -127,8 +127,8 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
                 loadCalcParams.CableNumber = cable.CableNumber;
                 // Enum.Parse receives the numeric ID as a string, so any integer parses, even one
                 // with no named member.
-                loadCalcParams.CableFamilyEnumValue = (ProjectCircuitPanel.V3.Domain.ProjectCircuit.Panel.e_CableFamily)Enum.Parse(typeof(ProjectCircuitPanel.V3.Domain.ProjectCircuit.Panel.e_CableFamily), cable.CableFamilyID.ToString());
-                loadCalcParams.CircuitBreakerTypeEnumValue = (ProjectCircuitPanel.V3.Domain.ProjectCircuit.Panel.e_CircuitBreakerType)Enum.Parse(typeof(ProjectCircuitPanel.V3.Domain.ProjectCircuit.Panel.e_CircuitBreakerType), this.CircuitBreakerTypeID.ToString());
+                loadCalcParams.CableFamilyEnumValue = (Domain.ProjectCircuit.Panel.e_CableFamily)Enum.Parse(typeof(Domain.ProjectCircuit.Panel.e_CableFamily), cable.CableFamilyID.ToString());
+                loadCalcParams.CircuitBreakerTypeEnumValue = (Domain.ProjectCircuit.Panel.e_CircuitBreakerType)Enum.Parse(typeof(Domain.ProjectCircuit.Panel.e_CircuitBreakerType), this.CircuitBreakerTypeID.ToString());
                 // Null cable amps become 0 rather than stopping the calculation.
                 loadCalcParams.CableStartupAmps = cable.StartupAmps ?? 0;
                 loadCalcParams.CableOperatingAmps = cable.OperatingAmps ?? 0;

@@ -8,7 +8,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
     /// <summary>
     /// Design-side circuit. Its ID comes from the load item, not the circuit.
     /// </summary>
-    public class DesignCircuit : CircuitBase, ICircuitLoad, ILoad, IDesignCircuit
+    public class DesignCircuit : Circuit, ICircuitLoad, ILoad, IDesignCircuit
     {
         public DesignCircuit() { }
 

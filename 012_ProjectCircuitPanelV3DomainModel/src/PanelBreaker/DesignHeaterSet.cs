@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
 {
-    public class DesignHeaterSet : CircuitBase, ICircuitLoad, ILoad, IDesignHeaterSet
+    public class DesignHeaterSet : Circuit, ICircuitLoad, ILoad, IDesignHeaterSet
     {
         /// <summary>
         /// Only this constructor creates the breaker collection. Objects built from a circuit load

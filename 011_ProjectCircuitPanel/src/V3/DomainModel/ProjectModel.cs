@@ -1,10 +1,5 @@
-using CompuTrace.Energy.Domain.Interface;
 using CompuTrace.DataService.Interface;
 using Newtonsoft.Json;
-using ProjectCircuitPanel.Adapters;
-using ProjectCircuitPanel.DataService.V3;
-using ProjectCircuitPanel.DataService.V3.DomainModel;
-using ProjectCircuitPanel.DataService.V3.DomainModel.Panel;
 using ProjectCircuitPanel.V3.DomainModel.Interface;
 using System;
 using System.Collections.Generic;

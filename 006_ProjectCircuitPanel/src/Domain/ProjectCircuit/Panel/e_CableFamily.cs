@@ -40,6 +40,27 @@ namespace Domain.ProjectCircuit.Panel
         TESL = 31,
         TESXL = 32,
         VSXHT = 33,
-        USX = 34
+        USX = 34,
+
+        // Cable families of the V3 panel breaker-load validator, numbered on from USX; each value
+        // is the family's CableFamilyID. None names no family.
+        TracerLine = 35,
+        Pyrosure = 36,
+        NGX = 37,
+        KSeries = 38,
+        Factory = 39,
+        ICC = 40,
+        ICC_Plus = 41,
+        ICC_HT = 42,
+        PSeries = 43,
+        PSeries_HT = 44,
+        Generic = 45,
+        Preformed = 46,
+        Series = 47,
+        JBS_V3 = 48,
+        ESeries = 49,
+        MfrBSeries = 50,
+        SSeries = 51,
+        None = -1
     }
 }

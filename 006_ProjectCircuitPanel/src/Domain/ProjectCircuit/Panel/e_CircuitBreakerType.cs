@@ -9,6 +9,8 @@ namespace Domain.ProjectCircuit.Panel
         B = 0,
         C = 1,
         QOB = 2,
-        Japanese_Breakers = 3
+        Japanese_Breakers = 3,
+        R = 4,
+        D = 5
     }
 }

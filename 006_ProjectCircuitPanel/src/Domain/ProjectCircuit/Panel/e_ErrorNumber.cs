@@ -200,6 +200,12 @@ namespace Domain.ProjectCircuit.Panel
         [LocalizableDescription("e_ErrorNumber_NoAutoSelectableCableFamilyForPlasticPipe")]
         NoAutoSelectableCableFamilyForPlasticPipe = 101007,
         [LocalizableDescription("e_ErrorNumber_WarningTimeToTemperatureIsLongerThanDesired")]
-        WarningTimeToTemperatureIsLongerThanDesired = 101008
+        WarningTimeToTemperatureIsLongerThanDesired = 101008,
+
+        // Names the V3 breaker-load check uses for the members above.
+        NoError = Success,
+        CableStartupCurrentLimitExceeded = StartupAmperage,
+        CableOperatingCurrentLimitExceeded = OperatingAmperage,
+        CircuitBreakerSizeExceeded = AmperageExceedsBreakerSize
     }
 }
