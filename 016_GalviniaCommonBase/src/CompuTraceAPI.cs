@@ -17,6 +17,8 @@ namespace Galvinia.Common.Base
     public enum e_CoefficientType
     {
         MaintenanceTempurature = 1,
+        MaintainTemp = MaintenanceTempurature,
+        Temp = MaintenanceTempurature
     }
     /// <summary>
     /// Extending IInstallable means every provider must also implement NLog's install, uninstall
@@ -83,7 +85,16 @@ namespace Galvinia.Common.Base
         AL20L_AL20H_ProgramSelect = 1,
         AL20H_Only = 2,
         AL30L_AL30H_ProgramSelect = 3,
-        AL30H_Only = 4
+        AL30H_Only = 4,
+        eGalviniaPlus = AL20L_AL20H_ProgramSelect,
+        eGalviniaPlusStd = AL20H_Only,
+        eBrandPro = AL30L_AL30H_ProgramSelect,
+        eBrandProM = AL30H_Only,
+        AluminumTape = 5,
+        AluminumTapeWithMovableSlitterStrip = 6,
+        WovenGlassTape2in = 7,
+        WovenGlassTape7in = 8,
+        FBrazed = 9
     }
 
     /// <summary>
@@ -93,7 +104,18 @@ namespace Galvinia.Common.Base
     {
         NOT_STARTUP_AMPS = 0,
         STARTUP_AMPS = 1,
-        AMPS_HI_WINDOW = 2
+        AMPS_HI_WINDOW = 2,
+        Starting = STARTUP_AMPS,
+        MAX = STARTUP_AMPS,
+        StartUpAmps = STARTUP_AMPS,
+        STARTUP_FLAG = STARTUP_AMPS,
+        TOW = AMPS_HI_WINDOW,
+        TowAmps = AMPS_HI_WINDOW,
+        MAX_EXPOSURE_FLAG = AMPS_HI_WINDOW,
+        BOW = NOT_STARTUP_AMPS,
+        BowAmps = NOT_STARTUP_AMPS,
+        MAINTENANCE_FLAG = NOT_STARTUP_AMPS,
+        AdvanceElectric = NOT_STARTUP_AMPS
     }
     /// <summary>
     /// Undefined is -1, so an unset field holds 0 and reads as TemperatureMaintenance, not
@@ -113,7 +135,18 @@ namespace Galvinia.Common.Base
         DoubleLayerInsulation = 4,
 
         [LocalizableDescription("DB_AnalysisType_CoolDown")]
-        CoolDown = 5
+        CoolDown = 5,
+        None = Undefined,
+        MaintainTemperatureOnly = TemperatureMaintenance,
+        HeatLoss = TemperatureMaintenance,
+        HeatUpThenMaintain = HeatUp,
+        MaintainTemperatureAndCoolDown = CoolDown,
+        E_DOUBLE_LAYER = DoubleLayerInsulation,
+        SimSeg = DoubleLayerInsulation,
+        NoCalculation = 1,
+        PARALLEL_NOCALCS = NoCalculation,
+        Power = 2,
+        HeatUpThenMaintainAndCoolDown = 6
     };
 
     /// <summary>
@@ -301,8 +334,48 @@ namespace Galvinia.Common.Base
         T991 = 335,
         MIQJBS = 485,
         MIQ_PJBRP_TB4_S = 123,
-        MIQ_PJBRP_TB4_P = 168
-
+        MIQ_PJBRP_TB4_P = 168,
+        None = Undefined,
+        Label = CautionLabelPackage,
+        ChannelSet5Foot = TFK1SS,
+        ChannelSet10Foot = TFK2SS,
+        ChannelSet15Foot = TFK8SS,
+        T31Gallon = T31,
+        T31HighTempGallon = T991,
+        SensorBanding = B_4,
+        SingleBand = B_10,
+        DoubleBand = B_21,
+        AccessBoxPlastic = 486,
+        AluminumTape2 = 487,
+        AluminumTapeWithMovableSlitterStrip = 488,
+        Banding = 489,
+        CircuitLabeling = 490,
+        JunctionBox = 491,
+        LabelingKit = 492,
+        MIQBandingSeal = 493,
+        MIQMIDSealNoTape_5_8_Inch = 494,
+        MIQPJBRPJungleClamp = 495,
+        MIQPouchTieWire = 496,
+        MIQ_Band_Pouch = 497,
+        PJBRP = 498,
+        PipeConnectorCollar = 499,
+        PolyesterRoll = 500,
+        ReflectiveTape = 501,
+        Sensor0to150F = 502,
+        SensorHighTemp = 503,
+        SensorLimiterHighTemp = 504,
+        SensorLimiterStandardTemp = 505,
+        TapeWovenGlassRoll2in = 506,
+        TapeWovenGlassRoll7in = 507,
+        ValveBoxMetal = 508,
+        ValveBoxPlastic = 509,
+        eBrandPro = 510,
+        eFiberglassTape = 511,
+        eGalviniaPlus = 512,
+        ecmKit_IECex = 513,
+        ecmStarterKit_IECex = 514,
+        squareD_ManualStarterKits_Divs12 = 515,
+        squareD_ManualStarterKits_Zones21 = 516
     }
 
     /// <summary>
@@ -320,7 +393,14 @@ namespace Galvinia.Common.Base
     {
         Undefined = 0,
         Electronic = 1,
-        Mechanical = 2
+        Mechanical = 2,
+        Electric = Electronic,
+        Microprocessor = Electronic,
+        Active = 3,
+        BasicHigh = 4,
+        BasicLow = 5,
+        DigitalSenseControl = 6,
+        Local = 7
     }
 
     /// <summary>
@@ -352,14 +432,27 @@ namespace Galvinia.Common.Base
 
         TerminationKit_Series_TEK_HTEK = 230,
 
-        TerminationKit_Series_TESH = 240
+        TerminationKit_Series_TESH = 240,
+        TerminationKit_ParallelHeater_ET = TerminationKit_Parallel_ET,
+        TerminationKit_ParallelHeater_PETK = TerminationKit_Parallel_PETK,
+        TerminationKit_ParallelHeater_SCTK = TerminationKit_Parallel_SCTK,
+        ElectricalTermination = TerminationKit_Parallel_ET,
+        ParallelEndSeal = TerminationKit_Parallel_PETK,
+        SpliceTerminationKit = TerminationKit_Parallel_SCTK,
+        ParallelTerminationKit = TerminationKit_Parallel_PETK,
+        ParallelTerminationKitSplice = TerminationKit_Parallel_SCTK,
+        ParallelJunctionBox = 214
     }
     public enum e_ChemicalExposure
     {
         Undefined = 0,
         None = 1,
         Organics = 2,
-        InOrganics = 3
+        InOrganics = 3,
+        Organic = Organics,
+        Indoor = None,
+        ModerateOrHigh = 4,
+        SomeSplashing = 5
     }
     /// <summary>
     /// There is no Undefined member; an unset field reads as B.
@@ -369,14 +462,27 @@ namespace Galvinia.Common.Base
         B = 0,
         C = 1,
         QOB = 2,
-        Japanese_Breakers = 3
+        Japanese_Breakers = 3,
+        Thermal = 6,
+        F1 = 7,
+        F2 = 8,
+        S3 = 9,
+        BMC = 10,
+        KCPS = 11,
+        PowerLimiting = 12
     }
     public enum e_CircuitConfiguration
     {
         Undefined = 0,
         SinglePhasePhaseToNeutral = 1,
         SinglePhasePhaseToPhase = 2,
-        ThreePhaseWye = 3
+        ThreePhaseWye = 3,
+        PhaseToPhase = SinglePhasePhaseToPhase,
+        ThreePhase = ThreePhaseWye,
+        Wye = ThreePhaseWye,
+        Single = SinglePhasePhaseToNeutral,
+        Series = SinglePhasePhaseToPhase,
+        Parallel = ThreePhaseWye
     }
     public enum e_CircuitDesignStatus
     {
@@ -385,7 +491,29 @@ namespace Galvinia.Common.Base
         DesignSuccessful = 2,
         DesignFailed = 3,
         DesignInvalidated = 4,
-        DesignSuccessfulWithWarnings = 5
+        DesignSuccessfulWithWarnings = 5,
+        Designed = DesignSuccessful,
+        DesignedWithWarnings = DesignSuccessfulWithWarnings,
+        Designed_Fail = DesignFailed,
+        Error = DesignFailed,
+        BrokenByChange = DesignInvalidated,
+        NeedsRefresh = DesignInvalidated,
+        CircuitHasBeenDesigned = DesignSuccessful,
+        CircuitRequiredValuesChanged = DesignInvalidated,
+        CircuitCannotBeDesigned = DesignFailed,
+        DesignPending = NotDesigned,
+        DesignComplete = DesignSuccessful,
+        DesignedWithOverrides = 6,
+        InstallationPending = 7,
+        Installed = 8,
+        Finalized = 9,
+        FullDesign = 10,
+        RapidDesign = 11,
+        SSN_None = 12,
+        SSN_Branch = 13,
+        SSN_Primary = 14,
+        Valid = DesignSuccessful,
+        Warning = DesignSuccessfulWithWarnings
     } //e_CircuitDesignStatus
     /// <summary>
     /// Starts at 1, so 0, the default of an unset field, names no equipment type.
@@ -401,7 +529,11 @@ namespace Galvinia.Common.Base
         TSplice = 7,
         InSplice = 8,
         PowerTee = 9,
-        PowerSplice = 10
+        PowerSplice = 10,
+        Splice = InSplice,
+        TeeSplice = TSplice,
+        Loop = 11,
+        Continuation = 12
     }
     /// <summary>
     /// UserDefined sits below Undefined at -1; an unset field reads as Undefined.
@@ -428,15 +560,24 @@ namespace Galvinia.Common.Base
         PanelSchedule = 16,
         PlotPlan = 17,
         ControllerSettingForm = 18,
-        CableSchedule = 19
-
+        CableSchedule = 19,
+        External_IDF_DWG_Drawing = IDFFilename,
+        GA = EquipmentGeneralArrangementDrawing,
+        Invalid = Undefined,
+        Unknown = Undefined,
+        IsometricDrawing = PipingISO,
+        P_ID = PID,
+        P_ID_Drawing = PID,
+        User = UserDefined
     };
 
     public enum e_CircumferentialFixingTape
     {
         Undefined = 0,
         FT1L_FT1H_ProgramSelect = 1,
-        FT1H_Only = 2
+        FT1H_Only = 2,
+        PolyesterRoll = 3,
+        SS = 4
     }
 
     public enum e_CompatibilityEntryType
@@ -458,7 +599,16 @@ namespace Galvinia.Common.Base
         EndTerminationKit = 6,
         MechanicalThermostat = 7,
         ElectronicThermostat = 8,
-        Sensor = 9
+        Sensor = 9,
+        None = Undefined,
+        ElectricalTerminationKitCompatibility = PowerTerminationKit,
+        EndSealKitCompatibility = EndTerminationKit,
+        Cap = 10,
+        CircuitBreaker = 11,
+        Contactor = 12,
+        PowerOutletConnector = 13,
+        ParallelJointBox = 14,
+        ParallelSplice = 15
     }
 
     /// <summary>
@@ -469,7 +619,22 @@ namespace Galvinia.Common.Base
         Undefined = 0,
         ElectronicController = 1,
         MechanicalThermostat = 2,
-        ExcludeControllers = 3
+        ExcludeControllers = 3,
+        Electronic = ElectronicController,
+        AllElectronic = ElectronicController,
+        Mechanical = MechanicalThermostat,
+        AllMechanical = MechanicalThermostat,
+        Excluded = ExcludeControllers,
+        NA = Undefined,
+        AllSystemDefaults = 4,
+        ControllerSelection = 5,
+        ElectronicMechanical = 6,
+        External = 7,
+        GalviNialy = 8,
+        IECExTested = 9,
+        ManufacturerSelectableExternal = 10,
+        ThermosenseEWC = 11,
+        ThermosenseMWC = 12
     }
     /// <summary>
     /// There is no value 1; an unset field reads as Project.
@@ -477,7 +642,13 @@ namespace Galvinia.Common.Base
     public enum e_ComponentDefaultsType
     {
         Project = 0,
-        Connection = 2
+        Connection = 2,
+        ProjectDefaultComponent = Project,
+        ConnectionDefaultComponent = Connection,
+        ProjectDefault_ExcludedComponent = 3,
+        ConnectionDefault_ExcludedComponent = 4,
+        CalculatedDefault = 5,
+        SystemDefaultUseUserSelectableTermination = 6
     }
 
     #region <[ CIRCUIT COMPONENT ENUMS ]>
@@ -505,7 +676,23 @@ namespace Galvinia.Common.Base
         [LocalizableDescription("DB_ComponentFieldType_Tape")]
         Tape = 8,
         [LocalizableDescription("DB_ComponentFieldType_Banding")]
-        Banding = 9
+        Banding = 9,
+        Null = Undefined,
+        CatalogPartLocalControl = Controller,
+        catalogPartLocalControlID = Controller,
+        CatalogPartSensor = Sensor,
+        CautionLabel = Label,
+        FixingTapeCatalogPart = Tape,
+        TerminationKit = EndSeal,
+        SpliceKitTypePartSplice = Splice,
+        SpliceKitPartCoreEnd = EndSeal,
+        CatalogPart = 10,
+        Clamp = 11,
+        DrainageWickCatalogPart = 12,
+        Cap = 13,
+        CircuitBreaker = 14,
+        Contactor = 15,
+        PowerOutletConnector = 16
     }
     /// <summary>
     /// Values 0 to 4 match e_ComponentFieldType by name and number, so a cast between the two keeps
@@ -517,7 +704,38 @@ namespace Galvinia.Common.Base
         PowerConnection = 1,
         EndSeal = 2,
         Splice = 3,
-        Tee = 4
+        Tee = 4,
+        None = Undefined,
+        Power = PowerConnection,
+        POWER = PowerConnection,
+        ePower = PowerConnection,
+        PowerComponent = PowerConnection,
+        PowerKit = PowerConnection,
+        Kit = PowerConnection,
+        End = EndSeal,
+        ENDSEAL = EndSeal,
+        eEnd = EndSeal,
+        EndComponent = EndSeal,
+        EndTermination = EndSeal,
+        TerminationKit = EndSeal,
+        SPLICE = Splice,
+        eSplice = Splice,
+        SpliceComponent = Splice,
+        SplicePart = Splice,
+        TEE = Tee,
+        eTee = Tee,
+        TeeComponent = Tee,
+        TeePart = Tee,
+        TeeSplice = Tee,
+        Circuit = 5,
+        Connection = 6,
+        Panel = 7,
+        Project = 8,
+        Sensor = 9,
+        Cap = 10,
+        CircuitBreaker = 11,
+        Contactor = 12,
+        PowerOutletConnector = 13
     }
     #endregion
 
@@ -570,7 +788,29 @@ namespace Galvinia.Common.Base
         [LocalizableDescription("DB_DefaultTagComponent_AmbientRTD")]
         AmbientRTD = 14,
         [LocalizableDescription("DB_DefaultTagComponent_AmbientJB")]
-        AmbientJB = 15
+        AmbientJB = 15,
+        AmbientJunctionBox = AmbientJB,
+        ControlCable = PowerCable,
+        ElementHeatingCable = EHTCable,
+        IJBMarshalling = IJBMarshalingBox,
+        PowerJunction = PowerJunctionBox,
+        ProcessThermostat = Thermostat,
+        SpliceJunction = SpliceJunctionBox,
+        Drawing1 = GalviniaDrawing,
+        Drawing2 = CustomerDrawing,
+        EndTag = EndTerminationBox,
+        PowerTag = PowerJunctionBox,
+        SpliceTag = SpliceJunctionBox,
+        Sensor1Tag = RTD,
+        TempControlTag = Thermostat,
+        TempSensorTag = 16,
+        SensorThermostatTag = 17,
+        Circuit = 18,
+        ControlPanel = 19,
+        ControlPoint = 20,
+        CustomerLineNumber = 21,
+        Project = 22,
+        Segment = 23
     }
 
     /// <summary>
@@ -602,7 +842,20 @@ namespace Galvinia.Common.Base
 
         DualPoleAmpLimit = 2001,        // Dual pole controllers exceed total amps that are allowed
         SinglePoleAmpLimit = 2002,      // Single pole controllers exceed total amps that are allowed
-        AvailableComponents = 2003      // No controllers available to choose from
+        AvailableComponents = 2003,      // No controllers available to choose from
+        NotEvaluated = NotApplicable,
+        AcceptableCandidateFound = Success,
+        MeetsMaxExposureTemp = PipeExposureTemperature,
+        MeetsMinAmbientTempRange = MinimumAmbientTemperature,
+        MeetsMaxAmbientTempRange = MaximumAmbientTemperature,
+        MeetsMinAutoIgnitionTemp = TRating,
+        MeetsElectricalServiceSpecifications = Voltage,
+        MeetsMinControlTemp = TemperatureControlRange,
+        ExcludeECMdpBasedOnLimitAmp = DualPoleAmpLimit,
+        ExcludeECMspBasedOnLimitAmp = SinglePoleAmpLimit,
+        IsCompatible = 1000,
+        MeetsMaintenanceTempRequirements = 1010,
+        NoApplicableControllerFound = 4
     }
     /// <summary>
     /// Starts at 1, so an unset field holds 0, which names no suggestion.
@@ -653,7 +906,8 @@ namespace Galvinia.Common.Base
         CEC_Divisions_ClassII = 16,
         CEC_Divisions_ClassIII = 17,
         CEC_Zones_Ordinary = 18,
-        CEC_Zones_Gas = 19
+        CEC_Zones_Gas = 19,
+        Class1 = CEC_Divisions_ClassI
     }
 
     public enum e_ElectricalStandardsDivisionOrZoneSet
@@ -662,6 +916,7 @@ namespace Galvinia.Common.Base
         Zones_1_and_2 = 1,
         Zones_21_and_22 = 2,
         Division_1 = 3,
-        Division_2 = 4
+        Division_2 = 4,
+        Division1 = Division_1
     }
 }

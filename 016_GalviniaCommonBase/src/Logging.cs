@@ -28,14 +28,14 @@ namespace Galvinia.Common.Base
         /// <returns></returns>
         public static NLog.Logger GetLogger(e_LoggingCategory category)
         {
-            return _loggingConfigurationProvider.Logger(category.ToString());
+            return _loggingConfigurationProvider.Logger(category.GetCanonicalName());
         }
 
         /// <summary>
         /// Logs an exception to File/EventLog.
         /// </summary>
         /// <param name="e"></param>
-        public static void LogException(Exception e)
+        public static void LogException(this Exception e)
         {
             // When sMessage is null, appending the exception text still gives a non-empty message.
             LogException(null, e);

@@ -16,18 +16,6 @@ namespace Galvinia.Common.Base
             return testValues.Contains(value);
         }
 
-        /// <summary>Returns true if the value equals one of the test values.</summary>
-        public static bool ValueIn<T>(this T value, params T[] testValues)
-        {
-            return testValues.Contains(value);
-        }
-
-        /// <summary>True for a null or empty string.</summary>
-        public static bool IsNullOrEmpty(this string value)
-        {
-            return string.IsNullOrEmpty(value);
-        }
-
         /// <summary>Truncates a string to a maximum length.</summary>
         /// <param name="input">The string to truncate.</param>
         /// <param name="length">The maximum length of the string.</param>

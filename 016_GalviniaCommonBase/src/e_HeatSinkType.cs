@@ -10,5 +10,19 @@ namespace Galvinia.Common.Base
         Valve = 2,
         Pump = 3,
         Support = 4,
+        PipeFlange = Flange,
+        PipeSupport = Support,
+        SupportHeatSink = Support,
+        PipeHanger = Support,
+        None = Undefined,
+        AluminumTapeWithInsulation = 5,
+        BackPlanes = 6,
+        FinnedPlateBand = 7,
+        Flat = 8,
+        HotOilPipe = 9,
+        Posts = 10,
+        PowerVessel = 11,
+        StandardBand = 12,
+        WeldOnHeatSink = 13
     }
 }

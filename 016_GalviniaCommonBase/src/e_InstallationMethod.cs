@@ -26,5 +26,24 @@ namespace Galvinia.Common.Base
         /// </summary>
         [Obsolete("TODO_LEGACY: This is not used anywhere.  Remove if obsolete.", true)]
         UserSpecified = -2,
+        FixedTapesOrBanding = FixingTapeOrBanding,
+        Tape = FixingTapeOrBanding,
+        Aluminum = AluminumTape,
+        AluminumTap = AluminumTape,
+        Channel = Channels,
+        AlONEPass = 4,
+        BSIMethodB = 5,
+        CSASpiralWrap = 6,
+        CableInConduit = 7,
+        ChannelUnderPipeNoInsulation = 8,
+        ExposedPipe = 9,
+        IS_ChannelTah = 10,
+        InsulationSizing = 11,
+        MultiplePass = 12,
+        OnPipeInsideCoveringSingleTSTripleSeries = 13,
+        Void = 14,
+        Vsx = 15,
+        eLionSTa = 16,
+        ePopping = 17
     }
 }

@@ -14,6 +14,19 @@ namespace Galvinia.Common.Base
         LineSized = 1,
 
         [LocalizableDescription(nameof(e_Resources.DB_InsulationSize_PreInsulatedPipe))]
-        PreInsulated = 2
+        PreInsulated = 2,
+        Standard = LineSized,
+        DEFAULT = LineSized,
+        None = 3,
+        NA = None,
+        NotApplicable = None,
+        UserDefined = 4,
+        cCustom = UserDefined,
+        FIVE = 5,
+        FourInchSize = 6,
+        ThreeInchSize = 7,
+        Thin = 8,
+        VSX_12 = 9,
+        VSX_16 = 10
     }
 }

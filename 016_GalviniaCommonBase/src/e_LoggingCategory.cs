@@ -13,5 +13,10 @@ namespace Galvinia.Common.Base
         CollaborationClient,
         MetadataFile,
         SyncAgent,
+        Collaboration = CollaborationServer,
+        DataTransfer = DtoTransform,
+        Sync = SyncAgent,
+        Database = 8,
+        FileLogger = 9
     }
 }

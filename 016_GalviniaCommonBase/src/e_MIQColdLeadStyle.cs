@@ -7,6 +7,10 @@ namespace Galvinia.Common.Base
     {
         B = 0,
         D = 1,
-        E = 2
+        E = 2,
+        Integral = 3,
+        Field = 4,
+        Pop = 5,
+        Straight = 6
     }
 }

@@ -7,6 +7,7 @@ namespace Galvinia.Common.Base
     {
         Undefined = 0,
         Exd = 1,
-        Exde = 2
+        Exde = 2,
+        Explosion_Proof = Exd
     }
 }

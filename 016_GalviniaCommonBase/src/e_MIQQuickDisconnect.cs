@@ -9,6 +9,7 @@ namespace Galvinia.Common.Base
         NoDisconnect = 1,
         MaleQuickConnect = 2,
         FemaleQuickConnect = 3,
-        MaleAndFemaleQuickConnect = 4
+        MaleAndFemaleQuickConnect = 4,
+        Many = 5
     }
 }

@@ -9,6 +9,8 @@ namespace Galvinia.Common.Base
         General = 1,
         WetAndWeatherResistance = 2,
         PotableWater = 3,
-        Pressure = 4
+        Pressure = 4,
+        ELECTRIC = 5,
+        HEATTRACED = 6
     }
 }

@@ -8,6 +8,8 @@ namespace Galvinia.Common.Base
         // Mirrors the e_Metric_or_English enum in CalcSrc_v50
         None = 0,
         Meters = 1,
-        Feet = 2
+        Feet = 2,
+        Metric = Meters,
+        Imperial = Feet
     }
 }

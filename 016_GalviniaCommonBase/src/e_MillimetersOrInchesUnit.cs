@@ -7,6 +7,9 @@ namespace Galvinia.Common.Base
     {
         // Mirrors the e_Metric_or_English enum in CalcSrc_v50
         Millimeters = 0,
-        Inches = 1
+        Inches = 1,
+        Metric = Millimeters,
+        Imperial = Inches,
+        mm = Millimeters
     }
 }

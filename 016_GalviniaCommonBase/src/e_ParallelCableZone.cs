@@ -9,5 +9,7 @@ namespace Galvinia.Common.Base
         /// </summary>
         ZONED = 0,
         ZONELESS = 1,
+        Zoned = ZONED,
+        Zoneless = ZONELESS
     }
 }

@@ -7,6 +7,8 @@ namespace Galvinia.Common.Base
     {
         Unknown = 0,
         WTrace50 = 1,
-        Computrace60 = 3
+        Computrace60 = 3,
+        Physics = Computrace60,
+        DesignSoft = Computrace60
     }
 }

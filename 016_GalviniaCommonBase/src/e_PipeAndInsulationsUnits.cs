@@ -9,6 +9,16 @@ namespace Galvinia.Common.Base
         EnglishPipeEnglishInsulation = 0,      // in inches; Pipe size A, B, C, R, S, T; thickness inches
         EnglishPipeMetricInsulation = 1,       // in inches; Pipe size A, B, C, R, S, T; thickness mm
         MetricPipeMetricInsulation = 2,        // in mm; Pipe size D, E, F, R, S, T; thickness mm
-        MetricPipeEnglishInsulation = 3        // in mm; Pipe size D, E, F, R, S, T; thickness inches
+        MetricPipeEnglishInsulation = 3,        // in mm; Pipe size D, E, F, R, S, T; thickness inches
+        ImperialAll = EnglishPipeEnglishInsulation,
+        ImperialImperial = EnglishPipeEnglishInsulation,
+        ImperialPipe_ImperialInsulation = EnglishPipeEnglishInsulation,
+        ImperialMetric = EnglishPipeMetricInsulation,
+        ImperialPipe_MetricInsulation = EnglishPipeMetricInsulation,
+        MetricAll = MetricPipeMetricInsulation,
+        MetricMetric = MetricPipeMetricInsulation,
+        MetricPipe_MetricInsulation = MetricPipeMetricInsulation,
+        MetricImperial = MetricPipeEnglishInsulation,
+        MetricPipe_ImperialInsulation = MetricPipeEnglishInsulation
     }
 }

@@ -9,5 +9,6 @@ namespace Galvinia.Common.Base
         Schedule40 =    1,
         Schedule80 =    2,
         ScheduleX =     3,
+        SCH40 = Schedule40
     }
 }

@@ -8,6 +8,8 @@ namespace Galvinia.Common.Base
         Project = 0,
         Circuit = 1,
         Connection = 2,
-        Segment = 3
+        Segment = 3,
+        ProjectControlDrawing = Project,
+        AmbientSource = 4
     }
 }

@@ -7,6 +7,8 @@ namespace Galvinia.Common.Base
     {
         None = 0,
         Celcius = 1,
-        Fahrenheit = 2
+        Fahrenheit = 2,
+        Celsius = Celcius,
+        Metric = Celcius
     }
 }

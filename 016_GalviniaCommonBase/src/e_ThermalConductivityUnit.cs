@@ -7,6 +7,9 @@ namespace Galvinia.Common.Base
     {
         ImperialInches = 0,
         ImperialFeet = 1,
-        MetricMeters = 2
+        MetricMeters = 2,
+        WPerM = MetricMeters,
+        WPerFt = ImperialFeet,
+        BTU = ImperialInches
     }
 }

@@ -15,6 +15,7 @@ namespace Galvinia.Common.Base
         /// Still usable but the compiler warns on use; value 6 stays reserved.
         /// </summary>
         [Obsolete("TODO_LEGACY: Remove this")]
-        Paper = 6
+        Paper = 6,
+        NoHeatLoss = 7
     }
 }

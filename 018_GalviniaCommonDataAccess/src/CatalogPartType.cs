@@ -105,7 +105,7 @@ namespace Galvinia.Common.DataAccess
 		{
 			get
 			{
-				return this.CatalogPartTypeID.ToEnum<Galvinia.Common.Base.e_CatalogPartType>();
+				return EnumHelper.ToEnum<Galvinia.Common.Base.e_CatalogPartType>(this.CatalogPartTypeID);
 			}
 		}
 		

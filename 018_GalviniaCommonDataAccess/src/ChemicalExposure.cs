@@ -4,6 +4,7 @@ namespace Galvinia.Common.DataAccess
 {
 	using System;
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using System.ComponentModel;
 	using Galvinia.Common.Base;
 	using Galvinia.Common.DataAccess.Interfaces;
@@ -139,7 +140,7 @@ namespace Galvinia.Common.DataAccess
         {
             // Indoor is passed as the fallback, so the ID is expected to equal an
             // e_ChemicalExposure value.
-            get { return (e_ChemicalExposure)this.ChemicalExposureID.ToEnumOrDefault<e_ChemicalExposure>(e_ChemicalExposure.Indoor); }
+            get { return (e_ChemicalExposure)EnumHelper.ToEnumOrDefault<e_ChemicalExposure>(this.ChemicalExposureID, e_ChemicalExposure.Indoor); }
         }
 
         public enum PropertyMembers

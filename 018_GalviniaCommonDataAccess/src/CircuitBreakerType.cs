@@ -3,6 +3,7 @@
 namespace Galvinia.Common.DataAccess
 {
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using System.Linq;
 	using System;
 	using System.ComponentModel;
@@ -136,7 +137,7 @@ namespace Galvinia.Common.DataAccess
         {
             // No fallback value is given, unlike ChemicalExposure, so the ID must match an
             // e_CircuitBreakerType value.
-            get { return this.CircuitBreakerTypeID.ToEnum<e_CircuitBreakerType>(); }
+            get { return EnumHelper.ToEnum<e_CircuitBreakerType>(this.CircuitBreakerTypeID); }
         }
 
         /// <summary>

@@ -3,6 +3,7 @@
 namespace Galvinia.Common.DataAccess
 {
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using System.Linq;
 	using System;
 	using System.ComponentModel;
@@ -137,7 +138,7 @@ namespace Galvinia.Common.DataAccess
         {
             // The ID is converted directly, so IDs and e_CircuitConfiguration values must line up
             // numerically.
-            get { return this.CircuitConfigurationID.ToEnum<e_CircuitConfiguration>(); }
+            get { return EnumHelper.ToEnum<e_CircuitConfiguration>(this.CircuitConfigurationID); }
         }
 
         /// <summary>

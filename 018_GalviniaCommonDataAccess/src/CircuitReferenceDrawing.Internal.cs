@@ -2,7 +2,6 @@ using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Galvinia.Common.Base;
-using LM = Galvinia.Common.Resources.LocalizedMessages;
 
 namespace Galvinia.Common.DataAccess
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Galvinia.Common.Base;
-using LM = Galvinia.Common.Resources.LocalizedMessages;
 
 namespace Galvinia.Common.DataAccess
 {
@@ -13,7 +12,7 @@ namespace Galvinia.Common.DataAccess
 		{
 			get
 			{
-				return CircuitReferenceDrawingTypeID.ToEnumOrDefault(e_CircuitReferenceDrawingType.Invalid);
+				return EnumHelper.ToEnumOrDefault(CircuitReferenceDrawingTypeID, e_CircuitReferenceDrawingType.Invalid);
 			}
 		}
 

@@ -1,7 +1,6 @@
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Galvinia.Common.Base;
-using LM = Galvinia.Common.Resources.LocalizedMessages;
 
 namespace Galvinia.Common.DataAccess
 {

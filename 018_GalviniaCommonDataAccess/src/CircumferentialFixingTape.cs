@@ -3,6 +3,7 @@
 namespace Galvinia.Common.DataAccess
 {
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 	using System;
 	using System.ComponentModel;
     using Galvinia.Common.DataAccess.Interfaces;

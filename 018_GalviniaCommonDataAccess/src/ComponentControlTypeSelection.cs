@@ -256,7 +256,7 @@ namespace Galvinia.Common.DataAccess
         public e_ComponentControlTypeSelection EnumValue
         {
             // The explicit fallback is ControllerSelection. DebuggerDisplay shows this value.
-            get { return this.ComponentControlTypeSelectionID.ToEnumOrDefault(e_ComponentControlTypeSelection.ControllerSelection); }
+            get { return EnumHelper.ToEnumOrDefault(this.ComponentControlTypeSelectionID, e_ComponentControlTypeSelection.ControllerSelection); }
         }
 
         /// <summary>

@@ -13,6 +13,16 @@ namespace Galvinia.Common.DataAccess
     [global::System.Data.Linq.Mapping.TableAttribute(Name="ElectricalStandardsGroup")]
 	public partial class ElectricalStandardsGroup : IKeyEntity<int>, INotifyPropertyChanging, INotifyPropertyChanged, ICompuTraceEntity, ILocalizableEntity
 	{
+		#region Extensibility Method Definitions
+		partial void OnCreated();
+		partial void OnElectricalStandardsGroupIDChanging(int value);
+		partial void OnElectricalStandardsGroupIDChanged();
+		partial void OnElectricalStandardsClassIDChanging(int value);
+		partial void OnElectricalStandardsClassIDChanged();
+		partial void OnGroupNameChanging(string value);
+		partial void OnGroupNameChanged();
+		#endregion
+
 		
 		private int _ElectricalStandardsGroupID;
 		

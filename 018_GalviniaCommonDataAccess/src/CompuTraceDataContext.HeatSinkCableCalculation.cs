@@ -13,6 +13,14 @@ namespace Galvinia.Common.DataAccess
     [global::System.Data.Linq.Mapping.TableAttribute(Name="HeatSinkCableCalculation")]
 	public partial class HeatSinkCableCalculation : IKeyEntity<int>, INotifyPropertyChanging, INotifyPropertyChanged, ICompuTraceEntity, ILocalizableEntity
 	{
+		#region Extensibility Method Definitions
+		partial void OnCreated();
+		partial void OnHeatSinkCableCalculationIDChanging(int value);
+		partial void OnHeatSinkCableCalculationIDChanged();
+		partial void OnDescriptionChanging(string value);
+		partial void OnDescriptionChanged();
+		#endregion
+
 		
 		private int _HeatSinkCableCalculationID;
 		

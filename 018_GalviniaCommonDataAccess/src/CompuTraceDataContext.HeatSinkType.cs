@@ -11,6 +11,14 @@ namespace Galvinia.Common.DataAccess
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="HeatSinkType")]
 	public partial class HeatSinkType : IKeyEntity<int>, INotifyPropertyChanging, INotifyPropertyChanged, ICompuTraceEntity, ILocalizableEntity
 	{
+		#region Extensibility Method Definitions
+		partial void OnCreated();
+		partial void OnHeatSinkTypeIDChanging(int value);
+		partial void OnHeatSinkTypeIDChanged();
+		partial void OnHeatSinkTypeNameChanging(string value);
+		partial void OnHeatSinkTypeNameChanged();
+		#endregion
+
 		
 		private int _HeatSinkTypeID;
 		

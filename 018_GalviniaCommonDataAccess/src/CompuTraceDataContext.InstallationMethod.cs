@@ -14,6 +14,14 @@ namespace Galvinia.Common.DataAccess
     [DebuggerDisplay("InstallationMethod: {InstallationMethodName}")]
 	public partial class InstallationMethod : IKeyEntity<int>, INotifyPropertyChanging, INotifyPropertyChanged, ICompuTraceEntity, ILocalizableEntity
 	{
+		#region Extensibility Method Definitions
+		partial void OnCreated();
+		partial void OnInstallationMethodIDChanging(int value);
+		partial void OnInstallationMethodIDChanged();
+		partial void OnInstallationMethodNameChanging(string value);
+		partial void OnInstallationMethodNameChanged();
+		#endregion
+
 
         #region Private Members
 

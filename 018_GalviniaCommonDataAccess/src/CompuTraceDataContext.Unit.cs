@@ -119,7 +119,7 @@ namespace Galvinia.Common.DataAccess
         {
             // The property's unit specification decides which preference category applies, and
             // that category then picks the flag.
-            UnitSpecificationAttribute UnitSpec = UnitSpecifications.GetUnit(ePropertyMember);
+            UnitSpecification UnitSpec = UnitSpecifications.GetUnit(ePropertyMember);
             return GetUnitSystem(UnitSpec.UnitProjectPreference);
         }
 

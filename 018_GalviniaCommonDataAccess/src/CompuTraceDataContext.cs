@@ -1428,7 +1428,7 @@ namespace Galvinia.Common.DataAccess
 			}
 			catch (System.Data.SqlClient.SqlException sqle)
 			{
-				var exceptionType = sqle.Number.ToEnumOrDefault(GalviniaDataExceptionType.Unknown);
+				var exceptionType = EnumHelper.ToEnumOrDefault(sqle.Number, GalviniaDataExceptionType.Unknown);
 
 				throw new GalviniaDataException(exceptionType == 0 ? sqle.Message : string.Empty, exceptionType, sqle);
 			}
@@ -1436,7 +1436,7 @@ namespace Galvinia.Common.DataAccess
 			//create event args and raise event
 			DataContexts.SubmittedChangesEventArgs args = 
 				new DataContexts.SubmittedChangesEventArgs(deleteSets, insertSets, updateSets);
-			SubmittedChanges.SafeInvoke(this, args);
+			SubmittedChanges?.Invoke(this, args);
 		}
 
 		public bool HasUnsavedChanges()

@@ -286,7 +286,7 @@ namespace Galvinia.Common.DataAccess
         {
             // Drives IsSuccess, IsWarning, IsError and the DebuggerDisplay text, so all of them
             // classify the converted enum, not the raw DesignErrorID.
-            get { return this.DesignErrorID.ToEnumIfDefined<e_ErrorNumber>(); }
+            get { return EnumHelper.ToEnumIfDefined<e_ErrorNumber>(this.DesignErrorID); }
         }
 
         /// <summary>
@@ -328,6 +328,28 @@ namespace Galvinia.Common.DataAccess
         {
             return (eErrorNumber != e_ErrorNumber.Success) &&
                    (!DidWarningOccur(eErrorNumber));
+        }
+
+        /// <summary>
+        /// The warning codes: a design that passes but carries warnings.
+        /// </summary>
+        public static bool DidWarningOccur(e_ErrorNumber eErrorNumber)
+        {
+            switch (eErrorNumber)
+            {
+                case e_ErrorNumber.WarningNearPipeLimit:
+                case e_ErrorNumber.SuccessWithSegmentWarnings:
+                case e_ErrorNumber.SuccessWithConnectionWarnings:
+                case e_ErrorNumber.WarningMaximumIntermittentTemperature:
+                case e_ErrorNumber.WarningHeatSinkMaxRecommendedLength:
+                case e_ErrorNumber.SuccessWithoutValidComponents:
+                case e_ErrorNumber.WarningNoPowerConnectionKits:
+                case e_ErrorNumber.WarningNoTerminators:
+                case e_ErrorNumber.WarningTimeToTemperatureIsLongerThanDesired:
+                    return true;
+                default:
+                    return false;
+            }
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.Base.Serialization;
-using Galvinia.Common.DataAccess.Entities;
 using Galvinia.Common.DataAccess.Interfaces;
 using Galvinia.Common.DataAccess.Serialization;
 
@@ -281,7 +280,7 @@ namespace Galvinia.Common.DataAccess
 			// Version-1 streams carry a DesignSegment set after the fields. It is consumed here,
 			// with no target, so the reader stays in step.
 			if (m_nObjectVersion < 2)
-				GenericSerializer.DeserializeEntitySet<DesignSegment>(reader, null);
+				GenericSerializer.DeserializeEntitySet<DesignSegment>(reader);
 
             if (m_nObjectVersion > 1)
             {

@@ -8,8 +8,8 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Galvinia.Common.Base.Utils;
-using Galvinia.Common.DataAccess.Entities;
 using Galvinia.Common.DataAccess.Interfaces;
+using Galvinia.Common.Base.Serialization;
 using Galvinia.Common.DataAccess.Serialization;
 using System.Data.SqlTypes;
 

@@ -167,7 +167,7 @@ namespace Galvinia.Common.DataAccess
 		#region Convenience accessors for strongly-typed enums that hit the database using autonumber integers
 
 
-		public e_CircuitDesignStatus EnumValue { get { return DesignStatusID.ToEnumIfDefined<e_CircuitDesignStatus>(); } }
+		public e_CircuitDesignStatus EnumValue { get { return EnumHelper.ToEnumIfDefined<e_CircuitDesignStatus>(DesignStatusID); } }
 
 		#endregion
 

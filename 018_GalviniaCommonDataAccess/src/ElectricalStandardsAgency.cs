@@ -2,7 +2,6 @@ namespace Galvinia.Common.DataAccess
 {
 	using Galvinia.Common.Base;
 	using System.Collections.Generic;
-	using Galvinia.Common.Extensions;
 	using System;
 	using System.ComponentModel;
 	using System.Data;
@@ -405,7 +404,7 @@ namespace Galvinia.Common.DataAccess
 		#region Convenience accessors for strongly-typed enums that hit the database using autonumber integers
 
 
-		public e_ElectricalStandardsAgency EnumValue { get { return ElectricalStandardsAgencyID.ToEnum<e_ElectricalStandardsAgency>(); } }
+		public e_ElectricalStandardsAgency EnumValue { get { return EnumHelper.ToEnum<e_ElectricalStandardsAgency>(ElectricalStandardsAgencyID); } }
 
 		#region Strongly typed accessors
 

@@ -16,6 +16,18 @@ namespace Galvinia.Common.DataAccess
 	[DebuggerDisplay("ElectricalStandardsClass: {DisplayName}")]
 	public partial class ElectricalStandardsClass : IKeyEntity<Int32>, INotifyPropertyChanging, INotifyPropertyChanged, ICompuTraceEntity, ILocalizableEntity
 	{
+		#region Extensibility Method Definitions
+		partial void OnCreated();
+		partial void OnElectricalStandardsClassIDChanging(int value);
+		partial void OnElectricalStandardsClassIDChanged();
+		partial void OnElectricalStandardsAgencyIDChanging(int value);
+		partial void OnElectricalStandardsAgencyIDChanged();
+		partial void OnClassNameChanging(string value);
+		partial void OnClassNameChanged();
+		partial void OnIsOrdinaryChanging(bool value);
+		partial void OnIsOrdinaryChanged();
+		#endregion
+
 		
 		private int _ElectricalStandardsClassID;
 		
@@ -455,6 +467,16 @@ namespace Galvinia.Common.DataAccess
     [global::System.Diagnostics.DebuggerDisplayAttribute("ClassificationType: {ClassificationTypeName}")]
     public partial class ElectricalStandardsClassificationType : IKeyEntity<Int32>, INotifyPropertyChanging, INotifyPropertyChanged, ICompuTraceEntity, ILocalizableEntity
     {
+        #region Extensibility Method Definitions
+        partial void OnCreated();
+        partial void OnElectricalStandardsClassificationTypeIDChanging(int value);
+        partial void OnElectricalStandardsClassificationTypeIDChanged();
+        partial void OnClassificationTypeNameChanging(string value);
+        partial void OnClassificationTypeNameChanged();
+        partial void OnClassificationTypeLabelTextChanging(string value);
+        partial void OnClassificationTypeLabelTextChanged();
+        #endregion
+
 		
 		private int _ElectricalStandardsClassificationTypeID;
 		

@@ -1489,7 +1489,7 @@ namespace Galvinia.Common.DataAccess
         /// </summary>
         private void ExternalLoadCircuitOwner_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            var propertyName = e.PropertyName.TryParseEnum<ExternalLoadCircuitOwner.PropertyMembers>();
+            var propertyName = EnumHelper.TryParseEnum<ExternalLoadCircuitOwner.PropertyMembers>(e.PropertyName);
             if (propertyName == ExternalLoadCircuitOwner.PropertyMembers.UserID)
                 OnExternalLoadCircuitOwnerChanged();
 
@@ -2019,7 +2019,7 @@ namespace Galvinia.Common.DataAccess
                 if(_LastValidationResult != value)
                 {
                     _LastValidationResult = value;
-                    LastValidationResultChanged.SafeInvoke(this);
+                    LastValidationResultChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }

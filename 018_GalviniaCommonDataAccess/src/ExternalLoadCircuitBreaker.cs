@@ -12,11 +12,8 @@ namespace Galvinia.Common.DataAccess
     using System.Xml.Linq;
 
     using Galvinia.Common.DataAccess.Interfaces;
-    using Galvinia.Common.DataAccess.SQLAccess;
     #region Custom
 
-    using Galvinia.Common.Base.Extensions;
-    using Galvinia.Common.DataAccess.Extensions;
     using Galvinia.Common.DataAccess.Serialization;
     using Galvinia.Common.Base.Serialization;
 
@@ -32,6 +29,18 @@ namespace Galvinia.Common.DataAccess
     public partial class ExternalLoadCircuitBreaker
         : IXmlSerializable, IKeyEntity<System.Guid>, INotifyPropertyChanging, INotifyPropertyChanged, IElectricalCircuitBreakerEntity, IPanelEntity, ICompuTraceEntity
     {
+        #region Extensibility Method Definitions
+        partial void OnCreated();
+        partial void OnExternalLoadCircuitIDChanging(System.Guid value);
+        partial void OnExternalLoadCircuitIDChanged();
+        partial void OnBreakerIDChanging(System.Guid value);
+        partial void OnBreakerIDChanged();
+        partial void OnExternalLoadCircuitChanging(ExternalLoadCircuit value);
+        partial void OnExternalLoadCircuitChanged();
+        partial void OnBreakerChanging(Breaker value);
+        partial void OnBreakerChanged();
+        #endregion
+
         #region Schema
 
         /// <summary>

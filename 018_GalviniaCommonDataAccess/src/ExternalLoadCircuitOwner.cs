@@ -9,12 +9,9 @@ namespace Galvinia.Common.DataAccess
     using System.Collections.Generic;
     using System.Xml.Linq;
 
-    using Galvinia.Common.DataAccess.Extensions;
     using Galvinia.Common.DataAccess.Serialization;
     using Galvinia.Common.DataAccess.Interfaces;
-    using Galvinia.Common.DataAccess.SQLAccess;
     #region Custom
-    using Galvinia.Common.Base.Extensions;
     using Galvinia.Common.Base.Serialization;
     using Galvinia.Server.Tools.Common;
     using System.Linq;
@@ -28,6 +25,28 @@ namespace Galvinia.Common.DataAccess
     public partial class ExternalLoadCircuitOwner
         : INotifyPropertyChanging, INotifyPropertyChanged, IKeyEntity<System.Guid>, IOwner, ICompuTraceEntity
     {
+        #region Extensibility Method Definitions
+        partial void OnCreated();
+        partial void OnExternalLoadCircuitIDChanging(System.Guid value);
+        partial void OnExternalLoadCircuitIDChanged();
+        partial void OnUserIDChanging(System.Guid value);
+        partial void OnUserIDChanged();
+        partial void OnServerRevisionChanging(System.Nullable<System.Guid> value);
+        partial void OnServerRevisionChanged();
+        partial void OnServerRevisionDateChanging(System.Nullable<System.DateTime> value);
+        partial void OnServerRevisionDateChanged();
+        partial void OnHashValueChanging(System.Data.Linq.Binary value);
+        partial void OnHashValueChanged();
+        partial void OnClientRevisionChanging(System.Nullable<System.Guid> value);
+        partial void OnClientRevisionChanged();
+        partial void OnIsConflictChanging(System.Nullable<bool> value);
+        partial void OnIsConflictChanged();
+        partial void OnExternalLoadCircuitChanging(ExternalLoadCircuit value);
+        partial void OnExternalLoadCircuitChanged();
+        partial void OnUserChanging(User value);
+        partial void OnUserChanged();
+        #endregion
+
         #region IOwner
 
         /// <summary>

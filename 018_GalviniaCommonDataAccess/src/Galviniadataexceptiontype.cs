@@ -1,4 +1,3 @@
-using Galvinia.Common.Base.Extensions;
 
 namespace Galvinia.Common.DataAccess
 {

@@ -13,8 +13,8 @@ using System.Resources;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DataAccess.Interfaces;
+using Galvinia.Common.Base.Serialization;
 using Galvinia.Common.DataAccess.Serialization;
-using Galvinia.Common.DataAccess.Properties;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.Resources;
 
@@ -815,7 +815,7 @@ namespace Galvinia.Common.DataAccess
             LastModified = GenericSerializer.FromStringToDateTime(reader.ReadElementString(PropertyMembers.LastModified));
             // A null result leaves the current pipe properties in place; otherwise Assign replaces
             // them.
-            var lsHeatSinkPipeProperties_HeatSinkID = GenericSerializer.DeserializeEntitySet<HeatSinkPipeProperty>(reader, null);
+            var lsHeatSinkPipeProperties_HeatSinkID = GenericSerializer.DeserializeEntitySet<HeatSinkPipeProperty>(reader);
             if (lsHeatSinkPipeProperties_HeatSinkID != null)
                 HeatSinkPipeProperties_HeatSinkID.Assign(lsHeatSinkPipeProperties_HeatSinkID);
 

@@ -124,6 +124,29 @@ namespace Galvinia.Common.DataAccess
             return returnList;
         }
 
+        public static IEnumerable<HeatSink>
+            GetReferencedUserDefinedHeatSinks(this Project project,
+            CompuTraceDataContext context)
+        {
+            var query = from shs in context.SegmentHeatSinks
+                        where shs.Segment.Connection.Circuit.ProjectID == project.ProjectID
+                        where shs.HeatSinkPipeProperty.HeatSink.UserDefined
+                        select shs.HeatSinkPipeProperty.HeatSinkID;
+
+            var inSegments = (from t in context.HeatSinks
+                where query.Distinct().Contains(t.HeatSinkID) select t)
+                .AsEnumerable();
+
+            var fromLists = from c in project.ActiveCircuits()
+                from cxn in c.Connections_CircuitID
+                from s in cxn.Segments_ConnectionID
+                from shs in s.SegmentHeatSinks_SegmentID
+                where shs.HeatSinkPipeProperty.HeatSink.UserDefined
+                select shs.HeatSinkPipeProperty.HeatSink;
+
+            return inSegments.Concat(fromLists).Distinct();
+        }
+
         public static IEnumerable<InsulationType>
             GetReferencedUserDefinedInsulationTypes(this Project project,
             CompuTraceDataContext context)

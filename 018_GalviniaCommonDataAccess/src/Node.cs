@@ -8,7 +8,6 @@ namespace Galvinia.Common.DataAccess
     using System.Linq;
     using System.Data.Linq.SqlClient;
     using System.Diagnostics;
-    using Galvinia.Common.DataAccess.Extensions;
     using Galvinia.Common.DataAccess.Interfaces;
     using Galvinia.Common.Base;
 

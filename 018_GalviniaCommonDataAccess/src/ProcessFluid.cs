@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using Galvinia.Common.DataAccess.Interfaces;
 using System.Xml;
+using Galvinia.Common.Base.Serialization;
 using Galvinia.Common.DataAccess.Serialization;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.Base;
@@ -609,7 +610,7 @@ namespace Galvinia.Common.DataAccess
                 if( _IsMeltingPointApplicable != value )
                 {
                     _IsMeltingPointApplicable = value;
-                    SendPropertyChanged( CustomPropertyMembers.IsMeltingPointApplicable );
+                    this.SendPropertyChanged( CustomPropertyMembers.IsMeltingPointApplicable );
                 }
 
                 // Setting false always clears MeltingPoint and HeatOfFusion, even when the flag
@@ -634,7 +635,7 @@ namespace Galvinia.Common.DataAccess
                 if( _IsBoilingPointApplicable != value )
                 {
                     _IsBoilingPointApplicable = value;
-                    SendPropertyChanged( CustomPropertyMembers.IsBoilingPointApplicable );
+                    this.SendPropertyChanged( CustomPropertyMembers.IsBoilingPointApplicable );
                 }
 
                 // Setting false always clears BoilingPoint and HeatOfVaporization, even when the

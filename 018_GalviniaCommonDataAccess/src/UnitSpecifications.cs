@@ -584,7 +584,7 @@ namespace Galvinia.Common.DataAccess
 		public static string GetUnitSymbol(this UnitSpecification eUnitSpecification, Unit unit)
 		{
 			// Attempt to retrieve the unit symbol type for the unit specification
-			return eUnitSpecification.UnitType.GetUnitSymbol(unit.GetUnitSystem(eUnitSpecification.UnitProjectPreference), eUnitSpecification.UnitScale);
+			return UnitUtilities.GetUnitSymbol(eUnitSpecification.UnitType, unit.GetUnitSystem(eUnitSpecification.UnitProjectPreference), eUnitSpecification.UnitScale);
 		}
 		#endregion
 

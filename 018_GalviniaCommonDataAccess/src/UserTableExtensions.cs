@@ -1,6 +1,5 @@
 using System;
 using System.Data.Linq;
-using Galvinia.Common.Base.Extensions;
 
 namespace Galvinia.Common.DataAccess
 {

@@ -6,6 +6,7 @@ namespace Galvinia.Common.DataAccess
     public enum e_CompuTraceDataContextType
     {
         Client,
-        Server
+        Server,
+        ProjectDB = Client
     }
 }

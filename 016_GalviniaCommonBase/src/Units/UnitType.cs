@@ -147,6 +147,7 @@ namespace Galvinia.Common.Base.Units
         Voltage = VoltageAC,
         Watts = Power,
         HeatFlux = 15,
-        TimeMinute = 16
+        TimeMinute = 16,
+        LengthMetric = Length
     }
 }

@@ -97,12 +97,12 @@ namespace Galvinia.Common.Base.Utils
             }
 		}
 
-		public static void Serialize<T>( T obj, XmlWriter writer )
+		public static void Serialize<T>( this T obj, XmlWriter writer )
 		{
 			XmlSerializer serializer = new XmlSerializer( typeof( T ) );
 			serializer.Serialize( writer, obj );
 		}
-		public static void Serialize<T>( T obj, XmlWriter writer, Type[] extraTypes )
+		public static void Serialize<T>( this T obj, XmlWriter writer, Type[] extraTypes )
 		{
 			XmlSerializer serializer = new XmlSerializer( typeof( T ), extraTypes );
 			serializer.Serialize( writer, obj );
@@ -138,7 +138,7 @@ namespace Galvinia.Common.Base.Utils
       /// <typeparam name="T">The type of the serialized value.</typeparam>
       /// <param name="reader">The reader containing the value to deserialize.</param>
       /// <returns>The type instance.</returns>
-      public static T Deserialize<T>( XmlReader reader )
+      public static T Deserialize<T>( this XmlReader reader )
       {
          // No element name is given here, so the root element must carry the type's default name.
          XmlRootAttribute xmlRoot = new XmlRootAttribute() { IsNullable = true };
@@ -148,7 +148,7 @@ namespace Galvinia.Common.Base.Utils
 
       }// end public static T Deserialize()       
 
-      public static T Deserialize<T>( XmlReader reader, Type[] extraTypes )
+      public static T Deserialize<T>( this XmlReader reader, Type[] extraTypes )
       {
          XmlSerializer serializer = new XmlSerializer( typeof( T ), extraTypes );
          return (T)serializer.Deserialize( reader );
@@ -284,14 +284,14 @@ namespace Galvinia.Common.Base.Utils
 			return Open<T>( FileName, null );
 		}
 
-        public static string FromDateTimeToString(DateTime dateTime)
+        public static string FromDateTimeToString(this DateTime dateTime)
         {
             // Round-trips at full tick precision. DateTimeKind and any offset are not written, so
             // the Kind is lost.
             return dateTime.ToString("yyyy-MM-ddTHH:mm:ss.fffffff", CultureInfo.InvariantCulture);
         }
 
-        public static DateTime FromStringToDateTime(string sInput)
+        public static DateTime FromStringToDateTime(this string sInput)
         {
             // Only this exact format is accepted, e.g. "2000-01-02T03:04:05.0000000"; any other
             // format throws FormatException.
@@ -300,58 +300,58 @@ namespace Galvinia.Common.Base.Utils
             return dateTime;
         }
 
-        public static string FromNumberToString( double d )
+        public static string FromNumberToString( this double d )
         {
             return d.ToString( CultureInfo.InvariantCulture );
         }
 
-        public static string FromNumberToString( double? d )
+        public static string FromNumberToString( this double? d )
         {
             return !d.HasValue ? string.Empty : FromNumberToString( d.Value );
         }
 
-        public static string FromNumberToString( int i )
+        public static string FromNumberToString( this int i )
         {
             return i.ToString( CultureInfo.InvariantCulture );
         }
 
-        public static string FromNumberToString( int? i )
+        public static string FromNumberToString( this int? i )
         {
             return !i.HasValue ? string.Empty : FromNumberToString( i.Value );
         }
 
-        public static double FromStringToDouble( string s )
+        public static double FromStringToDouble( this string s )
         {
             return double.Parse( s , CultureInfo.InvariantCulture );
         }
         
-        public static double? FromStringToNullableDouble( string s )
+        public static double? FromStringToNullableDouble( this string s )
         {
             return s.IsNullOrEmpty() ? ( null ) : new double?(  FromStringToDouble( s ) );
         }
         
-        public static int FromStringToInt( string s )
+        public static int FromStringToInt( this string s )
         {
             return int.Parse( s , CultureInfo.InvariantCulture );
         }
         
-        public static int? FromStringToNullableInt( string s )
+        public static int? FromStringToNullableInt( this string s )
         {
             return s.IsNullOrEmpty() ? ( null ) : new int?(  FromStringToInt( s ) );
         }
 
-        public static bool FromStringToBool( string s )
+        public static bool FromStringToBool( this string s )
         {
             // Accepts "True" or "False" without regard to case; "1" and "0" throw.
             return bool.Parse( s );
         }
 
-        public static bool? FromStringToNullableBool( string s )
+        public static bool? FromStringToNullableBool( this string s )
         {
             return ( s.IsNullOrEmpty() ) ? ( null ) : new bool?( FromStringToBool( s ) );
         }
 
-        public static Guid? FromStringToNullableGuid( string s )
+        public static Guid? FromStringToNullableGuid( this string s )
         {
             return ( s.IsNullOrEmpty() ) ? ( null ) : new Guid?( new Guid( s ) );
         }
@@ -366,7 +366,7 @@ namespace Galvinia.Common.Base.Utils
 			/// <param name="reader"></param>
 			/// <param name="defaultValue"></param>
 			/// <returns></returns>
-			public static List<T> DeserializeEntitySet<T>( XmlReader reader, List<T> defaultValue = null )
+			public static List<T> DeserializeEntitySet<T>( this XmlReader reader, List<T> defaultValue = null )
 			{
 				// Consumes the whole current element, so the reader ends after it.
 				reader.MoveToContent();
@@ -403,7 +403,7 @@ namespace Galvinia.Common.Base.Utils
         /// <param name="reader"></param>
         /// <param name="target"></param>
         /// <returns></returns>
-        public static EntitySet<T> DeserializeEntitySet<T>( XmlReader reader, EntitySet<T> target ) where T : class
+        public static EntitySet<T> DeserializeEntitySet<T>( this XmlReader reader, EntitySet<T> target ) where T : class
         {
             // Assign is skipped when nothing was read, so the target keeps its current contents.
             List<T> items = DeserializeEntitySet<T>( reader, null as List<T> );

@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics.Contracts;
-using Galvinia.Common.Base.BoM;
-using Galvinia.Common.Base.Extensions;
 using Galvinia.Common.DataAccess.Utility;
 
 namespace Galvinia.Common.DataAccess.Interfaces

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Linq;
 using Galvinia.Common.Base;
-using Galvinia.Resources;
 
 namespace Galvinia.Common.DataAccess.Interfaces
 {

@@ -1,4 +1,3 @@
-using Galvinia.Common.DataAccess.Interfaces.Insulation;
 
 namespace Galvinia.Common.DataAccess.Interfaces
 {

@@ -1,5 +1,4 @@
 using System;
-using Entrance.Resources;
 
 namespace Galvinia.Common.DataAccess.Interfaces
 {

@@ -3,14 +3,13 @@ using System.Data.Common;
 using System.Data.Linq;
 using System.Data.SqlClient;
 using System.Linq;
-using Galvinia.Common.Base.Argument;
-using Galvinia.Common.Base.LocalConfiguration;
 using Galvinia.Common.Base.Metadata.MetadataItems;
-using Galvinia.Common.Base.Extensions;
 using Galvinia.Server.Tools.Common;
 
 namespace Galvinia.Common.DataAccess.Utility
 {
+  using Version = System.Version;
+
   public static class DatabaseChecker
   {
     #region Public Static Methods

@@ -27,7 +27,7 @@ namespace Galvinia.Common.Base.Serialization.Hidden
       /// end of this object.
       /// </summary>
       /// <param name="writer"></param>
-      public static void WriteXml( XmlWriter writer, string sInvariantObjectId, int nObjectVersion )
+      public static void WriteXml( this XmlWriter writer, string sInvariantObjectId, int nObjectVersion )
       {
          // Writes a base element containing id and ver children in that order; ReadXml expects
          // exactly this order.
@@ -44,7 +44,7 @@ namespace Galvinia.Common.Base.Serialization.Hidden
       /// end of this object.
       /// </summary>
       /// <param name="reader"></param>
-      public static void ReadXml( XmlReader reader, out string sInvariantObjectId, out int nObjectVersion )
+      public static void ReadXml( this XmlReader reader, out string sInvariantObjectId, out int nObjectVersion )
       {
          reader.MoveToContent();
          reader.ReadStartElement( mc_Class );
