@@ -97,19 +97,19 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
 				// A null result means no entity-set element was read, so the list stays empty. The
 				// three sets must be read in the same order WriteXml emits them.
-				List<DesignCircuitBreaker> designCircuitBreakers_BreakerID = GenericSerializer.DeserializeEntitySet<DesignCircuitBreaker>(reader, null);
+				List<DesignCircuitBreaker> designCircuitBreakers_BreakerID = GenericSerializer.DeserializeEntitySet(reader, (List<DesignCircuitBreaker>)null);
 				if (designCircuitBreakers_BreakerID != null)
 				{
 					DesignCircuitBreakers_BreakerID.AddRange(designCircuitBreakers_BreakerID);
 				}
 
-				List<DesignHeaterSetBreaker> designHeaterSetBreakers_BreakerID = GenericSerializer.DeserializeEntitySet<DesignHeaterSetBreaker>(reader, null);
+				List<DesignHeaterSetBreaker> designHeaterSetBreakers_BreakerID = GenericSerializer.DeserializeEntitySet(reader, (List<DesignHeaterSetBreaker>)null);
 				if (designHeaterSetBreakers_BreakerID != null)
 				{
 					DesignHeaterSetBreakers_BreakerID.AddRange(designHeaterSetBreakers_BreakerID);
 				}
 
-				List<ExternalLoadCircuitBreaker> externalLoadCircuitBreakers_BreakerID = GenericSerializer.DeserializeEntitySet<ExternalLoadCircuitBreaker>(reader, null);
+				List<ExternalLoadCircuitBreaker> externalLoadCircuitBreakers_BreakerID = GenericSerializer.DeserializeEntitySet(reader, (List<ExternalLoadCircuitBreaker>)null);
 				if (externalLoadCircuitBreakers_BreakerID != null)
 				{
 					ExternalLoadCircuitBreakers_BreakerID.AddRange(externalLoadCircuitBreakers_BreakerID);

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Linq;
 using System.Xml;
-using Galvinia.Common.Base.HiddenModels;
 using Galvinia.Common.ImportExportObjects.Models;
 using Galvinia.Common.Base.Serialization.Hidden;
 using Galvinia.Common.Base.Utils;

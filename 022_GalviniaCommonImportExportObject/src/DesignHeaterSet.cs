@@ -2,7 +2,6 @@ using System;
 using System.Data.Linq;
 using System.Linq;
 using System.Xml;
-using Galvinia.Common.Base.HiddenModels;
 using Galvinia.Common.ImportExportObjects.Models;
 using Galvinia.Common.Base.Serialization.Hidden;
 using Galvinia.Common.Base.Utils;

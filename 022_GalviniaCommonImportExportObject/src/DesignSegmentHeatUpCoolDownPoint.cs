@@ -6,8 +6,6 @@ using System.Linq.Expressions;
 using Galvinia.Common.Base.Serialization.Hidden;
 
 using System.Collections.Generic;
-using Galvinia.Common.Base.Events.App;
-using Galvinia.Common.Base.State;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.ImportExportObjects.Models;
 

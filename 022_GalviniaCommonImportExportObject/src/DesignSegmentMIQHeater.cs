@@ -5,8 +5,6 @@ using System.Xml;
 using System.Linq.Expressions;
 using Galvinia.Common.Base.Serialization.Hidden;
 
-using Galvinia.Common.Base.Events.App;
-using Galvinia.Common.Base.State;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.ImportExportObjects.Models;
 

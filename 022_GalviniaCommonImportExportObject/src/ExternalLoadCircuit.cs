@@ -225,7 +225,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // The local variable hides the property on purpose. The property is first set to a
             // fresh list, and is replaced only when deserialization returns a set, so callers
             // never see null after a full read.
-            List<BillOfMaterialsExternalLoadEntry> BillOfMaterialsExternalLoadEntries = GenericSerializer.DeserializeEntitySet<BillOfMaterialsExternalLoadEntry>(reader, null);
+            List<BillOfMaterialsExternalLoadEntry> BillOfMaterialsExternalLoadEntries = GenericSerializer.DeserializeEntitySet(reader, (List<BillOfMaterialsExternalLoadEntry>)null);
             this.BillOfMaterialsExternalLoadEntries = new List<BillOfMaterialsExternalLoadEntry>();
             if (BillOfMaterialsExternalLoadEntries != null) this.BillOfMaterialsExternalLoadEntries = BillOfMaterialsExternalLoadEntries;
 

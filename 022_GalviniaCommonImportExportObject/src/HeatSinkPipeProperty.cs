@@ -161,7 +161,6 @@ namespace Galvinia.Common.ImportExportObjects.Models
     /// One insulation size for an insulation type. The element order in WriteXml and ReadXml must
     /// match.
     /// </summary>
-    [XmlRoot(ElementName = mc_InsulationDimension)]
     public class InsulationDimension : CtXmlBase
     {
         #region Fields, Properties and Indexers
@@ -258,7 +257,6 @@ namespace Galvinia.Common.ImportExportObjects.Models
     /// <summary>
     /// Thermal conductivity of an insulation type at one temperature.
     /// </summary>
-    [XmlRoot(ElementName = mc_InsulationKValue)]
     public class InsulationKValue : CtXmlBase
     {
         #region Fields, Properties and Indexers
@@ -351,7 +349,6 @@ namespace Galvinia.Common.ImportExportObjects.Models
     /// <summary>
     /// Layout node position. The Segment sets are not written to XML and stay untouched by ReadXml.
     /// </summary>
-    [XmlRoot(ElementName = mc_Node)]
     public class Node : CtXmlBase
     {
         #region Fields, Properties and Indexers
@@ -437,7 +434,6 @@ namespace Galvinia.Common.ImportExportObjects.Models
     /// Power panel with its breakers. The Breakers list is written after all scalar members and
     /// read in the same position.
     /// </summary>
-    [XmlRoot(ElementName = c_Panel)]
     public class Panel : CtXmlBase
     {
         #region Fields, Properties and Indexers
@@ -572,7 +568,6 @@ namespace Galvinia.Common.ImportExportObjects.Models
     /// Pipe dimensions for a pipe type. The Segment set and the PipeType reference are not written
     /// to XML.
     /// </summary>
-    [XmlRoot(ElementName = mc_PipeSize)]
     public class PipeSize : CtXmlBase
     {
         #region Fields, Properties and Indexers

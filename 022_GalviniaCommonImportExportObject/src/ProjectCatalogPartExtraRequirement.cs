@@ -96,7 +96,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             string sId = string.Empty;
             int nVer = 0;
 
-            ReadXml( reader, out sId, out nVer );
+            Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.ReadXml( reader, out sId, out nVer );
 
             // Set the field we have
             m_nObjectVersion = nVer;
@@ -130,7 +130,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // Write out Id and version first
             string sId = Convert.ToString( this.ProjectCatalogPartExtraRequirementID, System.Globalization.CultureInfo.InvariantCulture );
             // The id/version header must come before the member element for ReadXml to parse it.
-            WriteXml( writer, sId, this.m_nObjectVersion );
+            Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml( writer, sId, this.m_nObjectVersion );
             
             writer.WriteStartElement( mc_ProjectConfiguration );
 

@@ -103,7 +103,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             string sId = string.Empty;
             int nVer = 0;
 
-            ReadXml( reader, out sId, out nVer );
+            Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.ReadXml( reader, out sId, out nVer );
 
             // Set the field we have
             m_nObjectVersion = nVer;
@@ -145,7 +145,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             string sId = Convert.ToString( this.SelectableCatalogPartID, System.Globalization.CultureInfo.InvariantCulture );
             // Id and version go out ahead of the member element, which ReadXml expects to find
             // first.
-            WriteXml( writer, sId, this.m_nObjectVersion );
+            Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml( writer, sId, this.m_nObjectVersion );
             
             writer.WriteStartElement( mc_ProjectConfiguration );
 

@@ -8,7 +8,7 @@ namespace System
 {
     // helper methods for generic Enum
     [ComVisible(true)]
-    public class EnumHelper
+    public static class EnumHelper
     {
         [ComVisible(true)]
         public static string GetName<T>(object value) where T : struct, Enum {
@@ -84,7 +84,7 @@ namespace System
             return (T)Enum.ToObject(typeof(T), value);
         }
         [ComVisible(true)]
-        public static T ToEnum<T>(int value) where T : struct, Enum {
+        public static T ToEnum<T>(this int value) where T : struct, Enum {
             return (T)Enum.ToObject(typeof(T), value);
         }
         [ComVisible(true)]
@@ -122,7 +122,7 @@ namespace System
         /// The supplied type (<c>T</c>) is not an enumeration while the value is defined and not of the type (<c>T</c>).
         /// </exception>
         [ComVisible(true)]
-        public static T ToEnumOrDefault<T>(object value, T defaultValue, bool withConversion) where T : struct, Enum {
+        public static T ToEnumOrDefault<T>(this object value, T defaultValue, bool withConversion) where T : struct, Enum {
             if (value == null) {
                 throw new ArgumentNullException("value");
             }
@@ -143,7 +143,7 @@ namespace System
         /// The supplied type (<c>T</c>) is not an enumeration while the value is defined and not of the type (<c>T</c>).
         /// </exception>
         [ComVisible(true)]
-        public static T ToEnumOrDefault<T>(object value, T defaultValue) where T : struct, Enum {
+        public static T ToEnumOrDefault<T>(this object value, T defaultValue = default(T)) where T : struct, Enum {
             // Converting with withConversion first lets a value like a long of 2 pass the type
             // check in IsDefined for an int-based enum. Without it, that value throws instead of
             // returning the default.
@@ -190,7 +190,7 @@ namespace System
         /// The supplied type (<c>T</c>) is not an enumeration while the value is defined and not of the type (<c>T</c>).
         /// </exception>
         [ComVisible(true)]
-        public static T ToEnumIfDefined<T>(object value) where T : struct, Enum {
+        public static T ToEnumIfDefined<T>(this object value) where T : struct, Enum {
             if (!EnumHelper.IsDefined<T>(value)) {
                 // Unlike ToEnum, undefined numbers fail here instead of producing an unnamed
                 // member.
@@ -263,7 +263,7 @@ namespace System
         /// <para>value is a name, but not one of the named constants defined for the enumeration.</para>
         /// </exception>
         [ComVisible(true)]
-        public static T ParseEnum<T>(string value, string errorMessageFormat, bool ignoreCase) where T : struct, Enum {
+        public static T ParseEnum<T>(this string value, string errorMessageFormat, bool ignoreCase) where T : struct, Enum {
             // The message is built before parsing, even when parsing succeeds. The format gets the
             // value as {0} and the enum type as {1}. A null format throws ArgumentNullException
             // before the parse is tried.
@@ -304,7 +304,7 @@ namespace System
         /// <para>value is a name, but not one of the named constants defined for the enumeration.</para>
         /// </exception>
         [ComVisible(true)]
-        public static T ParseEnum<T>(string value, string errorMessageFormat) where T : struct, Enum {
+        public static T ParseEnum<T>(this string value, string errorMessageFormat) where T : struct, Enum {
             return EnumHelper.ParseEnum<T>(value, errorMessageFormat, false);
         }
         /// <summary>
@@ -329,7 +329,7 @@ namespace System
         /// <para>value is a name, but not one of the named constants defined for the enumeration.</para>
         /// </exception>
         [ComVisible(true)]
-        public static T ParseEnum<T>(string value, bool ignoreCase) where T : struct, Enum {
+        public static T ParseEnum<T>(this string value, bool ignoreCase) where T : struct, Enum {
             // Enum.Parse also accepts numeric text and comma-separated names. For example, "1" or
             // "A, B" parse even when the number is not a defined value.
             return (T)Enum.Parse(typeof(T), value, ignoreCase);
@@ -355,7 +355,7 @@ namespace System
         /// <para>value is a name, but not one of the named constants defined for the enumeration.</para>
         /// </exception>
         [ComVisible(true)]
-        public static T ParseEnum<T>(string value) where T : struct, Enum {
+        public static T ParseEnum<T>(this string value) where T : struct, Enum {
             return EnumHelper.ParseEnum<T>(value, false);
         }
 
@@ -368,7 +368,7 @@ namespace System
         /// <param name="ignoreCase">if set to <c>true</c> ignores the case.</param>
         /// <returns><c>true</c> if successful, otherwise <c>false</c>.</returns>
         [ComVisible(true)]
-        public static bool TryParseEnum<T>(string value, out T enumValue, bool ignoreCase) where T : struct, Enum {
+        public static bool TryParseEnum<T>(this string value, out T enumValue, bool ignoreCase) where T : struct, Enum {
             T? parse = EnumHelper.TryParseEnum<T>(value, ignoreCase);
             // When parsing fails, enumValue is set to default(T), which is the member with value 0
             // whether or not that value is named.
@@ -383,7 +383,7 @@ namespace System
         /// <param name="enumValue">The enum value.</param>
         /// <returns><c>true</c> if successful, otherwise <c>false</c>.</returns>
         [ComVisible(true)]
-        public static bool TryParseEnum<T>(string value, out T enumValue) where T : struct, Enum {
+        public static bool TryParseEnum<T>(this string value, out T enumValue) where T : struct, Enum {
             return EnumHelper.TryParseEnum<T>(value, out enumValue, false);
         }
         /// <summary>
@@ -396,7 +396,7 @@ namespace System
         /// Enum value for the given value (cast) or null if the value could not be found.
         /// </returns>
         [ComVisible(true)]
-        public static T? TryParseEnum<T>(string value, bool ignoreCase) where T : struct, Enum {
+        public static T? TryParseEnum<T>(this string value, bool ignoreCase) where T : struct, Enum {
             // This also catches ArgumentNullException, so a null value returns null instead of
             // throwing. An OverflowException from numeric text that is too large is not caught and
             // still propagates.
@@ -416,7 +416,7 @@ namespace System
         /// Enum value for the given value (cast) or null if the value could not be found.
         /// </returns>
         [ComVisible(true)]
-        public static T? TryParseEnum<T>(string value) where T : struct, Enum {
+        public static T? TryParseEnum<T>(this string value) where T : struct, Enum {
             // IsDefined with a string only matches exact, case-sensitive names, so numeric text
             // and combined flags return null here. The overload that takes ignoreCase does not
             // behave this way.
@@ -424,6 +424,12 @@ namespace System
                 return EnumHelper.ParseEnum<T>(value);
             }
             return null;
+        }
+
+        [ComVisible(true)]
+        public static bool ValueIn<T>(T value, params T[] values) where T : struct, Enum {
+            // True when value equals one of the given values.
+            return Array.IndexOf(values, value) >= 0;
         }
     }
 }

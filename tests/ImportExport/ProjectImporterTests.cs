@@ -1,0 +1,126 @@
+using System;
+using System.Data.Linq;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Galvinia.Common.Base.Utils;
+using Galvinia.Common.ImportExportObjects.Models;
+using Xunit;
+
+namespace Galvinia.Tests.ImportExport
+{
+    public class ProjectImporterTests
+    {
+        private const string Xslt = "ProjectContainerSchemaImport.ForJson.xslt";
+
+        // The document the export writes: the container's own WriteXml, as XmlExporter calls it.
+        private static string Write(IProjectContainer container)
+        {
+            using (var text = new StringWriter())
+            {
+                using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                    container.WriteXml(writer);
+                return text.ToString();
+            }
+        }
+
+        private static Segment NewSegment(string name, Guid nodeStart, Guid nodeEnd, int order)
+        {
+            var segment = new Segment
+            {
+                SegmentID = Guid.NewGuid(), SegmentName = name, SegmentOrder = order, NodeStartID = nodeStart, NodeEndID = nodeEnd,
+                PipeTypeID = Guid.NewGuid(), PipeSizeID = Guid.NewGuid(), PipeLength = 12.5,
+                PipeTouchingInsulationTypeID = Guid.NewGuid(), PipeTouchingInsulationDimensionID = Guid.NewGuid(),
+                InsulationSizeID = 3, WeatherBarrierID = 2, CableID = 17, SafetyFactor = 10, TerminationAllowance = 1.25,
+                IsTemperatureSensingSegment = order == 1, Area = "A1", TagNumber = "HT-" + order,
+                SegmentHeatSinks = new EntitySet<SegmentHeatSink>(),
+                BillOfMaterialsEntries = new EntitySet<BillOfMaterialsEntry>(),
+                BillOfMaterialsSpecialEntries = new EntitySet<BillOfMaterialsSpecialEntry>()
+            };
+            segment.SegmentHeatSinks.Add(new SegmentHeatSink { SegmentHeatSinkID = Guid.NewGuid(), HeatSinkPipePropertyID = Guid.NewGuid(), Quantity = 4, SupportSpacing = 2.5, AllocationMultiplier = 1.5m });
+            segment.BillOfMaterialsEntries.Add(new BillOfMaterialsEntry { BillOfMaterialsEntryID = Guid.NewGuid(), SegmentID = segment.SegmentID, ItemNumber = 1, PartNumber = "P-1", Quantity = 2, Unit = "ea" });
+            return segment;
+        }
+
+        private static ProjectContainer NewContainer()
+        {
+            var project = new Project
+            {
+                ProjectID = Guid.NewGuid(), ProjectName = "Tank \"A\" \\ line\nsecond", ProjectNumber = "2024-01",
+                Remarks = "2020-01-02", LastModified = new DateTime(2024, 3, 4, 5, 6, 7), DateEntered = new DateTime(2024, 1, 2),
+                POAmount = 1234.5m, UnitID = 1, CultureID = 1033, ElectricalStandardsAgencyID = 2, AluminumTapeID = 5,
+                CircumferentialFixingTapeID = 6, MaxSpiralRatio = 1.5, WarningLabelInterval = 10,
+                Circuits = new EntitySet<Circuit>(), Panels = new System.Collections.Generic.List<Panel>()
+            };
+            var circuit = new Circuit
+            {
+                CircuitID = Guid.NewGuid(), ProjectID = project.ProjectID, CircuitName = "C-1", AnalysisTypeID = 1, TemperatureControlTypeID = 2,
+                CircuitConfigurationID = 1, CircuitBreakerTypeID = 3, Voltage = 240, MaintenanceTemp = 60, AutoignitionTemp = 200, IsTemplate = true,
+                CircuitEquipmentCoordinates = new EntitySet<CircuitEquipmentCoordinate>(), CircuitReferenceDrawings = new EntitySet<CircuitReferenceDrawing>(),
+                Connections = new EntitySet<Connection>()
+            };
+            var connection = new Connection
+            {
+                ConnectionID = Guid.NewGuid(), CircuitID = circuit.CircuitID, ConnectionName = "X-1", IsParallelHeater = true, CableFamilyID = 4,
+                InstallationMethodID = 1, MaxExposureTemp = 150, MaxIntermittentExposure = 180, MinAmbientTemp = -20, MaxAmbientTemp = 40,
+                ChemicalExposureID = 1, Wind = 20, Segments = new EntitySet<Segment>(),
+                ConnectionDefaultComponent = new DefaultComponent { DefaultComponentID = Guid.NewGuid(), SensorID = Guid.NewGuid() },
+                ConnectionComponent = new ConnectionComponent { CatalogPartSensorID = Guid.NewGuid(), ComponentControlTypeSelectionID = 2, ConnectionComponentTags_ConnectionComponentID = new EntitySet<ConnectionComponentTag>() }
+            };
+            connection.ConnectionComponent.ConnectionID = connection.ConnectionID;
+            Guid[] nodes = { Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid() };
+            connection.Segments.Add(NewSegment("S-1", nodes[0], nodes[1], 1));
+            connection.Segments.Add(NewSegment("S-2", nodes[1], nodes[2], 2));
+            circuit.Connections.Add(connection);
+            project.Circuits.Add(circuit);
+            project.ProjectConfiguration = new ProjectConfiguration { ProjectID = project.ProjectID };
+            project.ProjectConfiguration.ProjectDefaultTagNames.Add(new ProjectDefaultTagName { ProjectDefaultTagNameID = Guid.NewGuid(), ProjectID = project.ProjectID, DefaultTagFieldID = 2, DefaultTagFormat = "{0}-HT" });
+            project.ProjectConfiguration.CustomBomEntries.Add(new BillOfMaterialsCustomEntry { BillOfMaterialsCustomEntryID = Guid.NewGuid(), PartNumber = "C-9", Unit = "m" });
+            var breaker = new Breaker { BreakerID = Guid.NewGuid(), BreakerNumber = "1", BreakerPhaseTypeID = 1, SpaceNumber = 2,
+                DesignHeaterSetBreakers_BreakerID = new System.Collections.Generic.List<DesignHeaterSetBreaker>(), ExternalLoadCircuitBreakers_BreakerID = new System.Collections.Generic.List<ExternalLoadCircuitBreaker>(),
+                DesignCircuitBreakers_BreakerID = new System.Collections.Generic.List<DesignCircuitBreaker> { new DesignCircuitBreaker { DesignCircuitBreakerID = Guid.NewGuid(), DesignCircuitID = circuit.CircuitID } } };
+            breaker.DesignCircuitBreakers_BreakerID[0].BreakerID = breaker.BreakerID;
+            project.Panels.Add(new Panel { PanelID = Guid.NewGuid(), ProjectID = project.ProjectID, Name = "P-1", LastModified = project.LastModified, MainBreakerSize = 100,
+                Breakers = new System.Collections.Generic.List<Breaker> { breaker } });
+
+            var container = new ProjectContainer { Project = project };
+            container.Nodes.AddRange(nodes.Select(n => new Node { NodeID = n, NodeTypeID = 1, XLocation = 1.5 }));
+            container.DesignCircuits.Add(new DesignCircuit { CircuitID = circuit.CircuitID, DesignStatusID = 1, CircuitOperatingLoad = 3.25 });
+            return container;
+        }
+
+        [Fact]
+        public void WrittenContainerReadsBackEqual()
+        {
+            ProjectContainer container = NewContainer();
+            string xml = Write(container);
+
+            IProjectContainer imported = new ProjectImporter().Import(xml, Xslt);
+
+            Assert.Equal(xml, Write(imported));
+            var segments = imported.Project.Circuits.Single().Connections.Single().Segments;
+            Assert.Equal(new[] { "S-1", "S-2" }, segments.Select(s => s.SegmentName));
+            Assert.Equal(container.Project.ProjectName, imported.Project.ProjectName);
+            Assert.Equal("2020-01-02", imported.Project.Remarks);
+        }
+
+        [Fact]
+        public void CircuitBelowVersion4IsReadWithoutIsTemplate()
+        {
+            Circuit circuit = NewContainer().Project.Circuits.Single();
+            circuit.Connections.Clear();
+            var document = new XmlDocument();
+            document.LoadXml(GenericSerializer.Serialize(circuit));
+            document.SelectSingleNode("//base/ver").InnerText = "3";
+            XmlNode isTemplate = document.SelectSingleNode("//circuit/IsTemplate");
+            isTemplate.ParentNode.RemoveChild(isTemplate);
+
+            Circuit read = GenericSerializer.Deserialize<Circuit>(document.OuterXml);
+
+            Assert.Equal(3, read.ver);
+            Assert.False(read.IsTemplate);
+            Assert.Equal(circuit.CircuitName, read.CircuitName);
+            Assert.Equal(circuit.AutoignitionTemp, read.AutoignitionTemp);
+        }
+    }
+}
