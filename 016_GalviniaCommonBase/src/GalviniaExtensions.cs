@@ -70,6 +70,22 @@ namespace Galvinia
             return value != true;
         }
 
+        // Forward to EnumHelper (namespace System), for files that do not use System.
+        public static T ToEnum<T>(this int value) where T : struct, Enum
+        {
+            return EnumHelper.ToEnum<T>(value);
+        }
+
+        public static T ToEnumOrDefault<T>(this object value, T defaultValue = default(T)) where T : struct, Enum
+        {
+            return EnumHelper.ToEnumOrDefault<T>(value, defaultValue);
+        }
+
+        public static T ToEnumIfDefined<T>(this object value) where T : struct, Enum
+        {
+            return EnumHelper.ToEnumIfDefined<T>(value);
+        }
+
         /// <summary>
         /// The localized description of the member (its LocalizableDescription), else its name.
         /// </summary>

@@ -11,13 +11,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
     public class LogEntry
     {
         public string Message { get; set; }
-        public string Title { get; set; }
-        public TraceEventType Severity { get; set; } = TraceEventType.Information;
-        public DateTime TimeStamp { get; set; } = DateTime.UtcNow;
-
-        public override string ToString() => Formatter.Format(this);
-
-        static readonly ILogFormatter Formatter = new TextFormatter();
     }
 }
 
@@ -27,13 +20,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging.Formatters
     public interface ILogFormatter
     {
         string Format(LogEntry log);
-    }
-
-    /// <summary>Writes timestamp, severity, title and message on one line.</summary>
-    public class TextFormatter : ILogFormatter
-    {
-        public string Format(LogEntry log) =>
-            $"{log.TimeStamp:yyyy-MM-dd HH:mm:ss} {log.Severity}: {(string.IsNullOrEmpty(log.Title) ? "" : log.Title + " - ")}{log.Message}";
     }
 }
 
@@ -48,21 +34,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging.TraceListeners
 
 namespace Microsoft.Practices.EnterpriseLibrary.Logging.Configuration
 {
-    /// <summary>Configuration of a custom trace listener: its type, and an instance built from it.</summary>
+    /// <summary>Configuration of a custom trace listener, named by the listener's ConfigurationElementType.</summary>
     public class CustomTraceListenerData
     {
-        public Type Type { get; set; }
-        public string Name { get; set; }
-        public ILogFormatter Formatter { get; set; }
-
-        public TraceListener BuildTraceListener()
-        {
-            var listener = (TraceListener)Activator.CreateInstance(Type);
-            listener.Name = Name;
-            if (listener is TraceListeners.CustomTraceListener custom)
-                custom.Formatter = Formatter;
-            return listener;
-        }
     }
 }
 
@@ -73,6 +47,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Common.Configuration
     public class ConfigurationElementTypeAttribute : Attribute
     {
         public ConfigurationElementTypeAttribute(Type configurationType) { ConfigurationType = configurationType; }
+
         public Type ConfigurationType { get; }
     }
 }

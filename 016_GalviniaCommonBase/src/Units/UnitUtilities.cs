@@ -126,7 +126,8 @@ namespace Galvinia.Common.Base.Units
             switch (numberType)
             {
                 case NumberType.Integer:
-                    sSizeFormat = "d";
+                    // "f0" rather than "d": the values formatted are doubles, which "d" rejects.
+                    sSizeFormat = "f0";
                     break;
                 
                 case NumberType.Decimal0:
