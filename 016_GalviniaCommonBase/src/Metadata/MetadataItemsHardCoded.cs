@@ -29,7 +29,7 @@ namespace Galvinia.Common.Base.Metadata
             // user.
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
 
-            UserInformation user = new UserInformation(testGuid, "TestUserName", "TestUserDisplayName", identity.User.Value, FileAccess.ReportFileAccess.GetDefaultReportDirectoryPath(), @"C:\Galvinia\VisiTrace3.0\programs\tmp\visitrace.xml");
+            UserInformation user = new UserInformation(testGuid, "TestUserName", "TestUserDisplayName", UserProvider.GetSecurityIdentifier(identity), FileAccess.ReportFileAccess.GetDefaultReportDirectoryPath(), @"C:\Galvinia\VisiTrace3.0\programs\tmp\visitrace.xml");
             UserInformations.Add(user);
 
             // The version number "1.2.3" never matches the version the base lookups search for, so

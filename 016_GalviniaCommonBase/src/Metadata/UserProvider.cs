@@ -61,7 +61,7 @@ namespace Galvinia.Common.Base.Metadata
             string username = string.Empty;
             if (identity != null)
             {
-                sid = identity.User.ToString();
+                sid = GetSecurityIdentifier(identity);
                 username = identity.Name;
             }
 
@@ -75,6 +75,16 @@ namespace Galvinia.Common.Base.Metadata
             var userLibrarySettingsFilePath = @"C:\Galvinia\VisiTrace3.0\programs\tmp\visitrace.xml";
             return new UserInformation(Guid.NewGuid(), username, caption, sid, 
                 myDocumentsFolder, userLibrarySettingsFilePath);
+        }
+
+        /// <summary>
+        /// The identity's security identifier. Mono has no SIDs on Unix: there the user's uid stands
+        /// in, in the Unix-user form S-1-22-1-uid.
+        /// </summary>
+        internal static string GetSecurityIdentifier(WindowsIdentity identity)
+        {
+            try { return identity.User.ToString(); }
+            catch (NotImplementedException) { return "S-1-22-1-" + identity.Token.ToInt64(); }
         }
 
         public void CreateUserFromArguments
