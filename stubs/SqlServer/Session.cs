@@ -85,9 +85,19 @@ namespace SqlServerStandIn
         public Dictionary<string, string> ColumnTypes(string schema, string table)
         {
             var cols = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var names = new List<string>();
             using (var c = Cmd("SELECT name, type FROM pragma_table_info(?, ?)", new object[] { table, schema }))
             using (var r = c.ExecuteReader())
-                while (r.Read()) cols[r.GetString(0)] = r.GetString(1);
+                while (r.Read()) { cols[r.GetString(0)] = r.GetString(1); names.Add(r.GetString(0)); }
+            // SQLite declares no type for a view's computed columns: take the ones CreateView wrote into the view's text.
+            if (cols.Values.Any(t => t.Length == 0) &&
+                Scalar("SELECT sql FROM " + Gen.Q(schema) + ".sqlite_master WHERE type = 'view' AND name = ? COLLATE NOCASE", new object[] { table }) is string sql &&
+                sql.IndexOf("/*types:", StringComparison.Ordinal) is int at && at >= 0)
+            {
+                var types = sql.Substring(at + 8, sql.IndexOf("*/", at, StringComparison.Ordinal) - at - 8).Split('|');
+                for (int i = 0; i < names.Count && i < types.Length; i++)
+                    if (cols[names[i]].Length == 0) cols[names[i]] = types[i];
+            }
             return cols;
         }
 
@@ -483,7 +493,8 @@ namespace SqlServerStandIn
                     break;
                 case ExecutableProcedureReference p when p.ProcedureReference.ProcedureReference != null:
                     var args = p.Parameters.Select(a => new KeyValuePair<string, object>(a.Variable?.Name,
-                        a.ParameterValue is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers.Last().Value : Eval(a.ParameterValue))).ToList();
+                        a.ParameterValue is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers.Last().Value :
+                        a.ParameterValue is IdentifierLiteral id ? id.Value : Eval(a.ParameterValue))).ToList();
                     ExecProc(p.ProcedureReference.ProcedureReference.Name.BaseIdentifier.Value, args);
                     break;
                 default: throw new SqlError(40000, "The SQL Server stand-in does not support this EXEC.");
@@ -536,7 +547,9 @@ namespace SqlServerStandIn
             string name = new Gen(this).TableName(v.SchemaObjectName);
             if (replace) NonQuery("DROP VIEW IF EXISTS " + name);
             string cols = v.Columns.Count > 0 ? " (" + string.Join(", ", v.Columns.Select(c => Gen.Q(c.Value))) + ")" : "";
-            NonQuery("CREATE VIEW " + name + cols + " AS " + g.Text);
+            // The SQL Server types of the select list, kept in the view's text for ColumnTypes.
+            string types = g.Types != null ? " /*types:" + string.Join("|", g.Types.Select(t => t?.ToString() ?? "")) + "*/" : "";
+            NonQuery("CREATE VIEW " + name + types + cols + " AS " + g.Text);
         }
 
         void AlterAdd(AlterTableAddTableElementStatement a, Gen g)

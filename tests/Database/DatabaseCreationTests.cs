@@ -1,0 +1,175 @@
+using System;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Dapper;
+using Galvinia.Common.EFDataAccess.Model;
+using Galvinia.Configuration.AssemblyAttributes;
+using Galvinia.Server.Tools.Common;
+using Xunit;
+
+namespace Galvinia.Tests.Database
+{
+    /// <summary>The database tool in an application domain of its own, so that it reads its own configuration file.</summary>
+    public class DbToolDomain : MarshalByRefObject
+    {
+        public DbToolDomain()
+        {
+            // The tool is an .exe, which the domain's probing does not look for.
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, new AssemblyName(e.Name).Name + ".exe");
+                return File.Exists(path) ? Assembly.LoadFrom(path) : null;
+            };
+        }
+
+        public int Run(string[] args, out string output)
+        {
+            var writer = new StringWriter();
+            Console.SetOut(writer);
+            int result = Galvinia.Server.Tools.DBTool.Program.Main(args);
+            output = writer.ToString();
+            return result;
+        }
+
+        public string LatestUpdateEntryVersion() => DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
+    }
+
+    /// <summary>The stand-in SQL Server in this process, and the client database the tool creates on it.</summary>
+    public class DatabaseFixture : IDisposable
+    {
+        readonly TcpListener listener;
+        readonly string data = Path.Combine(Path.GetTempPath(), "computrace-db-" + Guid.NewGuid().ToString("N"));
+        readonly AppDomain domain;
+        readonly string server;
+        public readonly DbToolDomain Tool;
+        public readonly int CreateResult;
+        public readonly string CreateOutput;
+
+        public DatabaseFixture()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            listener = SqlServerStandIn.Server.Start(port, data);
+            server = "127.0.0.1," + port;
+            // The tool looks for its scripts from the current folder up; they are copied beside it (CodeBase: the
+            // runner may load this assembly from a shadow copy).
+            string dir = Path.GetDirectoryName(new Uri(typeof(DbToolDomain).Assembly.CodeBase).LocalPath);
+            Directory.SetCurrentDirectory(dir);
+            domain = AppDomain.CreateDomain("DBTool", null, new AppDomainSetup
+            {
+                ApplicationBase = dir,
+                ConfigurationFile = Path.Combine(dir, "Galvinia.Server.Tools.DBTool.exe.config")
+            });
+            Tool = (DbToolDomain)domain.CreateInstanceAndUnwrap(typeof(DbToolDomain).Assembly.FullName, typeof(DbToolDomain).FullName);
+            CreateResult = Run(out CreateOutput, "/all", "/catalog:CompuTrace");
+        }
+
+        /// <summary>/creatingsyncdb leaves the user's client metadata file alone.</summary>
+        public int Run(out string output, params string[] args) =>
+            Tool.Run(args.Concat(new[] { "/environment:local", "/server:" + server, "/user:sa", "/password:sa", "/creatingsyncdb" }).ToArray(), out output);
+
+        public SqlConnection Open(string catalog)
+        {
+            var c = new SqlConnection("Data Source=" + server + ";Initial Catalog=" + catalog + ";User ID=sa;Password=sa;Connect Timeout=10");
+            c.Open();
+            return c;
+        }
+
+        public string Setting(string catalog, string name)
+        {
+            using (var c = Open(catalog))
+                return c.ExecuteScalar<string>("SELECT configuration_value FROM LocalConfiguration WHERE configuration_name = @name", new { name });
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(domain);
+            SqlConnection.ClearAllPools();
+            listener.Stop();
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>The stand-in keeps its databases in process-wide state: these tests run alone, not beside another stand-in.</summary>
+    [CollectionDefinition("Database", DisableParallelization = true)]
+    public class DatabaseCollection { }
+
+    [Collection("Database")]
+    public class DatabaseCreationTests : IClassFixture<DatabaseFixture>
+    {
+        readonly DatabaseFixture f;
+        public DatabaseCreationTests(DatabaseFixture fixture) { f = fixture; }
+
+        [Fact]
+        public void ToolCreatesTheClientDatabaseAtTheNewestUpdateEntry()
+        {
+            Assert.True(f.CreateResult == 0, f.CreateOutput);
+            Assert.Equal("6.1.21.14", f.Tool.LatestUpdateEntryVersion());
+            Assert.Equal("6.1.21.14", f.Setting("CompuTrace", "DatabaseSchemaVersion"));
+            Assert.Equal(AssemblyConstants.COLLABORATION_COMPATIBILITY_REVISION_STRING, f.Setting("CompuTrace", "CollaborationCompatibilityRevision"));
+            Assert.Equal("Client", f.Setting("CompuTrace", "DatabaseType"));
+
+            Assert.Equal(0, f.Run(out string output, "/version", "/catalog:CompuTrace"));
+            Assert.Contains("6.1.21.14", output);
+        }
+
+        [Fact]
+        public void CreatingAnExistingDatabaseReportsIt()
+        {
+            Assert.Equal(2, f.Run(out _, "/create", "/catalog:CompuTrace"));
+        }
+
+        [Fact]
+        public void UpgradeAppliesTheNewerEntryToAnOlderDatabase()
+        {
+            Assert.Equal(0, f.Run(out _, "/create", "/catalog:CompuTraceOld"));
+            using (var c = f.Open("CompuTraceOld"))
+                c.Execute(@"UPDATE LocalConfiguration SET configuration_value = '6.1.21.13' WHERE configuration_name = 'DatabaseSchemaVersion';
+                            UPDATE LocalConfiguration SET configuration_value = '13' WHERE configuration_name = 'CollaborationCompatibilityRevision'");
+
+            Assert.Equal(0, f.Run(out _, "/upgrade", "/catalog:CompuTraceOld"));
+
+            Assert.Equal("6.1.21.14", f.Setting("CompuTraceOld", "DatabaseSchemaVersion"));
+            Assert.Equal("14", f.Setting("CompuTraceOld", "CollaborationCompatibilityRevision"));
+        }
+
+        /// <summary>The entity model of 020 compiled without a database, so it can be laid over the created one.</summary>
+        private sealed class ModelProbe : ComputraceEntities
+        {
+            public static readonly Type[] EntityTypes = typeof(ComputraceEntities).GetProperties()
+                .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>))
+                .Select(p => p.PropertyType.GetGenericArguments()[0]).ToArray();
+
+            public DbCompiledModel Compile()
+            {
+                var builder = new DbModelBuilder();
+                foreach (var t in EntityTypes) builder.RegisterEntityType(t);
+                OnModelCreating(builder);
+                return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2008")).Compile();
+            }
+        }
+
+        [Fact]
+        public void EveryEntitySetReadsTheCreatedDatabase()
+        {
+            DbCompiledModel model;
+            using (var probe = new ModelProbe()) model = probe.Compile();
+
+            using (var context = new DbContext(f.Open("CompuTrace"), model, true))
+            {
+                foreach (var t in ModelProbe.EntityTypes) context.Set(t).Load();
+
+                Assert.Contains(context.Set<CableFamily>().Local, cf => cf.CableFamilyID == 16 && cf.CableFamilyName == "HPT");
+                Assert.Equal(12, context.Set<STATICDATA_QCoefficients>().Local.Count(q => q.FieldName == "m_qout_coef1"));
+            }
+        }
+    }
+}
