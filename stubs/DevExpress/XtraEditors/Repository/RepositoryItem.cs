@@ -129,4 +129,10 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Turns an entered value into the edit value.</summary>
         public virtual object ParseValue(object value) => value;
     }
+
+    /// <summary>The repository items a control (bar manager, grid, tree) keeps for its cells and bar items.</summary>
+    public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+    }
 }
