@@ -20,6 +20,7 @@ namespace Galvinia.Common.Base
         None = 3,
         NA = None,
         NotApplicable = None,
+        Exposed = None,
         UserDefined = 4,
         cCustom = UserDefined,
         FIVE = 5,

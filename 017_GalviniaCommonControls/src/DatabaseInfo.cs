@@ -87,7 +87,7 @@ namespace Galvinia.Common.Controls
           return String.Empty;
         }
 
-        return String.Format(CultureInfo.CurrentCulture, InstallationMessages.UI_CurrentVersionDisplay_FORMAT1, this.CurrentSchemaVersion);
+        return String.Format(CultureInfo.CurrentCulture, InstallationMessages.UI_CurrentVersionDisplay_FORMAT1, this.CurrentSchemaVersion.Split('.'));
       }
     }
 
@@ -303,7 +303,7 @@ namespace Galvinia.Common.Controls
     {
       String strConnectionString;
 
-      if (eDatabaseType == CompuTraceDatabaseType.SERVER) {
+      if (eDatabaseType == CompuTraceDatabaseType.Global) {
         var metadataEditor = MetadataItemsFactory.GetServerMetadataEditor("Default", "http://localhost:8321/");
         strConnectionString = ((IMetadataItems)metadataEditor).GetServerProjectDatabase().ConnectionString;
       }
@@ -339,7 +339,7 @@ namespace Galvinia.Common.Controls
       try {
         IMetadataEditor metadataEditor;
         IProjectDatabase projectDatabase;
-        if (eDatabaseType == CompuTraceDatabaseType.SERVER) {
+        if (eDatabaseType == CompuTraceDatabaseType.Global) {
           metadataEditor = MetadataItemsFactory.GetServerMetadataEditor("Default", "http://localhost:8321/");
           projectDatabase = ((IMetadataItems)metadataEditor).GetServerProjectDatabase();
         }

@@ -19,7 +19,7 @@ namespace Galvinia.Common.DomainObjects
         /// <param name="table"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        public static T Get<T>(this List<T> table, int id) where T : class, IKeyEntity<int>
+        public static T Get<T>(this IEnumerable<T> table, int id) where T : class, IKeyEntity<int>
         {
             // Single also throws when two entities share the key, so a list holding duplicate IDs
             // fails here instead of returning either one.
@@ -34,7 +34,7 @@ namespace Galvinia.Common.DomainObjects
         /// <param name="table"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        public static T Get<T>(this List<T> table, Guid id) where T : class, IKeyEntity<Guid>
+        public static T Get<T>(this IEnumerable<T> table, Guid id) where T : class, IKeyEntity<Guid>
         {
             // Same rule as the int overload: exactly one match or an exception, and an empty list
             // always throws.

@@ -53,6 +53,15 @@ namespace Galvinia.Common.Base.Units
         LinearLength = General,
         Output = General,
         ElectricalInput = Invariant,
-        None = Invariant
+        None = Invariant,
+        TemperatureUnit = Temperature,
+        PipeSizeUnit = Pipe,
+        SizeDiameter = Pipe,
+        InsulationSizeUnit = Insulation,
+        LengthDistance = General,
+        SurfaceArea = General,
+        Power = General,
+        PowerUnit = General,
+        UnitSystem = General
     }
 }

@@ -31,6 +31,22 @@ namespace Galvinia.Common.DomainObjects.CompatibilityFramework
         }
         #endregion
 
+        /// <summary>
+        /// The lookup tables of ICompatibilityFramework. Neither constructor fills them: the Load
+        /// methods below link the objects to each other directly instead.
+        /// </summary>
+        public IDictionary<ElectricalStandardsClass, IList<CableFamily>> CableFamilyByElectricalStandardsClass { get; } = new Dictionary<ElectricalStandardsClass, IList<CableFamily>>();
+        public IDictionary<ElectricalStandardsDivisionOrZone, IList<CableFamily>> CableFamilyByElectricalStandardsDivisionOrZone { get; } = new Dictionary<ElectricalStandardsDivisionOrZone, IList<CableFamily>>();
+        public IDictionary<ElectricalStandardsGroup, IList<CableFamily>> CableFamilyByElectricalStandardsGroup { get; } = new Dictionary<ElectricalStandardsGroup, IList<CableFamily>>();
+        public IDictionary<CableFamilyCertification, IList<CablePart>> CablePartByCableFamilyCertification { get; } = new Dictionary<CableFamilyCertification, IList<CablePart>>();
+        public IDictionary<TClass, IList<CablePart>> CablePartByTClass { get; } = new Dictionary<TClass, IList<CablePart>>();
+        public IDictionary<CableFamily, IList<CatalogPart>> CatalogPartByCableFamily { get; } = new Dictionary<CableFamily, IList<CatalogPart>>();
+        public IDictionary<ElectricalStandardsClass, IList<CatalogPart>> CatalogPartByElectricalStandardsClass { get; } = new Dictionary<ElectricalStandardsClass, IList<CatalogPart>>();
+        public IDictionary<ElectricalStandardsDivisionOrZone, IList<CatalogPart>> CatalogPartByElectricalStandardsDivisionOrZone { get; } = new Dictionary<ElectricalStandardsDivisionOrZone, IList<CatalogPart>>();
+        public IDictionary<ElectricalStandardsGroup, IList<CatalogPart>> CatalogPartByElectricalStandardsGroup { get; } = new Dictionary<ElectricalStandardsGroup, IList<CatalogPart>>();
+        public IDictionary<CatalogPartLocalControl, IList<CatalogPartSensor>> SensorByLocalControl { get; } = new Dictionary<CatalogPartLocalControl, IList<CatalogPartSensor>>();
+        public IDictionary<CompatibilityCableSelectEntry, CatalogPart> CatalogPartByCompatibilityCableSelectEntry { get; } = new Dictionary<CompatibilityCableSelectEntry, CatalogPart>();
+
         public void LoadElectricalStandardsClassTClass(IQueryable<ElectricalStandardsClass> standardsClasses, IQueryable<TClassCompatibility> compatibilities, IQueryable<TClass> tClasses)
         {
             foreach (ElectricalStandardsClass standardsClass in standardsClasses)

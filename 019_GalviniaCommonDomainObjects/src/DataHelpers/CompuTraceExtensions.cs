@@ -5,9 +5,12 @@ using System.Data.Linq;
 using System.Reflection;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
+using static Galvinia.Common.DataAccess.EntityTableExtensions;
 
 namespace Galvinia.Common.DomainObjects.DataHelpers
 {
+	using DataObjectUtilities = Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+
     /// <summary>
     /// Extension methods for DomainObjects
     /// </summary>

@@ -11,6 +11,8 @@ using Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Common.DomainObjects.DataHelpers
 {
+	using DataObjectUtilities = Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+
 	/// <summary>
 	/// Builds a per-entity lookup from property enum members to unit specifications once, in the
 	/// static constructor, and serves later requests from that cache. Any exception during setup
@@ -109,7 +111,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					var icolCustomPropertyUnits = GetPropertyUnits(tCustomPropertyMembersEnum);
 					// Custom members are merged into the same per-entity dictionary. They cannot
 					// collide with regular members because their enum type differs.
-					_UnitSpecs[eEntity].AddRange(icolCustomPropertyUnits.ToDictionary(a => a.Key, a => a.Value));					
+					icolCustomPropertyUnits.ForEach(a => _UnitSpecs[eEntity].Add(a.Key, a.Value));					
 				}
 			}
 		}

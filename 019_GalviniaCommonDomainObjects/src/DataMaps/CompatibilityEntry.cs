@@ -12,7 +12,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps
         /// </summary>
         public static void CreateMap(IMapperConfigurationExpression cfg)
         {
-            cfg.CreateMap<EFDataAccess.Model.CompatibilityEntry, DataObjects.CompatibilityEntry>()
+            cfg.CreateMap<Common.EFDataAccess.Model.CompatibilityEntry, DataObjects.CompatibilityEntry>()
                 .ForMember(dest => dest.CompatibilityEntryID, opt => opt.MapFrom(src => src.CompatibilityEntryID))
                 .ForMember(dest => dest.EntryName, opt => opt.MapFrom(src => src.EntryName))
                 .ForMember(dest => dest.EntryTypeID, opt => opt.MapFrom(src => src.EntryTypeID))

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Extensions;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
 using System.Diagnostics;
 using Galvinia.Common.Resources;

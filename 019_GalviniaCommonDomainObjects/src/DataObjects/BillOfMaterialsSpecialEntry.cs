@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.Extensions;
 using Galvinia.Common.DomainObjects.Interfaces;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
@@ -13,7 +12,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// Special or warning line of a segment's bill of materials. It is kept in the segment's
     /// BillOfMaterialsSpecialEntries collection by the Segment setter.
     /// </summary>
-    public class BillOfMaterialsSpecialEntry : DataObjectsPropertyEvents<BillOfMaterialsSpecialEntry>, ICircuitEntity
+    public class BillOfMaterialsSpecialEntry : DataObjectsPropertyEvents<BillOfMaterialsSpecialEntry>, ICircuitEntity, IKeyEntity<Guid>, IBoMEntry
     {
         #region Static functions
         /// <summary>

@@ -128,7 +128,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
 
-        public bool IsOwnedByUser(DataModels.Usage.User user)
+        public bool IsOwnedByUser(User user)
         {
             // Needs a panel with an owner and user; a breaker without a panel throws here.
             return this.Panel.PanelOwner.User.WindowsUserSecurityIdentifier == user.WindowsUserSecurityIdentifier;

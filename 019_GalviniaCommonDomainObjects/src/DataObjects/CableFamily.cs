@@ -13,9 +13,7 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Exceptions;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.DataObjects.DAL;
 using Galvinia.Common.DomainObjects.DataObjects.DTO;
-using Galvinia.Common.DomainObjects.DataObjects.ObjectStateHelper;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.Resources;
@@ -276,6 +274,24 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             return temp;
         }
 
+
+        /// <summary>
+        /// The circuit's intermittent exposure limit: the intermittent-on rating at the circuit's
+        /// voltage, rounded to whole degrees; null when the family has none.
+        /// </summary>
+        public int? GetMaxIntermittentTemp(Circuit circuit)
+        {
+            double? temp = GetMaxIntermittentOnTemp(circuit, circuit.Voltage);
+            return temp.HasValue ? (int?)Math.Round(temp.Value) : null;
+        }
+
+        /// <summary>
+        /// An ambient sensing control type; a missing control type is not ambient sensing.
+        /// </summary>
+        private bool IsAmbientSensing(TemperatureControlType controlType)
+        {
+            return controlType != null && TemperatureControlType.IsAmbient(controlType.EnumValue);
+        }
 
         /// <summary>
         /// Mirrors MaxIntermittentOnTemp for the off rating, with the same null meaning "no

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.EFDataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.Extensions;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.EFDataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.Extensions;
 using System.Linq;
 using System.Globalization;
 namespace Galvinia.Common.DomainObjects.DataObjects

@@ -1,7 +1,5 @@
 using System;
 using System.Data.Linq;
-using Galvinia.Common.DataAccess;
-using Galvinia.Common.DomainObjects.Reference;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

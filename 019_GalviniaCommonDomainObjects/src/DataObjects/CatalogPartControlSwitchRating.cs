@@ -1,12 +1,8 @@
 using System;
 using System.Data.Linq;
 using System.Linq.Expressions;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.DataObjects.Reference.JoinEntities.Sequencer;
-using Galvinia.Common.DomainObjects.Expressions;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Users;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

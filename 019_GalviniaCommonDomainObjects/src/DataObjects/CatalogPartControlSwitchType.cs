@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Linq;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.DataObjects.Reference.JoinEntities.Sequencer;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Users;
 using Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

@@ -2,13 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq.Expressions;
-using Galvinia.Common.DataAccess;
-using Galvinia.Common.DomainObjects.DataModels.Circuit;
-using Galvinia.Common.DomainObjects.DataModels.Package;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.DataObjects.Reference.JoinEntities.Sequencer;
-using Galvinia.Common.DomainObjects.Expressions;
-using Galvinia.Common.DomainObjects.Users;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

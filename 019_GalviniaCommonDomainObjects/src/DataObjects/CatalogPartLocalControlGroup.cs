@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
-    public class CatalogPartLocalControlGroup : DataObjectsPropertyEvents<CatalogPartLocalControlGroup>, Interfaces.IKeyEntity<int>
+    public class CatalogPartLocalControlGroup : DataObjectsPropertyEvents<CatalogPartLocalControlGroup>, DomainObjects.Interfaces.IKeyEntity<int>
     {
         /// <summary>
         /// Returns null for a null model, so a caller mapping a list of models must expect null

@@ -7,16 +7,13 @@ using System.Linq.Expressions;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.Base.Utils;
-using Galvinia.Common.DomainObjects.DataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataObjects.EventArguments;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.DataObjects.Validation;
 using Newtonsoft.Json;
-using Galvinia.Common.EFDataAccess.DomainObject;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
@@ -512,6 +509,18 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 }
 
                 this.SendPropertyChanged(CustomPropertyMembers.TemperatureSensingSegment);
+            }
+        }
+
+        /// <summary>
+        /// Only a pipe-sensing control (with or without limiter) has its sensor on a segment.
+        /// </summary>
+        public bool CanSetTemperatureSensingSegment
+        {
+            get
+            {
+                return this.TemperatureControlType != null && this.TemperatureControlType.EnumValue.ValueIn(
+                    e_TemperatureControl.PipeSensed, e_TemperatureControl.ControlLimitedDesign, e_TemperatureControl.ControlLimitedDesign_NoLimiter);
             }
         }
 

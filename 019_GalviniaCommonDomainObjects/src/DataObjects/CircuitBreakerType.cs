@@ -353,7 +353,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     #region CircuitEquipmentCoordinate
 
     public partial class CircuitEquipmentCoordinate : DataObjectsPropertyEvents<CircuitEquipmentCoordinate>, ICircuitStatus,
-        ICircuitEntity, ICompuTraceDetailEntity, ICompuTraceEntity
+        ICircuitEntity, ICompuTraceDetailEntity, ICompuTraceEntity, IKeyEntity<Guid>
     {
         public CircuitEquipmentCoordinate()
         {
@@ -1207,7 +1207,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     #region CircuitReference
 
     public partial class CircuitReference : DataObjectsPropertyEvents<CircuitReference>, ICircuitStatus,
-        ICircuitEntity
+        ICircuitEntity, IKeyEntity<Guid>
     {
         #region Properties
 

@@ -392,7 +392,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// null import fields as well. Setting Circuit first adds this drawing to the circuit's
         /// collection.
         /// </summary>
-        public CircuitReferenceDrawing(Galvinia.Common.ImportExportObjects.Models.CircuitReferenceDrawing drawing, IReferenceDataStore referenceDataStore, Project project, Circuit circuit)
+        public CircuitReferenceDrawing(Galvinia.Common.ImportExportObjects.Models.CircuitReferenceDrawing drawing, IReferenceDataStore referenceDataStore, Project project, Circuit circuit = null)
         {
             this.Circuit = circuit;
             this.Project = project;

@@ -6,7 +6,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// Keyed by CircumferentialFixingTapeID through ID; returns null from CreateFromModel for a
     /// null model.
     /// </summary>
-    public class CircumferentialFixingTape : DataObjectsPropertyEvents<CircumferentialFixingTape>, Interfaces.IKeyEntity<int>
+    public class CircumferentialFixingTape : DataObjectsPropertyEvents<CircumferentialFixingTape>, DomainObjects.Interfaces.IKeyEntity<int>
     {
         public static CircumferentialFixingTape CreateFromModel(Galvinia.Common.DomainObjects.DataModels.Reference.CircumferentialFixingTapeModel other)
         {

@@ -4,7 +4,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// Public fields only, so assignments raise no change notifications. ID returns
     /// CompatibilityID.
     /// </summary>
-    public class Compatibility : DataObjectsPropertyEvents<Compatibility>, Interfaces.IKeyEntity<int>
+    public class Compatibility : DataObjectsPropertyEvents<Compatibility>, DomainObjects.Interfaces.IKeyEntity<int>
     {
         public static Compatibility CreateFromModel(Galvinia.Common.DomainObjects.DataModels.Reference.CompatibilityModel other)
         {

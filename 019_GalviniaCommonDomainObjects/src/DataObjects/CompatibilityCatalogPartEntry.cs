@@ -4,7 +4,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// ID returns CompatibilityEntryID, so several entries for different catalog parts under one
     /// entry share the same ID.
     /// </summary>
-    public class CompatibilityCatalogPartEntry : Interfaces.IKeyEntity<int>
+    public class CompatibilityCatalogPartEntry : DomainObjects.Interfaces.IKeyEntity<int>
     {
         public static CompatibilityCatalogPartEntry CreateFromModel(Galvinia.Common.DomainObjects.DataStores.CompatibilityCatalogPartEntryView other)
         {

@@ -3,7 +3,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// <summary>
     /// Has no change notification base; the fields are public and set once from the model.
     /// </summary>
-    public class CompatibilityEntryType : Interfaces.IKeyEntity<int>
+    public class CompatibilityEntryType : DomainObjects.Interfaces.IKeyEntity<int>
     {
         public static CompatibilityEntryType CreateFromModel(Galvinia.Common.DomainObjects.DataModels.Reference.CompatibilityEntryTypeModel other)
         {

@@ -4,7 +4,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// ID is CompatibilityEntryID alone. Voltage and CatalogPartID are not part of the key, so
     /// duplicates by ID are expected.
     /// </summary>
-    public class CompatibilityVoltageSelectEntry : Interfaces.IKeyEntity<int>
+    public class CompatibilityVoltageSelectEntry : DomainObjects.Interfaces.IKeyEntity<int>
     {
         public static CompatibilityVoltageSelectEntry CreateFromModel(Galvinia.Common.DomainObjects.DataModels.Reference.CompatibilityVoltageSelectEntryModel other)
         {

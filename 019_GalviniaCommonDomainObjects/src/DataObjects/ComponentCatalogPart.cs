@@ -4,10 +4,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 
 using Galvinia.Common;
-using Galvinia.Common.DomainObjects.Common;
 using Galvinia.Common.DomainObjects.Interfaces;
 
-using Galvinia.Common.DomainObjects.DataModels.Interfaces;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

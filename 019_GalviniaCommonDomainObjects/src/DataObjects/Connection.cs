@@ -10,11 +10,8 @@ using AutoMapper;
 
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Utils;
-using Galvinia.Common.Base.Interfaces;
-using Galvinia.Common.Base.Attributes;
 
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.Validators;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
@@ -24,12 +21,9 @@ using Galvinia.Common.ImportExportObjects.Interfaces;
 using MappableConnection = Galvinia.Common.ImportExportObjects.Models.Connection;
 using MappableSegment = Galvinia.Common.ImportExportObjects.Models.Segment;
 using Galvinia.Common.ImportExportObjects.Models;
-using Galvinia.Common.ImportExportObjects.Enums;
 using System.Collections.Concurrent;
 using Galvinia.Common.Resources;
-using Galvinia.Common.Base.Attributes.ValidationAttributes;
 
-using Galvinia.Common.ObjectMapping;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
@@ -948,7 +942,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             get
             {
                 // One past the highest existing order. For example, orders 1, 2 and 5 give 6.
-                return Segments.MaxOrDefault(segment => segment.SegmentOrder) + 1;
+                return Segments.MaxOrDefault(segment => segment.SegmentOrder, 0) + 1;
             }
         }
         #endregion
@@ -987,7 +981,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                                                                                          );
             // The keys here are format strings, while AddTagSequences uses tag field names. The
             // two key sets only collide if a format string equals a field name.
-            ComponentTagSequences.AddRange(defaultCustomComponentSequences);
+            defaultCustomComponentSequences.ForEach(kv => ComponentTagSequences.Add(kv.Key, kv.Value));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Xml.Serialization;
 using System.Data.Linq;
@@ -13,7 +14,6 @@ using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using System.ComponentModel.DataAnnotations;
-using Galvinia.Common.Base.Attributes.ValidationAttributes;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Collections.ObjectModel;
 

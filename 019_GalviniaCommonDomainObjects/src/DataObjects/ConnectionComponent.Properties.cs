@@ -3,9 +3,9 @@ using Galvinia.Common.Base;
 using Galvinia.Common.ImportExportObjects;
 using AutoMapper;
 using Galvinia.Common.DomainObjects.Interfaces;
+using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using System.Xml.Serialization;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.Base.Data;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

@@ -14,7 +14,7 @@ using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {	
 	[Serializable]
-	public partial class ConnectionComponent : DataObjectsPropertyEvents<ConnectionComponent>, ICircuitStatus, ICircuitEntity, IValidatableEntity
+	public partial class ConnectionComponent : DataObjectsPropertyEvents<ConnectionComponent>, ICircuitStatus, ICircuitEntity, IValidatableEntity, IKeyEntity<Guid>
 	{
 		public enum PropertyMembers
 		{

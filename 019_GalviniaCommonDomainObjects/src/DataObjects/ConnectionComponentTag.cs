@@ -6,7 +6,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 	using System.Linq;
 	using System.Linq.Expressions;
     using Galvinia.Common.DomainObjects.Attributes;
-    using Galvinia.Common.DomainObjects.DataObjects.DataAccess;
     using Galvinia.Common.ImportExportObjects.Models;
     using Galvinia.Common.DomainObjects.Interfaces;
     using Galvinia.Common.DomainObjects.DataStores;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
-using Galvinia.Common.DomainObjects.Exporting;
 using Galvinia.Common.DomainObjects.Interfaces;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

@@ -3,10 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.DomainObjects.DataModels.Project;
-using Galvinia.Common.DomainObjects.DataModels.Tags;
-using Galvinia.Common.DomainObjects.DataObjects.Circuit;
-using Galvinia.Common.DomainObjects.DataObjects.Project;
-using Galvinia.Common.DomainObjects.DataObjects.Reference;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

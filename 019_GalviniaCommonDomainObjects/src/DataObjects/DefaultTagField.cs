@@ -7,7 +7,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// Shows the enum form while debugging rather than the raw ID.
     /// </summary>
     [DebuggerDisplay("DefaultFieldType: {EnumValue}")]
-    public class DefaultTagField : DataObjectsPropertyEvents<DefaultTagField>, Interfaces.IKeyEntity<int>
+    public class DefaultTagField : DataObjectsPropertyEvents<DefaultTagField>, DomainObjects.Interfaces.IKeyEntity<int>
     {
         private int _DefaultTagFieldID;
         private string _DefaultTagFieldName;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using AutoMapper;
 using Galvinia.Common.Base;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
@@ -14,7 +13,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 	/// Design result for one circuit. Identity and status come from the linked Circuit, DesignError
 	/// and DesignStatus objects when set, otherwise from the ids copied out of the model.
 	/// </summary>
-	public class DesignCircuit : DataObjectsPropertyEvents<DesignCircuit>, ICircuitStatus, ICircuitEntity, IElectricalCircuitEntity {
+	public class DesignCircuit : DataObjectsPropertyEvents<DesignCircuit>, ICircuitStatus, ICircuitEntity, IElectricalCircuitEntity, IKeyEntity<Guid> {
 		public static DesignCircuit CreateFromModel(DesignCircuitModel other)
 		{
 			if (other != null)
@@ -329,6 +328,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 			CircuitMaximumCurrent,
 			TotalCircuitHeaterLength,
 			ActualSafetyFactor,
+			TotalCircuitCurrent,
+			TotalCircuitBreakerSize
 		}
 
 		/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
@@ -12,7 +11,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 	/// Chosen breaker for one design circuit. Its size, name and active state are read through
 	/// DesignCircuit.Circuit, so both must be linked before they are used.
 	/// </summary>
-	public class DesignCircuitBreaker : DataObjectsPropertyEvents<DesignCircuitBreaker>, ICircuitStatus, IElectricalCircuitBreakerEntity
+	public class DesignCircuitBreaker : DataObjectsPropertyEvents<DesignCircuitBreaker>, ICircuitStatus, IElectricalCircuitBreakerEntity, IKeyEntity<Guid>
 	{
 		public static DesignCircuitBreaker CreateFromModel(DesignCircuitBreakerModel other)
 		{

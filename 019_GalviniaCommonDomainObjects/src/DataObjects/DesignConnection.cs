@@ -92,7 +92,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             , OperatingCurrent
             , MaximumCurrent
             , DesignError
-            , Connection
+            , Connection,
+            TotalCurrent,
+            CircuitBreakerSize
         }
 
         private int _NumberOfPasses;

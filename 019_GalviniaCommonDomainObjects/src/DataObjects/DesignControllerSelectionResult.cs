@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
-    public class DesignControllerSelectionResult : DataObjectsPropertyEvents<DesignControllerSelectionResult>, Interfaces.IKeyEntity<int>
+    public class DesignControllerSelectionResult : DataObjectsPropertyEvents<DesignControllerSelectionResult>, DomainObjects.Interfaces.IKeyEntity<int>
     {
         public static DesignControllerSelectionResult CreateFromModel(Galvinia.Common.DomainObjects.DataModels.Reference.DesignControllerSelectionResultModel other)
         {

@@ -315,6 +315,15 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             return (eErrorNumber != e_ErrorNumber.Success // Value is 0
                     && !DidWarningOccur(eErrorNumber));
         }
+
+        /// <summary>
+        /// The warning codes (a design that passes but carries warnings) are those of the data
+        /// access layer's DesignError.
+        /// </summary>
+        public static bool DidWarningOccur(e_ErrorNumber eErrorNumber)
+        {
+            return Galvinia.Common.DataAccess.DesignError.DidWarningOccur(eErrorNumber);
+        }
         #endregion
 
         #region IEntity implementation

@@ -472,6 +472,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             MaxTimeToTemp = 13,
             ActualSafetyFactor = 14,
             DesignResultsText = 15,
+            ActualOperatingCableTemp,
+            ActualOperatingCableTempForHt,
+            ActualOperatingPipeTemp,
+            ActualOperatingPipeTempForHt
         }
 	}
 }

@@ -6,7 +6,7 @@ using Galvinia.Common.DomainObjects.Interfaces;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
-    public partial class DesignSegment : DataObjectsPropertyEvents<DesignSegment>, ICircuitStatus, ICircuitEntity
+    public partial class DesignSegment : DataObjectsPropertyEvents<DesignSegment>, ICircuitStatus, ICircuitEntity, IKeyEntity<Guid>
     {
         /// <summary>
         /// Backing value for ChosenInsulationDimensionID; read only while InsulationDimension is

@@ -6,7 +6,6 @@ using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.DataValueObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.ImportExportObjects.Models;
 using Galvinia.Common.Resources;

@@ -2,17 +2,14 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.Contexts;
-using Galvinia.Common.DomainObjects.DataModels.ModelValidators;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.DataValidation;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.ImportExportObjects.Models;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
-    public class DesignSegmentHeaterSet : DataObjectsPropertyEvents<DesignSegmentHeaterSet>, ICircuitStatus, ICircuitEntity, IMultiParentChildEntity
+    public class DesignSegmentHeaterSet : DataObjectsPropertyEvents<DesignSegmentHeaterSet>, ICircuitStatus, ICircuitEntity, IMultiParentChildEntity, IKeyEntity<Guid>
     {        
         private Guid _DesignSegmentHeaterSetID;
         

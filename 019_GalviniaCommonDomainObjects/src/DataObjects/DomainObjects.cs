@@ -943,7 +943,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// Cable is counted by length. The unit symbol is the base length unit of the segment's
         /// unit system, so the quantity must already be expressed in that unit.
         /// </summary>
-        public BillOfMaterialsEntry(CablePart oCablePart, double dQuantity, Segment oSegment) : this(dQuantity, UnitType.Length.GetUnitSymbol(oSegment.Unit.GetUnitSystem(), UnitScale.Base), oSegment)
+        public BillOfMaterialsEntry(CablePart oCablePart, double dQuantity, Segment oSegment) : this(dQuantity, UnitUtilities.GetUnitSymbol(UnitType.Length, oSegment.Unit.GetUnitSystem(), UnitScale.Base), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.CablePartID = oCablePart.CablePartID;
@@ -957,7 +957,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// precedence over the cable part's part number.
         /// </summary>
         public BillOfMaterialsEntry(CablePart oCablePart, DesignMIQHeater miqHeater, Segment oSegment) : 
-            this(1, UnitType.Heater.GetUnitSymbol(), oSegment)
+            this(1, UnitUtilities.GetUnitSymbol(UnitType.Heater, oSegment.Unit.GetUnitSystem()), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.CablePartID = oCablePart.CablePartID;
@@ -980,7 +980,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// cold-lead comment is added.
         /// </summary>
         public BillOfMaterialsEntry(CablePart oCablePart, string partNumber, Segment oSegment) : 
-            this(1, UnitType.Heater.GetUnitSymbol(), oSegment)
+            this(1, UnitUtilities.GetUnitSymbol(UnitType.Heater, oSegment.Unit.GetUnitSystem()), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.CablePartID = oCablePart.CablePartID;

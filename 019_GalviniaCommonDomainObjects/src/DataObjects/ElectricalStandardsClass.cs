@@ -11,7 +11,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// DO object for ElectricalStandardsClass, represents one row in ElectricalStandardsClass table as an object
     /// ElectricalStandardsClass: Represents a historical class (either temperature or electrical) from a given scheme.
     /// </summary>
-    public class ElectricalStandardsClass : DataObjectsPropertyEvents<ElectricalStandardsClass>,IKeyEntity<int>,IKeyEntity
+    public partial class ElectricalStandardsClass : DataObjectsPropertyEvents<ElectricalStandardsClass>,IKeyEntity<int>,IKeyEntity
     {
         #region Fields
 

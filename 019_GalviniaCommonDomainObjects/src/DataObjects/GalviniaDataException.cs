@@ -1,11 +1,8 @@
 using System;
-using Galvinia.Common.DataAccess.Exceptions;
 using Galvinia.Common.Base.Exceptions;
-using Galvinia.Common.DomainObjects.DataAccessObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
 using System.Security.Permissions;
-using Galvinia.Common.Base.Exceptions.Serializable;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

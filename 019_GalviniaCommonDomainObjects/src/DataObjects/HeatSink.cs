@@ -4,14 +4,11 @@ using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.DataObjects.Calculators.HeatSink;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Exceptions;
 using Galvinia.Common.DomainObjects.Utilities;
 using Galvinia.Common.Resources;
 using Galvinia.Server.Tools.Common;
-using Galvinia.Server.Tools.Common.Calculators;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

@@ -2,7 +2,7 @@ using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.Interfaces;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
-	public class HeatSinkType : DataObjectsPropertyEvents<HeatSinkType>, Interfaces.IKeyEntity<int>
+	public class HeatSinkType : DataObjectsPropertyEvents<HeatSinkType>, DomainObjects.Interfaces.IKeyEntity<int>
 	{
 		#region Model Constructor
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataObjects.DTO;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

@@ -3,7 +3,7 @@ using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.Interfaces;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
-	public class InstallationMethod : DataObjectsPropertyEvents<InstallationMethod>, Interfaces.IKeyEntity<int>
+	public class InstallationMethod : DataObjectsPropertyEvents<InstallationMethod>, DomainObjects.Interfaces.IKeyEntity<int>
 	{
 		#region Model Constructor
 

@@ -51,7 +51,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
 	    public enum PropertyMembers
 		{
-			InsulationDimensionID, NominalInsulationSize, Thickness, ActualInnerDiameter, ActualOuterDiameter, InsulationType
+			InsulationDimensionID, NominalInsulationSize, Thickness, ActualInnerDiameter, ActualOuterDiameter, InsulationType,
+			MinimumSize,
+			MaximumSize,
+			SizeStep,
+			ThicknessStep
 		}
 		
 		public	System.Guid InsulationDimensionID

@@ -6,7 +6,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 	/// Reference entry whose integer ID maps to e_InsulationSize; the name is shown through
 	/// localized resources.
 	/// </summary>
-	public class InsulationSize : DataObjectsPropertyEvents<InsulationSize>, Interfaces.IKeyEntity<int>
+	public class InsulationSize : DataObjectsPropertyEvents<InsulationSize>, DomainObjects.Interfaces.IKeyEntity<int>
 	{
 		#region Model Constructor
 

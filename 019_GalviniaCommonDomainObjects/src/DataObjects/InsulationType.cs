@@ -92,7 +92,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             ,
             Promoted
             ,
-            ProjectID
+            ProjectID,
+            MaximumInsulationThickness,
+            MaximumOperatingTemperature
         }
 
         #region Member Instance Variables
@@ -898,6 +900,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             // The context is not consulted; the result is whatever _IsReferenced was last set to.
             return this._IsReferenced;
+        }
+
+        [Obsolete("This is being subsumed by the more generic 'Reload the IReferenceDataStore'")]
+        public void RefreshDetailEntitySets(IReferenceDataStore context)
+        {
+            throw new NotImplementedException();
         }
 
         public IUDEDataStore LoadDataStore(DataStoreFactory factory, Guid Id)

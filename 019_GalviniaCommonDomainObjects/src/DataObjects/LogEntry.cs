@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.Interfaces;

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.ChangeManagement;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Reconciliation.DomainModel.Project;
-using Galvinia.Common.Extensions;
 using Galvinia.Common.ImportExportObjects;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

@@ -215,7 +215,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         #region ICompuTraceDetailEntity
 
-        public Interfaces.IUserDefinableEntity ParentEntity
+        public DomainObjects.Interfaces.IUserDefinableEntity ParentEntity
         {
             get => PipeType;
             // The cast throws InvalidCastException when the value is a non-null entity that is not
@@ -278,7 +278,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             NominalDiameter,
             ActualInnerDiameter,
             ActualOuterDiameter,
-            PipeType
+            PipeType,
+            DiameterMinimum,
+            DiameterMaximum,
+            WallThickness
         }
         #endregion //DataMemberMethodsRegion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Linq;
-using Galvinia.Common.DomainObjects.DataMappers;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.Interfaces;

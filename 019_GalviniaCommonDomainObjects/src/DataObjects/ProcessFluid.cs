@@ -13,9 +13,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 	using Galvinia.Common.Resources;
 	using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 	using Galvinia.Common.DomainObjects.DataStores;
-	using Enums;
 	using Galvinia.Common.Base;
-	using Galvinia.Common.ImportExportObjects.Models.Reference;
 
 	/// <summary>
 	/// Domain object for one process fluid. Setters raise changing/changed notifications only when
@@ -782,6 +780,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		{
 			// Returns a cached flag set elsewhere. The context argument is not consulted.
 			return _IsReferenced;
+		}
+
+		[Obsolete("This is being subsumed by the more generic 'Reload the IReferenceDataStore'")]
+		public void RefreshDetailEntitySets(IReferenceDataStore context)
+		{
+		    throw new NotImplementedException();
 		}
 
 		public IUDEDataStore LoadDataStore(DataStoreFactory factory, Guid Id)

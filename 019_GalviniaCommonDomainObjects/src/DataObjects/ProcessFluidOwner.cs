@@ -1,5 +1,6 @@
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
+    using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 	using System;
 	using System.Data.Linq.Mapping;
 	using System.Data.Linq;

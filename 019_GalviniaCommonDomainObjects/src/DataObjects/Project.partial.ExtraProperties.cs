@@ -8,7 +8,6 @@ using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.Extensions;
 using Galvinia.Common.DomainObjects.DataModels;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Resources;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.Helpers;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataStores;
 using System.Data.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using Galvinia.Common.DomainObjects.DataModels.Project;
-using Galvinia.Common.DomainObjects.DataModels.Tags;
 using Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

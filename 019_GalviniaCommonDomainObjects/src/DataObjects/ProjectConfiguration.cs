@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Galvinia.Common.Base;
-using Galvinia.Common.DataAccess;
-using Galvinia.Common.DomainObjects.DataAccessObjects;
 using Galvinia.Common.ImportExportObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Attributes;

@@ -5,7 +5,6 @@ using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Interfaces.LoadObjects;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

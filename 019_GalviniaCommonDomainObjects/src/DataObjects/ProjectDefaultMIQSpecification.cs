@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Galvinia.Common.DataAccess.ToEntityFramework;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.ObjectMapping;
 

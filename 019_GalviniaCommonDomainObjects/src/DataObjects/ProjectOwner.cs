@@ -4,7 +4,6 @@ using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
-using Galvinia.Common.Enumerations;
 using Galvinia.Common.ImportExportObjects.Models;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

@@ -16,7 +16,7 @@ using Galvinia.Common.ImportExportObjects.Models;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
     [DebuggerDisplay("Segment: Name = {SegmentName}, ConnectionName = {ConnectionName}, CircuitName = {CircuitName}"), Serializable]
-    public class Segment : DataObjectsPropertyEvents<Segment>, Galvinia.Common.Base.Utils.ICustomTaggable, Galvinia.Common.Base.Utils.ICustomSequence, ICircuitStatus, Galvinia.Common.DomainObjects.Interfaces.IBoMOwner, ICircuitElementEntity, ICircuitEntity, IKeyEntity<System.Guid>, IKeyEntity, IMultiParentChildEntity, ICoreEntity, IValidatableEntity
+    public partial class Segment : DataObjectsPropertyEvents<Segment>, Galvinia.Common.Base.Utils.ICustomTaggable, Galvinia.Common.Base.Utils.ICustomSequence, ICircuitStatus, Galvinia.Common.DomainObjects.Interfaces.IBoMOwner, ICircuitElementEntity, ICircuitEntity, IKeyEntity<System.Guid>, IKeyEntity, IMultiParentChildEntity, ICoreEntity, IValidatableEntity
     {
         #region Constants
 

@@ -2,23 +2,18 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.DataInterfaces;
 using Galvinia.Common.Base.Units;
-using Galvinia.Common.Base.Utilities;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Queries;
 
 using Galvinia.Common.DomainObjects.DataModels;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.ImportExportObjects;
 
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.ObjectMapping.DataMappers;
 using Galvinia.Configuration;
 
 namespace Galvinia.Common.DomainObjects.DataObjects {
@@ -268,9 +263,8 @@ this._TClassName = other.TClassName;
     {
         get
         {
-            // The symbol comes from the default unit system, while the number is always the
-            // Celsius value, so the two may disagree if that default is not metric.
-            return string.Format(System.Globalization.CultureInfo.CurrentCulture, "{0} {1}{2}", this.TClassName, this.AutoIgnitionTempC, global::Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(global::Galvinia.Common.Base.Units.UnitType.Temperature));
+            // The number is the Celsius value, so the symbol is the metric one.
+            return string.Format(System.Globalization.CultureInfo.CurrentCulture, "{0} {1}{2}", this.TClassName, this.AutoIgnitionTempC, global::Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(global::Galvinia.Common.Base.Units.UnitType.Temperature, global::Galvinia.Common.Base.Units.UnitSystem.Metric));
         }
     }
     public string DisplayValueF

@@ -1,20 +1,15 @@
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.DataInterfaces;
-using Galvinia.Common.Base.Utilities;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Queries;
 
 using Galvinia.Common.DomainObjects.DataModels;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.ImportExportObjects;
 
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.ObjectMapping.DataMappers;
 using Galvinia.Configuration;
 
 namespace Galvinia.Common.DomainObjects.DataObjects {

@@ -1,5 +1,4 @@
 using System;
-using Galvinia.Common.DataAccess.ToEntityFramework;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 
 namespace Galvinia.Common.DomainObjects.DataObjects

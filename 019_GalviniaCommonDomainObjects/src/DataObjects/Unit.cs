@@ -251,7 +251,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
 
-        public UnitSystem GetUnitSystem(ProjectPreferenceCategory eProjectPreferenceCategory)
+        public UnitSystem GetUnitSystem(ProjectPreferenceCategory eProjectPreferenceCategory = ProjectPreferenceCategory.GeneralDimensions)
         {
             switch (eProjectPreferenceCategory)
             {

@@ -1,13 +1,9 @@
 using System;
 using System.Data;
 using System.Data.Linq;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.Attributes;
-using Galvinia.Common.DomainObjects.Collections;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.Expressions;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Users;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
 {

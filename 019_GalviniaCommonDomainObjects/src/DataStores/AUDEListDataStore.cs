@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
-using Galvinia.Common.DataAccess.DbContext;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataHelpers;
 

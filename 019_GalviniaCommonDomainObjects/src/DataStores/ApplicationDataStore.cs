@@ -9,6 +9,7 @@ using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.DomainObjects.Utilities;
 using Galvinia.Common.EFDataAccess.Model;
+using Culture = Galvinia.Common.DomainObjects.DataObjects.Culture;
 using ElectricalStandardsAgency = Galvinia.Common.DomainObjects.DataObjects.ElectricalStandardsAgency;
 using Unit = Galvinia.Common.DomainObjects.DataObjects.Unit;
 using User = Galvinia.Common.DomainObjects.DataObjects.User;

@@ -65,6 +65,10 @@ namespace Galvinia.Common.DomainObjects.DataStores
         /// </summary>
         private static void CreateEntityFrameworkLookupMappings(IMapperConfigurationExpression cfg)
         {
+            // The owners' HashValue is a LINQ to SQL Binary in the domain and a byte array in the
+            // entities (null stays null); a byte array becomes a Binary through its implicit conversion.
+            cfg.CreateMap<System.Data.Linq.Binary, byte[]>().ConvertUsing(binary => binary == null ? null : binary.ToArray());
+
             //Add one way maps updatable settings && read only settings
 
             EFDataAccess.AluminumTape.CreateMap(cfg);

@@ -2,14 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.Enums;
-using Galvinia.Common.Base.Interfaces.Repositories;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.ImportExportObjects.Interfaces;
 using Galvinia.Common.ImportExportObjects.Models;
-using Galvinia.Common.ImportExportObjects.Steps.SyncProject.Entities;
+using HeatSink = Galvinia.Common.DomainObjects.DataObjects.HeatSink;
+using InsulationDimension = Galvinia.Common.DomainObjects.DataObjects.InsulationDimension;
+using InsulationType = Galvinia.Common.DomainObjects.DataObjects.InsulationType;
+using MIQMethodOfProtection = Galvinia.Common.DomainObjects.DataObjects.MIQMethodOfProtection;
+using MIQQuickDisconnect = Galvinia.Common.DomainObjects.DataObjects.MIQQuickDisconnect;
+using MIQUsageMarking = Galvinia.Common.DomainObjects.DataObjects.MIQUsageMarking;
+using Node = Galvinia.Common.DomainObjects.DataObjects.Node;
+using PipeSize = Galvinia.Common.DomainObjects.DataObjects.PipeSize;
+using PipeType = Galvinia.Common.DomainObjects.DataObjects.PipeType;
+using ProcessFluid = Galvinia.Common.DomainObjects.DataObjects.ProcessFluid;
+using Project = Galvinia.Common.DomainObjects.DataObjects.Project;
+using SelectableCatalogPart = Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart;
 
 namespace Galvinia.Common.DomainObjects.DataStores
 {

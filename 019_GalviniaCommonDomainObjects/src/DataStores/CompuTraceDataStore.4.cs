@@ -9,13 +9,9 @@ namespace Galvinia.Common.DomainObjects.DataStores
 {
     using System.Data.Entity;
 
-    using Mapping;
-    using Models;
 
-    using Galvinia.Common.Base.Extensions;
     using Galvinia.Common.Base.Metadata;
     using Galvinia.Common.DomainObjects.DataObjects;
-    using Galvinia.Common.DomainObjects.Extensions;
     using Galvinia.Common.EFDataAccess;
     using Galvinia.Common.ImportExportObjects.Interfaces;
     using Galvinia.Server.Tools.Common;

@@ -2,32 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
-using Galvinia.Common.Base.Helpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataMaps.ImportExport;
-using Galvinia.Common.DomainObjects.DataObjects.ReferenceData;
-using Galvinia.Common.DomainObjects.DataObjects.ReferenceUnit;
-using Galvinia.Common.DomainObjects.DataObjectsExtensions.ReferenceData;
-using Galvinia.Common.DomainObjects.DataObjectsExtensions.Units;
-using Galvinia.Common.DomainObjects.DataStores.Common;
-using Galvinia.Common.DomainObjects.DataStores.ReferenceData;
-using Galvinia.Common.DomainObjects.DataStores.ReferenceUnit;
-using Galvinia.Common.DomainObjects.DataStores.Users;
-using Galvinia.Common.DomainObjects.IDataHandlers;
-using Galvinia.Common.DomainObjects.Migration;
-using Galvinia.Common.DomainObjects.Migration.Credentials;
-using Galvinia.Common.DomainObjects.Sorters;
 using Galvinia.Common.EFDataAccess;
 using Galvinia.Common.EFDataAccess.Model;
-using Galvinia.Common.EFDataAccess.Services.Project;
-using Galvinia.Common.EFProjectSelector.Models;
 using Galvinia.Common.ImportExportObjects.Interfaces;
 using Galvinia.Common.ImportExportObjects.Models;
-using Galvinia.Common.ImportExportObjects.Models.KendoGridModels;
 using Galvinia.Common.ObjectMapping;
-using Galvinia.Server.Tools.Common.ProjectConverter.Engines;
-using Galvinia.Server.Tools.Common.ProjectConverter.Models;
-using Galvinia.Server.Tools.Common.ProjectConverter.Models.Enums;
 
 namespace Galvinia.Common.DomainObjects.DataStores
 {

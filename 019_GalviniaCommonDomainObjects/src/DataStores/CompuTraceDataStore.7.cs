@@ -7,28 +7,14 @@ using System.Collections.Generic;
 using Galvinia.Common.Base.Metadata;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.Base.UserQueries;
-using Galvinia.Common.DomainObjects.CompuTrace.Mapping.ImportExportToDomain;
-using Galvinia.Common.DomainObjects.CompuTrace.Mapping.ImportExportToEFDataAccess.ReferenceData;
-using Galvinia.Common.DomainObjects.CompuTrace.Mapping.ImportExportToSdEntity;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
-using Galvinia.Common.DomainObjects.EFDataAccess.Entity;
-using Galvinia.Common.DomainObjects.Resources;
-using Galvinia.Common.DomainObjects.Resources.Interface;
-using Galvinia.Common.ImportExportObjects.FileFormat.Interfaces;
 using Galvinia.Common.ImportExportObjects.Models;
-using Galvinia.Common.ImportExportObjects.Models.Analog;
-using Galvinia.Common.DomainObjects.Resources.Product;
 using Galvinia.Common.DomainObjects.Utilities;
 using XmlData = Galvinia.Common.ImportExportObjects;
 using Galvinia.Common.Base.UserQueries.Conflict;
 using ConflictResolutionType = Galvinia.Common.Base.UserQueries.Conflict.e_ConflictResolutionType;
 using Galvinia.Common.EFDataAccess;
-using Galvinia.Common.ImportExportObjects.Models.Digital;
-using Galvinia.Common.DomainObjects.Resources.Device;
-using Galvinia.Common.DomainObjects.DataObjects.Panels;
-using Galvinia.Common.DomainObjects.DataObjects.SystemObjects;
-using Galvinia.Common.DomainObjects.DataObjects.UserDefinableEntityContainer;
 using Galvinia.Common.DomainObjects.Interfaces;
 using HeatSink = Galvinia.Common.DomainObjects.DataObjects.HeatSink;
 using InsulationType = Galvinia.Common.DomainObjects.DataObjects.InsulationType;
@@ -232,7 +218,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         /// into user-owned entities. It drops those that clash with built-in entries or that the
         /// user cancels. All four kinds follow the same rules, and an empty section adds nothing.
         /// </summary>
-        private List<IUserDefinableEntity> ExtractUDEsFromXmlProjectContainer(XmlData.Models.ProjectContainer pc, User user, QueryUserForConflict pUserInteractionCallback, IReferenceDataStore referenceDataStore)
+        private List<IUserDefinableEntity> ExtractUDEsFromXmlProjectContainer(XmlData.Models.IProjectContainer pc, User user, QueryUserForConflict pUserInteractionCallback, IReferenceDataStore referenceDataStore)
         {
             var uniqueUDEsForSaving = new List<IUserDefinableEntity>();
 
@@ -277,7 +263,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         string newName = null;
                         // Only overwrite if they say so - changes the ID if
                         if (HandleUserInteractionForImport(pUserInteractionCallback, typeof(HeatSink),
-                            heatSink.HeatSinkName, existingHeatSinks.Values.Select(hs => hs.HeatSinkName).AsEnumerable(), out newName) == ConflictResolutionType.Cancel)
+                            heatSink.HeatSinkName, existingHeatSinks.Values.Select(hs => hs.HeatSinkName).AsEnumerable(), ref newName) == ConflictResolutionType.Cancel)
                         {
                             excludedHeatSinkIds.Add(heatSink.ID);
                         }
@@ -322,7 +308,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         string newName = null;
                         // Only overwrite if they say so - changes the ID if
                         if (HandleUserInteractionForImport(pUserInteractionCallback, typeof(InsulationType),
-                            insulationType.InsulationTypeName, existingInsulationTypes.Values.Select(hs => hs.InsulationTypeName).AsEnumerable(), out newName) == ConflictResolutionType.Cancel)
+                            insulationType.InsulationTypeName, existingInsulationTypes.Values.Select(hs => hs.InsulationTypeName).AsEnumerable(), ref newName) == ConflictResolutionType.Cancel)
                         {
                             excludedInsulationTypeIds.Add(insulationType.ID);
                         }
@@ -365,7 +351,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         string newName = null;
                         // Only overwrite if they say so - changes the ID if
                         if (HandleUserInteractionForImport(pUserInteractionCallback, typeof(PipeType),
-                            pipeType.PipeTypeName, existingPipeTypes.Values.Select(hs => hs.PipeTypeName).AsEnumerable(), out newName) == ConflictResolutionType.Cancel)
+                            pipeType.PipeTypeName, existingPipeTypes.Values.Select(hs => hs.PipeTypeName).AsEnumerable(), ref newName) == ConflictResolutionType.Cancel)
                         {
                             excludedPipeTypeIds.Add(pipeType.ID);
                         }
@@ -408,7 +394,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         string newName = null;
                         // Only overwrite if they say so - changes the ID if
                         if (HandleUserInteractionForImport(pUserInteractionCallback, typeof(ProcessFluid),
-                            processFluid.ProcessFluidName, existingProcessFluids.Values.Select(hs => hs.ProcessFluidName).AsEnumerable(), out newName) == ConflictResolutionType.Cancel)
+                            processFluid.ProcessFluidName, existingProcessFluids.Values.Select(hs => hs.ProcessFluidName).AsEnumerable(), ref newName) == ConflictResolutionType.Cancel)
                         {
                             excludedProcessFluidIds.Add(processFluid.ID);
                         }

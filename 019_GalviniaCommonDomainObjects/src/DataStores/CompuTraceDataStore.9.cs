@@ -3,10 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-using Galvinia.Common.Base.Interfaces;
-using Galvinia.Common.Base.DataContracts;
 
-using Galvinia.Common.ImportExportObjects.Forms;
 using ImportExportInterfaces = Galvinia.Common.ImportExportObjects.Interfaces;
 
 using Galvinia.Common.DomainObjects.DataObjects;

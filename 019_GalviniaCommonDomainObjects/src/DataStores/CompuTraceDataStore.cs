@@ -6,15 +6,9 @@ using System.Data.Entity;
 using System.Linq;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.IoT;
-using Galvinia.Common.DomainObjects.Exceptions;
-using Galvinia.Common.DomainObjects.ExceptionsProjectLoad;
-using Galvinia.Common.DomainObjects.ExceptionsReference;
 using Galvinia.Common.DomainObjects.Utilities;
-using Galvinia.Common.DomainObjects.Utilities.Email;
-using Galvinia.Common.EFDataAccess.Model;
+using ComputraceEntities = Galvinia.Common.EFDataAccess.Model.ComputraceEntities;
 using Galvinia.Common.ImportExportObjects;
-using Galvinia.Common.ImportExportObjects.ImportExportObjects;
 using Galvinia.Common.ImportExportObjects.Interfaces;
 using Galvinia.Common.Resources;
 using Galvinia.Common.ObjectMapping;
@@ -203,7 +197,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         break;
                     case DataStoreFactory.UDEType.HeatSink:
                         HeatSink heatSink = (HeatSink)args.Entity;
-                        if (Project.Circuits.SelectMany(c => c.Connections).SelectMany(conn => conn.Segments).SelectMany(seg => seg.SegmentHeatSinks).Any(segHs => segHs.HeatSink == heatSink))
+                        if (Project.Circuits.SelectMany(c => c.Connections).SelectMany(conn => conn.Segments).SelectMany(seg => seg.SegmentHeatSinks).Any(segHs => segHs.HeatSinkPipeProperty?.HeatSink == heatSink))
                         {
                             throw new Exception("Attempt to delete in-use UDE");
                         }
@@ -217,7 +211,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         break;
                 }
             }
-            else if (args.ChangeType != DataStoreFactory.UDEChangeType.Insert)
+            else if (args.ChangeType != DataStoreFactory.UDEChangeType.Create)
             {
                 if (args.ChangeType == DataStoreFactory.UDEChangeType.Update)
                 {
@@ -238,7 +232,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                                 // with no previous size, or whose size no longer exists in the
                                 // updated type, ends up with a null PipeSize and needs a size
                                 // chosen again.
-                                segment.PipeSize = pipeType.PipeSizes.OrderBy(ps => ps.NominalSizeMM).FirstOrDefault(ps => oldSize != null && ps.NominalSize == oldSize.NominalSize); // may return null if not found
+                                segment.PipeSize = pipeType.PipeSizes.OrderBy(ps => ps.NominalDiameter).FirstOrDefault(ps => oldSize != null && ps.NominalDiameter == oldSize.NominalDiameter); // may return null if not found
                             }
 
 
@@ -257,7 +251,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                                 // InsulationDimensionMM; a dimension that is missing from the
                                 // updated type, or a segment with no previous dimension, becomes
                                 // null.
-                                segment.NonPipeTouchingInsulationDimension = insulationType.InsulationDimensions.OrderBy(id => id.InsulationDimensionMM).FirstOrDefault(ins => oldInsulationDimension != null && ins.InsulationDimensionMM == oldInsulationDimension.InsulationDimensionMM);
+                                segment.NonPipeTouchingInsulationDimension = insulationType.InsulationDimensions.OrderBy(id => id.NominalInsulationSize).FirstOrDefault(ins => oldInsulationDimension != null && ins.NominalInsulationSize == oldInsulationDimension.NominalInsulationSize);
                             }
 
 
@@ -265,19 +259,19 @@ namespace Galvinia.Common.DomainObjects.DataStores
                             {
                                 InsulationDimension oldInsulationDimension = segment.PipeTouchingInsulationDimension;
                                 segment.PipeTouchingInsulationType = insulationType;
-                                segment.PipeTouchingInsulationDimension = insulationType.InsulationDimensions.OrderBy(id => id.InsulationDimensionMM).FirstOrDefault(ins => oldInsulationDimension != null && ins.InsulationDimensionMM == oldInsulationDimension.InsulationDimensionMM);
+                                segment.PipeTouchingInsulationDimension = insulationType.InsulationDimensions.OrderBy(id => id.NominalInsulationSize).FirstOrDefault(ins => oldInsulationDimension != null && ins.NominalInsulationSize == oldInsulationDimension.NominalInsulationSize);
                             }
 
                             break;
                         case DataStoreFactory.UDEType.HeatSink:
                             HeatSink heatSink = (HeatSink)args.Entity;
 
-                            foreach (SegmentHeatSink segmentHeatSink in Project.Circuits.SelectMany(c => c.Connections).SelectMany(conn => conn.Segments).SelectMany(seg => seg.SegmentHeatSinks).Where(segHs => segHs.HeatSink == heatSink))
+                            foreach (SegmentHeatSink segmentHeatSink in Project.Circuits.SelectMany(c => c.Connections).SelectMany(conn => conn.Segments).SelectMany(seg => seg.SegmentHeatSinks).Where(segHs => segHs.HeatSinkPipeProperty?.HeatSink == heatSink))
                             {
                                 // Each heat sink property is picked by the segment heat sink's
                                 // pipe size; if the updated heat sink has no entry for that size,
                                 // the property becomes null.
-                                segmentHeatSink.HeatSinkPipeProperty = heatSink.HeatSinkPipeProperties_HeatSinkID.FirstOrDefault(prop => prop.PipeSize == segmentHeatSink.PipeSize);
+                                segmentHeatSink.HeatSinkPipeProperty = heatSink.HeatSinkPipeProperties_HeatSinkID.FirstOrDefault(prop => prop.PipeSize == segmentHeatSink.HeatSinkPipeProperty?.PipeSize);
                             }
                             break;
                         case DataStoreFactory.UDEType.ProcessFluid:
@@ -336,7 +330,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
 
             // an update is handled as a delete followed by an insert
-            if (args.ChangeType == DataStoreFactory.UDEChangeType.Insert || args.ChangeType == DataStoreFactory.UDEChangeType.Update)
+            if (args.ChangeType == DataStoreFactory.UDEChangeType.Create || args.ChangeType == DataStoreFactory.UDEChangeType.Update)
             {
                 switch (args.UdeType)
                 {

@@ -7,16 +7,12 @@ using System.Transactions;
 using AutoMapper;
 using Dapper;
 using Galvinia.Common.Base;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Project;
 
 using Galvinia.Common.DomainObjects.DataModels.Reference;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.Events;
 using Galvinia.Common.DomainObjects.Utilities;
 using Galvinia.Common.EFDataAccess;
-using Galvinia.Common.ImportExportObjects.InputObjects;
-using Galvinia.Common.ImportExportObjects.ProjectObjects;
 using Galvinia.Common.ObjectMapping;
 using Z.EntityFramework.Extensions;
 
@@ -2166,6 +2162,7 @@ WHERE
                                 if (_externalLoadCircuits.ContainsKey(externalLoadCircuitBreaker.ExternalLoadCircuitID))
                                 {
                                     externalLoadCircuitBreaker.SetExternalLoadCircuit(_externalLoadCircuits[externalLoadCircuitBreaker.ExternalLoadCircuitID]);
+                                    _externalLoadCircuits[externalLoadCircuitBreaker.ExternalLoadCircuitID].SetExternalLoadCircuitBreaker(externalLoadCircuitBreaker);
                                 }
                             }
                         }

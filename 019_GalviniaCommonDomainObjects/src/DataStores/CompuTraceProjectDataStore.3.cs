@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.Supporting.ReselectObjects;
 using Galvinia.Common.EFProjectSelector;
 using Dapper;
-using Entrance.DatabaseAccess.Pocos;
 
 namespace Galvinia.Common.DomainObjects.DataStores
 {

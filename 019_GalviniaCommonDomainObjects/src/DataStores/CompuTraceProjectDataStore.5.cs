@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Dapper;
 using Z.EntityFramework.Extensions;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.EFDataAccess.Contexts.CompuTrace;
 using Galvinia.Configuration.AssemblyAttributes;
 
 namespace Galvinia.Common.DomainObjects.DataStores

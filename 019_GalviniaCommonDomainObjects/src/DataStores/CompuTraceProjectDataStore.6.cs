@@ -1,23 +1,13 @@
 using System;
+using System.Linq;
 using System.Transactions;
 
-using Axiom.Data;
-using Axiom.Data.Dynamic;
-using Axiom.Mapping;
 
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.Objects;
-using Galvinia.Common.DomainObjects.PropertyObjects;
 using Galvinia.Common.DomainObjects.Utilities;
-using Galvinia.Common.DomainObjects.Mapping;
 using Galvinia.Common.Base;
 
 using Galvinia.Common.ImportExportObjects;
-using Galvinia.Common.ImportExportObjects.DataObjects;
-using Galvinia.Common.ImportExportObjects.Objects;
-using static Galvinia.Common.DomainObjects.Utilities.MIQSortHelper;
-using Galvinia.Common.EFProjectSelector.ViewModels;
 using Dom = Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Common.DomainObjects.DataStores

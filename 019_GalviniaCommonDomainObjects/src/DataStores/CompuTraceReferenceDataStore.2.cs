@@ -1,5 +1,3 @@
-using Galvinia.Common.DataAccess;
-using Galvinia.Common.DataAccess.Queries;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.Entity;

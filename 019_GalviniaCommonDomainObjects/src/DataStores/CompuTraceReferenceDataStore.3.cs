@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Galvinia.Common.DataAccess;
-using Galvinia.Common.DataAccess.ConnectionStrings;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
 using _BOMPackageGroupingModel = Galvinia.Common.DomainObjects.DataModels.Reference.BOMPackageGroupingModel;
 using Galvinia.Common.DomainObjects.DataObjects;

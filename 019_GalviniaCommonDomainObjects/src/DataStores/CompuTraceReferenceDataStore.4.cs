@@ -352,8 +352,6 @@ FROM Project p
             Parallel.Invoke(dataQueries.Where(o => o.PostMapAction != null).Select(o => o.PostMapAction).ToArray());
         }
 
-        public string ConnectionString { get; }
-
         /// <summary>
         /// The lookups are built once so each cable is matched in constant time rather than by
         /// scanning the child collections. A cable whose family ID is missing keeps no family.

@@ -208,6 +208,30 @@ namespace Galvinia.Common.DomainObjects.DataStores
             SubmittedChanges.SafeInvoke(this, new DataHelpers.SubmittedChangesEventArgs(new List<Type>(),
                 new List<Type>(), new List<Type>()));
         }
+
+        /// <summary>
+        /// Like the other UDE stores, this store offers no table access, change tracking or
+        /// disposal.
+        /// </summary>
+        System.Collections.IList IDataStore.GetTable(Type type)
+        {
+            throw new NotImplementedException();
+        }
+
+        IList<TEntity> IDataStore.GetTable<TEntity>()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool HasUnsavedChanges()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Dispose()
+        {
+            throw new NotImplementedException();
+        }
         #endregion
     }
 }

@@ -76,7 +76,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         /// <summary>
         /// Exposed as an enumerable, so callers cannot build further queries on it.
         /// </summary>
-        IEnumerable<ComponentCatalogPart> ComponentCatalogParts { get; }
+        IQueryable<ComponentCatalogPart> ComponentCatalogParts { get; }
         IQueryable<StandardPipeDiameter> StandardPipeDiameters { get; }
         IList<ReportTemplate> ReportTemplates { get; }
         IQueryable<StandardInsulationDimension> StandardInsulationDimensions { get; }

@@ -5,7 +5,6 @@ using AutoMapper;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.EntityFrameworkExtensions;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.EFDataAccess.Model;
 using Galvinia.Server.Tools.Common;

@@ -4,7 +4,6 @@ namespace Galvinia.Common.DomainObjects.DataStores
     using System.Collections.Generic;
     using System.Linq;
     using AutoMapper;
-    using Galvinia.Common.DataAccess;
     using Galvinia.Common.EFDataAccess.Model;
     using Galvinia.Common.DomainObjects.Interfaces;
     using Galvinia.Common.DomainObjects.DataObjects;

@@ -4,7 +4,6 @@ namespace Galvinia.Common.DomainObjects.DataStores
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Galvinia.Common.DataAccess;
     using Galvinia.Common.DomainObjects.DataObjects;
     using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
     using Galvinia.Common.DomainObjects.Interfaces;

@@ -1,6 +1,5 @@
 namespace Galvinia.Common.DomainObjects.DataStores
 {
-    using Galvinia.Common.DataAccess;
     using Galvinia.Common.EFDataAccess.Model;
     using Galvinia.Common.DomainObjects.DataObjects;
     using Galvinia.Common.DomainObjects.Interfaces;

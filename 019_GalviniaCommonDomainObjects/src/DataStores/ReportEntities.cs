@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Galvinia.Common.EFDataAccess.Model;
-using Galvinia.Common.EFProjectSelector.ViewModels;
 using Galvinia.Common.DomainObjects.Utilities;
 
 namespace Galvinia.Common.DomainObjects.DataStores

@@ -3,6 +3,13 @@ using System;
 namespace Galvinia.Common.DomainObjects.Interfaces
 {
     /// <summary>
+    /// An entity with a single identity member (see IKeyEntity&lt;TKey&gt;).
+    /// </summary>
+    public interface IKeyEntity
+    {
+    }
+
+    /// <summary>
     /// Typed key; the struct and IEquatable constraints rule out reference-type and null keys and
     /// allow comparison without boxing.
     /// </summary>

@@ -13,6 +13,8 @@ namespace Galvinia.Common.DomainObjects.Interfaces
     /// </summary>
     public interface IUserDefinableEntity : IOwnedEntity, INotifyPropertyChanged
     {
+        Guid ID { get; }
+
         Unit Unit { get; set; }
 
         bool UserDefined { get; set; }

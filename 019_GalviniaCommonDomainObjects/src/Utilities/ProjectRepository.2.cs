@@ -7,7 +7,6 @@ using System.Linq;
 using AutoMapper;
 using Dapper;
 using Galvinia.Common.Base;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;

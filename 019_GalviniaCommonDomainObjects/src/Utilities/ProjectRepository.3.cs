@@ -5,13 +5,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Galvinia.Common.DomainObjects.Circuits;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Calculators;
-using Galvinia.Common.DomainObjects.DataObjects.PersistanceDataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.ResistanceTemperatureDetectorConstraints;
 using Galvinia.Common.EFDataAccess.Model;
-using Galvinia.Server.Tools.Common.DatabaseHelperObjects;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Linq;
 using Data = Galvinia.Common.EFDataAccess.Model;
 using Domain = Galvinia.Common.DomainObjects.DataObjects;
-using y = Entrance.Extensions;
 
 namespace Galvinia.Common.DomainObjects.Utilities
 {

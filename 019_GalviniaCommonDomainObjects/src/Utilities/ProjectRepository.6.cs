@@ -5,15 +5,12 @@ using System.Linq;
 using AutoMapper;
 // Galvinia.Common Namespaces
 #region VSTS-10626 (Data Module Conversion)
-using Galvinia.Common.DataAccess;
 #endregion
-using Export = Galvinia.Common.ImportExportObjects.Database;
 using Galvinia.Common.Base;
 using Galvinia.Common.EFDataAccess;
 using Galvinia.Common.EFProjectSelector;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Utilities.QueryManagers;
 using Galvinia.Common.ImportExportObjects;
 using System.Data.Entity;
 using Z.EntityFramework.Extensions;

@@ -13,13 +13,11 @@ namespace Galvinia.Common.DomainObjects.Utilities
 
     using Base;
 
-    using DataAccess;
 
     using EFDataAccess;
 
     using Interfaces;
 
-    using Galvinia.Common.DomainObjects.Collections;
     using System.Collections.Generic;
 
     internal static partial class ProjectRepository

@@ -5,11 +5,7 @@ using System.Transactions;
 
 using Dapper;
 
-using Galvinia.Common.DataAccess;
-using Galvinia.Common.DataAccess.Exceptions;
 using Galvinia.Common.EFDataAccess;
-using Galvinia.Common.EFDataAccess.EFStateTracker;
-using Galvinia.Common.Base.Logging;
 using Galvinia.Common.DomainObjects.Interfaces;
 
 

@@ -3,7 +3,6 @@ using AutoMapper;
 using System;
 using System.Dynamic;
 using System.Runtime.CompilerServices;
-using Galvinia.Common.DomainObjects.ExpansionMethods;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess

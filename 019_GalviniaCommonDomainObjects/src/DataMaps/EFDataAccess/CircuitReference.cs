@@ -2,7 +2,6 @@ using Galvinia.Common.EFDataAccess.Model;
 using AutoMapper;
 using System.Dynamic;
 using System.Runtime.CompilerServices;
-using Galvinia.Common.DomainObjects.ExpansionMethods;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess

@@ -3,7 +3,6 @@ using Galvinia.Common.EFDataAccess;
 using Galvinia.Common.EFDataAccess.Model;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.ObjectMapping;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.ImportExportObjects;
  
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess

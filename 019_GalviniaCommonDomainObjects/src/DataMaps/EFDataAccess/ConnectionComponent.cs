@@ -7,11 +7,8 @@ using System.ComponentModel.DataAnnotations;
 
 using System.Linq.Expressions;
 
-using Galvinia.Resources;
 using Galvinia.Common.Base;
-using Galvinia.DataAccess;
 
-using PCES = Galvinia.Common.Base.PropertyChangedEventAssistant<System.String>;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
 {

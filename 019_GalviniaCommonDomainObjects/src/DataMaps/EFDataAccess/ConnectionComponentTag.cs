@@ -1,6 +1,5 @@
 using AutoMapper;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.EnumUtils;
 using Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess

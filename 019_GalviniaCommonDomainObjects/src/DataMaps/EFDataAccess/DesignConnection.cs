@@ -3,6 +3,8 @@ using Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
 {
+    using Model = Galvinia.Common.EFDataAccess.Model;
+
     /// <summary>
     /// This defines the mappings between Entity objects and Domain Objects
     /// </summary>

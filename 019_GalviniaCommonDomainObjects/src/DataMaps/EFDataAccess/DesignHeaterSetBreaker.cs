@@ -1,8 +1,5 @@
 using AutoMapper;
-using Galvinia.Common.DataAccess.Model;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.QueryObject;
-using Galvinia.Common.EFDataAccess.Data.Interface;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
 {

@@ -50,7 +50,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                     // not replaced, so the destination collections are expected to start empty.
                     foreach (var format in src.DesignSegmentFormatArguments)
                     {
-                        var formatArg = Mapper.Map<DesignSegmentFormatArgument>(format);
+                        var formatArg = Mapper.Map<DataObjects.DesignSegmentFormatArgument>(format);
                         // Set the back-reference before adding, so the child refers to this
                         // segment object rather than to a separate mapped copy.
                         formatArg.DesignSegment = dest;
@@ -58,20 +58,20 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                     }
                     foreach (var heaterSet in src.DesignSegmentHeaterSets)
                     {
-                        var heaterSetRes = Mapper.Map<DesignSegmentHeaterSet>(heaterSet);
+                        var heaterSetRes = Mapper.Map<DataObjects.DesignSegmentHeaterSet>(heaterSet);
                         heaterSetRes.DesignSegment = dest;
                     }
                     // Points are appended in the order the source collection enumerates them; no
                     // sorting is applied here.
                     foreach (var point in src.DesignSegmentHeatUpCoolDownPoints)
                     {
-                        var pointRes = Mapper.Map<DesignSegmentHeatUpCoolDownPoint>(point);
+                        var pointRes = Mapper.Map<DataObjects.DesignSegmentHeatUpCoolDownPoint>(point);
                         pointRes.DesignSegment = dest;
                         dest.DesignSegmentHeatUpCoolDownPoints.Add(pointRes);
                     }
                     foreach (var miqHeater in src.DesignSegmentMIQHeaters)
                     {
-                        var miqRes = Mapper.Map<DesignSegmentMIQHeater>(miqHeater);
+                        var miqRes = Mapper.Map<DataObjects.DesignSegmentMIQHeater>(miqHeater);
                         miqRes.DesignSegment = dest;
                         dest.DesignSegmentMIQHeaters.Add(miqRes);
                     }

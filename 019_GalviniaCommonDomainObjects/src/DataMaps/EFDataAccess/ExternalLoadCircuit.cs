@@ -108,7 +108,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                             // inside this AfterMap, the entry map must not map its own
                             // ExternalLoadCircuit back through this map, or the two maps would
                             // call each other for every entry.
-                            var cbEngineeringDetail = Mapper.Map<EFModel.BillOfMaterialsExternalLoadEntry, BillOfMaterialsExternalLoadEntry>(t);
+                            var cbEngineeringDetail = Mapper.Map<EFModel.BillOfMaterialsExternalLoadEntry, DataObjects.BillOfMaterialsExternalLoadEntry>(t);
                             cbEngineeringDetail.ExternalLoadCircuit = dest;
                         }
                     })

@@ -88,7 +88,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                                                 // The owner is mapped through the static Mapper,
                                                 // which needs the same initialisation as the
                                                 // pipe-property loop above.
-                                                dest.Owner = Mapper.Map<HeatSinkOwner, DomainTypes.HeatSinkOwner>(src.HeatSinkOwner);
+                                                dest.Owner = Mapper.Map<Model.HeatSinkOwner, DomainTypes.HeatSinkOwner>(src.HeatSinkOwner);
                                             });
 
             // Only the ID and the name are copied. Every other member of the domain type is left

@@ -1,6 +1,4 @@
-using Galvinia.Common.DataAccess.Model;
 using Galvinia.Common.EFDataAccess.Model;
-using Galvinia.Common.EFDataAccess.Model.Extensions;
 using System.Linq.Expressions;
 using DO = Galvinia.Common.DomainObjects.DataObjects;
 using DM = Galvinia.Common.EFDataAccess.Model;

@@ -65,7 +65,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                dest.Details = $"{src.PipeSizes.Count()} Pipe Size(s)";
                // Uses the static Mapper rather than the context, so the static configuration must
                // already hold the owner map when list items are built.
-               dest.Owner = Mapper.Map<Galvinia.Common.EFDataAccess.Model.PipeTypeOwner, PipeTypeOwner>(src.PipeTypeOwner);
+               dest.Owner = Mapper.Map<Galvinia.Common.EFDataAccess.Model.PipeTypeOwner, DataObjects.PipeTypeOwner>(src.PipeTypeOwner);
            })
                ;
 

@@ -1,10 +1,11 @@
 using AutoMapper;
-using EFDataAccess = Galvinia.Common.EFDataAccess.Model;
 using DataObjects = Galvinia.Common.DomainObjects.DataObjects;
 using ReferenceObjects = Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
 {
+    using EFDataAccess = Galvinia.Common.EFDataAccess.Model;
+
     /// <summary>
     /// Registers the three ProcessFluid maps on one AutoMapper configuration.
     /// </summary>

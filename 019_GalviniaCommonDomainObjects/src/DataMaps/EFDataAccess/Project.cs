@@ -272,8 +272,32 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
              // Reverse map used when saving. Navigation properties for reference data (tape,
              // culture, agency, unit) are ignored and only their ID columns are written, so saving
              // does not attach or insert copies of those reference rows. Child collections are
-             // also ignored here, and every member not listed is skipped by ForAllOtherMembers.
+             // also ignored here; the scalar columns are listed, and every member not listed is skipped by
+             // ForAllOtherMembers.
              cfg.CreateMap<DomainObjects.DataObjects.Project, EFDataAccess.Model.Project>()
+                 .ForMember(dest => dest.ProjectID, opts => opts.MapFrom(src => src.ProjectID))
+                 .ForMember(dest => dest.ProjectName, opts => opts.MapFrom(src => src.ProjectName))
+                 .ForMember(dest => dest.ProjectNumber, opts => opts.MapFrom(src => src.ProjectNumber))
+                 .ForMember(dest => dest.LastModified, opts => opts.MapFrom(src => src.LastModified))
+                 .ForMember(dest => dest.JobNumber, opts => opts.MapFrom(src => src.JobNumber))
+                 .ForMember(dest => dest.Customer, opts => opts.MapFrom(src => src.Customer))
+                 .ForMember(dest => dest.Location, opts => opts.MapFrom(src => src.Location))
+                 .ForMember(dest => dest.SBU, opts => opts.MapFrom(src => src.SBU))
+                 .ForMember(dest => dest.ProjectManager, opts => opts.MapFrom(src => src.ProjectManager))
+                 .ForMember(dest => dest.Designer, opts => opts.MapFrom(src => src.Designer))
+                 .ForMember(dest => dest.PurchaseOrder, opts => opts.MapFrom(src => src.PurchaseOrder))
+                 .ForMember(dest => dest.POAmount, opts => opts.MapFrom(src => src.POAmount))
+                 .ForMember(dest => dest.DateEntered, opts => opts.MapFrom(src => src.DateEntered))
+                 .ForMember(dest => dest.DateDue, opts => opts.MapFrom(src => src.DateDue))
+                 .ForMember(dest => dest.ForCustomer, opts => opts.MapFrom(src => src.ForCustomer))
+                 .ForMember(dest => dest.ForLocation, opts => opts.MapFrom(src => src.ForLocation))
+                 .ForMember(dest => dest.ByCustomer, opts => opts.MapFrom(src => src.ByCustomer))
+                 .ForMember(dest => dest.ByLocation, opts => opts.MapFrom(src => src.ByLocation))
+                 .ForMember(dest => dest.Remarks, opts => opts.MapFrom(src => src.Remarks))
+                 .ForMember(dest => dest.WarningLabelInterval, opts => opts.MapFrom(src => src.WarningLabelInterval))
+                 .ForMember(dest => dest.MaxSpiralRatio, opts => opts.MapFrom(src => src.MaxSpiralRatio))
+                 .ForMember(dest => dest.DefaultTerminationAllowance, opts => opts.MapFrom(src => src.DefaultTerminationAllowance))
+                 .ForMember(dest => dest.DefaultConstructionAllowance, opts => opts.MapFrom(src => src.DefaultConstructionAllowance))
                  .ForMember(
                     dest => dest.ProjectOwner,
                     opts => opts.MapFrom(src => src.ProjectOwner))
@@ -339,9 +363,9 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                     {
                         var stockComponent = src.ProjectDefaultComponent;
                         var destComponent = dest.ProjectDefaultComponent;
-                        // Reads the source default component's DefaultComponent value, with the
+                        // Reads the source default component's DefaultComponentID, with the
                         // null-conditional giving null when the project has no default component.
-                        long? defaultComponentID = src.ProjectDefaultComponent?.DefaultComponent;
+                        System.Guid? defaultComponentID = src.ProjectDefaultComponent?.DefaultComponentID;
                         // Keeps the stored default component in step with the domain object. A
                         // project without one on the domain side ends up with none on the stored
                         // side.

@@ -1,13 +1,8 @@
 using System.Transactions;
 
-using Galvinia.Common.DataAccess;
 using AutoMapper;
-using Galvinia.Common.DomainObjects.ObjectMapping;
 using Galvinia.Common.DomainObjects.DataObjects;
 
-using RepoLocal = Galvinia.Common.EFDataAccess.Repositories;
-using Galvinia.Common.EFDataAccess.DBContext;
-using Galvinia.Common.EFDataAccess.DataSets;
 using Galvinia.Common.EFDataAccess.Model;
 
 

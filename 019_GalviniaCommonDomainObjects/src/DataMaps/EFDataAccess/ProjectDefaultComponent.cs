@@ -1,11 +1,8 @@
 using System.Transactions;
 
-using Galvinia.Common.DataAccess;
 using AutoMapper;
-using Galvinia.Common.DomainObjects.ObjectMapping;
 using Galvinia.Common.DomainObjects.DataObjects;
 
-using RepoLocal = Galvinia.Common.EFDataAccess.Repositories;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Data.Linq;
-using Galvinia.Common.DataAccess;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
-using Galvinia.Common.DomainObjects.Users;
 
-namespace Galvinia.Common.DomainObjects.DataObjects.Circuit
+namespace Galvinia.Common.DomainObjects.DataObjects
 {
     /// <summary>
     /// Packaging group settings for a catalog part.

@@ -1,5 +1,7 @@
-namespace Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities
+namespace Galvinia.Common.DomainObjects.DataObjects
 {
+    public static partial class DataObjectUtilities
+    {
     /// <summary>
     /// Big-M refers to Electrical C.B. Table Types.  Small-M refers to Online Database Table Types
     /// </summary>
@@ -158,5 +160,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities
         /// WeatherBarrier has no matching database entity.
         /// </summary>
         WeatherBarrier = 138,                    //there is no database version/framework entity
+    }
     }
 }

@@ -1,5 +1,7 @@
-namespace Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities
+namespace Galvinia.Common.DomainObjects.DataObjects
 {
+    public static partial class DataObjectUtilities
+    {
     /// <summary>
     /// Same names as CompuTraceTableTypes but with implicit numbering and without
     /// BillOfMaterialsCustomEntry and SelectableCatalogPart, so from BOMPackageGrouping on, the
@@ -148,5 +150,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities
         UserSetting,
         Version,
         WeatherBarrier,
+    }
     }
 }

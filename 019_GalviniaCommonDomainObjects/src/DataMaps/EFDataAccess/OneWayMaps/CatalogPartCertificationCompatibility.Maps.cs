@@ -5,6 +5,8 @@ using Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
 {
+    using EFDataAccess = Galvinia.Common.EFDataAccess;
+
     /// <summary>
     /// Map one-way from a CatalogPartCertificationCompatibility entity object to a CatalogPartCertificationCompatibility domain object
     /// </summary>

@@ -2,6 +2,8 @@ using AutoMapper;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
 {
+    using EFDataAccess = Galvinia.Common.EFDataAccess;
+
     /// <summary>
     /// Map one-way from a CatalogPartLocalControl entity object to a CatalogPartLocalControl domain object
     /// </summary>

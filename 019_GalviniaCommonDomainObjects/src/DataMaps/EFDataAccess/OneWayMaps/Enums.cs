@@ -1,5 +1,6 @@
 using AutoMapper;
 using Galvinia.Common.EFDataAccess.Model;
+using Edm = Galvinia.Common.EFDataAccess.Model;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
 {
@@ -21,28 +22,28 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
             // ignored too and arrive at their defaults. Any destination property added later is
             // silently left at its default and still passes AssertConfigurationIsValid, so it has
             // to be added explicitly here to be filled.
-            cfg.CreateMap<AnalysisType, DomainObjects.DataObjects.AnalysisType>()
+            cfg.CreateMap<Edm.AnalysisType, DomainObjects.DataObjects.AnalysisType>()
                 .ForMember(dest => dest.AnalysisTypeID, opt => opt.MapFrom(src => src.AnalysisTypeID))
                 .ForMember(dest => dest.AnalysisTypeName, opt => opt.MapFrom(src => src.AnalysisTypeName))
                 .ForMember(dest => dest.IsActive, opt => opt.MapFrom(src => src.IsActive))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            cfg.CreateMap<ChemicalExposure, DomainObjects.DataObjects.ChemicalExposure>()
+            cfg.CreateMap<Edm.ChemicalExposure, DomainObjects.DataObjects.ChemicalExposure>()
                 .ForMember(dest => dest.ChemicalExposureID, opt => opt.MapFrom(src => src.ChemicalExposureID))
                 .ForMember(dest => dest.ChemicalExposureName, opt => opt.MapFrom(src => src.ChemicalExposureName))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            cfg.CreateMap<CircuitBreakerType, DomainObjects.DataObjects.CircuitBreakerType>()
+            cfg.CreateMap<Edm.CircuitBreakerType, DomainObjects.DataObjects.CircuitBreakerType>()
                 .ForMember(dest => dest.CircuitBreakerTypeID, opt => opt.MapFrom(src => src.CircuitBreakerTypeID))
                 .ForMember(dest => dest.CircuitBreakerTypeName, opt => opt.MapFrom(src => src.CircuitBreakerTypeName))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            cfg.CreateMap<CircuitConfiguration, DomainObjects.DataObjects.CircuitConfiguration>()
+            cfg.CreateMap<Edm.CircuitConfiguration, DomainObjects.DataObjects.CircuitConfiguration>()
                 .ForMember(dest => dest.CircuitConfigurationID, opt => opt.MapFrom(src => src.CircuitConfigurationID))
                 .ForMember(dest => dest.CircuitConfigurationName, opt => opt.MapFrom(src => src.CircuitConfigurationName))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            cfg.CreateMap<CircumferentialFixingTape, DomainObjects.DataObjects.CircumferentialFixingTape>()
+            cfg.CreateMap<Edm.CircumferentialFixingTape, DomainObjects.DataObjects.CircumferentialFixingTape>()
                 .ForMember(dest => dest.CircumferentialFixingTapeID, opt => opt.MapFrom(src => src.CircumferentialFixingTapeID))
                 .ForMember(dest => dest.CircumferentialFixingTapeName, opt => opt.MapFrom(src => src.CircumferentialFixingTapeName))
                 .ForMember(dest => dest.ProgramSelect, opt => opt.MapFrom(src => src.ProgramSelect))
@@ -60,7 +61,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
 
             // The ID, type and description are whitelisted. Any other member on this record is not
             // copied.
-            cfg.CreateMap<MIQQuickDisconnect, DomainObjects.DataObjects.MIQQuickDisconnect>()
+            cfg.CreateMap<Edm.MIQQuickDisconnect, DomainObjects.DataObjects.MIQQuickDisconnect>()
                 .ForMember(dest => dest.MIQQuickDisconnectID, opt => opt.MapFrom(src => src.MIQQuickDisconnectID))
                 .ForMember(dest => dest.QuickDisconnectType, opt => opt.MapFrom(src => src.QuickDisconnectType))
                 .ForMember(dest => dest.QuickDisconnectionDescription, opt => opt.MapFrom(src => src.QuickDisconnectionDescription))
@@ -72,7 +73,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
                 .ForMember(dest => dest.UsageMarkingDescription, opt => opt.MapFrom(src => src.UsageMarkingDescription))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            cfg.CreateMap<MIQMethodOfProtection, DomainObjects.DataObjects.MIQMethodOfProtection>()
+            cfg.CreateMap<Edm.MIQMethodOfProtection, DomainObjects.DataObjects.MIQMethodOfProtection>()
                 .ForMember(dest => dest.MIQMethodOfProtectionID, opt => opt.MapFrom(src => src.MIQMethodOfProtectionID))
                 .ForMember(dest => dest.MethodOfProtectionType, opt => opt.MapFrom(src => src.MethodOfProtectionType))
                 .ForAllOtherMembers(opt => opt.Ignore());
@@ -95,7 +96,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
                 .ForAllOtherMembers(opt => opt.Ignore());
 
             // Emissivity is copied unchanged, with no unit or range conversion in this map.
-            cfg.CreateMap<WeatherBarrier, DomainObjects.DataObjects.WeatherBarrier>()
+            cfg.CreateMap<Edm.WeatherBarrier, DomainObjects.DataObjects.WeatherBarrier>()
                 .ForMember(dest => dest.WeatherBarrierID, opt => opt.MapFrom(src => src.WeatherBarrierID))
                 .ForMember(dest => dest.WeatherBarrierName, opt => opt.MapFrom(src => src.WeatherBarrierName))
                 .ForMember(dest => dest.Emissivity, opt => opt.MapFrom(src => src.Emissivity))

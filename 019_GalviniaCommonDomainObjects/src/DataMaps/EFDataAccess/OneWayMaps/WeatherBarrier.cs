@@ -1,5 +1,4 @@
 using AutoMapper;
-using Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.TwoWayMaps;
 
 namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
 {

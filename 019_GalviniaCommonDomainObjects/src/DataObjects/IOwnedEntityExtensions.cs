@@ -1,0 +1,16 @@
+namespace Galvinia.Common.DomainObjects.DataObjects
+{
+    using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
+
+    public static class IOwnedEntityExtensions
+    {
+        /// <summary>
+        /// A sync delete keeps the object and clears its owner's ClientRevision, so an entity whose
+        /// owner has no client revision counts as deleted.
+        /// </summary>
+        public static bool IsDeleted(this IOwnedEntity entity)
+        {
+            return entity.Owner != null && !entity.Owner.ClientRevision.HasValue;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvinia.Common.DomainObjects.DataStores
+{
+    /// <summary>
+    /// Edits one user-defined InsulationType (see InsulationTypeDataStore).
+    /// </summary>
+    public interface IInsulationTypeDataStore : IUDEDataStore
+    {
+    }
+}

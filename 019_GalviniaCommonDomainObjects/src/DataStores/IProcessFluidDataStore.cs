@@ -1,0 +1,9 @@
+namespace Galvinia.Common.DomainObjects.DataStores
+{
+    /// <summary>
+    /// Edits one user-defined ProcessFluid (see ProcessFluidDataStore).
+    /// </summary>
+    public interface IProcessFluidDataStore : IUDEDataStore
+    {
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AutoMapper;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Xunit;
+using EF = Galvinia.Common.EFDataAccess.Model;
+
+namespace Galvinia.Tests.DomainObjects
+{
+    public class DomainObjectsTests
+    {
+        static DomainObjectsTests()
+        {
+            AutoMapperConfig.Config();
+        }
+
+        /// <summary>
+        /// Every map is complete except the list items (their Details and Owner are filled after
+        /// mapping) and the class map back to the entity, which is there only to refuse that.
+        /// </summary>
+        [Fact]
+        public void AutoMapperConfigurationIsValidWhereTheMapsAllowIt()
+        {
+            var incomplete = new List<string>();
+            foreach (var typeMap in Mapper.Configuration.GetAllTypeMaps())
+            {
+                try { Mapper.Configuration.AssertConfigurationIsValid(typeMap); }
+                catch (AutoMapperConfigurationException) { incomplete.Add(typeMap.SourceType.Name + ">" + typeMap.DestinationType.Name); }
+            }
+
+            Assert.Equal(new[] { "ElectricalStandardsClass>ElectricalStandardsClass", "HeatSink>HeatSinkListItem", "InsulationType>InsulationTypeListItem",
+                                 "PipeType>PipeTypeListItem", "ProcessFluid>ProcessFluidListItem" }, incomplete.OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ChangeRaisesPropertyChangedAndMarkOldCleansTheGraph()
+        {
+            var project = new Project { ProjectID = Guid.NewGuid() };
+            var panel = new Panel { PanelID = Guid.NewGuid(), Project = project };
+            project.MarkOld(true);
+            Assert.False(project.IsDirty);
+
+            var changed = new List<string>();
+            panel.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            panel.PanelName = "P1";
+
+            Assert.Equal(new[] { "PanelName" }, changed);
+            Assert.True(panel.IsSelfDirty);
+            Assert.False(project.IsSelfDirty);
+            Assert.True(project.IsDirty);
+
+            project.MarkOld(true);
+            Assert.False(panel.IsSelfDirty);
+            Assert.False(project.IsDirty);
+        }
+
+        [Fact]
+        public void DisabledEventsStillMarkTheObjectDirty()
+        {
+            var panel = new Panel();
+            panel.MarkOld();
+            var raised = false;
+            panel.PropertyChanged += (s, e) => raised = true;
+
+            using (new PropertyChangedEventsDisabler(panel))
+            {
+                panel.PanelName = "P2";
+            }
+
+            Assert.False(raised);
+            Assert.True(panel.IsSelfDirty);
+            Assert.True(panel.PropertyChangeEventsEnabled);
+        }
+
+        [Fact]
+        public void ProjectWithCircuitSurvivesDomainToEntityToDomain()
+        {
+            var project = new Project { ProjectID = Guid.NewGuid(), ProjectName = "Plant A", AluminumTape = new AluminumTape { AluminumTapeID = 2 } };
+            project.ProjectOwner = new ProjectOwner { User = new User { UserID = Guid.NewGuid() }, Project = project };
+            var circuit = new Circuit { CircuitID = Guid.NewGuid(), CircuitName = "HT-101", Project = project };
+            project.Circuits.Add(circuit);
+
+            EF.Project entity = project.ToEntity();
+            // Loading the row brings its tape along, which the map back reads.
+            entity.AluminumTape = new EF.AluminumTape { AluminumTapeID = entity.AluminumTapeID };
+            var roundTrip = Mapper.Map<EF.Project, Project>(entity);
+
+            Assert.Equal(project.ProjectID, roundTrip.ProjectID);
+            Assert.Equal("Plant A", roundTrip.ProjectName);
+            Assert.Equal(2, roundTrip.AluminumTape.AluminumTapeID);
+            var back = Assert.Single(roundTrip.Circuits);
+            Assert.Equal(circuit.CircuitID, back.CircuitID);
+            Assert.Equal("HT-101", back.CircuitName);
+            Assert.Same(roundTrip, back.Project);
+        }
+    }
+}
