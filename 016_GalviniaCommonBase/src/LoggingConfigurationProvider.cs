@@ -162,12 +162,18 @@ namespace Galvinia.Common.Base
             {
                 // Takes the first DHCP-assigned, DNS-eligible address on an active non-loopback
                 // interface; with no match _ip becomes null.
-                var address = NetworkInterface.GetAllNetworkInterfaces()
-                    .Where(i => i.OperationalStatus == OperationalStatus.Up && i.NetworkInterfaceType != NetworkInterfaceType.Loopback)
-                    .SelectMany(aa => aa.GetIPProperties().UnicastAddresses.Where(a => a.IsDnsEligible && a.PrefixOrigin == PrefixOrigin.Dhcp))
-                    ?.ToList();
+                // Mono can't tell an address's origin (NotImplementedException): then no DHCP address
+                // is known, as with no match.
+                try
+                {
+                    var address = NetworkInterface.GetAllNetworkInterfaces()
+                        .Where(i => i.OperationalStatus == OperationalStatus.Up && i.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                        .SelectMany(aa => aa.GetIPProperties().UnicastAddresses.Where(a => a.IsDnsEligible && a.PrefixOrigin == PrefixOrigin.Dhcp))
+                        ?.ToList();
 
-                _ip = address?.FirstOrDefault()?.Address.ToString();
+                    _ip = address?.FirstOrDefault()?.Address.ToString();
+                }
+                catch (NotImplementedException) { }
             }
 
             return IpAddress;

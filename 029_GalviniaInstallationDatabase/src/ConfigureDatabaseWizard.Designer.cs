@@ -404,6 +404,7 @@ namespace Galvinia.Installation.Database
             // 
             // m_lciAuthenticationType
             // 
+            this.m_lciAuthenticationType.Control = this.m_rgAuthenticationType;
             this.m_lciAuthenticationType.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             resources.ApplyResources(this.m_lciAuthenticationType, "m_lciAuthenticationType");
             this.m_lciAuthenticationType.FillControlToClientArea = false;

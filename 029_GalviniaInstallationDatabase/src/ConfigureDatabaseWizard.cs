@@ -12,6 +12,7 @@ using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.Controls;
 using Galvinia.Common.Controls.Utility;
 using Galvinia.Configuration.AssemblyAttributes;
+using Galvinia.Installation.Database.Tools;
 using Galvinia.Installation.SqlServer;
 using Galvinia.Server.Tools.DBTool;
 
@@ -75,7 +76,7 @@ namespace Galvinia.Installation.Database
                     // The service name carries the collaboration version suffix, so it has to
                     // match the name the service was installed under. RestartService reports its
                     // own failures in a message box rather than throwing them here.
-                    RestartService("Galvinia.Collaboration.Server.CollaborationService." + AssemblyConstants.COLLABORATION_VERSION, 3000);
+                    RestartService("Galvinia.Collaboration.Server.CollaborationService." + AssemblyConstants.VERSION, 3000);
                 }
                 catch (Exception ex)
                 {
@@ -172,7 +173,7 @@ namespace Galvinia.Installation.Database
         {
             if (!this.DesignMode)
             {
-                var databaseType = IsServerInstall ? CompuTraceDatabaseType.ServerDB : CompuTraceDatabaseType.PetrochemDB;
+                var databaseType = IsServerInstall ? CompuTraceDatabaseType.Global : CompuTraceDatabaseType.Local;
                 // The database type follows the install mode. It is set in the constructors, so it
                 // has to be final before the form loads.
                 m_dbInfoDefault = DatabaseInfo.ReadConfiguration(databaseType);
@@ -289,7 +290,7 @@ namespace Galvinia.Installation.Database
                         // The configuration is written before DBTool runs. Console output is
                         // captured into the output memo so the tool's text shows on the results
                         // page.
-                        m_dbInfoDefault.WriteCurrentConfiguration(this.IsServerInstall ? CompuTraceDatabaseType.ServerDB : CompuTraceDatabaseType.PetrochemDB);
+                        m_dbInfoDefault.WriteCurrentConfiguration(this.IsServerInstall ? CompuTraceDatabaseType.Global : CompuTraceDatabaseType.Local);
                         this.RedirectConsoleOut();
                         this.m_wcConfigureDatabase.SelectedPage = this.m_wpConfigurationResults;
 
@@ -478,7 +479,7 @@ namespace Galvinia.Installation.Database
             string[] strLogArgvs = strArgvs.Select(s => s != null && (s.StartsWith("/password:", StringComparison.Ordinal) || s.StartsWith("/installpassword:", StringComparison.Ordinal)) ? s.Substring(0, s.IndexOf(':') + 1) + "****" : s).ToArray();
             Logging.LogInfo(String.Format(CultureInfo.InvariantCulture, "Parameters: {0}", string.Join(", ", strLogArgvs)));
 
-            int nRetVal = Program.Main(strArgvs);
+            int nRetVal = Galvinia.Server.Tools.DBTool.Program.Main(strArgvs);
             return nRetVal;
         }
         #endregion

@@ -48,7 +48,7 @@ namespace Galvinia.Installation.Database
                 if (isSqlExpress != String.Empty)
                 {
                     SystemEventLogger.LogMessage(String.Format("SQL Express is installed, starting auto configure"));
-                    DatabaseInfo databaseInfo = DatabaseInfo.ReadConfiguration(CompuTraceDatabaseType.SqlServer);
+                    DatabaseInfo databaseInfo = DatabaseInfo.ReadConfiguration(CompuTraceDatabaseType.Local);
                     RequiredDatabaseAction dbAction = DetermineDatabaseAction.DetermineRequiredDatabaseAction(databaseInfo);
                     string mode = String.Empty;
                     switch (dbAction)
@@ -97,9 +97,9 @@ namespace Galvinia.Installation.Database
                         SystemEventLogger.LogMessage(String.Format("Running DBTool silently"));
                         // Only a zero exit code saves the configuration and ends the program; any
                         // other result falls through to the wizard.
-                        if (DBTool.Program.Main(args) == 0)
+                        if (Galvinia.Server.Tools.DBTool.Program.Main(args) == 0)
                         {
-                            databaseInfo.WriteCurrentConfiguration(CompuTraceDatabaseType.SqlServer);
+                            databaseInfo.WriteCurrentConfiguration(CompuTraceDatabaseType.Local);
                             SystemEventLogger.LogMessage(String.Format("Auto configure complete"));
                             MessageBox.Show(ExternalMessages.UI_Install_DBFinished);
                             return;

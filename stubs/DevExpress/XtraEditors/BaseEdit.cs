@@ -294,8 +294,8 @@ namespace DevExpress.XtraEditors
         }
 
         public virtual void SelectAll() { (InnerControl as TextBoxBase)?.SelectAll(); }
-        /// <summary>Clears the value.</summary>
-        public void Reset() => EditValue = null;
+        /// <summary>Resets the selection and the modified state; the value stays.</summary>
+        public void Reset() { (InnerControl as TextBoxBase)?.Select(0, 0); IsModified = false; }
 
         public BaseEditViewInfo GetViewInfo()
         {

@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ValidationMode { Default, Auto, Manual }
 
     /// <summary>Shows an error icon with a message next to controls; ErrorType None clears it.</summary>
-    public class DXErrorProvider : Component
+    public partial class DXErrorProvider : Component
     {
         readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
@@ -138,8 +138,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     }
 
     /// <summary>Checks controls against their rules (on Validate, or as they lose focus in Auto mode) and marks the failing ones.</summary>
-    public class DXValidationProvider : Component
+    public class DXValidationProvider : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
         readonly HashSet<Control> invalid = new HashSet<Control>();
         readonly DXErrorProvider errorProvider = new DXErrorProvider();

@@ -1,5 +1,4 @@
 using Entrance;
-using Galvinia.Common.Base.Model;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -14,7 +14,7 @@ namespace Galvinia.Installation.Database.ProjectMigration.Version_6_0_2
     public sealed class DeleteProvider_v6_0_2 : ADeleteProvider<CompuTraceDataContext_v6_0_2>
     {
         public DeleteProvider_v6_0_2()
-            : base(new Version(6, 0, 2, 111), new CompuTraceDataContext_v6_0_2())
+            : base(new System.Version(6, 0, 2, 111), new CompuTraceDataContext_v6_0_2())
         {
         }
 
@@ -141,6 +141,43 @@ namespace Galvinia.Installation.Database.ProjectMigration.Version_6_0_2
                         db.DesignCircuits.DeleteOnSubmit(circuit.DesignCircuit);
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Queues the project's design results, then its circuits with their connections, segments
+        /// and nodes, then the project itself; nothing is written until the changes are submitted.
+        /// </summary>
+        public override void DeleteProject(Guid gProjectID)
+        {
+            DeleteDesignResults(gProjectID);
+
+            CompuTraceDataContext_v6_0_2 db = DeleteDataContext;
+            Project project = db.Projects.SingleOrDefault(p => p.ProjectID == gProjectID);
+            if (project != null)
+            {
+                foreach (Circuit circuit in project.Circuits_ProjectID.ToList())
+                {
+                    foreach (Connection connection in circuit.Connections_CircuitID.ToList())
+                    {
+                        List<Segment> segments = connection.Segments_ConnectionID.ToList();
+                        foreach (Segment segment in segments)
+                        {
+                            db.SegmentHeatSinks.DeleteAllOnSubmit(segment.SegmentHeatSinks_SegmentID.ToList());
+                            db.SegmentReferences.DeleteAllOnSubmit(segment.SegmentReferences_SegmentID.ToList());
+                        }
+                        db.Segments.DeleteAllOnSubmit(segments);
+                        db.Nodes.DeleteAllOnSubmit(segments.SelectMany(s => new[] { s.Node_NodeStartID, s.Node_NodeEndID }).Where(n => n != null).Distinct().ToList());
+                        if (connection.ConnectionComponent != null)
+                        {
+                            db.ConnectionComponents.DeleteOnSubmit(connection.ConnectionComponent);
+                        }
+                        db.Connections.DeleteOnSubmit(connection);
+                    }
+                    db.CircuitReferences.DeleteAllOnSubmit(circuit.CircuitReferences_CircuitID.ToList());
+                    db.Circuits.DeleteOnSubmit(circuit);
+                }
+                db.Projects.DeleteOnSubmit(project);
             }
         }
 
