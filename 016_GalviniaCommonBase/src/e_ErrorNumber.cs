@@ -299,6 +299,8 @@ namespace Galvinia.Common.Base
         ERR_DANGER_IN_DIV_ONE_ZONE_TWO = 101026,
         ERR_FAILED_HEATSINK = 101027,
         eErrCircuitCurrentLimitExceeds = 101028,
-        eErrCircuitOperatingCurrentLimitExceeds = 101029
+        eErrCircuitOperatingCurrentLimitExceeds = 101029,
+        e_ErrorNumber_TraceNonHeatingCoreExceedsMaximumPowerOutput = 101030,
+        e_ErrorNumber_ConmpositeComponentRequirementVariesBetweenChildParts = 101031
     }
 }

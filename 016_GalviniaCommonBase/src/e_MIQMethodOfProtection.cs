@@ -8,6 +8,7 @@ namespace Galvinia.Common.Base
         Undefined = 0,
         Exd = 1,
         Exde = 2,
-        Explosion_Proof = Exd
+        Explosion_Proof = Exd,
+        Conduit = 3
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
@@ -9,6 +10,7 @@ using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Resources;
 using Galvinia.Common.ImportExportObjects;
 using Exception = System.Exception;
+using DataHelpers = Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects;
 
 namespace Galvinia.Common.BizLib.BillOfMaterials
@@ -67,7 +69,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             // someone else are never removed or rebuilt.
             if (!circuit.IsOwnedByUser(m_User))
             {
-                TraceHelper.WriteLine(DebugMessageCategory.BOM, "Cannot delete and regenerate BOM entries for circuit '{0}' because it is owned by someone else.", circuit.CircuitName);
+                TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Cannot delete and regenerate BOM entries for circuit '{0}' because it is owned by someone else.", circuit.CircuitName);
                 return;
             }
 
@@ -100,21 +102,21 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         {
             // Circuit-level warnings go on the first segment. Two error kinds are left out here,
             // and only one of them is left out at each of the connection and segment levels below.
-            if (circuit.DesignCircuit.DesignError.IsWarning && circuit.DesignCircuit.DesignError.EnumValue != e_CacheErrorNumber.e_ErrorNumber_TraceNonHeatingCoreExceedsMaximumPowerOutput && circuit.DesignCircuit.DesignError.EnumValue != e_CacheErrorNumber.e_ErrorNumber_ConmpositeComponentRequirementVariesBetweenChildParts)
+            if (circuit.DesignCircuit.DesignError.IsWarning && circuit.DesignCircuit.DesignError.EnumValue != e_ErrorNumber.e_ErrorNumber_TraceNonHeatingCoreExceedsMaximumPowerOutput && circuit.DesignCircuit.DesignError.EnumValue != e_ErrorNumber.e_ErrorNumber_ConmpositeComponentRequirementVariesBetweenChildParts)
             {
                 circuit.FirstSegment.DesignSegment.AddWarning(circuit.DesignCircuit.DesignError.ErrorDescription);
             }
 
             foreach (var connection in circuit.Connections)
             {
-                if (connection.DesignConnection.DesignError.IsWarning && connection.DesignConnection.DesignError.EnumValue != e_CacheErrorNumber.e_ErrorNumber_TraceNonHeatingCoreExceedsMaximumPowerOutput)
+                if (connection.DesignConnection.DesignError.IsWarning && connection.DesignConnection.DesignError.EnumValue != e_ErrorNumber.e_ErrorNumber_TraceNonHeatingCoreExceedsMaximumPowerOutput)
                 {
                     connection.FirstSegment.DesignSegment.AddWarning(connection.DesignConnection.DesignError.ErrorDescription);
                 }
 
                 foreach (var segment in connection.Segments)
                 {
-                    if (segment.DesignSegment.DesignError.IsWarning && segment.DesignSegment.DesignError.EnumValue != e_CacheErrorNumber.e_ErrorNumber_ConmpositeComponentRequirementVariesBetweenChildParts)
+                    if (segment.DesignSegment.DesignError.IsWarning && segment.DesignSegment.DesignError.EnumValue != e_ErrorNumber.e_ErrorNumber_ConmpositeComponentRequirementVariesBetweenChildParts)
                     {
                         segment.DesignSegment.AddWarning(segment.DesignSegment.DesignError.ErrorDescription);
                     }
@@ -761,7 +763,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 bool excludeControlAndPowerComponents = oCircuit.Project.ElectricalStandardsAgency.ID == 6
                     && !oCircuit.ElectricalStandardsClass.IsOrdinary
                     && oConnection.ConnectionMIQSpecification != null
-                    && oConnection.ConnectionMIQSpecification.MIQMethodOfProtection.ID == (int)e_MIQProtectionMethod.Conduit;
+                    && oConnection.ConnectionMIQSpecification.MIQMethodOfProtection.ID == (int)e_MIQMethodOfProtection.Conduit;
 
                 if (oConnection.ConnectionComponent.CatalogPartLocalControl != null && !excludeControlAndPowerComponents)
                 {
@@ -781,7 +783,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                         ? connectionSegments.Any(ds => ds.Segment.ID == oConnection.Circuit.TemperatureSensingSegment.SegmentID)
                         : connectionSegments.Any(ds => ds.Segment.ID == firstDesignSegmentOnConnection.Segment.SegmentID))
                     {
-                        TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding controller...");
+                        TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding controller...");
                         if (oConnection.ConnectionComponent.CanSpecifyLocalControl && oConnection.ConnectionComponent.CatalogPartLocalControl.CatalogPart != null)
                         {
                             bool_LocalControlExists = true;
@@ -805,12 +807,12 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                                 {
                                     sensorQuantity = 1;
                                     var sensorCatalogPart = (oConnection.ConnectionComponent.CatalogPartSensor?.CatalogPart?.ID == (int)e_CatalogPart.SensorHighTemp) ? e_CatalogPart.SensorLimiterHighTemp : e_CatalogPart.SensorLimiterStandardTemp;
-                                    TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding sensor (limiter)...");
+                                    TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding sensor (limiter)...");
                                     designSegmentTemperatureSensingSegment.AddBillOfMaterialsEntry(sensorCatalogPart.GetEntity(ReferenceDataStore), sensorQuantity * requiredQuantity, UnitUtilities.GetUnitSymbol(UnitType.Count, UnitSystem.Imperial));
                                 }
                             }
 
-                            TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding sensor...");
+                            TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding sensor...");
                             designSegmentTemperatureSensingSegment.AddBillOfMaterialsEntry(oConnection.ConnectionComponent.CatalogPartSensor, sensorQuantity * requiredQuantity, UnitUtilities.GetUnitSymbol(UnitType.Count, UnitSystem.Imperial));
                         }
                         else if ((oConnection.ConnectionComponent.CatalogPartLocalControl.CatalogPartLocalControlGroup?.RequiredSensorQuantity ?? 0) > 0)
@@ -820,7 +822,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                     }
                     else
                     {
-                        TraceHelper.WriteLine(DebugMessageCategory.BOM, "NOTE: {0} controller {1} is not included with this group of segments", oConnection.ConnectionName, oConnection.ConnectionComponent.CatalogPartLocalControl.CatalogNumber);
+                        TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "NOTE: {0} controller {1} is not included with this group of segments", oConnection.ConnectionName, oConnection.ConnectionComponent.CatalogPartLocalControl.CatalogNumber);
                     }
                 }
                 else if (oConnection == oConnection.Circuit.FirstConnection && oConnection.ConnectionComponent.ComponentControlTypeSelection != null)
@@ -873,7 +875,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 
                 if (oConnection.ConnectionComponent.PowerComponentCatalogPart != null && !oConnection.ConnectionComponent.UseCustomProvidedComponents && !excludeControlAndPowerComponents)
                 {
-                    TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding power connection components...");
+                    TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding power connection components...");
                     var oConnectionBeingPassedIn = oConnection;
                     var connectionSegmentsBeingPassedIn = connectionSegments;
                     var pcpPowerComponent = oConnection.ConnectionComponent.PowerComponentCatalogPart.PowerComponent;
@@ -932,7 +934,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
                 if (oConnection.ConnectionComponent.EndComponentCatalogPart != null)
                 {
-                    TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding end termination components...");
+                    TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding end termination components...");
                     foreach (var segment in oConnection.Segments)
                     {
                         int endTerminationKits = 0;
@@ -955,7 +957,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
                 if (oConnection.ConnectionComponent.SpliceComponentCatalogPart != null && !oConnection.ConnectionComponent.UseCustomProvidedComponents)
                 {
-                    TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding splice components...");
+                    TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding splice components...");
                     foreach (var segment in oConnection.Segments)
                     {
                         int spliceKitsNeeded = 0;
@@ -980,7 +982,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
                 if (oConnection.ConnectionComponent.TeeComponentCatalogPart != null)
                 {
-                    TraceHelper.WriteLine(DebugMessageCategory.BOM, "Adding T-splice components...");
+                    TraceHelper.WriteLine(DebugMessageCategory.BillOfMaterials, "Adding T-splice components...");
                     int totalNumberOfTees = 0;
                     int totalKitsNeeded = 0;
                     foreach (var segment in oConnection.Segments)
@@ -1144,7 +1146,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         {
             if (oConnection.ConnectionMIQSpecification != null)
             {
-                if (oConnection.ConnectionMIQSpecification.MIQMethodOfProtection?.ID != (int)e_MIQProtectionMethod.Conduit)
+                if (oConnection.ConnectionMIQSpecification.MIQMethodOfProtection?.ID != (int)e_MIQMethodOfProtection.Conduit)
                 {
                     return oConnection.ConnectionComponent.SpliceComponentCatalogPart?.CatalogPartID == (int)e_CatalogPart.MIQMIDSealNoTape_5_8_Inch ||
                     oConnection.ConnectionComponent.SpliceComponentCatalogPart?.CatalogPartID == (int)e_CatalogPart.PJBRP;

@@ -32,7 +32,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 Description = bomEntry.Description,
                 DescriptionShort = bomEntry.Description,
                 Quantity = bomEntry.Quantity,
-                Unit = bomEntry.UnitType.ToTitleCase(),
+                Unit = bomEntry.UnitType.ToString().IdentifierToTitleCase(),
                 Comment = bomEntry.Comment ?? String.Empty
             };
         }

@@ -12,6 +12,7 @@ using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.Resources;
 using TraceHelper = System.Diagnostics.TraceHelper;
+using Component = Galvinia.Common.DomainObjects.DataObjects.Component;
 
 namespace Galvinia.Common.BizLib.BillOfMaterials {
   public static class ConnectionComponentsProvider {
@@ -192,6 +193,35 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
         var iOutT = node.OutgoingSegments.Max(s => s.DesignSegment.NumberOfHeaterSets);
         var iIn = node.IncomingSegment.DesignSegment.NumberOfHeaterSets;
         var iDiffBetweenInAndOutT = iIn - iOutT;
+        iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / (double) iCableConnectionsPerBox);
+        iTotalCableConnections += iDiffBetweenInAndOutT;
+      }
+
+      iKitQuantity = DetermineKitQuantityForComponent(oConnection, component, iTotalCableConnections, iNumBoxes);
+      return iNumBoxes;
+    }
+
+    internal static int DetermineNumberOfEndTerminations(Segment oSegment, Component component, out int iKitQuantity) {
+      var oConnection = oSegment.Connection;
+      // The same rules as the connection overload, for the nodes at this segment's two ends only.
+      var iCableConnectionsPerBox = !oConnection.Circuit.AllHeaterSetsOnSingleBreaker ? 1 : (component != null ? component.MaxCableConnections : 1);
+      var iNumBoxes = 0;
+      var iTotalCableConnections = 0;
+      var oDesignSegment = oSegment.DesignSegment;
+
+      if (oSegment.NodeEnd.NodeType.ID == (int) e_NodeType.End && oDesignSegment.TraceRatioPerHeaterSet.IsOdd()) {
+        iNumBoxes += (int) Math.Ceiling((double) oDesignSegment.NumberOfHeaterSets / (double) iCableConnectionsPerBox);
+        iTotalCableConnections += oDesignSegment.NumberOfHeaterSets;
+      }
+
+      if (oSegment.NodeStart.NodeID == oConnection.PowerNode.NodeID && oDesignSegment.TraceRatioPerHeaterSet.IsEven() && oDesignSegment.SelectedCable?.CableFamily.NumberOfConductors != 1) {
+        iNumBoxes += (int) Math.Ceiling((double) oDesignSegment.NumberOfHeaterSets / (double) iCableConnectionsPerBox);
+        iTotalCableConnections += oDesignSegment.NumberOfHeaterSets;
+      }
+
+      var node = oSegment.NodeEnd;
+      if ((node.NodeType.ID == (int) e_NodeType.Tee || node.NodeType.ID == (int) e_NodeType.TeeNegative) && (node.OutgoingSegments.First().DesignSegment.PipeTraceRatio + node.OutgoingSegments.Last().DesignSegment.PipeTraceRatio < oDesignSegment.PipeTraceRatio)) {
+        var iDiffBetweenInAndOutT = oDesignSegment.NumberOfHeaterSets - node.OutgoingSegments.Max(s => s.DesignSegment.NumberOfHeaterSets);
         iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / (double) iCableConnectionsPerBox);
         iTotalCableConnections += iDiffBetweenInAndOutT;
       }

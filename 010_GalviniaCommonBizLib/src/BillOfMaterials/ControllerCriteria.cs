@@ -6,7 +6,6 @@ using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.PhysicsProvider;
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.CriteriaObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
@@ -198,7 +197,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                                                                         e_CircuitConfiguration circuitConfiguration,
                                                                         double voltage,
                                                                         out e_DesignControllerSelectionResult? eEliminatingCriterion,
-                                                                        bool bTraceOutput)
+                                                                        bool bTraceOutput = false)
         {
 
             // Determine the proper phase type designator depending on the connection's phase type

@@ -4,6 +4,7 @@ using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using System;
+using System.Diagnostics;
 using System.Linq;
 
 #endregion Using Directives
@@ -108,7 +109,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             {
                cpValidTerminationKit = (eCatalogPartType == e_CatalogPartType.ElectricalTermination) ? null : cpValidTerminationKit;
             }
-            TraceHelper.WriteLineIf(bTraceOutput, DebugMessageCategory.BOM, "{0} Kit: {1}", sTerminationKit, cpValidTerminationKit != null ? cpValidTerminationKit.CatalogNumber : "*** NO MATCHING KITS");
+            TraceHelper.WriteLineIf(bTraceOutput, DebugMessageCategory.BillOfMaterials, "{0} Kit: {1}", sTerminationKit, cpValidTerminationKit != null ? cpValidTerminationKit.CatalogNumber : "*** NO MATCHING KITS");
             return cpValidTerminationKit;
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.DataFactories;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 #endregion Using Directives

@@ -137,7 +137,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
             foreach (Node node in Nodes)
             {
-                dict.Add(node, node.Clone(bGenerateNewID: true));
+                dict.Add(node, node.Clone(true));
             }
 
             var newSegments = new List<Segment>();
@@ -146,7 +146,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             {
                 Node newStartNode = (dict.ContainsKey(segment.NodeStart)) ? dict[segment.NodeStart] : null;
                 Node newEndNode = (dict.ContainsKey(segment.NodeEnd)) ? dict[segment.NodeEnd] : null;
-                newSegments.Add(CloneProvider.CloneSegment(segment, null, newStartNode, newEndNode, bGenerateNewID: true, bCloneComponents: false));
+                newSegments.Add(CloneProvider.CloneSegment(segment, null, newStartNode, newEndNode, true, false));
             }
 
             // The clone is built through the private constructor, so it is not checked by

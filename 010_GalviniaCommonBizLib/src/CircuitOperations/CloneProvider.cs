@@ -97,12 +97,13 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
         private static void CloneProjectProperties(Project sourceProject, Project newProject)
         {
-            // Each enum member name must match a public property on Project. Otherwise GetProperty
-            // returns null and the SetValue call throws a NullReferenceException. Values are
-            // assigned as they are, so reference-type values end up shared with the source.
+            // A member name without a writable public property of that name on Project is
+            // skipped. Values are assigned as they are, so reference-type values end up shared
+            // with the source.
             foreach (Project.PropertyMembers prop in s_listProjectPropertiesToCopy)
             {
                 PropertyInfo propertyInfo = typeof (Project).GetProperty(prop.ToString());
+                if (propertyInfo?.CanWrite != true) continue;
                 propertyInfo.SetValue(newProject, propertyInfo.GetValue(sourceProject));
             }
         }
@@ -112,7 +113,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         /// references and connections (with their nodes and segments). Drawing numbers on the copy
         /// that clash with others in the project are renamed.
         /// </summary>
-        public static Circuit CloneCircuit(Circuit sourceCircuit, User currentUser)
+        public static Circuit CloneCircuit(this Circuit sourceCircuit, User currentUser)
         {
             Circuit
                 newCircuit = CreateNewCircuitForProject(sourceCircuit.Project, currentUser);
@@ -237,6 +238,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             foreach (Circuit.PropertyMembers prop in s_listCircuitPropertiesToCopy)
             {
                 PropertyInfo propertyInfo = typeof (Circuit).GetProperty(prop.ToString());
+                if (propertyInfo?.CanWrite != true) continue;
                 propertyInfo.SetValue(newCircuit, propertyInfo.GetValue(sourceCircuit));
             }
         }
@@ -300,6 +302,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             foreach (Connection.PropertyMembers prop in s_listConnectionPropertiesToCopy)
             {
                 PropertyInfo propertyInfo = typeof (Connection).GetProperty(prop.ToString());
+                if (propertyInfo?.CanWrite != true) continue;
                 propertyInfo.SetValue(newConnection, propertyInfo.GetValue(sourceConnection));
             }
         }
@@ -362,7 +365,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 CloneConnectionProperties(selection.Connection, newConnection);
 
                 // Single throws when no node type, or more than one, has EnumValue 1.
-                var node = new Node {NodeID = Guid.NewGuid(), NodeType = referenceDataStore.NodeTypes.Single(nt => nt.EnumValue == 1)};
+                var node = new Node {NodeID = Guid.NewGuid(), NodeType = referenceDataStore.NodeTypes.Single(nt => (int)nt.EnumValue == 1)};
 
                 CircuitSelection
                     newSelection = selection.Clone();
@@ -465,9 +468,10 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
                 foreach (Segment.PropertyMembers prop in s_listSegmentPropertiesToCopy)
                 {
-                    // As with the other lists, each member name must match a public property on
-                    // Segment.
+                    // As with the other lists, only names of writable Segment properties are
+                    // copied.
                     PropertyInfo propertyInfo = typeof(Segment).GetProperty(prop.ToString());
+                    if (propertyInfo?.CanWrite != true) continue;
                     Object value = propertyInfo.GetValue(sourceSegment);
 
                     if (bFullClone || CanCopySegmentProperty(targetSegment, sourceSegment, prop, value))
@@ -479,6 +483,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 foreach (Segment.CustomPropertyMembers prop in s_listSegmentCustomPropertiesToCopy)
                 {
                     PropertyInfo propertyInfo = typeof(Segment).GetProperty(prop.ToString());
+                    if (propertyInfo?.CanWrite != true) continue;
                     Object value = propertyInfo.GetValue(sourceSegment);
 
                     propertyInfo.SetValue(targetSegment, value);
@@ -606,6 +611,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             foreach (ExternalLoadCircuit.PropertyMembers prop in s_listExternalLoadPropertiesToCopy)
             {
                 PropertyInfo propertyInfo = typeof (ExternalLoadCircuit).GetProperty(prop.ToString());
+                if (propertyInfo?.CanWrite != true) continue;
                 propertyInfo.SetValue(newLoad, propertyInfo.GetValue(sourceLoad));
             }
         }
@@ -658,6 +664,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             foreach (Panel.PropertyMembers prop in s_listPanelPropertiesToCopy)
             {
                 PropertyInfo propertyInfo = typeof (Panel).GetProperty(prop.ToString());
+                if (propertyInfo?.CanWrite != true) continue;
                 propertyInfo.SetValue(newPanel, propertyInfo.GetValue(sourcePanel));
             }
         }
@@ -677,6 +684,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             foreach (Breaker.PropertyMembers prop in s_listBreakerPropertiesToCopy)
             {
                 PropertyInfo propertyInfo = typeof (Breaker).GetProperty(prop.ToString());
+                if (propertyInfo?.CanWrite != true) continue;
                 propertyInfo.SetValue(newBreaker, propertyInfo.GetValue(sourceBreaker));
             }
         }
@@ -730,9 +738,8 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             return sourceInsulationType.CopyUserDefinedEntity(newProject, currentUser, false, false) as InsulationType;
         }
         /// <summary>
-        /// Member names in these lists are looked up by reflection, so each must match a public
-        /// property of the same name. Only the listed properties are copied, and everything else
-        /// keeps its value on the new entity.
+        /// Member names in these lists are looked up by reflection; only those naming a writable
+        /// public property are copied, and everything else keeps its value on the new entity.
         /// </summary>
         static List<Project.PropertyMembers> s_listProjectPropertiesToCopy = new List<Project.PropertyMembers>()
                                     {

@@ -2,7 +2,6 @@
 
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataFactories;
 using Galvinia.Common.DomainObjects.DataStores;
 
 #endregion Using Directives
@@ -16,6 +15,13 @@ namespace Galvinia.Common.BizLib.CircuitOperations
     {
         NoSegment,
         IncomingSegment,
-        OutgoingSegment
+        OutgoingSegment,
+        BothNodes,
+        FirstNodeOnly,
+        LastNodeOnly,
+        Forward,
+        None = NoSegment,
+        Incoming = IncomingSegment,
+        Outgoing = OutgoingSegment
     }
 }

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.DataFactories;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 #endregion Using Directives
@@ -10,7 +9,8 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 {
     /// <summary>
     /// Operation codes are grouped by tens: 1x convert an end, 2x power splices, 3x convert between
-    /// interior nodes, 4x inserts, 5x deletes.
+    /// interior nodes, 4x inserts, 5x deletes, 6x device and segment creation, 7x moves; the
+    /// underscored names are the client's names for the same operations.
     /// </summary>
     public enum OperationType
     {
@@ -43,6 +43,41 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
         DeleteSplice = 51,
         DeleteLoop = 52,
-        DeleteContinuation = 53
+        DeleteContinuation = 53,
+
+        DeletePowerSpliceNode = 54,
+        RemoveStartNode = 55,
+        LoopStart = 61,
+        InsertDeviceBefore = 62,
+        InsertDeviceAfter = 63,
+        CreatePowerSegment = 64,
+        CreateTSpliceSegment = 65,
+        SpliceSpliceMove = 71,
+        EndEndMove = 72,
+        QueueQueueMove = 73,
+
+        Add_Splice = EndToSplice,
+        Add_Loop = EndToLoop,
+        Add_Continuation = EndToContinuation,
+        Add_TSplice = EndToTSplice,
+        Transform_PowerBorrow_To_PowerSplice = PowerToPowerSplice,
+        Transform_PowerBorrow_To_PowerTSplice = PowerToPowerTSplice,
+        Transform_PowerSplice_To_PowerTSplice = PowerSpliceToPowerTSplice,
+        Transform_Splice_To_Continuation = SpliceToContinuation,
+        Transform_Continuation_To_Splice = ContinuationToSplice,
+        Transform_Splice_To_Loop = SpliceToLoop,
+        Transform_Continuation_To_Loop = ContinuationToLoop,
+        NodeInsertSplice = LoopToSplice,
+        NodeInsertContinuation = LoopToContinuation,
+        Transform_Splice_To_TSplice = SpliceToTSplice,
+        Transform_Continuation_To_TSplice = ContinuationToTSplice,
+        SegmentInsertSplice = InsertSplice,
+        InsertSpliceLower = InsertSplice,
+        SegmentInsertLoop = InsertLoop,
+        SegmentInsertContinuation = InsertContinuation,
+        SegmentInsertTSplice = InsertTSplice,
+        Delete_Splice = DeleteSplice,
+        NodeToSegmentDeleteLoop = DeleteLoop,
+        NodeDeleteContinuation = DeleteContinuation
     }  
 }

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataFactories;
 using Galvinia.Common.DomainObjects.DataStores;
 
 #endregion Using Directives

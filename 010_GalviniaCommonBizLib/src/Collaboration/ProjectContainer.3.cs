@@ -5,11 +5,7 @@ using System.Security.Cryptography;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Galvinia.Common.BizLib.Collaboration;
-using Galvinia.Common.BizLib.Exceptions;
-using Galvinia.Common.BizLib.Providers;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.CustomProvidedComponents;
-using Galvinia.Common.Base.Diagnostics;
 using Galvinia.Common.Base.UserQueries;
 using Galvinia.Common.Base.UserQueries.Conflict;
 using Galvinia.Common.DomainObjects;
@@ -156,7 +152,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                     //
                     // Import Circuit Basic Properties
                     //
-                    this.CopyCircuitProperties(xmlCircuit, dbCircuit, strChoosenCircuitName);
+                    CopyCircuitProperties(xmlCircuit, dbCircuit, strChoosenCircuitName);
 
                     // Any circuit taken with eReplace, whether new or existing, has its stored
                     // design queued for recalculation, because its basic properties have just been

@@ -129,7 +129,7 @@ namespace Galvinia.Common.BizLib.Collaboration
 
                     // Iterating over the ToList copy above lets segments be deleted from
                     // dbConnection.Segments inside this loop without breaking the enumeration.
-                    dbSegment.Delete(shouldFlushObjects: true);
+                    dbSegment.Delete(true);
                     changesMade = true;
                 }
             }

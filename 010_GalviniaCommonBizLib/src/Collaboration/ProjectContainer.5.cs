@@ -7,11 +7,6 @@ using System.Xml.Schema;
 using Galvinia.Common.DomainObjects.Interfaces;  
 using Galvinia.Common.DomainObjects.DataObjects; 
 using Galvinia.Common.DomainObjects.DataStores;  
-using Galvinia.Common.BizLib.Legacy;
-using Galvinia.Common.BizLib.Configuration;
-using Galvinia.Common.BizLib.Legacy.SystemStructure;
-using Galvinia.Common.BizLib.ProductCatalogue;
-using Galvinia.Common.BizLib.Share;
 
 namespace Galvinia.Common.BizLib.Collaboration
 {

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using BOMDatabaseEntities = Galvinia.Common.DomainObjects.BOMDataStore.Entities;
-using Galvinia.Common.BizLib.Collaboration.ExportObject;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.Resources.Logging;
 
 namespace Galvinia.Common.BizLib.Collaboration {
   public partial class ProjectContainer : IXmlSerializable {

@@ -16,41 +16,16 @@ using OfficeOpenXml.DataValidation.Formulas;
 using OfficeOpenXml.DataValidation.Formulas.Contracts;
 using OfficeOpenXml.Drawing;
 using OfficeOpenXml.Drawing.Chart;
-using OfficeOpenXml.Drawing.Chart.Style;
-using OfficeOpenXml.Drawing.Controls;
-using OfficeOpenXml.Drawing.Interfaces;
-using OfficeOpenXml.Drawing.Style;
 using OfficeOpenXml.Table;
-using Galvinia.Common.BizLib.Import.InsulationTypes;
-using Galvinia.Common.BizLib.Import.Nodes;
-using Galvinia.Common.BizLib.Import.Panels;
-using Galvinia.Common.BizLib.Import.PipeTypes;
-using Galvinia.Common.BizLib.Import.ProcessFluids;
-using Galvinia.Common.BizLib.Import.Projects;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.DesignCableSchematic;
-using Galvinia.Common.Base.DesignHeatUpCool;
-using Galvinia.Common.Base.DesignHeatUpCoolPoint;
-using Galvinia.Common.Base.DesignResult;
-using Galvinia.Common.Base.DesignResultHeatSink;
 using Galvinia.Common.Base.Exceptions;
-using Galvinia.Common.Base.OptimizationResult;
 using Galvinia.Common.Base.Serialization;
 using Galvinia.Common.Base.Serialization.Hidden;
 using Galvinia.Common.Base.UserQueries.Conflict;
 using Galvinia.Common.Base.Utils;
-using Galvinia.Common.BizLib.DataEntryComponents;
-using Galvinia.Common.BizLib.ExportProject;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.DataStores.Vendors;
-using Galvinia.Common.DomainObjects.DomainServices;
 
-using Galvinia.Common.DomainObjects.ImportExportObjects;
-using Galvinia.Common.ImportHeatTraceSchematic;
-using Galvinia.Common.BizLib.Import;
-using Galvinia.Common.BizLib.Import.CurrentResults;
-using Galvinia.Common.BizLib.Import.PictorialView;
 
 #endregion
 
@@ -619,11 +594,11 @@ namespace Galvinia.Common.BizLib.Collaboration
             // The five user-defined sets are read in a fixed order: heat sinks, insulation types,
             // pipe types, process fluids, then nodes.
             reader.ReadStartElement(mc_UserDefined);
-            HeatSinks = GenericSerializer.DeserializeEntitySet<HeatSink>(reader, null);
-            InsulationTypes = GenericSerializer.DeserializeEntitySet<InsulationType>(reader, null);
-            PipeTypes = GenericSerializer.DeserializeEntitySet<PipeType>(reader, null);
-            ProcessFluids = GenericSerializer.DeserializeEntitySet<ProcessFluid>(reader, null);
-            Nodes = GenericSerializer.DeserializeEntitySet<Node>(reader, null);
+            HeatSinks = GenericSerializer.DeserializeEntitySet<HeatSink>(reader);
+            InsulationTypes = GenericSerializer.DeserializeEntitySet<InsulationType>(reader);
+            PipeTypes = GenericSerializer.DeserializeEntitySet<PipeType>(reader);
+            ProcessFluids = GenericSerializer.DeserializeEntitySet<ProcessFluid>(reader);
+            Nodes = GenericSerializer.DeserializeEntitySet<Node>(reader);
             reader.ReadEndElement(); // </UserDefined>
 
             Project = GenericSerializer.Deserialize<Project>(reader);
@@ -636,12 +611,12 @@ namespace Galvinia.Common.BizLib.Collaboration
             reader.ReadStartElement(mc_DesignResults);
             // Design results are read in parent-to-child order: circuits, connections, segments,
             // segment heat sinks, then heat-up and cool-down points.
-            DesignCircuits = GenericSerializer.DeserializeEntitySet<DesignCircuit>(reader, null);
-            DesignConnections = GenericSerializer.DeserializeEntitySet<DesignConnection>(reader, null);
-            DesignSegments = GenericSerializer.DeserializeEntitySet<DesignSegment>(reader, null);
-            DesignSegmentHeatSinks = GenericSerializer.DeserializeEntitySet<DesignSegmentHeatSink>(reader, null);
+            DesignCircuits = GenericSerializer.DeserializeEntitySet<DesignCircuit>(reader);
+            DesignConnections = GenericSerializer.DeserializeEntitySet<DesignConnection>(reader);
+            DesignSegments = GenericSerializer.DeserializeEntitySet<DesignSegment>(reader);
+            DesignSegmentHeatSinks = GenericSerializer.DeserializeEntitySet<DesignSegmentHeatSink>(reader);
             DesignSegmentHeatUpCoolDownPoints =
-                GenericSerializer.DeserializeEntitySet<DesignSegmentHeatUpCoolDownPoint>(reader, null);
+                GenericSerializer.DeserializeEntitySet<DesignSegmentHeatUpCoolDownPoint>(reader);
 
             reader.ReadEndElement(); // </DesignResults>
 

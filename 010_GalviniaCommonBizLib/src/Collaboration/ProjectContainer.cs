@@ -4,11 +4,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Galvinia.Common.BizLib.Import;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.UserQueries.Conflict;
 using Galvinia.Common.Base.Utils;
-using Galvinia.Common.BusinessLayer.ExceptionHandling;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Resources;
@@ -105,7 +103,7 @@ namespace Galvinia.Common.BizLib.Collaboration
 
             ProcessFluids = this.GetProcessFluidsForProject(this.Project); // gather ProcessFluid objects
 
-            Nodes = this.GetNodesForProject(this.Project); // gather Node objects
+            Nodes = GetNodesForProject(this.Project); // gather Node objects
 
             // Circuits, connections and segments without design results produce null entries,
             // which are filtered out here.
@@ -117,7 +115,7 @@ namespace Galvinia.Common.BizLib.Collaboration
 
             DesignSegmentHeatSinks = this.GetDesignSegmentHeatSinksForProject( this.Project ).Where( ( DesignSegmentHeatSink dc ) => dc != null ).ToList();
 
-            DesignSegmentHeatUpCoolDownPoints = this.GetDesignSegmentHeatUpCoolPointsForProject( this.Project ).Where( ( DesignSegmentHeatUpCoolDownPoint dc ) => dc != null ).ToList();
+            DesignSegmentHeatUpCoolDownPoints = GetDesignSegmentHeatUpCoolPointsForProject( this.Project ).Where( ( DesignSegmentHeatUpCoolDownPoint dc ) => dc != null ).ToList();
         }
 
 

@@ -13,7 +13,7 @@ namespace Galvinia.Common.BizLib.EntityFactory
         /// Creates a circuit for the project with reference defaults, then applies only the
         /// overrides that are supplied. A null argument keeps the default.
         /// </summary>
-        public static Circuit AddCircuit(this Project project, IReferenceDataStore referenceDataStore, e_AnalysisType? analysisType = null, int? circuitBreakerSize = null, e_CircuitBreakerType? circuitBreakerType = null, e_CircuitConfiguration? circuitConfiguration = null, e_ElectricalStandardsClass? electricalStandardsClass = null, int? maintentanceTemp = null, e_TemperatureControl? temperatureControlType = null, double? voltage = null, User ownerUser = null)
+        public static Circuit AddCircuit(this Project project, IReferenceDataStore referenceDataStore, e_AnalysisType? analysisType = null, int? circuitBreakerSize = null, e_CircuitBreakerType? circuitBreakerType = null, e_CircuitConfiguration? circuitConfiguration = null, e_ElectricalStandardsClass? electricalStandardsClass = null, int? maintentanceTemp = null, e_TemperatureControl? temperatureControlType = null, double? voltage = null, User user = null)
         {
             // The owner starts with a fresh client revision and no server revision date.
             Circuit circuit = new Circuit
@@ -22,7 +22,7 @@ namespace Galvinia.Common.BizLib.EntityFactory
                 Project = project,
                 CircuitOwner = new CircuitOwner
                 {
-                    User = ownerUser,
+                    User = user,
                     ClientRevision = Guid.NewGuid(),
                     ServerRevisionDate = null,
                 }

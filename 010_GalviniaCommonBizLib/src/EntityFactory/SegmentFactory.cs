@@ -13,7 +13,7 @@ namespace Galvinia.Common.BizLib.EntityFactory
         /// Creates a segment between two nodes with defaults, then applies the supplied overrides.
         /// The order matters because later lookups read values set earlier.
         /// </summary>
-        public static Segment AddSegment(this Connection connection, IReferenceDataStore referenceDataStore, Node startNode, Node endNode, bool isCableUserSelected, int? cableNumber, bool isTemperatureSensingSegment, int? safetyFactor = null, double? pipeLength = null, Guid? pipeTypeID = null, double? nominalPipeDiameter = null, e_InsulationSize? insulationSize = null, Guid? insulationTypeID = null, double? insulationThickness = null, double? terminationAllowance = null, double? constructionAllowance = null, e_WeatherBarrier? weatherBarrier = null)
+        public static Segment AddSegment(this Connection connection, IReferenceDataStore referenceDataStore, Node startNode, Node endNode, bool isCableUserSelected = false, int? cableNumber = null, bool isTemperatureSensingSegment = false, int? safetyFactor = null, double? pipeLength = null, Guid? pipeTypeID = null, double? nominalPipeDiameter = null, e_InsulationSize? insulationSize = null, Guid? insulationTypeID = null, double? insulationThickness = null, double? terminationAllowance = null, double? constructionAllowance = null, e_WeatherBarrier? weatherBarrier = null)
         {
             Segment segment = new Segment
             {

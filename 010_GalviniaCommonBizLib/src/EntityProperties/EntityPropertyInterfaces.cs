@@ -72,4 +72,12 @@ namespace Galvinia.Common.BizLib.EntityProperties
         bool IsEntityIndependentDataSource { get; }
         Func<Project, IReferenceDataStore, IProjectDataStore, System.Collections.IEnumerable> GetProjectApplicableDataSource { get; }
     }
+
+    public interface ISearchableTextProperty : ISearchableProperty, IEntityTextProperty
+    {
+    }
+
+    public interface ISearchableUnitProperty : ISearchableProperty, IEntityUnitProperty
+    {
+    }
 }

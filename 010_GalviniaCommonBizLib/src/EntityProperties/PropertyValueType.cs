@@ -23,6 +23,13 @@ namespace Galvinia.Common.BizLib.EntityProperties
         String,
         Unit,
         Boolean,
-        BooleanList
+        BooleanList,
+        Decimal,
+        Image,
+        List = EntityList,
+        Combo = EntityList,
+        CascadingLookup2 = TwoLevelEntityList,
+        CascadingLookup3 = ThreeLevelEntityList,
+        Text = String
     }
 }

@@ -11,6 +11,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
     using Galvinia.Common.DomainObjects.DataObjects;
     using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
     using Galvinia.Common.DomainObjects.DataStores;
+    using static Galvinia.Common.DataAccess.EntityTableExtensions;
 
     /// <summary>
     /// A field whose value is a reference to another record chosen from a list of TListEntity;
@@ -146,7 +147,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
         /// The text and value selectors are required; only the level-two and level-three text
         /// selectors may be null.
         /// </summary>
-        private SearchableListProperty(
+        public SearchableListProperty(
             Expression<Func<TEntity, TListEntity>> propertySelector,
             Expression<Func<TListEntity, object>> listTextPropertySelector,
             Expression<Func<TListEntity, object>> listValuePropertySelector,
@@ -155,7 +156,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
             Func<TEntity, IEnumerable<TListEntity>, IEnumerable<TListEntity>> dataSourceSelector,
             Func<Project, IReferenceDataStore, IProjectDataStore, IEnumerable<TListEntity>> applicableDataSource,
             Validator<TEntity> validator)
-            : base(propertySelector, PropertyValueType.List, validator)
+            : base(Expression.Lambda<Func<TEntity, object>>(propertySelector.Body, propertySelector.Parameters), PropertyValueType.List, validator)
         {
             // Get list text from <see cref="TListEntity"/>
             this.ListTextPropertyInfo = listTextPropertySelector.PropertySelectorExpressionToPropertyInfo();

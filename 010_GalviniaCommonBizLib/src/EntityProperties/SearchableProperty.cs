@@ -8,6 +8,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
     using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
     using Galvinia.Common.DomainObjects.DataStores;
     using Galvinia.Common.DomainObjects.Interfaces;
+    using static Galvinia.Common.DataAccess.EntityTableExtensions;
 
     /// <summary>
     /// Untyped base that lets callers search, set and roll back any field through ICompuTraceEntity

@@ -38,6 +38,11 @@ namespace Galvinia.Common.BizLib.EntityProperties
         /// iMaxLength is passed through unchanged to the text property; nothing here checks that it
         /// is positive.
         /// </summary>
+        public SearchableTextProperty<TEntity> TextProperty(Expression<Func<TEntity, object>> propertySelector, Int32 iMaxLength)
+        {
+            return TextProperty(propertySelector, iMaxLength, ValidatorFactory<TEntity>.None);
+        }
+
         public SearchableTextProperty<TEntity> TextProperty(Expression<Func<TEntity, object>> propertySelector, Int32 iMaxLength, ValidatorType validatorType)
         {
             return TextProperty(propertySelector, iMaxLength, ValidatorFactory.MakeValidator(validatorType));
@@ -46,6 +51,11 @@ namespace Galvinia.Common.BizLib.EntityProperties
         public SearchableTextProperty<TEntity> TextProperty(Expression<Func<TEntity, object>> propertySelector, Int32 iMaxLength, Validator<TEntity> validator)
         {
             return new SearchableTextProperty<TEntity>(propertySelector, iMaxLength, validator);
+        }
+
+        public SearchableUnitProperty<TEntity> UnitProperty(Expression<Func<TEntity, object>> propertySelector, NumberType numberType, UnitType unitType)
+        {
+            return UnitProperty(propertySelector, numberType, unitType, ValidatorFactory<TEntity>.None);
         }
 
         public SearchableUnitProperty<TEntity> UnitProperty(Expression<Func<TEntity, object>> propertySelector, NumberType numberType, UnitType unitType, ValidatorType validatorType)
@@ -68,6 +78,11 @@ namespace Galvinia.Common.BizLib.EntityProperties
         public SearchableUnitProperty<TEntity> UnitProperty(Expression<Func<TEntity, object>> propertySelector, NumberType numberType, UnitType unitType, ProjectPreferenceCategory unitProjectPreference, Validator<TEntity> validator)
         {
             return new SearchableUnitProperty<TEntity>(propertySelector, numberType, unitType, unitProjectPreference, validator);
+        }
+
+        public SearchableUnitProperty<TEntity> UnitProperty(Expression<Func<TEntity, object>> propertySelector)
+        {
+            return UnitProperty(propertySelector, ValidatorFactory<TEntity>.None);
         }
 
         public SearchableUnitProperty<TEntity> UnitProperty(Expression<Func<TEntity, object>> propertySelector, ValidatorType validatorType)

@@ -4,7 +4,7 @@ using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using System;
-using Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+using static Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
 
 namespace Galvinia.Common.BizLib.EntityProperties
 {

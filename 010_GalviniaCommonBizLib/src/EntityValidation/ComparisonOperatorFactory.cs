@@ -1,6 +1,5 @@
 using System;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.ExtensionMethods;
 using Galvinia.Common.Resources;
 
 namespace Galvinia.Common.BizLib.EntityValidation

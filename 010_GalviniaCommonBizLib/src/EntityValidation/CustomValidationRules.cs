@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using Ex = Galvinia.Common.DomainObjects.ExtensionMethods;
 using Dd = Galvinia.Common.DomainObjects.DataObjects;
 using Ddi = Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Base = Galvinia.Common.Base;

@@ -7,9 +7,10 @@ namespace Galvinia.Common.BizLib.EntityValidation
     using Galvinia.Common.BizLib.EntityProperties;
     using Galvinia.Common.BizLib.EntityProperties.Definitions;
     using Galvinia.Common.DomainObjects.DataObjects;
-    using Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+    using static Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
     using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
     using Galvinia.Common.DomainObjects.DataStores;
+    using static Galvinia.Common.DataAccess.EntityTableExtensions;
 
     /// <summary>
     /// Looks up the validatable property definition for a record type and field name, routing each

@@ -38,8 +38,8 @@ namespace Galvinia.Common.BizLib.EntityValidation
                     flatDictionary.Add(this.PropertyName.Replace(' ', '_').ToLower(), this.ErrorMessage);
                 }       
 
-                flatDictionary.AddRange(this.ChildProperties.SelectMany(p => p.FlattenedDictionary
-                                                                              .ToArray())); 
+                foreach (var entry in this.ChildProperties.SelectMany(p => p.FlattenedDictionary.ToArray()))
+                    flatDictionary.Add(entry.Key, entry.Value);
                 return flatDictionary;
             }
 

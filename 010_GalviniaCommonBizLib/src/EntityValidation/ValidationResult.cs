@@ -134,10 +134,10 @@ namespace Galvinia.Common.BizLib.EntityValidation
         /// <summary>
         /// Construct a new object.
         /// </summary>
-        /// <param name="bIsValid">Validation true/false.</param>
-        /// <param name="strErrorMessage">Error message if result is false.</param>
-        public ValidationResult(bool bIsValid, string strErrorMessage)
-            : this(bIsValid, strErrorMessage, false)
+        /// <param name="condition">Validation true/false.</param>
+        /// <param name="message">Error message if result is false.</param>
+        public ValidationResult(bool condition, string message)
+            : this(condition, message, false)
         {
         }
 

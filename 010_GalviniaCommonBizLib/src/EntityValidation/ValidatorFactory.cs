@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Galvinia.Common.Base.PowerControl;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;

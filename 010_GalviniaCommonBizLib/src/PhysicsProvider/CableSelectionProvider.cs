@@ -5,8 +5,6 @@ using Galvinia.Common.Base.Exceptions;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
-using Galvinia.Common.DomainObjects.Projects;
 using Galvinia.Common.Resources;
 using System.Diagnostics;
 using System.Globalization;

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.BillOfMaterials;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Exceptions;
 using Galvinia.Configuration.AssemblyAttributes;
 
 
@@ -65,7 +65,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			{
 				// Both return paths inside the try still run EndUpdate. The override flags below
 				// are therefore set only after the update has closed.
-				designConnection.Connection.ConnectionComponent.BeginUpdate(addChanges: false);
+				designConnection.Connection.ConnectionComponent.BeginUpdate(false);
 				// ClearComponents also resets the custom-provided flag. It is captured before the
 				// clear and put back afterwards, but only for MIQ cable families; for every other
 				// cable family the flag stays reset.
@@ -314,7 +314,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			{
 				try
 				{
-					designConnection.Connection.BeginUpdate(addChanges: true);
+					designConnection.Connection.BeginUpdate(true);
 
 					var cxnMIQSpec = designConnection.Connection.ConnectionMIQSpecification;
 

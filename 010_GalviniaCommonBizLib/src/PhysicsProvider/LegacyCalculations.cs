@@ -1,5 +1,4 @@
 using Galvinia.Common.Base;
-using Galvinia.Common.BizLib.DataProviders;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
 // ReSharper disable InlineOutVariableDeclaration

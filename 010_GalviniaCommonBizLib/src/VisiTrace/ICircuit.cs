@@ -1,7 +1,6 @@
 #region Using Directives
 
 using Galvinia.Common.BizLib.VisiTrace.ExceptionHandling;
-using Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;

@@ -7,9 +7,7 @@ using Microsoft.Win32;
 
 using Galvinia.Common.BizLib.EntityFactory;
 using Galvinia.Common.BizLib.VisiTrace.ExceptionHandling;
-using Galvinia.Common.BizLib.VisiTrace.VisiTraceExport;
 using Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1;
-using Galvinia.Common.Configuration;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 

@@ -95,7 +95,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             BreakerID,
             BreakerNumber,
             ControlPoint,
-            Panel
+            Panel,
+            ID = 4,
+            Size = 5,
         }
         #endregion
         #region Properties

@@ -94,7 +94,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             CurrentBOW,
             CurrentTOW,
             DesignConnection,
-            DesignHeaterSetBreaker
+            DesignHeaterSetBreaker,
+            AllocationPerHeatSinkImperial = 10,
         }
 
         public Guid DesignHeaterSetID

@@ -198,7 +198,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// Reference data for an analysis type. Two instances count as equal when their type IDs are
     /// equal.
     /// </summary>
-    public class AnalysisType : DataObjectsPropertyEvents<AnalysisType>, IEquatable<AnalysisType>, IKeyEntity<int>, IKeyEntity
+    public partial class AnalysisType : DataObjectsPropertyEvents<AnalysisType>, IEquatable<AnalysisType>, IKeyEntity<int>, IKeyEntity
     {
         /// <summary>
         /// Unknown IDs map to None, so the flag properties below are all false for them.

@@ -143,7 +143,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
    
-        public enum PropertyMembers { PanelID, PanelName, LastModified, PanelOwner, Project };
+        public enum PropertyMembers { PanelID, PanelName, LastModified, PanelOwner, Project, PanelDescription = 5, };
 
         /// <summary>
         /// Includes the owner even if it is null, and every breaker, so callers get each child

@@ -4,7 +4,7 @@ using Galvinia.Common.BizLib.BillOfMaterials;
 using Galvinia.Common.BizLib.EntityProperties.DefaultValues;
 using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+using static Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 

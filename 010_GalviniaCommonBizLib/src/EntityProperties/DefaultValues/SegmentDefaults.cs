@@ -3,7 +3,6 @@ using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.ExtensionMethods;
 
 namespace Galvinia.Common.BizLib.EntityProperties.DefaultValues
 {

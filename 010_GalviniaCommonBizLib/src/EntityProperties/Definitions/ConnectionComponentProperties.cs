@@ -166,7 +166,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.PowerKit))
                                 .Distinct();
                         },
-                        ValidatorFactory.MakeConditionalValidator<ConnectionComponent>(
+                        ValidatorFactory.MakeConditionalValidator(
                             cc => cc.IsPowerKitApplicable && cc.IsPowerKitOverridden,
                             ValidatorType.IsNotNull));
 
@@ -183,7 +183,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.SplicePart))
                                 .Distinct();
                         },
-                        ValidatorFactory.MakeConditionalValidator<ConnectionComponent>(
+                        ValidatorFactory.MakeConditionalValidator(
                             cc => cc.IsSpliceKitApplicable && cc.IsSpliceKitOverridden,
                             ValidatorType.IsNotNull));
 
@@ -200,7 +200,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.TeePart))
                                 .Distinct();
                         },
-                        ValidatorFactory.MakeConditionalValidator<ConnectionComponent>(
+                        ValidatorFactory.MakeConditionalValidator(
                             cc => cc.IsTeeKitApplicable && cc.IsTeeKitOverridden,
                             ValidatorType.IsNotNull));
 
@@ -217,7 +217,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.EndTermination))
                                 .Distinct();
                         },
-                        ValidatorFactory.MakeConditionalValidator<ConnectionComponent>(
+                        ValidatorFactory.MakeConditionalValidator(
                             cc => cc.IsEndSealKitApplicable && cc.IsEndTerminationOverridden && !cc.IsUnderTheInsulationEndSealAvailable,
                             ValidatorType.IsNotNull));
 
@@ -231,7 +231,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 .SelectMany(cxn => LocalControlDataSource(cxn.ConnectionComponent, projectDataStore.AllSelectableCatalogParts))
                                 .Distinct();
                         },
-                        ValidatorFactory.MakeConditionalValidator<ConnectionComponent>(
+                        ValidatorFactory.MakeConditionalValidator(
                             cc => cc.IsLocalControlApplicable && cc.IsLocalControlOverridden,
                             ValidatorType.IsNotNull));
 
@@ -245,7 +245,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 .SelectMany(cxn => SensorDataSource(cxn.ConnectionComponent, projectDataStore.AllSelectableCatalogParts))
                                 .Distinct();
                         },
-                        ValidatorFactory.MakeConditionalValidator<ConnectionComponent>(
+                        ValidatorFactory.MakeConditionalValidator(
                             cc => cc.IsSensorApplicable && cc.IsSensorOverridden && cc.CatalogPartLocalControl != null && cc.CatalogPartLocalControl.IsSensorRequired,
                             ValidatorType.IsNotNull));
             }

@@ -44,7 +44,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                 // the same stored value is checked against whichever pair that project uses.
                 yield return PropertyFactory.UnitProperty(
                     cms => cms.ColdLeadLength,
-                    ValidatorFactory.MakeUnitRangeValidator(cms => cms.Connection.Circuit.Project.Unit.GetUnitSystem(ConnectionMIQSpecification.PropertyMembers.ColdLeadLength), ComparisonRangeType.BetweenInclusive, min_in: 1.2M, max_in: 7.6M, min_cm: 4M, max_cm: 25M));
+                    ValidatorFactory.MakeUnitRangeValidator(cms => cms.Connection.Circuit.Project.Unit.GetUnitSystem(ConnectionMIQSpecification.PropertyMembers.ColdLeadLength), ComparisonRangeType.BetweenInclusive, metricLo: 4M, metricHi: 25M, imperialLo: 1.2M, imperialHi: 7.6M));
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
-using static Galvinia.Common.BizLib.EntityValidation.Validator;
 
 namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 {

@@ -5,7 +5,6 @@ using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Resources;
-using static Galvinia.Common.BizLib.EntityValidation.Validator;
 using Galvinia.Common.Base.Units;
 
 namespace Galvinia.Common.BizLib.EntityProperties.Definitions

@@ -2,11 +2,9 @@ using Galvinia.Common.Base;
 
 using Galvinia.Common.Base.Units;
 
-using Galvinia.Common.Base.Extensions;
 
 using Galvinia.Common.BizLib.EntityValidation;
 
-using Galvinia.Common.DomainObjects.XmlObjects;
 
 using Galvinia.Common.DomainObjects.DataObjects;
 

@@ -10,9 +10,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 	using Galvinia.Common.BizLib.EntityProperties;
 	using Galvinia.Common.BizLib.EntityValidation;
 	using Galvinia.Common.Resources;
-	using Temp.Localization.Resources.Common;
 	using Galvinia.Common.Base.Units;
-	using Galvinia.Common.BizLib.EntitySearching;
 	using Galvinia.Common.Base;
 
     public sealed class SegmentProperties : AEntityProperties<Segment>
@@ -360,7 +358,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             new Validator<Segment>((segment, value, context) =>
                                 new ValidationResult(segment.PreviousSegment != null && segment.Cable.ID == segment.PreviousSegment.Cable.ID, ExternalMessages.UI_Validation_Segment_PreviousSegment_CableMustMatchPrevSegment))),
 
-                        ValidatorFactory.MakeConditionalValidator(s => s.IsCableUserSelected && s.Connection.CableFamily != null && s.Cable.CableFamily != null, new Validator<Segment>((segment, value, context) => new ValidationResult(segment.Cable.CableFamily == segment.Connection.CableFamily, StringsCommon.ValidationMessage_CableSelectionMustMatch))),
+                        ValidatorFactory.MakeConditionalValidator(s => s.IsCableUserSelected && s.Connection.CableFamily != null && s.Cable.CableFamily != null, new Validator<Segment>((segment, value, context) => new ValidationResult(segment.Cable.CableFamily == segment.Connection.CableFamily, ExternalMessages.EX_CableNumberIsNotValidInCableFamily))),
                         ValidatorFactory.MakeConditionalValidator(s => s.IsCableUserSelected && s.Cable != null, new Validator<Segment>((segment, value, context) => new ValidationResult((segment.Cable.MaxVAC >= segment.Circuit.Voltage && (!segment.Cable.MinVAC.HasValue || segment.Cable.MinVAC < segment.Circuit.Voltage)), ExternalMessages.UI_Validation_Segment_Cable_Voltage))),
                         ValidatorFactory.MakeConditionalValidator(s => s.IsCableUserSelected && s.Connection.CableFamily != null && s.Connection.IsCableFamilyUserSelected && !s.Connection.CableFamily.GetCablesForHeaterVoltage(s.Circuit.HeaterVoltage).Any(),
                             new Validator<Segment>((segment, value, context) =>

@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.EntityFactory;
 using Galvinia.Common.BizLib.VisiTrace.ExceptionHandling;
-using Galvinia.Common.Configuration;
-using Galvinia.Common.Configured;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;

@@ -30,7 +30,7 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
         {
             VisiTraceExceptionList tvcone = new VisiTraceExceptionList();
             
-            if (!Received.Between(new DateTime(1900, 01, 01), new DateTime(2200, 01, 01)))
+            if (!(Received >= new DateTime(1900, 01, 01) && Received <= new DateTime(2200, 01, 01)))
             {
                 tvcone.Add(VisiTraceExceptionFactory.VisiTraceException(e_VisiTraceException.InvalidOrMissingCircuitReferenceDrawingReceivedDate, null, null, new List<string>() { Number }));
                 Received = DateTime.UtcNow;

@@ -5,6 +5,7 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
     using System.Xml.Serialization;
     using DomainObjects.DataObjects;
     using Base;
+    using DomainObjects.DataHelpers;
     using DomainObjects.DataStores;
     using ExceptionHandling;
 

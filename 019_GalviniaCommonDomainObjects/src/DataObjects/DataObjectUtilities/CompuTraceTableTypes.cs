@@ -159,7 +159,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// <summary>
         /// WeatherBarrier has no matching database entity.
         /// </summary>
-        WeatherBarrier = 138,                    //there is no database version/framework entity
-    }
+        WeatherBarrier = 138,                    //there is no database version/framework entity,
+            Bom = BillOfMaterialsCustomEntry,
+            ConnectionMiqSpecification = ConnectionMIQSpecification,
+        }
     }
 }
