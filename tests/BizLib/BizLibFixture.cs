@@ -1,4 +1,3 @@
-#if BIZLIB // Compiled once tests/Galvinia.Tests.csproj references 010 (see the BizLib part's report).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -89,4 +88,3 @@ namespace Galvinia.Tests.BizLib
         }
     }
 }
-

@@ -1,4 +1,3 @@
-#if BIZLIB // Compiled once tests/Galvinia.Tests.csproj references 010 (see the BizLib part's report).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -125,4 +124,3 @@ namespace Galvinia.Tests.BizLib
         #endregion
     }
 }
-
