@@ -9,6 +9,7 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
+        public string SkinName { get; set; }
     }
 
     /// <summary>A component holding the application-wide look and feel.</summary>

@@ -130,7 +130,7 @@ namespace DevExpress.Utils
     {
         public DefaultToolTipController() { }
         public DefaultToolTipController(IContainer container) { container?.Add(this); }
-        public ToolTipController DefaultController { get; } = new ToolTipController();
+        public ToolTipController DefaultController => ToolTipController.DefaultController;
         public void SetAllowHtmlText(Control control, DefaultBoolean value) => DefaultController.SetAllowHtmlText(control, value);
     }
 

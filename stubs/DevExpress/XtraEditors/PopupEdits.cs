@@ -383,6 +383,8 @@ namespace DevExpress.XtraEditors.Popup
         }
 
         protected System.Collections.Generic.IList<LookUpColumnInfo> Columns { get; }
+        /// <summary>The columns a filter text is looked for in (all by default).</summary>
+        protected Func<LookUpColumnInfo, bool> SearchedColumns { get; set; } = c => true;
 
         /// <summary>Lists the rows whose texts contain the filter (all rows without one).</summary>
         protected void Fill(string filter)
@@ -392,7 +394,7 @@ namespace DevExpress.XtraEditors.Popup
             for (int i = 0; i < item.DataAdapter.ItemCount; i++)
             {
                 var texts = Columns.Select(c => item.DataAdapter.GetCellString(c, i)).ToArray();
-                if (!string.IsNullOrEmpty(filter) && !texts.Any(t => t.IndexOf(filter, StringComparison.CurrentCultureIgnoreCase) >= 0)) continue;
+                if (!string.IsNullOrEmpty(filter) && !texts.Where((t, c) => SearchedColumns(Columns[c])).Any(t => t.IndexOf(filter, StringComparison.CurrentCultureIgnoreCase) >= 0)) continue;
                 list.Items.Add(new ListViewItem(texts) { Tag = i });
             }
             foreach (ColumnHeader h in list.Columns) h.Width = -2;
@@ -430,8 +432,14 @@ namespace DevExpress.XtraEditors.Popup
     public class PopupSearchLookUpEditForm : PopupLookUpEditForm
     {
         public PopupSearchLookUpEditForm(RepositoryItemSearchLookUpEdit item, int selectedIndex)
-            : base(item, new[] { new LookUpColumnInfo(item.DisplayMember) }, false, selectedIndex, 10)
+            : base(item, ViewColumns(item), item.View.VisibleColumns.Count > 0, selectedIndex, 10)
         {
+            var find = item.View.OptionsFind;
+            if (!string.IsNullOrEmpty(find.FindFilterColumns) && find.FindFilterColumns != "*")
+            {
+                var fields = find.FindFilterColumns.Split(';');
+                SearchedColumns = c => Array.IndexOf(fields, c.FieldName) >= 0;
+            }
             Controls.Remove(list);
             Popup = new SearchEditLookUpPopup { Dock = DockStyle.Fill };
             Popup.Controls.Add(list);
@@ -440,10 +448,19 @@ namespace DevExpress.XtraEditors.Popup
             Popup.FindBox.TextChanged += (s, e) => Fill(Popup.FindBox.Text);
             Popup.FindBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && list.Items.Count > 0) { list.Focus(); list.Items[0].Selected = true; } };
             Controls.Add(Popup);
+            Popup.CloseButton.Visible = find.ShowCloseButton;
         }
 
         public SearchEditLookUpPopup Popup { get; }
         public Button CloseButton => Popup.CloseButton;
+
+        /// <summary>The drop-down's columns: the shown columns of the item's View, else the display member.</summary>
+        static System.Collections.Generic.IList<LookUpColumnInfo> ViewColumns(RepositoryItemSearchLookUpEdit item)
+        {
+            var columns = item.View.VisibleColumns.Select(c => new LookUpColumnInfo(c.FieldName, c.GetCaption())).ToList();
+            if (columns.Count == 0) columns.Add(new LookUpColumnInfo(item.DisplayMember));
+            return columns;
+        }
         protected internal override Size CalcSize(int editorWidth) => new Size(Math.Max(editorWidth, 250), 260);
         protected internal override void FocusContent() => Popup.FindBox.Focus();
     }

@@ -336,9 +336,18 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Settings of the lookup with a find box in its drop-down list.</summary>
     public class RepositoryItemSearchLookUpEdit : RepositoryItemLookUpEditBase
     {
+        XtraGrid.Views.Grid.GridView view;
         public override string EditorTypeName => "SearchLookUpEdit";
         public bool ShowClearButton { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
+        /// <summary>The grid view describing the drop-down list: its shown columns and find options.</summary>
+        public XtraGrid.Views.Grid.GridView View { get => view ?? (view = new XtraGrid.Views.Grid.GridView()); set => view = value; }
+        public XtraGrid.Views.Grid.GridView PopupView { get => View; set => View = value; }
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemSearchLookUpEdit s) { view = s.view; ShowClearButton = s.ShowClearButton; ShowFooter = s.ShowFooter; }
+        }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
