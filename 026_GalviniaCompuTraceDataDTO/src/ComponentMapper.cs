@@ -1,5 +1,4 @@
 using System.Linq;
-using Galvinia.CompuTrace.Data.Core;
 using Galvinia.CompuTrace.Domain.Interface;
 
 namespace Galvinia.CompuTrace.Data.DTO

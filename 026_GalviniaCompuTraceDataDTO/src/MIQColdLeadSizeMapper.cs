@@ -1,4 +1,3 @@
-using Galvinia.CompuTrace.Data.Core;
 using Galvinia.CompuTrace.Domain.Interface;
 
 namespace Galvinia.CompuTrace.Data.DTO

@@ -12,7 +12,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     /// Base of every domain object: change notification, new/dirty state and the walk over the
     /// object graph (children come from GetFlattenedListOfChildDomainObjects).
     /// </summary>
-    public abstract class DataObjectsPropertyEvents<T> : IDataObjectsPropertyEvents, IDomainObjectGraphNode, ICompuTraceEntity, INotifyPropertyChanging, INotifyPropertyChanged
+    public abstract class DataObjectsPropertyEvents<T> : Galvinia.Common.ObjectMapping.DomainKeyEntity, IDataObjectsPropertyEvents, IDomainObjectGraphNode, ICompuTraceEntity, INotifyPropertyChanging, INotifyPropertyChanged
         where T : DataObjectsPropertyEvents<T>
     {
         private static readonly PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(string.Empty);
@@ -39,16 +39,17 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
 
-        public bool IsNew { get { return _isNew; } }
+        public override bool IsNew { get { return _isNew; } set { _isNew = value; } }
 
-        public bool IsSelfDirty { get { return _isSelfDirty; } }
+        public override bool IsSelfDirty { get { return _isSelfDirty; } set { _isSelfDirty = value; } }
 
         /// <summary>
         /// True when this object changed, or any object below it is new or changed.
         /// </summary>
-        public bool IsDirty
+        public override bool IsDirty
         {
             get { return _isSelfDirty || FlattenObjectGraph().Values.Any(o => !ReferenceEquals(o, this) && (o.IsNew || o.IsSelfDirty)); }
+            set { }
         }
 
         public void MarkClean()

@@ -7,6 +7,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
     public enum e_CompuTraceDataContextType
     {
         Client = 0,
-        Server = 1
+        Server = 1,
+        ReadOnlyChangeTracking = 2
     }
 }

@@ -163,7 +163,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // The target is registered before its children are added, so the repository already
             // holds it while the list is built.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CableFamily, Galvinia.Common.DomainObjects.DataObjects.CableFamily>(target);
 
             target.LastValidationResult = this.LastValidationResult;
 

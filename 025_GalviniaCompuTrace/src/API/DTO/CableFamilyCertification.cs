@@ -72,7 +72,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // The scalar fields are set before the target is registered, so the repository sees
             // the filled object.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CableFamilyCertification, Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertification>(target);
             target.LastValidationResult = this.LastValidationResult;
 
             return target;

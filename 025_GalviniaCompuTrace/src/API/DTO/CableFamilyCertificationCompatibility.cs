@@ -62,7 +62,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.ElectricalStandardsClassID = this.ElectricalStandardsClassID;
             target.ElectricalStandardsDivisionOrZoneID = this.ElectricalStandardsDivisionOrZoneID;
             target.ElectricalStandardsGroupID = this.ElectricalStandardsGroupID;
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CableFamilyCertificationCompatibility, Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertificationCompatibility>(target);
             return target;
         }
         public int CableFamilyCertificationCompatibilityID { get; set; }

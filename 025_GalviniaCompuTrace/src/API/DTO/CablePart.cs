@@ -82,7 +82,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // The target is registered before the nested objects and the compatibility list are
             // mapped onto it.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CablePart, Galvinia.Common.DomainObjects.DataObjects.CablePart>(target);
             // MapIfNotNull leaves the target's cable or certification unset when this DTO holds
             // null.
             target.Cable = this.MapIfNotNull<Cable, Galvinia.Common.DomainObjects.DataObjects.Cable>(this.Cable);

@@ -55,7 +55,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.CablePartID = this.CablePartID;
             target.CablePartTClassCompatibilityID = this.CablePartTClassCompatibilityID;
             target.TClassCompatibilityID = this.TClassCompatibilityID;
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CablePartTClassCompatibility, Galvinia.Common.DomainObjects.DataObjects.CablePartTClassCompatibility>(target);
             return target;
         }
         public int CablePartTClassCompatibilityID { get; set; }

@@ -30,7 +30,7 @@ namespace Galvinia.CompuTrace.API.DTO
             InstanceID = source.InstanceID;
             // CreateIfNotNull leaves the parent control null when the source has none, so callers
             // must allow a missing CatalogPartLocalControl.
-            this.CatalogPartLocalControl = this.CreateIfNotNull(source.CatalogPartLocalControl);
+            this.CatalogPartLocalControl = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControl, CatalogPartLocalControl>(source.CatalogPartLocalControl);
             return this;
         }
         public CatalogPartControlSwitchRating()
@@ -56,7 +56,7 @@ namespace Galvinia.CompuTrace.API.DTO
             SwitchRatingAmperage = source.SwitchRatingAmperage;
             ID = source.ID;
             InstanceID = source.InstanceID;
-            this.CatalogPartLocalControl = this.CreateIfNotNull(source.CatalogPartLocalControl);
+            this.CatalogPartLocalControl = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControl, CatalogPartLocalControl>(source.CatalogPartLocalControl);
             return this;
         }
 
@@ -76,9 +76,9 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // Registered before the parent control is mapped, so a mapping that leads back to this
             // rating can find the target already present.
-            this.AddTargetToInstanceRepository(ret);
+            this.AddTargetToInstanceRepository<CatalogPartControlSwitchRating, Galvinia.Common.DomainObjects.DataObjects.CatalogPartControlSwitchRating>(ret);
 
-            ret.CatalogPartLocalControl = this.MapIfNotNull(this.CatalogPartLocalControl);
+            ret.CatalogPartLocalControl = this.MapIfNotNull<CatalogPartLocalControl, Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControl>(this.CatalogPartLocalControl);
             // Validation result goes back to the domain object even though it is excluded from
             // JSON.
             ret.LastValidationResult = this.LastValidationResult;

@@ -63,7 +63,7 @@ namespace Galvinia.CompuTrace.API.DTO
             ret.SwitchTypeName = SwitchTypeName;
 
             // Registered after scalars are set and before the validation result is attached.
-            this.AddTargetToInstanceRepository(ret);
+            this.AddTargetToInstanceRepository<CatalogPartControlSwitchType, Galvinia.Common.DomainObjects.DataObjects.CatalogPartControlSwitchType>(ret);
 
             ret.LastValidationResult = this.LastValidationResult;
 

@@ -65,7 +65,7 @@ namespace Galvinia.CompuTrace.API.DTO
             ret.CatalogPartControlTypeID = CatalogPartControlTypeID;
             ret.ControlTypeName = ControlTypeName;
 
-            this.AddTargetToInstanceRepository(ret);
+            this.AddTargetToInstanceRepository<CatalogPartControlType, Galvinia.Common.DomainObjects.DataObjects.CatalogPartControlType>(ret);
 
             ret.LastValidationResult = this.LastValidationResult;
 

@@ -64,7 +64,7 @@ namespace Galvinia.CompuTrace.API.DTO
             ret.ImageName = ImageName;
 
             // Registered before the validation result is attached and before return.
-            this.AddTargetToInstanceRepository(ret);
+            this.AddTargetToInstanceRepository<CatalogPartImage, Galvinia.Common.DomainObjects.DataObjects.CatalogPartImage>(ret);
 
             ret.LastValidationResult = this.LastValidationResult;
 

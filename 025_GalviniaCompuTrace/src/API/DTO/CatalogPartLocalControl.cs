@@ -40,8 +40,8 @@ namespace Galvinia.CompuTrace.API.DTO
             ID = source.ID;
             InstanceID = source.InstanceID;
             // Related part and group stay null when the source has none.
-            this.CatalogPart = this.CreateIfNotNull(source.CatalogPart);
-            this.CatalogPartLocalControlGroup = this.CreateIfNotNull(source.CatalogPartLocalControlGroup);
+            this.CatalogPart = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CatalogPart, CatalogPart>(source.CatalogPart);
+            this.CatalogPartLocalControlGroup = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControlGroup, CatalogPartLocalControlGroup>(source.CatalogPartLocalControlGroup);
             this.AddToList(source.CatalogPartControlMaxAmbientSwitchRatings, CatalogPartControlMaxAmbientSwitchRatings);
             this.AddToList(source.CatalogPartControlSwitchRatings, CatalogPartControlSwitchRatings);
             // Foreign key IDs are copied separately from the related objects, so they hold even
@@ -79,8 +79,8 @@ namespace Galvinia.CompuTrace.API.DTO
             MaxVoltage = source.MaxVoltage;
             ID = source.ID;
             InstanceID = source.InstanceID;
-            this.CatalogPart = this.CreateIfNotNull(source.CatalogPart);
-            this.CatalogPartLocalControlGroup = this.CreateIfNotNull(source.CatalogPartLocalControlGroup);
+            this.CatalogPart = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CatalogPart, CatalogPart>(source.CatalogPart);
+            this.CatalogPartLocalControlGroup = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControlGroup, CatalogPartLocalControlGroup>(source.CatalogPartLocalControlGroup);
             this.AddToList(source.CatalogPartControlMaxAmbientSwitchRatings, CatalogPartControlMaxAmbientSwitchRatings);
             this.AddToList(source.CatalogPartControlSwitchRatings, CatalogPartControlSwitchRatings);
             CatalogPartID = source.CatalogPartID;
@@ -108,10 +108,10 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // Registered before related objects and rating lists are mapped, so items that map
             // back to this control can find it already present.
-            this.AddTargetToInstanceRepository(ret);
+            this.AddTargetToInstanceRepository<CatalogPartLocalControl, Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControl>(ret);
 
-            ret.CatalogPartLocalControlGroup = this.MapIfNotNull(this.CatalogPartLocalControlGroup);
-            ret.CatalogPart = this.MapIfNotNull(this.CatalogPart);
+            ret.CatalogPartLocalControlGroup = this.MapIfNotNull<CatalogPartLocalControlGroup, Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControlGroup>(this.CatalogPartLocalControlGroup);
+            ret.CatalogPart = this.MapIfNotNull<CatalogPart, Galvinia.Common.DomainObjects.DataObjects.CatalogPart>(this.CatalogPart);
             ret.LastValidationResult = this.LastValidationResult;
             // Rating lists are added into the domain object's own collections after it is
             // registered.

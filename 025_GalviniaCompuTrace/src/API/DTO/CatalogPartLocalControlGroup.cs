@@ -102,11 +102,11 @@ namespace Galvinia.CompuTrace.API.DTO
             target.RequiredSensorQuantity = RequiredSensorQuantity;
             // The target is registered before its children are mapped, so any child mapping that
             // looks it up can find it.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CatalogPartLocalControlGroup, Galvinia.Common.DomainObjects.DataObjects.CatalogPartLocalControlGroup>(target);
 
-            target.CatalogPartControlSwitchType = MapIfNotNull(CatalogPartControlSwitchType);
-            target.CatalogPartControlType = MapIfNotNull(CatalogPartControlType);
-            target.CatalogPartImage = MapIfNotNull(CatalogPartImage);
+            target.CatalogPartControlSwitchType = MapIfNotNull<CatalogPartControlSwitchType, Galvinia.Common.DomainObjects.DataObjects.CatalogPartControlSwitchType>(CatalogPartControlSwitchType);
+            target.CatalogPartControlType = MapIfNotNull<CatalogPartControlType, Galvinia.Common.DomainObjects.DataObjects.CatalogPartControlType>(CatalogPartControlType);
+            target.CatalogPartImage = MapIfNotNull<CatalogPartImage, Galvinia.Common.DomainObjects.DataObjects.CatalogPartImage>(CatalogPartImage);
             target.LastValidationResult = LastValidationResult;
             // If the domain object does not create its child lists, the null-conditional passes
             // null here and the children are not added.

@@ -96,9 +96,9 @@ namespace Galvinia.CompuTrace.API.DTO
             target.CatalogPartID = CatalogPartID;
             // Registered before the part and child lists are mapped, so nested mappings can
             // resolve this target.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CatalogPartSensor, Galvinia.Common.DomainObjects.DataObjects.CatalogPartSensor>(target);
 
-            target.CatalogPart = MapIfNotNull(CatalogPart);
+            target.CatalogPart = MapIfNotNull<CatalogPart, Galvinia.Common.DomainObjects.DataObjects.CatalogPart>(CatalogPart);
             target.LastValidationResult = LastValidationResult;
             AddToList(CatalogPartSensorCompatibilities, target?.CatalogPartSensorCompatibilities);
             AddToList(ConnectionComponents, target?.ConnectionComponents);

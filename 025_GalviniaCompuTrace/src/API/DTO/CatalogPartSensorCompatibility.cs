@@ -68,7 +68,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.CatalogPartSensorID = CatalogPartSensorID;
             // Registered after the IDs are set, so the repository entry already holds the link
             // values.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CatalogPartSensorCompatibility, Galvinia.Common.DomainObjects.DataObjects.CatalogPartSensorCompatibility>(target);
 
             target.LastValidationResult = LastValidationResult;
 

@@ -66,7 +66,7 @@ namespace Galvinia.CompuTrace.API.DTO
             Common.DomainObjects.DataObjects.CatalogPartType target = new Common.DomainObjects.DataObjects.CatalogPartType();
             target.CatalogPartTypeID = CatalogPartTypeID;
             target.CatalogPartTypeName = CatalogPartTypeName;
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<CatalogPartType, Galvinia.Common.DomainObjects.DataObjects.CatalogPartType>(target);
 
             target.LastValidationResult = LastValidationResult;
 

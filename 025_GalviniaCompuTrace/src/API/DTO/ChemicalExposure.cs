@@ -66,7 +66,7 @@ namespace Galvinia.CompuTrace.API.DTO
             Common.DomainObjects.DataObjects.ChemicalExposure target = new Common.DomainObjects.DataObjects.ChemicalExposure();
             target.ChemicalExposureID = ChemicalExposureID;
             target.ChemicalExposureName = ChemicalExposureName;
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<ChemicalExposure, Galvinia.Common.DomainObjects.DataObjects.ChemicalExposure>(target);
 
             target.LastValidationResult = LastValidationResult;
 

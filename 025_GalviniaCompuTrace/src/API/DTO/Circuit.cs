@@ -5,7 +5,6 @@ using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Entities;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.ObjectMapping;
 using Galvinia.CompuTrace.Domain.Interface;

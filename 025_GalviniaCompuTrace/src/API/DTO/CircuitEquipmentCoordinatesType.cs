@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Galvinia.Common.ObjectMapping;
 using Galvinia.CompuTrace.Domain.Interface;
-using Galvinia.CompuTrace.Domain.Interface.QueryInterface;
 
 namespace Galvinia.CompuTrace.API.DTO {
     /// <summary>

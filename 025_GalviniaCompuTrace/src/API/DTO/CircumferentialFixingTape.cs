@@ -1,6 +1,5 @@
 using System;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.ObjectMapping.Interface;
 using Galvinia.CompuTrace.Domain.Interface;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.ObjectMapping.Interface;
 using Galvinia.CompuTrace.Domain.Interface;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using System.Web;
 
 namespace Galvinia.CompuTrace.API.DTO
 {

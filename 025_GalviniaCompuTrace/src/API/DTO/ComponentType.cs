@@ -71,7 +71,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // The target is registered in the shared instance repository before the validation
             // result is attached.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<ComponentType, Galvinia.Common.DomainObjects.DataObjects.ComponentType>(target);
             target.LastValidationResult = this.LastValidationResult;
             return target;
         }

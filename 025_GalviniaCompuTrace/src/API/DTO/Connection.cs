@@ -87,20 +87,20 @@ namespace Galvinia.CompuTrace.API.DTO
                 // conversion reaches the caller and leaves this object partly filled.
                 try
                 {
-                    Circuit = CreateIfNotNull(source.Circuit);
-                    ChemicalExposure = CreateIfNotNull(source.ChemicalExposure);
-                    ConnectionComponent = CreateIfNotNull(source.ConnectionComponent);
-                    ConnectionDefaultComponent = CreateIfNotNull(source.ConnectionDefaultComponent);
-                    ConnectionDefaultMIQSpecification = CreateIfNotNull(source?.ConnectionDefaultMIQSpecification);
-                    ConnectionMIQSpecification = CreateIfNotNull(source.ConnectionMIQSpecification);
-                    InstallationMethod = CreateIfNotNull(source.InstallationMethod);
-                    CableFamily = CreateIfNotNull(source.CableFamily);
-                    CircuitStatus = CreateIfNotNull(source.CircuitStatus);
-                    Unit = CreateIfNotNull(source.Unit);
+                    Circuit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Circuit, Circuit>(source.Circuit);
+                    ChemicalExposure = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ChemicalExposure, ChemicalExposure>(source.ChemicalExposure);
+                    ConnectionComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionComponent, ConnectionComponent>(source.ConnectionComponent);
+                    ConnectionDefaultComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultComponent, ConnectionDefaultComponent>(source.ConnectionDefaultComponent);
+                    ConnectionDefaultMIQSpecification = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification, ConnectionDefaultMIQSpecification>(source?.ConnectionDefaultMIQSpecification);
+                    ConnectionMIQSpecification = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionMIQSpecification, ConnectionMIQSpecification>(source.ConnectionMIQSpecification);
+                    InstallationMethod = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InstallationMethod, InstallationMethod>(source.InstallationMethod);
+                    CableFamily = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CableFamily, CableFamily>(source.CableFamily);
+                    CircuitStatus = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
+                    Unit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Unit, Unit>(source.Unit);
                     // Segments are converted one by one into the fresh list. A null source list is
                     // passed on as null to AddToList.
                     AddToList<Common.DomainObjects.DataObjects.Segment, Segment>(source?.Segments, Segments);
-                    DesignConnection = CreateIfNotNull(source.DesignConnection);
+                    DesignConnection = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignConnection, DesignConnection>(source.DesignConnection);
                 }
                 catch (Exception e)
                 {
@@ -177,18 +177,18 @@ namespace Galvinia.CompuTrace.API.DTO
 
                 try
                 {
-                    Circuit = CreateIfNotNull(source.Circuit);
-                    ChemicalExposure = CreateIfNotNull(source.ChemicalExposure);
-                    ConnectionComponent = CreateIfNotNull(source.ConnectionComponent);
-                    ConnectionDefaultComponent = CreateIfNotNull(source.ConnectionDefaultComponent);
-                    ConnectionDefaultMIQSpecification = CreateIfNotNull(source?.ConnectionDefaultMIQSpecification);
-                    ConnectionMIQSpecification = CreateIfNotNull(source.ConnectionMIQSpecification);
-                    InstallationMethod = CreateIfNotNull(source.InstallationMethod);
-                    CableFamily = CreateIfNotNull(source.CableFamily);
-                    CircuitStatus = CreateIfNotNull(source.CircuitStatus);
-                    Unit = CreateIfNotNull(source.Unit);
+                    Circuit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Circuit, Circuit>(source.Circuit);
+                    ChemicalExposure = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ChemicalExposure, ChemicalExposure>(source.ChemicalExposure);
+                    ConnectionComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionComponent, ConnectionComponent>(source.ConnectionComponent);
+                    ConnectionDefaultComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultComponent, ConnectionDefaultComponent>(source.ConnectionDefaultComponent);
+                    ConnectionDefaultMIQSpecification = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification, ConnectionDefaultMIQSpecification>(source?.ConnectionDefaultMIQSpecification);
+                    ConnectionMIQSpecification = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ConnectionMIQSpecification, ConnectionMIQSpecification>(source.ConnectionMIQSpecification);
+                    InstallationMethod = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InstallationMethod, InstallationMethod>(source.InstallationMethod);
+                    CableFamily = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CableFamily, CableFamily>(source.CableFamily);
+                    CircuitStatus = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
+                    Unit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Unit, Unit>(source.Unit);
                     AddToList<Common.DomainObjects.DataObjects.Segment, Segment>(source?.Segments, Segments);
-                    DesignConnection = CreateIfNotNull(source.DesignConnection);
+                    DesignConnection = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignConnection, DesignConnection>(source.DesignConnection);
 
                 }
                 catch (Exception e)
@@ -233,23 +233,23 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // The target goes into the instance repository before its nested objects are mapped,
             // so nested parts that look it up can find it.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<Connection, Galvinia.Common.DomainObjects.DataObjects.Connection>(target);
             // The circuit is not mapped from the nested Circuit DTO but looked up in the
             // repository by CircuitID, so it must already be registered there.
             target.Circuit = GetInstanceRepositoryObject<Common.DomainObjects.DataObjects.Circuit>(this.CircuitID, false);
 
-            target.ChemicalExposure = MapIfNotNull(ChemicalExposure);
-            target.ConnectionDefaultComponent = MapIfNotNull(ConnectionDefaultComponent);
-            target.ConnectionDefaultMIQSpecification = MapIfNotNull(ConnectionDefaultMIQSpecification);
-            target.ConnectionMIQSpecification = MapIfNotNull(ConnectionMIQSpecification);
-            target.InstallationMethod = MapIfNotNull(InstallationMethod);
-            target.CableFamily = MapIfNotNull(CableFamily);
+            target.ChemicalExposure = MapIfNotNull<ChemicalExposure, Galvinia.Common.DomainObjects.DataObjects.ChemicalExposure>(ChemicalExposure);
+            target.ConnectionDefaultComponent = MapIfNotNull<ConnectionDefaultComponent, Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultComponent>(ConnectionDefaultComponent);
+            target.ConnectionDefaultMIQSpecification = MapIfNotNull<ConnectionDefaultMIQSpecification, Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification>(ConnectionDefaultMIQSpecification);
+            target.ConnectionMIQSpecification = MapIfNotNull<ConnectionMIQSpecification, Galvinia.Common.DomainObjects.DataObjects.ConnectionMIQSpecification>(ConnectionMIQSpecification);
+            target.InstallationMethod = MapIfNotNull<InstallationMethod, Galvinia.Common.DomainObjects.DataObjects.InstallationMethod>(InstallationMethod);
+            target.CableFamily = MapIfNotNull<CableFamily, Galvinia.Common.DomainObjects.DataObjects.CableFamily>(CableFamily);
             // Segments are mapped into the list the new target already owns. Unit and
             // DefaultComponent are never mapped back.
             AddToList(Segments, target?.Segments);
-            target.ConnectionComponent = MapIfNotNull(ConnectionComponent);
-            target.DesignConnection = MapIfNotNull(DesignConnection);
-            target.CircuitStatus = MapIfNotNull(CircuitStatus);
+            target.ConnectionComponent = MapIfNotNull<ConnectionComponent, Galvinia.Common.DomainObjects.DataObjects.ConnectionComponent>(ConnectionComponent);
+            target.DesignConnection = MapIfNotNull<DesignConnection, Galvinia.Common.DomainObjects.DataObjects.DesignConnection>(DesignConnection);
+            target.CircuitStatus = MapIfNotNull<ProjectCircuitStatus, Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus>(CircuitStatus);
 
             return target;
         }

@@ -46,21 +46,21 @@ namespace Galvinia.CompuTrace.API.DTO
             this.InstanceID = source.InstanceID;
             // These CreateIfNotNull calls infer their type arguments, so each DTO property type
             // must match the one that pairs with the domain property.
-            this.DesignError = CreateIfNotNull(source.DesignError);
-            this.Connection = CreateIfNotNull(source.Connection);
-            this.CircuitStatus = CreateIfNotNull(source.CircuitStatus);
-            this.SelectedCableFamily = CreateIfNotNull(source.SelectedCableFamily);
-            this.CableSelectCable = CreateIfNotNull(source.CableSelectCable);
-            this.DefaultPowerComponent = CreateIfNotNull(source.DefaultPowerComponent);
-            this.DefaultSpliceComponent = CreateIfNotNull(source.DefaultSpliceComponent);
-            this.DefaultTeeComponent = CreateIfNotNull(source.DefaultTeeComponent);
-            this.DefaultEndSealComponent = CreateIfNotNull(source.DefaultEndSealComponent);
-            this.DefaultLocalControlMechanical = CreateIfNotNull(source.DefaultLocalControlMechanical);
-            this.DefaultLocalControlElectronic = CreateIfNotNull(source.DefaultLocalControlElectronic);
-            this.DefaultSensor = CreateIfNotNull(source.DefaultSensor);
-            this.DefaultProjectSensor = CreateIfNotNull(source.DefaultProjectSensor);
-            this.DefaultConnectionSensor = CreateIfNotNull(source.DefaultConnectionSensor);
-            this.ControllerResultsNotApplicable = CreateIfNotNull(source.ControllerResultsNotApplicable);
+            this.DesignError = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignError, DesignError>(source.DesignError);
+            this.Connection = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Connection, Connection>(source.Connection);
+            this.CircuitStatus = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
+            this.SelectedCableFamily = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CableFamily, CableFamily>(source.SelectedCableFamily);
+            this.CableSelectCable = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Cable, Cable>(source.CableSelectCable);
+            this.DefaultPowerComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultPowerComponent);
+            this.DefaultSpliceComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultSpliceComponent);
+            this.DefaultTeeComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultTeeComponent);
+            this.DefaultEndSealComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultEndSealComponent);
+            this.DefaultLocalControlMechanical = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultLocalControlMechanical);
+            this.DefaultLocalControlElectronic = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultLocalControlElectronic);
+            this.DefaultSensor = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultSensor);
+            this.DefaultProjectSensor = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultProjectSensor);
+            this.DefaultConnectionSensor = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultConnectionSensor);
+            this.ControllerResultsNotApplicable = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignControllerSelectionResult, DesignControllerSelectionResult>(source.ControllerResultsNotApplicable);
             // Only the heater sets are filled from source; the seven Valid lists stay empty after
             // Copy whatever the source holds.
             AddToList<DdoNs.DesignHeaterSet, DesignHeaterSet>(source?.DesignHeaterSets, this.DesignHeaterSets);
@@ -100,21 +100,21 @@ namespace Galvinia.CompuTrace.API.DTO
             TotalConnectionHeaterLength = source.TotalConnectionHeaterLength;
             ID = source.ID;
             InstanceID = source.InstanceID;
-            DesignError = CreateIfNotNull(source.DesignError);
-            Connection = CreateIfNotNull(source.Connection);
-            CircuitStatus = CreateIfNotNull(source.CircuitStatus);
-            SelectedCableFamily = CreateIfNotNull(source.SelectedCableFamily);
-            CableSelectCable = CreateIfNotNull(source.CableSelectCable);
-            DefaultPowerComponent = CreateIfNotNull(source.DefaultPowerComponent);
-            DefaultSpliceComponent = CreateIfNotNull(source.DefaultSpliceComponent);
-            DefaultTeeComponent = CreateIfNotNull(source.DefaultTeeComponent);
-            DefaultEndSealComponent = CreateIfNotNull(source.DefaultEndSealComponent);
-            DefaultLocalControlMechanical = CreateIfNotNull(source.DefaultLocalControlMechanical);
-            DefaultLocalControlElectronic = CreateIfNotNull(source.DefaultLocalControlElectronic);
-            DefaultSensor = CreateIfNotNull(source.DefaultSensor);
-            DefaultProjectSensor = CreateIfNotNull(source.DefaultProjectSensor);
-            DefaultConnectionSensor = CreateIfNotNull(source.DefaultConnectionSensor);
-            ControllerResultsNotApplicable = CreateIfNotNull(source.ControllerResultsNotApplicable);
+            DesignError = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignError, DesignError>(source.DesignError);
+            Connection = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Connection, Connection>(source.Connection);
+            CircuitStatus = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
+            SelectedCableFamily = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.CableFamily, CableFamily>(source.SelectedCableFamily);
+            CableSelectCable = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Cable, Cable>(source.CableSelectCable);
+            DefaultPowerComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultPowerComponent);
+            DefaultSpliceComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultSpliceComponent);
+            DefaultTeeComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultTeeComponent);
+            DefaultEndSealComponent = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultEndSealComponent);
+            DefaultLocalControlMechanical = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultLocalControlMechanical);
+            DefaultLocalControlElectronic = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultLocalControlElectronic);
+            DefaultSensor = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultSensor);
+            DefaultProjectSensor = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultProjectSensor);
+            DefaultConnectionSensor = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart, SelectableCatalogPart>(source.DefaultConnectionSensor);
+            ControllerResultsNotApplicable = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignControllerSelectionResult, DesignControllerSelectionResult>(source.ControllerResultsNotApplicable);
             AddToList<DdoNs.DesignHeaterSet, DesignHeaterSet>(source?.DesignHeaterSets, DesignHeaterSets);
             return this;
         }
@@ -140,23 +140,23 @@ namespace Galvinia.CompuTrace.API.DTO
             // the target as it stands now and nested mappings run after it.
             AddTargetToInstanceRepository<DesignConnection, DdoNs.DesignConnection>(target);
             
-            target.CircuitStatus = MapIfNotNull(this.CircuitStatus);
+            target.CircuitStatus = MapIfNotNull<ProjectCircuitStatus, Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus>(this.CircuitStatus);
             // Connection comes from the instance repository by ConnectionID, not from
             // this.Connection, so it is only filled when that Connection was registered earlier in
             // the same mapping pass.
             target.Connection = GetInstanceRepositoryObject<DdoNs.Connection>(this.ConnectionID, false);
-            target.ControllerResultsNotApplicable = MapIfNotNull(this.ControllerResultsNotApplicable);
-            target.DefaultEndSealComponent = MapIfNotNull(this.DefaultEndSealComponent);
-            target.DefaultLocalControlElectronic = MapIfNotNull(this.DefaultLocalControlElectronic);
-            target.DefaultLocalControlMechanical = MapIfNotNull(this.DefaultLocalControlMechanical);
-            target.DefaultPowerComponent = MapIfNotNull(this.DefaultPowerComponent);
-            target.DefaultSensor = MapIfNotNull(this.DefaultSensor);
-            target.DefaultSpliceComponent = MapIfNotNull(this.DefaultSpliceComponent);
-            target.DefaultTeeComponent = MapIfNotNull(this.DefaultTeeComponent);
-            target.DesignError = MapIfNotNull(this.DesignError);
+            target.ControllerResultsNotApplicable = MapIfNotNull<DesignControllerSelectionResult, Galvinia.Common.DomainObjects.DataObjects.DesignControllerSelectionResult>(this.ControllerResultsNotApplicable);
+            target.DefaultEndSealComponent = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultEndSealComponent);
+            target.DefaultLocalControlElectronic = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultLocalControlElectronic);
+            target.DefaultLocalControlMechanical = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultLocalControlMechanical);
+            target.DefaultPowerComponent = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultPowerComponent);
+            target.DefaultSensor = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultSensor);
+            target.DefaultSpliceComponent = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultSpliceComponent);
+            target.DefaultTeeComponent = MapIfNotNull<SelectableCatalogPart, Galvinia.Common.DomainObjects.DataObjects.SelectableCatalogPart>(this.DefaultTeeComponent);
+            target.DesignError = MapIfNotNull<DesignError, Galvinia.Common.DomainObjects.DataObjects.DesignError>(this.DesignError);
 
             target.LastValidationResult = this.LastValidationResult;
-            target.ValidTESHColdLeadKit = MapIfNotNull(this.ValidTESHColdLeadKit);
+            target.ValidTESHColdLeadKit = MapIfNotNull<CatalogPart, Galvinia.Common.DomainObjects.DataObjects.CatalogPart>(this.ValidTESHColdLeadKit);
             // The null-conditional passes null when target is null; target is never null here
             // because it was just created with new.
             AddToList(this.DesignHeaterSets, target?.DesignHeaterSets);

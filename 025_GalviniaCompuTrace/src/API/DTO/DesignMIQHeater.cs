@@ -150,7 +150,7 @@ namespace Galvinia.CompuTrace.API.DTO
             source.TagNumber = TagNumber;
 
             // The new domain object is registered before the related objects are mapped onto it.
-            AddTargetToInstanceRepository(source);
+            AddTargetToInstanceRepository<DesignMIQHeater, Galvinia.Common.DomainObjects.DataObjects.DesignMIQHeater>(source);
 
             source.Cable = MapIfNotNull<Cable, Common.DomainObjects.DataObjects.Cable>(Cable);
             source.CircuitStatus = MapIfNotNull<ProjectCircuitStatus, Common.DomainObjects.DataObjects.ProjectCircuitStatus>(CircuitStatus);

@@ -29,7 +29,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.InstanceID = source.InstanceID;
             // A null InsulationType on the source stays null here rather than becoming an empty
             // DTO.
-            this.InsulationType = this.CreateIfNotNull(source.InsulationType);
+            this.InsulationType = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InsulationType, InsulationType>(source.InsulationType);
             return this;
         }
 
@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.ID = source.ID;
             this.ParentEntity = source.ParentEntity;
             this.InstanceID = source.InstanceID;
-            this.InsulationType = this.CreateIfNotNull(source.InsulationType);
+            this.InsulationType = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InsulationType, InsulationType>(source.InsulationType);
             return this;
         }
 
@@ -70,8 +70,8 @@ namespace Galvinia.CompuTrace.API.DTO
             target.ThermalConductivity = this.ThermalConductivity;
             // Registered after the scalar fields are set and before the nested InsulationType is
             // mapped, so nested mapping can find this target in the instance repository.
-            AddTargetToInstanceRepository(target);
-            target.InsulationType = MapIfNotNull(this.InsulationType);
+            AddTargetToInstanceRepository<InsulationKValue, Galvinia.Common.DomainObjects.DataObjects.InsulationKValue>(target);
+            target.InsulationType = MapIfNotNull<InsulationType, Galvinia.Common.DomainObjects.DataObjects.InsulationType>(this.InsulationType);
             target.LastValidationResult = this.LastValidationResult;
             target.ParentEntity = this.ParentEntity;
             return target;

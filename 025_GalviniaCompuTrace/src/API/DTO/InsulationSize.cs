@@ -56,7 +56,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.InsulationSizeName = this.InsulationSizeName;
             // Registered after the scalar fields are set, matching the order used by the other
             // DTOs.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<InsulationSize, Galvinia.Common.DomainObjects.DataObjects.InsulationSize>(target);
             target.LastValidationResult = this.LastValidationResult;
             return target;
         }

@@ -47,8 +47,8 @@ namespace Galvinia.CompuTrace.API.DTO
             this.Name = source.Name;
             this.ProjectName = source.ProjectName;
             this.InstanceID = source.InstanceID;
-            this.InsulationTypeOwner = this.CreateIfNotNull(source.InsulationTypeOwner);
-            this.Unit = this.CreateIfNotNull(source.Unit);
+            this.InsulationTypeOwner = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InsulationTypeOwner, InsulationTypeOwner>(source.InsulationTypeOwner);
+            this.Unit = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Unit, Unit>(source.Unit);
             // InsulationKValues_InsulationTypeID is never filled by Copy or Map; only
             // InsulationKValues receives the k-value entries.
             this.AddToList(source?.InsulationDimensions, this.InsulationDimensions);
@@ -93,8 +93,8 @@ namespace Galvinia.CompuTrace.API.DTO
             this.Name = source.Name;
             this.ProjectName = source.ProjectName;
             this.InstanceID = source.InstanceID;
-            this.InsulationTypeOwner = this.CreateIfNotNull(source.InsulationTypeOwner);
-            this.Unit = this.CreateIfNotNull(source.Unit);
+            this.InsulationTypeOwner = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InsulationTypeOwner, InsulationTypeOwner>(source.InsulationTypeOwner);
+            this.Unit = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Unit, Unit>(source.Unit);
             this.AddToList(source?.InsulationDimensions, this.InsulationDimensions);
             this.AddToList(source?.InsulationKValues, this.InsulationKValues);
             return this;
@@ -124,10 +124,10 @@ namespace Galvinia.CompuTrace.API.DTO
             target.UseStandardDimensions = this.UseStandardDimensions;
             // The target is registered before its owner, unit and lists are mapped, so those
             // nested mappings can resolve it from the instance repository.
-            AddTargetToInstanceRepository(target);
-            target.InsulationTypeOwner = MapIfNotNull(this.InsulationTypeOwner);
+            AddTargetToInstanceRepository<InsulationType, Galvinia.Common.DomainObjects.DataObjects.InsulationType>(target);
+            target.InsulationTypeOwner = MapIfNotNull<InsulationTypeOwner, Galvinia.Common.DomainObjects.DataObjects.InsulationTypeOwner>(this.InsulationTypeOwner);
             target.LastValidationResult = this.LastValidationResult;
-            target.Unit = MapIfNotNull(this.Unit);
+            target.Unit = MapIfNotNull<Unit, Galvinia.Common.DomainObjects.DataObjects.Unit>(this.Unit);
             // The lists are added into whatever collections the freshly created target exposes;
             // the null-conditional only matters if target were null, which it cannot be right
             // after construction.

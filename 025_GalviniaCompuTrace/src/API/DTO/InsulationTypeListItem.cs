@@ -29,7 +29,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.ProjectChildEntity = source.ProjectChildEntity;
             // CanUpdate is copied in but Map() does not write it back to the domain item.
             this.CanUpdate = source.CanUpdate;
-            this.Project = this.CreateIfNotNull(source.Project);
+            this.Project = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem, ProjectListItem>(source.Project);
             return this;
         }
 
@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.IsCopied = source.IsCopied;
             this.ProjectChildEntity = source.ProjectChildEntity;
             this.CanUpdate = source.CanUpdate;
-            this.Project = this.CreateIfNotNull(source.Project);
+            this.Project = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem, ProjectListItem>(source.Project);
             return this;
         }
 
@@ -74,7 +74,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.ProjectChildEntity = this.ProjectChildEntity;
             target.Recommended = this.Recommended;
             target.ReferenceName = this.ReferenceName;
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<InsulationTypeListItem, Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.InsulationTypeListItem>(target);
             target.Owner = this.Owner;
             // The lookup key is this item's ID, not a project ID; the DTO's own Project property
             // is ignored, and the false argument is passed to the repository lookup as given.

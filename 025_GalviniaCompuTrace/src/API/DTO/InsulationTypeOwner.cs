@@ -26,10 +26,10 @@ namespace Galvinia.CompuTrace.API.DTO
             this.ID = source.ID;
             this.OwnedEntity = source.OwnedEntity;
             this.InstanceID = source.InstanceID;
-            this.User = this.CreateIfNotNull(source.User);
+            this.User = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.User, User>(source.User);
             // InsulationType is JsonIgnore on this DTO, so the owned type stays in memory and is
             // not sent in JSON from the owner side.
-            this.InsulationType = this.CreateIfNotNull(source.InsulationType);
+            this.InsulationType = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InsulationType, InsulationType>(source.InsulationType);
             return this;
         }
 
@@ -51,8 +51,8 @@ namespace Galvinia.CompuTrace.API.DTO
             this.ID = source.ID;
             this.OwnedEntity = source.OwnedEntity;
             this.InstanceID = source.InstanceID;
-            this.User = this.CreateIfNotNull(source.User);
-            this.InsulationType = this.CreateIfNotNull(source.InsulationType);
+            this.User = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.User, User>(source.User);
+            this.InsulationType = this.CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.InsulationType, InsulationType>(source.InsulationType);
             return this;
         }
 
@@ -70,12 +70,12 @@ namespace Galvinia.CompuTrace.API.DTO
             target.ServerRevisionDate = this.ServerRevisionDate;
             // Registered before InsulationType and User are mapped so those nested objects can
             // resolve this owner through the repository rather than creating a second one.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<InsulationTypeOwner, Galvinia.Common.DomainObjects.DataObjects.InsulationTypeOwner>(target);
             // The InsulationType and its owner point at each other, so both directions go through
             // the instance repository.
-            target.InsulationType = MapIfNotNull(this.InsulationType);
+            target.InsulationType = MapIfNotNull<InsulationType, Galvinia.Common.DomainObjects.DataObjects.InsulationType>(this.InsulationType);
             target.LastValidationResult = this.LastValidationResult;
-            target.User = MapIfNotNull(this.User);
+            target.User = MapIfNotNull<User, Galvinia.Common.DomainObjects.DataObjects.User>(this.User);
             return target;
         }
 

@@ -46,7 +46,7 @@ namespace Galvinia.CompuTrace.API.DTO
             Galvinia.Common.DomainObjects.DataObjects.LocalConfiguration target = new Galvinia.Common.DomainObjects.DataObjects.LocalConfiguration();
 
             // Registered before LastValidationResult is set, in the same order as the other DTOs.
-            AddTargetToInstanceRepository(target);
+            AddTargetToInstanceRepository<LocalConfiguration, Galvinia.Common.DomainObjects.DataObjects.LocalConfiguration>(target);
             target.LastValidationResult = this.LastValidationResult;
             return target;
         }

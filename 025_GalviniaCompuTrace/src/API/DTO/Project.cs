@@ -20,7 +20,7 @@ namespace Galvinia.CompuTrace.API.DTO
         /// Copy is the only path that fills the four lookup lists, and the only one that uses
         /// CopyTypeIDValue and records CurrentUserID.
         /// </summary>
-        public Project Copy(Common.DomainObjects.DataObjects.Project source, User currentUser)
+        public Project Copy(Common.DomainObjects.DataObjects.Project source, Common.DomainObjects.DataObjects.User currentUser)
         {
             if (source == null)
             {

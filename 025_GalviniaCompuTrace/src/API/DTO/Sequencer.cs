@@ -8,7 +8,7 @@ namespace Galvinia.CompuTrace.API.DTO
     /// Transfer object for a named counter, copied to and from
     /// Galvinia.Common.Base.Utils.Sequencer.
     /// </summary>
-    public class Sequencer : DomainKeyEntity, ISequencer
+    public class Sequencer : DomainKeyEntity, Galvinia.CompuTrace.Domain.Interface.ISequencer
     {
         /// <summary>
         /// Uses CopyTypeIDValue; Map(source) uses AddTypeIDValue for the same two fields.

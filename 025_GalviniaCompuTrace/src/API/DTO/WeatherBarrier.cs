@@ -4,9 +4,7 @@ using Newtonsoft.Json;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.ObjectMapping;
-using Galvinia.Common.Utils;
 using Galvinia.CompuTrace.Domain.Interface;
-using IDataObjectsPropertyEvents = Galvinia.Common.DomainObjects.DataObjects.Interfaces.IDataObjectsPropertyEvents;
 
 namespace Galvinia.CompuTrace.API.DTO
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 
-using Galvinia.Common.Data;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 
 using Galvinia.CompuTrace.API.DTO;

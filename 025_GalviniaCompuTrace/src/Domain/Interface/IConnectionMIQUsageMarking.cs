@@ -2,7 +2,6 @@ using System;
 
 using Newtonsoft.Json;
 
-using Galvinia.Common.Data;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 
 using Galvinia.CompuTrace.API.DTO;

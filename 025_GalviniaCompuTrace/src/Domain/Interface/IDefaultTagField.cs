@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Galvinia.Common.Base;
-using Galvinia.Common.Data;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 
 namespace Galvinia.CompuTrace.Domain.Interface

@@ -1,4 +1,3 @@
-using Galvinia.Common.Data;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Newtonsoft.Json;
 

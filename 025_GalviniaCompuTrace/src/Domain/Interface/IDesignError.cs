@@ -1,7 +1,6 @@
 using System;
 
 using Galvinia.Common.Base;
-using Galvinia.Common.Data;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -41,9 +40,9 @@ namespace Galvinia.CompuTrace.Domain.Interface
     Guid CorrelationID { get; set; }
     bool IsReference { get; set; }
     bool IsReferenceDto { get; set; }
-    DesignHeaterSetBreaker DesignHeaterSetBreaker { get; set; }
-    DesignConnection DesignConnection { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignHeaterSetBreaker DesignHeaterSetBreaker { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignConnection DesignConnection { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     /// <summary>
     /// Json.NET skips this member. Only the DesignHeaterSetBreaker record crosses the wire, not
     /// this resolved breaker entity.
@@ -56,8 +55,8 @@ namespace Galvinia.CompuTrace.Domain.Interface
     /// Both the join records and the segment list are exposed; keeping the two in step is left to
     /// the caller.
     /// </summary>
-    List<DesignMIQHeater> DesignMIQHeaters { get; set; }
-    List<DesignSegmentHeaterSet> DesignSegmentHeaterSets { get; set; }
-    List<DesignSegment> DesignSegments { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignMIQHeater> DesignMIQHeaters { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegmentHeaterSet> DesignSegmentHeaterSets { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegment> DesignSegments { get; set; }
   }
 }

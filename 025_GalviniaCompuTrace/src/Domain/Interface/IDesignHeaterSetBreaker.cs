@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -36,9 +35,9 @@ namespace Galvinia.CompuTrace.Domain.Interface
     /// loop during serialization.
     /// </summary>
     [JsonIgnore]
-    DesignHeaterSet DesignHeaterSet { get; set; }
-    Breaker Breaker { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignHeaterSet DesignHeaterSet { get; set; }
+    Galvinia.CompuTrace.API.DTO.Breaker Breaker { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
   }

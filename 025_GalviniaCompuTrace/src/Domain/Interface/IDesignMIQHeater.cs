@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -66,15 +65,15 @@ namespace Galvinia.CompuTrace.Domain.Interface
     bool IsReferenceDto { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
-    Cable Cable { get; set; }
-    DesignHeaterSet DesignHeaterSet { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.Cable Cable { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignHeaterSet DesignHeaterSet { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     e_MIQColdLeadStyle MIQColdLeadStyle { get; set; }
     /// <summary>
     /// Both the join records and the segment list are exposed; keeping them consistent is up to the
     /// caller.
     /// </summary>
-    List<DesignSegmentMIQHeater> DesignSegmentMIQHeaters { get; set; }
-    List<DesignSegment> DesignSegments { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegmentMIQHeater> DesignSegmentMIQHeaters { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegment> DesignSegments { get; set; }
   }
 }

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -99,24 +98,24 @@ namespace Galvinia.CompuTrace.Domain.Interface
     Guid CorrelationID { get; set; }
     bool IsReference { get; set; }
     bool IsReferenceDto { get; set; }
-    Cable SelectedCable { get; set; }
-    DesignError DesignError { get; set; }
-    InsulationDimension InsulationDimension { get; set; }
+    Galvinia.CompuTrace.API.DTO.Cable SelectedCable { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignError DesignError { get; set; }
+    Galvinia.CompuTrace.API.DTO.InsulationDimension InsulationDimension { get; set; }
     /// <summary>
     /// Json.NET skips the parent Segment, which avoids a cycle. The segment must be re-linked after
     /// deserialization.
     /// </summary>
     [JsonIgnore]
-    Segment Segment { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.Segment Segment { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
     /// <summary>
     /// Format arguments fill placeholders in the design result text, ordered by FormatPosition.
     /// </summary>
-    List<DesignSegmentFormatArgument> DesignSegmentFormatArguments { get; set; }
-    List<DesignSegmentHeaterSet> DesignSegmentHeaterSets { get; set; }
-    List<DesignSegmentHeatUpCoolDownPoint> DesignSegmentHeatUpCoolDownPoints { get; set; }
-    List<DesignSegmentMIQHeater> DesignSegmentMIQHeaters { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegmentFormatArgument> DesignSegmentFormatArguments { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegmentHeaterSet> DesignSegmentHeaterSets { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegmentHeatUpCoolDownPoint> DesignSegmentHeatUpCoolDownPoints { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.DesignSegmentMIQHeater> DesignSegmentMIQHeaters { get; set; }
   }
 }

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -32,8 +31,8 @@ namespace Galvinia.CompuTrace.Domain.Interface
     Guid CorrelationID { get; set; }
     bool IsReference { get; set; }
     bool IsReferenceDto { get; set; }
-    DesignSegment DesignSegment { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignSegment DesignSegment { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
   }

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -32,8 +31,8 @@ namespace Galvinia.CompuTrace.Domain.Interface
     /// Json.NET skips the linked heat sink, so only its key SegmentHeatSinkID crosses the wire.
     /// </summary>
     [JsonIgnore]
-    SegmentHeatSink SegmentHeatSink { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.SegmentHeatSink SegmentHeatSink { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
   }

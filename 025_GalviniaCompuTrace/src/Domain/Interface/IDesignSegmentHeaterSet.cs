@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
@@ -29,9 +28,9 @@ namespace Galvinia.CompuTrace.Domain.Interface
     Guid CorrelationID { get; set; }
     bool IsReference { get; set; }
     bool IsReferenceDto { get; set; }
-    DesignHeaterSet DesignHeaterSet { get; set; }
-    DesignSegment DesignSegment { get; set; }
-    ProjectCircuitStatus CircuitStatus { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignHeaterSet DesignHeaterSet { get; set; }
+    Galvinia.CompuTrace.API.DTO.DesignSegment DesignSegment { get; set; }
+    Galvinia.CompuTrace.API.DTO.ProjectCircuitStatus CircuitStatus { get; set; }
     /// <summary>
     /// Json.NET skips the circuit parent, which avoids a cycle. Navigation to the circuit must be
     /// restored after deserialization.

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -44,10 +43,10 @@ namespace Galvinia.CompuTrace.Domain.Interface
     /// The enum value is expected to match ElectricalStandardsAgencyID.
     /// </summary>
     e_ElectricalStandardsAgency EnumValue { get; set; }
-    ElectricalStandardsClassificationType ElectricalStandardsClassificationType { get; set; }
+    Galvinia.CompuTrace.API.DTO.ElectricalStandardsClassificationType ElectricalStandardsClassificationType { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
-    List<Compatibility> Compatibilities { get; set; }
-    List<ElectricalStandardsClass> ElectricalStandardsClasses { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.Compatibility> Compatibilities { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.ElectricalStandardsClass> ElectricalStandardsClasses { get; set; }
   }
 }

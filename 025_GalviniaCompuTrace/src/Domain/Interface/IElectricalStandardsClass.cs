@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -39,13 +38,13 @@ namespace Galvinia.CompuTrace.Domain.Interface
     /// <summary>
     /// Despite the plural names, these two members hold single objects, not collections.
     /// </summary>
-    CatalogPartCertificationCompatibility CatalogPartCertificationCompatibilities { get; set; }
-    ExternalLoadCircuit ExternalLoadCircuits { get; set; }
-    ElectricalStandardsAgency ElectricalStandardsAgency { get; set; }
+    Galvinia.CompuTrace.API.DTO.CatalogPartCertificationCompatibility CatalogPartCertificationCompatibilities { get; set; }
+    Galvinia.CompuTrace.API.DTO.ExternalLoadCircuit ExternalLoadCircuits { get; set; }
+    Galvinia.CompuTrace.API.DTO.ElectricalStandardsAgency ElectricalStandardsAgency { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
-    List<ElectricalStandardsDivisionOrZone> ElectricalStandardsDivisionOrZones { get; set; }
-    List<ElectricalStandardsGroup> ElectricalStandardsGroups { get; set; }
-    List<TClass> CompatibleTClasses { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.ElectricalStandardsDivisionOrZone> ElectricalStandardsDivisionOrZones { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.ElectricalStandardsGroup> ElectricalStandardsGroups { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.TClass> CompatibleTClasses { get; set; }
   }
 }

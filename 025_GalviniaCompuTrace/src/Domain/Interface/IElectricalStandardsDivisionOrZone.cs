@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Base;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.CompuTrace.API.DTO;
 
@@ -46,11 +45,11 @@ namespace Galvinia.CompuTrace.Domain.Interface
     Guid CorrelationID { get; set; }
     bool IsReference { get; set; }
     bool IsReferenceDto { get; set; }
-    ElectricalStandardsClass ElectricalStandardsClass { get; set; }
-    ElectricalStandardsDivisionOrZoneSet ElectricalStandardsDivisionOrZoneSet { get; set; }
+    Galvinia.CompuTrace.API.DTO.ElectricalStandardsClass ElectricalStandardsClass { get; set; }
+    Galvinia.CompuTrace.API.DTO.ElectricalStandardsDivisionOrZoneSet ElectricalStandardsDivisionOrZoneSet { get; set; }
     [JsonIgnore]
     IValidationResult LastValidationResult { get; set; }
-    List<CableFamilyCertificationCompatibility> CableFamilyCertificationCompatibilities { get; set; }
-    List<CatalogPartCertificationCompatibility> CatalogPartCertificationCompatibilities { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.CableFamilyCertificationCompatibility> CableFamilyCertificationCompatibilities { get; set; }
+    List<Galvinia.CompuTrace.API.DTO.CatalogPartCertificationCompatibility> CatalogPartCertificationCompatibilities { get; set; }
   }
 }

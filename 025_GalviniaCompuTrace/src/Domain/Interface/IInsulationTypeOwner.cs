@@ -4,8 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.BaseClasses;
-using Galvinia.Common.DomainObjects.AttributeClasses;
 using Galvinia.CompuTrace.API.DTO;
 using Newtonsoft.Json;
 using Guid = System.Guid;
@@ -69,7 +67,7 @@ namespace Galvinia.CompuTrace.Domain.Interface
         bool IsReferenceDto
         { get; set; }
 
-        User User
+        Galvinia.CompuTrace.API.DTO.User User
         { get; set; }
 
         /// <summary>
@@ -77,7 +75,7 @@ namespace Galvinia.CompuTrace.Domain.Interface
         /// travels.
         /// </summary>
         [JsonIgnore]
-        InsulationType InsulationType
+        Galvinia.CompuTrace.API.DTO.InsulationType InsulationType
         {get; set;}
 
         [JsonIgnore]

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.DataObjects.BaseClasses;
-using Galvinia.Common.DomainObjects.AttributeClasses;
 using Galvinia.CompuTrace.API.DTO;
 using Galvinia.Common.ObjectMapping;
 using Newtonsoft.Json;

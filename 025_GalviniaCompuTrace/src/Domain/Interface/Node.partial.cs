@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.DataObjects.BaseClasses;
 using Guid = System.Guid;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Newtonsoft.Json;

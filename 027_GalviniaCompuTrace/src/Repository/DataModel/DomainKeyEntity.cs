@@ -1430,6 +1430,16 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			return res;
 		}
 
+		/// <summary>
+		/// Copies with the given ID map, handing each property named in PropertiesForCallback to
+		/// propertyFoundCallback on the way.
+		/// </summary>
+		public virtual void ToCopy(Dictionary<Guid, Guid> copyIds, Func<object, string, bool> propertyFoundCallback)
+		{
+			PropertyFoundCallback = propertyFoundCallback;
+			ToCopy(copyIds);
+		}
+
 		public virtual void ToCopy(Dictionary<Guid, Guid> copyIds)
 		{
 
