@@ -4,8 +4,9 @@ using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Extensions;
+using Units = Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Resources;
 

@@ -1,6 +1,5 @@
 namespace Galvinia.Common.PhysicsProvider
 {
-   using Galvinia.Common.BizLib.Entrance.DomainObjects;
    using Galvinia.Common.BizLib.PhysicsProvider;
    using Galvinia.Common.DomainObjects.DataObjects;
    using System.Collections.Generic;

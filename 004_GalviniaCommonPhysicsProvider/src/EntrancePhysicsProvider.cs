@@ -1,5 +1,3 @@
-using Entrance.Physics;
-using Entrance.Physics.Data;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

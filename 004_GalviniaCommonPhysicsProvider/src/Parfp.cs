@@ -1,7 +1,6 @@
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.ResourceStrings;
 
 namespace Galvinia.Common.PhysicsProvider
 {

@@ -27,7 +27,7 @@ namespace Galvinia.Common.Base
         [Obsolete("TODO_LEGACY: This is not used anywhere.  Remove if obsolete.", true)]
         UserSpecified = -2,
         FixedTapesOrBanding = FixingTapeOrBanding,
-        Tape = FixingTapeOrBanding,
+        Tape = AluminumTape,
         Aluminum = AluminumTape,
         AluminumTap = AluminumTape,
         Channel = Channels,

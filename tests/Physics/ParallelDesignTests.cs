@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using Galvinia.Common.Base;
+using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects.DataModels.Reference;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Common.PhysicsProvider;
+using Xunit;
+
+namespace Galvinia.Tests.Physics
+{
+    public class ParallelDesignTests
+    {
+        /// <summary>
+        /// Reference store serving only the cable families; the design reads its cables through
+        /// DataStoreFactory.DefaultReferenceDataStore, which is otherwise set only by opening a
+        /// database.
+        /// </summary>
+        class CableFamilyStore : RealProxy
+        {
+            readonly CableFamily m_family;
+            public CableFamilyStore(CableFamily family) : base(typeof(IReferenceDataStore)) { m_family = family; }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                if (call.MethodName == "get_CableFamilies")
+                    return new ReturnMessage(new[] { m_family }.AsQueryable(), null, 0, call.LogicalCallContext, call);
+                return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+            }
+        }
+
+        /// <summary>
+        /// One 100 ft segment of 2 in. steel pipe in 1 in. of insulation, maintained at 50 °F with
+        /// 240 V self-regulating XBSX cable (3, 5, 8 and 10 W/ft ratings), ambient 0 to 104 °F.
+        /// </summary>
+        static Circuit OneSegmentCircuit(int maxProductTemp)
+        {
+            var family = new CableFamily(new CableFamilyModel { CableFamilyID = (int)e_CableFamily.XBSX, CableFamilyName = "XBSX", IsParallel = true, Zoned = false,
+                BusWireOhmsPerFootAt68F = 1.7, BusWireAlphaCoefficient = 0.0039, ConductorCoefficient1 = 0, ConductorCoefficient2 = 1, ConductorCoefficient3 = 0, StandardChannelHeight = 0.3,
+                MaxMaintainTempF = 150, MaxExposureTempF = 185, NumberOfConductors = 2 });
+            for (int n = 0; n < 4; n++)
+            {
+                new Cable(new CableModel { CableID = n + 1, CableFamilyID = family.CableFamilyID, CableNumber = n, CatalogNumber = "XBSX-" + n, MinVAC = 200, MaxVAC = 277,
+                    CableArea = 0.5, OperatingAmps = 40, StartupAmps = 60, MaxOpConductorTempF = 250, MaxHazConductorTempF = 250, MaxHazSheathTempF = 300 }).CableFamily = family;
+            }
+            typeof(DataStoreFactory).GetField("_DefaultReferenceDataStore", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, new CableFamilyStore(family).GetTransparentProxy());
+
+            var unit = new Unit();
+            var project = new Project { PropertyChangeEventsEnabled = false, Unit = unit, MaxSpiralRatio = 1.5,
+                ElectricalStandardsAgency = new ElectricalStandardsAgency(new ElectricalStandardsAgencyModel { ElectricalStandardsAgencyID = (int)e_ElectricalStandardsAgency.NEC_Divisions }) };
+            var circuit = new Circuit { PropertyChangeEventsEnabled = false, CircuitID = Guid.NewGuid(), Project = project, Voltage = 240, MaintenanceTemp = 50, CircuitBreakerSize = 30,
+                AnalysisType = new AnalysisType(new AnalysisTypeModel { AnalysisTypeID = (int)e_AnalysisType.MaintainTemperatureOnly }),
+                TemperatureControlType = new TemperatureControlType { PropertyChangeEventsEnabled = false, TemperatureControlTypeID = (int)e_TemperatureControl.AmbientSensing },
+                ElectricalStandardsClass = new ElectricalStandardsClass(new ElectricalStandardsClassModel { ElectricalStandardsClassID = (int)e_ElectricalStandardsClass.NEC_Divisions_Ordinary, IsOrdinary = true }),
+                CircuitBreakerType = new CircuitBreakerType(new CircuitBreakerTypeModel { CircuitBreakerTypeID = (int)e_CircuitBreakerType.Thermal }),
+                CircuitConfiguration = new CircuitConfiguration(new CircuitConfigurationModel { CircuitConfigurationID = (int)e_CircuitConfiguration.SinglePhasePhaseToPhase }) };
+            var connection = new Connection { PropertyChangeEventsEnabled = false, ConnectionID = Guid.NewGuid(), ConnectionName = "C1", Circuit = circuit, IsParallelHeater = true,
+                CableFamily = family, IsCableFamilyUserSelected = true, UseSameHeaterForAllSegments = true, MinAmbientTemp = 0, MaxAmbientTemp = 104, StartUpAmbientTemp = 0, Wind = 25,
+                MaxExposureTemp = 35, MaxIntermittentExposure = 35, MaxProductTemp = maxProductTemp,
+                InstallationMethod = new InstallationMethod(new InstallationMethodModel { InstallationMethodID = (int)e_InstallationMethod.HeatTransferCompound }) };
+            circuit.Connections.Add(connection);
+
+            var insulation = new InsulationType { PropertyChangeEventsEnabled = false, Unit = unit, InsulationTypeName = "FG" };
+            insulation.InsulationKValues_InsulationTypeID.Add(new InsulationKValue { KValueTemp = 100, ThermalConductivity = 0.30 });
+            var pipeType = new PipeType { PropertyChangeEventsEnabled = false, Unit = unit, ThermalConductivity = 300, MaxTemp = 800 };
+            new Segment { PropertyChangeEventsEnabled = false, SegmentID = Guid.NewGuid(), SegmentName = "S1", PipeLength = 100, SafetyFactor = 10, ConstructionAllowance = 0,
+                PipeType = pipeType, PipeSize = new PipeSize { PropertyChangeEventsEnabled = false, PipeType = pipeType, NominalDiameter = 2, ActualOuterDiameter = 2.375, ActualInnerDiameter = 2.067 },
+                PipeTouchingInsulationType = insulation,
+                PipeTouchingInsulationDimension = new InsulationDimension { PropertyChangeEventsEnabled = false, ActualInnerDiameter = 2.375, ActualOuterDiameter = 4.375, Thickness = 1 },
+                InsulationSize = new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.Standard }),
+                WeatherBarrier = new WeatherBarrier(new WeatherBarrierModel { Emissivity = 0.9 }), IsTemperatureSensingSegment = true,
+                NodeStart = new Node { PropertyChangeEventsEnabled = false, NodeID = Guid.NewGuid(), NodeType = new NodeType(new NodeTypeModel { NodeTypeID = (int)e_NodeType.Power }) },
+                NodeEnd = new Node { PropertyChangeEventsEnabled = false, NodeID = Guid.NewGuid(), NodeType = new NodeType(new NodeTypeModel { NodeTypeID = (int)e_NodeType.End }) },
+            }.Connection = connection;
+            return circuit;
+        }
+
+        [Fact]
+        public void OneSegmentCircuitIsDesignedWithTheSmallestSufficientCable()
+        {
+            CalculationsOutputDesign output = new EntrancePhysicsProvider().ProcessDesign(OneSegmentCircuit(1000));
+
+            Calculations calcs = output.ConnectionOutputDesigns.Values.Single().SegmentOutputDesigns.Values.Single().Calculations;
+            Assert.Equal(e_CircuitDesignStatus.Valid, output.DesignStatus);
+            // 3.5 W/ft of heat loss: the 3 W/ft cable falls short, the 5 W/ft one is taken.
+            Assert.Equal("XBSX-1", calcs.CableCatalogNumber);
+            Assert.Equal(50, calcs.OperatingPipeTempImperial);
+            Assert.InRange(calcs.MaxPipeTempImperial, 104, 185);
+        }
+
+        [Fact]
+        public void RunawayAboveTheMaximumProductTemperatureFailsTheDesign()
+        {
+            CalculationsOutputDesign output = new EntrancePhysicsProvider().ProcessDesign(OneSegmentCircuit(60));
+
+            Calculations calcs = output.ConnectionOutputDesigns.Values.Single().SegmentOutputDesigns.Values.Single().Calculations;
+            Assert.Equal(e_CircuitDesignStatus.Error, output.DesignStatus);
+            Assert.Equal(e_ErrorNumber.MaximumProductTemperature, calcs.ErrorNumber);
+        }
+    }
+}
