@@ -464,9 +464,11 @@ namespace MindFusion.Spreadsheet
         internal CellRange(Worksheet sheet, int left, int top, int right, int bottom)
         {
             this.sheet = sheet;
-            Left = Math.Min(left, right);
+            // An inverted range (such as rows 0..-1 of an empty sheet) is turned round; it never
+            // reaches before the first row or column.
+            Left = Math.Max(0, Math.Min(left, right));
             Right = Math.Max(left, right);
-            Top = Math.Min(top, bottom);
+            Top = Math.Max(0, Math.Min(top, bottom));
             Bottom = Math.Max(top, bottom);
         }
 

@@ -132,6 +132,14 @@ namespace Galvinia.TraceNetSync.Panel
         public const string PowerAtRTDFaultUnit = "%";
         public const string PowerClampUnit = "%";
         public const string NominalVoltageUnit = "V";
+        public const string ampsUnit = "A";
+        public const string mAUnit = "mA";
+
+        /// <summary>
+        /// Lists are joined with a bare comma and shown in messages with a space after it.
+        /// </summary>
+        public const string listJoinSeparatorComma = ",";
+        public const string listJoinSeparatorCommaWithSpace = ", ";
 
         public const int MinimumColumnWidth = 50;
         /// <summary>

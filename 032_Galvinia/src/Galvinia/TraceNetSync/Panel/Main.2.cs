@@ -1,14 +1,9 @@
 namespace Galvinia.TraceNetSync.Panel
 {
-    using DevExpress.XtraSpellChecker;
     using ICSharpCode.SharpZipLib.GZip;
     using ICSharpCode.SharpZipLib.Tar;
     using MindFusion.Drawing;
-    using MindFusion.Licensing;
     using MindFusion.Spreadsheet;
-    using MindFusion.Spreadsheet.FormulaExpressions;
-    using MindFusion.Spreadsheet.Layouting;
-    using MindFusion.Spreadsheet.WinForms;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;

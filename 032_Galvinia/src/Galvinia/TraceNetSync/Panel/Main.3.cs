@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MindFusion.Spreadsheet;
-using MindFusion.Spreadsheet.Calculations;
 using System.Runtime.Remoting.Channels;
 
 namespace Galvinia.TraceNetSync.Panel

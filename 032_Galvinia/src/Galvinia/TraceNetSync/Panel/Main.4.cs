@@ -595,6 +595,10 @@ namespace Galvinia.TraceNetSync.Panel
             if (activeRow >= rows)
                 return;
 
+            // A sheet with no row recorded yet (InactiveRow) has no earlier highlight to clear.
+            if (lastActiveRow == InactiveRow)
+                lastActiveRow = activeRow;
+
             var lastActiveCircuitsEnabledCell   = circuitsWorksheet.Cells[circuitEnabledColumn, lastActiveRow];
             var activeCircuitsEnabledCell       = circuitsWorksheet.Cells[circuitEnabledColumn, activeRow];
 

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MindFusion.Spreadsheet;
-using static Galvinia.TraceNetSync.Panel.Enumerations;
-using MindFusion.Spreadsheet.WinForms;
+using Galvinia.TraceNetSync.Panel.Enumerations;
 
 namespace Galvinia.TraceNetSync.Panel
 {

@@ -11,17 +11,9 @@ using DevExpress.XtraBars.Docking;
 using MindFusion.Spreadsheet;
 using Galvinia.TraceNetSync.Panel.Enumerations;
 using Galvinia.TraceNetSync.Panel.Forms;
-using Galvinia.TraceNetSync.Panel.Models;
-using Galvinia.TraceNetSync.Panel.Settings;
-using Galvinia.TraceNetSync.Panel.Utilities;
-using SizeMode = MindFusion.Spreadsheet.SizeMode;
 using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 using TextAlignment = MindFusion.Spreadsheet.HorizontalAlignment;
-using static Galvinia.TraceNetSync.Panel.Global;
 using static Galvinia.TraceNetSync.Panel.Constants;
-using static Galvinia.TraceNetSync.Panel.Enumerations.Warning;
-using static Galvinia.TraceNetSync.Panel.Application.Version1_0;
-using static Galvinia.TraceNetSync.Panel.Application.Version1_1;
 
 namespace Galvinia.TraceNetSync.Panel
 {

@@ -8,12 +8,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
-using MindFusion.Common;
 using MindFusion.Spreadsheet;
-using MindFusion.Spreadsheet.FormatProviders;
 using Newtonsoft.Json.Linq;
 using Galvinia.TraceNetSync.Panel.Enumerations;
-using Galvinia.TraceNetSync.Panel.Extensions;
 using Galvinia.TraceNetSync.Panel.Forms;
 using Galvinia.TraceNetSync.Panel.Properties;
 using static System.Windows.Forms.LinkLabel;
@@ -117,7 +114,6 @@ namespace Galvinia.TraceNetSync.Panel
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         protected System.Windows.Forms.MenuStrip menuStrip1;
         protected System.Windows.Forms.ToolStripMenuItem fileToolStripItem;
         private System.Windows.Forms.ToolStripMenuItem newToolStripItem;

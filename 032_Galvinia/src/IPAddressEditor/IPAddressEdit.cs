@@ -1,0 +1,70 @@
+using System;
+using System.ComponentModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+
+namespace IPAddressEditor
+{
+    /// <summary>
+    /// Settings of the IP address editor: the value is a DateTime carrying the address (see
+    /// IPAddressHelper); its text is made and read through the IP mask ("d.h.m.s").
+    /// </summary>
+    public class RepositoryItemIPAddressEdit : RepositoryItemButtonEdit
+    {
+        private readonly IPAddressEditMaskProperties mask = new IPAddressEditMaskProperties();
+
+        public RepositoryItemIPAddressEdit()
+        {
+            mask.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        public override string EditorTypeName => "IPAddressEdit";
+
+        public override MaskProperties Mask => mask;
+
+        public override string GetDisplayText(DevExpress.Utils.FormatInfo format, object editValue)
+        {
+            if (!(editValue is DateTime value))
+                return base.GetDisplayText(format, editValue);
+
+            var manager = mask.CreatePatchedMaskManager();
+            manager.SetInitialEditValue(value);
+            return manager.GetCurrentEditText();
+        }
+
+        /// <summary>
+        /// Text that is not an address gives 0.0.0.0.
+        /// </summary>
+        public override object ParseValue(object value)
+        {
+            if (!(value is string text))
+                return value;
+
+            var manager = mask.CreatePatchedMaskManager();
+            manager.SetInitialEditText(text);
+            return manager.GetCurrentEditValue();
+        }
+    }
+
+    /// <summary>
+    /// A text editor for an IPv4 address, shown as "192.168.1.10".
+    /// </summary>
+    public class IPAddressEdit : ButtonEdit
+    {
+        public override string EditorTypeName => "IPAddressEdit";
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemIPAddressEdit Properties => (RepositoryItemIPAddressEdit)base.Properties;
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemIPAddressEdit();
+
+        protected override string FormatEditValue(object value) => Properties.GetDisplayText(value);
+
+        public string IPAddress
+        {
+            get { return EditValue is DateTime value ? IPAddressHelper.ToIPAddress(value).ToString() : "0.0.0.0"; }
+            set { EditValue = Properties.ParseValue(value ?? string.Empty); }
+        }
+    }
+}
