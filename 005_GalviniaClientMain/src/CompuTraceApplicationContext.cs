@@ -13,15 +13,11 @@ namespace Galvinia.Client.Main
     using Galvinia.Common.Base.Metadata;
     using Galvinia.Common.Base.Metadata.MetadataItems;
     using Galvinia.Common.BizLib;
-    using Galvinia.Common.BizLib.Handlers;
     using Galvinia.Common.BizLib.Integration;
-    using Galvinia.Common.BizLib.Security;
     using Galvinia.Common.Base.UserQueries.Conflict;
     using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
     using Galvinia.Common.DomainObjects.DataStores;
     using System.Configuration;
-    using Galvinia.Common.ImportExportObjects.Dtos;
-    using Galvinia.Common.ImportExportObjects.Handlers;
     using System.Xml;
     using Galvinia.Common.ImportExportObjects.Models;
     using System.Linq;

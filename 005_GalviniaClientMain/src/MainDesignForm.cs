@@ -52,6 +52,7 @@ using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.Resources;
 using Segment = Galvinia.Common.DomainObjects.DataObjects.Segment;
+using IProject = ProjectCircuitPanel.V3.DomainModel.Interface.IProject;
 
 namespace Galvinia.Client.Main
 {

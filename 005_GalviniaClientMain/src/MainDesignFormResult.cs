@@ -10,24 +10,16 @@ using Galvinia.Common.Base.Units ;
 using Galvinia.Common.Resources ;
 
 using Galvinia.Common.BizLib ;
-using Galvinia.Common.BizLib.BusinessClasses ;
-using Galvinia.Common.BizLib.CompuTrace ;
-using Galvinia.Common.BizLib.Assembly ;
 
 using Galvinia.Common.DomainObjects ;
 using Galvinia.Common.DomainObjects.DataObjects ;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces ;
 using Galvinia.Common.DomainObjects.DataStores ;
-using Galvinia.Common.DomainObjects.ImportExportBusinessObjects ;
-using Galvinia.Common.DomainObjects.ImportExportBusinessObjects.Assembly ;
-using Galvinia.Common.DomainObjects.ImportExportDataObjects ;
 using Galvinia.Common.DomainObjects.Interfaces ;
 
 using Galvinia.Client.Model ;
 using Galvinia.Client.Main.SegmentDiagram ;
 
-using Galvinia.Presenters.PanelModel ;
-using Galvinia.Presenters.PanelModel.Commands ;
 
 namespace Galvinia.Client.Main
 {

@@ -10,15 +10,10 @@ using Galvinia.Common.Base ;
 using Galvinia.Common.Resources ;
 
 using Galvinia.Common.BizLib ;
-using Galvinia.Common.BizLib.CompuTrace ;
-using Galvinia.Common.BizLib.CompuTrace.Entities ;
 using Galvinia.Common.DomainObjects.DataObjects ;
 
 using Galvinia.Client.Model ;
 using Galvinia.Client.Main.Enumerations ;
-using CompuTraceLight.Data ;
-using Galvinia.Presenters.PanelModel ;
-using Galvinia.Presenters.PanelModel.Commands;
 
 namespace Galvinia.Client.Main
 {

@@ -6,17 +6,16 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
-using Galvinia.Client.Model.EntityProperties;
 using Galvinia.Collaboration.Common.Agents;
 using Galvinia.Collaboration.Client;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.CircuitOperations;
 using Galvinia.Common.BizLib.BillOfMaterials;
 using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.BizLib.PhysicsProvider;
 using Galvinia.Common.BizLib.VisiTrace;
 using Galvinia.Common.BizLib.VisiTrace.ExceptionHandling;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.EventArguments;
@@ -27,6 +26,7 @@ using Galvinia.Common.Resources;
 using Galvinia.Common.BizLib.EntityProperties.ChangeHandlers;
 using Galvinia.Common.BizLib.EntityProperties.DefaultValues;
 using Galvinia.Common.Base.Metadata;
+using NodeTypes = Galvinia.Common.Base.e_NodeType;
 
 namespace Galvinia.Client.Model
 {
@@ -1225,7 +1225,7 @@ namespace Galvinia.Client.Model
         /// </summary>
         public void InvalidateDesignsWithModifiedUserDefinedEntities()
         {
-            var allProjectUserDefinedEntities = ProjectDataStore.Project.GetReferencedUserDefinedHeatSinks(ReferenceDataStore).Concat(ProjectDataStore.Project.GetReferencedUserDefinedInsulationTypes(ReferenceDataStore)).Concat(ProjectDataStore.Project.GetReferencedUserDefinedPipeTypes(ReferenceDataStore)).Concat(ProjectDataStore.Project.GetReferencedUserDefinedProcessFluids(ReferenceDataStore));
+            var allProjectUserDefinedEntities = ProjectDataStore.Project.GetReferencedUserDefinedHeatSinks(ReferenceDataStore).Concat<IUserDefinableEntity>(ProjectDataStore.Project.GetReferencedUserDefinedInsulationTypes(ReferenceDataStore)).Concat(ProjectDataStore.Project.GetReferencedUserDefinedPipeTypes(ReferenceDataStore)).Concat(ProjectDataStore.Project.GetReferencedUserDefinedProcessFluids(ReferenceDataStore));
             // Null entries are dropped so that the checks below do not dereference them.
             allProjectUserDefinedEntities = allProjectUserDefinedEntities.Where(ude => ude != null);
 

@@ -149,7 +149,7 @@ namespace Galvinia.Client.Model
        
         case CompuTraceEntityType.ExternalLoadCircuit:
           var externalLoadCircuit = (ExternalLoadCircuit)sender;
-          ApplyPropertyChange(externalLoadCircuit, e.PropertyName, ReferenceDataStore);
+          externalLoadCircuit.ApplyPropertyChange(e.PropertyName, ReferenceDataStore);
           // These two properties are skipped so that stamping the revision, or a change of owner,
           // does not trigger another revision stamp or active data change.
           if (e.PropertyName != "LastModified" && e.PropertyName != "ExternalLoadCircuitOwner")
@@ -239,7 +239,7 @@ namespace Galvinia.Client.Model
         // The project's default load is used as a template when it exists; otherwise system
         // defaults apply.
         if (ProjectDataStore.Project.DefaultExternalLoad != null)
-          newLoad = ProjectDataStore.Project.DefaultExternalLoad.CloneExternalLoad(CurrentUser);
+          newLoad = CloneProvider.CloneExternalLoad(ProjectDataStore.Project.DefaultExternalLoad, CurrentUser);
         else
           newLoad = NewSystemDefaultLoad();
 
@@ -282,7 +282,7 @@ namespace Galvinia.Client.Model
 
       try
       {
-        ExternalLoadCircuit newLoad = load.CloneExternalLoad(CurrentUser);
+        ExternalLoadCircuit newLoad = CloneProvider.CloneExternalLoad(load, CurrentUser);
         AddExternalLoad(newLoad);
       }
       finally

@@ -9,7 +9,7 @@ using Galvinia.Common.BizLib.PhysicsProvider;
 using Galvinia.Common.BizLib.VisiTrace.ExceptionHandling;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+using static Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
 using Galvinia.Common.DomainObjects.DataObjects.EventArguments;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;

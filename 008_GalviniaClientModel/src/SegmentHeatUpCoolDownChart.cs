@@ -177,7 +177,7 @@ namespace Galvinia.Client.Model
 
         private XYDiagram CreateXYDiagram()
         {
-            string temperatureUnits = UnitUtilities.GetUnitSymbol(Temperature, Unit.TemperatureUnitSystem, None);
+            string temperatureUnits = UnitUtilities.GetUnitSymbol(Temperature, Unit.TemperatureUnitSystem, UnitScale.None);
             DevExpress.XtraCharts.XYDiagram xyDiagram = new DevExpress.XtraCharts.XYDiagram();
             xyDiagram.AxisX.WholeRange.AutoSideMargins = false;
             xyDiagram.AxisX.VisualRange.AutoSideMargins = false;

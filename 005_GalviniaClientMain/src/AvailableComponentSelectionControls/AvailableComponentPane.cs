@@ -11,8 +11,6 @@ using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Client.Main.ProjectSetupControls;
 using Galvinia.Common.Resources;
-using Galvinia.Client.Main.ProjectSetupControls.RefreshFilterAndPartSearch;
-using Galvinia.Server.Tools.Common.ProjectConfiguration.Models;
 using Galvinia.Common.Base.Metadata;
 using System.IO;
 using Galvinia.Common.Base;

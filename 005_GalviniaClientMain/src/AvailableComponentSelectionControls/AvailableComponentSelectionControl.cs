@@ -7,12 +7,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using Galvinia.Client.Main.CustomControls;
-using Galvinia.Client.Main.Extensions;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.EntityProperties.Definitions;
 using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataHelpers;
-using Galvinia.Common.DomainObjects.DataHelpers.Filters;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
 

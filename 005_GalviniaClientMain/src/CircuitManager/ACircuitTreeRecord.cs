@@ -97,7 +97,7 @@ namespace Galvinia.Client.Main.CircuitManager
         /// <summary>
         /// -1 shows no icon for a valid row.
         /// </summary>
-        public virtual int ImageIndex { get { return IsValid ? -1 : DrawingNodeImageIndex.Invalid.ToInt(); }  }
+        public virtual int ImageIndex { get { return IsValid ? -1 : (int)DrawingNodeImageIndex.Invalid; }  }
 
         public virtual string DrawingNumber { get { return string.Empty; } set { } }
         public virtual string DrawingRevision { get { return string.Empty; } set { } }

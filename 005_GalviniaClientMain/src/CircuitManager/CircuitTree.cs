@@ -12,12 +12,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using Galvinia.Client.Main.Controls;
-using Galvinia.Client.Main.ProjectSettingsPages;
 using Galvinia.Client.Main.Reports;
-using Galvinia.Client.Main.Reports.BillOfMaterials;
-using Galvinia.Client.Main.Reports.ClassIDiv1Checklist;
-using Galvinia.Client.Main.Reports.MIQFabSheet;
 using Galvinia.Client.Model;
 using Galvinia.Collaboration.Client;
 using Galvinia.Common.BizLib;
@@ -29,8 +24,6 @@ using Galvinia.Common.DomainObjects.DataObjects.EventArguments;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjectUtilities;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.ReferenceData;
-using Galvinia.Common.Controls.CustomEventArgs;
 using Galvinia.Client.Main.Dialogs;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Resources;
@@ -741,6 +734,15 @@ namespace Galvinia.Client.Main.CircuitManager
         private void m_treeCircuitManager_EndSorting(object sender, EventArgs e)
         {
             LoadCircuitSorting();
+        }
+
+        /// <summary>
+        /// Headers are drawn as the tree draws them; the designer wires this hook for the header
+        /// panel. What the lost handler drew is not known, so nothing is changed here.
+        /// </summary>
+        private void m_treeCircuitManager_CustomDrawColumnHeader(object sender, CustomDrawColumnHeaderEventArgs e)
+        {
+            e.Handled = false;
         }
 
         /// <summary>

@@ -4,15 +4,12 @@ using System.ComponentModel ;
 
 using Galvinia.Common.Base ;
 using Galvinia.Common.Base.Units ;
-using Galvinia.Common.Resources.Images ;
 
 using Galvinia.Common.BizLib ;
-using Galvinia.Common.BizLib.BusinessClasses.EntityBusinessClasses ;
 using Galvinia.Common.BizLib.EntityValidation ;
 
 using Galvinia.Common.DomainObjects ;
 using Galvinia.Common.DomainObjects.DataObjects ;
-using Galvinia.Common.DomainObjects.DataObjects.External.Interfaces ;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces ;
 using Galvinia.Common.DomainObjects.DataStores ;
 using Galvinia.Common.DomainObjects.Interfaces ;

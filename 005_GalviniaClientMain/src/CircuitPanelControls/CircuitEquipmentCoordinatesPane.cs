@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Model.EditableEntities;
-using Galvinia.Client.Model.LocalFunctions;
 using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;

@@ -7,17 +7,11 @@ namespace Galvinia.Client.Main.CircuitPanelControls
     using DevExpress.Utils;
     using DevExpress.XtraLayout;
 
-    using Galvinia.Common.Base.Linq;
-    using Galvinia.Common.Base.Utilities;
-    using Galvinia.Domain.CircuitPanelDomain;
     using Galvinia.Common.Base;
-    using Galvinia.Domain.ProjectPanelDomain;
 
     using LayoutItemTextLocation=DevExpress.XtraLayout.Utils.LayoutItemTextLocation;
-    using Galvinia.Domain.ProjectPanelDomain.Linq;
     using DevExpress.XtraEditors;
     using Galvinia.Common.Base.Units;
-    using Galvinia.Domain.ProjectPanel.Interface;
 
     public partial class CircuitInputDataPane
     {

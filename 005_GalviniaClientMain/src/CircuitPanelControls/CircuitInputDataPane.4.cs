@@ -10,20 +10,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Base.Exceptions;
-using Galvinia.Client.Main.Model;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.Utilities;
-using Galvinia.Common.Base.IO.Files;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Windows.Forms.Layout;
-using Galvinia.Common.Base.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Mask;
-using Galvinia.Common.DomainObjects.InputDataObjects;
 using Galvinia.Common.Base.Units;
-using Galvinia.Common.DomainObjects.UniversalParameters;
-using Galvinia.Common.Controls.MouseKeyboard;
-using Galvinia.CompuTrace.API.DTO.Flags;
 
 
 namespace Galvinia.Client.Main.CircuitPanelControls

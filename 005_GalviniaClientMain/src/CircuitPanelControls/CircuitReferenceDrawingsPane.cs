@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -28,7 +27,6 @@ using DevExpress.XtraLayout.Utils;
 using Galvinia.Client.Main.ProjectSetupControls;
 using Galvinia.Common.Base.Metadata;
 using System.IO;
-using Galvinia.CompuTrace.Data.Models;
 
 namespace Galvinia.Client.Main.CircuitPanelControls
 {

@@ -13,6 +13,7 @@ using Galvinia.Client.Main.CustomControls;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
+using System.Diagnostics;
 using static Galvinia.Common.DomainObjects.DataObjects.ConnectionComponent;
 
 namespace Galvinia.Client.Main.CircuitPanelControls

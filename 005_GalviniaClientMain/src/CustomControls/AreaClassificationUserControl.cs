@@ -8,13 +8,11 @@ using Galvinia.Client.Model;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.EntityProperties.Definitions;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.Extenders;
 using Galvinia.Common.DomainObjects.Interfaces;
 using System.Data.Linq;
 using System.Linq.Expressions;
 using Galvinia.Common.DomainObjects.DataHelpers;
 
-using DevExpress.Data.Linq.Helpers;
 using Galvinia.Common.Resources;
 
 namespace Galvinia.Client.Main.CustomControls

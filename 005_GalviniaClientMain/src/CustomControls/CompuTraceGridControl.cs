@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Galvinia.Client.Model.EditableEntities;
 using Galvinia.Common.BizLib.EntityValidation;
-using Galvinia.Common.BizLib.Extensions;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Client.Main.CustomControls

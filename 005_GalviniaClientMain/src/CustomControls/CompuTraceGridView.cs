@@ -9,13 +9,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 
-using CatenaLogic.RunTimeHelper;
 
 using Galvinia.Client.Model.EditableEntities;
 using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataHelpers;
-using Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+using static Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Resources;
 

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 namespace Galvinia.Client.Main.CustomControls
 {
     using System;

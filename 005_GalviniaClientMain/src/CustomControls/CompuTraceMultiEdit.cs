@@ -13,18 +13,14 @@ using System.Windows.Forms;
 using Galvinia.Common.BizLib.EntityProperties;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.BizLib.Contexts;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.BizLib.EntityValidation;
-using DevExpress.XtraEditors.Controls.Localization;
 using System.Data.Linq;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using MaskType = DevExpress.XtraEditors.Mask.MaskType;
-using Galvinia.Common.Resources.Resources;
-using Galvinia.Collaboration.Common.Session.Projects;
 
 #endregion
 

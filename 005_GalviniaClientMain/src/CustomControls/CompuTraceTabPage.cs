@@ -3,7 +3,6 @@ using DevExpress.XtraTab;
 
 using DevExpress.Utils;
 
-using Galvinia.Common.Base.ValidationHelpers;
 using Galvinia.Common.Resources;
 
 namespace Galvinia.Client.Main.CustomControls

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Galvinia.Client.Model.Presenters;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Metadata;
 using Galvinia.Common.BizLib.EntityValidation;
@@ -19,16 +18,13 @@ using Galvinia.Common.Resources;
 
 namespace Galvinia.Client.Main.CustomControls
 {
-    using Base;
     using Common.DomainObjects;
     using Common.DomainObjects.DataObjects;
     using ProjectSetupControls;
     using System.Windows.Forms.VisualStyles;
     using Galvinia.Client.Model;
-    using Galvinia.Client.Model.Shared;
     using Galvinia.Common.BizLib.EntityProperties;
     using Galvinia.Common.DomainObjects.DataHelpers;
-    using Galvinia.Common.DomainObjects.DataObjects.Library;
     using Galvinia.Common.DomainObjects.DataStores;
 
     public partial class CustomBoMComponentUserControl : DomainHeatTraceUserControl, IValidatedEditor

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
@@ -266,6 +267,23 @@ namespace Galvinia.Client.Main.CustomControls
                 this.UnitLabel.Text = UnitUtilities.GetUnitSymbol(UnitType, UnitSystem, UnitScale);
             }
         }
+
+		/// <summary>
+		/// Binds UnitSystem to the unit source's "&lt;category&gt;UnitSystem" member (for example
+		/// TemperatureUnitSystem), replacing any earlier UnitSystem binding.
+		/// </summary>
+		private void InitializeUnitSystemBinding()
+		{
+			foreach (Binding b in DataBindings.Cast<Binding>().Where(nv).ToList())
+			{
+				DataBindings.Remove(b);
+			}
+
+			if (UnitSystemBinding != null)
+			{
+				DataBindings.Add(_BindingPropertyName, UnitSystemBinding, _BindingDataMember, true, DataSourceUpdateMode.Never);
+			}
+		}
 
 		/// <summary>
 		/// True only for bindings on the "UnitSystem" property.

@@ -2,17 +2,12 @@ using System;
 using System.Windows.Forms;
 using Galvinia.Client.Main.AvailableComponentSelectionControls;
 using Galvinia.Client.Main.CustomControls;
-using Galvinia.Client.Main.DetailUserControls;
-using Galvinia.Client.Main.Reports.RecordSet;
 using Galvinia.Client.Main.TagDefinitionComponentControl;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Interface;
-using Galvinia.Common.DomainObjects.DataObjects.ProjectObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Infrastructure.ProjectPanel.Data.Helpers;
 
 namespace Galvinia.Client.Main.Dialogs
 {

@@ -6,16 +6,11 @@ using DevExpress.XtraGrid.Columns;
 using System.Linq;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Interface;
-using Galvinia.Common.DomainObjects.DataObjects.ProjectObjects;
 
 using Galvinia.Collaboration.Common.DataTransfer;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Infrastructure.ProjectPanel.Data.Helpers;
-using Galvinia.Common.DomainObjects.Enum.ReferenceDataEnum;
-using Galvinia.Common.DomainObjects.Enum;
 
 namespace Galvinia.Client.Main.Dialogs
 {
@@ -39,6 +34,14 @@ namespace Galvinia.Client.Main.Dialogs
         protected override System.Collections.IList GetGridItems()
         {
             return DomainProjectContext.Agent.GetNewHeatSinkListDataStore().HeatSinks.ToList();
+        }
+
+        /// <summary>
+        /// The pick list only imports entities; like the other all-projects lists it opens no detail form.
+        /// </summary>
+        protected override ObjectDetailForm CreateObjectDetailForm(System.Guid? ngObjectKey, IHeatTraceContext projectContext, IUDEDataStore detailDataContext)
+        {
+            return null;
         }
 
         /// <summary>

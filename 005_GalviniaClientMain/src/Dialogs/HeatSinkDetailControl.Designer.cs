@@ -5,7 +5,6 @@ namespace Galvinia.Client.Main.Dialogs
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using Galvinia.Client.Main.CustomControls;
-    using Galvinia.Client.Resources.Language;
     
     partial class HeatSinkDetailControl
     {

@@ -5,8 +5,6 @@ namespace Galvinia.Client.Main.Dialogs
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using Galvinia.Common.DomainObjects.DataObjects;
-    using Galvinia.Client.Tagging.BL;
-    using Galvinia.Client.Resources.Language;
 
     public partial class HeatSinkDetailControl : ObjectDetailControl
     {

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
-using CatenaLogic.Windows.Forms;
-using Galvinia.Client.Assets;
 using Galvinia.Client.Model;
 using Galvinia.Common.Resources;
 using DevExpress.XtraEditors;
@@ -12,9 +10,9 @@ using Galvinia.Common.Base;
 using System.Globalization;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
-using UIHelper = Galvinia.Client.Main.Utilities.UIHelper;
 using Galvinia.Client.Main.Utilities;
 using Galvinia.Common.BizLib.Integration;
+using System.Linq;
 
 namespace Galvinia.Client.Main.Dialogs
 {

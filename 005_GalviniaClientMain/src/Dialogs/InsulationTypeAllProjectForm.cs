@@ -7,14 +7,11 @@ using DevExpress.XtraEditors;
 using Galvinia.Collaboration.Common.DataTransfer;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
-using Galvinia.Common.DomainObjects.DataObjects.Interface;
-using Galvinia.Common.DomainObjects.DataObjects.ProjectObjects;
 
 
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Infrastructure.ProjectPanel.Data.Helpers;
 
 
 namespace Galvinia.Client.Main.Dialogs
@@ -39,6 +36,14 @@ namespace Galvinia.Client.Main.Dialogs
         protected override System.Collections.IList GetGridItems()
         {
             return DomainProjectContext.Agent.GetNewInsulationTypeListDataStore().InsulationTypes.ToList();
+        }
+
+        /// <summary>
+        /// The pick list only imports entities; like the other all-projects lists it opens no detail form.
+        /// </summary>
+        protected override ObjectDetailForm CreateObjectDetailForm(System.Guid? ngObjectKey, IHeatTraceContext projectContext, IUDEDataStore detailDataContext)
+        {
+            return null;
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Model;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Infrastructure.Data.DataMigration.WindowsForms;
 
 namespace Galvinia.Client.Main.Dialogs
 {

@@ -15,8 +15,6 @@ using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.DataObjects.CatalogParts;
-using Galvinia.Common.DomainObjects.DataObjects.TagDefinitions;
 using Galvinia.Collaboration.Common;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.Resources;
@@ -184,6 +182,8 @@ namespace Galvinia.Client.Main.Dialogs
         public DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider ErrorProvider { get; set; }
 
         public IReferenceDataStore ReferenceDataStore { get; protected internal set; }
+
+        public IProjectDataStore ProjectDataStore { get; protected internal set; }
 
         /// <summary>
         /// Only editors on the selected page are checked. Every editor runs even after one fails,

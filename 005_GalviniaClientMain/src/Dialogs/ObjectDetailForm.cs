@@ -202,7 +202,7 @@ namespace Galvinia.Client.Main.Dialogs
 			// validated even after one fails.
 			bool validated = true;
 
-			IValidatingControl[] validatingControls = Controls.GetChildrenOfType<IValidatingControl>();
+			IValidatingControl[] validatingControls = Controls.GetChildrenOfType<IValidatingControl>().ToArray();
 			foreach (IValidatingControl validatingControl in validatingControls)
 				validated &= validatingControl.ValidateAll();
 

@@ -5,21 +5,13 @@ using DevExpress.XtraEditors;
 
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.CustomerDataObjects;
 using System.ComponentModel;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Reporting;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
-using Galvinia.Common.DomainObjects.Companies.ReferenceObjects;
-using Galvinia.Common.DomainObjects.ControllerDevice.ReferenceObjects;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Main.Properties;
 using Galvinia.Common.BizLib;
-using Galvinia.Common.DomainObjects.DataObjects.Security;
-using Galvinia.Common.Base.Utilities.Extensions;
 using Galvinia.Common.DomainObjects.DataHelpers;
-using Galvinia.Common.DomainObjects.Resources;
-using Galvinia.Common.DomainObjects.DataObjects.DLinq;
 
 namespace Galvinia.Client.Main.Dialogs
 {

@@ -1,3 +1,4 @@
+using Galvinia.Common.DomainObjects.Interfaces;
 namespace Galvinia.Client.Main.Dialogs
 {
     using System;
@@ -10,7 +11,6 @@ namespace Galvinia.Client.Main.Dialogs
     using Galvinia.Common.DomainObjects.DataStores;
     using Galvinia.Client.Model;
     using Galvinia.Client.Main.CustomControls;
-    using Galvinia.Client.Main.BindableForms;
     using Galvinia.Server.Tools.Common;
     using Entrance;
     using Entrance.Custom;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
-using Galvinia.Common.DomainObjects.DataStores.ObjectDataStores;
 
 namespace Galvinia.Client.Main.Dialogs
 {

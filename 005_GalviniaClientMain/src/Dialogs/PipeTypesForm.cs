@@ -9,19 +9,12 @@ namespace Galvinia.Client.Main.Dialogs
     using System.Text;
     using System.Windows.Forms;
     using Galvinia.Client.Model;
-    using Galvinia.Common.BizLib.ApplicationServices;
-    using Galvinia.Common.DomainObjects.Converters;
     using Galvinia.Common.DomainObjects.DataObjects;
     using Galvinia.Common.DomainObjects.DataStores;
     using Galvinia.Common.DomainObjects.Interfaces;
     using Galvinia.Client.Main.CustomControls;
     using DevExpress.XtraGrid.Views.Grid;
-    using Galvinia.Client.Main.BindableForms;
-    using Galvinia.Domain.ProjectPanel.Interface;
-    using Galvinia.Domain.ProjectPanel.PanelModel.WindowModel;
-    using Galvinia.Domain.ProjectPanel.ViewModel.ObjectList;
     using Galvinia.Client.Model.EditableEntities;
-    using Galvinia.Client.Model.EditableEntities.ObjectLists;
 
     /// <summary>
     /// Lists the pipe types available to the project.

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
-using Galvinia.Common.DomainObjects.Validation;
-using Galvinia.Domain.ProjectPanel;
 
 namespace Galvinia.Client.Main.Dialogs
 {

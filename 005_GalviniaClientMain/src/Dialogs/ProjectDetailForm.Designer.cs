@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Galvinia.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Galvinia.Client.Main.Dialogs

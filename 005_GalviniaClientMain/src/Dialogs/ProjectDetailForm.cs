@@ -5,8 +5,8 @@ using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
+using System.Linq;
 
 namespace Galvinia.Client.Main.Dialogs
 {

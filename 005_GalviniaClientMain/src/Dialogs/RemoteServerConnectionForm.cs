@@ -68,7 +68,7 @@ namespace Galvinia.Client.Main.Dialogs
                 }
                 catch (Exception sqlException)
                 {
-                    Messages.Show(Common.Resources.Messages.CreateLocalServerDatabaseFailed);
+                    Messages.Show(Messages.CreateLocalServerDatabaseFailed);
                     Logging.LogException(sqlException);
                     return false;
                 }
@@ -84,7 +84,7 @@ namespace Galvinia.Client.Main.Dialogs
                         // reports success.
                         metaDataEditor.Save();
 
-                        Messages.Show(Common.Resources.Messages.ServerConnectionCreated);
+                        Messages.Show(Messages.ServerConnectionCreated);
 
                         // This is set before closing so the caller can read it once ShowDialog
                         // returns OK.
@@ -96,7 +96,7 @@ namespace Galvinia.Client.Main.Dialogs
                     }
                     catch(Exception ex)
                     {
-                        Messages.Show(Common.Resources.Messages.CreateServerConnectionFailed);
+                        Messages.Show(Messages.CreateServerConnectionFailed);
                         Logging.LogException(ex);
                         return false;
                     }
@@ -104,7 +104,7 @@ namespace Galvinia.Client.Main.Dialogs
             }
             else
             {
-                Messages.Show(Common.Resources.Messages.SyncDatabaseExists);
+                Messages.Show(Messages.SyncDatabaseExists);
             }
 
             return true;
@@ -134,7 +134,7 @@ namespace Galvinia.Client.Main.Dialogs
                     // so the caller can get OK with ServerConnection still null.
                     if (!metaDataEditor.ExistsServerConnectionName(m_txtDisplayName.Text))
                     {
-                        string version = metaDataEditor.GetCompuTraceVersion();
+                        var version = metaDataEditor.GetCompuTraceVersion();
                         string conString = string.Empty;
                         if (m_chkCustomDBString.Checked)
                             conString = m_txtDBConnection.Text;
@@ -161,7 +161,7 @@ namespace Galvinia.Client.Main.Dialogs
                     }
                     else
                     {
-                        Messages.Show(Common.Resources.Messages.ServerConnectionExists);
+                        Messages.Show(Messages.ServerConnectionExists);
                         this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
@@ -169,7 +169,7 @@ namespace Galvinia.Client.Main.Dialogs
             }
             catch(Exception ex)
             {
-                Messages.Show(Common.Resources.Messages.UnknownException);
+                Messages.Show(Messages.UnknownException);
                 Logging.LogException(ex);
             }
         }

@@ -1,8 +1,6 @@
 using System.Data.Linq ;
 using System.Windows.Forms ;
 
-using DevExpress.Printing.Native.PreviewDialogService ;
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors ;
 using DevExpress.XtraTreeList ;
 using DevExpress.XtraTreeList.Nodes ;
@@ -12,17 +10,14 @@ using DevExpress.XtraLayout.Utils ;
 using Galvinia.Common.Base ;
 using Galvinia.Common.Base.Units ;
 using Galvinia.Common.Resources ;
-using Galvinia.Common.Resources.Images;
 
 using Galvinia.Common.BizLib ;
-using Galvinia.Common.BizLib.BusinessClasses ;
 using Galvinia.Common.BizLib.EntityValidation ;
 
 using Galvinia.Common.DomainObjects ;
 using Galvinia.Common.DomainObjects.DataObjects ;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces ;
 using Galvinia.Common.DomainObjects.DataStores ;
-using Galvinia.Common.DomainObjects.ImportExportDataObjects ;
 using Galvinia.Common.DomainObjects.Interfaces ;
 
 using Galvinia.Client.Model ;

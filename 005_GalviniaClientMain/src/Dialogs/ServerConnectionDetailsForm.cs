@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Galvinia.Client.Main.CustomControls;
-using Galvinia.Client.Main.RepoLib;
 using Galvinia.Collaboration.Client;
 using Galvinia.Collaboration.Common;
 using Galvinia.Collaboration.Common.Agents;

@@ -1,5 +1,3 @@
-using CatenaLogic.Windows.Forms;
-using ExcelExportHelper;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using System;
@@ -15,13 +13,11 @@ using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
-using Galvinia.Installation.ExternalObjects.Interface;
-using Galvinia.Presenter.PanelModel;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.GZip;
 using Galvinia.Client.Main.ExportSettingsControls;
-using Galvinia.Presenter.PanelModels;
 using ProjectCircuitPanel.V3.DomainModel.Interface;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 
 namespace Galvinia.Client.Main.ExportSettingsControls
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using Galvinia.Client.Main.CircuitManager;
 using Galvinia.Client.Model;
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.CAP;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Client.Main.ExternalLoadCircuitControls

@@ -21,7 +21,6 @@ using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.Common.DomainObjects.Enums;
 using Galvinia.Common.Resources;
 using Galvinia.Client.Main.CircuitManager;
 

@@ -5,14 +5,9 @@ using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Base;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.Calculations;
-using Galvinia.Common.DomainObjects.Rules;
 using Galvinia.Common.DomainObjects.DataHelpers;
-using Galvinia.Common.ImportExportObjects.ExcelData;
-using Galvinia.Common.ImportExportObjects.PRElements;
 using Galvinia.Common.Resources;
 using Galvinia.Common.Base.Units;
-using Galvinia.Common.Base.DataEngineering;
 using Galvinia.Configuration.AssemblyAttributes;
 using Galvinia.Client.Model;
 

@@ -1,7 +1,5 @@
-using Galvinia.Client.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraLayout.Converter;
 using DevExpress.XtraLayout.Utils;
 using System.Windows.Forms;
 

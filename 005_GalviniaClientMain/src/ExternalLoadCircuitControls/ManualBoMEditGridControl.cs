@@ -14,10 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Galvinia.Client.Main.DevExpressControls;
 using Galvinia.Common.BizLib.EntityValidation;
-using Galvinia.Common.DomainObjects.Analysis;
-using Galvinia.Common.DomainObjects.Shared;
 using Galvinia.Common.DomainObjects.Interfaces;
 
 namespace Galvinia.Client.Main.ExternalLoadCircuitControls

@@ -3,7 +3,7 @@ using ProjectCircuitPanel.V3.DataModel;
 using ProjectCircuitPanel.V3.DomainModel;
 using System;
 
-namespace Factories
+namespace Galvinia.Client.Main.Factories
 {
     /// <summary>
     /// Supplies the panel-domain factory that builds a PanelAggregate from the two repositories and

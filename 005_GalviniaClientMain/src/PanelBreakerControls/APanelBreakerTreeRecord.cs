@@ -2,12 +2,9 @@ using System;
 using System.Data.Linq;
 
 using Galvinia.Common.BizLib;
-using Galvinia.Common.BizLib.LinqHelpers;
-using Galvinia.Common.Data;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Client.Model;
-using Galvinia.Common.DomainObjects.Tools;
 using Galvinia.Common.Resources;
 
 namespace Galvinia.Client.Main.PanelBreakerControls

@@ -17,11 +17,8 @@ using Galvinia.Common.Base ;
 using Galvinia.Common.Base.Units ;
 
 using Galvinia.Common.Resources ;
-using Galvinia.Common.Resources.Images ;
 
 using Galvinia.Common.BizLib ;
-using Galvinia.Common.BizLib.BusinessClasses ;
-using Galvinia.Common.BizLib.BusinessClasses.EntityBusinessClasses ;
 using Galvinia.Common.BizLib.EntityValidation ;
 
 using Galvinia.Common.DomainObjects ;
@@ -34,9 +31,6 @@ using Galvinia.Client.Main.CircuitManager ;
 using Galvinia.Client.Main.CustomControls ;
 using Galvinia.Client.Main.Dialogs ;
 using Galvinia.Client.Model ;
-using Galvinia.Common.DomainObjects.ImportExportBusinessObjects;
-using Galvinia.Common.BizLib.BusinessClasses.Panel;
-using CompuTraceLight;
 
 namespace Galvinia.Client.Main.PanelBreakerControls
 {

@@ -1,7 +1,3 @@
-using DevExpress.Mvvm.Native ;
-using DevExpress.XtraBars.Alerter ;
-using DevExpress.XtraSpreadsheet.Model ;
-using Galvinia.Infrastructure.ProjectPanel ;
 
 namespace Galvinia.Client.Main.ProjectPanelControls
 {

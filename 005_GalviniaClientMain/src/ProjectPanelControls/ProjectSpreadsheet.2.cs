@@ -1,27 +1,17 @@
 using DevExpress.XtraPrinting;
-using MindFusion.Common;
 using MindFusion.Diagramming;
 using MindFusion.Diagramming.WinForms;
 using MindFusion.Spreadsheet;
-using MindFusion.Spreadsheet.WinForms;
 using MindFusion.UI.WinForms;
 using Galvinia.Client.Main.CustomControls;
-using Galvinia.Client.Main.OldHeatSpecFolder;
 using Galvinia.Client.Model;
 using Galvinia.Common.BizLib;
 using Galvinia.Common.BizLib.CircuitOperations;
-using Galvinia.Common.BizLib.ExceptionHandling;
 using Galvinia.Common.Controls.Utility;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Enums;
-using Galvinia.Common.DomainObjects.DataObjects.Extensions;
-using Galvinia.Common.DomainObjects.DataObjects.HeatTraceProject;
 using Galvinia.Common.ImportExportObjects;
-using Galvinia.Common.ImportExportObjects.ExportGeneratorObjects.UProjectSupport;
 using Galvinia.CompuTrace.API.DTO;
 using Galvinia.CompuTrace.API.Infrastructure;
-using Galvinia.Presenter.PanelModel.ProjectPanel;
-using Galvinia.Presenter.PanelModel.ProjectPanel.AutosizingControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -33,19 +23,16 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
-using Galvinia.Client.Main.DesignForm.InlineControls;
-using Galvinia.Client.Main.UndoRedo.HistoryObjects;
 using Galvinia.CompuTrace.API;
 using Galvinia.Common.BizLib.EntityValidation;
-using Galvinia.Common.DomainObjects.DataObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.ReferenceDataObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
 
 using Galvinia.Client.Main.SegmentDiagram;
-using Galvinia.Client.Main.ProjectView;
-using Galvinia.Client.Main.UndoRedo.HistoryObjects.DataGridViewCircuitHistory;
-using Galvinia.Client.Main.UndoRedo.HistoryObjects.ProjectHistory;
-using Galvinia.Client.Main.UndoRedo.HistoryObjects.UndoRedoHandlers;
+using ValidationType = MindFusion.Spreadsheet.ValidationType;
+using Segment = Galvinia.Common.DomainObjects.DataObjects.Segment;
+using Circuit = Galvinia.Common.DomainObjects.DataObjects.Circuit;
+using Connection = Galvinia.Common.DomainObjects.DataObjects.Connection;
+using Node = Galvinia.Common.DomainObjects.DataObjects.Node;
 
 
 namespace Galvinia.Client.Main.ProjectPanelControls

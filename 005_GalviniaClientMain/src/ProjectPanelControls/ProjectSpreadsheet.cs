@@ -98,7 +98,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             worksheet.CellChanging += new EventHandler<CellValidationEventArgs>(this.ProjectSpreadsheet_CellChanging);
             worksheet.CellChanged += new EventHandler<CellChangedEventArgs>(this.ProjectSpreadsheet_CellChanged);
             worksheet.CellsCleared += ProjectSpreadsheet_CellsCleared;
-            this.OnColumnVisibilityChanged += new ColumnVisibilityChangedHandler(this.ProjectSpreadsheet_OnColumnVisibilityChanged);
+            OnColumnVisibilityChanged += new ColumnVisibilityChangedHandler(this.ProjectSpreadsheet_OnColumnVisibilityChanged);
 
             InitializeSpreadsheet();
         }

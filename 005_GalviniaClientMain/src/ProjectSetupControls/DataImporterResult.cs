@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Resources;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Catalog = Galvinia.CompuTrace.Data.DataObjects;
 using Galvinia.Common.Base;
 
 namespace Galvinia.Client.Main.ProjectSetupControls

@@ -6,7 +6,6 @@ using Galvinia.Client.Model;
 using Galvinia.Client.Model.Reports;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.DataMining;
 using Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Client.Main.Reports

@@ -9,14 +9,11 @@ using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Main.Properties;
 using Galvinia.Client.Main.Utilities;
 using Galvinia.Common.BizLib.CircuitOperations;
-using Galvinia.Common.Controls.UserControls;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Client.Main.HelpInformation;
 using Segment = Galvinia.Common.DomainObjects.DataObjects.Segment;
 using Node = Galvinia.Common.DomainObjects.DataObjects.Node;
 using Connection = Galvinia.Common.DomainObjects.DataObjects.Connection;
 using System.Collections.Generic;
-using Galvinia.Client.Main.Eventing;
 using Galvinia.Common.Base;
 
 namespace Galvinia.Client.Main.SegmentDiagram

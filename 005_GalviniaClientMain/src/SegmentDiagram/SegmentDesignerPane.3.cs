@@ -5,7 +5,6 @@ using MindFusion.Diagramming;
 using MindFusion.Drawing;
 using MindFusion.Diagramming.Layout;
 using System.Drawing.Drawing2D;
-using MindFusion.Drawing.Layout;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.BizLib;
 using Galvinia.Common.Controls;
@@ -16,7 +15,6 @@ using Galvinia.Client.Main.SegmentDiagram;
 using Galvinia.Client.Model;
 using Galvinia.Common.BizLib.CircuitOperations;
 using MindFusion.Extensions;
-using Galvinia.Common.BizLib.CircuitOperations.DirtyCheck;
 using Galvinia.Common.Base;
 
 namespace Galvinia.Client.Main.SegmentDiagram

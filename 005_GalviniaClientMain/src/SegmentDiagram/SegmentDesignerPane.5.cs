@@ -5,17 +5,10 @@ using System.Transactions;
 using Galvinia.Client.Model;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Client.Main.DataEntryPanes.SegmentPane;
 using Galvinia.Common.Base;
-using Galvinia.Client.Main.ValidateDownloadPreviewDialog;
-using Galvinia.Client.Main.ImportSegmentWizards;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Galvinia.Client.Model.Reports.CustomReports;
-using Galvinia.Client.Model.Mapping.PCT;
-using Galvinia.Common.DomainObjects.DTO;
-using Galvinia.Client.Main.CircuitSimulation;
-using Galvinia.Client.Main.ReportViewer;
 using Galvinia.Client.Main.Reports;
 
 namespace Galvinia.Client.Main.SegmentDiagram

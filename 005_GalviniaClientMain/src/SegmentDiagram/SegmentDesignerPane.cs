@@ -21,7 +21,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Galvinia.Common.Base;
-using Galvinia.Common.DomainObjects.Helpers;
 
 namespace Galvinia.Client.Main.SegmentDiagram
 {
@@ -385,7 +384,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
             {
                 Node nodePlacing = this.m_queueNodesToPlace.Dequeue();
                 this.PlaceNode(nodePlacing, nodePlacing.IncomingSegment,
-                    newLocationOverride: GetNewNodeLocation(iNewNodeDisplacementIndex, m_diagramSourceNode.CenterLocation));
+                    location: GetNewNodeLocation(iNewNodeDisplacementIndex, m_diagramSourceNode.CenterLocation));
                 iNewNodeDisplacementIndex++;
             }
 

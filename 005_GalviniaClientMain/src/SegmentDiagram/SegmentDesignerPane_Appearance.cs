@@ -7,11 +7,8 @@ using MindFusion.Drawing;
 using MindFusion.Diagramming.Layout;
 using System.Drawing.Drawing2D;
 using Galvinia.Client.Model;
-using MindFusion.Drawing.Layout;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.Facades;
 using Galvinia.Common.BizLib;
-using Galvinia.Common.BizLib.CircuitOperations.DirtyCheck;
 
 namespace Galvinia.Client.Main.SegmentDiagram
 {

@@ -8,13 +8,11 @@ using MindFusion.Diagramming;
 using MindFusion.Drawing;
 using MindFusion.Diagramming.Layout;
 using System.Drawing.Drawing2D;
-using MindFusion.Drawing.Layout;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.BizLib;
 using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Client.Main.SegmentDiagram;
 using MindFusion.Extensions;
-using Galvinia.Common.BizLib.CircuitOperations.Placement;
 using Galvinia.Common.Base;
 
 namespace Galvinia.Client.Main.SegmentDiagram
@@ -180,7 +178,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
         /// centred there. Without one, it goes under the mouse, snapped to the grid, and is kept
         /// for the next view update.
         /// </summary>
-        private void PlaceNode(Node nodeAdded, Segment segmentAdded, PointF? location)
+        private void PlaceNode(Node nodeAdded, Segment segmentAdded, PointF? location = null)
         {
             var segmentDiagramNode = AddSegmentDiagramNode(nodeAdded);
             if (segmentDiagramNode == null)

@@ -7,7 +7,6 @@ using MindFusion.Diagramming;
 using MindFusion.Drawing;
 using MindFusion.Diagramming.Layout;
 using System.Drawing.Drawing2D;
-using MindFusion.Drawing.Layout;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.BizLib;
 using Galvinia.Common.Controls;

@@ -3,7 +3,6 @@ using MindFusion.Diagramming;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.Base.General;
 using Galvinia.Common.BizLib;
 
 namespace Galvinia.Client.Main.SegmentDiagram

@@ -1,8 +1,5 @@
-using DevExpress.DataAccess.ConnectionParameters ;
-using DevExpress.Mvvm.Native ;
 using DevExpress.XtraBars ;
 using DevExpress.XtraEditors ;
-using DevExpress.XtraSpreadsheet.Model ;
 
 using Galvinia.Client.Main.CircuitManager ;
 using Galvinia.Common.Base ;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors ;
 using DevExpress.XtraEditors.Controls ;
 using DevExpress.XtraEditors.Repository ;
 using DevExpress.XtraEditors.ViewInfo ;
-using DevExpress.XtraReports.UI ;
 
 using MindFusion.Diagramming ;
 

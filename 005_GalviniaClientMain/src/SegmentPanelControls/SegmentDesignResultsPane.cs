@@ -7,7 +7,6 @@ namespace Galvinia.Client.Main.SegmentPanelControls
     using Galvinia.Client.Model;
     using Galvinia.Common.Base;
     using Galvinia.Common.Base.Units;
-    using Galvinia.Common.BizLib.DataHelpers;
     using Galvinia.Common.BizLib.EntityProperties;
     using Galvinia.Common.DomainObjects.DataObjects;
     using Galvinia.Common.DomainObjects.DataObjects.EventArguments;

@@ -5,22 +5,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Galvinia.Client.Main.CustomControls;
-using Galvinia.Common.BizLib.Authorization;
 using Galvinia.Common.BizLib.EntityProperties.Definitions;
-using Galvinia.Common.BizLib.Messaging;
-using Galvinia.Common.BizLib.Validation;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.CircuitAttachments;
-using Galvinia.Common.DomainObjects.Help;
-using Galvinia.Common.Properties;
-using Galvinia.Common.Windows.Forms.EventArgs.Messages;
-using Galvinia.Common.Windows.Forms.ExtensionMethods;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects.DataHelpers;
-using Galvinia.Common.Windows.Forms.ExtensionMethods.DataBinding;
-using Galvinia.Common.Windows.Forms.Validation;
 using DevExpress.XtraLayout;
-using Galvinia.Common.Windows.Forms;
 
 namespace Galvinia.Client.Main.SegmentPanelControls
 {

@@ -7,7 +7,7 @@ using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Model;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.Circuit;
+using CustomPropertyMembers = Galvinia.Common.DomainObjects.DataObjects.Circuit.CustomPropertyMembers;
 
 namespace Galvinia.Client.Main.SegmentPanelControls
 {

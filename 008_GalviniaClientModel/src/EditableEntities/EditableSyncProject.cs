@@ -3,7 +3,7 @@ using System.Linq;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Collaboration.Common.Data;
-using Galvinia.Common.ImportExportObjects.Models;
+using EntityOwner = Galvinia.Common.ImportExportObjects.Models.EntityOwner;
 
 namespace Galvinia.Client.Model.EditableEntities
 {

@@ -10,6 +10,14 @@ namespace Entrance.Custom
         /// stored or converted numbers.
         /// </summary>
         ItemDeleting,
-        ItemAdding
+        ItemAdding,
+
+        // Names the callers' switches use; BetterBindingList raises one event per change, before
+        // the list itself changes.
+        BeforeRemove = ItemDeleting,
+        Remove = ItemDeleting,
+        BeforeAdd = ItemAdding,
+        Add = ItemAdding,
+        AfterInsert = ItemAdding
     }
 }

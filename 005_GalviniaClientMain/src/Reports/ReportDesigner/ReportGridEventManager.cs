@@ -5,13 +5,13 @@ using System.IO;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Galvinia.Client.Model.Reports.CustomReports.CustomGridReport;
+using Galvinia.Client.Model.Reports.CustomReports;
+using static Galvinia.Client.Model.Reports.CustomReports.CustomGridReport;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using Galvinia.Client.Model.Reports.CustomReports.CustomLayoutReport;
 
 namespace Galvinia.Client.Main.Reports.ReportDesigner
 {

@@ -237,7 +237,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                                     {
                                         Object = ReportProject,
                                         ObjectType = typeof (Project),
-                                        PropertyName = Project.PropertyMembers.Locale.ToString()
+                                        PropertyName = Project.PropertyMembers.Location.ToString()
                                     }
                             }
                 };
@@ -295,7 +295,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                             Object = entry,
                             ObjectType = typeof (BOMReportLine),
                             PropertyName = "Quantity",
-                            UnitSpecification = UnitSpecification.GetUnit(NumberType.Decimal2)
+                            UnitSpecification = UnitSpecification.GetUnit(NumberType.Decimal2, UnitType.None)
                         },
                     new StaticValuePropertyDescription
                         {

@@ -10,7 +10,6 @@ namespace Galvinia.Client.Model.Reports.CustomReports
   using Galvinia.Common.Base.Units;
   using Galvinia.Common.BizLib;
   using Galvinia.Common.DomainObjects.DataObjects;
-  using Galvinia.Common.ExtUtils;
   using Galvinia.Common.Resources;
 
   #endregion

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DevExpress.Data.Helpers;
 using OfficeOpenXml.Style;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Client.Model.Reports.Localization;
+using Galvinia.Client.Model.Reports.Localization.PropertyLists;
 using Galvinia.Client.Model.Reports.ReportSections;
 using Galvinia.Client.Model.Reports.ReportSections.ReportSpecific;
 using Galvinia.Common.Base;

@@ -12,8 +12,6 @@ namespace Galvinia.Client.Model.Reports.CustomReports
   using Galvinia.Client.Model.Reports.ReportSections;
   using Galvinia.Common.BizLib;
   using Galvinia.Common.DomainObjects.DataObjects;
-  using Galvinia.Common.ExtUtils;
-  using Galvinia.Common.LogFiles;
   using Galvinia.Common.Resources;
 
   #endregion

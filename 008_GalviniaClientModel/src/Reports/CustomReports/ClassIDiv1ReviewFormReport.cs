@@ -10,7 +10,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
     /// </summary>
     public class ClassIDiv1ReviewFormReport : CompuTraceWordReport
     {
-        public const string WORD_RESOURCE_SUB_PATH = "Resources\\Word";
+        public const string WORD_RESOURCE_SUB_PATH = "Resources/Word";
         public const string CLASSIDIV1TEMPLATE = "Div 1 Review Form.pdf";
         public override string DefaultFileName => ExternalMessages.REPORT_Default_Filename_ClassIDiv1ReviewFormReport;
         public string DefaultSourceFilePath => Path.Combine(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, WORD_RESOURCE_SUB_PATH), CLASSIDIV1TEMPLATE);

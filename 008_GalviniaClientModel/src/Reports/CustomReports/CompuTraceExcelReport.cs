@@ -227,7 +227,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
             {
                 // The name without extension is taken from the requested name, so each suffix
                 // replaces the previous one instead of stacking (Report_2, not Report_1_2).
-                fileInfo = new FileInfo(string.Format("{0}\\{1}_{2}{3}", fileInfo.DirectoryName, strFileName, iDuplicates, fileInfo.Extension));
+                fileInfo = new FileInfo(Path.Combine(fileInfo.DirectoryName, string.Format("{0}_{1}{2}", strFileName, iDuplicates, fileInfo.Extension)));
 
                 // Increment the number
                 iDuplicates++;

@@ -7,7 +7,7 @@ using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Base.Metadata;
 using Galvinia.Common.Base.FileAccess;
 using System.Windows.Forms;
-using IDataStore = Galvinia.Common.Base.Metadata.IDataStore;
+using IDataStore = Galvinia.Common.Base.Metadata.IMetadataItems;
 using System.Drawing;
 
 namespace Galvinia.Client.Model.Reports.CustomReports

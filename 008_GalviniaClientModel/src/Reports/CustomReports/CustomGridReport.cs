@@ -29,7 +29,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
             ReportHeaderType = ReportHeaderType.CustomText;
             ReportHeaderCellsCount = REPORT_HEADER_CELLS_COUNT;
 
-            PaperSize = PaperSize.GetPaperSize();
+            PaperSize = CustomReports.PaperSize.GetPaperSize();
             PageOrientation = OfficeOpenXml.eOrientation.Landscape;
             FitToPageWidth = true;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Galvinia.Client.Model.Reports.Localization;
+using PropertyLists = Galvinia.Client.Model.Reports.Localization.PropertyLists;
 using Galvinia.Common.BizLib;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;

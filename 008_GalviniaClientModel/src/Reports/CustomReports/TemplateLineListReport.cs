@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Linq;
 using Galvinia.Client.Model.Reports.ReportSections;
 using Galvinia.Client.Model.Reports.ReportSections.Templated;
-using Galvinia.Common.Base.Filtering.Filters;
+using ReportTemplate = Galvinia.Client.Model.Reports.ReportSections.Templated.ReportTemplate;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;

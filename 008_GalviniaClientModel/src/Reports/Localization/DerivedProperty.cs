@@ -49,6 +49,13 @@ namespace Galvinia.Client.Model.Reports.Localization
             this.GetValueDelegate = ApplyRounding(getValue, UnitSpecification);
         }
 
+        // A named property without a unit; its values are not rounded.
+        public DerivedProperty(string sPropertyName,
+                               DerivedPropertyDelegate getValue)
+            : this(sPropertyName, getValue, null)
+        {
+        }
+
         public DerivedProperty(Enum property,
                        DerivedPropertyDelegate getValue)
         {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.ComponentModel;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common;
-using Galvinia.Common.BizLib.BL;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataHelpers;

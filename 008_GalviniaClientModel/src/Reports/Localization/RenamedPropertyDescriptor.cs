@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Base;
-using Galvinia.Common.BizLib.BL;
 namespace Galvinia.Client.Model.Reports.Localization {
     /// <summary>
     /// Wraps a descriptor so that only DisplayName changes. Name stays the same, so bindings and

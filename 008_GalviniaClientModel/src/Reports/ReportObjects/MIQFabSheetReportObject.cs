@@ -7,6 +7,11 @@ using Galvinia.Client.Model.Reports.ReportSections;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.EFDataAccess.Model;
+using Cable = Galvinia.Common.DomainObjects.DataObjects.Cable;
+using Connection = Galvinia.Common.DomainObjects.DataObjects.Connection;
+using DesignMIQHeater = Galvinia.Common.DomainObjects.DataObjects.DesignMIQHeater;
+using DesignSegment = Galvinia.Common.DomainObjects.DataObjects.DesignSegment;
+using MIQCircuitOverride = Galvinia.Common.DomainObjects.DataObjects.MIQCircuitOverride;
 using Galvinia.Common.Resources;
 using MidpointRounding = System.MidpointRounding;
 

@@ -18,7 +18,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections
         /// <summary>
         ///     Specifies the location where the report resources are installed
         /// </summary>
-        public const string RESOURCE_SUB_PATH = "Resources\\Excel";
+        public const string RESOURCE_SUB_PATH = "Resources/Excel";
 
         private bool _sectionIsOnANewSheet;
 

@@ -4,6 +4,7 @@ using System.Reflection;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataHelpers;
+using DataHelpers = Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using System;
 

@@ -207,7 +207,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.ReportSpecific
             // placed later.
             var productNameRange = activeWorksheet.Cells[iFirstDisplayRow + 5, 1, iFirstDisplayRow + 5, 4];		
             productNameRange.Merge = true;		
-            productNameRange.Value = string.Format(ExternalMessages.REPORT_ComputraceVersion_FORMAT, VersionNumberHelper.VersionNumber);		
+            productNameRange.Value = string.Format(ExternalMessages.REPORT_ComputraceVersion_FORMAT, AssemblyAccessor.AssemblyVersion);		
             productNameRange.StyleName = HEAT_TRACE_LINE_LIST_HEADER_LEFT_JUSTIFIED_NO_BORDER;		
          }
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Galvinia.Client.Model.Reports.ReportSections.Templated
 {
     public static class Extensions
@@ -15,6 +17,17 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
             else
             {
                 return "Yes";
+            }
+        }
+
+        /// <summary>
+        /// Adds each entry of items; an entry whose key is already there replaces the earlier one.
+        /// </summary>
+        public static void AddRange<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, Dictionary<TKey, TValue> items)
+        {
+            foreach (var item in items)
+            {
+                dictionary[item.Key] = item.Value;
             }
         }
     }

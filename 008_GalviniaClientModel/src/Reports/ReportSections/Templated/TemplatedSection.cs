@@ -7,7 +7,6 @@ using OfficeOpenXml;
 using Galvinia.Client.Model.Reports.ReportObjects;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
-using Galvinia.Common.Base.Extensions;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
 using Galvinia.Common.DomainObjects.DataStores;
@@ -238,7 +237,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
             // unknown name caches null, which the PROP handler treats as an empty result.
             if (typeMappings.ContainsKey(typeName) == false)
             {
-                typeMappings.Add(typeName, Type.GetType(string.Format("Galvinia.Common.DomainObjects.DataObjects.{0}, Galvinia.Common.DomainObjects.DataObjects",
+                typeMappings.Add(typeName, Type.GetType(string.Format("Galvinia.Common.DomainObjects.DataObjects.{0}, Galvinia.Common.DomainObjects",
                     typeName)));
             }
 

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Entrance.Custom;
+using Galvinia.Client.Main.CustomControls;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+
+namespace Galvinia.Client.Main.ProjectSetupControls
+{
+    /// <summary>
+    /// Edits the project's catalogue-part extra requirements (ProjectConfiguration.CatalogPartExtraRequirements):
+    /// a parent part needs Numerator/Denominator of a required part, rounded up or not. Both parts
+    /// are chosen among the reference data's selectable catalogue parts.
+    /// </summary>
+    public class ProjectExtraRequirementsPane : DomainHeatTraceUserControl
+    {
+        private readonly DataGridView m_grid = new DataGridView();
+        private BetterBindingList<ProjectCatalogPartExtraRequirement> m_requirements;
+
+        public ProjectExtraRequirementsPane()
+        {
+            m_grid.Dock = DockStyle.Fill;
+            m_grid.AutoGenerateColumns = false;
+            m_grid.AllowUserToAddRows = true;
+            m_grid.AllowUserToDeleteRows = true;
+            m_grid.DataError += (s, e) => e.ThrowException = false;
+            Controls.Add(m_grid);
+        }
+
+        public Project Project { get; set; }
+
+        /// <summary>
+        /// Set by the owner; the pane is also hosted on forms that are no CompuTraceForm (the new-project wizard).
+        /// </summary>
+        public new IReferenceDataStore ReferenceDataStore { get; set; }
+
+        public void RebindComponent()
+        {
+            Rebind();
+        }
+
+        public void Clear()
+        {
+            m_grid.DataSource = null;
+            m_requirements = null;
+        }
+
+        protected override void Rebind()
+        {
+            m_grid.DataSource = null;
+            m_grid.Columns.Clear();
+            if (Project == null || ReferenceDataStore == null)
+            {
+                m_requirements = null;
+                return;
+            }
+
+            var parts = ReferenceDataStore.DefaultSelectableCatalogParts.ToList();
+            m_grid.Columns.Add(CreatePartColumn("ParentCatalogPartID", "Parent part", parts));
+            m_grid.Columns.Add(CreatePartColumn("RequiredCatalogPartID", "Required part", parts));
+            m_grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Numerator", HeaderText = "Numerator" });
+            m_grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Denominator", HeaderText = "Denominator" });
+            m_grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "RoundUp", HeaderText = "Round up" });
+
+            var configuration = Project.ProjectConfiguration;
+            m_requirements = new BetterBindingList<ProjectCatalogPartExtraRequirement>(configuration.CatalogPartExtraRequirements.ToList());
+            m_requirements.AddingNew += (s, e) => e.NewObject = new ProjectCatalogPartExtraRequirement
+            {
+                ProjectCatalogPartExtraRequirementID = Guid.NewGuid(),
+                Numerator = 1,
+                Denominator = 1
+            };
+            m_requirements.ListChanging += (s, e) =>
+            {
+                switch (e.ListChangingType)
+                {
+                    case ListChangingType.ItemAdding:
+                        configuration.CatalogPartExtraRequirements.Add(e.Item);
+                        break;
+                    case ListChangingType.ItemDeleting:
+                        configuration.CatalogPartExtraRequirements.Remove(e.Item);
+                        break;
+                }
+            };
+            m_grid.DataSource = m_requirements;
+        }
+
+        private static DataGridViewComboBoxColumn CreatePartColumn(string propertyName, string header, object parts)
+        {
+            return new DataGridViewComboBoxColumn
+            {
+                DataPropertyName = propertyName,
+                HeaderText = header,
+                DataSource = parts,
+                ValueMember = "SelectableCatalogPartID",
+                DisplayMember = "DisplayValue",
+                Width = 250
+            };
+        }
+    }
+}
