@@ -7,17 +7,14 @@ using Galvinia.Collaboration.Common;
 using Galvinia.Collaboration.Common.Agents;
 using Galvinia.Collaboration.Common.Data;
 using Galvinia.Collaboration.Common.Faults;
-using Galvinia.Common.Base.ExtensionMethods;
+using Galvinia.Common.Base;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataObjects.EntityManagement.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 using Galvinia.Common.Resources;
-using Galvinia.Common.DomainObjects.UserSessionState;
-using Galvinia.Common.Debug;
 
 namespace Galvinia.Collaboration.Client
 {
@@ -167,7 +164,7 @@ namespace Galvinia.Collaboration.Client
         /// </summary>
         public virtual void ResetProjectDataStore(Guid? projectID = null)
         {
-            DataStore = DataStoreFactory.GetNewCompuTraceDataStore(projectID: projectID);
+            DataStore = DataStoreFactory.GetNewCompuTraceDataStore(projectId: projectID);
         }
 
         public void ResetDataContext()
@@ -339,7 +336,7 @@ namespace Galvinia.Collaboration.Client
             var project = ProjectDataStore.Project;
             var user = CurrentUser;
 
-            var udeCopy = ude.CopyUserDefinedEntity(project, user, false);
+            var udeCopy = ude.CopyUserDefinedEntity(project, user, false, false);
             udeCopy.UserDefined = true;
 
             // Keeps the source revision on the copy, overwriting whatever the copy step set, so

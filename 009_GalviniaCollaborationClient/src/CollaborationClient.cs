@@ -7,6 +7,7 @@ using System.ServiceModel;
 using Galvinia.Collaboration.Common;
 using Galvinia.Collaboration.Common.Data;
 using Galvinia.Collaboration.Common.Faults;
+using Galvinia.Collaboration.Common.ServiceContract;
 
 using Galvinia.Collaboration.Common.DataTransfer;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -25,6 +26,10 @@ using Project = Galvinia.Common.DomainObjects.DataObjects.Project;
 using Circuit = Galvinia.Common.DomainObjects.DataObjects.Circuit;
 using ExternalLoadCircuit = Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuit;
 using Panel = Galvinia.Common.DomainObjects.DataObjects.Panel;
+using ProcessFluid = Galvinia.Common.DomainObjects.DataObjects.ProcessFluid;
+using PipeType = Galvinia.Common.DomainObjects.DataObjects.PipeType;
+using InsulationType = Galvinia.Common.DomainObjects.DataObjects.InsulationType;
+using HeatSink = Galvinia.Common.DomainObjects.DataObjects.HeatSink;
 
 namespace Galvinia.Collaboration.Client
 {
@@ -91,7 +96,8 @@ namespace Galvinia.Collaboration.Client
 
         /// <summary>
         /// The binding is read from the application configuration under the name
-        /// "CollaborationBinding", so that section must exist or the constructor throws. Reset
+        /// "CollaborationBinding" (a basicHttpBinding, the HTTP binding Mono's WCF reads from
+        /// configuration), so that section must exist or the constructor throws. Reset
         /// creates no channel yet, so the constructor does not contact the server.
         /// </summary>
         public CollaborationClient(IClientInstallation clientInstallation, IServerConnection serverConnection)
@@ -99,10 +105,11 @@ namespace Galvinia.Collaboration.Client
             ClientInstallation = clientInstallation;
             ServerConnection = serverConnection;
 
-            var wsBinding = new WSHttpBinding("CollaborationBinding");
+            var wsBinding = new BasicHttpBinding("CollaborationBinding");
             var endpoint = new EndpointAddress(ServerConnection.WCFServiceAddress);
 
             _channelFactory = new ChannelFactory<ICollaborationServiceChannel>(wsBinding, endpoint);
+            ServiceKnownTypeBehavior.Apply(_channelFactory.Endpoint);
             Reset();
         }
 

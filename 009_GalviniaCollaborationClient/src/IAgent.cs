@@ -13,7 +13,22 @@ namespace Galvinia.Collaboration.Client
     /// <summary>
     /// Identifies the kind of agent, which is exposed through AgentType.
     /// </summary>
-    public enum e_AgentType { Local, Sync, Server };
+    public enum e_AgentType
+    {
+        Local, Sync, Server,
+
+        // Names the client's SetupByAgentType switches use. Local: a private project (LocalAgent);
+        // Sync: a project synchronised with the collaboration server (SyncAgent); Server: a project
+        // in a shared SQL database (RemoteAgent).
+        Standard = Local, Standalone = Local, Single = Local, Default = Local, Add_In = Local, Design = Local,
+        Synchronization = Sync, CollaborationAgentSynchronized = Sync, CollaborationClient = Sync, Client = Sync,
+        Forefront_In = Sync, CompuTrace = Sync, Panel = Sync,
+        Collaboration = Server, CollaborationAgent = Server, CollaborationHost = Server, Connected = Server,
+        Forefront_Open_In = Server, VTW = Server, User = Server, PanelAndDesign = Server,
+
+        // A kind no agent has: CircuitPanel shows ownership to it as to User.
+        SuperUser
+    };
 
     public interface IAgent
     {

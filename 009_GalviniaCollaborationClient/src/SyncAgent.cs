@@ -10,7 +10,7 @@ using Galvinia.Collaboration.Common.Data.DataMaps;
 using Galvinia.Collaboration.Common.Exceptions;
 using Galvinia.Collaboration.Common.Faults;
 using Galvinia.Common.Base;
-using Galvinia.Common.Base.UserQueries.Conflict;
+using Galvinia.Common.Base.UserQueries;
 using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Common.BizLib.Integration;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -678,7 +678,7 @@ namespace Galvinia.Collaboration.Client
 						Logging.GetLogger(e_LoggingCategory.Sync).Info("Saving new UDE from server, type {0} ID {1}", item.UserDefinedEntity.GetTypeName(), item.UserDefinedEntityCollaborationSummary.ID);
 						CollaborationClient.ApplyUserDefinedEntity(item, DataStore);
 					}
-					DataStore.SubmitChanges(ConflictMode.FailOnFirstConflict, true);
+					DataStore.SubmitChanges();
 				}
 			}
 			return ProcessResponse(collaborationResponse);

@@ -26,7 +26,7 @@ namespace Galvinia.Collaboration.Service.WindowsServiceHost
 
             // When no server metadata editor is found, OnStart returns without creating a host and
             // without raising an error.
-            Galvinia.Common.Base.Metadata.IMetadataEditor metadataEditor = Common.Base.Metadata.MetadataItemsFactory.GetServerMetadataEditor("Default", "http://localhost:8321/");
+            Galvinia.Common.Base.Metadata.IMetadataEditor metadataEditor = Galvinia.Common.Base.Metadata.MetadataItemsFactory.GetServerMetadataEditor("Default", "http://localhost:8321/");
             if (metadataEditor == null)
                 return;
 

@@ -19,6 +19,7 @@ namespace Galvinia.Common.Base
         ParallelPower,
         LoopEndPoint,
         None = Undefined,
+        Midpoint = Power,
         POWER = Power,
         PowerNode = Power,
         Power_Connection_Kit = Power,

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using Galvinia.Collaboration.Common.Data;
+using Galvinia.Common.Base;
 using Galvinia.Common.Base.Metadata;
 
 namespace Galvinia.Collaboration.Common.Agents
@@ -70,7 +71,7 @@ namespace Galvinia.Collaboration.Common.Agents
             _IsSuccessful = (eResponseCode == e_CollaborationResponseCode.Success);
             // A null message falls back to the code's description. An explicitly empty string is
             // kept as given.
-            _Message = strMessage ?? eResponseCode.ToDescription();
+            _Message = strMessage ?? eResponseCode.GetLocalizedDescription();
             _ResponseCode = eResponseCode;
         }
     }

@@ -15,6 +15,9 @@ namespace Galvinia.Collaboration.Common.Faults
     [KnownType(typeof(ExternalLoadCircuitCollaborationSummary))]
     [KnownType(typeof(PanelCollaborationSummary))]
     [KnownType(typeof(UserDefinedEntityCollaborationSummary))]
+    [KnownType(typeof(ClientInstallation))]
+    [KnownType(typeof(UserInformation))]
+    [KnownType(typeof(CompuTraceVersion))]
 
     public class CollaborationFault
     {

@@ -10,15 +10,16 @@ using System.ServiceModel.Web;
 namespace Galvinia.Collaboration.Common.ServiceContract
 {
     /// <summary>
-    /// SessionMode.Required means every call runs inside one WCF session, so a binding without
-    /// session support fails when the host opens instead of quietly dropping the session rules. The
-    /// ServiceKnownType entries let the interface-typed parameters carry these concrete classes.
-    /// Without them the serializer rejects them.
+    /// SessionMode.Allowed: Mono's WCF builds no session channel over HTTP, so the calls are
+    /// served without one and the IsInitiating / IsTerminating marks below only document the
+    /// order of a synchronization. The ServiceKnownType entries let the interface-typed
+    /// parameters carry these concrete classes. Without them the serializer rejects them.
     /// </summary>
-    [ServiceContract(SessionMode = SessionMode.Required)]
+    [ServiceContract(SessionMode = SessionMode.Allowed)]
     [ServiceKnownType(typeof(ClientInstallation))]
     [ServiceKnownType(typeof(CompuTraceVersion))]
     [ServiceKnownType(typeof(UserInformation))]
+    [ServiceKnownType(typeof(Galvinia.Common.ImportExportObjects.Models.ProjectContainer))]
     public interface ICollaborationService
     {
         #region Login and logout methods

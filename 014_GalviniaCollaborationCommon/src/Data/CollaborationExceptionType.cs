@@ -8,5 +8,7 @@ namespace Galvinia.Collaboration.Common.Data
         Custom,
         InvalidDatabaseType,
         DuplicateEntity,
+        ServerDbConnectionFailed,
+        General = Custom,
     }
 }

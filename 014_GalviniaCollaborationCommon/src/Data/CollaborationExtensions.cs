@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 using Galvinia.Collaboration.Common.Data;
-using Galvinia.Collaboration.Common.DataTransfer;
-using Galvinia.Collaboration.Common.Services;
 using Galvinia.Common.Base.FileAccess;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -12,6 +10,7 @@ using Galvinia.Common.DomainObjects.DataObjects.Interfaces;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.ImportExportObjects.Models;
 using Galvinia.Common.Resources;
+using Project = Galvinia.Common.DomainObjects.DataObjects.Project;
 
 namespace Galvinia.Collaboration.Common.Data
 {

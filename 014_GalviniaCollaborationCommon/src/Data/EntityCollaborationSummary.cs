@@ -5,6 +5,7 @@ using Galvinia.Common.Base.Metadata.MetadataItems;
 namespace Galvinia.Collaboration.Common.Data
 {
     [DataContract]
+    [KnownType(typeof(UserInformation))]
     public class EntityCollaborationSummary
     {
         [DataMember]

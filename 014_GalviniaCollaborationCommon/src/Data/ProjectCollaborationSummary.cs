@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using Galvinia.Collaboration.Common.DataTransfer;
 using Galvinia.Common.ImportExportObjects.Models;
 using Galvinia.Common.Resources;
+using Project = Galvinia.Collaboration.Common.DataTransfer.Project;
 
 namespace Galvinia.Collaboration.Common.Data
 {    

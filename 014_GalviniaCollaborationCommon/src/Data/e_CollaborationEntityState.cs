@@ -11,5 +11,9 @@ namespace Galvinia.Collaboration.Common.Data
         Modified,
         Unmodified,
         Deleted,
+        Original = Nonexistent,
+        EntityCreated = Created,
+        EntityModified = Modified,
+        EntityDeleted = Deleted,
     }
 }

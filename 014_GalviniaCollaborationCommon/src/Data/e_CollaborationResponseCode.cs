@@ -30,6 +30,19 @@ namespace Galvinia.Collaboration.Common.Data
         [LocalizableDescription("e_CollaborationResponseCode_Timeout")]
         Timeout,
         [LocalizableDescription("e_CollaborationResponseCode_UnknownError")]
-        UnknownError
+        UnknownError,
+        Failure,
+        None = Undefined,
+        ClientVersionFault = IncompatibleVersions,
+        AccessDenied = IncompatibleVersions,
+        DuplicateFault = DuplicateEntity,
+        CONFLICTED_EXCEPTION_OCCURRED = DuplicateEntity,
+        CollaborationOwnershipFault = OwnershipError,
+        SupercededVersionFault = SupercededVersion,
+        UnknownEntityFault = UnknownEntity,
+        UpdateFault = UpdateError,
+        Offline = ServerOffline,
+        Timedout = Timeout,
+        Unknown = UnknownError,
     }
 }

@@ -14,5 +14,12 @@ namespace Galvinia.Collaboration.Common.Data
         DeleteLocal,
         DeleteServer,
         Conflict,
+        NoSync,
+        AddEntityToServer = AddToServer,
+        UpdateLocalEntity = UpdateLocal,
+        UpdateServerEntity = UpdateServer,
+        DeleteLocalEntity = DeleteLocal,
+        DeleteServerEntity = DeleteServer,
+        CopyConflictEntity = Conflict,
     }
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using Galvinia.Collaboration.Common.Base;
 
 namespace Galvinia.Collaboration.Common.DataTransfer
 {

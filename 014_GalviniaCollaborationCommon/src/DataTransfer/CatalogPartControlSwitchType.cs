@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Galvinia.Collaboration.Services.Interfaces;
 
 namespace Galvinia.Collaboration.Common.DataTransfer
 {

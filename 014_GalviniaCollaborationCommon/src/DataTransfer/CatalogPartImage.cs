@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Galvinia.Collaboration.Services.Interfaces;
 
 namespace Galvinia.Collaboration.Common.DataTransfer
 {

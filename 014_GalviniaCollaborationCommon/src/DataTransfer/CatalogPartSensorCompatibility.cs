@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Galvinia.Collaboration.Services.Interfaces;
 
 namespace Galvinia.Collaboration.Common.DataTransfer
 {

@@ -101,8 +101,8 @@ namespace Galvinia.Collaboration.Common.DataTransfer
         }
 
         /// <summary>
-        /// LogEntry and Circuit have no DtoSerialization rule and no meta override, so they are
-        /// serialized in full whenever set.
+        /// LogEntry has no DtoSerialization rule and no meta override, so it is serialized in full
+        /// whenever set; DesignCircuitMeta marks the Circuit back-link Ignore.
         /// </summary>
         [DataMember(Order = 8, EmitDefaultValue = false)]
         public LogEntry LogEntry
@@ -119,13 +119,5 @@ namespace Galvinia.Collaboration.Common.DataTransfer
             get { return _Circuit; }
             set { _Circuit = value; }
         }
-    }
-
-    /// <summary>
-    /// Empty, so Circuit is not ignored here, unlike the parent links in the MIQ marking and
-    /// specification types.
-    /// </summary>
-    public class DesignCircuitMeta
-    {
     }
 }

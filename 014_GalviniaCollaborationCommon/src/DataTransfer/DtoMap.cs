@@ -38,11 +38,12 @@ namespace Galvinia.Collaboration.Common.DataTransfer
             EntityType = entityType;
             DtoType = dtoType;
 
-            // This looks up each transfer property on the entity by the same name, so every
-            // transfer property must exist on the entity type. IsKey comes from the entity's
-            // Column IsPrimaryKey, not from the transfer type.
+            // This looks up each transfer property on the entity by the same name; a transfer
+            // property the entity type lacks is not mapped. IsKey comes from the entity (see
+            // IsEntityKey), not from the transfer type.
             var props = dtoType.GetProperties()
-                .Select(p => new { Property = p, DtoAttribute = DtoSerializationAttribute.GetDtoSerializationAttribute(p), CanWrite = p.CanWrite, IsKey = EntityType.GetProperty(p.Name).GetCustomAttributes(typeof(ColumnAttribute), true).Cast<ColumnAttribute>().Any(a => a.IsPrimaryKey) })
+                .Where(p => EntityType.GetProperty(p.Name) != null)
+                .Select(p => new { Property = p, DtoAttribute = DtoSerializationAttribute.GetDtoSerializationAttribute(p), CanWrite = p.CanWrite, IsKey = IsEntityKey(EntityType.GetProperty(p.Name)) })
                 .ToList();
                 
 
@@ -141,7 +142,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
         {
             var dataContext = context.DataStore;
             object targetEntity = null;
-            var tableObject = DtoUtility.GetTypedTable(dataContext, this.EntityType) as ITable;
+            var tableObject = DtoUtility.GetTypedTable(dataContext, this.EntityType) as IList;
             var keyVal = this.DtoKey.GetValue(dto); 
             var foundEntity = DtoUtility.GetObjectAsQueryable(tableObject, this.EntityType);
             targetEntity = DtoUtility.GetByKey(this.EntityType, keyVal, foundEntity);
@@ -165,7 +166,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
                 if (insertOnSubmit)
                 {
                     Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("Calling insertOnSubmit on {0} {1}", this.DtoType, keyVal);
-                    tableObject.InsertOnSubmit(targetEntity);
+                    tableObject.Add(targetEntity);
                 }
                 
             }
@@ -186,12 +187,22 @@ namespace Galvinia.Collaboration.Common.DataTransfer
             //
             if (typeof(ICompuTraceEntity).IsAssignableFrom(this.EntityType))
             {
-                this.EntityKey = new KeyDefinition(this.EntityType.GetProperties().Where(p => p.GetCustomAttributes(typeof(ColumnAttribute), true).Cast<ColumnAttribute>().Any(a => a.IsPrimaryKey)));
+                this.EntityKey = new KeyDefinition(this.EntityType.GetProperties().Where(IsEntityKey));
                 var entityKeyNames = this.EntityKey.KeyProperties.Select(p => p.Name);
                 // The transfer key is the set of transfer properties whose names match the
                 // entity's primary-key columns.
                 this.DtoKey = new KeyDefinition(this.DtoType.GetProperties().Where(p => entityKeyNames.Contains(p.Name)));
             }
+        }
+
+        /// <summary>
+        /// A key is a property whose Column is the primary key. Entity types without Column
+        /// mappings are keyed by their "&lt;Type&gt;ID" property, as their tables are.
+        /// </summary>
+        private bool IsEntityKey(PropertyInfo property)
+        {
+            return property.GetCustomAttributes(typeof(ColumnAttribute), true).Cast<ColumnAttribute>().Any(a => a.IsPrimaryKey)
+                || property.Name == EntityType.Name + "ID" && !EntityType.GetProperties().Any(p => p.IsDefined(typeof(ColumnAttribute), true));
         }
 
         /// <summary>

@@ -36,14 +36,15 @@ namespace Galvinia.Collaboration.Common.DataTransfer
         {
             _dtoMaps = new List<DtoMap>();
             
-            foreach (var table in EnumHelper.GetValues<DataObjectUtilities.CompuTraceTableTypes>())
+            foreach (var table in EnumHelper.GetValues<DomainCommonObjects.DataObjectUtilities.CompuTraceTableTypes>())
             {
                 // The entity and transfer types must have the enum member's name in their
-                // respective namespaces. If a type does not resolve, Type.GetType returns null and
-                // building the map throws.
-                var entityType = Type.GetType("Galvinia.Common.DomainObjects.DataObjects."+table+ ", Galvinia.Common.DomainObjects.DataObjects");
+                // respective namespaces. Tables with no transfer type (the non-OnlineDatabase
+                // tables) or no domain class are never transferred and get no map.
+                var entityType = Type.GetType("Galvinia.Common.DomainObjects.DataObjects."+table+ ", Galvinia.Common.DomainObjects");
                 var dtoType = Type.GetType("Galvinia.Collaboration.Common.DataTransfer." + table);
-                _dtoMaps.Add(new DtoMap(entityType, dtoType));
+                if (entityType != null && dtoType != null)
+                    _dtoMaps.Add(new DtoMap(entityType, dtoType));
             }
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Data.Linq;
+using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 

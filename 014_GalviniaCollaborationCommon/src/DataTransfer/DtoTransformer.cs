@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.Data;
 using Galvinia.Common.DomainObjects.DataStores;
 
 

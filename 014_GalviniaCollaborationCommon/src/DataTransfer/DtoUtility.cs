@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.Data;
 using Galvinia.Common.DomainObjects.DataStores;
 
 

@@ -5,9 +5,6 @@ namespace Galvinia.Collaboration.Common.DataTransfer
     using System.Data.Linq.Mapping;
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Common.Utility.Expressions;
-using Galvinia.Collaboration.Common.Resources;
-using Galvinia.Collaboration.Common.DomainObjects;
 
     /// <summary>
     /// Serializable transfer record linking an external load circuit to a user, with the revision,

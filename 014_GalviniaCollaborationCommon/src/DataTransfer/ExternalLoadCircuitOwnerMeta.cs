@@ -3,9 +3,6 @@ namespace Galvinia.Collaboration.Common.DataTransfer
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Common.Utility.Expressions;
-using Galvinia.Collaboration.Common.Resources;
-using Galvinia.Collaboration.Common.DomainObjects;
 
 /// <summary>
 /// Empty metadata class; members added here with the same names as ExternalLoadCircuitOwner

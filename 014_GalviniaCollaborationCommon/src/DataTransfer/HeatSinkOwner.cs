@@ -5,9 +5,6 @@ namespace Galvinia.Collaboration.Common.DataTransfer
     using System.Data.Linq.Mapping;
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Common.Utility.Expressions;
-using Galvinia.Collaboration.Common.Resources;
-using Galvinia.Collaboration.Common.DomainObjects;
 
     /// <summary>
     /// Records which user owns a heat sink, with the revision and hash fields used for sync.

@@ -5,10 +5,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
     using System.Data.Linq.Mapping;
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Common.Utility.Expressions;
     using System.Collections.Generic;
-using Galvinia.Collaboration.Common.Resources;
-using Galvinia.Collaboration.Common.DomainObjects;
 
     /// <summary>
     /// Per pipe-size data for a heat sink; a heat sink holds one of these for each pipe size it

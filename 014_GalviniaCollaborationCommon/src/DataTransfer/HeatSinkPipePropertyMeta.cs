@@ -3,10 +3,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Common.Utility.Expressions;
     using System.Collections.Generic;
-using Galvinia.Collaboration.Common.Resources;
-using Galvinia.Collaboration.Common.DomainObjects;
 
 /// <summary>
 /// Metadata for HeatSinkPipeProperty; its attributes attach to the members with the same names.

@@ -2,7 +2,6 @@ using System.Reflection;
 using System.Linq;
 using System.Collections.Generic;
 using Galvinia.Common.DomainObjects;
-using Galvinia.Common.DomainObjects.Data;
 
 namespace Galvinia.Collaboration.Common.DataTransfer
 {

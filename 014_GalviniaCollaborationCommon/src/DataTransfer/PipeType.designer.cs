@@ -7,10 +7,8 @@ namespace Galvinia.Collaboration.Common.DataTransfer {
     using System.Runtime.Serialization;
     using Galvinia.Collaboration.Common.DataTransfer;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Collaboration.Common.DataTransfer.Messages;
     using System.Collections.Generic;
     using System.Collections.Concurrent;
-    using Galvinia.Collaboration.Common.DataTransfer.Questions;
 
 	[MetadataType(typeof(PipeTypeMeta))]
 	public class PipeType:

@@ -6,9 +6,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer {
     using System.Runtime.Serialization;
     using Galvinia.Collaboration.Common.DataTransfer;
     using System.ComponentModel.DataAnnotations;
-    using Galvinia.Collaboration.Common.DataTransfer.Messages;
     using System.Collections.Concurrent;
-    using Galvinia.Collaboration.Common.DataTransfer.Questions;
 
 	[MetadataType(typeof(PipeTypeOwnerMeta))]
 	public class PipeTypeOwner:

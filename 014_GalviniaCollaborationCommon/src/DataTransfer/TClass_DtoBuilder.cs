@@ -6,11 +6,8 @@ using System.Data.Linq;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Galvinia.Collaboration.Common.DataTransfer;
-using Galvinia.Common.Data.DomainObjects;
 using Galvinia.Common.Base;
-using Galvinia.Common.Data.ImportExportObjects;
 using NLog;
-using Galvinia.Common.Data;
 using Entrance;
 using Galvinia.Common.Resources;
 

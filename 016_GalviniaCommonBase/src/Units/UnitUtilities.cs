@@ -91,6 +91,7 @@ namespace Galvinia.Common.Base.Units
                     break;
 
                 case UnitType.Time:
+                case UnitType.TimeMinute:
                     sUnitSymbol = ExternalMessages.UNIT_Time_hrs;
                     break;
 
@@ -244,6 +245,7 @@ namespace Galvinia.Common.Base.Units
                 case UnitType.Power:
                 case UnitType.Current:
                 case UnitType.Time:
+                case UnitType.TimeMinute:
                 case UnitType.WireGauge:
                     return ProjectPreferenceCategory.Invariant;
 

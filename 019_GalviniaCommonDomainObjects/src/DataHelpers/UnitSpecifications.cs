@@ -209,6 +209,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Quantity, unitSystem);
 						case Connection.PropertyMembers.TraceRatioPerHeaterSet:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.UnitRatio, unitSystem);
+						case Connection.PropertyMembers.HighestContinuousTemperature:
 						case Connection.PropertyMembers.MaxExposureTemp:
 						case Connection.PropertyMembers.MaxProductTemp:
 						case Connection.PropertyMembers.MaxIntermittentExposure:
@@ -302,6 +303,8 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						GetPropertyUnits = GetUnitPropertyLookup((DesignCircuit.CustomPropertyMembers)property);
 						switch ((DesignCircuit.CustomPropertyMembers)property)
 						{
+							case DesignCircuit.CustomPropertyMembers.CircuitMaximumCurrent:
+							case DesignCircuit.CustomPropertyMembers.CircuitOperatingCurrent:
 							case DesignCircuit.CustomPropertyMembers.TotalCircuitCurrent:
 							case DesignCircuit.CustomPropertyMembers.TotalCircuitBreakerSize:
 								return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Current, unitSystem);
@@ -451,8 +454,10 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((InsulationKValue.PropertyMembers)property)
 					{
 						case InsulationKValue.PropertyMembers.KValueTemp:
+						case InsulationKValue.PropertyMembers.MeanTemp:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Temperature, unitSystem);
 						case InsulationKValue.PropertyMembers.ThermalConductivity:
+						case InsulationKValue.PropertyMembers.KValue:
 							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.ThermalConductivity, unitSystem);
 						default:
 							return null;
@@ -470,6 +475,8 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case InsulationDimension.PropertyMembers.MaximumSize:
 						case InsulationDimension.PropertyMembers.SizeStep:
 						case InsulationDimension.PropertyMembers.ThicknessStep:
+						case InsulationDimension.PropertyMembers.NominalInsulationSize:
+						case InsulationDimension.PropertyMembers.Thickness:
 							return GetPropertyUnitsWithScale(NumberType.Decimal3, NumberType.Decimal3, UnitType.LengthShort, unitSystem, UnitScale.Milli);
 						default:
 							return null;
@@ -502,6 +509,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case PipeSize.PropertyMembers.DiameterMinimum:
 						case PipeSize.PropertyMembers.DiameterMaximum:
 						case PipeSize.PropertyMembers.WallThickness:
+						case PipeSize.PropertyMembers.NominalDiameter:
 							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.LengthShort, unitSystem, UnitScale.Milli);
 						default:
 							return null;

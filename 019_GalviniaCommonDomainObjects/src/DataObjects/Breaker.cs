@@ -98,6 +98,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             Panel,
             ID = 4,
             Size = 5,
+            BreakerType,
+            Rating
         }
         #endregion
         #region Properties

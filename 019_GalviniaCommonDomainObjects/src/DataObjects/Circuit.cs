@@ -33,7 +33,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             CircuitOwner,
             CircuitOwnerUser,
             IsDeleted,
-            IsTemplate
+            IsTemplate,
+            CircuitDesignNotes,
+            PowerPerUnitLength,
+            VoltageDisplay
         }
 
         public enum PropertyMembers
@@ -143,6 +146,43 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             UserText9 = 102,
             WesternOffset = 103,
             WindSpeed = 104,
+            AmbientTemperature,
+            AmbientTemperatureCode,
+            ApplicableStandardAgencyID,
+            BEJubTemp,
+            BoilingPointExposureMargin,
+            BoilingPointOffStateMargin,
+            BreakerPoles,
+            BreakerSize,
+            CableType,
+            CalculateProposedInstalledTemperature,
+            CircuitLength,
+            CircuitReferenceNumber,
+            CircuitType,
+            ConductorSize,
+            ControlSetPointTemperature,
+            FluidState,
+            GroupNumber,
+            HazardousFaultingMaintenance,
+            HazardousMaximumExposure,
+            HazardousMaximumOffState,
+            MaintainTemperature,
+            MaximumControlSetpoint,
+            MaximumLoadAmpsPerSection,
+            MinimumInstallationTemperature,
+            Name,
+            Notes,
+            OnOffControlledTemperatureRange,
+            OperatingTemperature,
+            PipeFlowRate,
+            ProcessTemperature,
+            ProjectReferenceNumber,
+            ProposedInstalledTemperature,
+            ServiceConditionCode,
+            SupplyVoltage,
+            TppMaximumInService,
+            TppMinimumInService,
+            VoltageType
         }
 
         #region Fields

@@ -499,7 +499,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             Elevation,
             UserTag,
             CircuitEquipmentCoordinatesType,
-            Circuit
+            Circuit,
+            Label
         }
 
         #endregion Property Events Support

@@ -48,7 +48,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             Revision,
             Received,
             CircuitReferenceDrawingType,
-            Circuit
+            Circuit,
+            CircuitName,
+            DrawingPath,
+            SheetNumber,
+            Type
         }
 
         #endregion Backing Fields

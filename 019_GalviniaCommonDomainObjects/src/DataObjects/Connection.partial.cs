@@ -247,7 +247,30 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             WorkingPowerPerUnitAreaIsImported = 73,
             WorkingPowerPerUnitLength = 74,
             WorkingPowerPerUnitLengthIsImported = 75,
-        }
+ CableType,
+ ControlFailTemperatureSetpoint,
+ CutThroughHeight,
+ Description,
+ FaultCurrentTemperature,
+ FaultDuration,
+ GFPAmps,
+ Height,
+ HighestContinuousTemperature,
+ ItemTag,
+ Length,
+ LowerSetpointRange,
+ MaximumFeederLoadAmps,
+ MonitoringTemperature,
+ PccCommand,
+ PccOneHz,
+ PccScada,
+ PilotWireChecking,
+ PowerConnectionType,
+ SupplyVoltage,
+ ThermostatBreakInterval,
+ ThermostatSetpoint,
+ Width
+}
 
         #region Properties
         public System.Guid ConnectionID

@@ -452,6 +452,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             DesignError = 28,
             InsulationDimension = 29,
             Segment = 30,
+            PipeLength,
+            UnitHeatOutput
         }
 
         public enum CustomPropertyMembers

@@ -34,7 +34,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			Deprecated,
 			PipeSize,
 			HeatSink,
-		}
+            Description
+        }
 
 		/// <summary>
 		/// A null model gives null instead of an exception.

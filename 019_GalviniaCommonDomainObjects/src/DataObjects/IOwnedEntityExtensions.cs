@@ -12,5 +12,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             return entity.Owner != null && !entity.Owner.ClientRevision.HasValue;
         }
+    
+        public static void UpdateClientRevision(this IOwnedEntity entity, System.Guid userId)
+        {
+            IOwner owner = entity.Owner ?? entity.NewOwner();
+            owner.ClientRevision = System.Guid.NewGuid();
+        }
     }
 }

@@ -55,8 +55,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			MinimumSize,
 			MaximumSize,
 			SizeStep,
-			ThicknessStep
-		}
+			ThicknessStep,
+            PickList_Description
+        }
 		
 		public	System.Guid InsulationDimensionID
 		{

@@ -50,8 +50,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
 	    public enum PropertyMembers
 		{
-			InsulationKValueID, KValueTemp, ThermalConductivity, InsulationType
-		}
+			InsulationKValueID, KValueTemp, ThermalConductivity, InsulationType,
+            KValue,
+            MeanTemp,
+            PickList_Description
+        }
 		
 		public	System.Guid InsulationKValueID
 		{

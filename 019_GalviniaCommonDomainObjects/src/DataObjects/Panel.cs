@@ -143,7 +143,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
    
-        public enum PropertyMembers { PanelID, PanelName, LastModified, PanelOwner, Project, PanelDescription = 5, };
+        public enum PropertyMembers { PanelID, PanelName, LastModified, PanelOwner, Project, PanelDescription = 5,
+            Barcode
+        };
 
         /// <summary>
         /// Includes the owner even if it is null, and every breaker, so callers get each child

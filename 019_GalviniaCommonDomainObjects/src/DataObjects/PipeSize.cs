@@ -281,7 +281,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             PipeType,
             DiameterMinimum,
             DiameterMaximum,
-            WallThickness
+            WallThickness,
+            MinSize,
+            PickList_Description
         }
         #endregion //DataMemberMethodsRegion
 

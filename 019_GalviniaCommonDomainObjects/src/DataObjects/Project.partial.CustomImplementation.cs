@@ -15,8 +15,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 		/// Names of computed values sent through change notification, which are not stored fields.
 		/// </summary>
 		public enum CustomPropertyMembers {
-			DefaultCircuit, DefaultExternalLoad, LastModifiedLocal, CircuitCountDisplay, ExternalLoadCountDisplay
-		}
+			DefaultCircuit, DefaultExternalLoad, LastModifiedLocal, CircuitCountDisplay, ExternalLoadCountDisplay,
+            Circuits,
+            LastModified
+        }
 
 		/// <summary>
 		/// Represents the smallest discrete Project details which can be referred to by UI elements.
@@ -84,6 +86,27 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
             TagName = 55,
             Title = 56,
             Workstation = 57,
+            AmbientTemp,
+            AmbientTemperatureHigh,
+            AmpVariationAllowed,
+            DesignReference,
+            Locale,
+            MaxCableLineLength,
+            Name,
+            Notes,
+            Number,
+            PowerUnit,
+            ProjectDate,
+            ProjectEngineer,
+            ProjectEngineerEmail,
+            ProjectManagerEmail,
+            ProjectManagerPhone,
+            ProjectType,
+            Utility,
+            VoltageSupply,
+            VoltageVariation,
+            Weather,
+            WindSpeed
         }
 	}
 }

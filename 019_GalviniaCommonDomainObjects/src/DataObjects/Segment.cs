@@ -644,6 +644,26 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             TracerCount = 94,
             Voltage = 95,
             WorkingPower = 96,
+            AmbientTemperature,
+            CableInsulationOption1,
+            CableInsulationOption2,
+            Description,
+            ElcScopeOfWork,
+            InsulationType2,
+            MaxWindSpeed,
+            MinWindSpeed,
+            NumberOfBends,
+            OuterLayerMaterial,
+            PipeExposure,
+            PipeExposureRatio,
+            PipeHasHIX,
+            PipeSizeNominal1,
+            PipeStartTemp,
+            RcmLocation,
+            SectionName,
+            Selected4,
+            SteamTraceMethod,
+            SteamTracingInstructions
         }
 
         public enum CustomPropertyMembers

@@ -327,6 +327,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             HeatSinkPipeProperty,
             DesignSegmentHeatSink,
             AllocationMultiplier,
+            Spacing
         }
 
 

@@ -162,6 +162,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         WeatherBarrier = 138,                    //there is no database version/framework entity,
             Bom = BillOfMaterialsCustomEntry,
             ConnectionMiqSpecification = ConnectionMIQSpecification,
-        }
+        tb_UD_HeatSink = HeatSink,
+        tb_UD_InsulationType = InsulationType,
+        tb_UD_PipeType = PipeType,
+        tb_UD_ProcessFluid = ProcessFluid
+    }
     }
 }

@@ -9,7 +9,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects
     /// Only the plain properties carry data; every interface member below throws
     /// NotImplementedException when called.
     /// </summary>
-    public class ProjectListItem : ICompuTraceDetailEntity
+    public class ProjectListItem : ICompuTraceDetailEntity, INotifyPropertyChanged
     {
         #region Response Member Variables
         //All the response member variables are public so Json can serialize them.
