@@ -2564,7 +2564,12 @@ INSERT INTO [dbo].[AluminumTape] ([AluminumTapeID], [AluminumTapeName], [TapeWid
 VALUES (1, N'DB_AluminumTape_AL20LAL20H', 2, 1),
        (2, N'DB_AluminumTape_AL20H', 2, 0),
        (3, N'DB_AluminumTape_AL30LAL30H', 3, 1),
-       (4, N'DB_AluminumTape_AL30H', 3, 0)
+       (4, N'DB_AluminumTape_AL30H', 3, 0),
+       (5, N'Aluminum tape', 2, 0),
+       (6, N'Aluminum tape with movable slitter strip', 2, 0),
+       (7, N'Woven glass tape 2 in', 2, 0),
+       (8, N'Woven glass tape 7 in', 7, 0),
+       (9, N'FBrazed', 2, 0)
 SET IDENTITY_INSERT [dbo].[AluminumTape] OFF
 GO
 
@@ -2823,7 +2828,9 @@ GO
 SET IDENTITY_INSERT [dbo].[CircumferentialFixingTape] ON
 INSERT INTO [dbo].[CircumferentialFixingTape] ([CircumferentialFixingTapeID], [CircumferentialFixingTapeName], [ProgramSelect])
 VALUES (1, N'DB_CircumferentialFixingTape_FT1LFT1H', 1),
-       (2, N'DB_CircumferentialFixingTape_FT1H', 0)
+       (2, N'DB_CircumferentialFixingTape_FT1H', 0),
+       (3, N'Polyester roll', 0),
+       (4, N'Stainless steel', 0)
 SET IDENTITY_INSERT [dbo].[CircumferentialFixingTape] OFF
 GO
 

@@ -136,6 +136,12 @@ namespace SqlServerStandIn
                     break;
                 case 0xA5: case 0xAD:
                     len = ReadUInt16(); t = new SqlType(type == 0xAD ? "binary" : "varbinary", len == 0xFFFF ? -1 : len); break;
+                case 0x63: case 0x23:
+                    // ntext / text (SqlClient sends a statement over 8000 bytes so): max length, collation, 4-byte length, data.
+                    ReadUInt32(); ReadBytes(5);
+                    t = new SqlType(type == 0x63 ? "nvarchar" : "varchar", -1);
+                    len = ReadInt32();
+                    return len < 0 ? null : (type == 0x63 ? Encoding.Unicode : Tds.Ansi).GetString(ReadBytes(len));
                 default: throw new SqlError(8016, "The stand-in does not take parameters of TDS type 0x" + type.ToString("X2") + ".");
             }
             return ReadValue(t);

@@ -98,12 +98,13 @@ namespace Galvinia.Tests.Database
         }
     }
 
-    /// <summary>The stand-in keeps its databases in process-wide state: these tests run alone, not beside another stand-in.</summary>
+    /// <summary>The stand-in keeps its databases in process-wide state: these tests run alone, not beside another stand-in,
+    /// and share the one client database the tool creates.</summary>
     [CollectionDefinition("Database", DisableParallelization = true)]
-    public class DatabaseCollection { }
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
 
     [Collection("Database")]
-    public class DatabaseCreationTests : IClassFixture<DatabaseFixture>
+    public class DatabaseCreationTests
     {
         readonly DatabaseFixture f;
         public DatabaseCreationTests(DatabaseFixture fixture) { f = fixture; }
