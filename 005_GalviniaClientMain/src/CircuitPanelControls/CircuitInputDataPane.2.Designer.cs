@@ -9,7 +9,6 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
     using Galvinia.Common.Base;
 
-    using LayoutItemTextLocation=DevExpress.XtraLayout.Utils.LayoutItemTextLocation;
     using DevExpress.XtraEditors;
     using Galvinia.Common.Base.Units;
 

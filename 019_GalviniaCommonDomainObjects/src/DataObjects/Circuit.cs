@@ -36,7 +36,15 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             IsTemplate,
             CircuitDesignNotes,
             PowerPerUnitLength,
-            VoltageDisplay
+            VoltageDisplay,
+            AnalysisType = 14,
+            DesignCircuit = 15,
+            DesignStatusEnumValue = 16,
+            IsDesigned = 17,
+            Notes = 18,
+            PowerSupplyGrounding = 19,
+            TemperatureSensingSegmentID = 20,
+            WireConductor = 21,
         }
 
         public enum PropertyMembers
@@ -182,7 +190,29 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             SupplyVoltage,
             TppMaximumInService,
             TppMinimumInService,
-            VoltageType
+            VoltageType,
+            AmbientTemperatureMinimum = 142,
+            AnalysisTypeID = 143,
+            CableCollection = 144,
+            CableFamily = 145,
+            CircuitBreakerTypeID = 146,
+            CircuitConfigurationID = 147,
+            ClassIAreaMaxTemp = 148,
+            ControlType = 149,
+            DesignVoltage = 150,
+            ElectricalCodeType = 151,
+            ElectricalStandardsClassID = 152,
+            ElectricalStandardsDivisionOrZoneID = 153,
+            ElectricalStandardsGroupID = 154,
+            HazardousProtectionType = 155,
+            MaxContinuousExposure = 156,
+            MaxExposureTemperature = 157,
+            MaxIntermittentExposure = 158,
+            MaximumPipeTemperature = 159,
+            PipeTemperatureMinimum = 160,
+            ProcessFluidID = 161,
+            TClassID = 162,
+            TemperatureControlTypeID = 163,
         }
 
         #region Fields

@@ -269,8 +269,22 @@ namespace Galvinia.Common.DomainObjects.DataObjects
  SupplyVoltage,
  ThermostatBreakInterval,
  ThermostatSetpoint,
- Width
-}
+ Width,
+            Cable = 99,
+            CableFamilyUserSelected = 100,
+            ChemicalExposureID = 101,
+            CircuitID = 102,
+            CircuitName = 103,
+            ConnectionDesignCode = 104,
+            InspectionSiteContact = 105,
+            InspectionSiteName = 106,
+            InstallationMethodID = 107,
+            IsWinterized = 108,
+            JunctionBox = 109,
+            LocalPhoneNumber = 110,
+            MIQCableFamilySelected = 111,
+            VoltageType = 112,
+        }
 
         #region Properties
         public System.Guid ConnectionID

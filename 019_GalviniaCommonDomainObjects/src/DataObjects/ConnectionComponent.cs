@@ -50,8 +50,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			EndComponentCatalogPartID,
 			PowerComponentCatalogPartID,
 			SpliceComponentCatalogPartID,
-			TeeComponentCatalogPartID
-		}
+			TeeComponentCatalogPartID,
+            CatalogPartLocalControlBrandID = 33,
+            CatalogPartSensorBrandID = 34,
+            Dimensions = 35,
+            None = 36,
+        }
 
 		public enum CustomPropertyMembers
 		{
@@ -61,8 +65,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			IsLocalControlProvidingPowerConnection,
 			IsSensorApplicable,
 			CanSpecifySensorTag2,
-			CanSpecifyLocalControlTag2
-		}
+			CanSpecifyLocalControlTag2,
+            ConnectionComponentControllerSpecification = 7,
+            PowerConnection = 8,
+            UnderTheInsulationEndSeal = 9,
+        }
 		
 		#region Private Fields
 		private CatalogPart _UnderTheInsulationEndSeal;

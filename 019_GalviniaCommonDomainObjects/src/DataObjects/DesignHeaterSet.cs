@@ -96,6 +96,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             DesignConnection,
             DesignHeaterSetBreaker,
             AllocationPerHeatSinkImperial = 10,
+            Description = 11,
+            DesignCode = 12,
+            Label = 13,
+            ProductCode = 14,
+            Quantity = 15,
         }
 
         public Guid DesignHeaterSetID

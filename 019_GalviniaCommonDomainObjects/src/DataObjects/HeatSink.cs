@@ -802,6 +802,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             ParentID,
             Promoted,
             ProjectID,
+            IsSupport = 16,
         }
     }
 }

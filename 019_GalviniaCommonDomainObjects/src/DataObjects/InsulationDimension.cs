@@ -56,7 +56,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			MaximumSize,
 			SizeStep,
 			ThicknessStep,
-            PickList_Description
+            PickList_Description,
+            InsulationSizeID = 11,
         }
 		
 		public	System.Guid InsulationDimensionID

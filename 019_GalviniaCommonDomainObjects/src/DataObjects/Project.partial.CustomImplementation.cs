@@ -106,7 +106,21 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
             VoltageSupply,
             VoltageVariation,
             Weather,
-            WindSpeed
+            WindSpeed,
+            ActualSafetyFactor = 79,
+            AmbientTemperature = 80,
+            ClassIAreaMaxTemp = 81,
+            ClassIDiv2MaxTemp = 82,
+            ContractNumber = 83,
+            CreatedBy = 84,
+            DateCreated = 85,
+            DateLastModified = 86,
+            HazardousProtectionType = 87,
+            LastModifiedBy = 88,
+            MaximumPipeTemperature = 89,
+            PipingSegmentPipeStandard = 90,
+            SchemaVersion = 91,
+            UseMetric = 92,
         }
 	}
 }

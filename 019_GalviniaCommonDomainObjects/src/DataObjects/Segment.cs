@@ -663,7 +663,27 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             SectionName,
             Selected4,
             SteamTraceMethod,
-            SteamTracingInstructions
+            SteamTracingInstructions,
+            ForceSameCableAsPreviousSegment = 117,
+            InsulationSizeID = 118,
+            JacketType = 119,
+            MaintainTemperature = 120,
+            MaximumPipeTemperature = 121,
+            MinimumAmbientTemperature = 122,
+            NonPipeTouchingInsulationDimensionID = 123,
+            NonPipeTouchingInsulationTypeID = 124,
+            NumberOfInsulationLayers = 125,
+            PipeSchedule = 126,
+            PipeSizeID = 127,
+            PipeTouchingInsulationDimensionID = 128,
+            PipeTouchingInsulationTypeID = 129,
+            PipeTypeID = 130,
+            PowerCapability = 131,
+            PowerPerLength = 132,
+            SegmentLabel = 133,
+            Subtag = 134,
+            SysOutVariance = 135,
+            WeatherBarrierID = 136,
         }
 
         public enum CustomPropertyMembers
@@ -678,6 +698,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             ActualSafetyFactor,
             RiserInfo = 6,
             SegmentHeatSink = 7,
+            IsDoubleLayerInsulation = 8,
+            IsInsulated = 9,
+            SegmentType = 10,
         }
 
         private List<BillOfMaterialsEntry> _BillOfMaterialsEntries = new List<BillOfMaterialsEntry>();

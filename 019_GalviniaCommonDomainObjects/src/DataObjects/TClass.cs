@@ -30,8 +30,9 @@ public class TClass : DataObjectsPropertyEvents<global::Galvinia.Common.DomainOb
     {
         TClassID,
         TClassName,
-        AutoIgnitionTempF
-    }
+        AutoIgnitionTempF,
+            MaxOperatingTempF = 3,
+        }
     /// <summary>
     /// Custom Properties which can be selected within the Class Browser.
     /// </summary>

@@ -13,8 +13,11 @@ namespace Galvinia.Common.DomainObjects.Interfaces
         ElectricalStandardsClass,
         ElectricalStandardsDivisionOrZone,
         ElectricalStandardsGroup,
-        TClass
-    }
+        TClass,
+            ElectricalStandardsClassID = 6,
+            ElectricalStandardsDivisionOrZoneID = 7,
+            MarketPlacementRegionsHash = 8,
+        }
 
     /// <summary>
     /// Entity that carries hazardous-area classification used when choosing heaters.
