@@ -93,7 +93,21 @@ namespace Galvinia.Common.ImportExportObjects.Models
 		/// </summary>
 		public override void ReadXml(XmlReader reader)
 		{
+			// In a service message the container sits inside the serializer's own member element:
+			// read through that wrapper too.
+			reader.MoveToContent();
+			bool wrapped = reader.LocalName != mc_ProjectContainer && !reader.IsEmptyElement;
+			if (wrapped)
+			{
+				reader.ReadStartElement();
+				reader.MoveToContent();
+			}
 			string xml = reader.ReadOuterXml();
+			if (wrapped)
+			{
+				reader.MoveToContent();
+				reader.ReadEndElement();
+			}
 
 			ProjectImporter importer = new ProjectImporter();
             IProjectContainer result = importer.Import(xml, "ProjectContainerSchemaImport.ForJson.xslt");
@@ -164,7 +178,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 			// get current date time
 			var sDate = UseInvariantDate ? GenericSerializer.FromDateTimeToString(DateTime.UtcNow) : String.Empty;
 			// initial opening tag
-			writer.WriteStartElement(mc_ProjectContainer);
+			writer.WriteStartElement(mc_ProjectContainer, "");
 			// User-defined lists come first so the project and design results follow the materials
 			// they refer to.
 			writer.WriteStartElement(mc_UserDefined);
