@@ -39,15 +39,10 @@ namespace Galvinia.Server.Tools.Common {
          if ( environment != e_EnvironmentType.Local ) {
             // Local uses the bare key. Any other environment prefixes its enum name, for example
             // "<Environment>Update2".
-            configKeyName = GetEnvironmentName( environment ) + configKeyName;
+            configKeyName = environment.GetCanonicalName() + configKeyName;
          }
 
          return ConfigurationManager.AppSettings[configKeyName];
-      }
-
-      // The enum has alias names (eLocal, Client, ...) and ToString may return any of them; keys and ApplyIn use Local / Global.
-      private static string GetEnvironmentName( e_EnvironmentType environment ) {
-         return environment == e_EnvironmentType.Local ? "Local" : environment == e_EnvironmentType.Global ? "Global" : environment.ToString();
       }
 
       public static string[] GetUpdateFileNames( e_EnvironmentType environment ) {
@@ -421,7 +416,7 @@ END
                      bUseTransaction = bool.Parse( transactionAttr.Value );
                   }
 
-                  if ( ( oCurrentVersion.Revision < iTempID ) && strApplyIn.Contains( GetEnvironmentName( eEnvironment ).ToLower() ) && strApplyTo.Contains( strVersion_ApplyTo ) ) {
+                  if ( ( oCurrentVersion.Revision < iTempID ) && strApplyIn.Contains( eEnvironment.GetCanonicalName().ToLower() ) && strApplyTo.Contains( strVersion_ApplyTo ) ) {
                      string strQuery = oNode_Entry.InnerText;
 
                      if ( bUseTransaction ) {
@@ -650,7 +645,7 @@ END
                   // we look in order to hit the current entry first considering how many proc rename type changes go on
                   if ( ( int.Parse( oNode.Attributes[ID].Value.ToString() ) > oCurrentVersion.Revision ) &&
                         oNode.Attributes[APPLY_TO].Value.ToString().Contains( strVersion ) &&
-                        oNode.Attributes[APPLY_IN].Value.ToLower().Contains( GetEnvironmentName( eEnvironment ).ToLower() ) ) {
+                        oNode.Attributes[APPLY_IN].Value.ToLower().Contains( eEnvironment.GetCanonicalName().ToLower() ) ) {
                      // e_ChangeType.All accepts every Type. Any other value must appear in the
                      // Type attribute, compared in lower case.
                      if ( eChangeType == e_ChangeType.All ||
