@@ -990,7 +990,7 @@ namespace Galvinia.Client.Main
             }
 
             this.SafeUseWaitCursor(() => DomainHeatTraceContext.Physics.DesignCircuit(circuit));
-            if (circuit.DesignCircuit.DesignError.EnumValue == e_DesignError.CalculationsLibraryException)
+            if (circuit.DesignCircuit.DesignError.EnumValue == e_ErrorNumber.CalculationsLibraryException)
             {
                 Messages.Show(Messages.CalculationsLibraryException);
                 return false;

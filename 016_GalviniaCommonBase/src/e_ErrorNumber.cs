@@ -256,6 +256,7 @@ namespace Galvinia.Common.Base
         PipeTraceRatioExceedsMaximumAllowed = MaxPipeTraceRatioExceeded,
         GeneralDesignError = UndefinedError,
         PhysicsException = UnexpectedExceptionInCalculationsLibrary,
+        CalculationsLibraryException = UnexpectedExceptionInCalculationsLibrary,
         OneOrMoreSegmentsFailed = SegmentLevelErrorOccurred,
         OneOrMoreConnectionsFailed = ConnectionLevelErrorOccurred,
         HeatUpTimeInadequate = WarningTimeToTemperatureIsLongerThanDesired,

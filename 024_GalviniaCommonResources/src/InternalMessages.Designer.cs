@@ -56,7 +56,7 @@ namespace Galvinia.Common.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The type of physics provider used by provider manager..
+        ///   Looks up a localized string similar to PhysicsProviderManager.
         /// </summary>
         public static string CONFIG_PhysicsProviderManager {
             get {
@@ -65,7 +65,7 @@ namespace Galvinia.Common.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The type of physics provider for your design..
+        ///   Looks up a localized string similar to PhysicsProviderType.
         /// </summary>
         public static string CONFIG_PhysicsProviderType {
             get {

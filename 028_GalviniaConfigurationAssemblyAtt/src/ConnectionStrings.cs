@@ -11,7 +11,8 @@ namespace Galvinia.Configuration.AssemblyAttributes
 	public enum CompuTraceDatabaseType
 	{
 		Local,
-		Global
+		Global,
+		Database = Local
 	}
 	public static class ConnectionStrings
 	{

@@ -515,7 +515,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             // metric lengths keep one decimal and the other unit system uses whole numbers. With
             // no row selected the length becomes 0, and LoadColdLeadLengths then adds 0 as a
             // non-standard entry unless the list already holds it.
-            decimal dSelectedLength = (m_lueColdLeadLength.GetSelectedDataRow() as MIQColdLeadLength)?.Length.ToDecimal().CeilingDecimal(this.ModelContext.ProjectDataStore.Project.Unit.GeneralMetric ? 1 : 0) ?? 0;
+            decimal dSelectedLength = (m_lueColdLeadLength.GetSelectedDataRow() as MIQColdLeadLength)?.Length.CeilingDecimal(this.ModelContext.ProjectDataStore.Project.Unit.GeneralMetric ? 1 : 0) ?? 0;
             this.LoadColdLeadLengths(dSelectedLength);            
         }
 

@@ -268,7 +268,7 @@ namespace Galvinia.Client.Main.CustomControls
             {
                 var cellValue = this.GetRowCellValue(rowHandle, column);
 
-                var bIsColumnValid = ValidateEntityPropertyCellValue(cellValue, entity, column, context);
+                var bIsColumnValid = ValidateEntityPropertyCellValue(cellValue, (ICompuTraceEntity)entity, column, context);
                 bIsValid &= bIsColumnValid;
             }
 

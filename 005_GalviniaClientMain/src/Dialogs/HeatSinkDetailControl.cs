@@ -71,7 +71,7 @@ namespace Galvinia.Client.Main.Dialogs
 
             m_bindHeatSinkType.DataSource = ReferenceDataStore.HeatSinkTypes;
 
-            this.m_rgHeatSinkCableCalculation.BindRadioGroupItems<HeatSinkCableCalculation>(ReferenceDataStore.HeatSinkCableCalculations);
+            ReferenceDataStore.HeatSinkCableCalculations.BindRadioGroupItems(this.m_rgHeatSinkCableCalculation);
 
             // Load reads HeatSink.IsSupport, so a record must be assigned before the control
             // loads.

@@ -152,7 +152,7 @@ namespace Galvinia.Client.Main.Dialogs
 			{
 				// A duplicate name in the unique index is reported and the dialog stays open so
 				// the user can rename. Any other data exception is rethrown.
-				if (ex.ExceptionType == Common.DomainObjects.Interfaces.ExceptionType.DuplicateEntryInUniqueIndex)
+				if (ex.ExceptionType == Common.DomainObjects.DataObjects.GalviniaDataExceptionType.DuplicateEntryInUniqueIndex)
 				{
 					Messages.Show(Messages.DuplicateItemReference);
 					return;

@@ -147,7 +147,7 @@ namespace Galvinia.Client.Main.Dialogs
 					// A foreign key violation from the database is reported with the same message
 					// as the in-memory reference check. The early return skips Rebind and
 					// ObjectSaved.
-					if (ex.ExceptionType == Common.DomainObjects.Interfaces.ExceptionType.DeleteForeignKeyConstraint)
+					if (ex.ExceptionType == Common.DomainObjects.DataObjects.GalviniaDataExceptionType.DeleteForeignKeyConstraint)
 					{
 						Messages.Show(Messages.CannotDeleteItemInUse);
 						return;

@@ -401,7 +401,7 @@ namespace Galvinia.Client.Main.Dialogs
                 DataStoreFactory = dataStoreFactory;
             }
 
-            IApplicationDataStore appDataStore = dataStoreFactory.GetNewApplicationDataStore(isCollaboration: true);
+            IApplicationDataStore appDataStore = dataStoreFactory.GetNewApplicationDataStore();
             return AgentFactory.CreateSyncAgent(serverConnection, dataStoreFactory, appDataStore) as SyncAgent;
         }
 

@@ -304,7 +304,7 @@ namespace Galvinia.Client.Main.Dialogs
             // The database tool runs in-process through its Main entry point with command-line
             // style arguments. An exit code of zero means the catalog was created; any other code
             // throws, and the caller reports the failure.
-            var result = Program.Main(new[] { databaseNameParam, serverNameParam, authenticationParam, usernameParam, passwordParam,
+            var result = Galvinia.Server.Tools.DBTool.Program.Main(new[] { databaseNameParam, serverNameParam, authenticationParam, usernameParam, passwordParam,
                                               "/environment:local", allParam, creatingSyncDBParam});
 
             if (result == 0)

@@ -474,7 +474,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
         private void trlPanels_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
 
-            if (e.Value is ProjectCircuitPanel.Presenters.Interface.IPhase)
+            if (e.Value is ProjectCircuitPanel.V3.DomainModel.Interface.IPhase)
             {
 
                 Presenter.ValidatePhase();

@@ -21,7 +21,8 @@ namespace Galvinia.Common.BizLib.EntityValidation
         IsNotNull,
         IsNull,
         IsNotEmpty,
-        IsEmpty
+        IsEmpty,
+        Required = IsNotNull
     }
 
     /// <summary>

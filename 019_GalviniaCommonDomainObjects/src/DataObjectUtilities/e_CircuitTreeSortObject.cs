@@ -12,6 +12,9 @@ namespace Galvinia.Common.DomainObjects.DataObjectUtilities
         Sheet,
         Sheets,
         Conflict,
-        Order
+        Order,
+        IsConflict = Conflict,
+        QueueOrder = Order,
+        OwnerName = Owner
     }
 }

@@ -8,6 +8,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         Unknown = 0,
         ConstraintViolation = 547,
         UniqueKeyConstraintViolation = 2627,
-        TextFieldEntryTooLong = 8152
+        TextFieldEntryTooLong = 8152,
+        DeleteForeignKeyConstraint = ConstraintViolation,
+        DuplicateEntryInUniqueIndex = UniqueKeyConstraintViolation
     }
 }

@@ -8,6 +8,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
     {
         Client = 0,
         Server = 1,
-        ReadOnlyChangeTracking = 2
+        ReadOnlyChangeTracking = 2,
+        Default = Client
     }
 }

@@ -6,6 +6,7 @@ namespace Galvinia.Common.DomainObjects.Interfaces
     public enum e_RegulatedEntityType
     {
         Circuit,
-        ExternalLoadCircuit
+        ExternalLoadCircuit,
+        ExternalLoad = ExternalLoadCircuit
     }
 }

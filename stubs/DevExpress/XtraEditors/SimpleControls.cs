@@ -15,7 +15,9 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraUserControl : UserControl

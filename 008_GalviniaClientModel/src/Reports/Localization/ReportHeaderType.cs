@@ -28,6 +28,8 @@ namespace Galvinia.Client.Model.Reports.Localization
 		UserDefinedReport,
 		HeaterLossAndHeaterLength,
 		EquipmentCoordinatesHeader,
-		PanelBreakerMapping
+		PanelBreakerMapping,
+		Panel = PanelBreakerMapping,
+		ReportName = PanelBreakerMapping
 	}
 }

@@ -165,7 +165,17 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         tb_UD_HeatSink = HeatSink,
         tb_UD_InsulationType = InsulationType,
         tb_UD_PipeType = PipeType,
-        tb_UD_ProcessFluid = ProcessFluid
+        tb_UD_ProcessFluid = ProcessFluid,
+        Breakers = Breaker,
+        Circuits = Circuit,
+        Projects = Project,
+        CircuitEquipmentCoordinates = CircuitEquipmentCoordinate,
+        Heat_Sink_Pipe_Properties = HeatSinkPipeProperty,
+        Loops = 139,
+        ReportSections = 140,
+        Reports = 141,
+        ProjectCollaborationSummary = 142,
+        ManualBoM = 143
     }
     }
 }
