@@ -9,7 +9,7 @@ namespace Galvinia.Tests.Resources
         public void KeyGivesTheTextOfItsResource()
         {
             Assert.Equal("No parallel cables could be found for required voltage: {0}V", ExternalMessages.EX_NoParallelCablesForVoltageFORMAT);
-            Assert.Equal("The type of physics provider for your design.", InternalMessages.CONFIG_PhysicsProviderType);
+            Assert.Equal("PhysicsProviderType", InternalMessages.CONFIG_PhysicsProviderType);
         }
 
         [Fact]

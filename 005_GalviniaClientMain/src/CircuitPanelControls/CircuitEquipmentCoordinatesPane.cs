@@ -175,7 +175,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                         circuitEquipmentCoordinate,
                         circuitEquipmentCoordinate.GetPropertyValue(
                             gridColumn.FieldName),
-                        DataStoreFactory.DefaultReferenceDataStore);
+                        (CompuTraceDataStore)DataStoreFactory.DefaultReferenceDataStore);
                     if (!validationResult.IsValid)
                     {
                         view.SetColumnError(gridColumn, validationResult.ErrorMessage);

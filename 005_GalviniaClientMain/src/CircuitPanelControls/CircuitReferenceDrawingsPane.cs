@@ -274,7 +274,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                     var validatableProperty = ValidatableProperties.GetProperty(entity.GetType(), column.FieldName);
                     if (validatableProperty != null)
                     {
-                        validationResults = validatableProperty.Validate(entity, entity.GetPropertyValue(column.FieldName), DataStoreFactory.DefaultReferenceDataStore);
+                        validationResults = validatableProperty.Validate(entity, entity.GetPropertyValue(column.FieldName), (CompuTraceDataStore)DataStoreFactory.DefaultReferenceDataStore);
                         if (!validationResults.IsValid)
                         {
                             view.SetColumnError(column, validationResults.ErrorMessage);

@@ -445,7 +445,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
             var validator = ConnectionMIQSpecificationProperties.Default[ConnectionMIQSpecification.PropertyMembers.ColdLeadLength];
 
-            return validator.Validate(ModelContext.Connection.ConnectionMIQSpecification, ModelContext.Connection.ConnectionMIQSpecification.ColdLeadLength, DataStoreFactory.DefaultReferenceDataStore);
+            return validator.Validate(ModelContext.Connection.ConnectionMIQSpecification, ModelContext.Connection.ConnectionMIQSpecification.ColdLeadLength, (CompuTraceDataStore)DataStoreFactory.DefaultReferenceDataStore);
         }
 
         private ValidationResult ValidateMethodOfProtection()
@@ -492,7 +492,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 UnitSpecifications.GetUnit(ConnectionMIQSpecification.PropertyMembers.MIQColdLeadSize, UnitSystem.DEFAULT),
                 ((IProjectContext)this.ModelContext).ProjectDataStore.Project.Unit);
 
-            return validator.Validate(ModelContext.Connection.ConnectionMIQSpecification, ModelContext.Connection.ConnectionMIQSpecification.MIQColdLeadSize, DataStoreFactory.DefaultReferenceDataStore);
+            return validator.Validate(ModelContext.Connection.ConnectionMIQSpecification, ModelContext.Connection.ConnectionMIQSpecification.MIQColdLeadSize, (CompuTraceDataStore)DataStoreFactory.DefaultReferenceDataStore);
         }
         #endregion Validation
 

@@ -23,7 +23,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
     public class DataStoreFactory
     {
         private static IDatabaseChecker _DatabaseChecker = null;
-        private static CompuTraceDataStore _DefaultReferenceDataStore = null;
+        private static IReferenceDataStore _DefaultReferenceDataStore = null;
 
         #region Properties
         public e_CompuTraceDataContextType CompuTraceDataContextType { get; set; }
@@ -394,7 +394,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         /// Last store created by GetNewCompuTraceDataStore from any factory; null before the first
         /// call.
         /// </summary>
-        public static CompuTraceDataStore DefaultReferenceDataStore
+        public static IReferenceDataStore DefaultReferenceDataStore
         {
             get
             {
