@@ -413,7 +413,7 @@ namespace DevExpress.XtraGrid.Views.Base
             else newHandle = oldHandle >= 0 && !rebound ? Math.Min(oldHandle, rows.Count - 1) : (groups.Count > 0 && !rebound && oldHandle < 0 && IsValidRowHandle(oldHandle) ? oldHandle : 0);
             selection.RemoveAll(o => FindRow(o) == InvalidRowHandle);
             if (OptionsSelectionCore.MultiSelect && selection.Count == 0 && GetRow(newHandle) is object focused) selection.Add(focused);
-            bool changed = newHandle != oldHandle || !ReferenceEquals(GetRow(newHandle), focusedObject) || rebound;
+            bool changed = newHandle != oldHandle || !ReferenceEquals(GetRow(newHandle), focusedObject) || (rebound && newHandle != InvalidRowHandle);
             focusedRowHandle = newHandle;
             focusedRowObject = GetRow(newHandle);
             if (focusedColumn == null || focusedColumn.VisibleIndex < 0) focusedColumn = VisibleColumns.FirstOrDefault();
