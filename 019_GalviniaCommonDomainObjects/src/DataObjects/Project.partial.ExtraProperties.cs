@@ -26,6 +26,23 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 			}
 		}
 
+		/// <summary>
+		/// The project's design conditions as its reports list them: the coldest minimum ambient
+		/// and the highest wind among its connections, and the unit system its powers are in.
+		/// </summary>
+		public int? AmbientTemp => this.ActiveCircuits().SelectMany(c => c.Connections).Min(c => (int?)c.MinAmbientTemp);
+		public int? WindSpeed => this.ActiveCircuits().SelectMany(c => c.Connections).Max(c => c.Wind);
+		public string PowerUnit => this.Unit?.GeneralUnitSystemDisplay;
+
+		/// <summary>
+		/// Project details the reports list that no stored project field holds.
+		/// </summary>
+		public string Utility { get; set; }
+		public string Weather { get; set; }
+		public double? VoltageVariation { get; set; }
+		public double? AmpVariationAllowed { get; set; }
+		public double? MaxCableLineLength { get; set; }
+
 		public bool IsCEC {
 			get {
 				// ElectricalStandardsAgency must not be null here, or this throws.

@@ -8,8 +8,8 @@ using Galvinia.Common.DomainObjects.DataStores;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
     /// <summary>
-    /// Per-user settings. The agency, unit and paper type navigation values sit beside their
-    /// nullable or plain ID properties, and nothing shown keeps the two in step.
+    /// Per-user settings. The agency, unit and paper type IDs follow their navigation values when
+    /// those are set, and keep the loaded IDs otherwise.
     /// </summary>
     public class UserSetting : DataObjectsPropertyEvents<UserSetting>
     {
@@ -30,12 +30,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
 
         /// <summary>
-        /// Set only from the model constructor. Assigning the navigation properties never updates
-        /// these IDs.
+        /// Set from the model constructor; once a navigation property is assigned, its ID is read
+        /// from it.
         /// </summary>
-        public Nullable<int> DefaultElectricalStandardsAgencyId { get; private set; }
-        public Nullable<int> DefaultUnitID { get; private set; }
-        public int UserSettingDefaultPaperTypeID { get; private set; }
+        private int? _defaultElectricalStandardsAgencyId, _defaultUnitID;
+        private int _userSettingDefaultPaperTypeID;
+        public Nullable<int> DefaultElectricalStandardsAgencyId { get { return _ElectricalStandardsAgency?.ElectricalStandardsAgencyID ?? _defaultElectricalStandardsAgencyId; } private set { _defaultElectricalStandardsAgencyId = value; } }
+        public Nullable<int> DefaultUnitID { get { return _Unit?.UnitID ?? _defaultUnitID; } private set { _defaultUnitID = value; } }
+        public int UserSettingDefaultPaperTypeID { get { return _UserSettingDefaultPaperType?.UserSettingDefaultPaperTypeID ?? _userSettingDefaultPaperTypeID; } private set { _userSettingDefaultPaperTypeID = value; } }
 
         /// <summary>
         /// Looked up by SetDefaultValues. They must match rows present in the reference store.

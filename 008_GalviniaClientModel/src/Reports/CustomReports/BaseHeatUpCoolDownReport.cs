@@ -142,9 +142,9 @@ namespace Galvinia.Client.Model.Reports.CustomReports
         {
           new List<string>
           {
-            Segment.PropertyMembers.PipeSizeNominal1.ToString(),
+            StandardDerivedProperties.ForSegments.PipeType,
             StandardDerivedProperties.ForSegments.PipeSize,
-            Segment.PropertyMembers.AmbientTemperature.ToString(),
+            StandardDerivedProperties.ForSegments.MinAmbientTemp,
             StandardDerivedProperties.ForSegments.WeatherBarrier,
             StandardDerivedProperties.ForSegments.JacketEmissivity
           },

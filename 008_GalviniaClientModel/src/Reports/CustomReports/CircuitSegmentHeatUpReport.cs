@@ -131,15 +131,15 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                     new List<string>
                     {
                         Circuit.PropertyMembers.Name.ToString(),
-                        Circuit.PropertyMembers.ProcessTemperature.ToString(),
+                        Circuit.PropertyMembers.HeatUpFinalTemp.ToString(),
                         StandardDerivedProperties.ForCircuits.ProcessFluidProductInPipe,
                         StandardDerivedProperties.ForCircuits.ProcessFluidDensity,
                         StandardDerivedProperties.ForCircuits.ProcessFluidSpecificHeat,
                     },
                     new List<string>
                     {
-                        Circuit.PropertyMembers.AmbientTemperature.ToString(),
-                        Circuit.PropertyMembers.MaintainTemperature.ToString(),
+                        Circuit.PropertyMembers.HeatUpInitialTemp.ToString(),
+                        Circuit.PropertyMembers.MaintenanceTemp.ToString(),
                         StandardDerivedProperties.ForCircuits.ProcessFluidMeltTemperature,
                         StandardDerivedProperties.ForCircuits.ProcessFluidLatentHeatOfFusion,
                         StandardDerivedProperties.ForCircuits.ProcessFluidBoilingPoint,

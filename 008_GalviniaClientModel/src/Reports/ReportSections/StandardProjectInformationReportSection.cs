@@ -44,7 +44,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections
                         new List<string>
                         {
                             Project.PropertyMembers.Unit.ToString(),
-                            Project.PropertyMembers.Notes.ToString(),
+                            Project.PropertyMembers.Remarks.ToString(),
                             Project.PropertyMembers.Weather.ToString(),
                             Project.PropertyMembers.WindSpeed.ToString(),
                             Project.PropertyMembers.MaxCableLineLength.ToString(),

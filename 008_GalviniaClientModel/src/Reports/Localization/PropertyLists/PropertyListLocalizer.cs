@@ -152,9 +152,7 @@ namespace Galvinia.Client.Model.Reports.Localization.PropertyLists
                         }
                         else
                         {
-                            // This is an unboxing cast, so it throws unless the boxed value is
-                            // exactly a double; a decimal or an int fails.
-                            strValue = string.Format(UnitUtilities.FormatString(usSpecification.NumberType), (double)value);
+                            strValue = string.Format(UnitUtilities.FormatString(usSpecification.NumberType), Convert.ToDouble(value));
                         }
                         
                     }

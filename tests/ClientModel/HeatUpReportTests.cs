@@ -1,0 +1,50 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Galvinia.Client.Model.Reports.CustomReports;
+using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Tests.BizLib;
+using OfficeOpenXml;
+using OfficeOpenXml.Drawing;
+using Xunit;
+
+namespace Galvinia.Tests.ClientModel
+{
+    [Collection(BizLibFixture.Collection)]
+    public class HeatUpReportTests
+    {
+        /// <summary>
+        /// The points give the heat-up time (the last point's, in whole hours) and the black curve of the chart picture.
+        /// </summary>
+        [Fact]
+        public void HeatUpReportWritesItsPoints()
+        {
+            var store = BizLibFixture.NewStore();
+            store.Table<ProcessFluid>().Add(new ProcessFluid { ProcessFluidName = "DB_ProcessFluid_Name_Water", Unit = store.Units.Single() });
+            var circuit = BizLibFixture.NewCircuit(store, BizLibFixture.NewProject(store), null);
+            circuit.MaintenanceTemp = 65;
+            circuit.AnalysisType = new AnalysisType { AnalysisTypeID = (int)e_AnalysisType.HeatUp };
+            circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful }, DesignError = new DesignError() };
+            var segment = circuit.Connections.Single().Segments.Single();
+            segment.DesignSegment = new DesignSegment { DesignError = new DesignError() };
+            foreach (var (hours, fahrenheit) in new[] { (0.0, 50.0), (1.5, 104.0), (3.0, 149.0) })
+            {
+                segment.DesignSegment.DesignSegmentHeatUpCoolDownPoints.Add(new DesignSegmentHeatUpCoolDownPoint { Time = hours, Temperature = fahrenheit });
+            }
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+
+            string written = new CircuitSegmentHeatUpReport(circuit).Render(file);
+
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                var sheet = package.Workbook.Worksheets.First();
+                var heatUpTime = sheet.Cells.Single(c => c.Text.Contains("HeatUpTime"));
+                Assert.Equal("3", sheet.Cells[heatUpTime.Start.Row, heatUpTime.Start.Column + 1].Text);
+                var chart = (Bitmap)((ExcelPicture)sheet.Drawings.Single()).Image;
+                Assert.Contains(Enumerable.Range(1, chart.Width - 2).SelectMany(x => Enumerable.Range(1, chart.Height - 2).Select(y => chart.GetPixel(x, y))), p => p.R + p.G + p.B == 0);
+            }
+            File.Delete(written);
+        }
+    }
+}
