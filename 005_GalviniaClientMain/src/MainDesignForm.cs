@@ -990,7 +990,7 @@ namespace Galvinia.Client.Main
             }
 
             this.SafeUseWaitCursor(() => DomainHeatTraceContext.Physics.DesignCircuit(circuit));
-            if (circuit.DesignCircuit.DesignError.EnumValue == e_ErrorNumber.CalculationsLibraryException)
+            if (circuit.DesignCircuit.DesignError.EnumValue == e_ErrorNumber.PhysicsException)
             {
                 Messages.Show(Messages.CalculationsLibraryException);
                 return false;

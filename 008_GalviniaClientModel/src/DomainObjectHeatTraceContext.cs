@@ -1271,16 +1271,16 @@ namespace Galvinia.Client.Model
             // this refresh is required to keep those foreign keys intact after re-insertion
             switch (eUserDefinableDataType)
             {
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_HeatSink:
+                case DataObjectUtilities.CompuTraceTableTypes.HeatSink:
                     userDefinableMetaDataSet = ProjectDataStore.Project.GetAvailableHeatSinks(ReferenceDataStore);
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_PipeType:
+                case DataObjectUtilities.CompuTraceTableTypes.PipeType:
                     userDefinableMetaDataSet = ProjectDataStore.Project.GetAvailablePipeTypes(ReferenceDataStore);
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_InsulationType:
+                case DataObjectUtilities.CompuTraceTableTypes.InsulationType:
                     userDefinableMetaDataSet = ProjectDataStore.Project.GetAvailableInsulationTypes(ReferenceDataStore);
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_ProcessFluid:
+                case DataObjectUtilities.CompuTraceTableTypes.ProcessFluid:
                     userDefinableMetaDataSet = ProjectDataStore.Project.GetAvailableProcessFluids(ReferenceDataStore);
                     break;
                 default:
@@ -1314,16 +1314,16 @@ namespace Galvinia.Client.Model
             if (m_bEventsLocked) { return; }
             switch (eUserDefinableDataType)
             {
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_HeatSink:
+                case DataObjectUtilities.CompuTraceTableTypes.HeatSink:
                     UserDefinedHeatSinkDataModified.SafeInvoke(this); 
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_PipeType:
+                case DataObjectUtilities.CompuTraceTableTypes.PipeType:
                     UserDefinedPipeTypeDataModified.SafeInvoke(this); 
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_InsulationType:
+                case DataObjectUtilities.CompuTraceTableTypes.InsulationType:
                     UserDefinedInsulationTypeDataModified.SafeInvoke(this); 
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.tb_UD_ProcessFluid:
+                case DataObjectUtilities.CompuTraceTableTypes.ProcessFluid:
                     UserDefinedProcessFluidDataModified.SafeInvoke(this); 
                     break;
             }

@@ -256,7 +256,6 @@ namespace Galvinia.Common.Base
         PipeTraceRatioExceedsMaximumAllowed = MaxPipeTraceRatioExceeded,
         GeneralDesignError = UndefinedError,
         PhysicsException = UnexpectedExceptionInCalculationsLibrary,
-        CalculationsLibraryException = UnexpectedExceptionInCalculationsLibrary,
         OneOrMoreSegmentsFailed = SegmentLevelErrorOccurred,
         OneOrMoreConnectionsFailed = ConnectionLevelErrorOccurred,
         HeatUpTimeInadequate = WarningTimeToTemperatureIsLongerThanDesired,

@@ -359,7 +359,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 this.colNorth,
                 this.colElevation,
                 this.colUserTag});
-            this.m_gvEquipmentCoordinates.CompuTraceEntityType = DataObjectUtilities.CompuTraceTableTypes.CircuitEquipmentCoordinates;
+            this.m_gvEquipmentCoordinates.CompuTraceEntityType = DataObjectUtilities.CompuTraceTableTypes.CircuitEquipmentCoordinate;
             this.m_gvEquipmentCoordinates.GridControl = this.m_gridEquipmentCoordinates;
             this.m_gvEquipmentCoordinates.Name = "m_gvEquipmentCoordinates";
             this.m_gvEquipmentCoordinates.OptionsCustomization.AllowColumnMoving = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -17,8 +18,9 @@ namespace Galvinia.Client.Main.CustomControls
         private string _BindingDataMember
         {
             // Builds the binding data member from the preference category's enum name plus
-            // "UnitSystem". A category named Length gives "LengthUnitSystem".
-            get { return Enum.GetName(typeof(ProjectPreferenceCategory), _ProjectPreference) + _BindingPropertyName; }
+            // "UnitSystem". A category named Length gives "LengthUnitSystem". The name is the first
+            // declared for the value, since the category's other names are aliases of it.
+            get { return typeof(ProjectPreferenceCategory).GetFields(BindingFlags.Public | BindingFlags.Static).First(f => _ProjectPreference.Equals(f.GetValue(null))).Name + _BindingPropertyName; }
         }
 
         [Browsable(false)]

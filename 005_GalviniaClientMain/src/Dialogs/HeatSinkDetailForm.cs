@@ -332,7 +332,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.colNotchDepth,
             this.colFinThermalConductivity,
             this.colMaxRecommendedLength});
-            this.m_gvHeatSinkPipeProperties.CompuTraceEntityType = Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Heat_Sink_Pipe_Properties;
+            this.m_gvHeatSinkPipeProperties.CompuTraceEntityType = Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.HeatSinkPipeProperty;
             this.m_gvHeatSinkPipeProperties.GridControl = this.m_gridHeatSinkPipeProperties;
             this.m_gvHeatSinkPipeProperties.Name = "m_gvHeatSinkPipeProperties";
             this.m_gvHeatSinkPipeProperties.OptionsCustomization.AllowFilter = false;

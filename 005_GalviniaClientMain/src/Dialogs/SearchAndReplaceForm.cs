@@ -179,7 +179,7 @@ namespace Galvinia.Client.Main.Dialogs
                     ReplaceValues(matchingCircuitReferencedrawings, propertyToReplace);
                     this.Rebind();
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.Breakers:
+                case DataObjectUtilities.CompuTraceTableTypes.Breaker:
                     var matchingBreakers = GetEntitiesToReplace<Breaker>(breakersToSearch, propertyToReplace);
                     ReplaceValues(matchingBreakers, propertyToReplace);
                     this.Rebind();
@@ -233,7 +233,7 @@ namespace Galvinia.Client.Main.Dialogs
                 case DataObjectUtilities.CompuTraceTableTypes.CircuitReferenceDrawing:
                     matchingEntitiesIDs = circuitReferenceDrawingsTosearch.Where(s => entityProperty.MatchValue(s, m_ctmeFind.EditValue)).Select(crd => crd.CircuitReferenceDrawingID).ToList();
                     break;
-                case DataObjectUtilities.CompuTraceTableTypes.Breakers:
+                case DataObjectUtilities.CompuTraceTableTypes.Breaker:
                     matchingEntitiesIDs = breakersToSearch.Where(s => entityProperty.MatchValue(s, m_ctmeFind.EditValue)).Select(brks => brks.BreakerID).ToList();
                     break;
                 case DataObjectUtilities.CompuTraceTableTypes.CircuitEquipmentCoordinate:

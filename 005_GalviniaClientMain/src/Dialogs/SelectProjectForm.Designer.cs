@@ -482,8 +482,8 @@ namespace Galvinia.Client.Main.Dialogs
             this.colServerProjectLastModified,
             this.colServerProjectOwnerName,
             this.colIsServerProjectModified});
-            this.m_gvServerProjects.CompuTraceEntityType = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes)(((((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Projects | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Loops) 
-            | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Circuits) 
+            this.m_gvServerProjects.CompuTraceEntityType = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes)(((((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Project | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Loops) 
+            | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Circuit) 
             | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.ReportSections) 
             | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Reports)));
             this.m_gvServerProjects.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
@@ -592,8 +592,8 @@ namespace Galvinia.Client.Main.Dialogs
             this.colLocalProjectLastModified,
             this.colDatabaseName,
             this.colVersion});
-            this.m_gvLocalProjects.CompuTraceEntityType = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes)(((((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Projects | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Loops) 
-            | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Circuits) 
+            this.m_gvLocalProjects.CompuTraceEntityType = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes)(((((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Project | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Loops) 
+            | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Circuit) 
             | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.ReportSections) 
             | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Reports)));
             this.m_gvLocalProjects.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
@@ -728,8 +728,8 @@ namespace Galvinia.Client.Main.Dialogs
             this.colRemoteProjectLastModified,
             this.colRemoteDatabaseName,
             this.colRemoteVersion});
-            this.m_gvRemoteProjects.CompuTraceEntityType = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes)(((((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Projects | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Loops) 
-            | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Circuits) 
+            this.m_gvRemoteProjects.CompuTraceEntityType = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes)(((((Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Project | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Loops) 
+            | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Circuit) 
             | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.ReportSections) 
             | Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities.CompuTraceTableTypes.Reports)));
             this.m_gvRemoteProjects.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;

@@ -251,7 +251,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
                     tlPanelBreakers.ExportToXlsx(msOutput, exportOptions);
                     msOutput.Seek(0, SeekOrigin.Begin);
 
-                    ReportGeneratorExportHelper.CleanUpWorksheet(msOutput, fullTempPath, false, Client.Model.Reports.Localization.ReportHeaderType.Panel);
+                    ReportGeneratorExportHelper.CleanUpWorksheet(msOutput, fullTempPath, false, Client.Model.Reports.Localization.ReportHeaderType.PanelBreakerMapping);
                 }
             }
             catch (IOException ex)

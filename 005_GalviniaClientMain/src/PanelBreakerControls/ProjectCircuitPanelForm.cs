@@ -717,7 +717,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
                     // The export leaves the stream positioned at its end. Rewinding lets the
                     // cleanup step read it from the start.
                     stream.Seek(0, SeekOrigin.Begin);
-                    ReportGeneratorExportHelper.CleanUpWorksheet(stream, tempPath, false, ReportHeaderType.ReportName);
+                    ReportGeneratorExportHelper.CleanUpWorksheet(stream, tempPath, false, ReportHeaderType.PanelBreakerMapping);
                 }
             }
             catch (IOException ex)

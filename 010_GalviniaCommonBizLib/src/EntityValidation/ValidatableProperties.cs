@@ -59,7 +59,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
                 case CompuTraceTableTypes.ConnectionComponent:
                     return ConnectionComponentProperties.Default[propertyName];
 
-                case CompuTraceTableTypes.ConnectionMiqSpecification:
+                case CompuTraceTableTypes.ConnectionMIQSpecification:
                     return ConnectionMIQSpecificationProperties.Default[propertyName];
 
                 case CompuTraceTableTypes.Segment:
@@ -92,7 +92,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
                 case CompuTraceTableTypes.ProcessFluid:
                     return ProcessFluidProperties.Default[propertyName];
 
-                case CompuTraceTableTypes.Bom:
+                case CompuTraceTableTypes.BillOfMaterialsCustomEntry:
                     // The Bom table type maps to the custom BoM property set, not a set named
                     // after the enum member.
                     return CustomBoMProperties.Default[propertyName];

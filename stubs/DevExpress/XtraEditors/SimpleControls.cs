@@ -113,8 +113,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a caption (drawn as a group box).</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         ToolTipController toolTipController;
         public GroupControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -127,8 +129,10 @@ namespace DevExpress.XtraEditors
     public class SplitGroupPanel : Panel { }
 
     /// <summary>Two panels with a movable splitter; Horizontal (the default) puts them side by side.</summary>
-    public class SplitContainerControl : Control
+    public class SplitContainerControl : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
         SplitFixedPanel fixedPanel;
         bool horizontal = true;
@@ -179,8 +183,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box (items, or rows of a data source).</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public ListBoxControl() { IntegralHeight = false; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
@@ -188,8 +194,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box with a check box per item; ItemCheck reports the new state after a change.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         static readonly object itemCheck = new object();
         public CheckedListBoxControl()
         {

@@ -28,8 +28,6 @@ namespace Galvinia.Client.Model.Reports.Localization
 		UserDefinedReport,
 		HeaterLossAndHeaterLength,
 		EquipmentCoordinatesHeader,
-		PanelBreakerMapping,
-		Panel = PanelBreakerMapping,
-		ReportName = PanelBreakerMapping
+		PanelBreakerMapping
 	}
 }

@@ -160,17 +160,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// WeatherBarrier has no matching database entity.
         /// </summary>
         WeatherBarrier = 138,                    //there is no database version/framework entity,
-            Bom = BillOfMaterialsCustomEntry,
-            ConnectionMiqSpecification = ConnectionMIQSpecification,
-        tb_UD_HeatSink = HeatSink,
-        tb_UD_InsulationType = InsulationType,
-        tb_UD_PipeType = PipeType,
-        tb_UD_ProcessFluid = ProcessFluid,
-        Breakers = Breaker,
-        Circuits = Circuit,
-        Projects = Project,
-        CircuitEquipmentCoordinates = CircuitEquipmentCoordinate,
-        Heat_Sink_Pipe_Properties = HeatSinkPipeProperty,
         Loops = 139,
         ReportSections = 140,
         Reports = 141,
