@@ -247,6 +247,7 @@ namespace SqlServerStandIn
                 case UnqualifiedJoin u when u.UnqualifiedJoinType == UnqualifiedJoinType.CrossJoin:
                     TableRef(u.FirstTableReference); A(" CROSS JOIN "); TableRef(u.SecondTableReference);
                     break;
+                case UnqualifiedJoin u: Apply(u); break;
                 case QueryDerivedTable d when d.Columns.Count == 0:
                     A("("); Query(d.QueryExpression); A(")");
                     if (d.Alias != null) A(" AS ").A(Q(d.Alias.Value));

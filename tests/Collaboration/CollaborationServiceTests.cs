@@ -114,7 +114,11 @@ namespace Galvinia.Tests.Collaboration
             server = MetadataItemsFactory.GetServerMetadataEditor(Path.Combine(folder, "serverMetadata.xml"), "Default", address);
             CreateDatabase(sqlPort, server.GetServerProjectDatabase().DatabaseName);
             host = new CollaborationServiceHost(server, new Uri(address));
-            host.Open();
+            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens it, which
+            // the client's connections would then join: the host opens on a thread of its own.
+            var opener = new System.Threading.Thread(host.Open);
+            opener.Start();
+            opener.Join();
             var sync = new ProjectDatabase(Guid.NewGuid(), "CompuTraceSync", "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=CompuTraceSync;User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
             connection = new ServerConnection(Guid.NewGuid(), "Loopback", "Loopback", address, server.GetCompuTraceVersion(), server.GetCompuTraceVersion().CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, sync);
         }
@@ -140,7 +144,7 @@ namespace Galvinia.Tests.Collaboration
             CreateDatabase(sqlPort, connection.LocalProjectDatabase.DatabaseName);
             var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
             var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
-            var local = (AAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(preloadData: false));
+            var local = (AAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore());
             return new SyncAgent(new CollaborationClient(installation, connection), factory, local.CurrentUser);
         }
 
@@ -161,17 +165,33 @@ namespace Galvinia.Tests.Collaboration
         string[] CreateListAndSyncInCulture(string name, string customer)
         {
             var agent = Agent();
-            var project = new Project(agent.ReferenceDataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = "P-" + name.Length };
+            // The new-project wizard has its user pick the units and the date entered.
+            var project = new Project(agent.ReferenceDataStore, agent.CurrentUser)
+                { ProjectName = name, ProjectNumber = "P-" + name.Length, Unit = agent.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
             Check(agent.SaveNewProject(project));
-            Check(agent.CreateProject(project));
+            // As the client does, the created project is opened from the database.
+            agent.LoadProject(project.ProjectID);
+            project = agent.DataStore.Project;
+            Sync(() => agent.CreateProject(project));
             Check(agent.GetProjectCollaborationSummaries(false, out var summaries));
 
             project.Customer = customer;
             agent.ClaimEntity(project);
-            Check(agent.SaveProject(project));
+            Sync(() => agent.SaveProject(project));
 
             agent.CollaborationClient.GetFullProject(project.ProjectID, out var full);
             return summaries.Select(s => s.Name).Concat(new[] { full.ProjectContainer.Project.Customer }).ToArray();
+        }
+
+        /// <summary>
+        /// Runs a call of the sync agent, inside whose TransactionScope the local database takes
+        /// part. Mono's System.Transactions ends such a scope by throwing after the commit went
+        /// through (mono/mono#16440): that exception is let pass; the server's state is checked.
+        /// </summary>
+        static void Sync(Func<Galvinia.Collaboration.Common.Agents.IAgentActionResult> call)
+        {
+            try { Check(call()); }
+            catch (System.Transactions.TransactionAbortedException e) when ((e.InnerException as ObjectDisposedException)?.ObjectName == "SqlDelegatedTransaction") { }
         }
 
         static void Check(Galvinia.Collaboration.Common.Agents.IAgentActionResult result)
@@ -207,7 +227,7 @@ namespace Galvinia.Tests.Collaboration
         readonly CollaborationScenario scenario;
         public CollaborationServiceTests(CollaborationFixture fixture) { scenario = fixture.Scenario; }
 
-        [Fact(Skip = "019's local project create (ProjectRepository.Create) fails on the stand-in database: FOREIGN KEY conflict when it adds the user")]
+        [Fact]
         public void ClientCreatesListsAndSyncsAProjectOnTheService()
         {
             var result = scenario.CreateListAndSync("Pipe rack 7", "Refinery");

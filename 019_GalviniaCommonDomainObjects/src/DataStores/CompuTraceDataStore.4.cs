@@ -47,6 +47,12 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
                 throw;
             }
+            finally
+            {
+                // Disposing closes the connection the transaction opened; left open, it would be a
+                // second connection beside the next one inside a caller's TransactionScope.
+                transaction.Dispose();
+            }
 
         }
         /// <summary>
@@ -148,6 +154,9 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
             // The project must be saved before the shared catalogue items below, because each of
             // them is stamped with project.ProjectID.
+            // A project already stored is loaded first, so the save replaces its rows.
+            if (_entities.Projects.Any(p => p.ProjectID == project.ProjectID))
+                LoadProject(project.ProjectID);
             Save(project, domainUser);
 
             // Each heat sink with an owner entry is loaded through its own data store, takes the

@@ -121,9 +121,11 @@ namespace DevExpress.XtraEditors
             UpdateAppearance();
         }
 
-        /// <summary>Called when the hosted control loses the focus.</summary>
+        /// <summary>Called when the hosted control loses the focus; the editor then validates, as a
+        /// focused editor does when the focus leaves it (its bindings take the value).</summary>
         protected virtual void OnEditorLeave(EventArgs e)
         {
+            if (IsModified) DoValidate();
             UpdateDisplayText();
             UpdateAppearance();
         }

@@ -298,9 +298,11 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                  .ForMember(dest => dest.MaxSpiralRatio, opts => opts.MapFrom(src => src.MaxSpiralRatio))
                  .ForMember(dest => dest.DefaultTerminationAllowance, opts => opts.MapFrom(src => src.DefaultTerminationAllowance))
                  .ForMember(dest => dest.DefaultConstructionAllowance, opts => opts.MapFrom(src => src.DefaultConstructionAllowance))
+                 // The owner rides along only when a new project is inserted; a stored project's
+                 // owner is updated as a row of its own, which a second copy here would clash with.
                  .ForMember(
                     dest => dest.ProjectOwner,
-                    opts => opts.MapFrom(src => src.ProjectOwner))
+                    opts => { opts.Condition(src => src.IsNew); opts.MapFrom(src => src.ProjectOwner); })
                  .ForMember(
                     dest => dest.Circuits,
                     opts => opts.Ignore())

@@ -20,9 +20,10 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                 .ForMember(dest => dest.UserSettingDefaultPaperTypeID, opt => opt.MapFrom(src => src.UserSettingDefaultPaperTypeID))
                 .ForAllOtherMembers(opt => opt.Ignore());
 
-            // Saving writes the keys of the related rows, not the related rows themselves.
+            // Saving writes the keys of the related rows, not the related rows themselves. The
+            // row's own key is the database's identity: a save matched by user name keeps it.
             cfg.CreateMap<DataObjects.UserSetting, Edm.UserSetting>()
-                .ForMember(dest => dest.UserSettingsID, opt => opt.MapFrom(src => src.UserSettingsID))
+                .ForMember(dest => dest.UserSettingsID, opt => opt.Ignore())
                 .ForMember(dest => dest.Username, opt => opt.MapFrom(src => src.Username))
                 .ForMember(dest => dest.DefaultUnitID, opt => opt.MapFrom(src => src.DefaultUnitID))
                 .ForMember(dest => dest.VisiTraceDefaultFilename, opt => opt.MapFrom(src => src.VisiTraceDefaultFilename))
