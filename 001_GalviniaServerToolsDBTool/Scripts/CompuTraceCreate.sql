@@ -2576,6 +2576,7 @@ GO
 SET IDENTITY_INSERT [dbo].[AnalysisType] ON
 INSERT INTO [dbo].[AnalysisType] ([AnalysisTypeID], [AnalysisTypeName], [IsActive])
 VALUES (0, N'DB_AnalysisType_TemperatureMaintenance', 1),
+       (1, N'No Calculation', 1),
        (3, N'DB_AnalysisType_HeatUp', 1),
        (4, N'DB_AnalysisType_DoubleLayerInsulation', 1),
        (5, N'DB_AnalysisType_CoolDown', 1)
@@ -2769,7 +2770,9 @@ SET IDENTITY_INSERT [dbo].[ChemicalExposure] ON
 INSERT INTO [dbo].[ChemicalExposure] ([ChemicalExposureID], [ChemicalExposureName])
 VALUES (1, N'DB_ChemicalExposure_None'),
        (2, N'DB_ChemicalExposure_Organics'),
-       (3, N'DB_ChemicalExposure_InOrganics')
+       (3, N'DB_ChemicalExposure_InOrganics'),
+       (4, N'Moderate or High'),
+       (5, N'Some Splashing')
 SET IDENTITY_INSERT [dbo].[ChemicalExposure] OFF
 GO
 
@@ -2778,7 +2781,9 @@ INSERT INTO [dbo].[CircuitBreakerType] ([CircuitBreakerTypeID], [CircuitBreakerT
 VALUES (0, N'B'),
        (1, N'C'),
        (2, N'QOB'),
-       (3, N'Japanese Breakers')
+       (3, N'Japanese Breakers'),
+       (10, N'BMC'),
+       (11, N'KCPS')
 SET IDENTITY_INSERT [dbo].[CircuitBreakerType] OFF
 GO
 
@@ -3350,14 +3355,16 @@ INSERT INTO [dbo].[InstallationMethod] ([InstallationMethodID], [InstallationMet
 VALUES (0, N'DB_InstallationMethod_FixingTape'),
        (1, N'DB_InstallationMethod_AluminumTape'),
        (2, N'DB_InstallationMethod_HeatTransferCompound'),
-       (3, N'DB_InstallationMethod_Channels')
+       (3, N'DB_InstallationMethod_Channels'),
+       (8, N'Channel Under Pipe, No Insulation')
 SET IDENTITY_INSERT [dbo].[InstallationMethod] OFF
 GO
 
 INSERT INTO [dbo].[InsulationType] ([InsulationTypeID], [InsulationTypeName], [UserDefined], [Description], [MaxTemp], [MinTemp], [UseStandardDimensions], [LastModified], [UnitID], [DisplayName], [ParentInsulationTypeID], [Promoted], [ProjectID])
-VALUES ('A5C4097B-EE87-5707-967D-434BCE845070', N'DB_InsulationType_CS', 0, N'Calcium silicate', 1200, NULL, 1, '2021-01-01T00:00:00', 1, NULL, NULL, 0, NULL),
-       ('472910C5-36A0-546F-A83D-F647F10EC5D2', N'DB_InsulationType_FG', 0, N'Fiberglass', 850, NULL, 1, '2021-01-01T00:00:00', 1, NULL, NULL, 0, NULL),
-       ('1504383D-CE7E-5678-A2AF-6968E817D7E5', N'DB_InsulationType_MF', 0, N'Mineral fiber', 1200, NULL, 1, '2021-01-01T00:00:00', 1, NULL, NULL, 0, NULL)
+VALUES ('A5C4097B-EE87-5707-967D-434BCE845070', N'CS', 0, N'Calcium silicate', 1200, NULL, 1, '2021-01-01T00:00:00', 1, 'DB_InsulationType_CS', NULL, 0, NULL),
+       ('472910C5-36A0-546F-A83D-F647F10EC5D2', N'FG', 0, N'Fiberglass', 850, NULL, 1, '2021-01-01T00:00:00', 1, 'DB_InsulationType_FG', NULL, 0, NULL),
+       ('1504383D-CE7E-5678-A2AF-6968E817D7E5', N'MF', 0, N'Mineral fiber', 1200, NULL, 1, '2021-01-01T00:00:00', 1, 'DB_InsulationType_MF', NULL, 0, NULL),
+       ('F1D62D9C-1341-5E3C-8530-98431675FDF5', N'MF', 0, N'Mineral fiber', 1200, NULL, 1, '2021-01-01T00:00:00', 2, 'DB_InsulationType_MF', NULL, 0, NULL)
 GO
 
 INSERT INTO [dbo].[InsulationDimension] ([InsulationDimensionID], [InsulationTypeID], [NominalInsulationSize], [Thickness], [ActualInnerDiameter], [ActualOuterDiameter])
@@ -3432,7 +3439,31 @@ VALUES ('615BAD77-BD8F-5C44-9067-B3E188528C23', 'A5C4097B-EE87-5707-967D-434BCE8
        ('FEDDE6AC-BDFF-57B1-A84F-A623EDE9CB4F', '1504383D-CE7E-5678-A2AF-6968E817D7E5', 4, 2.0, 4.5, 8.5),
        ('BF7C8B77-0147-5116-A369-BEC96AF3A97E', '1504383D-CE7E-5678-A2AF-6968E817D7E5', 6, 1.0, 6.625, 8.625),
        ('7EED0D5C-494C-5C6C-9C3F-2775F47DC94B', '1504383D-CE7E-5678-A2AF-6968E817D7E5', 6, 1.5, 6.625, 9.625),
-       ('D9119F70-993E-56BD-BF25-8D744DB0B48D', '1504383D-CE7E-5678-A2AF-6968E817D7E5', 6, 2.0, 6.625, 10.625)
+       ('D9119F70-993E-56BD-BF25-8D744DB0B48D', '1504383D-CE7E-5678-A2AF-6968E817D7E5', 6, 2.0, 6.625, 10.625),
+       ('F9620A2B-786A-5914-A405-23C16E8530E6', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 15, 25, 21.3, 71.3),
+       ('0B85042A-2EAC-5BDC-99F4-F613EF475C44', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 15, 40, 21.3, 101.3),
+       ('A044A50D-7F13-5107-8786-1AF090A53B1F', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 15, 50, 21.3, 121.3),
+       ('9C8EBCB7-D701-5125-B1BC-F14B84390FA7', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 20, 25, 26.7, 76.7),
+       ('0E76C5A4-9DD2-5692-95EE-31F2606C44E0', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 20, 40, 26.7, 106.7),
+       ('5CF9D564-5D19-5294-BE06-128B1150C5DF', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 20, 50, 26.7, 126.7),
+       ('FE216316-CCE7-53C0-9949-B3026D0746EF', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 25, 25, 33.4, 83.4),
+       ('AEC36A46-52A2-5322-9441-6E037E02D55D', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 25, 40, 33.4, 113.4),
+       ('FD2C9397-4A33-51D2-BB76-150FA1B82502', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 25, 50, 33.4, 133.4),
+       ('4DA45192-A780-5606-A172-B8F144BE4CA2', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 40, 25, 48.3, 98.3),
+       ('5E326153-D47A-5964-A0A1-2CE664373A2E', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 40, 40, 48.3, 128.3),
+       ('78A57926-79FD-52F7-B1C0-EF76B3EB052D', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 40, 50, 48.3, 148.3),
+       ('A85B2E7B-2378-52F1-AA33-7EC452DF6813', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 50, 25, 60.3, 110.3),
+       ('FFB94B08-DEE2-5AB1-B300-D4B91523681D', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 50, 40, 60.3, 140.3),
+       ('114444D4-58CF-5564-9295-0A2AF6C891B4', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 50, 50, 60.3, 160.3),
+       ('96B28DA7-22BB-5BB6-90A5-28E15FF93970', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 80, 25, 88.9, 138.9),
+       ('7409FD94-F9FA-51A4-B030-D0F8E8404063', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 80, 40, 88.9, 168.9),
+       ('BA02D123-4DBC-500D-BA67-824A40A1227A', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 80, 50, 88.9, 188.9),
+       ('F0D91A3C-F734-56EF-868C-B215F94FFF86', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 100, 25, 114.3, 164.3),
+       ('E7E5238D-7CDF-53EF-AD22-9BC7D7F41CDB', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 100, 40, 114.3, 194.3),
+       ('234A7276-FEFE-5B4C-9B80-EE6F4D34250A', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 100, 50, 114.3, 214.3),
+       ('F39CED4E-F65F-5047-AA1B-CC729B6D3E03', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 150, 25, 168.3, 218.3),
+       ('797AD28C-3CE2-5D44-8312-5DE28F905651', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 150, 40, 168.3, 248.3),
+       ('2C1CE50C-B1F7-5CDE-B792-797B9E2A26DB', 'F1D62D9C-1341-5E3C-8530-98431675FDF5', 150, 50, 168.3, 268.3)
 GO
 
 INSERT INTO [dbo].[InsulationKValue] ([InsulationKValueID], [InsulationTypeID], [KValueTemp], [ThermalConductivity])
@@ -3459,7 +3490,8 @@ SET IDENTITY_INSERT [dbo].[InsulationSize] ON
 INSERT INTO [dbo].[InsulationSize] ([InsulationSizeID], [InsulationSizeName])
 VALUES (0, 'DB_InsulationSize_Oversized'),
        (1, 'DB_InsulationSize_LineSized'),
-       (2, 'DB_InsulationSize_PreInsulatedPipe')
+       (2, 'DB_InsulationSize_PreInsulatedPipe'),
+       (3, 'Not Applicable')
 SET IDENTITY_INSERT [dbo].[InsulationSize] OFF
 GO
 
@@ -3533,9 +3565,10 @@ SET IDENTITY_INSERT [dbo].[PanelControllerType] OFF
 GO
 
 INSERT INTO [dbo].[PipeType] ([PipeTypeID], [PipeTypeName], [UserDefined], [Description], [Density], [SpecificHeat], [MaxTemp], [ThermalConductivity], [LastModified], [DisplayName], [ParentPipeTypeID], [Promoted], [ProjectID], [UnitID])
-VALUES ('1B5DF1B4-7CA3-5D18-8AA8-FA8719320FB6', N'DB_PipeType_CS40_Imperial', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('1B2BCEB4-DD46-5832-9B03-150D0A1BD55D', N'DB_PipeType_SS10_Imperial', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 1500, 9.4, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('7D289114-D4C9-51CD-AEC1-46988B4DAFEC', N'DB_PipeType_PVC40_Imperial', 0, N'PVC, schedule 40', 87.4, 0.25, 140, 0.11, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1)
+VALUES ('1B5DF1B4-7CA3-5D18-8AA8-FA8719320FB6', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 1),
+       ('1B2BCEB4-DD46-5832-9B03-150D0A1BD55D', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 1500, 9.4, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 1),
+       ('7D289114-D4C9-51CD-AEC1-46988B4DAFEC', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 140, 0.11, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 1),
+       ('4082CFAA-7B48-53C8-833A-04382E75C07E', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 3)
 GO
 
 INSERT INTO [dbo].[PipeSize] ([PipeSizeID], [PipeTypeID], [NominalDiameter], [ActualInnerDiameter], [ActualOuterDiameter])
@@ -3557,7 +3590,15 @@ VALUES ('12054F7C-6DA5-5347-9426-DC3BE9E764C6', '1B5DF1B4-7CA3-5D18-8AA8-FA87193
        ('A24F9164-F238-5805-AAD5-1BE6D92C182D', '7D289114-D4C9-51CD-AEC1-46988B4DAFEC', 1.5, 1.61, 1.9),
        ('4E1448A6-91DB-501F-A1F2-BD208FC536AD', '7D289114-D4C9-51CD-AEC1-46988B4DAFEC', 2, 2.067, 2.375),
        ('26B3F44E-A097-5178-BDE4-A62BE20E6D96', '7D289114-D4C9-51CD-AEC1-46988B4DAFEC', 3, 3.068, 3.5),
-       ('AFDB7E89-058D-5A4C-8F3E-AEF88A5370B4', '7D289114-D4C9-51CD-AEC1-46988B4DAFEC', 4, 4.026, 4.5)
+       ('AFDB7E89-058D-5A4C-8F3E-AEF88A5370B4', '7D289114-D4C9-51CD-AEC1-46988B4DAFEC', 4, 4.026, 4.5),
+       ('E37FF720-4B8B-5C25-97BB-1427D287CE51', '4082CFAA-7B48-53C8-833A-04382E75C07E', 15, 15.8, 21.3),
+       ('D99440AB-F132-5356-974F-0131E6A1EB41', '4082CFAA-7B48-53C8-833A-04382E75C07E', 20, 20.9, 26.7),
+       ('EF2700C4-9278-5279-912C-992A27097E98', '4082CFAA-7B48-53C8-833A-04382E75C07E', 25, 26.6, 33.4),
+       ('9D3252B0-E2CA-5C5A-B16A-5D32AC259CC6', '4082CFAA-7B48-53C8-833A-04382E75C07E', 40, 40.9, 48.3),
+       ('3294437A-132B-51BD-84A7-228E47D9D692', '4082CFAA-7B48-53C8-833A-04382E75C07E', 50, 52.5, 60.3),
+       ('7A15267D-B04C-562E-B80C-F3B587D794EA', '4082CFAA-7B48-53C8-833A-04382E75C07E', 80, 77.9, 88.9),
+       ('615C6861-6D71-52A9-B016-5BF8C77F2801', '4082CFAA-7B48-53C8-833A-04382E75C07E', 100, 102.3, 114.3),
+       ('C7964CEE-04A7-550A-9028-2A0FE901DA7F', '4082CFAA-7B48-53C8-833A-04382E75C07E', 150, 154.1, 168.3)
 GO
 
 INSERT INTO [dbo].[ProcessFluid] ([ProcessFluidID], [ProcessFluidName], [Description], [MeltingPoint], [Density], [SpecificHeat], [HeatOfFusion], [HeatOfVaporization], [BoilingPoint], [MaxTemp], [UserDefined], [LastModified], [DisplayName], [ParentProcessFluidID], [Promoted], [ProjectID], [UnitID])
@@ -3937,7 +3978,8 @@ VALUES (1, N'DB_TemperatureControlType_AmbientSensing', 1),
        (3, N'DB_TemperatureControlType_NoControl', 3),
        (4, N'DB_TemperatureControlType_ControlLimitedDesign', 4),
        (5, N'DB_TemperatureControlType_AmbientProportionalControl', 5),
-       (6, N'DB_TemperatureControlType_ControlLimitedDesign_NoLimiter', 6)
+       (6, N'DB_TemperatureControlType_ControlLimitedDesign_NoLimiter', 6),
+       (42, N'Thermostat High Limit', 7)
 SET IDENTITY_INSERT [dbo].[TemperatureControlType] OFF
 GO
 
@@ -3959,7 +4001,8 @@ VALUES (1, N'DB_WeatherBarrier_Aluminum', 0.1),
        (3, N'DB_WeatherBarrier_StainlessSteel', 0.3),
        (4, N'DB_WeatherBarrier_PVCFRP', 0.9),
        (5, N'DB_WeatherBarrier_PVAMastic', 0.9),
-       (6, N'DB_WeatherBarrier_Paper', 0.9)
+       (6, N'DB_WeatherBarrier_Paper', 0.9),
+       (7, N'No Heat Loss', 0)
 SET IDENTITY_INSERT [dbo].[WeatherBarrier] OFF
 GO
 

@@ -219,7 +219,7 @@ namespace Galvinia.Common.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Specified {0} can not be &apos;{1}&apos; it does not represent a valid value for {2}..
+        ///   Looks up a localized string similar to Specified value can not be &apos;{0}&apos; it does not represent a valid value for {1}..
         /// </summary>
         public static string IDS_StringNotValidEnum_FORMAT {
             get {

@@ -192,6 +192,7 @@ namespace Galvinia.Tests.Collaboration
         {
             try { Check(call()); }
             catch (System.Transactions.TransactionAbortedException e) when ((e.InnerException as ObjectDisposedException)?.ObjectName == "SqlDelegatedTransaction") { }
+            catch (ObjectDisposedException e) when (e.ObjectName == "SqlDelegatedTransaction") { }
         }
 
         static void Check(Galvinia.Collaboration.Common.Agents.IAgentActionResult result)
