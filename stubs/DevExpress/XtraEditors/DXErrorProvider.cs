@@ -38,8 +38,22 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             errorText = errorText ?? string.Empty;
             if (errorText.Length == 0) { errors.Remove(control); types.Remove(control); }
             else { errors[control] = errorText; types[control] = errorType; }
-            provider.SetError(control, errorType == ErrorType.None ? string.Empty : errorText);
-            if (control is BaseEdit) provider.SetIconPadding(control, 2);
+            Show(control, errorType == ErrorType.None ? string.Empty : errorText);
+        }
+
+        readonly ToolTip tip = new ToolTip();
+
+        /// <summary>Mono's ErrorProvider puts its icon among the parent's controls, where a TableLayoutPanel
+        /// would lay it out as a cell of its own: there the message is the control's tool tip instead.</summary>
+        void Show(Control control, string text)
+        {
+            if (!(control.Parent is TableLayoutPanel))
+            {
+                provider.SetError(control, text);
+                if (control is BaseEdit) provider.SetIconPadding(control, 2);
+                return;
+            }
+            foreach (var c in new[] { control }.Concat(control.Controls.Cast<Control>())) tip.SetToolTip(c, text);
         }
 
         string GetError(Control control) => control != null && errors.TryGetValue(control, out var e) ? e : string.Empty;
@@ -49,12 +63,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
             if (control == null) return;
             types[control] = errorType;
-            provider.SetError(control, errorType == ErrorType.None ? string.Empty : GetError(control));
+            Show(control, errorType == ErrorType.None ? string.Empty : GetError(control));
         }
 
         public void ClearErrors()
         {
-            foreach (var c in errors.Keys.ToList()) provider.SetError(c, string.Empty);
+            foreach (var c in errors.Keys.ToList()) Show(c, string.Empty);
             errors.Clear();
             types.Clear();
         }
