@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.Resources;
 using System.Diagnostics;

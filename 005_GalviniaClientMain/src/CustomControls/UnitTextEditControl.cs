@@ -1,9 +1,9 @@
 using System;
-using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
+using Galvinia.Common.Base;
 using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.BizLib.EntityValidation;
@@ -20,7 +20,7 @@ namespace Galvinia.Client.Main.CustomControls
             // Builds the binding data member from the preference category's enum name plus
             // "UnitSystem". A category named Length gives "LengthUnitSystem". The name is the first
             // declared for the value, since the category's other names are aliases of it.
-            get { return typeof(ProjectPreferenceCategory).GetFields(BindingFlags.Public | BindingFlags.Static).First(f => _ProjectPreference.Equals(f.GetValue(null))).Name + _BindingPropertyName; }
+            get { return _ProjectPreference.GetCanonicalName() + _BindingPropertyName; }
         }
 
         [Browsable(false)]

@@ -4,6 +4,7 @@ namespace Galvinia.Client.Main.Dialogs
     using System.ComponentModel;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
+    using Galvinia.Common.DomainObjects;
     using Galvinia.Common.DomainObjects.DataObjects;
 
     public partial class HeatSinkDetailControl : ObjectDetailControl

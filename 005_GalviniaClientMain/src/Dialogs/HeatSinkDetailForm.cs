@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Galvinia.Client.Model;
 using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
