@@ -72,11 +72,11 @@ namespace Galvinia.Server.Tools.DBTool
 
             // An environment other than local or global leaves the table name empty for the
             // upgrade and version queries.
-            if (oParameters.Environment == e_EnvironmentType.eLocal)
+            if (oParameters.Environment == e_EnvironmentType.Local)
             {
                 sConfigurationTable = ConfigurationManager.AppSettings["LocalConfigurationTable"];
             }   // End of if (oParameters.Environment == e_EnvironmentType.eLocal)
-            else if (oParameters.Environment == e_EnvironmentType.eGlobal)
+            else if (oParameters.Environment == e_EnvironmentType.Global)
             {
                 sConfigurationTable = ConfigurationManager.AppSettings["GlobalConfigurationTable"];
             }   // End of if (oParameters.Environment == e_EnvironmentType.eGlobal)
@@ -289,7 +289,7 @@ namespace Galvinia.Server.Tools.DBTool
             // written into the active project metadata.
             try
             {
-                if (oParameters.Environment == e_EnvironmentType.eGlobal)
+                if (oParameters.Environment == e_EnvironmentType.Global)
                 {
                     // Do not need to update the metadata for GLOBAL database.
                     return;

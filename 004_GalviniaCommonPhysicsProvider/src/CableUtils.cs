@@ -72,7 +72,7 @@ namespace Galvinia.Common.PhysicsProvider
                         dWindSpeedImperial = 0;
                         dMinimumAmbientTemperatureImperial = oSegment.Connection.MaxAmbientTempImperial;
                         break;
-                    case e_TemperatureControl.AmbientSensing:
+                    case e_TemperatureControl.AmbientSensed:
                         dWindSpeedImperial = 0;
                         if (oSegment.Connection.MaxAmbientTempImperial >= oCircuit.AmbientSensingSetpointImperial)
                         {
@@ -172,8 +172,8 @@ namespace Galvinia.Common.PhysicsProvider
                         }
                         dPowerAdjustmentFactor = 1.44;
                         break;
-                    case e_ElectricalStandardsAgency.IECEX:
-                    case e_ElectricalStandardsAgency.ATEX:
+                    case e_ElectricalStandardsAgency.IEC_IECEx:
+                    case e_ElectricalStandardsAgency.EN_ATEX:
                         dWindSpeedImperial = 0;
                         dVoltage *= 1.1;
                         dMinimumAmbientTemperatureImperial = oSegment.Connection.MaxAmbientTempImperial;
@@ -228,8 +228,8 @@ namespace Galvinia.Common.PhysicsProvider
                         }
                         dPowerAdjustmentFactor = 1.21;
                         break;
-                    case e_ElectricalStandardsAgency.IECEX:
-                    case e_ElectricalStandardsAgency.ATEX:
+                    case e_ElectricalStandardsAgency.IEC_IECEx:
+                    case e_ElectricalStandardsAgency.EN_ATEX:
                         dWindSpeedImperial = 0;
                         dVoltage *= 1.1;
                         dMinimumAmbientTemperatureImperial = oSegment.Connection.MaxAmbientTempImperial;
@@ -270,7 +270,7 @@ namespace Galvinia.Common.PhysicsProvider
         {
             double dDeratingFactor = 1;
 
-            if (oSegment.Connection.InstallationMethod.EnumValue != e_InstallationMethod.Channel)
+            if (oSegment.Connection.InstallationMethod.EnumValue != e_InstallationMethod.Channels)
             {
                 return dDeratingFactor; //if installation method is not channel, derating factor is 1
             }

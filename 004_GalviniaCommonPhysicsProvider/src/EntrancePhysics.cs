@@ -92,7 +92,7 @@ namespace Galvinia.Common.PhysicsProvider
             Segment seg = oCalcs.Segment;
             string szSegmentName = seg.SegmentName;
             Circuit circuit = seg.Connection.Circuit;
-            string szStandardUnits = Units.UnitUtilities.GetUnitSymbol(UnitType.eTemperature, seg.Unit.GetUnitSystem(ProjectPreferenceCategory.eSiteConditions));
+            string szStandardUnits = Units.UnitUtilities.GetUnitSymbol(UnitType.Temperature, seg.Unit.GetUnitSystem(ProjectPreferenceCategory.Temperature));
             int nMaxPipeTemp = seg.PipeType.MaxTemp;
             bool bTempTypeMetric = circuit.Project.Unit.TemperatureMetric;
 
@@ -136,12 +136,12 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 switch (circuit.Project.AluminumTape.EnumValue)
                 {
-                    case e_AluminumTape.eGalviniaPlus:
-                    case e_AluminumTape.eGalviniaPlusStd:
+                    case e_AluminumTape.AL20L_AL20H_ProgramSelect:
+                    case e_AluminumTape.AL20H_Only:
                         eTapeType = e_CatalogPart.eGalviniaPlus;
                         break;
-                    case e_AluminumTape.eBrandProM:
-                    case e_AluminumTape.eBrandPro:
+                    case e_AluminumTape.AL30H_Only:
+                    case e_AluminumTape.AL30L_AL30H_ProgramSelect:
                         eTapeType = e_CatalogPart.eBrandPro;
                         break;
                     default:
@@ -165,7 +165,7 @@ namespace Galvinia.Common.PhysicsProvider
             // Validate tape limits as declared by the part
             if (!seg.IsTapeValid(oCalcs.OperatingCableTemp, oCalcs.OperatingCableTempHigh, pTape))
             {
-                oCalcs.ErrorNumber = e_ErrorNumber.eErrExceededTapeTempMaxExposure;
+                oCalcs.ErrorNumber = e_ErrorNumber.OperatingCableTemperatureExceedsTapeLimit;
                 // Returns here so the general tape-limit error is not overwritten by the
                 // aluminum-tape check below.
                 return;
@@ -182,7 +182,7 @@ namespace Galvinia.Common.PhysicsProvider
                 // Exceeding the tape's pipe exposure limit is flagged only in hazardous areas.
                 if (oCalcs.MaxCableTemp > nValue && circuit.IsHazardous)
                 {
-                    oCalcs.ErrorNumber = e_ErrorNumber.eErrCableOverheatRiskTheTapeWillBurn;
+                    oCalcs.ErrorNumber = e_ErrorNumber.MaximumCableTemperatureExceedsTapeLimit;
                 }
             }
         }

@@ -154,7 +154,7 @@ namespace Galvinia.Common.PhysicsProvider
 
             Circuit oCircuit = oConnection.Circuit;
             Parcable oPar = Parcable.GetNewParCableForFamily(oHeaterSetSegments.GetCableFamily().EnumValue);
-            foreach (ParcableCalculations c in oHeaterSetSegments.SelectMany(hss => hss.SegmentCalcs.Values).Where(c => c.ErrorNumber == e_ErrorNumber.ERR_NO_ERROR_OCCURED))
+            foreach (ParcableCalculations c in oHeaterSetSegments.SelectMany(hss => hss.SegmentCalcs.Values).Where(c => c.ErrorNumber == e_ErrorNumber.Success))
             {
                 double? dLimit = c.CableFamily.GetMaxIntermittentOnTemp(oCircuit, c.InputVoltage);
                 if (dLimit == null)

@@ -75,12 +75,12 @@ namespace Galvinia.Common.PhysicsProvider
                         if (hs.SegmentCalcs.Keys.Contains(s))
                         {
                             ParcableCalculations oCalc = hs.SegmentCalcs[s];
-                            e_ErrorNumber eReturn = e_ErrorNumber.ERR_NO_ERROR_OCCURED;
+                            e_ErrorNumber eReturn = e_ErrorNumber.Success;
                             double dLocalOpAmps = 0, dLocalMaxAmps = 0;
 
                             eReturn = Parcable.CheckCircuitBreakerLoad(oCalc, out dLocalOpAmps, out dLocalMaxAmps);
 
-                            if (eReturn != e_ErrorNumber.ERR_NO_ERROR_OCCURED)
+                            if (eReturn != e_ErrorNumber.Success)
                             {
                                 TracePhysicsHelper.TraceParallel(String.Format(System.Globalization.CultureInfo.InvariantCulture, "EntrancePhysicsProviderParallel.CheckCircuitBreakerLoad: breaker load exceeded on individual segment {0}", s.DebugString));
                                 // An individual segment over its limit is flagged on its own
@@ -111,7 +111,7 @@ namespace Galvinia.Common.PhysicsProvider
                         String.Format(System.Globalization.CultureInfo.InvariantCulture, "EntrancePhysicsProviderParallel.VerifyCircuitBreakerLoad: ganging breaker load exceeded, test startup amps: {0}, test operating amps {1}, circuit breaker size {2} for heater set {3}.",
                             new object[] { dTotalCalcMaxAmps, dTotalCalcOpAmps, m_oCircuit.CircuitBreakerSize, hs.Name }));
 
-                    m_cxnOutputDesign.ErrorCode = e_ErrorNumber.ERR_BREAKER_LOAD_ATTAINED;
+                    m_cxnOutputDesign.ErrorCode = e_ErrorNumber.CircuitBreakerLoad;
                 }
 
                 iTotalOpAmps += dTotalCalcOpAmps;
@@ -366,7 +366,7 @@ namespace Galvinia.Common.PhysicsProvider
             // Errors from the initial heat loss mean the design cannot proceed, so the partial
             // output is produced as is.
             if(oHeaterSetSegments.SelectMany(hs => hs.SegmentCalcs)
-                .Any(sc => sc.Value.ErrorNumber != e_ErrorNumber.ERR_NO_ERROR_OCCURED))
+                .Any(sc => sc.Value.ErrorNumber != e_ErrorNumber.Success))
             {
                 // bail as soon as we know we have a bad case going
                 GenerateConnectionOutputDesign(oHeaterSetSegments);
@@ -419,7 +419,7 @@ namespace Galvinia.Common.PhysicsProvider
                         // there is no smaller cable to fall back to.
                         if (oTempCalcs.Any(c => c.CableNumber == iStartCableNum)
                             || (oTempCalcs.Any(c => c.Segment.IsCableUserSelected)
-                            || oConnection.Circuit.AnalysisType.EnumValue == e_AnalysisType.PARALLEL_NOCALCS))
+                            || oConnection.Circuit.AnalysisType.EnumValue == e_AnalysisType.NoCalculation))
                         {
                             GenerateConnectionOutputDesign(oHeaterSetSegments);
                             Trace.Unindent();
@@ -437,7 +437,7 @@ namespace Galvinia.Common.PhysicsProvider
 
                         if (oTempCalcs.Any(c => c.CableNumber == iStartCableNum)
                             || (oTempCalcs.Any(c => c.Segment.IsCableUserSelected)
-                            || oConnection.Circuit.AnalysisType.EnumValue == e_AnalysisType.PARALLEL_NOCALCS))
+                            || oConnection.Circuit.AnalysisType.EnumValue == e_AnalysisType.NoCalculation))
                         {
                             GenerateConnectionOutputDesign(oHeaterSetSegments);
                             Trace.Unindent();
@@ -456,7 +456,7 @@ namespace Galvinia.Common.PhysicsProvider
 
                         if (oTempCalcs.Any(c => c.CableNumber == iStartCableNum)
                             || (oTempCalcs.Any(c => c.Segment.IsCableUserSelected)
-                            || oConnection.Circuit.AnalysisType.EnumValue == e_AnalysisType.PARALLEL_NOCALCS))
+                            || oConnection.Circuit.AnalysisType.EnumValue == e_AnalysisType.NoCalculation))
                         {
                             GenerateConnectionOutputDesign(oHeaterSetSegments);
                             Trace.Unindent();
@@ -498,7 +498,7 @@ namespace Galvinia.Common.PhysicsProvider
 
                             oHeaterSetSegments.SelectMany(hss => hss.SegmentCalcs)
                                 .Where(sc => sc.Key.Equals(oTempSeg))
-                                .ForEach(sc => sc.Value.ErrorNumber = e_ErrorNumber.ERR_SELECTED_CABLE_CANNOT_SATISFY_HEATLOSS);
+                                .ForEach(sc => sc.Value.ErrorNumber = e_ErrorNumber.InsufficientCableOutput);
                         }
 
                         GenerateConnectionOutputDesign(oHeaterSetSegments);
@@ -561,7 +561,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 var firstSegCalc = hss.SegmentCalcs.First();
 
-                if (firstSegCalc.Value.ErrorNumber == e_ErrorNumber.ERR_NO_ERROR_OCCURED)
+                if (firstSegCalc.Value.ErrorNumber == e_ErrorNumber.Success)
                 {
 
                     double maxMaintainTempImperial = 0.0;
@@ -580,12 +580,12 @@ namespace Galvinia.Common.PhysicsProvider
                     if ((firstSegCalc.Value.OperatingPipeTempHighImperial ?? firstSegCalc.Value.OperatingPipeTempImperial) > maxMaintainTempImperial)
                     {
                         firstSegCalc.Key.TraceParallel("Error: The calculated maximum controlled pipe temperature exceeds the heater's maximum recommended maintenance temperature.");
-                        firstSegCalc.Value.ErrorNumber = e_ErrorNumber.ERR_MAX_CONTROLLED_PIPE_TEMP_EXCEEDED;
+                        firstSegCalc.Value.ErrorNumber = e_ErrorNumber.MaxControlledPipeTempExceedsMaxMaintenanceTemp;
                     }
                 }
             }
 
-            return oHeaterSetSegments.SelectMany(hss => hss.SegmentCalcs.Values).Where(c => c.ErrorNumber == e_ErrorNumber.ERR_MAX_CONTROLLED_PIPE_TEMP_EXCEEDED).ToList();
+            return oHeaterSetSegments.SelectMany(hss => hss.SegmentCalcs.Values).Where(c => c.ErrorNumber == e_ErrorNumber.MaxControlledPipeTempExceedsMaxMaintenanceTemp).ToList();
 
         }
 
@@ -1476,8 +1476,8 @@ namespace Galvinia.Common.PhysicsProvider
                 oSegCalcs.AdditionalPowerAllowanceImperial = segCalcs.Sum(sc => sc.AdditionalPowerAllowanceImperial);
                 oSegCalcs.TotalCableImperial = segCalcs.Sum(sc => sc.TotalCableImperial);
 
-                ParcableCalculations firstCalc = segCalcs.Any(sc => sc.ErrorNumber != e_ErrorNumber.ERR_NO_ERROR_OCCURED)
-                    ? segCalcs.First(sc => sc.ErrorNumber != e_ErrorNumber.ERR_NO_ERROR_OCCURED) : null;
+                ParcableCalculations firstCalc = segCalcs.Any(sc => sc.ErrorNumber != e_ErrorNumber.Success)
+                    ? segCalcs.First(sc => sc.ErrorNumber != e_ErrorNumber.Success) : null;
 
                 if (firstCalc != null)
                 {
@@ -1485,7 +1485,7 @@ namespace Galvinia.Common.PhysicsProvider
                 }
                 else
                 {
-                    oSegCalcs.ErrorNumber = e_ErrorNumber.ERR_NO_ERROR_OCCURED;
+                    oSegCalcs.ErrorNumber = e_ErrorNumber.Success;
                 }
 
                 oSegCalcs.ChosenPipeTouchingInsulationDimension = oCalcs.ChosenPipeTouchingInsulationDimension;
@@ -1762,7 +1762,7 @@ namespace Galvinia.Common.PhysicsProvider
             Double dMaxSheathTempCelcius = 0, dUpperLimit = 0;
 
             dMaxSheathTempCelcius = oCalcs.MaxCableTempImperial.ConvertTemperatureImperialToCelcius();
-            oCalcs.ErrorNumber = e_ErrorNumber.ERR_NO_ERROR_OCCURED;
+            oCalcs.ErrorNumber = e_ErrorNumber.Success;
 
             Segment oSegment = oCalcs.Segment; Circuit oCircuit = oSegment.Circuit;
             e_CableFamily eCableFamily = oCalcs.CableFamily.EnumValue;
@@ -1783,7 +1783,7 @@ namespace Galvinia.Common.PhysicsProvider
 
             // These agencies add 5 °C to this family's sheath temperature before the limits are
             // applied.
-            if (EnumHelper.ValueIn<e_ElectricalStandardsAgency>(eElectricalStandardsAgency, e_ElectricalStandardsAgency.CSA_C22_1_98, e_ElectricalStandardsAgency.ELEMENT_SIS)
+            if (EnumHelper.ValueIn<e_ElectricalStandardsAgency>(eElectricalStandardsAgency, e_ElectricalStandardsAgency.CEC_Divisions, e_ElectricalStandardsAgency.ELEMENT_SIS)
                 && eCableFamily == e_CableFamily.SpotHeat_HTS)
                 dMaxSheathTempCelcius = dMaxSheathTempCelcius + 5;
 
@@ -1793,7 +1793,7 @@ namespace Galvinia.Common.PhysicsProvider
                 dUpperLimit = (oCircuit.TClass == null) ? oCircuit.AutoignitionTempImperial.ConvertTemperatureImperialToCelcius() : oCircuit.TClass.AutoIgnitionTempC;
 
             if (oCircuit.IsHazardous && eCableFamily == e_CableFamily.HEATING_CABLE_HXL && dMaxSheathTempCelcius > 195)
-                oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_SHEATH_TEMP_EXCEEDED;
+                oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperature;
 
             //test the max cable temp
             Func<Circuit, Boolean> fCircuitIsUlOrFm = (oTempCircuit) => {
@@ -1837,11 +1837,11 @@ namespace Galvinia.Common.PhysicsProvider
                                 oCalcs.ErrorNumber = e_ErrorNumber.ERR_CIRCUIT_TEMP_EXCEED_SAFETY_MARGIN;
 
                         if (oCalcs.MaxCableTempImperial > iSheathTemp)
-                            oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_SHEATH_TEMP_EXCEEDED;
+                            oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperature;
 
-                        if ((eCableFamily == e_CableFamily.SpotHeat_TSX || eCableFamily == e_CableFamily.SpotHeat_MSSX)
+                        if ((eCableFamily == e_CableFamily.TSX || eCableFamily == e_CableFamily.SpotHeat_MSSX)
                             && (oCalcs.MaxOperatingConductorTemperatureImperial > iSheathTemp))
-                            oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_CONDUCTOR_TEMP_EXCEEDED;
+                            oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperature;
                     }
                 }
                 else
@@ -1854,10 +1854,10 @@ namespace Galvinia.Common.PhysicsProvider
                             // With a limiter, the high operating temperature is tested with wider
                             // margins of 31 or 26 degrees.
                             if (dMeanTemp > (dUpperLimit - 31))
-                                oCalcs.ErrorNumber = e_ErrorNumber.ERR_LIMITER_BREACHED_TEMP_WOULD_EXCEED_MAX;
+                                oCalcs.ErrorNumber = e_ErrorNumber.Limiter;
                         }
                         else if (dMeanTemp > (dUpperLimit - 26))
-                            oCalcs.ErrorNumber = e_ErrorNumber.ERR_LIMITER_BREACHED_TEMP_WOULD_EXCEED_MAX;
+                            oCalcs.ErrorNumber = e_ErrorNumber.Limiter;
                 }
             }
 
@@ -1882,14 +1882,14 @@ namespace Galvinia.Common.PhysicsProvider
                 }
 
                 if (oCalcs.MaxCableTempImperial > iSheathTemp)
-                    oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_SHEATH_TEMP_EXCEEDED;
+                    oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperature;
 
-                if ((eCableFamily == e_CableFamily.SpotHeat_TSX || eCableFamily == e_CableFamily.SpotHeat_MSSX)
+                if ((eCableFamily == e_CableFamily.TSX || eCableFamily == e_CableFamily.SpotHeat_MSSX)
                     && (oCalcs.MaxOperatingConductorTemperatureImperial > iSheathTemp))
-                    oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_CONDUCTOR_TEMP_EXCEEDED;
+                    oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperature;
             }
 
-            if (EnumHelper.ValueIn<e_ElectricalStandardsAgency>(eElectricalStandardsAgency, e_ElectricalStandardsAgency.ELEMENT_SIS, e_ElectricalStandardsAgency.CSA_C22_1_98) && oCircuit.IsHazardous)
+            if (EnumHelper.ValueIn<e_ElectricalStandardsAgency>(eElectricalStandardsAgency, e_ElectricalStandardsAgency.ELEMENT_SIS, e_ElectricalStandardsAgency.CEC_Divisions) && oCircuit.IsHazardous)
             {
                 if (dUpperLimit > 200)
                 {
@@ -1900,17 +1900,17 @@ namespace Galvinia.Common.PhysicsProvider
                     oCalcs.ErrorNumber = e_ErrorNumber.ERR_CIRCUIT_TEMP_EXCEED_SAFETY_MARGIN;
 
                 if (oCalcs.MaxCableTempImperial > iSheathTemp)
-                    oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_SHEATH_TEMP_EXCEEDED;
+                    oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperature;
 
-                if ((eCableFamily == e_CableFamily.SpotHeat_TSX || eCableFamily == e_CableFamily.SpotHeat_MSSX)
+                if ((eCableFamily == e_CableFamily.TSX || eCableFamily == e_CableFamily.SpotHeat_MSSX)
                     && (oCalcs.MaxOperatingConductorTemperatureImperial > iSheathTemp))
-                    oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_CONDUCTOR_TEMP_EXCEEDED;
+                    oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperature;
             }
 
             if (oCircuit.IsHazardous && oCalcs.MaxCableTemp > oCircuit.HazardousTemperature)
             {
                 oCalcs.Segment.TraceParallel("Error: cable maximum hazardous sheath temperature exceeded.");
-                oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_SHEATH_TEMP_EXCEEDED;
+                oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperature;
             }
 
             //furthermore, test max conductor temperature for hazlocs
@@ -1924,19 +1924,19 @@ namespace Galvinia.Common.PhysicsProvider
                     {
                         dConditorTempMax = oCalcs.MaxOperatingConductorTemperatureImperial.ConvertTemperatureImperialToCelcius();
                         if (dConditorTempMax > oCalcs.Cable.MaxHazConductorTempC)
-                            oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_CONDUCTOR_TEMP_EXCEEDED;
+                            oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperature;
                     }
                     else
                     {
                         dConditorTempMax = oCalcs.MaxOperatingConductorTemperatureImperial;
                         if (dConditorTempMax > oCalcs.Cable.MaxHazConductorTempF)
-                            oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_CONDUCTOR_TEMP_EXCEEDED;
+                            oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperature;
                     }
                 }
             }
 
             //...and operating conductor temperature (minus family SpotHeat_HTSX)
-            if (eCableFamily != e_CableFamily.SpotHeat_HTSX)
+            if (eCableFamily != e_CableFamily.HTSX)
             {
                 if (!(DesignError.DidErrorOccur(oCalcs.ErrorNumber)))
                 {
@@ -1945,10 +1945,10 @@ namespace Galvinia.Common.PhysicsProvider
                         double dConductorTemp = oCalcs.ConductorTemperatureImperial.ConvertTemperatureImperialToCelcius();
 
                         if (dConductorTemp > oCalcs.Cable.MaxOpConductorTempC)
-                            oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_OPERATING_CONDUCTOR_TEMP_EXCEEDED;
+                            oCalcs.ErrorNumber = e_ErrorNumber.OperatingConductorTemperature;
                     }
                     else if (oCalcs.ConductorTemperatureImperial > oCalcs.Cable.MaxOpConductorTempF)
-                        oCalcs.ErrorNumber = e_ErrorNumber.ERR_MAX_OPERATING_CONDUCTOR_TEMP_EXCEEDED;
+                        oCalcs.ErrorNumber = e_ErrorNumber.OperatingConductorTemperature;
                 }
             }
 
@@ -1994,7 +1994,7 @@ namespace Galvinia.Common.PhysicsProvider
                 oCalcs.MaxCableTempImperial = Convert.ToInt32(
                     Math.Round((dExposrTempImperial > 185 ? dExposrTempImperial : 185), 0, MidpointRounding.AwayFromZero));
 
-            if (cableFamily == e_CableFamily.SpotHeat_HTSX)
+            if (cableFamily == e_CableFamily.HTSX)
             {
                 if (oCalcs.MaxCableTempImperial > 185 && oCalcs.CableNumber != 8)
                     oCalcs.MaxCableTempImperial = Convert.ToInt32(
@@ -2004,18 +2004,18 @@ namespace Galvinia.Common.PhysicsProvider
                         Math.Round((dExposrTempImperial > 212 ? dExposrTempImperial : 212), 0, MidpointRounding.AwayFromZero));
             }
 
-            if (cableFamily == e_CableFamily.SpotHeat_PSX ||
+            if (cableFamily == e_CableFamily.PSX ||
                 cableFamily == e_CableFamily.SpotHeat_PSXC ||
                 cableFamily == e_CableFamily.POWER_SERIES_PSX26J)
             {
                 if ((cableFamily == e_CableFamily.SpotHeat_PSXC && oCalcs.MaxCableTempImperial > 392) ||
                        (cableFamily == e_CableFamily.POWER_SERIES_PSX26J && oCalcs.MaxCableTempImperial > 392) ||
-                       (cableFamily == e_CableFamily.SpotHeat_PSX && oCalcs.MaxCableTempImperial > 392 &&
+                       (cableFamily == e_CableFamily.PSX && oCalcs.MaxCableTempImperial > 392 &&
                        oCalcs.CableNumber != 0 && oCalcs.CableNumber != 4))
                     oCalcs.MaxCableTempImperial = Convert.ToInt32(
                         Math.Round((dExposrTempImperial > 392 ? dExposrTempImperial : 392), 0, MidpointRounding.AwayFromZero));
 
-                if ((oCalcs.CableFamily.EnumValue == e_CableFamily.SpotHeat_PSX ||
+                if ((oCalcs.CableFamily.EnumValue == e_CableFamily.PSX ||
                     oCalcs.CableFamily.EnumValue == e_CableFamily.POWER_SERIES_PSX26J) && oCalcs.MaxCableTempImperial > 419)
                 {
                     if (oCalcs.CableNumber == 0 || oCalcs.CableNumber == 4)

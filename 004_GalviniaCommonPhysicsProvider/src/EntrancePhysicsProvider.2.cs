@@ -50,11 +50,11 @@ namespace Galvinia.Common.PhysicsProvider
 
             if (m_oCalculationsOutput.ConnectionOutputDesigns.Values.Any(cod => DesignError.DidErrorOccur(cod.ErrorCode)))
             {
-                m_oCalculationsOutput.ErrorCode = e_ErrorNumber.OneOrMoreConnectionsFailed;
+                m_oCalculationsOutput.ErrorCode = e_ErrorNumber.ConnectionLevelErrorOccurred;
             }
             else if (m_oCalculationsOutput.ConnectionOutputDesigns.Values.Any(cod => cod.ErrorOccurred))
             {
-                m_oCalculationsOutput.ErrorCode = e_ErrorNumber.OneOrMoreSegmentsFailed;
+                m_oCalculationsOutput.ErrorCode = e_ErrorNumber.SegmentLevelErrorOccurred;
             }
         }
     }

@@ -59,7 +59,7 @@ namespace Galvinia.Common.PhysicsProvider
 
         public virtual e_PhysicsProviderType PhysicsProviderType
         {
-            get { return e_PhysicsProviderType.Physics; }
+            get { return e_PhysicsProviderType.Computrace60; }
         }
 
         public void PreloadData()
@@ -102,10 +102,10 @@ namespace Galvinia.Common.PhysicsProvider
                     // status.
                     switch (m_oCircuit.AnalysisType.EnumValue)
                     {
-                        case e_AnalysisType.MaintainTemperatureOnly:
-                        case e_AnalysisType.HeatUpThenMaintain:
+                        case e_AnalysisType.TemperatureMaintenance:
+                        case e_AnalysisType.HeatUp:
                         case e_AnalysisType.HeatUpThenMaintainAndCoolDown:
-                        case e_AnalysisType.MaintainTemperatureAndCoolDown:
+                        case e_AnalysisType.CoolDown:
                             //continue through, these are the ones we support
                             break;
                         default:
@@ -135,7 +135,7 @@ namespace Galvinia.Common.PhysicsProvider
                 catch (GalviniaBaseException ex)
                 {
                     m_oCalculationsOutput.ErrorInfo = ex;
-                    m_oCalculationsOutput.ErrorCode = e_ErrorNumber.GeneralDesignError;
+                    m_oCalculationsOutput.ErrorCode = e_ErrorNumber.UndefinedError;
                     m_oCalculationsOutput.DesignStatus = e_CircuitDesignStatus.Error;
                     Logging.LogException(ex);
                     TracePhysicsHelper.TraceInvariant("Exception: " + ex);
@@ -144,7 +144,7 @@ namespace Galvinia.Common.PhysicsProvider
                 {
                     var wrappedException = new GalviniaBaseException(Resources.ExternalMessages.EX_UnexpectedErrorHasOccurred, ex);
                     m_oCalculationsOutput.ErrorInfo = wrappedException;
-                    m_oCalculationsOutput.ErrorCode = e_ErrorNumber.PhysicsException;
+                    m_oCalculationsOutput.ErrorCode = e_ErrorNumber.UnexpectedExceptionInCalculationsLibrary;
                     m_oCalculationsOutput.DesignStatus = e_CircuitDesignStatus.Error;
                     Logging.LogException(wrappedException);
                     TracePhysicsHelper.TraceInvariant("Exception: " + ex);

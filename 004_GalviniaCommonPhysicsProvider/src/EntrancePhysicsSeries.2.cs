@@ -136,7 +136,7 @@ namespace Galvinia.Common.PhysicsProvider
 		/// </summary>
 		private void ValidateSegmentConductorTemperatureWhenNotUsingPipeSensingControl(Segment oSegment, SeriesCableCalculations oCalcs)
 		{
-			if (EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensingControl))
+			if (EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensed))
 			{
 				return;
 			}
@@ -146,7 +146,7 @@ namespace Galvinia.Common.PhysicsProvider
 			if (seriesCable.ConductorTemperatureImperial > oCalcs.Cable.MaxOpConductorTempF)
 			{
 				oSegment.TraceSeries("Error: cable maximum operating conductor temperature exceeded at the maximum exposure temperature.");
-				oCalcs.ErrorNumber = e_ErrorNumber.MaxOperatingConductorTemperatureExceeded;
+				oCalcs.ErrorNumber = e_ErrorNumber.OperatingConductorTemperature;
 			}
 		}
 	}

@@ -43,7 +43,7 @@ namespace Galvinia.Common.PhysicsProvider
 				{
 					TracePhysicsHelper.TraceSeries(string.Format(CultureInfo.InvariantCulture, "Error: pipe trace ratio of {0} exceeds the maximum pipe trace ratio of {1} allowed based on the pipe size of segment {2}.",
 						currentPipeTraceRatio, segment.PipeSize.MaxPipeTraceRatio, segment.SegmentName));
-					m_cxnOutputDesign[segment].ErrorNumber = e_ErrorNumber.PipeTraceRatioExceedsMaximumAllowed;
+					m_cxnOutputDesign[segment].ErrorNumber = e_ErrorNumber.MaxPipeTraceRatioExceeded;
 					return false;
 				}
 			}
@@ -173,7 +173,7 @@ namespace Galvinia.Common.PhysicsProvider
 						if (checkConductorTemp > calcs.Cable.MaxOpConductorTempF)
 						{
 							segment.TraceSeries("Error: cable maximum operating conductor temperature exceeded.");
-							calcs.ErrorNumber = e_ErrorNumber.MaxOperatingConductorTemperatureExceeded;
+							calcs.ErrorNumber = e_ErrorNumber.OperatingConductorTemperature;
 						}
 						else
 						{
@@ -469,7 +469,7 @@ namespace Galvinia.Common.PhysicsProvider
                 {
                     if (oSegmentCalcs.IsUnderdesigned)
                     {
-                        oSegmentCalcs.ErrorNumber = e_ErrorNumber.SegmentResistanceRequirementError;
+                        oSegmentCalcs.ErrorNumber = e_ErrorNumber.NoCableMeetsMinimumResistanceRequirement;
                     }
                 }
                 else if (FindSeriesCableWithClosestResistance(segment, oSegmentCalcs.ResistanceOfClosestMatchingCable, dictSegmentCalculations))
@@ -625,7 +625,7 @@ namespace Galvinia.Common.PhysicsProvider
 						// the cold lead or terminator error.
 						if (!calcs.ErrorOccurred)
 						{
-							calcs.ErrorNumber = e_ErrorNumber.ColdLeadLimitWithTerminator;
+							calcs.ErrorNumber = e_ErrorNumber.ExceedsColdLeadLimit;
 						}
 						bValid = false;
 					}
@@ -634,7 +634,7 @@ namespace Galvinia.Common.PhysicsProvider
 						segment.TraceSeries("Error: Cable " + calcs.CableCatalogNumber + " and top of window operating current (" + dTopOfWindowOperatingCurrent + ") exceeds the terminator current limit (" + MAXIMUM_TERMINATOR_CURRENT + ").");
 						if (!calcs.ErrorOccurred)
 						{
-							calcs.ErrorNumber = e_ErrorNumber.ExceedsMaximumCurrentWithTerminator;
+							calcs.ErrorNumber = e_ErrorNumber.ExceedsTerminatorAmperage;
 						}
 						bValid = false;
 					}
@@ -643,7 +643,7 @@ namespace Galvinia.Common.PhysicsProvider
                         segment.TraceSeries("Warning: Cable " + calcs.CableCatalogNumber + " exceeds the terminator current limit (" + MAXIMUM_TERMINATOR_CURRENT + ").  However cold leads are still ok");
                         if (!calcs.ErrorOccurred)
                         {
-                            calcs.ErrorNumber = e_ErrorNumber.WarningCableExceedsTerminatorCurrentButNotColdLeads;
+                            calcs.ErrorNumber = e_ErrorNumber.ExceedsTerminatorLimit;
                         }			
                     }
 				}
@@ -690,7 +690,7 @@ namespace Galvinia.Common.PhysicsProvider
                 if (oCalcs.CableOutputNominalImperial > 80d)
 				{
 					oSegment.TraceSeries("Error: nominal cable output exceeds 80 W/ft.");
-                    oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsGlobalMaximum;
+                    oCalcs.ErrorNumber = e_ErrorNumber.ExcessiveCableOutput;
 					return;
 				}
 			}
@@ -707,14 +707,14 @@ namespace Galvinia.Common.PhysicsProvider
 						if (oCalcs.CableOutputNominalImperial > 39d)
 						{
 							oSegment.TraceSeries("Error: nominal cable output exceeds 39 W/ft.");
-                            oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsAgencyMaximumHazardous;
+                            oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsApprovalAgency;
 							return;
 						}
 					}
 					else if (oCalcs.CableOutputNominalImperial > 50d)
 					{
 						oSegment.TraceSeries("Error: nominal cable output exceeds 50 W/ft.");
-                        oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsAgencyMaximumHazardous; // there is no place in terms of UI to show no-hazard limit is exceeded, so just use the hazard one, as the value converging is not exact anyway.  Too close and not worth fixing.
+                        oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsApprovalAgency; // there is no place in terms of UI to show no-hazard limit is exceeded, so just use the hazard one, as the value converging is not exact anyway.  Too close and not worth fixing.
 						return;
 					}
 				}
@@ -726,7 +726,7 @@ namespace Galvinia.Common.PhysicsProvider
 				if (oCalcs.CableFamily.EnumValue == e_CableFamily.TESH && oCalcs.CableOutputBottomOfWindowImperial * 3.28 > 25d)
 				{
 					oSegment.TraceSeries("Error: cable output exceeds approval agency.");
-                    oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsAgencyMaximumHazardous;       // there is no place in terms of UI to show no-hazard limit is exceeded, so just use the hazard one, as the value converging is not exact anyway.  Too close and not worth fixing.
+                    oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsApprovalAgency;       // there is no place in terms of UI to show no-hazard limit is exceeded, so just use the hazard one, as the value converging is not exact anyway.  Too close and not worth fixing.
 					return;
 				}
 			}
@@ -739,7 +739,7 @@ namespace Galvinia.Common.PhysicsProvider
 					if (oCalcs.CableOutputBottomOfWindowImperial * 3.28 > 30d)
 					{
 						oSegment.TraceSeries("Error: cable output exceeds approval agency.");
-                        oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsAgencyMaximumHazardous;		// there is no place in terms of UI to show no-hazard limit is exceeded, so just use the hazard one, as the value converging is not exact anyway.  Too close and not worth fixing.
+                        oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsApprovalAgency;		// there is no place in terms of UI to show no-hazard limit is exceeded, so just use the hazard one, as the value converging is not exact anyway.  Too close and not worth fixing.
 						return;
 					}
 				}
@@ -806,19 +806,19 @@ namespace Galvinia.Common.PhysicsProvider
 					if (bDivision1ZoneNEC && dMaxCableTempMetricOrImperial > dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC/CEC Division 1.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_CEC_Division_1;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSOrCanadaDivision1;
 						return;
 					}
 					if (bDivision1ZoneAT && dMaxCableTempMetricOrImperial > dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC/CEC Division 1.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_CEC_Division_1;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSOrCanadaDivision1;
 						return;
 					}
 					if (bDivision2ZoneNEC && dMaxCableTempMetricOrImperial > dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC/CEC Division 2.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_CEC_Division_2;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSOrCanadaDivision2;
 						return;
 					}
 					// For Division 2 with an autoignition temperature, reaching the limit exactly
@@ -826,7 +826,7 @@ namespace Galvinia.Common.PhysicsProvider
 					if (bDivision2ZoneAT && dMaxCableTempMetricOrImperial >= dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC/CEC Division 2.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_CEC_Division_2;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSOrCanadaDivision2;
 						return;
 					}
 
@@ -835,7 +835,7 @@ namespace Galvinia.Common.PhysicsProvider
 						if (dMaxCableTempMetricOrImperial > oCalcs.Cable.MaxHazSheathTempC)
 						{
 							oCalcs.Segment.TraceSeries("Error: cable maximum hazardous sheath temperature exceeded.");
-							oCalcs.ErrorNumber = e_ErrorNumber.MaxHazardousSheathTemperatureExceeded;
+							oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureHazardous;
 							return;
 						}
 					}
@@ -850,25 +850,25 @@ namespace Galvinia.Common.PhysicsProvider
 					if (bDivision1ZoneNEC && dMaxCableTempMetricOrImperial > dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC Zone 1.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_Zone_1;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSZone1;
 						return;
 					}
 					if (bDivision1ZoneAT && dMaxCableTempMetricOrImperial > dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC Zone 1.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_Zone_1;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSZone1;
 						return;
 					}
 					if (bDivision2ZoneNEC && dMaxCableTempMetricOrImperial > dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC Zone 2.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_Zone_2;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSZone2;
 						return;
 					}
 					if (bDivision2ZoneAT && dMaxCableTempMetricOrImperial >= dRemainingFinder)
 					{
 						oCalcs.Segment.TraceSeries("Error: sheath temperature exceeds limit for NEC Zone 2.");
-						oCalcs.ErrorNumber = e_ErrorNumber.NEC_Zone_2;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureUSZone2;
 						return;
 					}
 				}
@@ -885,7 +885,7 @@ namespace Galvinia.Common.PhysicsProvider
 							// the T3–T6 error.
 							string sError = bMoreThan200 ? "Error: sheath temperature exceeds limit for CEC T1 or T2." : "Error: sheath temperature exceeds limit for CEC T3 thru T6.";
 							oCalcs.Segment.TraceSeries(sError);
-							oCalcs.ErrorNumber = bMoreThan200 ? e_ErrorNumber.CEC_T1andT2 : e_ErrorNumber.CEC_T3thruT6;
+							oCalcs.ErrorNumber = bMoreThan200 ? e_ErrorNumber.SheathTemperatureCanadaZonesT1OrT2 : e_ErrorNumber.SheathTemperatureCanadaZonesT3ThruT6;
 							return;
 						}
 					}
@@ -897,7 +897,7 @@ namespace Galvinia.Common.PhysicsProvider
 				if (m_oCircuit.IsHazardous && dMaxCableTempMetricOrImperial > dRemainingFinder)
 				{
 					oCalcs.Segment.TraceSeries("Error: cable output exceeds approval agency.");
-					oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsAgencyMaximumHazardous;			// needs to be checked against sheath temp and write sheath temp errors as needed.
+					oCalcs.ErrorNumber = e_ErrorNumber.CableOutputExceedsApprovalAgency;			// needs to be checked against sheath temp and write sheath temp errors as needed.
 					return;
 				}
 			}
@@ -909,7 +909,7 @@ namespace Galvinia.Common.PhysicsProvider
                 if (oCalcs.MaxCableTemp > m_oCircuit.HazardousTemperature)
 				{
 					oCalcs.Segment.TraceSeries("Error: cable maximum hazardous sheath temperature exceeded.");
-					oCalcs.ErrorNumber = e_ErrorNumber.MaxHazardousSheathTemperatureExceeded;
+					oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureHazardous;
 					return;
 				}
 			}
@@ -930,7 +930,7 @@ namespace Galvinia.Common.PhysicsProvider
                     if (dMaxCableTempCompare > cableMaximumAllowedSheathTempInUserUnits)
 					{
 						oCalcs.Segment.TraceSeries("Error: cable maximum hazardous sheath temperature exceeded.");
-						oCalcs.ErrorNumber = e_ErrorNumber.MaxHazardousSheathTemperatureExceeded;
+						oCalcs.ErrorNumber = e_ErrorNumber.SheathTemperatureHazardous;
 						return;
 					}
 				}
@@ -967,7 +967,7 @@ namespace Galvinia.Common.PhysicsProvider
 
                 if (!foundCables.Any())
                 {
-                    calcs.ErrorNumber = e_ErrorNumber.SegmentResistanceRequirementError;
+                    calcs.ErrorNumber = e_ErrorNumber.NoCableMeetsMinimumResistanceRequirement;
                     oSegment.TraceSeries("Error: unable to find a series cable with a valid resistance for segment.");
                     return false;
                 }
@@ -979,7 +979,7 @@ namespace Galvinia.Common.PhysicsProvider
 
 				if (oFoundCable == null)
 				{
-					calcs.ErrorNumber = e_ErrorNumber.TripCurrent;
+					calcs.ErrorNumber = e_ErrorNumber.AmperageExceedsBreakerSize;
 					oSegment.TraceSeries(calcs.ErrorNumberDescription);
 					return false;
 				}
@@ -1025,18 +1025,18 @@ namespace Galvinia.Common.PhysicsProvider
 
 			// Control types other than these two check the hazardous conductor limit whenever a
 			// division or zone is set.
-			if (!EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensingControl) &&
+			if (!EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensed) &&
 				m_oCircuit.ElectricalStandardsDivisionOrZone != null)
 			{
 				int hazardousMaximumConductorTemperatureLimitInDegreesFahrenheit = calcs.Cable.MaxHazConductorTempF;
 				if (seriesCable.ConductorTemperatureImperial > hazardousMaximumConductorTemperatureLimitInDegreesFahrenheit)
 				{
 					oSegment.TraceSeries("Error: cable maximum hazardous conductor temperature exceeded.");
-					calcs.ErrorNumber = e_ErrorNumber.MaxHazardousConductorTemperatureExceeded;
+					calcs.ErrorNumber = e_ErrorNumber.HazardousConductorTemperature;
 					return;
 				}
 			}
-			else if (EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensingControl) &&
+			else if (EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensed) &&
                 (m_oCircuit.ElectricalStandardsClass == null || !m_oCircuit.ElectricalStandardsClass.IsOrdinary))
 			{
 				if (m_oCircuit.ControlLimitedSetpoint != null)
@@ -1046,8 +1046,8 @@ namespace Galvinia.Common.PhysicsProvider
 					if (seriesCable.ConductorTemperatureImperial > hazardousMaximumConductorTemperatureLimitInDegreesFahrenheit)
 					{
 						oSegment.TraceSeries("Error: cable maximum hazardous conductor temperature exceeded.");
-						calcs.ErrorNumber = e_ErrorNumber.MaxHazardousConductorTemperatureExceeded;
-						m_cxnOutputDesign.ErrorCode = e_ErrorNumber.MaxHazardousConductorTemperatureExceeded;
+						calcs.ErrorNumber = e_ErrorNumber.HazardousConductorTemperature;
+						m_cxnOutputDesign.ErrorCode = e_ErrorNumber.HazardousConductorTemperature;
 						return;
 					}
 
@@ -1113,18 +1113,18 @@ namespace Galvinia.Common.PhysicsProvider
 
 				}
 			}
-			else if (!EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensingControl) &&
+			else if (!EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensed) &&
                 m_oCircuit.ElectricalStandardsClass != null && m_oCircuit.ElectricalStandardsClass.IsOrdinary)
 			{
 				int hazardousMaximumConductorTemperatureLimitInDegreesFahrenheit = calcs.Cable.MaxHazConductorTempF;
 				if (seriesCable.ConductorTemperatureImperial > hazardousMaximumConductorTemperatureLimitInDegreesFahrenheit)
 				{
 					oSegment.TraceSeries("Error: cable maximum hazardous conductor temperature exceeded.");
-					calcs.ErrorNumber = e_ErrorNumber.MaxHazardousConductorTemperatureExceeded;
+					calcs.ErrorNumber = e_ErrorNumber.HazardousConductorTemperature;
 					return;
 				}
 			}
-			else if (EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensingControl) &&
+			else if (EnumHelper.ValueIn(m_oCircuit.TemperatureControlType.EnumValue, e_TemperatureControl.Pipe_ConstantWattage_MaintainOnly, e_TemperatureControl.PipeSensed) &&
                 m_oCircuit.ElectricalStandardsClass != null && m_oCircuit.ElectricalStandardsClass.IsOrdinary)
 			{
 				if (m_oCircuit.ControlLimitedSetpoint != null)
@@ -1133,7 +1133,7 @@ namespace Galvinia.Common.PhysicsProvider
 					if (seriesCable.ConductorTemperatureImperial > hazardousMaximumConductorTemperatureLimitInDegreesFahrenheit)
 					{
 						oSegment.TraceSeries("Error: cable maximum hazardous conductor temperature exceeded.");
-                        calcs.ErrorNumber = e_ErrorNumber.MaxHazardousConductorTemperatureExceeded;
+                        calcs.ErrorNumber = e_ErrorNumber.HazardousConductorTemperature;
 						return;
 					}
 				}
@@ -1297,7 +1297,7 @@ namespace Galvinia.Common.PhysicsProvider
 				if (dMaintenanceTempMetricOrImperial > 1500)
 				{
 					oSegment.TraceSeries("Error: maintenance temperature exceeds 1500 degrees.");
-					oCalcs.ErrorNumber = e_ErrorNumber.MaxHazardousMaintenanceTemperatureExceeded;
+					oCalcs.ErrorNumber = e_ErrorNumber.HazardousTemperatureLimit;
 					break;
 				}
 			}
@@ -1413,7 +1413,7 @@ namespace Galvinia.Common.PhysicsProvider
 				if (dMaintenanceTempMetricOrImperial > 1500)
 				{
 					oSegment.TraceSeries("Error: maintenance temperature exceeds 1500 degrees.");
-					oCalcs.ErrorNumber = e_ErrorNumber.MaxHazardousMaintenanceTemperatureExceeded;
+					oCalcs.ErrorNumber = e_ErrorNumber.HazardousTemperatureLimit;
 					break;
 				}
 			}
@@ -1432,13 +1432,13 @@ namespace Galvinia.Common.PhysicsProvider
 			if (dMaximumCurrent > m_oCircuit.CircuitBreakerSize)
 			{
 				TracePhysicsHelper.TraceSeries(string.Format(CultureInfo.InvariantCulture, "Error: Circuit's maximum current ({0}) exceeds the circuit breaker size ({1}).", dMaximumCurrent, m_oCircuit.CircuitBreakerSize));
-				oConnectionOutputDesign.ErrorCode = e_ErrorNumber.CircuitBreakerLoadExceeded;
+				oConnectionOutputDesign.ErrorCode = e_ErrorNumber.CircuitBreakerLoad;
 				return false;
 			}
 			if (dTopOfWindowOperatingCurrent > m_oCircuit.CircuitBreakerSize * OPERATING_CURRENT_BREAKER_SIZE_PERCENTAGE)
 			{
 				TracePhysicsHelper.TraceSeries(string.Format(CultureInfo.InvariantCulture, "Error: Circuit's top of window operating current ({0}) exceeds the circuit breaker's operating current limit ({1}).", dTopOfWindowOperatingCurrent, m_oCircuit.CircuitBreakerSize * OPERATING_CURRENT_BREAKER_SIZE_PERCENTAGE));
-				oConnectionOutputDesign.ErrorCode = e_ErrorNumber.CircuitBreakerLoadExceeded;
+				oConnectionOutputDesign.ErrorCode = e_ErrorNumber.CircuitBreakerLoad;
 				return false;
 			}
 			return true;

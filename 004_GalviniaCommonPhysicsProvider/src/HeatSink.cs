@@ -48,7 +48,7 @@ namespace Galvinia.Common.PhysicsProvider
             string sTrace2 = "{0} for heat sink type {1} {2}, per heat sink allowance of {3}";
             // A given heater length is already a cable length, so this path skips the
             // power-to-length conversion that every other calculation type uses.
-            if (eCalculationType == e_HeatSinkCableCalculation.HeatLoss)
+            if (eCalculationType == e_HeatSinkCableCalculation.CalculateHeatLoss)
             {
                 double? dHeaterLength = oHeatSinkPipeProperty.HeaterLengthImperial;
                 if (!dHeaterLength.HasValue)
@@ -91,7 +91,7 @@ namespace Galvinia.Common.PhysicsProvider
                         sCalculationType = "match specified power";
                         dHeatLossOrPowerToUseImperial = dTotalWatts.Value;
                         break;
-                    case e_HeatSinkCableCalculation.SpecifyPipeLength://User specified the equivalent length of pipe to use as a heat sink.
+                    case e_HeatSinkCableCalculation.SpecifyEquivalentPipeLength://User specified the equivalent length of pipe to use as a heat sink.
                         double? dEquivalentPipeLengthImperial = oHeatSinkPipeProperty.EquivalentPipeLengthImperial;
                         if (!dEquivalentPipeLengthImperial.HasValue)
                             throw new GalviniaBaseException(string.Format(CultureInfo.CurrentCulture, ExternalMessages.EX_NoMatchingHeatSinkPipeLength_FORMAT, sNominalPipeInEnglishUnits, sHeatSinkName));
@@ -100,7 +100,7 @@ namespace Galvinia.Common.PhysicsProvider
                         //Get the Q for the diameter of the pipe for calculation.
                         dHeatLossOrPowerToUseImperial = dEquivalentPipeLengthImperial.Value * oCalcs.HeatLossImperial;
                         break;
-                    case e_HeatSinkCableCalculation.CalculateHeatSinkAllowance://User wants this application to calculate the heat.
+                    case e_HeatSinkCableCalculation.CalculateHeatLoss://User wants this application to calculate the heat.
                         sCalculationType = "calculate heat sink allowance";
                         // Only valves and supports have a heat loss model. Any other type throws,
                         // even when the calculation type is supported.
@@ -348,7 +348,7 @@ namespace Galvinia.Common.PhysicsProvider
                                ).FirstOrDefault();
 
             //If the insulation size is 'standard', the insulation must also fit the channel of the cable
-            if (oSegmentHeatSink.Segment.InsulationSize.EnumValue == e_InsulationSize.Standard)
+            if (oSegmentHeatSink.Segment.InsulationSize.EnumValue == e_InsulationSize.LineSized)
             {
                 //Add the height of the channel
                 double channelHeight = (oCalcs.SpiralRatio > 1d ? oCalcs.CableFamily.SpiralChannelHeight.Value : oCalcs.CableFamily.StandardChannelHeight).ConvertImperialToProperUnitOfMeasure(eInsulationUnit);

@@ -41,7 +41,7 @@ namespace Galvinia.Common.PhysicsProvider
                 // If the time to temp is greater than the desired, set an error number
                 if (heatUpCoolDownPts.Select(x => x.Time).Max() > seg.Circuit.DesiredTimeToTemp)
                 {
-                    m_cxnOutputDesign[seg].ErrorNumber = e_ErrorNumber.HeatUpTimeInadequate;
+                    m_cxnOutputDesign[seg].ErrorNumber = e_ErrorNumber.WarningTimeToTemperatureIsLongerThanDesired;
                 }
             }
 

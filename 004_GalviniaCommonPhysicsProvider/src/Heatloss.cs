@@ -83,7 +83,7 @@ namespace Galvinia.Common.PhysicsProvider
             e_MillimetersOrInchesUnit eMillimetersOrInchesUnit = oSegment.Circuit.Project.Unit.InsulationUnitEnum;
 
             // Double layer. Remember that SegmentItemValidation will guarantee that for double layered insulation, both width and thickness must be specified. 
-            if (oSegment.Connection.Circuit.AnalysisType.EnumValue == e_AnalysisType.E_DOUBLE_LAYER)
+            if (oSegment.Connection.Circuit.AnalysisType.EnumValue == e_AnalysisType.DoubleLayerInsulation)
             {
                 // Only checked in debug builds. In a release build a null dimension fails inside
                 // GetOuterInsulationDimensionForDoubleLayerInsulation.
@@ -106,7 +106,7 @@ namespace Galvinia.Common.PhysicsProvider
                 // contact resistance always applies.
                 dHeatLoss = CalculateHeatLossForOneInsulationLayer
                 (
-                    e_InsulationSize.DEFAULT,
+                    e_InsulationSize.LineSized,
                     oSegment.NonPipeTouchingInsulationType,
                     oNonPipeTouchingInsulationDimension.ActualOuterDiameter.ConvertToImperial(eMillimetersOrInchesUnit),
                     oNonPipeTouchingInsulationDimension.ActualInnerDiameter.ConvertToImperial(eMillimetersOrInchesUnit),

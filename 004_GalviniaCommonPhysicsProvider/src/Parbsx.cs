@@ -279,7 +279,7 @@ namespace Galvinia.Common.PhysicsProvider
 			if (oSegment.PipeType.IsMetallic && oSegment.Connection.InstallationMethod.IsAluminumTape)
 			{
 				// apply the aluminum tape factor to Q
-				double dAlAdder = Parcable.CalcPowerAdjustmentForAluminumOnMetal(dQCable, e_CableFamily.ParBSX);
+				double dAlAdder = Parcable.CalcPowerAdjustmentForAluminumOnMetal(dQCable, e_CableFamily.BSX);
 				dQCable *= dAlAdder;
 
 				// need to cacl an equiv ss temp for U value calcs
@@ -363,7 +363,7 @@ namespace Galvinia.Common.PhysicsProvider
 						if (oSegment.PipeType.IsMetallic && oSegment.Connection.InstallationMethod.IsAluminumTape)
 						{
 							// apply the aluminum tape factor to Q
-							double dAlAdder = Parcable.CalcPowerAdjustmentForAluminumOnMetal(dAmpQForFBT, e_CableFamily.ParBSX);
+							double dAlAdder = Parcable.CalcPowerAdjustmentForAluminumOnMetal(dAmpQForFBT, e_CableFamily.BSX);
 							dAmpQForFBT *= dAlAdder;
 						}
 

@@ -105,23 +105,23 @@ namespace Galvinia.Common.PhysicsProvider
             // the static methods in this class, throws.
             switch (eCableFamily)
             {
-            case e_CableFamily.XBSX:
+            case e_CableFamily.BSX:
                 return new Parbsx();
             case e_CableFamily.HPT:
                 return new Parhpt();
-            case e_CableFamily.XTK:
+            case e_CableFamily.HTSX:
                 return new Parhtsx();
-            case e_CableFamily.XBK:
+            case e_CableFamily.RSX:
                 return new Parrsx();
             case e_CableFamily.KSX:
                 return new Parksx();
-            case e_CableFamily.XTVH:
+            case e_CableFamily.VSX:
                 return new Parvsx();
-            case e_CableFamily.XTVHT:
+            case e_CableFamily.VSXHT:
                 return new Parvsxht();
-            case e_CableFamily.FP:
+            case e_CableFamily.FP_BARE:
                 return new Parfp();
-            case e_CableFamily.UZ:
+            case e_CableFamily.USX:
                 return new Parusx();
             default:
                 throw new GalviniaBaseException(string.Format(System.Globalization.CultureInfo.CurrentCulture, ExternalMessages.EX_ParallelCableFamilyIsNotSupported, Galvinia.Common.Base.EnumHelperExtensions.GetLocalizedDescription(eCableFamily)));
@@ -164,7 +164,7 @@ namespace Galvinia.Common.PhysicsProvider
                 m_temp_watts_per_circuit_mult = 1;
                 // For XTV, XTVH, XTVHT and XBSX no curve is evaluated here. lqout stays 0 unless a
                 // derived class overrides this method.
-                if (eCableFamily != e_CableFamily.XTV && eCableFamily != e_CableFamily.XTVH && eCableFamily != e_CableFamily.XTVHT && eCableFamily != e_CableFamily.XBSX)
+                if (eCableFamily != e_CableFamily.VSXOJ && eCableFamily != e_CableFamily.VSX && eCableFamily != e_CableFamily.VSXHT && eCableFamily != e_CableFamily.BSX)
                 {
                     m_qout_coef = GetQoutCoeffsPtr(iCableNum, eCableFamily);
                     // Sixth-order polynomial in temperature. GetQoutCoeffsPtr must return at least
@@ -180,7 +180,7 @@ namespace Galvinia.Common.PhysicsProvider
                     lqout = 0.1;
                 }
                 // Cable 8 of XBK gets 50% more output, before the voltage correction.
-                if (eCableFamily == e_CableFamily.XBK && iCableNum == 8)
+                if (eCableFamily == e_CableFamily.RSX && iCableNum == 8)
                 {
                     lqout *= 1.5d;
                 }
@@ -256,7 +256,7 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case e_CableFamily.XKH:
+            case e_CableFamily.HPT_OJ:
             case e_CableFamily.HPT:
 
                 switch (cable_number)
@@ -307,9 +307,9 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case e_CableFamily.XTVHT:
-            case e_CableFamily.XTVH:
-            case e_CableFamily.XTV:
+            case e_CableFamily.VSXHT:
+            case e_CableFamily.VSX:
+            case e_CableFamily.VSXOJ:
 
                 switch (cable_number)
                 {
@@ -401,7 +401,7 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case e_CableFamily.XBK:
+            case e_CableFamily.RSX:
 
                 switch (cable_number)
                 {
@@ -452,7 +452,7 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case e_CableFamily.XBSX:
+            case e_CableFamily.BSX:
 
                 // XBSX curves take the unscaled factor.
                 power_adj_factor = power_adj_factor / 100;
@@ -493,8 +493,8 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case e_CableFamily.XTK:
-            case e_CableFamily.UZ:
+            case e_CableFamily.HTSX:
+            case e_CableFamily.USX:
 
                 // XTK and UZ curves take the unscaled factor and are quadratic.
                 power_adj_factor = power_adj_factor / 100;
@@ -614,7 +614,7 @@ namespace Galvinia.Common.PhysicsProvider
                 lQout = .01;
             }
 
-            if (eCableFamily == e_CableFamily.XKH || eCableFamily == e_CableFamily.HPT)
+            if (eCableFamily == e_CableFamily.HPT_OJ || eCableFamily == e_CableFamily.HPT)
             {
                 // Aluminium tape raises XKH and HPT maximum output by 15%, before the voltage
                 // correction.
@@ -640,7 +640,7 @@ namespace Galvinia.Common.PhysicsProvider
         internal virtual double VoltageCorrectionFactor(double dPowerPerCableOutput, double dInputOperatingVoltage, e_CableFamily eCableFamily, Cable oCable)
         {
             int iCableNum = oCable.CableNumber;
-            if (eCableFamily == e_CableFamily.XKH || eCableFamily == e_CableFamily.HPT)
+            if (eCableFamily == e_CableFamily.HPT_OJ || eCableFamily == e_CableFamily.HPT)
             {
                 // Cable numbers above 7 in XKH and HPT are evaluated on a 240 V basis. Voltages
                 // above 280 are halved relative to 480, so 480 V becomes 240 V and 277 V stays as
@@ -736,9 +736,9 @@ namespace Galvinia.Common.PhysicsProvider
                 // QMax for the rest. BOW uses the operating curve.
                 if (eAmpsCalcFlag == e_AmpsCalcFlag.TOW || eAmpsCalcFlag == e_AmpsCalcFlag.MAX)
                 {
-                    if (eCableFamily == e_CableFamily.XTV || eCableFamily == e_CableFamily.XTVH || eCableFamily == e_CableFamily.XTVHT ||
-                        eCableFamily == e_CableFamily.XBSX || eCableFamily == e_CableFamily.KSX || eCableFamily == e_CableFamily.XTK ||
-                        eCableFamily == e_CableFamily.XBK || eCableFamily == e_CableFamily.HPT || eCableFamily == e_CableFamily.UZ)
+                    if (eCableFamily == e_CableFamily.VSXOJ || eCableFamily == e_CableFamily.VSX || eCableFamily == e_CableFamily.VSXHT ||
+                        eCableFamily == e_CableFamily.BSX || eCableFamily == e_CableFamily.KSX || eCableFamily == e_CableFamily.HTSX ||
+                        eCableFamily == e_CableFamily.RSX || eCableFamily == e_CableFamily.HPT || eCableFamily == e_CableFamily.USX)
                     {
                         lQout = this.CalculateQout(Temp, oSegment, oCable, dInputVoltage, 1);
                     }
@@ -836,7 +836,7 @@ namespace Galvinia.Common.PhysicsProvider
                 {
                     // These per-cable factors apply only with no insulation and only to XTV and
                     // XTVHT. XTVH is handled by the next block, with None or Thin insulation.
-                    if (eInsulationSize == e_InsulationSize.None && EnumHelper.ValueIn(eCableFamily, new[] { e_CableFamily.XTV, e_CableFamily.XTVHT }))
+                    if (eInsulationSize == e_InsulationSize.None && EnumHelper.ValueIn(eCableFamily, new[] { e_CableFamily.VSXOJ, e_CableFamily.VSXHT }))
                     {
                         switch (iCableNum)
                         {
@@ -858,7 +858,7 @@ namespace Galvinia.Common.PhysicsProvider
                                 break;
                         }
                     }
-                    if ((eInsulationSize == e_InsulationSize.None || eInsulationSize == e_InsulationSize.Thin) && eCableFamily == e_CableFamily.XTVH)  //UL CABLES
+                    if ((eInsulationSize == e_InsulationSize.None || eInsulationSize == e_InsulationSize.Thin) && eCableFamily == e_CableFamily.VSX)  //UL CABLES
                     {
                         switch (iCableNum)
                         {
@@ -884,7 +884,7 @@ namespace Galvinia.Common.PhysicsProvider
                 }
                 else if (((int)eCableFamily >= 6 && (int)eCableFamily <= 7) || ((int)eCableFamily == 33))
                 {
-                    if (eInsulationSize == e_InsulationSize.None && EnumHelper.ValueIn(eCableFamily, new[] { e_CableFamily.XTV, e_CableFamily.XTVHT }))
+                    if (eInsulationSize == e_InsulationSize.None && EnumHelper.ValueIn(eCableFamily, new[] { e_CableFamily.VSXOJ, e_CableFamily.VSXHT }))
                     {
                         switch (iCableNum)
                         {
@@ -906,7 +906,7 @@ namespace Galvinia.Common.PhysicsProvider
                                 break;
                         }
                     }
-                    if ((eInsulationSize == e_InsulationSize.None || eInsulationSize == e_InsulationSize.Thin) && eCableFamily == e_CableFamily.XTVH)  //UL CABLES
+                    if ((eInsulationSize == e_InsulationSize.None || eInsulationSize == e_InsulationSize.Thin) && eCableFamily == e_CableFamily.VSX)  //UL CABLES
                     {
                         switch (iCableNum)
                         {
@@ -951,9 +951,9 @@ namespace Galvinia.Common.PhysicsProvider
                     // XTV(H)(T) cables (families 33,6,7)
                     switch (eCableFamily)
                     {
-                    case e_CableFamily.XTVHT:
-                    case e_CableFamily.XTV:
-                    case e_CableFamily.XTVH:
+                    case e_CableFamily.VSXHT:
+                    case e_CableFamily.VSXOJ:
+                    case e_CableFamily.VSX:
                         {
                             // For these families, the end output is taken at nominal 120 V or 240
                             // V, then multiplied by the family's correction for the end voltage.
@@ -1012,18 +1012,18 @@ namespace Galvinia.Common.PhysicsProvider
             double calculation = 1;
             switch (eCableFamily)
             {
-                case e_CableFamily.XBSX:
+                case e_CableFamily.BSX:
                     calculation = (-0.0017 * Math.Pow(lQCablePerPass, 2) + 0.0556 * lQCablePerPass + 1.0082);
                     break;
-                case e_CableFamily.XTK:
+                case e_CableFamily.HTSX:
                 case e_CableFamily.KSX:
-                case e_CableFamily.UZ:
+                case e_CableFamily.USX:
                     calculation = (-0.0005 * Math.Pow(lQCablePerPass, 2) + 0.0224 * lQCablePerPass + 1.0098);
                     break;
-                case e_CableFamily.XBK:
+                case e_CableFamily.RSX:
                     calculation = (-0.0005 * Math.Pow(lQCablePerPass, 2) + 0.031 * lQCablePerPass + 0.9994);
                     break;
-                case e_CableFamily.XKH:
+                case e_CableFamily.HPT_OJ:
                 case e_CableFamily.HPT:
                     // XKH and HPT rise slowly with power. For example, 10 W gives 1.004 + 0.051 +
                     // 0.0045 ≈ 1.06.
@@ -1098,7 +1098,7 @@ namespace Galvinia.Common.PhysicsProvider
             lQCalc = (dQCable * dUValue * 3.413 / oCable.CableArea) + dTemperature;
             // The ambient-temperature term applies only to XBSX cables 3 and 7, and only when the
             // minimum ambient is 0 or above.
-            if (eCableFamily == e_CableFamily.XBSX && dMinAmbientTemp >= 0)
+            if (eCableFamily == e_CableFamily.BSX && dMinAmbientTemp >= 0)
             {
                 if (iCableNum == 3 || iCableNum == 7)
                 {
@@ -1152,7 +1152,7 @@ namespace Galvinia.Common.PhysicsProvider
             // without a case.
             if ((int)eCableFamily >= 8 && (int)eCableFamily <= 13)
             {
-                if (eInstallationMethod == e_InstallationMethod.Channel)
+                if (eInstallationMethod == e_InstallationMethod.Channels)
                 {
                     return 1 / CableUtils.CalculateHeatTransferCoefficientBasedOnConvectionAndRadiation(dTempToUse,
                         oSegment.Circuit.MaintenanceTempImperial,
@@ -1165,7 +1165,7 @@ namespace Galvinia.Common.PhysicsProvider
                     {
                         return 1 / CableUtils.CalculateHeatTransferCoefficientForAluminumTapeAndNonMetallicPipe(oSegment);
                     }
-                    else if (eInstallationMethod == e_InstallationMethod.FixedTapesOrBanding)
+                    else if (eInstallationMethod == e_InstallationMethod.FixingTapeOrBanding)
                     {
                         return 1 / CableUtils.CalculateHeatTransferCoefficientForFixedTapeOrBandingAndNonMetallicPipe(oSegment);
                     }
@@ -1178,7 +1178,7 @@ namespace Galvinia.Common.PhysicsProvider
                         // banding is about 1/3.
                         return (0.1);
                     }
-                    else if (eInstallationMethod == e_InstallationMethod.FixedTapesOrBanding)
+                    else if (eInstallationMethod == e_InstallationMethod.FixingTapeOrBanding)
                     {
                         return (0.33333);
                     }
@@ -1189,15 +1189,15 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 case e_CableFamily.KSX_AF:
                 case e_CableFamily.KSX:
-                case e_CableFamily.XTK:
+                case e_CableFamily.HTSX:
                 case e_CableFamily.XTK_MI:
-                case e_CableFamily.XTV:
-                case e_CableFamily.XTVHT:
-                case e_CableFamily.XTVH:
-                case e_CableFamily.UZ:
+                case e_CableFamily.VSXOJ:
+                case e_CableFamily.VSXHT:
+                case e_CableFamily.VSX:
+                case e_CableFamily.USX:
                     // Standard insulation uses a different linear fit than every other insulation
                     // size, including None.
-                    if (eInsulationSize == e_InsulationSize.Standard)
+                    if (eInsulationSize == e_InsulationSize.LineSized)
                     {
                         lCalculation = 1 / (0.0869 * dQCable + 0.0168 * dTempToUse + 1.85);
                     }
@@ -1206,12 +1206,12 @@ namespace Galvinia.Common.PhysicsProvider
                         lCalculation = 1 / (0.0385 * dQCable + 0.0109 * dTempToUse + 2.43);
                     }
                     break;
-                case e_CableFamily.XBK:
-                case e_CableFamily.XBSX:
+                case e_CableFamily.RSX:
+                case e_CableFamily.BSX:
                     // This is 1/4.7, fixed regardless of power and temperature.
                     lCalculation = 0.2127659574468085;
                     break;
-                case e_CableFamily.XKH:
+                case e_CableFamily.HPT_OJ:
 
                     // XKH cable numbers group in fours (n, n+4, n+8) sharing one fit. The fit
                     // gives a resistance, which is inverted below. A cable number outside 0–11
@@ -1340,7 +1340,7 @@ namespace Galvinia.Common.PhysicsProvider
         {
             // Channel installation takes precedence over pipe material. Metallic pipe without a
             // channel is never derated.
-            if (oSegment.Connection.InstallationMethod.EnumValue == e_InstallationMethod.Channel)
+            if (oSegment.Connection.InstallationMethod.EnumValue == e_InstallationMethod.Channels)
             {
                 return (CableUtils.GetChannelDeratingFactor(oSegment, oCableFamily));
             }
@@ -1805,8 +1805,8 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case (e_CableFamily.XTK):
-            case (e_CableFamily.UZ):
+            case (e_CableFamily.HTSX):
+            case (e_CableFamily.USX):
                 switch (iCableType)
                 {
                 case 0:
@@ -2290,9 +2290,9 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case (e_CableFamily.XTV):
-            case (e_CableFamily.XTVHT):
-            case (e_CableFamily.XTVH):
+            case (e_CableFamily.VSXOJ):
+            case (e_CableFamily.VSXHT):
+            case (e_CableFamily.VSX):
                 switch (iCableType)
                 {
                 case 0:
@@ -2534,7 +2534,7 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case (e_CableFamily.XBK):
+            case (e_CableFamily.RSX):
                 // Only cable 8 of XBK has breaker factors. Other XBK cables keep the defaults.
                 if (iCableType == 8)
                 {
@@ -2580,7 +2580,7 @@ namespace Galvinia.Common.PhysicsProvider
                     }
                 }
                 break;
-            case (e_CableFamily.XBSX):
+            case (e_CableFamily.BSX):
                 switch (iCableType)
                 {
                 case 0:
@@ -2772,7 +2772,7 @@ namespace Galvinia.Common.PhysicsProvider
                     break;
                 }
                 break;
-            case (e_CableFamily.XKH):
+            case (e_CableFamily.HPT_OJ):
             case (e_CableFamily.HPT):
                 switch (iCableType)
                 {
@@ -2893,12 +2893,12 @@ namespace Galvinia.Common.PhysicsProvider
             // reports the cable error.
             if (TOW_OperatingAmps > dOperatingAmpsForCableFamily)
             {
-                return (e_ErrorNumber.IllegalCheckToughOperatingCurrentLoad);
+                return (e_ErrorNumber.OperatingAmperage);
             }
 
             if (MaxAmps > lStartupAmpsForCableFamily)
             {
-                return (e_ErrorNumber.IllegalCheckToughStartupCurrentLoad);
+                return (e_ErrorNumber.StartupAmperage);
             }
 
             // The breaker size is an integer in amps, and the comparison is strict, so exactly
@@ -2906,10 +2906,10 @@ namespace Galvinia.Common.PhysicsProvider
             if (TestOperatingAmps > iCircuitBreakerSize
                 || TestStartupAmps > iCircuitBreakerSize)
             {
-                return (e_ErrorNumber.TooManyHeaterSetsForCircuitBreaker);
+                return (e_ErrorNumber.e_NumberOfHeaterSetsGreaterThanCircuitBreakerSize);
             }
 
-            return (e_ErrorNumber.NoError);
+            return (e_ErrorNumber.Success);
         }
 
         /// <summary>
@@ -2930,15 +2930,15 @@ namespace Galvinia.Common.PhysicsProvider
             double lCableMaxPower;
             switch (eCableFamily)
             {
-            case e_CableFamily.XTV:
-            case e_CableFamily.XTVHT:
-            case e_CableFamily.XTVH:
-            case e_CableFamily.XBSX:
+            case e_CableFamily.VSXOJ:
+            case e_CableFamily.VSXHT:
+            case e_CableFamily.VSX:
+            case e_CableFamily.BSX:
             case e_CableFamily.KSX:
-            case e_CableFamily.XTK:
-            case e_CableFamily.XBK:
+            case e_CableFamily.HTSX:
+            case e_CableFamily.RSX:
             case e_CableFamily.HPT:
-            case e_CableFamily.UZ:
+            case e_CableFamily.USX:
                 // Output per pass is scaled by the spiral ratio before derating, so the derating
                 // curve sees the spiralled power.
                 lCableMaxPower = oParcable.CalculateQout(dTemperature, oSegment, oCalcs.Cable, dInputVoltage, 1) * oCalcs.SpiralRatio;

@@ -144,17 +144,17 @@ namespace Galvinia.Common.PhysicsProvider
         /// </summary>
         internal override double[] GetQoutCoeffsPtr(int iCableNum, e_CableFamily eCableFamily)
         {
-            return eCableFamily == e_CableFamily.MAX_PLUS_T ? m_qout_coef1[iCableNum] : m_qout_coef2[iCableNum];
+            return eCableFamily == e_CableFamily.HPT ? m_qout_coef1[iCableNum] : m_qout_coef2[iCableNum];
         }
 
         internal override double[] GetQmaxCoeffsPtr(int iCableNum, e_CableFamily eCableFamily)
         {
-            return eCableFamily == e_CableFamily.MAX_PLUS_T ? m_qmax_coef1[iCableNum] : m_qmax_coef2[iCableNum];
+            return eCableFamily == e_CableFamily.HPT ? m_qmax_coef1[iCableNum] : m_qmax_coef2[iCableNum];
         }
 
         internal override double[] GetVcorCoeffsPtr(int iCableNum, e_CableFamily eCableFamily)
         {
-            return eCableFamily == e_CableFamily.MAX_PLUS_T ? m_vcor_coef1[iCableNum] : m_vcor_coef2[iCableNum];
+            return eCableFamily == e_CableFamily.HPT ? m_vcor_coef1[iCableNum] : m_vcor_coef2[iCableNum];
         }
 
         /// <summary>
@@ -178,11 +178,11 @@ namespace Galvinia.Common.PhysicsProvider
                 dConductorTemp = 700;
 
             double dSlope = 0;
-            if (eCableFamily == e_CableFamily.MAX_PLUS_T)
+            if (eCableFamily == e_CableFamily.HPT)
             {
                 // Cable numbers sharing a case (n, n+4, n+8) use the same slope line, so the slope
                 // depends only on iCableNum mod 4 here.
-                if (eInsulationSize == e_InsulationSize.Standard) //standard insulation
+                if (eInsulationSize == e_InsulationSize.LineSized) //standard insulation
                 {
                     switch (iCableNum)
                     {
@@ -243,7 +243,7 @@ namespace Galvinia.Common.PhysicsProvider
             }
             // For this family, cables 0 to 3 each have their own fit, and 4 to 11 pair up as n and
             // n+4.
-            if (eCableFamily == e_CableFamily.MAX_MINUS_T)
+            if (eCableFamily == e_CableFamily.HPT_OJ)
             {
                 switch (iCableNum)
                 {
@@ -306,7 +306,7 @@ namespace Galvinia.Common.PhysicsProvider
                 dQCable = 0;
 
             // The factor here is 3.414, while CalcConductorTemp uses 3.413.
-            if (oCable.CableFamily.EnumValue == e_CableFamily.MAX_PLUS_T)
+            if (oCable.CableFamily.EnumValue == e_CableFamily.HPT)
                 dSheathTemp = (dQCable * 3.414 * dUValue) / .095 + dTemperature;
             else
                 dSheathTemp = (dQCable * 3.414 * dUValue) / .1054 + dTemperature;
@@ -324,7 +324,7 @@ namespace Galvinia.Common.PhysicsProvider
             int iCableNum = oCable.CableNumber;
             e_CableFamily eCableFamily = oCable.CableFamily.EnumValue;
 
-            if (eCableFamily == e_CableFamily.MAX_PLUS_T)
+            if (eCableFamily == e_CableFamily.HPT)
             {
                 m_temp_watts_per_circuit_mult = 1;
 

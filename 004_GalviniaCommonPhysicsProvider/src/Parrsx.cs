@@ -143,7 +143,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
               // The HIL family is passed here, while the bottom-of-window branch below passes
               // HTSX.
-              double dPowerAdjustment = CalcPowerAdjustmentForAluminumOnMetal(dQcable, e_CableFamily.HIL);
+              double dPowerAdjustment = CalcPowerAdjustmentForAluminumOnMetal(dQcable, e_CableFamily.HTSX);
               dQcable *= dPowerAdjustment;
               dTemperature = CalcEquivSteelTemp(dQcable, dInputVoltage, dTemperature, oCable, oSegment, true);
             }

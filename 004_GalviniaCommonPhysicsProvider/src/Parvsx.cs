@@ -426,11 +426,11 @@ double oj2bn_power_at_50 = power_at_50_array[power_at_50_array_index];
 application = 0;
 // Application 0 means no branch matched. In that case ManufactWindow returns 0 and the switch
 // below leaves the multiplier at 0.
-if(eInsulationSize == e_InsulationSize.VSX_12 && eCableFamily == e_CableFamily.OpenTop_VSX)
+if(eInsulationSize == e_InsulationSize.VSX_12 && eCableFamily == e_CableFamily.VSX)
 	application = 1;
-if(eInsulationSize == e_InsulationSize.VSX_16 && eCableFamily == e_CableFamily.OpenTop_VSX)
+if(eInsulationSize == e_InsulationSize.VSX_16 && eCableFamily == e_CableFamily.VSX)
 	application = 2;
-if(eCableFamily == e_CableFamily.OpenJacketOpenTop_VSX)
+if(eCableFamily == e_CableFamily.VSXOJ)
 	application = 3;
 
 double power_at_50_for_manufacturing;

@@ -71,10 +71,10 @@ namespace Galvinia.Common.PhysicsProvider
     {
       switch (eCableFamily)
       {
-        case e_CableFamily.IND:
-        case e_CableFamily.INDX:
-        case e_CableFamily.HBSIND:
-        case e_CableFamily.IND_PVC:
+        case e_CableFamily.TES:
+        case e_CableFamily.TESH:
+        case e_CableFamily.TESL:
+        case e_CableFamily.TESXL:
           // These families use a window factor of about 1/0.95, and all other families use about
           // 1/0.9. The bottom of the window uses about 1/1.1 for every family.
           return dOperatingCurrentOrPowerOutput * 1.05263;
@@ -269,7 +269,7 @@ namespace Galvinia.Common.PhysicsProvider
       {
         oSegment.TraceSeries("Error: cable maximum operating conductor temperature exceeded.");
         
-        oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperatureExceeded;
+        oCalcs.ErrorNumber = e_ErrorNumber.ConductorTemperature;
         return dMaintenanceTemperatureImperial;
       }
 
@@ -292,17 +292,17 @@ namespace Galvinia.Common.PhysicsProvider
       e_InstallationMethod eInstallationMethod = bForceFixingTapeOrBandingInstallationMethod ? e_InstallationMethod.FixingTapeOrBanding : oConnection.InstallationMethod.EnumValue;
       double dCableArea = oCalcs.Cable.CableArea;
 
-      if ((oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC) ||
+      if ((oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC_IECEx) ||
         (oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC_COMPLIANT))
       {
-        if (eFamily == e_CableFamily.IND || eFamily == e_CableFamily.INDX || eFamily == e_CableFamily.HBSIND ||
-            eFamily == e_CableFamily.IND_PVC)
+        if (eFamily == e_CableFamily.TES || eFamily == e_CableFamily.TESH || eFamily == e_CableFamily.TESL ||
+            eFamily == e_CableFamily.TESXL)
         {
           switch (eInstallationMethod)
           {
             case e_InstallationMethod.FixingTapeOrBanding:
               return CalculateHeatTransferCoefficientUsingFixingTapeOrBandingForTESFamiliesInEurope(oCalcs, dCableOutputImperial);
-            case e_InstallationMethod.AluminumTap:
+            case e_InstallationMethod.AluminumTape:
               return CalculateHeatTransferCoefficientUsingAlumniumTapeForTESFamiliesInEurope(oCalcs, dCableOutputImperial);
             case e_InstallationMethod.BSIMethodB:
               return CableUtils.CalculateHeatTransferCoefficientBasedOnConvectionAndRadiation(dSheathTemperatureImperial, dMaintenanceTemperatureImperial,
@@ -318,7 +318,7 @@ namespace Galvinia.Common.PhysicsProvider
       // fixing-tape coefficient, whatever method is configured.
       if (bRunawayCalculation)
       {
-        if (oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.NEC ||
+        if (oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.NEC_Divisions ||
             oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.UL_MAPAC ||
             oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.CSA ||
             oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.SAA)
@@ -336,7 +336,7 @@ namespace Galvinia.Common.PhysicsProvider
           return
             CalculateHeatTransferCoefficientUsingFixingTapeOrBanding(oCalcs, bStartUp, dSheathTemperatureImperial, dMaintenanceTemperatureImperial,
                                                                      dCableOutputImperial);
-        case e_InstallationMethod.AluminumTap:
+        case e_InstallationMethod.AluminumTape:
           if (oSegment.PipeType.IsMetallic)
           {
             return HEAT_TRANSFER_COEFFICIENT_FOR_ALUMINUM_TAPE_ON_METALLIC_PIPE;
@@ -349,7 +349,7 @@ namespace Galvinia.Common.PhysicsProvider
         // compound constants by whether the sheath, exposure and maintenance temperatures all stay
         // at or below 700. Other families break out and hit the unsupported-method exception.
         case e_InstallationMethod.CSASpiralWrap:
-          if (eFamily == e_CableFamily.PIN || eFamily == e_CableFamily.PIN_1 || eFamily == e_CableFamily.PIN_3)
+          if (eFamily == e_CableFamily.MIQ_2S_300 || eFamily == e_CableFamily.MIQ_2S_600 || eFamily == e_CableFamily.MIQ_1S_600)
           {
             if (dSheathTemperatureImperial <= 700 && oSegment.Connection.MaxTrueExposureTempImperial <= 700 &&
                 oSegment.Circuit.MaintenanceTempImperial <= 700)
@@ -380,10 +380,10 @@ namespace Galvinia.Common.PhysicsProvider
 
       switch (eFamily)
       {
-        case e_CableFamily.KTV:
-        case e_CableFamily.KTV_1:
-        case e_CableFamily.KTV_3:
-        case e_CableFamily.KTV_A:
+        case e_CableFamily.TEK_2C_BN:
+        case e_CableFamily.TEK_2C_BNOJ:
+        case e_CableFamily.TEK_3C_BN:
+        case e_CableFamily.TEK_3C_BNOJ:
           {
             if (bStartUp) return 9;
 
@@ -395,23 +395,23 @@ namespace Galvinia.Common.PhysicsProvider
             return CableUtils.CalculateHeatTransferCoefficientForFixedTapeOrBandingAndNonMetallicPipe(oSegment);
           }
 
-        case e_CableFamily.T99:
-        case e_CableFamily.T99_Elevator:
-        case e_CableFamily.HBSMT:
-        case e_CableFamily.HTIX:
+        case e_CableFamily.HTEK_2C_BN:
+        case e_CableFamily.HTEK_2C_BNOJ:
+        case e_CableFamily.HTEK_3C_BN:
+        case e_CableFamily.HTEK_3C_BNOJ:
           return (bStartUp ? 9 : 3);
 
-        case e_CableFamily.PIN:
-        case e_CableFamily.PIN_1:
-        case e_CableFamily.PIN_3:
-        case e_CableFamily.INDX:
-        case e_CableFamily.HBSIND:
-        case e_CableFamily.IND_PVC:
+        case e_CableFamily.MIQ_2S_300:
+        case e_CableFamily.MIQ_2S_600:
+        case e_CableFamily.MIQ_1S_600:
+        case e_CableFamily.TESH:
+        case e_CableFamily.TESL:
+        case e_CableFamily.TESXL:
           {
             return CableUtils.CalculateHeatTransferCoefficientBasedOnConvectionAndRadiation(dSheathTemperatureImperial, dMaintenanceTemperatureImperial, dCableOutput, dCableArea);
           }
 
-        case e_CableFamily.IND:
+        case e_CableFamily.TES:
           {
             if (oSegment.PipeType.IsMetallic)
             {
@@ -437,7 +437,7 @@ namespace Galvinia.Common.PhysicsProvider
 
       switch (eFamily)
       {
-        case e_CableFamily.IND:
+        case e_CableFamily.TES:
           // Cable area is clamped to 0.0383–0.052, presumably the range the area polynomial is
           // fitted over.
           if (dCableArea > 0.052) dCableArea = 0.052;
@@ -449,9 +449,9 @@ namespace Galvinia.Common.PhysicsProvider
                   (6305684 * Math.Pow(dCableArea, 4) - 1182901 * Math.Pow(dCableArea, 3) + 83375.12 * Math.Pow(dCableArea, 2) - 2619.359 * dCableArea + 31.44193) * dCableOutput +
                   (-485499.1 * Math.Pow(dCableArea, 3) + 81796.46 * Math.Pow(dCableArea, 2) - 4590.742 * dCableArea + 87.72422)) * ((0.09681 * dCableOutput) + 1.0286);
 
-        case e_CableFamily.INDX:
-        case e_CableFamily.HBSIND:
-        case e_CableFamily.IND_PVC:
+        case e_CableFamily.TESH:
+        case e_CableFamily.TESL:
+        case e_CableFamily.TESXL:
           // These families first map their area onto the IND area scale, with fixed values outside
           // 0.0425–0.0546. They then apply the same clamp as IND.
           if (dCableArea < 0.0425)
@@ -482,7 +482,7 @@ namespace Galvinia.Common.PhysicsProvider
 
       switch (eFamily)
       {
-        case e_CableFamily.IND:
+        case e_CableFamily.TES:
           if (dCableArea > 0.052) dCableArea = 0.052;
           if (dCableArea < 0.0383) dCableArea = 0.0383;
 
@@ -491,9 +491,9 @@ namespace Galvinia.Common.PhysicsProvider
                   (-1851347 * Math.Pow(dCableArea, 4) + 351387.2 * Math.Pow(dCableArea, 3) - 24898.04 * Math.Pow(dCableArea, 2) + 779.7929 * dCableArea - 9.123012) * Math.Pow(dCableOutput, 2) +
                   (6305684 * Math.Pow(dCableArea, 4) - 1182901 * Math.Pow(dCableArea, 3) + 83375.12 * Math.Pow(dCableArea, 2) - 2619.359 * dCableArea + 31.44193) * dCableOutput +
                   (-485499.1 * Math.Pow(dCableArea, 3) + 81796.46 * Math.Pow(dCableArea, 2) - 4590.742 * dCableArea + 87.72422);
-        case e_CableFamily.INDX:
-        case e_CableFamily.HBSIND:
-        case e_CableFamily.IND_PVC:
+        case e_CableFamily.TESH:
+        case e_CableFamily.TESL:
+        case e_CableFamily.TESXL:
           if (dCableArea < 0.0425)
             dCableArea = 0.0388000350;
           else if (dCableArea > 0.0546)
@@ -519,7 +519,7 @@ namespace Galvinia.Common.PhysicsProvider
     {
       if (oCalcs.PipeTraceRatio == 1)
       {
-        if (oCalcs.CableFamily.EnumValue == e_CableFamily.INDX)
+        if (oCalcs.CableFamily.EnumValue == e_CableFamily.TESH)
         {
           // This temperature offset is an empirical fit in bottom-of-window output and cable area,
           // for INDX with one trace per pipe. Negative results are floored at 0, so the adjustment
@@ -571,40 +571,40 @@ namespace Galvinia.Common.PhysicsProvider
 
       switch (eFamily)
       {
-        case e_CableFamily.KTV:
+        case e_CableFamily.TEK_2C_BN:
           return (142.24 * Math.Pow(dAreaInches, 2) - 44.824 * dAreaInches + 4.8046) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.KTV_1:
+        case e_CableFamily.TEK_2C_BNOJ:
           return (170.96 * Math.Pow(dAreaInches, 2) - 56.149 * dAreaInches + 6.4784) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.KTV_3:
+        case e_CableFamily.TEK_3C_BN:
           return (92.472 * Math.Pow(dAreaInches, 2) - 30.107 * dAreaInches + 3.8621) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.KTV_A:
+        case e_CableFamily.TEK_3C_BNOJ:
           return (140.86 * Math.Pow(dAreaInches, 2) - 47.182 * dAreaInches + 6.085) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.T99:
+        case e_CableFamily.HTEK_2C_BN:
           return (254.97 * Math.Pow(dAreaInches, 2) - 74.598 * dAreaInches + 7.0139) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.T99_Elevator:
+        case e_CableFamily.HTEK_2C_BNOJ:
           return (244.67 * Math.Pow(dAreaInches, 2) - 75.537 * dAreaInches + 7.9961) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.HBSMT:
+        case e_CableFamily.HTEK_3C_BN:
           return (173.74 * Math.Pow(dAreaInches, 2) - 52.52 * dAreaInches + 5.8718) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.HTIX:
+        case e_CableFamily.HTEK_3C_BNOJ:
           return (161.62 * Math.Pow(dAreaInches, 2) - 53.987 * dAreaInches + 7.1053) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.PIN:
+        case e_CableFamily.MIQ_2S_300:
           return (62.695 * Math.Pow(dAreaInches, 2) - 9.112 * dAreaInches + 0.6382) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.PIN_1:
+        case e_CableFamily.MIQ_2S_600:
           return (86.77 * Math.Pow(dAreaInches, 2) - 11.393 * dAreaInches + 0.7625) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.PIN_3:
+        case e_CableFamily.MIQ_1S_600:
           return (-346.59 * Math.Pow(dAreaInches, 3) + 94.436 * Math.Pow(dAreaInches, 2) - 9.7414 * dAreaInches + 0.5482) * dCableOutput + dSheathTemperatureImperial;
 
-        case e_CableFamily.IND:
+        case e_CableFamily.TES:
           double dRadiusOfCableFt = 0.0023;
           double dRadiusOfHeaterFt = 0.0018083333333333335;
 
@@ -625,12 +625,12 @@ namespace Galvinia.Common.PhysicsProvider
           // the result is NaN.
           return (dCableOutput * 3.413 * (dLCR * (Math.Log(dR2Ratio / dR1Ratio) + Math.Log(dSelfHeatingEquation / dForeignHeatingEquation)))) + dSheathTemperatureImperial;
 
-        case e_CableFamily.INDX:
-        case e_CableFamily.HBSIND:
-        case e_CableFamily.IND_PVC:
+        case e_CableFamily.TESH:
+        case e_CableFamily.TESL:
+        case e_CableFamily.TESXL:
           dSelfHeatingEquation = oCalcs.Cable.CableArea / 6.28318;
           // Only INDX with a cable number above 2 uses the thinner cable radius.
-          if (oCalcs.Cable.CableNumber > 2 && eFamily == e_CableFamily.INDX)
+          if (oCalcs.Cable.CableNumber > 2 && eFamily == e_CableFamily.TESH)
           {
             dRadiusOfCableFt = 0.002950;
           }
@@ -665,11 +665,11 @@ namespace Galvinia.Common.PhysicsProvider
       Circuit oCircuit = oConnection.Circuit;
       double dConstant;
 
-      if ((oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC) ||
+      if ((oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC_IECEx) ||
         (oCircuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC_COMPLIANT))
       {
-        if (eFamily == e_CableFamily.IND || eFamily == e_CableFamily.INDX || eFamily == e_CableFamily.HBSIND ||
-            eFamily == e_CableFamily.IND_PVC)
+        if (eFamily == e_CableFamily.TES || eFamily == e_CableFamily.TESH || eFamily == e_CableFamily.TESL ||
+            eFamily == e_CableFamily.TESXL)
         {
           dConstant = 3.413;
         }

@@ -455,12 +455,12 @@ namespace Galvinia.Client.Main
             {
                 int errorNum = 0;
                 var updateFileNames = DatabaseUtils
-                    .GetUpdateFileNames(e_EnvironmentType.Production)
+                    .GetUpdateFileNames(e_EnvironmentType.Local)
                     .Select(filename => DatabaseUtils.GetFilePath(filename))
                     .ToArray();
                 var connection = new SqlConnection(selectedProject.ConnectionString);
                 DatabaseUtils.UpgradeDatabase(
-                    connection, e_EnvironmentType.Production,
+                    connection, e_EnvironmentType.Local,
                     updateFileNames, ver,
                     ConfigurationManager.AppSettings["LocalConfigurationTable"],
                     true, ref errorNum, null);
@@ -541,7 +541,7 @@ namespace Galvinia.Client.Main
             {
                 int errorNum = 0;
                 var updateFileNames = DatabaseUtils
-                    .GetUpdateFileNames(e_EnvironmentType.Production)
+                    .GetUpdateFileNames(e_EnvironmentType.Local)
                     .Select(filename => DatabaseUtils.GetFilePath(filename))
                     .ToArray();
                 var connection = new SqlConnection(selectedProject.ConnectionString);
@@ -549,7 +549,7 @@ namespace Galvinia.Client.Main
                 // UpgradeDatabase along with the update script paths.
                 Assembly asm = Assembly.GetAssembly(typeof(Galvinia.Server.Tools.DBTool.Program));
                 DatabaseUtils.UpgradeDatabase(
-                    connection, e_EnvironmentType.Production,
+                    connection, e_EnvironmentType.Local,
                     updateFileNames, ver,
                     ConfigurationManager.AppSettings["LocalConfigurationTable"],
                     true, ref errorNum, asm);

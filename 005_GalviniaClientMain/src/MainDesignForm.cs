@@ -990,7 +990,7 @@ namespace Galvinia.Client.Main
             }
 
             this.SafeUseWaitCursor(() => DomainHeatTraceContext.Physics.DesignCircuit(circuit));
-            if (circuit.DesignCircuit.DesignError.EnumValue == e_ErrorNumber.PhysicsException)
+            if (circuit.DesignCircuit.DesignError.EnumValue == e_ErrorNumber.UnexpectedExceptionInCalculationsLibrary)
             {
                 Messages.Show(Messages.CalculationsLibraryException);
                 return false;

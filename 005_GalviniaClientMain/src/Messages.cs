@@ -125,15 +125,15 @@ namespace Galvinia.Client.Main
             // otherwise Math.Ceiling(1009.61538461587) is 1010 and dividing by 100 gives 10.1.
             // This is a double, so the current culture formats it, e.g. "10,1" under a
             // comma-decimal culture.
-            double CSMax = (usGeneral == Common.Base.Units.UnitSystem.US) ? 70 : Math.Ceiling(1009.61538461587) / 100;
+            double CSMax = (usGeneral == Common.Base.Units.UnitSystem.Imperial) ? 70 : Math.Ceiling(1009.61538461587) / 100;
             // The unit symbol follows usGeneral, the same unit system that picked CSMax, so the
             // number and its unit always agree.
-            string CSMaxUnit = UnitUtilities.GetUnitSymbol(UnitType.TemperatureDifference, usGeneral, UnitScale.Normal);
+            string CSMaxUnit = UnitUtilities.GetUnitSymbol(UnitType.Temperature, usGeneral, UnitScale.Normal);
 
             // Length limit for the same message: 12 for US pipe units, 300 otherwise. It is a
             // decimal, unlike CSMax, and each limit follows its own unit system, so the two halves
             // of the text can mix US and non-US units.
-            decimal PipeLMax = (usPipe == Common.Base.Units.UnitSystem.US) ? 12 : 300;
+            decimal PipeLMax = (usPipe == Common.Base.Units.UnitSystem.Imperial) ? 12 : 300;
             // The symbol follows usPipe, the same unit system that picked PipeLMax. No UnitScale
             // is passed here, unlike the call for the temperature difference.
             string PipeLMaxUnit = UnitUtilities.GetUnitSymbol(UnitType.Length, usPipe);
@@ -668,7 +668,7 @@ namespace Galvinia.Client.Main
         public static readonly Lazy<Message> ConfirmDeleteAllSegmentHeatSinksInCircuit = new Lazy<Message>(() => new Message()
         {
             MessageType = MessageType.Confirmation,
-            Text = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Message_ConfirmDeleteAllSegmentHeatSinksInCircuit_Text_FORMAT1, e_AnalysisType.HeatLoss.GetLocalizedDescription()),
+            Text = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Message_ConfirmDeleteAllSegmentHeatSinksInCircuit_Text_FORMAT1, e_AnalysisType.TemperatureMaintenance.GetLocalizedDescription()),
             Caption = ExternalMessages.UI_Message_ConfirmDeleteAllSegmentHeatSinksInCircuit_Caption
         });
 

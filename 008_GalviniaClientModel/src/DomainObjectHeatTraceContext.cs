@@ -1659,7 +1659,7 @@ namespace Galvinia.Client.Model
                 NodeStart = new Node
                 {
                     NodeID = Guid.NewGuid(),
-                    NodeType = ReferenceDataStore.NodeTypes.Get((int)NodeTypes.Midpoint)
+                    NodeType = ReferenceDataStore.NodeTypes.Get((int)NodeTypes.Power)
                 },
                 NodeEnd = new Node
                 {

@@ -90,11 +90,11 @@ namespace Galvinia.Client.Model
 
         // Changing is raised before the field is set and Changed after, so handlers see the old
         // and then the new selection.
-        RaiseEntityChanging(CompuTraceEntityType.ExternalLoadCircuit, oldExternalLoadCircuitID, newExternalLoadCircuitID);
+        RaiseEntityChanging(CompuTraceEntityType.ExternalLoad, oldExternalLoadCircuitID, newExternalLoadCircuitID);
 
         _ExternalLoadCircuit = value;
 
-        RaiseEntityChanged(CompuTraceEntityType.ExternalLoadCircuit, newExternalLoadCircuitID);
+        RaiseEntityChanged(CompuTraceEntityType.ExternalLoad, newExternalLoadCircuitID);
       }
     }
 
@@ -147,7 +147,7 @@ namespace Galvinia.Client.Model
           OnProjectPropertyChanged(e);
           break;
        
-        case CompuTraceEntityType.ExternalLoadCircuit:
+        case CompuTraceEntityType.ExternalLoad:
           var externalLoadCircuit = (ExternalLoadCircuit)sender;
           externalLoadCircuit.ApplyPropertyChange(e.PropertyName, ReferenceDataStore);
           // These two properties are skipped so that stamping the revision, or a change of owner,
@@ -177,7 +177,7 @@ namespace Galvinia.Client.Model
       ReferenceDataStore = agent.DataStore;
       foreach (CompuTraceEntityType entityType in new CompuTraceEntityType[] {
           CompuTraceEntityType.Project,
-          CompuTraceEntityType.ExternalLoadCircuit})
+          CompuTraceEntityType.ExternalLoad})
       {
         // The loop value is copied to a local before the delegate uses it, so each handler keeps
         // its own entity type.
@@ -268,12 +268,12 @@ namespace Galvinia.Client.Model
 
     protected void RegisterExternalLoad(ExternalLoadCircuit newLoad)
     {
-      newLoad.PropertyChanged += EntityPropertyChangedEventHandlers[CompuTraceEntityType.ExternalLoadCircuit];
+      newLoad.PropertyChanged += EntityPropertyChangedEventHandlers[CompuTraceEntityType.ExternalLoad];
     }
 
     protected void UnregisterExternalLoad(ExternalLoadCircuit load)
     {
-      load.PropertyChanged -= EntityPropertyChangedEventHandlers[CompuTraceEntityType.ExternalLoadCircuit];
+      load.PropertyChanged -= EntityPropertyChangedEventHandlers[CompuTraceEntityType.ExternalLoad];
     }
 
     public void CreateLoadFromExistingLoad(ExternalLoadCircuit load)
@@ -310,7 +310,7 @@ namespace Galvinia.Client.Model
       OnPropertyChanging(entityType.ToString());
       switch (entityType)
       {
-        case CompuTraceEntityType.ExternalLoadCircuit:
+        case CompuTraceEntityType.ExternalLoad:
           RegulatedEntityChanging.SafeInvoke(this, args);
           ExternalLoadChanging.SafeInvoke(this, args);
           break;
@@ -325,7 +325,7 @@ namespace Galvinia.Client.Model
       EntityChangedEventArgs args = new EntityChangedEventArgs(entityID);
       switch (entityType)
       {
-        case CompuTraceEntityType.ExternalLoadCircuit:
+        case CompuTraceEntityType.ExternalLoad:
           ExternalLoadChanged.SafeInvoke(this, args);
           RegulatedEntityChanged.SafeInvoke(this, args);
           break;

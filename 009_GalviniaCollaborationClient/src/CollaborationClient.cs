@@ -1290,23 +1290,23 @@ namespace Galvinia.Collaboration.Client
             else if (exception is EndpointNotFoundException)
             {
                 IsOnline = false;
-                Logging.GetLogger(e_LoggingCategory.Collaboration).Info("Server not available");
+                Logging.GetLogger(e_LoggingCategory.CollaborationServer).Info("Server not available");
                 Logging.GetLogger(e_LoggingCategory.General).Info("Server not available");
-                return new CollaborationResponse(e_CollaborationResponseCode.Offline, null);
+                return new CollaborationResponse(e_CollaborationResponseCode.ServerOffline, null);
             }
             else if (exception is TimeoutException)
             {
                 IsOnline = false;
-                Logging.GetLogger(e_LoggingCategory.Collaboration).Info("Call to server timed out.");
+                Logging.GetLogger(e_LoggingCategory.CollaborationServer).Info("Call to server timed out.");
                 Logging.GetLogger(e_LoggingCategory.General).Info("Call to server timed out.");
                 return new CollaborationResponse(e_CollaborationResponseCode.Timeout, null);
             }
             else if (exception is CommunicationException)
             {
                 IsOnline = false;
-                Logging.GetLogger(e_LoggingCategory.Collaboration).Info("Server not available");
+                Logging.GetLogger(e_LoggingCategory.CollaborationServer).Info("Server not available");
                 Logging.GetLogger(e_LoggingCategory.General).Info("Server not available");
-                return new CollaborationResponse(e_CollaborationResponseCode.Offline, null);
+                return new CollaborationResponse(e_CollaborationResponseCode.ServerOffline, null);
             }
 
             // Anything else, such as a transform or null-reference error, is not a communication
@@ -1344,7 +1344,7 @@ namespace Galvinia.Collaboration.Client
                 // Written to both the Collaboration log and the General log, so the fault appears
                 // in each.
                 var message = String.Format("CLIENT COLLABORATION ERROR: caller: {0}, operation: {1} error: {2}", collabFault.GetCallerMessage(), collabFault.OperationName, collabFault.GetLogMessage());
-                Logging.GetLogger(e_LoggingCategory.Collaboration).Error(message);
+                Logging.GetLogger(e_LoggingCategory.CollaborationServer).Error(message);
                 Logging.GetLogger(e_LoggingCategory.General).Error(message);
             }
         }

@@ -37,22 +37,22 @@ namespace Galvinia.Collaboration.Client
 		public static e_CollaborationResponseCode GetResponseCode(CollaborationFault fault)
 		{
 			if (fault is ClientVersionFault)
-				return e_CollaborationResponseCode.ClientVersionFault;
+				return e_CollaborationResponseCode.IncompatibleVersions;
 
 			if (fault is DuplicateFault)
-				return e_CollaborationResponseCode.DuplicateFault;
+				return e_CollaborationResponseCode.DuplicateEntity;
 
 			if (fault is OwnershipFault)
-				return e_CollaborationResponseCode.CollaborationOwnershipFault;
+				return e_CollaborationResponseCode.OwnershipError;
 
 			if (fault is SupercededVersionFault)
-				return e_CollaborationResponseCode.SupercededVersionFault;
+				return e_CollaborationResponseCode.SupercededVersion;
 
 			if (fault is UnknownEntityFault)
-				return e_CollaborationResponseCode.UnknownEntityFault;
+				return e_CollaborationResponseCode.UnknownEntity;
 
 			if (fault is UpdateFault)
-				return e_CollaborationResponseCode.UpdateFault;
+				return e_CollaborationResponseCode.UpdateError;
 
 			// Reached for fault types not listed above, so the log keeps their details for
 			// diagnosis.
@@ -65,7 +65,7 @@ namespace Galvinia.Collaboration.Client
 				Logging.LogError("Unknown fault: Empty Fault");
 			}
 			
-			return e_CollaborationResponseCode.Unknown;
+			return e_CollaborationResponseCode.UnknownError;
 		}
 	}
 }

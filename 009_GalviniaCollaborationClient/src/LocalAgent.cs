@@ -62,7 +62,7 @@ namespace Galvinia.Collaboration.Client
 
 			// The DuplicateFault text travels with the result, so a failed check carries the
 			// duplicate message.
-			return new AgentActionResult(isUnique, e_CollaborationResponseCode.DuplicateFault.ToDescription());
+			return new AgentActionResult(isUnique, e_CollaborationResponseCode.DuplicateEntity.ToDescription());
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace Galvinia.Collaboration.Client
 			isUnique = !ApplicationDataStore.ProjectList
 					.Any(p => p.ProjectName == project.ProjectName && p.ProjectID != project.ProjectID);
 
-			return new AgentActionResult(isUnique, e_CollaborationResponseCode.DuplicateFault.ToDescription());
+			return new AgentActionResult(isUnique, e_CollaborationResponseCode.DuplicateEntity.ToDescription());
 		}
 
 		public override IAgentActionResult SaveProject(ProjectListItem project)

@@ -70,7 +70,7 @@ namespace Galvinia.Collaboration.Client
 			Delete
 		}
 
-		private readonly NLog.Logger _logger = Logging.GetLogger(e_LoggingCategory.Sync);
+		private readonly NLog.Logger _logger = Logging.GetLogger(e_LoggingCategory.SyncAgent);
 
 		private IQueryable<Project> _projects = new EntitySet<Project>().AsQueryable();
 
@@ -675,7 +675,7 @@ namespace Galvinia.Collaboration.Client
 				{
 					foreach (UserDefinedEntityCollaborationWrapper item in source)
 					{
-						Logging.GetLogger(e_LoggingCategory.Sync).Info("Saving new UDE from server, type {0} ID {1}", item.UserDefinedEntity.GetTypeName(), item.UserDefinedEntityCollaborationSummary.ID);
+						Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Saving new UDE from server, type {0} ID {1}", item.UserDefinedEntity.GetTypeName(), item.UserDefinedEntityCollaborationSummary.ID);
 						CollaborationClient.ApplyUserDefinedEntity(item, DataStore);
 					}
 					DataStore.SubmitChanges();
@@ -821,7 +821,7 @@ namespace Galvinia.Collaboration.Client
 		/// </summary>
 		private IAgentActionResult SyncUserDefinedEntities()
 		{
-			NLog.Logger logger = Logging.GetLogger(e_LoggingCategory.Sync);
+			NLog.Logger logger = Logging.GetLogger(e_LoggingCategory.SyncAgent);
 			IEnumerable<UserDefinedEntityCollaborationSummary> userDefinedEntityCollaborationSummaries;
 			CollaborationResponse collaborationResponse = CollaborationClient.GetUserDefinedEntityCollaborationSummaries(out userDefinedEntityCollaborationSummaries);
 			if (collaborationResponse.IsSuccess)
@@ -874,7 +874,7 @@ namespace Galvinia.Collaboration.Client
 		public override void DeleteCircuit(Circuit circuit)
 		{
 			bool isConflictEntity = circuit.IsConflictEntity;
-			if (circuit.GetEntityLocalState() == e_CollaborationEntityState.EntityCreated)
+			if (circuit.GetEntityLocalState() == e_CollaborationEntityState.Created)
 			{
 				isConflictEntity = true;
 			}
@@ -884,7 +884,7 @@ namespace Galvinia.Collaboration.Client
 		public override void DeleteExternalLoad(ExternalLoadCircuit load)
 		{
 			bool isConflictEntity = load.IsConflictEntity;
-			if (load.GetEntityLocalState() == e_CollaborationEntityState.EntityCreated)
+			if (load.GetEntityLocalState() == e_CollaborationEntityState.Created)
 			{
 				isConflictEntity = true;
 			}
@@ -894,7 +894,7 @@ namespace Galvinia.Collaboration.Client
 		public override void DeletePanel(Panel panel)
 		{
 			bool isConflictEntity = panel.IsConflictEntity;
-			if (panel.GetEntityLocalState() == e_CollaborationEntityState.EntityCreated)
+			if (panel.GetEntityLocalState() == e_CollaborationEntityState.Created)
 			{
 				isConflictEntity = true;
 			}
@@ -1072,7 +1072,7 @@ namespace Galvinia.Collaboration.Client
 			}
 			catch (SynchronizationException ex)
 			{
-				Logging.GetLogger(e_LoggingCategory.Sync).ErrorException(ex.AgentActionResult.Message, ex);
+				Logging.GetLogger(e_LoggingCategory.SyncAgent).ErrorException(ex.AgentActionResult.Message, ex);
 				return ex.AgentActionResult;
 			}
 		}
@@ -1086,19 +1086,19 @@ namespace Galvinia.Collaboration.Client
 			{
 				e_CollaborationSyncAction.NoSync => AgentActionResult.Success, 
 				e_CollaborationSyncAction.GetFromServer => GetFromServer(syncItem.CollaborationSummary), 
-				e_CollaborationSyncAction.AddEntityToServer => AddEntityToServer(syncItem.Entity), 
-				e_CollaborationSyncAction.UpdateLocalEntity => UpdateLocalEntity(syncItem.Entity), 
-				e_CollaborationSyncAction.UpdateServerEntity => UpdateServerEntity(syncItem.Entity), 
-				e_CollaborationSyncAction.DeleteLocalEntity => DeleteLocalEntity(syncItem.Entity), 
-				e_CollaborationSyncAction.DeleteServerEntity => DeleteServerEntity(syncItem.Entity), 
-				e_CollaborationSyncAction.CopyConflictEntity => (!(syncItem.Entity is Project)) ? ((syncItem.Entity is ExternalLoadCircuit || syncItem.Entity is Panel) ? UpdateLocalEntity(syncItem.Entity) : ((syncItem.Entity is ProcessFluid || syncItem.Entity is InsulationType) ? UpdateLocalEntity(syncItem.Entity) : CopyConflictEntity(syncItem.Entity))) : UpdateLocalEntity(syncItem.Entity), 
+				e_CollaborationSyncAction.AddToServer => AddEntityToServer(syncItem.Entity), 
+				e_CollaborationSyncAction.UpdateLocal => UpdateLocalEntity(syncItem.Entity), 
+				e_CollaborationSyncAction.UpdateServer => UpdateServerEntity(syncItem.Entity), 
+				e_CollaborationSyncAction.DeleteLocal => DeleteLocalEntity(syncItem.Entity), 
+				e_CollaborationSyncAction.DeleteServer => DeleteServerEntity(syncItem.Entity), 
+				e_CollaborationSyncAction.Conflict => (!(syncItem.Entity is Project)) ? ((syncItem.Entity is ExternalLoadCircuit || syncItem.Entity is Panel) ? UpdateLocalEntity(syncItem.Entity) : ((syncItem.Entity is ProcessFluid || syncItem.Entity is InsulationType) ? UpdateLocalEntity(syncItem.Entity) : CopyConflictEntity(syncItem.Entity))) : UpdateLocalEntity(syncItem.Entity), 
 				_ => throw new NotImplementedException("Sync action not supported: " + syncItem.SyncAction), 
 			};
 		}
 
 		private IAgentActionResult GetFromServer(EntityCollaborationSummary collaborationSummary)
 		{
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Getting from server, type={0}, id={1}, name={2}", collaborationSummary.GetType(), collaborationSummary.ID, collaborationSummary.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Getting from server, type={0}, id={1}, name={2}", collaborationSummary.GetType(), collaborationSummary.ID, collaborationSummary.Name);
 			if (collaborationSummary is ProjectCollaborationSummary)
 			{
 				return ApplyProject(collaborationSummary.ID);
@@ -1164,7 +1164,7 @@ namespace Galvinia.Collaboration.Client
 		{
 			CollaborationResponse collaborationResponse;
 			EntityCollaborationSummary entityCollaborationSummary = null;
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Adding entity to server, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Adding entity to server, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
 			if (entity is Project project)
 			{
 				collaborationResponse = CollaborationClient.AddProject(project, out var projectSummary);
@@ -1252,7 +1252,7 @@ namespace Galvinia.Collaboration.Client
 		/// </summary>
 		private IAgentActionResult UpdateLocalEntity(IOwnedEntity entity)
 		{
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Updating local entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Updating local entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
 			CollaborationResponse collaborationResponse;
 			if (entity is Project)
 			{
@@ -1343,7 +1343,7 @@ namespace Galvinia.Collaboration.Client
 
 		private IAgentActionResult UpdateServerEntity(IOwnedEntity entity)
 		{
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Updating server entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Updating server entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
 			CollaborationResponse collaborationResponse;
 			EntityCollaborationSummary entityCollaborationSummary;
 			if (entity is Project project)
@@ -1386,7 +1386,7 @@ namespace Galvinia.Collaboration.Client
 
 		private IAgentActionResult DeleteLocalEntity(IOwnedEntity entity)
 		{
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Deleting local entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Deleting local entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
 			if (entity is Circuit)
 			{
 				((Circuit)entity).Delete(false);
@@ -1414,7 +1414,7 @@ namespace Galvinia.Collaboration.Client
 		/// </summary>
 		private IAgentActionResult DeleteServerEntity(IOwnedEntity entity)
 		{
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Deleting server entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Deleting server entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
 			if (entity is Circuit)
 			{
 				Circuit circuit = (Circuit)entity;
@@ -1456,7 +1456,7 @@ namespace Galvinia.Collaboration.Client
 
 		private IAgentActionResult CopyConflictEntity(IOwnedEntity entity)
 		{
-			Logging.GetLogger(e_LoggingCategory.Sync).Info("Copying conflicted entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
+			Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Copying conflicted entity, type={0}, id={1}, name={2}", entity.GetTypeName(), entity.Key, entity.Name);
 			if (entity is Circuit)
 			{
 				Circuit circuit = (Circuit)entity;
@@ -1483,8 +1483,8 @@ namespace Galvinia.Collaboration.Client
 			string message = strUnsupportedCase + "\r\n{0}";
 			switch (entityLocalState)
 			{
-			case e_CollaborationEntityState.Original:
-				if (entityServerState == e_CollaborationEntityState.Original)
+			case e_CollaborationEntityState.Nonexistent:
+				if (entityServerState == e_CollaborationEntityState.Nonexistent)
 				{
 					result = e_CollaborationSyncAction.NoSync;
 				}
@@ -1500,14 +1500,14 @@ namespace Galvinia.Collaboration.Client
 			// A locally created item that is unmodified on the server is taken from the server
 			// when the server side is owned. If the server ownership is neither Owned nor
 			// NotOwned, None is returned.
-			case e_CollaborationEntityState.EntityCreated:
-				if (entityLocalOwnership == e_CollaborationEntityOwnership.Owned && entityServerState == e_CollaborationEntityState.Original)
+			case e_CollaborationEntityState.Created:
+				if (entityLocalOwnership == e_CollaborationEntityOwnership.Owned && entityServerState == e_CollaborationEntityState.Nonexistent)
 				{
-					result = e_CollaborationSyncAction.AddEntityToServer;
+					result = e_CollaborationSyncAction.AddToServer;
 				}
-				else if (entityServerState == e_CollaborationEntityState.EntityModified)
+				else if (entityServerState == e_CollaborationEntityState.Modified)
 				{
-					result = e_CollaborationSyncAction.CopyConflictEntity;
+					result = e_CollaborationSyncAction.Conflict;
 				}
 				else
 				{
@@ -1517,7 +1517,7 @@ namespace Galvinia.Collaboration.Client
 					}
 					if (entityServerOwnership == e_CollaborationEntityOwnership.Owned)
 					{
-						result = e_CollaborationSyncAction.UpdateLocalEntity;
+						result = e_CollaborationSyncAction.UpdateLocal;
 						break;
 					}
 					if (entityServerOwnership == e_CollaborationEntityOwnership.NotOwned)
@@ -1527,13 +1527,13 @@ namespace Galvinia.Collaboration.Client
 				}
 				break;
 			case e_CollaborationEntityState.Unmodified:
-				if (entityServerState == e_CollaborationEntityState.Original)
+				if (entityServerState == e_CollaborationEntityState.Nonexistent)
 				{
-					result = e_CollaborationSyncAction.DeleteLocalEntity;
+					result = e_CollaborationSyncAction.DeleteLocal;
 				}
-				else if (entityServerState == e_CollaborationEntityState.EntityModified)
+				else if (entityServerState == e_CollaborationEntityState.Modified)
 				{
-					result = e_CollaborationSyncAction.UpdateLocalEntity;
+					result = e_CollaborationSyncAction.UpdateLocal;
 				}
 				else if (entityServerState == e_CollaborationEntityState.Unmodified)
 				{
@@ -1547,40 +1547,40 @@ namespace Galvinia.Collaboration.Client
 				}
 				break;
 			// Local edits and deletes are only pushed by the owner; anyone else gets an exception.
-			case e_CollaborationEntityState.EntityModified:
+			case e_CollaborationEntityState.Modified:
 				if (entityLocalOwnership == e_CollaborationEntityOwnership.Owned)
 				{
-					if (entityServerState == e_CollaborationEntityState.Original)
+					if (entityServerState == e_CollaborationEntityState.Nonexistent)
 					{
-						result = e_CollaborationSyncAction.AddEntityToServer;
+						result = e_CollaborationSyncAction.AddToServer;
 					}
-					else if (entityServerState == e_CollaborationEntityState.EntityModified)
+					else if (entityServerState == e_CollaborationEntityState.Modified)
 					{
-						result = e_CollaborationSyncAction.CopyConflictEntity;
+						result = e_CollaborationSyncAction.Conflict;
 					}
 					else if (entityServerState == e_CollaborationEntityState.Unmodified)
 					{
-						result = e_CollaborationSyncAction.UpdateServerEntity;
+						result = e_CollaborationSyncAction.UpdateServer;
 					}
 					break;
 				}
 				throw new SynchronizationException(new AgentActionResult(false, string.Format(message, ExternalMessages.EX_UnsupportedSynchronizationCase_ModifyNotOwned)), false);
-			case e_CollaborationEntityState.EntityDeleted:
+			case e_CollaborationEntityState.Deleted:
 				if (entityLocalOwnership == e_CollaborationEntityOwnership.Owned)
 				{
-					if (entityServerState == e_CollaborationEntityState.Original)
+					if (entityServerState == e_CollaborationEntityState.Nonexistent)
 					{
-						result = e_CollaborationSyncAction.DeleteLocalEntity;
+						result = e_CollaborationSyncAction.DeleteLocal;
 					}
-					else if (entityServerState == e_CollaborationEntityState.EntityModified)
+					else if (entityServerState == e_CollaborationEntityState.Modified)
 					{
 						// The item was deleted here but changed on the server, so the server
 						// version is restored locally instead of deleting it there.
-						result = e_CollaborationSyncAction.UpdateLocalEntity;
+						result = e_CollaborationSyncAction.UpdateLocal;
 					}
 					else if (entityServerState == e_CollaborationEntityState.Unmodified)
 					{
-						result = e_CollaborationSyncAction.DeleteServerEntity;
+						result = e_CollaborationSyncAction.DeleteServer;
 					}
 					break;
 				}
@@ -1659,7 +1659,7 @@ namespace Galvinia.Collaboration.Client
 		private void UpdateOnlineStatus(e_CollaborationResponseCode responseCode)
 		{
 			IsOnline = CollaborationClient.IsOnline;
-			if (responseCode == e_CollaborationResponseCode.Timedout)
+			if (responseCode == e_CollaborationResponseCode.Timeout)
 			{
 				this.RaiseTimeoutEvent();
 			}

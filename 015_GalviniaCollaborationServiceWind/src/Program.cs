@@ -53,7 +53,7 @@ namespace Galvinia.Collaboration.Service.WindowsServiceHost
             // console run.
             if (metadataEditorDB == null)
             {
-                LogManager.GetLogger(e_LoggingCategory.Collaboration.ToString()).Error("Unable to find server database metadata");
+                LogManager.GetLogger(e_LoggingCategory.CollaborationServer.ToString()).Error("Unable to find server database metadata");
                 return;
             }
             DatabaseInfo databaseInfo = new DatabaseInfo(new CompuTraceConnectionStringBuilder(metadataEditorDB.ConnectionString), true);
@@ -75,7 +75,7 @@ namespace Galvinia.Collaboration.Service.WindowsServiceHost
             IProjectDatabase projectDatabase = metadataEditor.GetServerProjectDatabase();
             if (projectDatabase == null)
             {
-                LogManager.GetLogger(e_LoggingCategory.Collaboration.ToString()).Error("Unable to find server database while checking for upgrade");
+                LogManager.GetLogger(e_LoggingCategory.CollaborationServer.ToString()).Error("Unable to find server database while checking for upgrade");
                 return;
             }
             // The upgrade tool runs only when the checker reports an older version.

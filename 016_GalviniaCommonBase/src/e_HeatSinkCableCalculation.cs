@@ -10,19 +10,5 @@ namespace Galvinia.Common.Base
         SpecifyPower = 2,
         SpecifyEquivalentPipeLength = 3,
         CalculateHeatLoss = 4,
-        CalculateHeatSinkAllowance = CalculateHeatLoss,
-        HeatLoss = CalculateHeatLoss,
-        SupportHeatLoss = CalculateHeatLoss,
-        SpecifyPipeLength = SpecifyEquivalentPipeLength,
-        TotalWatts = SpecifyPower,
-        TotalWattageNecessary = SpecifyPower,
-        HeaterDimensions = SpecifyHeaterLength,
-        HeatEquipmentSize = SpecifyEquivalentPipeLength,
-        Pipe = SpecifyHeaterLength,
-        Pump = SpecifyPower,
-        Fitting = SpecifyEquivalentPipeLength,
-        NoSelection = Undefined,
-        NotApplicable = Undefined,
-        Value = Undefined
     }
 }

@@ -26,11 +26,6 @@ namespace Galvinia.Common.Base
         /// </summary>
         [Obsolete("TODO_LEGACY: This is not used anywhere.  Remove if obsolete.", true)]
         UserSpecified = -2,
-        FixedTapesOrBanding = FixingTapeOrBanding,
-        Tape = AluminumTape,
-        Aluminum = AluminumTape,
-        AluminumTap = AluminumTape,
-        Channel = Channels,
         AlONEPass = 4,
         BSIMethodB = 5,
         CSASpiralWrap = 6,

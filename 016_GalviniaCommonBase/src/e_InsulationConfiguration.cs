@@ -16,12 +16,6 @@ namespace Galvinia.Common.Base
 
         [LocalizableDescription(nameof(e_Resources.e_InsulationConfiguration_Composite))]
         Composite = 2,
-        Single = SingleLayer,
-        Double = DoubleLayer,
-        NonPipeTouchingComposite = Composite,
-        PipeIsInsulated = SingleLayer,
-        PipeNotInsulated = Composite,
-        PipeIsNotInsulated = DoubleLayer,
         InsulationIsNotPresent = 3,
         VariableLayers = 4,
         SpaceBetweenInsulationLayers = 5

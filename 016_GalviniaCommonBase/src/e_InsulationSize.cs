@@ -15,14 +15,8 @@ namespace Galvinia.Common.Base
 
         [LocalizableDescription(nameof(e_Resources.DB_InsulationSize_PreInsulatedPipe))]
         PreInsulated = 2,
-        Standard = LineSized,
-        DEFAULT = LineSized,
         None = 3,
-        NA = None,
-        NotApplicable = None,
-        Exposed = None,
         UserDefined = 4,
-        cCustom = UserDefined,
         FIVE = 5,
         FourInchSize = 6,
         ThreeInchSize = 7,

@@ -13,9 +13,6 @@ namespace Galvinia.Common.Base
         CollaborationClient,
         MetadataFile,
         SyncAgent,
-        Collaboration = CollaborationServer,
-        DataTransfer = DtoTransform,
-        Sync = SyncAgent,
         Database = 8,
         FileLogger = 9
     }

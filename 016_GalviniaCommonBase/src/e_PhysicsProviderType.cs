@@ -8,7 +8,5 @@ namespace Galvinia.Common.Base
         Unknown = 0,
         WTrace50 = 1,
         Computrace60 = 3,
-        Physics = Computrace60,
-        DesignSoft = Computrace60
     }
 }

@@ -27,24 +27,6 @@ namespace Galvinia.Common.Base
         /// </summary>
         [LocalizableDescription("DB_TemperatureControlType_ControlLimitedDesign_NoLimiter")]
         ControlLimitedDesign_NoLimiter = 6,
-        NotApplicable = Undefined,
-        NotSet = Undefined,
-        AmbientSensing = AmbientSensed,
-        AmbientTemp = AmbientSensed,
-        SingleAmbient = AmbientSensed,
-        E_AmbientSensingControl = AmbientSensed,
-        PipeSensing = PipeSensed,
-        PipeSensingControl = PipeSensed,
-        LineSensing = PipeSensed,
-        E_CableSensorControl = PipeSensed,
-        NoElectronicControl = NoControl,
-        ControlLimited = ControlLimitedDesign,
-        RTDControlLimited = ControlLimitedDesign,
-        LimiterControlled = ControlLimitedDesign,
-        ThermostatControlledAndLimited = ControlLimitedDesign,
-        NoLimiter = ControlLimitedDesign_NoLimiter,
-        ThermostatControlledNoLimiter = ControlLimitedDesign_NoLimiter,
-        AmbientProportionalSwitchingControl = AmbientProportionalControl,
         Ambient = 7,
         AmbientMaintenance = 8,
         CUVectorPS = 9,
@@ -83,6 +65,5 @@ namespace Galvinia.Common.Base
         ThermostatHighLimit = 42,
         WiredMaintenance = 43,
         WirelessMaintenance = 44,
-        RTDAmbientSensing = AmbientSensed
     }
 }

@@ -257,7 +257,7 @@ namespace Galvinia.Common.Controls
                 // string makes the Version constructor throw a non-SQL exception, which reaches
                 // the outer catch.
                 var currentVersion = new Version(this.CurrentSchemaVersion);
-                var latestUpdateVersion = DatabaseUtils.GetLatestUpdateEntryVersion(e_EnvironmentType.Client);
+                var latestUpdateVersion = DatabaseUtils.GetLatestUpdateEntryVersion(e_EnvironmentType.Local);
 
                 var isServerDatabase = DatabaseUtils.IsDatabaseType(databaseOnlyConnection, "Server");
                 // Contains is case-sensitive. Either check alone is enough to flag a collaboration

@@ -88,7 +88,7 @@ namespace Galvinia.Common.DataAccess
         }
 
         public BillOfMaterialsEntry(CablePart oCablePart, double dQuantity, Segment oSegment)
-            : this(dQuantity, UnitUtilities.GetUnitSymbol(UnitType.Length, oSegment.Unit.GetUnitSystem(ProjectPreferenceCategory.BillOfMaterialsEntryQuantity), UnitScale.Normal), oSegment)
+            : this(dQuantity, UnitUtilities.GetUnitSymbol(UnitType.Length, oSegment.Unit.GetUnitSystem(ProjectPreferenceCategory.General), UnitScale.Normal), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.PartNumber = oCablePart.PartNumber;
@@ -97,7 +97,7 @@ namespace Galvinia.Common.DataAccess
         }
 
         public BillOfMaterialsEntry(CablePart oCablePart, DesignMIQHeater miqHeater, Segment oSegment)
-            : this(1.0, UnitUtilities.GetUnitSymbol(UnitType.Quantity, UnitSystem.Imperial, UnitScale.Normal), oSegment)
+            : this(1.0, UnitUtilities.GetUnitSymbol(UnitType.Count, UnitSystem.Imperial, UnitScale.Normal), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.PartNumber = (miqHeater != null ? miqHeater.PartNumber : oCablePart.PartNumber);
@@ -116,7 +116,7 @@ namespace Galvinia.Common.DataAccess
         }
 
         public BillOfMaterialsEntry(CablePart oCablePart, string partNumber, Segment oSegment)
-            : this(1.0, UnitUtilities.GetUnitSymbol(UnitType.Quantity, UnitSystem.Imperial, UnitScale.Normal), oSegment)
+            : this(1.0, UnitUtilities.GetUnitSymbol(UnitType.Count, UnitSystem.Imperial, UnitScale.Normal), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.PartNumber = partNumber;

@@ -182,7 +182,7 @@ namespace Galvinia.Common.DataAccess
         {
             if (eHeatSinkType.ValueIn(e_HeatSinkType.HotOilPipe, e_HeatSinkType.PowerVessel))
                 return oContext.HeatSinkCableCalculations.OrderBy(hscc => hscc.HeatSinkCableCalculationID);
-            return oContext.HeatSinkCableCalculations.Where(hscc => hscc.HeatSinkCableCalculationID != (int)e_HeatSinkCableCalculation.Value)
+            return oContext.HeatSinkCableCalculations.Where(hscc => hscc.HeatSinkCableCalculationID != (int)e_HeatSinkCableCalculation.Undefined)
                 .OrderBy(hscc => hscc.HeatSinkCableCalculationID);
         }
 

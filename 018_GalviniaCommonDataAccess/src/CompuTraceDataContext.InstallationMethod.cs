@@ -169,7 +169,7 @@ namespace Galvinia.Common.DataAccess
 	    /// </summary>
 	    public bool IsAluminumTape
 	    {
-            get { return (EnumValue == e_InstallationMethod.Tape); }
+            get { return (EnumValue == e_InstallationMethod.AluminumTape); }
 	    }
         #endregion
 

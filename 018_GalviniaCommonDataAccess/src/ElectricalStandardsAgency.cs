@@ -422,14 +422,14 @@ namespace Galvinia.Common.DataAccess
 		/// <summary>
 		/// True only for the IECEx and EN60079 enum members.
 		/// </summary>
-		public bool IsIECexOrATEX { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.IECEx, e_ElectricalStandardsAgency.EN60079); } }
+		public bool IsIECexOrATEX { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.IEC_IECEx, e_ElectricalStandardsAgency.EN_ATEX); } }
 
 		/// <summary>
 		/// True only for the CEC and CEC_D2 enum members.
 		/// </summary>
-		public bool IsCEC { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.CEC, e_ElectricalStandardsAgency.CEC_D2); } }
+		public bool IsCEC { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.CEC_Divisions, e_ElectricalStandardsAgency.CEC_Divisions); } }
 
-		public bool IsNECDivisions { get { return EnumValue == e_ElectricalStandardsAgency.NECDivision; } }
+		public bool IsNECDivisions { get { return EnumValue == e_ElectricalStandardsAgency.NEC_Divisions; } }
 
 		#endregion
 

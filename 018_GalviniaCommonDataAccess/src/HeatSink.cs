@@ -587,21 +587,21 @@ namespace Galvinia.Common.DataAccess
         private static IDictionary<e_HeatSinkCableCalculation, HeatSinkPipeProperty.PropertyMembers[]>
             s_dictVisibleMembers = new Dictionary<e_HeatSinkCableCalculation, HeatSinkPipeProperty.PropertyMembers[]>
         {
-            { e_HeatSinkCableCalculation.Pipe,
+            { e_HeatSinkCableCalculation.SpecifyHeaterLength,
                 new []{
                     HeatSinkPipeProperty.PropertyMembers.Deprecated,
                     HeatSinkPipeProperty.PropertyMembers.PipeSize,
                     HeatSinkPipeProperty.PropertyMembers.HeaterLength,
                     HeatSinkPipeProperty.PropertyMembers.MaxRecommendedLength} },
 
-            { e_HeatSinkCableCalculation.Pump,
+            { e_HeatSinkCableCalculation.SpecifyPower,
                 new []{
                     HeatSinkPipeProperty.PropertyMembers.Deprecated,
                     HeatSinkPipeProperty.PropertyMembers.PipeSize,
                     HeatSinkPipeProperty.PropertyMembers.TotalWatts,
                     HeatSinkPipeProperty.PropertyMembers.MaxRecommendedLength} },
 
-            { e_HeatSinkCableCalculation.Fitting,
+            { e_HeatSinkCableCalculation.SpecifyEquivalentPipeLength,
                 new []{
                     HeatSinkPipeProperty.PropertyMembers.Deprecated,
                     HeatSinkPipeProperty.PropertyMembers.PipeSize,

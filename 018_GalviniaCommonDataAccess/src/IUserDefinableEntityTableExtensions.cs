@@ -30,7 +30,7 @@ namespace Galvinia.Common.DataAccess
         {
             return hsTable.GetUnitCompatibleEntities(
                 unit.GetEquivalentUnits(
-                    e_ApplicableUnitCategories.HeatSink_TemperatureRate));
+                    e_ApplicableUnitCategories.HeatSink));
         }
 
         public static IQueryable<InsulationType> GetUnitCompatibleInsulationTypes(
@@ -39,7 +39,7 @@ namespace Galvinia.Common.DataAccess
         {
             return itTable.GetUnitCompatibleEntities(
                 unit.GetEquivalentUnits(
-                    e_ApplicableUnitCategories.InsulationType_ThermalConductivity_));
+                    e_ApplicableUnitCategories.InsulationType));
         }
 
         public static IQueryable<PipeType> GetUnitCompatiblePipeTypes(
@@ -48,7 +48,7 @@ namespace Galvinia.Common.DataAccess
         {
             return ptTable.GetUnitCompatibleEntities(
                 unit.GetEquivalentUnits(
-                    e_ApplicableUnitCategories.PipeType_PipeExpansion_))
+                    e_ApplicableUnitCategories.PipeType))
             .Where(pt => pt.PipeSizes_PipeTypeID.Any());
         }
 
@@ -58,7 +58,7 @@ namespace Galvinia.Common.DataAccess
         {
             return pfTable.GetUnitCompatibleEntities(
                 unit.GetEquivalentUnits(
-                    e_ApplicableUnitCategories.ProcessFluid_MinimumTemperature_
+                    e_ApplicableUnitCategories.ProcessFluid
                     ));
         }
 

@@ -320,7 +320,7 @@ namespace Galvinia.Common.DataAccess
             get
             {
                 // NodeType must be loaded or assigned before this is read.
-                return NodeType.EnumValue != e_NodeType.END && NodeType.EnumValue != e_NodeType.PARALLEL_JOIN;
+                return NodeType.EnumValue != e_NodeType.End && NodeType.EnumValue != e_NodeType.PARALLEL_JOIN;
             }
         }
 
@@ -330,7 +330,7 @@ namespace Galvinia.Common.DataAccess
         /// </summary>
         public bool NodeForcesCableSelection(bool bIsParallelHeater)
         {
-            return NodeTypeEquals(e_NodeType.END) || (bIsParallelHeater && NodeTypeEquals(e_NodeType.PARALLEL_JOIN));
+            return NodeTypeEquals(e_NodeType.End) || (bIsParallelHeater && NodeTypeEquals(e_NodeType.PARALLEL_JOIN));
         }
 
         public bool Equals(Node other)

@@ -242,7 +242,7 @@ namespace Galvinia.Common.DataAccess
 
         public string DisplayValueF
         {
-            get { return string.Format(CultureInfo.CurrentCulture, "{0} {1}{2}", TClassName, AutoIgnitionTempF, UnitUtilities.GetUnitSymbol(UnitType.Temperature, UnitSystem.English)); }
+            get { return string.Format(CultureInfo.CurrentCulture, "{0} {1}{2}", TClassName, AutoIgnitionTempF, UnitUtilities.GetUnitSymbol(UnitType.Temperature, UnitSystem.Imperial)); }
         }
 
         public int AutoIgnitionTempC

@@ -36,8 +36,8 @@ namespace Galvinia.Common.DataAccess
         /// Category lists matched against EnumValue. They overlap: every ambient type is also
         /// local-control applicable, while none of the controlled-design types is.
         /// </summary>
-        private static Galvinia.Common.Base.e_TemperatureControl[] s_arrLocalControlApplicableTemperatureControlTypes = new e_TemperatureControl[] { e_TemperatureControl.AmbientSensing, e_TemperatureControl.LineSensing, e_TemperatureControl.LineSensingSecond, e_TemperatureControl.ElectricalAmbient, e_TemperatureControl.ElectricalAmbientSecond };
-        private static Galvinia.Common.Base.e_TemperatureControl[] s_arrAmbientTemperatureControlTypes = new e_TemperatureControl[] { e_TemperatureControl.AmbientSensing, e_TemperatureControl.ElectricalAmbient, e_TemperatureControl.ElectricalAmbientSecond };
+        private static Galvinia.Common.Base.e_TemperatureControl[] s_arrLocalControlApplicableTemperatureControlTypes = new e_TemperatureControl[] { e_TemperatureControl.AmbientSensed, e_TemperatureControl.PipeSensed, e_TemperatureControl.LineSensingSecond, e_TemperatureControl.ElectricalAmbient, e_TemperatureControl.ElectricalAmbientSecond };
+        private static Galvinia.Common.Base.e_TemperatureControl[] s_arrAmbientTemperatureControlTypes = new e_TemperatureControl[] { e_TemperatureControl.AmbientSensed, e_TemperatureControl.ElectricalAmbient, e_TemperatureControl.ElectricalAmbientSecond };
         private static Galvinia.Common.Base.e_TemperatureControl[] s_arrControlledDesignTemperatureControlTypes = new e_TemperatureControl[] { e_TemperatureControl.ControlledTemperature, e_TemperatureControl.ControlledTemperatureSecond, e_TemperatureControl.Recirculation };
 
         #endregion
@@ -205,7 +205,7 @@ namespace Galvinia.Common.DataAccess
         {
             // NotApplicable is passed as the fallback for IDs with no matching member. It appears
             // in none of the category lists, so both checks below report false for such rows.
-            get { return EnumHelper.ToEnumOrDefault<e_TemperatureControl>(TemperatureControlTypeID, e_TemperatureControl.NotApplicable); }
+            get { return EnumHelper.ToEnumOrDefault<e_TemperatureControl>(TemperatureControlTypeID, e_TemperatureControl.Undefined); }
         }
 
         #region Methods

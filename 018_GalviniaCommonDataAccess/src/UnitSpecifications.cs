@@ -144,13 +144,13 @@ namespace Galvinia.Common.DataAccess
 					switch ((Project.PropertyMembers) property)
 					{
 						case Project.PropertyMembers.WarningLabelInterval:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem);
 						case Project.PropertyMembers.MaxSpiralRatio:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Unitless, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.None, unitSystem);
 						case Project.PropertyMembers.DefaultTerminationAllowance:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 						case Project.PropertyMembers.POAmount:
-							return fGetUnitPropertyLookup(NumberType.DecimalList, NumberType.DecimalList, UnitType.PercentWholeNumber, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Percentage, unitSystem);
 					}
 					break;
 
@@ -164,7 +164,7 @@ namespace Galvinia.Common.DataAccess
 						switch ((Circuit.CustomPropertyMembers) property)
 						{
 							case Circuit.CustomPropertyMembers.HeaterVoltage:
-								return fGetUnitPropertyLookup(NumberType.ImperialList, NumberType.ImperialList, UnitType.Voltage, unitSystem);
+								return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.VoltageAC, unitSystem);
 						}
 						// Custom members that are not listed carry no unit. Returning here stops
 						// them from falling through to the PropertyMembers switch, where their
@@ -182,13 +182,13 @@ namespace Galvinia.Common.DataAccess
 						case Circuit.PropertyMembers.HeatUpFinalTemp:
 						case Circuit.PropertyMembers.CoolDownInitialTemp:
 						case Circuit.PropertyMembers.CoolDownFinalTemp:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 						case Circuit.PropertyMembers.CircuitBreakerSize:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Current, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Current, unitSystem);
 						case Circuit.PropertyMembers.Voltage:
-							return fGetUnitPropertyLookup(NumberType.ImperialList, NumberType.ImperialList, UnitType.Voltage, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.VoltageAC, unitSystem);
 						case Circuit.PropertyMembers.ExtraWireFieldFactor:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Percent, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Percentage, unitSystem);
 					}
 					break;
 
@@ -200,13 +200,13 @@ namespace Galvinia.Common.DataAccess
 					switch ((Connection.PropertyMembers) property)
 					{
 						case Connection.PropertyMembers.NumberOfHeaterSets:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Count, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Count, unitSystem);
 						case Connection.PropertyMembers.TraceRatioPerHeaterSet:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Unitless, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.None, unitSystem);
 						case Connection.PropertyMembers.MaxExposureTemp:
 						case Connection.PropertyMembers.MaxProductTemp:
 						case Connection.PropertyMembers.MaxIntermittentExposure:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 					}
 					break;
 
@@ -223,7 +223,7 @@ namespace Galvinia.Common.DataAccess
 							case Segment.CustomPropertyMembers.SpiralPitch:
 								// Spiral pitch is stored in tenths, unlike other lengths, which
 								// default to a whole-unit scale.
-								return fGetUnitPropertyLookupWithScale(NumberType.ImperialList, NumberType.ImperialList, UnitType.Length, unitSystem, UnitScale.Tenth);
+								return fGetUnitPropertyLookupWithScale(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem, UnitScale.Tenth);
 						}
 						return null;
 					}
@@ -236,22 +236,22 @@ namespace Galvinia.Common.DataAccess
 						case Segment.PropertyMembers.MinAmbientTemp:
 						case Segment.PropertyMembers.MaxAmbientTemp:
 						case Segment.PropertyMembers.CalculatedMaxTemp:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 						case Segment.PropertyMembers.PipeLength:
 							// The two number types differ here: the imperial format allows null,
 							// while the metric format is a plain decimal. Keep the order imperial
 							// first, metric second.
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.DecimalNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable2, UnitType.Length, unitSystem);
 						case Segment.PropertyMembers.Wind:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Wind, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Speed, unitSystem);
 						case Segment.PropertyMembers.SafetyFactor:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Percent, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Percentage, unitSystem);
 						case Segment.PropertyMembers.TerminationAllowance:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem);
 						case Segment.PropertyMembers.MiscAllowance:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 						case Segment.PropertyMembers.AdditionalPowerRequired:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Power, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Power, unitSystem);
 					}
 					break;
 
@@ -263,9 +263,9 @@ namespace Galvinia.Common.DataAccess
 					switch ((SegmentHeatSink.PropertyMembers) property)
 					{
 						case SegmentHeatSink.PropertyMembers.Quantity:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Count, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Count, unitSystem);
 						case SegmentHeatSink.PropertyMembers.SupportSpacing:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 					}
 					break;
 
@@ -278,14 +278,14 @@ namespace Galvinia.Common.DataAccess
 					{
 						case DesignHeaterSet.PropertyMembers.OperatingCurrent:
 						case DesignHeaterSet.PropertyMembers.MaximumCurrent:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Current, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Current, unitSystem);
 						case DesignHeaterSet.PropertyMembers.OperatingWatts:
-							return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.WholeNumber, UnitType.Power, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.Power, unitSystem);
 						case DesignHeaterSet.PropertyMembers.Length:
 							// The value is shown as a whole number in imperial and as a nullable
 							// imperial-style number in metric. The same pattern is used for other
 							// lengths and temperatures below.
-							return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 					}
 					break;
 
@@ -300,9 +300,9 @@ namespace Galvinia.Common.DataAccess
 						{
 							case DesignCircuit.CustomPropertyMembers.OperatingCurrent:
 							case DesignCircuit.CustomPropertyMembers.MaximumCurrent:
-								return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Current, unitSystem);
+								return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Current, unitSystem);
 							case DesignCircuit.CustomPropertyMembers.TotalCircuitHeaterLength:
-								return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+								return fGetUnitPropertyLookup(NumberType.Integer, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 						}
 						return null;
 					}
@@ -313,7 +313,7 @@ namespace Galvinia.Common.DataAccess
 					switch ((DesignCircuit.PropertyMembers) property)
 					{
 						case DesignCircuit.PropertyMembers.CircuitOperatingLoad:
-							return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.WholeNumber, UnitType.Power, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.Power, unitSystem);
 					}
 					break;
 
@@ -326,7 +326,7 @@ namespace Galvinia.Common.DataAccess
 					{
 						case DesignConnection.PropertyMembers.OperatingCurrent:
 						case DesignConnection.PropertyMembers.MaximumCurrent:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Current, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Current, unitSystem);
 					}
 					break;
 
@@ -340,12 +340,12 @@ namespace Galvinia.Common.DataAccess
 						switch ((DesignSegment.CustomPropertyMembers) property)
 						{
 							case DesignSegment.CustomPropertyMembers.TotalCableForPipeOnly:
-								return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+								return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 							case DesignSegment.CustomPropertyMembers.MaintainTemp:
 							case DesignSegment.CustomPropertyMembers.MinAmbientTemp:
 							case DesignSegment.CustomPropertyMembers.MaxAmbientTemp:
 							case DesignSegment.CustomPropertyMembers.MaxExposureTemp:
-								return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.WholeNumber, UnitType.Temperature, unitSystem);
+								return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.Temperature, unitSystem);
 						}
 						return null;
 					}
@@ -357,7 +357,7 @@ namespace Galvinia.Common.DataAccess
 					{
 						case DesignSegment.PropertyMembers.HeatLoss:
 						case DesignSegment.PropertyMembers.PowerOutput:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.HeatLossFlow, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.PowerPerUnitLength, unitSystem);
 						case DesignSegment.PropertyMembers.TotalCable:
 						case DesignSegment.PropertyMembers.ValveAllowance:
 						case DesignSegment.PropertyMembers.SupportAllowance:
@@ -365,9 +365,9 @@ namespace Galvinia.Common.DataAccess
 						case DesignSegment.PropertyMembers.PumpAllowance:
 						case DesignSegment.PropertyMembers.MiscellaneousAllowance:
 						case DesignSegment.PropertyMembers.TerminationAllowance:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 						case DesignSegment.PropertyMembers.AdditionalPowerAllowance:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Power, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Power, unitSystem);
 						case DesignSegment.PropertyMembers.OperatingCableTemp:
 						case DesignSegment.PropertyMembers.OperatingCableTempHigh:
 						case DesignSegment.PropertyMembers.OperatingPipeTemp:
@@ -376,10 +376,10 @@ namespace Galvinia.Common.DataAccess
 						case DesignSegment.PropertyMembers.MaxCableTemp:
 						case DesignSegment.PropertyMembers.PipeTouchingInsulationMeanTemp:
 						case DesignSegment.PropertyMembers.NonPipeTouchingInsulationMeanTemp:
-							return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.WholeNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.Temperature, unitSystem);
 						case DesignSegment.PropertyMembers.PipeTouchingInsulationKValue:
 						case DesignSegment.PropertyMembers.NonPipeTouchingInsulationKValue:
-							return fGetUnitPropertyLookup(NumberType.Long, NumberType.Long, UnitType.KValue, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.ThermalConductivity, unitSystem);
 					}
 					break;
 
@@ -393,9 +393,9 @@ namespace Galvinia.Common.DataAccess
 					switch ((DesignSegmentHeatSink.PropertyMembers) property)
 					{
 						case DesignSegmentHeatSink.PropertyMembers.HeatLossPerHeatSink:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Power, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Power, unitSystem);
 						case DesignSegmentHeatSink.PropertyMembers.AllocationPerHeatSink:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem);
 					}
 					break;
 
@@ -408,14 +408,14 @@ namespace Galvinia.Common.DataAccess
 					switch ((HeatSinkPipeProperty.PropertyMembers) property)
 					{
 						case HeatSinkPipeProperty.PropertyMembers.HeaterLength:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.EquivalentPipeLength:
 						case HeatSinkPipeProperty.PropertyMembers.MaxRecommendedLength:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.TotalWatts:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Power, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Power, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.FinThermalConductivity:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.KValue, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.ThermalConductivity, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.PipeSize:
 						case HeatSinkPipeProperty.PropertyMembers.FaceToFaceDimension:
 						case HeatSinkPipeProperty.PropertyMembers.FlangeDiameter:
@@ -426,7 +426,7 @@ namespace Galvinia.Common.DataAccess
 						case HeatSinkPipeProperty.PropertyMembers.NotchDepth:
 							// These pipe and fitting dimensions use a hundredth scale, so small
 							// diameters and thicknesses keep two places of precision.
-							return fGetUnitPropertyLookupWithScale(NumberType.NullableDecimalNumber, NumberType.NullableDecimalNumber, UnitType.Length, unitSystem, UnitScale.Hundredth);
+							return fGetUnitPropertyLookupWithScale(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem, UnitScale.Hundredth);
 					}
 					break;
 
@@ -439,7 +439,7 @@ namespace Galvinia.Common.DataAccess
 					{
 						case InsulationType.PropertyMembers.MinTemp:
 						case InsulationType.PropertyMembers.MaxTemp:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 					}
 					break;
 
@@ -451,9 +451,9 @@ namespace Galvinia.Common.DataAccess
 					switch ((InsulationKValue.PropertyMembers) property)
 					{
 						case InsulationKValue.PropertyMembers.KValueTemp:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 						case InsulationKValue.PropertyMembers.ThermalConductivity:
-							return fGetUnitPropertyLookup(NumberType.Long, NumberType.Long, UnitType.KValue, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.ThermalConductivity, unitSystem);
 					}
 					break;
 
@@ -470,7 +470,7 @@ namespace Galvinia.Common.DataAccess
 						case InsulationDimension.PropertyMembers.TouchingPipe1:
 						case InsulationDimension.PropertyMembers.InnerDimension:
 						case InsulationDimension.PropertyMembers.OuterDimension:
-							return fGetUnitPropertyLookupWithScale(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Length, unitSystem, UnitScale.Hundredth);
+							return fGetUnitPropertyLookupWithScale(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem, UnitScale.Hundredth);
 					}
 					break;
 
@@ -482,13 +482,13 @@ namespace Galvinia.Common.DataAccess
 					switch ((PipeType.PropertyMembers) property)
 					{
 						case PipeType.PropertyMembers.Density:
-							return fGetUnitPropertyLookup(NumberType.Long, NumberType.Long, UnitType.Density, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.Integer, UnitType.Density, unitSystem);
 						case PipeType.PropertyMembers.SpecificHeat:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.SpecificHeat, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.SpecificHeat, unitSystem);
 						case PipeType.PropertyMembers.MaxTemp:
-							return fGetUnitPropertyLookup(NumberType.ImperialNumber, NumberType.ImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 						case PipeType.PropertyMembers.ThermalConductivity:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.KValue, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.ThermalConductivity, unitSystem);
 					}
 					break;
 
@@ -502,7 +502,7 @@ namespace Galvinia.Common.DataAccess
 						case PipeSize.PropertyMembers.OuterDiameter:
 						case PipeSize.PropertyMembers.WallThickness:
 						case PipeSize.PropertyMembers.Perimeter:
-							return fGetUnitPropertyLookupWithScale(NumberType.NullableDecimalNumber, NumberType.NullableDecimalNumber, UnitType.Length, unitSystem, UnitScale.Hundredth);
+							return fGetUnitPropertyLookupWithScale(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Length, unitSystem, UnitScale.Hundredth);
 					}
 					break;
 
@@ -516,14 +516,14 @@ namespace Galvinia.Common.DataAccess
 						case ProcessFluid.PropertyMembers.MeltingPoint:
 						case ProcessFluid.PropertyMembers.BoilingPoint:
 						case ProcessFluid.PropertyMembers.MaxTemp:
-							return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.NullableImperialNumber, UnitType.Temperature, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.DecimalVariable1, UnitType.Temperature, unitSystem);
 						case ProcessFluid.PropertyMembers.Density:
-							return fGetUnitPropertyLookup(NumberType.DecimalNumber, NumberType.DecimalNumber, UnitType.Density, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.Density, unitSystem);
 						case ProcessFluid.PropertyMembers.SpecificHeat:
-							return fGetUnitPropertyLookup(NumberType.NullableDecimalNumber, NumberType.DecimalNumber, UnitType.SpecificHeat, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable2, NumberType.DecimalVariable2, UnitType.SpecificHeat, unitSystem);
 						case ProcessFluid.PropertyMembers.HeatOfFusion:
 						case ProcessFluid.PropertyMembers.HeatOfVaporization:
-							return fGetUnitPropertyLookup(NumberType.NullableImperialNumber, NumberType.NullableImperialNumber, UnitType.HeatFlux, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.DecimalVariable1, NumberType.DecimalVariable1, UnitType.HeatFlux, unitSystem);
 					}
 					break;
 
@@ -535,7 +535,7 @@ namespace Galvinia.Common.DataAccess
 					switch ((ConnectionMIQSpecification.PropertyMembers) property)
 					{
 						case ConnectionMIQSpecification.PropertyMembers.ColdLeadLength:
-							return fGetUnitPropertyLookup(NumberType.WholeNumber, NumberType.NullableImperialNumber, UnitType.Length, unitSystem);
+							return fGetUnitPropertyLookup(NumberType.Integer, NumberType.DecimalVariable1, UnitType.Length, unitSystem);
 					}
 					break;
 			}
@@ -615,7 +615,7 @@ namespace Galvinia.Common.DataAccess
 		private static UnitSpecification GetUnitSpecification(NumberType eNumberTypeImperial, NumberType eNumberTypeMetric, UnitType eUnitType, UnitSystem eUnitSystem, Enum ePropertyMember, UnitScale eUnitScale = UnitScale.Whole)
 		{
 			var eProjectPreferenceUnitCategory = ePropertyMember.GetProjectPreferenceCategoryForPropertyMember() ??
-			                                     (eUnitType == UnitType.Length ? ProjectPreferenceCategory.Default : eUnitType.GetUnitTypeCategory());
+			                                     (eUnitType == UnitType.Length ? ProjectPreferenceCategory.General : eUnitType.GetUnitTypeCategory());
 
 			// Create and return specification used by numeric string data type
 			return new UnitSpecification(eNumberTypeImperial, eNumberTypeMetric, eUnitType, eProjectPreferenceUnitCategory, eUnitScale);

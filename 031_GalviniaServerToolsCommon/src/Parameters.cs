@@ -38,11 +38,6 @@ namespace Galvinia.Server.Tools.Common
         Unknown,
         Local,
         Global,
-        eLocal = Local,
-        eGlobal = Global,
-        Client = Local,
-        Production = Local,
-        Offline1 = Local
     }
 
     /// <summary>

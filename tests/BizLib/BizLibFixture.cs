@@ -31,7 +31,7 @@ namespace Galvinia.Tests.BizLib
             store.Table<TemperatureControlType>().Add(new TemperatureControlType { TemperatureControlTypeID = (int)e_TemperatureControl.ThermostatHighLimit });
             store.Table<ChemicalExposure>().Add(new ChemicalExposure { ChemicalExposureID = (int)e_ChemicalExposure.SomeSplashing });
             store.Table<InstallationMethod>().Add(new InstallationMethod(new InstallationMethodModel { InstallationMethodID = (int)e_InstallationMethod.ChannelUnderPipeNoInsulation }));
-            store.Table<InsulationSize>().Add(new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.NotApplicable }));
+            store.Table<InsulationSize>().Add(new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.None }));
             store.Table<WeatherBarrier>().Add(new WeatherBarrier { WeatherBarrierID = (int)e_WeatherBarrier.NoHeatLoss });
             foreach (var nodeType in new[] { e_NodeType.Power, e_NodeType.End, e_NodeType.Splice, e_NodeType.TSplice, e_NodeType.Loop, e_NodeType.LoopEndPoint })
             {

@@ -19,7 +19,7 @@ namespace Galvinia.Tests.DBTool
             var parameters = new Parameters(new[] { argument, "/environment:global", "/server:db1,1433", "/catalog:a:b" });
 
             Assert.Equal(expected, parameters.Action);
-            Assert.Equal(e_EnvironmentType.eGlobal, parameters.Environment);
+            Assert.Equal(e_EnvironmentType.Global, parameters.Environment);
             Assert.Equal("db1,1433", parameters.Server);
             Assert.Equal("a:b", parameters.Catalog);
         }
@@ -30,7 +30,7 @@ namespace Galvinia.Tests.DBTool
             var parameters = new Parameters(new string[0]);
 
             Assert.Equal(e_ActionType.eCreateUpgrade, parameters.Action);
-            Assert.Equal(e_EnvironmentType.eLocal, parameters.Environment);
+            Assert.Equal(e_EnvironmentType.Local, parameters.Environment);
             Assert.False(parameters.SilentRun);
         }
 

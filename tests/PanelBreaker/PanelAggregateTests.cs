@@ -92,7 +92,7 @@ namespace Galvinia.Tests.PanelBreaker
             Assert.Contains("validation error", breaker.Message);
             Assert.Equal(22.5, breaker.TotalOutputOperatingAmps, 6);
             var result = breaker.Validate((ICircuitParameters)_aggregate.ProjectCircuits.Single(c => c.ID == second));
-            Assert.Equal(e_ErrorNumber.CircuitBreakerSizeExceeded, result.ErrorNumber);
+            Assert.Equal(e_ErrorNumber.AmperageExceedsBreakerSize, result.ErrorNumber);
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace Galvinia.Tests.Physics
             var insulation = new InsulationType { Unit = new Unit() };
             insulation.InsulationKValues_InsulationTypeID.Add(new InsulationKValue { KValueTemp = 100, ThermalConductivity = 0.30 });
             int iInnerLoops, iOuterLoops;
-            double dHeatLoss = Heatloss.CalculateHeatLoss(e_InsulationSize.Standard, insulation, 4.375, 2.375, null, 0, 0, 150, 0, 0, 0.9, out iInnerLoops, out iOuterLoops);
+            double dHeatLoss = Heatloss.CalculateHeatLoss(e_InsulationSize.LineSized, insulation, 4.375, 2.375, null, 0, 0, 150, 0, 0, 0.9, out iInnerLoops, out iOuterLoops);
 
             // Hand calculation: the surface settles where the flow through insulation and
             // cable-to-pipe contact, (Tp - Ts) / R, equals free convection plus radiation.

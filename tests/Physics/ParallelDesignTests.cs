@@ -39,7 +39,7 @@ namespace Galvinia.Tests.Physics
         /// </summary>
         static Circuit OneSegmentCircuit(int maxProductTemp)
         {
-            var family = new CableFamily(new CableFamilyModel { CableFamilyID = (int)e_CableFamily.XBSX, CableFamilyName = "XBSX", IsParallel = true, Zoned = false,
+            var family = new CableFamily(new CableFamilyModel { CableFamilyID = (int)e_CableFamily.BSX, CableFamilyName = "XBSX", IsParallel = true, Zoned = false,
                 BusWireOhmsPerFootAt68F = 1.7, BusWireAlphaCoefficient = 0.0039, ConductorCoefficient1 = 0, ConductorCoefficient2 = 1, ConductorCoefficient3 = 0, StandardChannelHeight = 0.3,
                 MaxMaintainTempF = 150, MaxExposureTempF = 185, NumberOfConductors = 2 });
             for (int n = 0; n < 4; n++)
@@ -54,8 +54,8 @@ namespace Galvinia.Tests.Physics
             var project = new Project { PropertyChangeEventsEnabled = false, Unit = unit, MaxSpiralRatio = 1.5,
                 ElectricalStandardsAgency = new ElectricalStandardsAgency(new ElectricalStandardsAgencyModel { ElectricalStandardsAgencyID = (int)e_ElectricalStandardsAgency.NEC_Divisions }) };
             var circuit = new Circuit { PropertyChangeEventsEnabled = false, CircuitID = Guid.NewGuid(), Project = project, Voltage = 240, MaintenanceTemp = 50, CircuitBreakerSize = 30,
-                AnalysisType = new AnalysisType(new AnalysisTypeModel { AnalysisTypeID = (int)e_AnalysisType.MaintainTemperatureOnly }),
-                TemperatureControlType = new TemperatureControlType { PropertyChangeEventsEnabled = false, TemperatureControlTypeID = (int)e_TemperatureControl.AmbientSensing },
+                AnalysisType = new AnalysisType(new AnalysisTypeModel { AnalysisTypeID = (int)e_AnalysisType.TemperatureMaintenance }),
+                TemperatureControlType = new TemperatureControlType { PropertyChangeEventsEnabled = false, TemperatureControlTypeID = (int)e_TemperatureControl.AmbientSensed },
                 ElectricalStandardsClass = new ElectricalStandardsClass(new ElectricalStandardsClassModel { ElectricalStandardsClassID = (int)e_ElectricalStandardsClass.NEC_Divisions_Ordinary, IsOrdinary = true }),
                 CircuitBreakerType = new CircuitBreakerType(new CircuitBreakerTypeModel { CircuitBreakerTypeID = (int)e_CircuitBreakerType.Thermal }),
                 CircuitConfiguration = new CircuitConfiguration(new CircuitConfigurationModel { CircuitConfigurationID = (int)e_CircuitConfiguration.SinglePhasePhaseToPhase }) };
@@ -72,7 +72,7 @@ namespace Galvinia.Tests.Physics
                 PipeType = pipeType, PipeSize = new PipeSize { PropertyChangeEventsEnabled = false, PipeType = pipeType, NominalDiameter = 2, ActualOuterDiameter = 2.375, ActualInnerDiameter = 2.067 },
                 PipeTouchingInsulationType = insulation,
                 PipeTouchingInsulationDimension = new InsulationDimension { PropertyChangeEventsEnabled = false, ActualInnerDiameter = 2.375, ActualOuterDiameter = 4.375, Thickness = 1 },
-                InsulationSize = new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.Standard }),
+                InsulationSize = new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.LineSized }),
                 WeatherBarrier = new WeatherBarrier(new WeatherBarrierModel { Emissivity = 0.9 }), IsTemperatureSensingSegment = true,
                 NodeStart = new Node { PropertyChangeEventsEnabled = false, NodeID = Guid.NewGuid(), NodeType = new NodeType(new NodeTypeModel { NodeTypeID = (int)e_NodeType.Power }) },
                 NodeEnd = new Node { PropertyChangeEventsEnabled = false, NodeID = Guid.NewGuid(), NodeType = new NodeType(new NodeTypeModel { NodeTypeID = (int)e_NodeType.End }) },

@@ -108,7 +108,7 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
             // 
             this.m_partPowerConnection.AvailableDataSource = null;
             this.m_partPowerConnection.ComponentFieldType = Galvinia.Common.Base.e_ComponentFieldType.PowerConnection;
-            this.m_partPowerConnection.ComponentType = Galvinia.Common.Base.e_ComponentType.Kit;
+            this.m_partPowerConnection.ComponentType = Galvinia.Common.Base.e_ComponentType.PowerConnection;
             this.m_partPowerConnection.ErrorProvider = null;
             this.m_partPowerConnection.IsParallel = false;
             resources.ApplyResources(this.m_partPowerConnection, "m_partPowerConnection");
@@ -182,8 +182,8 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
             // m_partEndSeal
             // 
             this.m_partEndSeal.AvailableDataSource = null;
-            this.m_partEndSeal.ComponentFieldType = Galvinia.Common.Base.e_ComponentFieldType.TerminationKit;
-            this.m_partEndSeal.ComponentType = Galvinia.Common.Base.e_ComponentType.TerminationKit;
+            this.m_partEndSeal.ComponentFieldType = Galvinia.Common.Base.e_ComponentFieldType.EndSeal;
+            this.m_partEndSeal.ComponentType = Galvinia.Common.Base.e_ComponentType.EndSeal;
             this.m_partEndSeal.ErrorProvider = null;
             this.m_partEndSeal.IsParallel = false;
             resources.ApplyResources(this.m_partEndSeal, "m_partEndSeal");

@@ -33,7 +33,7 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
         #region Public Properties
         [Category("Connection Component")]
         [Description("The component type this component catalog part control will manage.")]
-        [DefaultValue(e_ComponentType.None)]
+        [DefaultValue(e_ComponentType.Undefined)]
         public e_ComponentType ComponentType { get; set; }
 
         [Category("Connection Component")]
@@ -98,7 +98,7 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
 
             // Clamps and splice kits allow at most one selected entry. Add is enabled with none
             // selected and disabled with one. Any other count leaves the button as it was.
-            if (this.ComponentFieldType == e_ComponentFieldType.Clamp || this.ComponentFieldType == e_ComponentFieldType.SpliceKitTypePartSplice)
+            if (this.ComponentFieldType == e_ComponentFieldType.Clamp || this.ComponentFieldType == e_ComponentFieldType.Splice)
             {
                 if (this.SelectedDataSource.Count() == 0)
                 {
@@ -129,19 +129,19 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
             // kits share RebindAll, and all other field types take the default branch.
             switch (this.ComponentFieldType)
             {
-                case e_ComponentFieldType.CatalogPartLocalControl:
+                case e_ComponentFieldType.Controller:
                     RebindCatalogPartLocalControlBinding();
                     break;
-                case e_ComponentFieldType.CatalogPartSensor:
+                case e_ComponentFieldType.Sensor:
                     this.RebindSensor();
                     break;
                 case e_ComponentFieldType.Clamp:
                     this.RebindAll();
                     break;
-                case e_ComponentFieldType.SpliceKitPartCoreEnd:
+                case e_ComponentFieldType.EndSeal:
                     this.RebindAll();
                     break;
-                case e_ComponentFieldType.SpliceKitTypePartSplice:
+                case e_ComponentFieldType.Splice:
                     this.RebindAll();
                     break;
                 default:

@@ -23,13 +23,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             resources.ApplyResources(this.m_utecHeaterVoltage, "m_utecHeaterVoltage");
             this.m_utecHeaterVoltage.Name = "m_utecHeaterVoltage";
             this.m_utecHeaterVoltage.OverrideUnitSpecification = false;
-            this.m_utecHeaterVoltage.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.ElectricalInput;
+            this.m_utecHeaterVoltage.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecHeaterVoltage.ReadOnly = true;
-            this.m_utecHeaterVoltage.UnitNumberType = Galvinia.Common.Base.Units.NumberType.SystemDefault;
+            this.m_utecHeaterVoltage.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeaterVoltage.UnitScale = Galvinia.Common.Base.Units.UnitScale.Default;
             this.m_utecHeaterVoltage.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecHeaterVoltage.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecHeaterVoltage.UnitType = Galvinia.Common.Base.Units.UnitType.Volt;
+            this.m_utecHeaterVoltage.UnitType = Galvinia.Common.Base.Units.UnitType.VoltageAC;
             // 
             // m_utecCircuitBreakerSize
             // 
@@ -39,7 +39,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             this.m_utecCircuitBreakerSize.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location16")));
             this.m_utecCircuitBreakerSize.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin16")));
             this.m_utecCircuitBreakerSize.Editor.Name = "m_Editor";
-            this.m_utecCircuitBreakerSize.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.SystemDefault;
+            this.m_utecCircuitBreakerSize.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecCircuitBreakerSize.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecCircuitBreakerSize.Editor.Properties.DisplayFormat.FormatString = "d";
             this.m_utecCircuitBreakerSize.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -47,19 +47,19 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             this.m_utecCircuitBreakerSize.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecCircuitBreakerSize.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask16");
             this.m_utecCircuitBreakerSize.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType16")));
-            this.m_utecCircuitBreakerSize.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.SystemDefault;
+            this.m_utecCircuitBreakerSize.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecCircuitBreakerSize.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size16")));
             this.m_utecCircuitBreakerSize.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex16")));
             resources.ApplyResources(this.m_utecCircuitBreakerSize, "m_utecCircuitBreakerSize");
             this.m_utecCircuitBreakerSize.Name = "m_utecCircuitBreakerSize";
             this.m_utecCircuitBreakerSize.OverrideUnitSpecification = false;
-            this.m_utecCircuitBreakerSize.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.ElectricalInput;
+            this.m_utecCircuitBreakerSize.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecCircuitBreakerSize.ReadOnly = false;
-            this.m_utecCircuitBreakerSize.UnitNumberType = Galvinia.Common.Base.Units.NumberType.SystemDefault;
+            this.m_utecCircuitBreakerSize.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecCircuitBreakerSize.UnitScale = Galvinia.Common.Base.Units.UnitScale.Default;
             this.m_utecCircuitBreakerSize.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecCircuitBreakerSize.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecCircuitBreakerSize.UnitType = Galvinia.Common.Base.Units.UnitType.Amp;
+            this.m_utecCircuitBreakerSize.UnitType = Galvinia.Common.Base.Units.UnitType.Current;
 
             //
             // m_lcgCircuitInputData

@@ -352,7 +352,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecPipeTraceRatio.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location")));
 			this.m_utecPipeTraceRatio.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin")));
 			this.m_utecPipeTraceRatio.Editor.Name = "m_Editor";
-			this.m_utecPipeTraceRatio.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecPipeTraceRatio.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecPipeTraceRatio.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecPipeTraceRatio.Editor.Properties.DisplayFormat.FormatString = "d";
 			this.m_utecPipeTraceRatio.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -360,19 +360,19 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecPipeTraceRatio.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecPipeTraceRatio.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
 			this.m_utecPipeTraceRatio.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType")));
-			this.m_utecPipeTraceRatio.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecPipeTraceRatio.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecPipeTraceRatio.Editor.Properties.ReadOnly = true;
 			this.m_utecPipeTraceRatio.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size")));
 			this.m_utecPipeTraceRatio.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
 			this.m_utecPipeTraceRatio.Name = "m_utecPipeTraceRatio";
 			this.m_utecPipeTraceRatio.OverrideUnitSpecification = false;
-			this.m_utecPipeTraceRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.HeaterGeneralInformation;
+			this.m_utecPipeTraceRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecPipeTraceRatio.ReadOnly = true;
-			this.m_utecPipeTraceRatio.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecPipeTraceRatio.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecPipeTraceRatio.UnitScale = Galvinia.Common.Base.Units.UnitScale.One;
-			this.m_utecPipeTraceRatio.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+			this.m_utecPipeTraceRatio.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecPipeTraceRatio.UnitSystemBinding = null;
-			this.m_utecPipeTraceRatio.UnitType = Galvinia.Common.Base.Units.UnitType.WattPerLength;
+			this.m_utecPipeTraceRatio.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerUnitLength;
 			// 
 			// m_bindConnection
 			// 
@@ -387,7 +387,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecTraceRatioPerHeaterSet.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location1")));
 			this.m_utecTraceRatioPerHeaterSet.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin1")));
 			this.m_utecTraceRatioPerHeaterSet.Editor.Name = "m_Editor";
-			this.m_utecTraceRatioPerHeaterSet.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecTraceRatioPerHeaterSet.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.DisplayFormat.FormatString = "d";
 			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -395,18 +395,18 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask1");
 			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType1")));
-			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecTraceRatioPerHeaterSet.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecTraceRatioPerHeaterSet.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size1")));
 			this.m_utecTraceRatioPerHeaterSet.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex1")));
 			this.m_utecTraceRatioPerHeaterSet.Name = "m_utecTraceRatioPerHeaterSet";
 			this.m_utecTraceRatioPerHeaterSet.OverrideUnitSpecification = false;
-			this.m_utecTraceRatioPerHeaterSet.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.HeaterGeneralInformation;
+			this.m_utecTraceRatioPerHeaterSet.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecTraceRatioPerHeaterSet.ReadOnly = false;
-			this.m_utecTraceRatioPerHeaterSet.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecTraceRatioPerHeaterSet.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecTraceRatioPerHeaterSet.UnitScale = Galvinia.Common.Base.Units.UnitScale.One;
-			this.m_utecTraceRatioPerHeaterSet.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+			this.m_utecTraceRatioPerHeaterSet.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecTraceRatioPerHeaterSet.UnitSystemBinding = null;
-			this.m_utecTraceRatioPerHeaterSet.UnitType = Galvinia.Common.Base.Units.UnitType.WattPerLength;
+			this.m_utecTraceRatioPerHeaterSet.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerUnitLength;
 			// 
 			// m_utecNumberOfHeaterSets
 			// 
@@ -417,7 +417,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecNumberOfHeaterSets.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location2")));
 			this.m_utecNumberOfHeaterSets.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin2")));
 			this.m_utecNumberOfHeaterSets.Editor.Name = "m_Editor";
-			this.m_utecNumberOfHeaterSets.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecNumberOfHeaterSets.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecNumberOfHeaterSets.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecNumberOfHeaterSets.Editor.Properties.DisplayFormat.FormatString = "d";
 			this.m_utecNumberOfHeaterSets.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -425,18 +425,18 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecNumberOfHeaterSets.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecNumberOfHeaterSets.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask2");
 			this.m_utecNumberOfHeaterSets.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType2")));
-			this.m_utecNumberOfHeaterSets.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecNumberOfHeaterSets.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecNumberOfHeaterSets.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size2")));
 			this.m_utecNumberOfHeaterSets.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex2")));
 			this.m_utecNumberOfHeaterSets.Name = "m_utecNumberOfHeaterSets";
 			this.m_utecNumberOfHeaterSets.OverrideUnitSpecification = false;
-			this.m_utecNumberOfHeaterSets.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.HeaterGeneralInformation;
+			this.m_utecNumberOfHeaterSets.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecNumberOfHeaterSets.ReadOnly = false;
-			this.m_utecNumberOfHeaterSets.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecNumberOfHeaterSets.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecNumberOfHeaterSets.UnitScale = Galvinia.Common.Base.Units.UnitScale.One;
-			this.m_utecNumberOfHeaterSets.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+			this.m_utecNumberOfHeaterSets.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecNumberOfHeaterSets.UnitSystemBinding = null;
-			this.m_utecNumberOfHeaterSets.UnitType = Galvinia.Common.Base.Units.UnitType.WattPerLength;
+			this.m_utecNumberOfHeaterSets.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerUnitLength;
 			// 
 			// m_chkUserTraceRatio
 			// 
@@ -552,7 +552,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecWind.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location3")));
 			this.m_utecWind.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin3")));
 			this.m_utecWind.Editor.Name = "m_Editor";
-			this.m_utecWind.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecWind.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecWind.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecWind.Editor.Properties.DisplayFormat.FormatString = "d";
 			this.m_utecWind.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -560,18 +560,18 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecWind.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecWind.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask3");
 			this.m_utecWind.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType3")));
-			this.m_utecWind.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecWind.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecWind.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size3")));
 			this.m_utecWind.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex3")));
 			this.m_utecWind.Name = "m_utecWind";
 			this.m_utecWind.OverrideUnitSpecification = false;
-			this.m_utecWind.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.CurrentProject;
+			this.m_utecWind.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecWind.ReadOnly = false;
-			this.m_utecWind.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Positive;
+			this.m_utecWind.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecWind.UnitScale = Galvinia.Common.Base.Units.UnitScale.One;
-			this.m_utecWind.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.USC;
+			this.m_utecWind.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
 			this.m_utecWind.UnitSystemBinding = this.m_bindUnit;
-			this.m_utecWind.UnitType = Galvinia.Common.Base.Units.UnitType.Velocity;
+			this.m_utecWind.UnitType = Galvinia.Common.Base.Units.UnitType.Speed;
 			// 
 			// m_bindUnit
 			// 

@@ -38,13 +38,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 		private PropertyMembers m_ePropertyMember {
 			get {
 				switch( ComponentType ) {
-					case e_ComponentType.Power:
+					case e_ComponentType.PowerConnection:
 						return PropertyMembers.PowerComponentCatalogPart;
 					case e_ComponentType.Splice:
 						return PropertyMembers.SpliceComponentCatalogPart;
 					case e_ComponentType.Tee:
 						return PropertyMembers.TeeComponentCatalogPart;
-					case e_ComponentType.End:
+					case e_ComponentType.EndSeal:
 						return PropertyMembers.EndComponentCatalogPart;
 					default:
 						return PropertyMembers.None;
@@ -55,13 +55,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 		private PropertyMembers m_eIsOverriddenPropertyMember {
 			get {
 				switch( ComponentType ) {
-					case e_ComponentType.Power:
+					case e_ComponentType.PowerConnection:
 						return PropertyMembers.IsPowerKitOverridden;
 					case e_ComponentType.Splice:
 						return PropertyMembers.IsSpliceKitOverridden;
 					case e_ComponentType.Tee:
 						return PropertyMembers.IsTeeKitOverridden;
-					case e_ComponentType.End:
+					case e_ComponentType.EndSeal:
 						return PropertyMembers.IsEndTerminationOverridden;
 					default:
 						return PropertyMembers.None;
@@ -73,13 +73,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			get {
 				if( ModelContext.Connection?.ConnectionComponent != null )
 					switch( ComponentType ) {
-						case e_ComponentType.Power:
+						case e_ComponentType.PowerConnection:
 							return ModelContext.Connection.ConnectionComponent.PowerComponentCatalogPart;
 						case e_ComponentType.Splice:
 							return ModelContext.Connection.ConnectionComponent.SpliceComponentCatalogPart;
 						case e_ComponentType.Tee:
 							return ModelContext.Connection.ConnectionComponent.TeeComponentCatalogPart;
-						case e_ComponentType.End:
+						case e_ComponentType.EndSeal:
 							return ModelContext.Connection.ConnectionComponent.EndComponentCatalogPart;
 						default:
 							return null;
@@ -96,7 +96,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			get {
 				if( m_ComponentCatalogPart != null )
 					return m_ComponentCatalogPart.CatalogPart;
-				if( ModelContext.Connection?.ConnectionComponent != null && ComponentType == e_ComponentType.End &&
+				if( ModelContext.Connection?.ConnectionComponent != null && ComponentType == e_ComponentType.EndSeal &&
 					ModelContext.Connection.ConnectionComponent.IsUnderTheInsulationEndSealAvailable )
 					return ModelContext.Connection.ConnectionComponent.UnderTheInsulationEndSeal;
 				return null;
@@ -111,13 +111,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			get {
 				if( ModelContext?.Connection?.ConnectionComponent != null )
 					switch( ComponentType ) {
-						case e_ComponentType.Power:
+						case e_ComponentType.PowerConnection:
 							return ModelContext.Connection.ConnectionComponent.IsPowerKitOverridden;
 						case e_ComponentType.Splice:
 							return ModelContext.Connection.ConnectionComponent.IsSpliceKitOverridden;
 						case e_ComponentType.Tee:
 							return ModelContext.Connection.ConnectionComponent.IsTeeKitOverridden;
-						case e_ComponentType.End:
+						case e_ComponentType.EndSeal:
 							return ModelContext.Connection.ConnectionComponent.IsEndTerminationOverridden;
 					}
 				return false;
@@ -153,13 +153,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 					return false;
 				var cc = ModelContext.Connection.ConnectionComponent;
 				switch( ComponentType ) {
-					case e_ComponentType.Power:
+					case e_ComponentType.PowerConnection:
 						return cc.IsPowerKitApplicable;
 					case e_ComponentType.Splice:
 						return cc.IsSpliceKitApplicable;
 					case e_ComponentType.Tee:
 						return cc.IsTeeKitApplicable;
-					case e_ComponentType.End:
+					case e_ComponentType.EndSeal:
 						return cc.IsEndSealKitApplicable;
 					default:
 						return false;
@@ -185,7 +185,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
 			// End binds its picture to the built-in seal, while the other types bind to the
 			// selected kit's image.
-			var imageProperty = ComponentType == e_ComponentType.End
+			var imageProperty = ComponentType == e_ComponentType.EndSeal
 				? ConnectionComponent.CustomPropertyMembers.UnderTheInsulationEndSeal + ".Image"
 				: m_ePropertyMember + ".CatalogPart.Image";
 			m_picCatalogPart.DataBindings.Add( "Image", m_bindConnectionComponent, imageProperty, true );
@@ -212,7 +212,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 		private void m_lueCatalogPartKit_EditValueChanged( object sender, EventArgs e )
 		{
 			// User has changed or removed the catalog part used for this End Seal
-			if( ComponentType == e_ComponentType.End )
+			if( ComponentType == e_ComponentType.EndSeal )
 			{
 				// The placeholder entry for the built-in seal has no CatalogPartID. Picking it
 				// clears the value, so the connection keeps no catalog part and the built-in seal
@@ -241,7 +241,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 		{
 			var traceThisMethod = false;
 
-			TraceHelper.WriteLineIf( traceThisMethod, DebugMessageCategory.ControlRebind, "{0}, {1}: ComponentCatalogPartControl.Rebind() Begin",
+			TraceHelper.WriteLineIf( traceThisMethod, DebugMessageCategory.UI_Binding, "{0}, {1}: ComponentCatalogPartControl.Rebind() Begin",
 				ModelContext.Circuit != null ? ModelContext.Circuit.CircuitName : "<Null Circuit>",
 				ModelContext.Connection != null ? ModelContext.Connection.ConnectionName : "<Null Connection>" );
 
@@ -266,7 +266,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 				var validComponentsForType = ModelContext.Connection.DesignConnection.GetValidComponentsOfType( ComponentType )
 					.Select( cq => cq.SelectableCatalogPart ).ToList();
 
-				var isUnderTheInsulationEndSealAvailable = ( eComponentType.EnumValue == e_ComponentType.End &&
+				var isUnderTheInsulationEndSealAvailable = ( eComponentType.EnumValue == e_ComponentType.EndSeal &&
 					ModelContext.Connection.ConnectionComponent.IsUnderTheInsulationEndSealAvailable );
 				var underTheInsulationEndSeal = ModelContext.Connection.ConnectionComponent.UnderTheInsulationEndSeal;
 				// The under-the-insulation end seal goes at index 0 of the list as an entry with
@@ -279,13 +279,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
 				m_bindComponentCatalogPart.DataSource = validComponentsForType;
 
-				TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.End,
-					DebugMessageCategory.ControlRebind, "{0}, {1}: bIsUnderTheInsulationEndSealAvailable = {2}",
+				TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.EndSeal,
+					DebugMessageCategory.UI_Binding, "{0}, {1}: bIsUnderTheInsulationEndSealAvailable = {2}",
 					ModelContext.Circuit != null ? ModelContext.Circuit.CircuitName : "<Null Circuit>",
 					ModelContext.Connection != null ? ModelContext.Connection.ConnectionName : "<Null Connection>",
 					isUnderTheInsulationEndSealAvailable );
 				TraceHelper.WriteLineIf( traceThisMethod && isUnderTheInsulationEndSealAvailable,
-					DebugMessageCategory.ControlRebind, "{0}, {1}: UnderTheInsulationEndSeal = {2}",
+					DebugMessageCategory.UI_Binding, "{0}, {1}: UnderTheInsulationEndSeal = {2}",
 					ModelContext.Circuit != null ? ModelContext.Circuit.CircuitName : "<Null Circuit>",
 					ModelContext.Connection != null ? ModelContext.Connection.ConnectionName : "<Null Connection>",
 					underTheInsulationEndSeal != null ? underTheInsulationEndSeal.CatalogNumber : "<Null UnderTheInsulationEndSeal>" );
@@ -304,7 +304,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 					isUnderTheInsulationEndSealAvailable ? underTheInsulationEndSeal.Description : string.Empty;
 
 				// Set the picture for the active picCatalogPart.
-				if( ComponentType == e_ComponentType.End )
+				if( ComponentType == e_ComponentType.EndSeal )
 					m_picCatalogPart.Image = m_ActualCatalogPart?.Image;
 			}
 			else
@@ -323,16 +323,16 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 				m_picCatalogPart.Image = null;
 			}
 
-			TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.End, DebugMessageCategory.ControlRebind,
+			TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.EndSeal, DebugMessageCategory.UI_Binding,
 				"Assigned NullText = {0}", m_lueCatalogPartKit.Properties.NullText );
-			TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.End, DebugMessageCategory.ControlRebind,
+			TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.EndSeal, DebugMessageCategory.UI_Binding,
 				"Assigned NullTextFieldValues[{0}] = {1}", CatalogPart.PropertyMembers.CatalogNumber.ToString(),
 				m_lueCatalogPartKit.Properties.NullTextFieldValues[CatalogPart.PropertyMembers.CatalogNumber.ToString()] );
-			TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.End, DebugMessageCategory.ControlRebind,
+			TraceHelper.WriteLineIf( traceThisMethod && ComponentType == e_ComponentType.EndSeal, DebugMessageCategory.UI_Binding,
 				"Assigned NullTextFieldValues[{0}] = {1}", CatalogPart.PropertyMembers.Description.ToString(),
 				m_lueCatalogPartKit.Properties.NullTextFieldValues[CatalogPart.PropertyMembers.Description.ToString()] );
 
-			TraceHelper.WriteLineIf( traceThisMethod, DebugMessageCategory.ControlRebind, "{0}, {1}: ComponentCatalogPartControl.Rebind() End",
+			TraceHelper.WriteLineIf( traceThisMethod, DebugMessageCategory.UI_Binding, "{0}, {1}: ComponentCatalogPartControl.Rebind() End",
 				ModelContext.Circuit != null ? ModelContext.Circuit.CircuitName : "<Null Circuit>",
 				ModelContext.Connection != null ? ModelContext.Connection.ConnectionName : "<Null Connection>" );
 		}

@@ -247,28 +247,28 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             // 
             // m_partTee
             // 
-            this.m_partTee.ComponentType = Galvinia.Common.Base.e_ComponentType.TEE;
+            this.m_partTee.ComponentType = Galvinia.Common.Base.e_ComponentType.Tee;
             this.m_partTee.ErrorProvider = null;
             resources.ApplyResources(this.m_partTee, "m_partTee");
             this.m_partTee.Name = "m_partTee";
             // 
             // m_partSplice
             // 
-            this.m_partSplice.ComponentType = Galvinia.Common.Base.e_ComponentType.SPLICE;
+            this.m_partSplice.ComponentType = Galvinia.Common.Base.e_ComponentType.Splice;
             this.m_partSplice.ErrorProvider = null;
             resources.ApplyResources(this.m_partSplice, "m_partSplice");
             this.m_partSplice.Name = "m_partSplice";
             // 
             // m_partPowerConnection
             // 
-            this.m_partPowerConnection.ComponentType = Galvinia.Common.Base.e_ComponentType.POWER;
+            this.m_partPowerConnection.ComponentType = Galvinia.Common.Base.e_ComponentType.PowerConnection;
             this.m_partPowerConnection.ErrorProvider = null;
             resources.ApplyResources(this.m_partPowerConnection, "m_partPowerConnection");
             this.m_partPowerConnection.Name = "m_partPowerConnection";
             // 
             // m_partEndSeal
             // 
-            this.m_partEndSeal.ComponentType = Galvinia.Common.Base.e_ComponentType.ENDSEAL;
+            this.m_partEndSeal.ComponentType = Galvinia.Common.Base.e_ComponentType.EndSeal;
             this.m_partEndSeal.ErrorProvider = null;
             resources.ApplyResources(this.m_partEndSeal, "m_partEndSeal");
             this.m_partEndSeal.Name = "m_partEndSeal";

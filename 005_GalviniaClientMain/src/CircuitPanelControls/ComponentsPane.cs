@@ -62,7 +62,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             base.ParentForm_Load(sender, e);
 
             //Set visibility on IECEx-ex agencies and ATEX only
-            m_lciMethodOfProtection.SetVisibility(((IProjectContext)this.ModelContext).ProjectDataStore.Project.ElectricalStandardsAgency.IsIECexOrATEX || ((IProjectContext)this.ModelContext).ProjectDataStore.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.EUATEX);
+            m_lciMethodOfProtection.SetVisibility(((IProjectContext)this.ModelContext).ProjectDataStore.Project.ElectricalStandardsAgency.IsIECexOrATEX || ((IProjectContext)this.ModelContext).ProjectDataStore.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.EN_ATEX);
 
             //Set property validators here, since there's discrepancies on all agencies which should enforce cold lead length
             m_lueColdLeadLength.CustomValidator = ValidateMIQColdLeadLength;
@@ -233,7 +233,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
                 if (ModelContext.Circuit != null)
                 {
-                    if (EnumHelper.ValueIn(ModelContext.Circuit.TemperatureControlType.EnumValue, e_TemperatureControl.CW_SS) && EnumHelper.ValueIn(this.ModelContext.Circuit.Project.ElectricalStandardsAgency.EnumValue, e_ElectricalStandardsAgency.IECEX, e_ElectricalStandardsAgency.EUATEX) || ModelContext.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.CUVectorPS)
+                    if (EnumHelper.ValueIn(ModelContext.Circuit.TemperatureControlType.EnumValue, e_TemperatureControl.CW_SS) && EnumHelper.ValueIn(this.ModelContext.Circuit.Project.ElectricalStandardsAgency.EnumValue, e_ElectricalStandardsAgency.IEC_IECEx, e_ElectricalStandardsAgency.EN_ATEX) || ModelContext.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.CUVectorPS)
                     {
                         if (componentControlSelectionItem.EnumValue == e_ComponentControlTypeSelection.IECExTested)
                         {
@@ -429,7 +429,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             // non-standard row.
             m_bindMIQColdLeadLength.DataSource = new BindingList<MIQColdLeadLength>(coldLeadLengths);
             m_lblColdLeadLengthUnitLabel.Text = UnitSpecifications.GetUnitSymbol(
-                UnitSpecifications.GetUnit(ConnectionMIQSpecification.PropertyMembers.ColdLeadLength, UnitSystem.DEFAULT),
+                UnitSpecifications.GetUnit(ConnectionMIQSpecification.PropertyMembers.ColdLeadLength, UnitSystem.Unknown),
                 ((IProjectContext)this.ModelContext).ProjectDataStore.Project.Unit);
         }
 
@@ -463,9 +463,9 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             // The check passes for ordinary class circuits, for the three listed agencies, or when
             // a method of protection is chosen. In any other case the must-select message applies.
             if (spec.Connection.Circuit.ElectricalStandardsClass.IsOrdinary
-                || spec.Connection.Circuit.Project.ElectricalStandardsAgency.ID == (int)e_ElectricalStandardsAgency.IECEX
-                || spec.Connection.Circuit.Project.ElectricalStandardsAgency.ID == (int)e_ElectricalStandardsAgency.EN60079_IECEx
-                || spec.Connection.Circuit.Project.ElectricalStandardsAgency.ID == (int)e_ElectricalStandardsAgency.ATEX
+                || spec.Connection.Circuit.Project.ElectricalStandardsAgency.ID == (int)e_ElectricalStandardsAgency.IEC_IECEx
+                || spec.Connection.Circuit.Project.ElectricalStandardsAgency.ID == (int)e_ElectricalStandardsAgency.IEC_IECEx
+                || spec.Connection.Circuit.Project.ElectricalStandardsAgency.ID == (int)e_ElectricalStandardsAgency.EN_ATEX
                 || spec.MIQMethodOfProtection != null)
             {
                 result = true;
@@ -489,7 +489,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
             // Validation also refreshes the size unit label for the project's unit system.
             this.m_lblColdLeadSizeUnitLabel.Text = UnitSpecifications.GetUnitSymbol(
-                UnitSpecifications.GetUnit(ConnectionMIQSpecification.PropertyMembers.MIQColdLeadSize, UnitSystem.DEFAULT),
+                UnitSpecifications.GetUnit(ConnectionMIQSpecification.PropertyMembers.MIQColdLeadSize, UnitSystem.Unknown),
                 ((IProjectContext)this.ModelContext).ProjectDataStore.Project.Unit);
 
             return validator.Validate(ModelContext.Connection.ConnectionMIQSpecification, ModelContext.Connection.ConnectionMIQSpecification.MIQColdLeadSize, (CompuTraceDataStore)DataStoreFactory.DefaultReferenceDataStore);

@@ -597,13 +597,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             this.m_utecPipeTraceRatio.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
             this.m_utecPipeTraceRatio.Name = "m_utecPipeTraceRatio";
             this.m_utecPipeTraceRatio.OverrideUnitSpecification = false;
-            this.m_utecPipeTraceRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+            this.m_utecPipeTraceRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecPipeTraceRatio.ReadOnly = true;
             this.m_utecPipeTraceRatio.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_utecPipeTraceRatio.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
             this.m_utecPipeTraceRatio.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
             this.m_utecPipeTraceRatio.UnitSystemBinding = null;
-            this.m_utecPipeTraceRatio.UnitType = Galvinia.Common.Base.Units.UnitType.Unitless;
+            this.m_utecPipeTraceRatio.UnitType = Galvinia.Common.Base.Units.UnitType.None;
             // 
             // m_utecTemperatureMaxExposure
             // 
@@ -687,13 +687,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             this.m_utecTraceRatioPerHeaterSet.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex3")));
             this.m_utecTraceRatioPerHeaterSet.Name = "m_utecTraceRatioPerHeaterSet";
             this.m_utecTraceRatioPerHeaterSet.OverrideUnitSpecification = false;
-            this.m_utecTraceRatioPerHeaterSet.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+            this.m_utecTraceRatioPerHeaterSet.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecTraceRatioPerHeaterSet.ReadOnly = false;
             this.m_utecTraceRatioPerHeaterSet.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_utecTraceRatioPerHeaterSet.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
             this.m_utecTraceRatioPerHeaterSet.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
             this.m_utecTraceRatioPerHeaterSet.UnitSystemBinding = null;
-            this.m_utecTraceRatioPerHeaterSet.UnitType = Galvinia.Common.Base.Units.UnitType.Unitless;
+            this.m_utecTraceRatioPerHeaterSet.UnitType = Galvinia.Common.Base.Units.UnitType.None;
             // 
             // m_utecNumberOfHeaterSets
             // 
@@ -717,13 +717,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             this.m_utecNumberOfHeaterSets.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex4")));
             this.m_utecNumberOfHeaterSets.Name = "m_utecNumberOfHeaterSets";
             this.m_utecNumberOfHeaterSets.OverrideUnitSpecification = false;
-            this.m_utecNumberOfHeaterSets.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+            this.m_utecNumberOfHeaterSets.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecNumberOfHeaterSets.ReadOnly = false;
             this.m_utecNumberOfHeaterSets.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_utecNumberOfHeaterSets.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
             this.m_utecNumberOfHeaterSets.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
             this.m_utecNumberOfHeaterSets.UnitSystemBinding = null;
-            this.m_utecNumberOfHeaterSets.UnitType = Galvinia.Common.Base.Units.UnitType.Unitless;
+            this.m_utecNumberOfHeaterSets.UnitType = Galvinia.Common.Base.Units.UnitType.None;
             // 
             // m_utecTemperatureMaxProduct
             // 
@@ -884,7 +884,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             this.m_utecWind.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
             this.m_utecWind.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
             this.m_utecWind.UnitSystemBinding = null;
-            this.m_utecWind.UnitType = Galvinia.Common.Base.Units.UnitType.Velocity;
+            this.m_utecWind.UnitType = Galvinia.Common.Base.Units.UnitType.Speed;
             // 
             // m_lciTemperatureMaxExposure
             // 

@@ -619,7 +619,7 @@ namespace Galvinia.Client.Main.CustomControls
 			this.m_utecAutoIgnitionTemp.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location")));
 			this.m_utecAutoIgnitionTemp.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin")));
 			this.m_utecAutoIgnitionTemp.Editor.Name = "m_Editor";
-			this.m_utecAutoIgnitionTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.SI;
+			this.m_utecAutoIgnitionTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecAutoIgnitionTemp.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecAutoIgnitionTemp.Editor.Properties.DisplayFormat.FormatString = "d";
 			this.m_utecAutoIgnitionTemp.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -627,7 +627,7 @@ namespace Galvinia.Client.Main.CustomControls
 			this.m_utecAutoIgnitionTemp.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecAutoIgnitionTemp.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
 			this.m_utecAutoIgnitionTemp.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType")));
-			this.m_utecAutoIgnitionTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.SI;
+			this.m_utecAutoIgnitionTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecAutoIgnitionTemp.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size")));
 			this.m_utecAutoIgnitionTemp.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
 			resources.ApplyResources(this.m_utecAutoIgnitionTemp, "m_utecAutoIgnitionTemp");
@@ -635,9 +635,9 @@ namespace Galvinia.Client.Main.CustomControls
 			this.m_utecAutoIgnitionTemp.OverrideUnitSpecification = false;
 			this.m_utecAutoIgnitionTemp.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Temperature;
 			this.m_utecAutoIgnitionTemp.ReadOnly = false;
-			this.m_utecAutoIgnitionTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.SI;
+			this.m_utecAutoIgnitionTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecAutoIgnitionTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.NotApplicable;
-			this.m_utecAutoIgnitionTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+			this.m_utecAutoIgnitionTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecAutoIgnitionTemp.UnitSystemBinding = this.m_bindUnit;
 			this.m_utecAutoIgnitionTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
 			// 

@@ -35,7 +35,7 @@ namespace Galvinia.Client.Main.CustomControls
                 // NullTextFieldValues entry for the same field.
                 if (column.FieldName == Item.NullTextMember)
                 {
-                    TraceHelper.WriteLineIf(debug, DebugMessageCategory.Data,
+                    TraceHelper.WriteLineIf(debug, DebugMessageCategory.Data_DataContext,
                         "GetCellString() NullTextMember = {0}", Item.NullTextMember);
 
                     var value = GetValueAtIndex(column.FieldName, recordIndex);
@@ -45,7 +45,7 @@ namespace Galvinia.Client.Main.CustomControls
                 else if (Item.NullTextFieldValues.ContainsKey(column.FieldName) &&
                     !Item.NullTextFieldValues[column.FieldName].IsNullOrEmpty())
                 {
-                    TraceHelper.WriteLineIf(debug, DebugMessageCategory.Data,
+                    TraceHelper.WriteLineIf(debug, DebugMessageCategory.Data_DataContext,
                         "GetCellString() NullTextFieldValues[{0}] = {1}",
                         column.FieldName, Item.NullTextFieldValues[column.FieldName]);
 

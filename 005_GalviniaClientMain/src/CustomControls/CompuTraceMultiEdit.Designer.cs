@@ -137,7 +137,7 @@ namespace Galvinia.Client.Main.CustomControls
 			this.m_UnitTextEdit.Editor.Location = new System.Drawing.Point( 0, 0 );
 			this.m_UnitTextEdit.Editor.Margin = new System.Windows.Forms.Padding( 0 );
 			this.m_UnitTextEdit.Editor.Name = "m_Editor";
-			this.m_UnitTextEdit.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+			this.m_UnitTextEdit.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_UnitTextEdit.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_UnitTextEdit.Editor.Properties.DisplayFormat.FormatString = "f2";
 			this.m_UnitTextEdit.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -145,7 +145,7 @@ namespace Galvinia.Client.Main.CustomControls
 			this.m_UnitTextEdit.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_UnitTextEdit.Editor.Properties.Mask.EditMask = "f2";
 			this.m_UnitTextEdit.Editor.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-			this.m_UnitTextEdit.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+			this.m_UnitTextEdit.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_UnitTextEdit.Editor.Size = new System.Drawing.Size( 90, 20 );
 			this.m_UnitTextEdit.Editor.TabIndex = 0;
 			this.m_UnitTextEdit.Location = new System.Drawing.Point( 0, 0 );
@@ -154,7 +154,7 @@ namespace Galvinia.Client.Main.CustomControls
 			this.m_UnitTextEdit.ReadOnly = false;
 			this.m_UnitTextEdit.Size = new System.Drawing.Size( 120, 20 );
 			this.m_UnitTextEdit.TabIndex = 0;
-			this.m_UnitTextEdit.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+			this.m_UnitTextEdit.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_UnitTextEdit.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
 			this.m_UnitTextEdit.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_UnitTextEdit.UnitSystemBinding = this.m_bindUnit;

@@ -76,7 +76,7 @@ namespace Galvinia.Client.Main.CustomControls
             var powerConnectionCatalogParts = ConnectionComponentProperties.ProjectComponentDataSource(ReferenceDataStore, Project, e_ComponentType.PowerConnection).Select(ccp => ccp.CatalogPart);
 
             var controllerCetalogParts = ConnectionComponentProperties
-                .ProjectLocalControlDataSource(ReferenceDataStore, Project, ReferenceDataStore.DefaultSelectableCatalogParts, e_CatalogPartControlType.Microprocessor)
+                .ProjectLocalControlDataSource(ReferenceDataStore, Project, ReferenceDataStore.DefaultSelectableCatalogParts, e_CatalogPartControlType.Electronic)
                 .Select(ccp => ccp.CatalogPart);
 
             var digitalSensorControlCetalogParts = ConnectionComponentProperties

@@ -185,20 +185,20 @@ namespace Galvinia.Client.Main.CustomControls
                     sDisplayFormat = sEditFormatString;
                     break;
 
-                case NumberType.Float0:
-                case NumberType.Float1:
-                case NumberType.Float2:
-                case NumberType.Float3:
-                case NumberType.Float4:
+                case NumberType.Decimal0:
+                case NumberType.Decimal1:
+                case NumberType.Decimal2:
+                case NumberType.Decimal3:
+                case NumberType.Decimal4:
                     maskType = MaskType.Numeric;
                     formatType = FormatType.Numeric;
                     // Precision comes from the distance to Float0, e.g. Float2 gives 2 and the
                     // format "f2"; the Float values must stay consecutive in the enum.
-                    iPrecision = NumberType - NumberType.Float0;
+                    iPrecision = NumberType - NumberType.Decimal0;
                     sEditFormatString = @"f" + ( iPrecision >= 0 ? iPrecision.ToString( CultureInfo.InvariantCulture ) : string.Empty );
                     sDisplayFormat = sEditFormatString;
                     break;
-                case NumberType.Exponential:
+                case NumberType.DecimalVariable3:
                     maskType = MaskType.Numeric;
                     formatType = FormatType.Numeric;
                     // Precision is the enum's integer value minus 30, e.g. a value of 33 gives 3
@@ -207,13 +207,13 @@ namespace Galvinia.Client.Main.CustomControls
                     sEditFormatString = "#########0." + new String( '#', iPrecision );
                     sDisplayFormat = sEditFormatString;
                     break;
-                case NumberType.Currency:
+                case NumberType.Money0:
                 case NumberType.String:
                     maskType = MaskType.Numeric;
                     formatType = FormatType.Numeric;
                     // Currency gives precision 0 and the format "c0"; String gives its distance
                     // from Currency.
-                    iPrecision = NumberType - NumberType.Currency;
+                    iPrecision = NumberType - NumberType.Money0;
                     sEditFormatString = @"c" + ( iPrecision >= 0 ? iPrecision.ToString( CultureInfo.InvariantCulture ) : string.Empty );
                     sDisplayFormat = sEditFormatString;
                     break;

@@ -30,7 +30,7 @@ namespace Galvinia.Client.Main.CustomControls
             get
             {
                 // Every non-Int number type, including Decimal, is returned as a double.
-                if (UnitNumberType == NumberType.Int)
+                if (UnitNumberType == NumberType.Integer)
                 {
                     return m_Editor.IntValue;
                 }
@@ -44,11 +44,11 @@ namespace Galvinia.Client.Main.CustomControls
                 // The boxed type must match exactly. An Int control accepts only int, and any
                 // other number type accepts only double. A boxed decimal or float, or an int
                 // passed to a Decimal control, throws.
-                if ((UnitNumberType == NumberType.Int) && (value is int))
+                if ((UnitNumberType == NumberType.Integer) && (value is int))
                 {
                     this.m_Editor.EditValue = value;
                 }
-                else if ((UnitNumberType != NumberType.Int) && (value is double))
+                else if ((UnitNumberType != NumberType.Integer) && (value is double))
                 {
                     this.m_Editor.EditValue = value;
                 }
@@ -410,7 +410,7 @@ namespace Galvinia.Client.Main.CustomControls
             this.m_Editor.Location = new System.Drawing.Point(0, 1);
             this.m_Editor.Margin = new System.Windows.Forms.Padding(0);
             this.m_Editor.Name = "m_Editor";
-            this.m_Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             this.m_Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -418,7 +418,7 @@ namespace Galvinia.Client.Main.CustomControls
             this.m_Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_Editor.Properties.Mask.EditMask = "f2";
             this.m_Editor.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            this.m_Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_Editor.Size = new System.Drawing.Size(102, 22);
             this.m_Editor.TabIndex = 0;
             this.m_Editor.EditValueChanged += new System.EventHandler(this.m_Editor_EditValueChanged);

@@ -803,7 +803,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMaxSpiralRatio.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex1")));
             this.m_utecMaxSpiralRatio.Name = "m_utecMaxSpiralRatio";
             this.m_utecMaxSpiralRatio.OverrideUnitSpecification = false;
-            this.m_utecMaxSpiralRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+            this.m_utecMaxSpiralRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecMaxSpiralRatio.ReadOnly = false;
             this.m_utecMaxSpiralRatio.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
             this.m_utecMaxSpiralRatio.UnitScale = Galvinia.Common.Base.Units.UnitScale.Default;

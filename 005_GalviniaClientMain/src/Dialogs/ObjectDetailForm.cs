@@ -84,7 +84,7 @@ namespace Galvinia.Client.Main.Dialogs
 			// format.
 			foreach (GridColumn column in view.Columns)
 			{
-				UnitSpecification spec = UnitSpecifications.TryGetUnitSpecification(column.GetColumnPropertyMember(view.CompuTraceEntityPropertyMembersType), UnitSystem.English);
+				UnitSpecification spec = UnitSpecifications.TryGetUnitSpecification(column.GetColumnPropertyMember(view.CompuTraceEntityPropertyMembersType), UnitSystem.Imperial);
 				if (spec != null)
 				{
 					// The specification is looked up in the English system and then switched to

@@ -197,7 +197,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecDensity.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location")));
             this.m_utecDensity.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin")));
             this.m_utecDensity.Editor.Name = "m_Editor";
-            this.m_utecDensity.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecDensity.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecDensity.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecDensity.Editor.Properties.DisplayFormat.FormatString = "f4";
             this.m_utecDensity.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -205,15 +205,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecDensity.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecDensity.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
             this.m_utecDensity.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType")));
-            this.m_utecDensity.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecDensity.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecDensity.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
             this.m_utecDensity.Name = "m_utecDensity";
             this.m_utecDensity.OverrideUnitSpecification = false;
-            this.m_utecDensity.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Fluid;
+            this.m_utecDensity.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecDensity.ReadOnly = false;
-            this.m_utecDensity.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecDensity.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecDensity.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-            this.m_utecDensity.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecDensity.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecDensity.UnitSystemBinding = this.m_bindUnit;
             this.m_utecDensity.UnitType = Galvinia.Common.Base.Units.UnitType.Density;
             // 
@@ -233,7 +233,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecSpecificHeat.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location1")));
             this.m_utecSpecificHeat.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin1")));
             this.m_utecSpecificHeat.Editor.Name = "m_Editor";
-            this.m_utecSpecificHeat.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Specific_Heat;
+            this.m_utecSpecificHeat.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
             this.m_utecSpecificHeat.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecSpecificHeat.Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_utecSpecificHeat.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -241,17 +241,17 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecSpecificHeat.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecSpecificHeat.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask1");
             this.m_utecSpecificHeat.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType1")));
-            this.m_utecSpecificHeat.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Specific_Heat;
+            this.m_utecSpecificHeat.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
             this.m_utecSpecificHeat.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex1")));
             this.m_utecSpecificHeat.Name = "m_utecSpecificHeat";
             this.m_utecSpecificHeat.OverrideUnitSpecification = false;
-            this.m_utecSpecificHeat.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Fluid;
+            this.m_utecSpecificHeat.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecSpecificHeat.ReadOnly = false;
-            this.m_utecSpecificHeat.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Specific_Heat;
+            this.m_utecSpecificHeat.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
             this.m_utecSpecificHeat.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-            this.m_utecSpecificHeat.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecSpecificHeat.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecSpecificHeat.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecSpecificHeat.UnitType = Galvinia.Common.Base.Units.UnitType.Specific_Heat;
+            this.m_utecSpecificHeat.UnitType = Galvinia.Common.Base.Units.UnitType.SpecificHeat;
             // 
             // m_utecMaxTemp
             // 
@@ -266,7 +266,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMaxTemp.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location2")));
             this.m_utecMaxTemp.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin2")));
             this.m_utecMaxTemp.Editor.Name = "m_Editor";
-            this.m_utecMaxTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Number;
+            this.m_utecMaxTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecMaxTemp.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecMaxTemp.Editor.Properties.DisplayFormat.FormatString = "d";
             this.m_utecMaxTemp.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -274,15 +274,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMaxTemp.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecMaxTemp.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask2");
             this.m_utecMaxTemp.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType2")));
-            this.m_utecMaxTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Number;
+            this.m_utecMaxTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecMaxTemp.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex2")));
             this.m_utecMaxTemp.Name = "m_utecMaxTemp";
             this.m_utecMaxTemp.OverrideUnitSpecification = false;
             this.m_utecMaxTemp.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Temperature;
             this.m_utecMaxTemp.ReadOnly = false;
-            this.m_utecMaxTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Number;
+            this.m_utecMaxTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecMaxTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-            this.m_utecMaxTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecMaxTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecMaxTemp.UnitSystemBinding = this.m_bindUnit;
             this.m_utecMaxTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
             // 
@@ -303,7 +303,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecThermalConductivity.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location3")));
             this.m_utecThermalConductivity.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin3")));
             this.m_utecThermalConductivity.Editor.Name = "m_Editor";
-            this.m_utecThermalConductivity.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Specific_Heat;
+            this.m_utecThermalConductivity.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
             this.m_utecThermalConductivity.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecThermalConductivity.Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_utecThermalConductivity.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -311,17 +311,17 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecThermalConductivity.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecThermalConductivity.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask3");
             this.m_utecThermalConductivity.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType3")));
-            this.m_utecThermalConductivity.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Specific_Heat;
+            this.m_utecThermalConductivity.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
             this.m_utecThermalConductivity.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex3")));
             this.m_utecThermalConductivity.Name = "m_utecThermalConductivity";
             this.m_utecThermalConductivity.OverrideUnitSpecification = false;
-            this.m_utecThermalConductivity.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Fluid;
+            this.m_utecThermalConductivity.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecThermalConductivity.ReadOnly = false;
-            this.m_utecThermalConductivity.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Specific_Heat;
+            this.m_utecThermalConductivity.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
             this.m_utecThermalConductivity.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-            this.m_utecThermalConductivity.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecThermalConductivity.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecThermalConductivity.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecThermalConductivity.UnitType = Galvinia.Common.Base.Units.UnitType.Thermal_Conductivity;
+            this.m_utecThermalConductivity.UnitType = Galvinia.Common.Base.Units.UnitType.ThermalConductivity;
             // 
             // m_lblDisplayName
             // 

@@ -161,7 +161,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecDensity.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location")));
             this.m_utecDensity.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin")));
             this.m_utecDensity.Editor.Name = "m_Editor";
-            this.m_utecDensity.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecDensity.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecDensity.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecDensity.Editor.Properties.DisplayFormat.FormatString = "f4";
             this.m_utecDensity.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -169,15 +169,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecDensity.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecDensity.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
             this.m_utecDensity.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType")));
-            this.m_utecDensity.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecDensity.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecDensity.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
             this.m_utecDensity.Name = "m_utecDensity";
             this.m_utecDensity.OverrideUnitSpecification = false;
             this.m_utecDensity.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecDensity.ReadOnly = false;
-            this.m_utecDensity.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecDensity.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecDensity.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecDensity.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecDensity.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecDensity.UnitSystemBinding = this.m_bindUnit;
             this.m_utecDensity.UnitType = Galvinia.Common.Base.Units.UnitType.Density;
             // 
@@ -194,7 +194,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecHeatOfFusion.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location1")));
             this.m_utecHeatOfFusion.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin1")));
             this.m_utecHeatOfFusion.Editor.Name = "m_Editor";
-            this.m_utecHeatOfFusion.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecHeatOfFusion.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeatOfFusion.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecHeatOfFusion.Editor.Properties.DisplayFormat.FormatString = "f4";
             this.m_utecHeatOfFusion.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -202,17 +202,17 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecHeatOfFusion.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecHeatOfFusion.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask1");
             this.m_utecHeatOfFusion.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType1")));
-            this.m_utecHeatOfFusion.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecHeatOfFusion.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeatOfFusion.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex1")));
             this.m_utecHeatOfFusion.Name = "m_utecHeatOfFusion";
             this.m_utecHeatOfFusion.OverrideUnitSpecification = false;
             this.m_utecHeatOfFusion.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecHeatOfFusion.ReadOnly = false;
-            this.m_utecHeatOfFusion.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecHeatOfFusion.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeatOfFusion.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecHeatOfFusion.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecHeatOfFusion.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecHeatOfFusion.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecHeatOfFusion.UnitType = Galvinia.Common.Base.Units.UnitType.Enthalpy;
+            this.m_utecHeatOfFusion.UnitType = Galvinia.Common.Base.Units.UnitType.LatentHeat;
             // 
             // m_utecMaxTemp
             // 
@@ -223,7 +223,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMaxTemp.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location2")));
             this.m_utecMaxTemp.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin2")));
             this.m_utecMaxTemp.Editor.Name = "m_Editor";
-            this.m_utecMaxTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecMaxTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecMaxTemp.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecMaxTemp.Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_utecMaxTemp.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -231,15 +231,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMaxTemp.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecMaxTemp.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask2");
             this.m_utecMaxTemp.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType2")));
-            this.m_utecMaxTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecMaxTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecMaxTemp.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex2")));
             this.m_utecMaxTemp.Name = "m_utecMaxTemp";
             this.m_utecMaxTemp.OverrideUnitSpecification = false;
             this.m_utecMaxTemp.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Pipe;
             this.m_utecMaxTemp.ReadOnly = false;
-            this.m_utecMaxTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecMaxTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecMaxTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecMaxTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecMaxTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecMaxTemp.UnitSystemBinding = this.m_bindUnit;
             this.m_utecMaxTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
             // 
@@ -262,7 +262,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecSpecificHeat.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location3")));
             this.m_utecSpecificHeat.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin3")));
             this.m_utecSpecificHeat.Editor.Name = "m_Editor";
-            this.m_utecSpecificHeat.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecSpecificHeat.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecSpecificHeat.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecSpecificHeat.Editor.Properties.DisplayFormat.FormatString = "f4";
             this.m_utecSpecificHeat.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -270,15 +270,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecSpecificHeat.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecSpecificHeat.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask3");
             this.m_utecSpecificHeat.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType3")));
-            this.m_utecSpecificHeat.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecSpecificHeat.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecSpecificHeat.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex3")));
             this.m_utecSpecificHeat.Name = "m_utecSpecificHeat";
             this.m_utecSpecificHeat.OverrideUnitSpecification = false;
             this.m_utecSpecificHeat.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecSpecificHeat.ReadOnly = false;
-            this.m_utecSpecificHeat.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecSpecificHeat.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecSpecificHeat.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecSpecificHeat.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecSpecificHeat.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecSpecificHeat.UnitSystemBinding = this.m_bindUnit;
             this.m_utecSpecificHeat.UnitType = Galvinia.Common.Base.Units.UnitType.SpecificHeat;
             // 
@@ -291,7 +291,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMeltingPoint.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location4")));
             this.m_utecMeltingPoint.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin4")));
             this.m_utecMeltingPoint.Editor.Name = "m_Editor";
-            this.m_utecMeltingPoint.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecMeltingPoint.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecMeltingPoint.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecMeltingPoint.Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_utecMeltingPoint.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -299,15 +299,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecMeltingPoint.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecMeltingPoint.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask4");
             this.m_utecMeltingPoint.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType4")));
-            this.m_utecMeltingPoint.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecMeltingPoint.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecMeltingPoint.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex4")));
             this.m_utecMeltingPoint.Name = "m_utecMeltingPoint";
             this.m_utecMeltingPoint.OverrideUnitSpecification = false;
             this.m_utecMeltingPoint.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Pipe;
             this.m_utecMeltingPoint.ReadOnly = false;
-            this.m_utecMeltingPoint.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecMeltingPoint.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecMeltingPoint.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecMeltingPoint.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecMeltingPoint.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecMeltingPoint.UnitSystemBinding = this.m_bindUnit;
             this.m_utecMeltingPoint.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
             // 
@@ -330,7 +330,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecHeatOfVaporization.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location5")));
             this.m_utecHeatOfVaporization.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin5")));
             this.m_utecHeatOfVaporization.Editor.Name = "m_Editor";
-            this.m_utecHeatOfVaporization.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecHeatOfVaporization.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeatOfVaporization.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecHeatOfVaporization.Editor.Properties.DisplayFormat.FormatString = "f4";
             this.m_utecHeatOfVaporization.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -338,17 +338,17 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecHeatOfVaporization.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecHeatOfVaporization.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask5");
             this.m_utecHeatOfVaporization.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType5")));
-            this.m_utecHeatOfVaporization.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecHeatOfVaporization.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeatOfVaporization.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex5")));
             this.m_utecHeatOfVaporization.Name = "m_utecHeatOfVaporization";
             this.m_utecHeatOfVaporization.OverrideUnitSpecification = false;
             this.m_utecHeatOfVaporization.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecHeatOfVaporization.ReadOnly = false;
-            this.m_utecHeatOfVaporization.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Density;
+            this.m_utecHeatOfVaporization.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecHeatOfVaporization.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecHeatOfVaporization.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecHeatOfVaporization.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecHeatOfVaporization.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecHeatOfVaporization.UnitType = Galvinia.Common.Base.Units.UnitType.Enthalpy;
+            this.m_utecHeatOfVaporization.UnitType = Galvinia.Common.Base.Units.UnitType.LatentHeat;
             // 
             // m_utecBoilingPoint
             // 
@@ -359,7 +359,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecBoilingPoint.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location6")));
             this.m_utecBoilingPoint.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin6")));
             this.m_utecBoilingPoint.Editor.Name = "m_Editor";
-            this.m_utecBoilingPoint.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecBoilingPoint.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecBoilingPoint.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecBoilingPoint.Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_utecBoilingPoint.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -367,15 +367,15 @@ namespace Galvinia.Client.Main.Dialogs
             this.m_utecBoilingPoint.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecBoilingPoint.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask6");
             this.m_utecBoilingPoint.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType6")));
-            this.m_utecBoilingPoint.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecBoilingPoint.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecBoilingPoint.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex6")));
             this.m_utecBoilingPoint.Name = "m_utecBoilingPoint";
             this.m_utecBoilingPoint.OverrideUnitSpecification = false;
             this.m_utecBoilingPoint.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Pipe;
             this.m_utecBoilingPoint.ReadOnly = false;
-            this.m_utecBoilingPoint.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Temperature;
+            this.m_utecBoilingPoint.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal0;
             this.m_utecBoilingPoint.UnitScale = Galvinia.Common.Base.Units.UnitScale.Standard;
-            this.m_utecBoilingPoint.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.SI;
+            this.m_utecBoilingPoint.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecBoilingPoint.UnitSystemBinding = this.m_bindUnit;
             this.m_utecBoilingPoint.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
             // 

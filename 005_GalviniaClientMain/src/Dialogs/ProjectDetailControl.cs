@@ -535,7 +535,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecPOAmount.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location")));
 			this.m_utecPOAmount.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin")));
 			this.m_utecPOAmount.Editor.Name = "m_Editor";
-			this.m_utecPOAmount.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.pocurrency;
+			this.m_utecPOAmount.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Money2;
 			this.m_utecPOAmount.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecPOAmount.Editor.Properties.DisplayFormat.FormatString = "f2";
 			this.m_utecPOAmount.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -543,7 +543,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecPOAmount.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecPOAmount.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
 			this.m_utecPOAmount.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType")));
-			this.m_utecPOAmount.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.pocurrency;
+			this.m_utecPOAmount.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Money2;
 			this.m_utecPOAmount.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size")));
 			this.m_utecPOAmount.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
 			resources.ApplyResources(this.m_utecPOAmount, "m_utecPOAmount");
@@ -551,7 +551,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecPOAmount.OverrideUnitSpecification = false;
 			this.m_utecPOAmount.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecPOAmount.ReadOnly = false;
-			this.m_utecPOAmount.UnitNumberType = Galvinia.Common.Base.Units.NumberType.pocurrency;
+			this.m_utecPOAmount.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Money2;
 			this.m_utecPOAmount.UnitScale = Galvinia.Common.Base.Units.UnitScale.Full;
 			this.m_utecPOAmount.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecPOAmount.UnitSystemBinding = this.m_bindUnit;
@@ -604,7 +604,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecMaxSpiralRatio.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location1")));
 			this.m_utecMaxSpiralRatio.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin1")));
 			this.m_utecMaxSpiralRatio.Editor.Name = "m_Editor";
-			this.m_utecMaxSpiralRatio.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecMaxSpiralRatio.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecMaxSpiralRatio.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecMaxSpiralRatio.Editor.Properties.DisplayFormat.FormatString = "f1";
 			this.m_utecMaxSpiralRatio.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -612,7 +612,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecMaxSpiralRatio.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecMaxSpiralRatio.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask1");
 			this.m_utecMaxSpiralRatio.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType1")));
-			this.m_utecMaxSpiralRatio.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecMaxSpiralRatio.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecMaxSpiralRatio.Editor.Properties.ReadOnly = true;
 			this.m_utecMaxSpiralRatio.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size1")));
 			this.m_utecMaxSpiralRatio.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex1")));
@@ -621,11 +621,11 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecMaxSpiralRatio.OverrideUnitSpecification = false;
 			this.m_utecMaxSpiralRatio.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecMaxSpiralRatio.ReadOnly = true;
-			this.m_utecMaxSpiralRatio.UnitNumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecMaxSpiralRatio.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecMaxSpiralRatio.UnitScale = Galvinia.Common.Base.Units.UnitScale.Full;
 			this.m_utecMaxSpiralRatio.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecMaxSpiralRatio.UnitSystemBinding = this.m_bindUnit;
-			this.m_utecMaxSpiralRatio.UnitType = Galvinia.Common.Base.Units.UnitType.Percent;
+			this.m_utecMaxSpiralRatio.UnitType = Galvinia.Common.Base.Units.UnitType.Percentage;
 			// 
 			// m_utecWarningLabelInterval
 			// 
@@ -635,7 +635,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecWarningLabelInterval.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location2")));
 			this.m_utecWarningLabelInterval.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin2")));
 			this.m_utecWarningLabelInterval.Editor.Name = "m_Editor";
-			this.m_utecWarningLabelInterval.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecWarningLabelInterval.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecWarningLabelInterval.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecWarningLabelInterval.Editor.Properties.DisplayFormat.FormatString = "f1";
 			this.m_utecWarningLabelInterval.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -643,19 +643,19 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecWarningLabelInterval.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecWarningLabelInterval.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask2");
 			this.m_utecWarningLabelInterval.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType2")));
-			this.m_utecWarningLabelInterval.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecWarningLabelInterval.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecWarningLabelInterval.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size2")));
 			this.m_utecWarningLabelInterval.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex2")));
 			resources.ApplyResources(this.m_utecWarningLabelInterval, "m_utecWarningLabelInterval");
 			this.m_utecWarningLabelInterval.Name = "m_utecWarningLabelInterval";
 			this.m_utecWarningLabelInterval.OverrideUnitSpecification = false;
-			this.m_utecWarningLabelInterval.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Output;
+			this.m_utecWarningLabelInterval.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecWarningLabelInterval.ReadOnly = false;
-			this.m_utecWarningLabelInterval.UnitNumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecWarningLabelInterval.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecWarningLabelInterval.UnitScale = Galvinia.Common.Base.Units.UnitScale.Full;
 			this.m_utecWarningLabelInterval.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecWarningLabelInterval.UnitSystemBinding = this.m_bindUnit;
-			this.m_utecWarningLabelInterval.UnitType = Galvinia.Common.Base.Units.UnitType.Thickness;
+			this.m_utecWarningLabelInterval.UnitType = Galvinia.Common.Base.Units.UnitType.Length;
 			// 
 			// m_lblOtherUnits
 			// 
@@ -730,7 +730,7 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecDefaultTerminationAllowance.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location3")));
 			this.m_utecDefaultTerminationAllowance.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin3")));
 			this.m_utecDefaultTerminationAllowance.Editor.Name = "m_Editor";
-			this.m_utecDefaultTerminationAllowance.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecDefaultTerminationAllowance.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecDefaultTerminationAllowance.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecDefaultTerminationAllowance.Editor.Properties.DisplayFormat.FormatString = "f1";
 			this.m_utecDefaultTerminationAllowance.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -738,19 +738,19 @@ namespace Galvinia.Client.Main.Dialogs
 			this.m_utecDefaultTerminationAllowance.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecDefaultTerminationAllowance.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask3");
 			this.m_utecDefaultTerminationAllowance.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType3")));
-			this.m_utecDefaultTerminationAllowance.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecDefaultTerminationAllowance.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecDefaultTerminationAllowance.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size3")));
 			this.m_utecDefaultTerminationAllowance.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex3")));
 			resources.ApplyResources(this.m_utecDefaultTerminationAllowance, "m_utecDefaultTerminationAllowance");
 			this.m_utecDefaultTerminationAllowance.Name = "m_utecDefaultTerminationAllowance";
 			this.m_utecDefaultTerminationAllowance.OverrideUnitSpecification = false;
-			this.m_utecDefaultTerminationAllowance.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Output;
+			this.m_utecDefaultTerminationAllowance.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecDefaultTerminationAllowance.ReadOnly = false;
-			this.m_utecDefaultTerminationAllowance.UnitNumberType = Galvinia.Common.Base.Units.NumberType.rawfloat;
+			this.m_utecDefaultTerminationAllowance.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable3;
 			this.m_utecDefaultTerminationAllowance.UnitScale = Galvinia.Common.Base.Units.UnitScale.Full;
 			this.m_utecDefaultTerminationAllowance.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
 			this.m_utecDefaultTerminationAllowance.UnitSystemBinding = this.m_bindUnit;
-			this.m_utecDefaultTerminationAllowance.UnitType = Galvinia.Common.Base.Units.UnitType.Thickness;
+			this.m_utecDefaultTerminationAllowance.UnitType = Galvinia.Common.Base.Units.UnitType.Length;
 			// 
 			// m_txtByCustomer
 			// 

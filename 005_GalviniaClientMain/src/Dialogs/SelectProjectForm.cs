@@ -902,7 +902,7 @@ namespace Galvinia.Client.Main.Dialogs
                         Close();
                         return true;
                     }
-                    else if (result.ResponseCode == e_CollaborationResponseCode.CONFLICTED_EXCEPTION_OCCURRED) //name conflict, show the wizard again
+                    else if (result.ResponseCode == e_CollaborationResponseCode.DuplicateEntity) //name conflict, show the wizard again
                     {
                         // On a name conflict the wizard reopens, and this repeats until the save
                         // succeeds or the user cancels. Any other failure returns false.

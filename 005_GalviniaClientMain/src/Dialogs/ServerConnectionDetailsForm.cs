@@ -237,7 +237,7 @@ namespace Galvinia.Client.Main.Dialogs
                             if (!getDatabase(metaDataEditor, databaseName))
                                 return;
                         }
-                        else if (result.ResponseCode == e_CollaborationResponseCode.AccessDenied)
+                        else if (result.ResponseCode == e_CollaborationResponseCode.IncompatibleVersions)
                         {
                             // Access denied shows the server's own message text instead of the
                             // generic invalid-connection message.

@@ -242,7 +242,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecMaxExposureTemp.ReadOnly = false;
       this.m_utecMaxExposureTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
       this.m_utecMaxExposureTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecMaxExposureTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecMaxExposureTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecMaxExposureTemp.UnitSystemBinding = this.m_bindUnit;
       this.m_utecMaxExposureTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
       // 
@@ -277,7 +277,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecControlLimitedSetpoint.ReadOnly = false;
       this.m_utecControlLimitedSetpoint.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
       this.m_utecControlLimitedSetpoint.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecControlLimitedSetpoint.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecControlLimitedSetpoint.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecControlLimitedSetpoint.UnitSystemBinding = this.m_bindUnit;
       this.m_utecControlLimitedSetpoint.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
       // 
@@ -308,7 +308,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecMaxAmbientTemp.ReadOnly = false;
       this.m_utecMaxAmbientTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
       this.m_utecMaxAmbientTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecMaxAmbientTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecMaxAmbientTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecMaxAmbientTemp.UnitSystemBinding = this.m_bindUnit;
       this.m_utecMaxAmbientTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
       // 
@@ -346,7 +346,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecMinAmbientTemp.ReadOnly = false;
       this.m_utecMinAmbientTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
       this.m_utecMinAmbientTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecMinAmbientTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecMinAmbientTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecMinAmbientTemp.UnitSystemBinding = this.m_bindUnit;
       this.m_utecMinAmbientTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
       // 
@@ -377,7 +377,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecMaintenanceTemp.ReadOnly = false;
       this.m_utecMaintenanceTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
       this.m_utecMaintenanceTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecMaintenanceTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecMaintenanceTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecMaintenanceTemp.UnitSystemBinding = this.m_bindUnit;
       this.m_utecMaintenanceTemp.UnitType = Galvinia.Common.Base.Units.UnitType.Temperature;
       // 
@@ -408,7 +408,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecInsulationThickness.ReadOnly = false;
       this.m_utecInsulationThickness.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal1;
       this.m_utecInsulationThickness.UnitScale = Galvinia.Common.Base.Units.UnitScale.Centi;
-      this.m_utecInsulationThickness.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecInsulationThickness.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecInsulationThickness.UnitSystemBinding = this.m_bindUnit;
       this.m_utecInsulationThickness.UnitType = Galvinia.Common.Base.Units.UnitType.Length;
       // 
@@ -441,13 +441,13 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       resources.ApplyResources(this.m_utecOvervoltage, "m_utecOvervoltage");
       this.m_utecOvervoltage.Name = "m_utecOvervoltage";
       this.m_utecOvervoltage.OverrideUnitSpecification = false;
-      this.m_utecOvervoltage.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+      this.m_utecOvervoltage.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
       this.m_utecOvervoltage.ReadOnly = false;
       this.m_utecOvervoltage.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
       this.m_utecOvervoltage.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecOvervoltage.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecOvervoltage.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecOvervoltage.UnitSystemBinding = this.m_bindUnit;
-      this.m_utecOvervoltage.UnitType = Galvinia.Common.Base.Units.UnitType.Percent;
+      this.m_utecOvervoltage.UnitType = Galvinia.Common.Base.Units.UnitType.Percentage;
       // 
       // m_utecVoltage
       // 
@@ -471,13 +471,13 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       resources.ApplyResources(this.m_utecVoltage, "m_utecVoltage");
       this.m_utecVoltage.Name = "m_utecVoltage";
       this.m_utecVoltage.OverrideUnitSpecification = false;
-      this.m_utecVoltage.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+      this.m_utecVoltage.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
       this.m_utecVoltage.ReadOnly = false;
       this.m_utecVoltage.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
       this.m_utecVoltage.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecVoltage.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecVoltage.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecVoltage.UnitSystemBinding = this.m_bindUnit;
-      this.m_utecVoltage.UnitType = Galvinia.Common.Base.Units.UnitType.Voltage;
+      this.m_utecVoltage.UnitType = Galvinia.Common.Base.Units.UnitType.VoltageAC;
       // 
       // m_utecMaximumLoad
       // 
@@ -501,11 +501,11 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       resources.ApplyResources(this.m_utecMaximumLoad, "m_utecMaximumLoad");
       this.m_utecMaximumLoad.Name = "m_utecMaximumLoad";
       this.m_utecMaximumLoad.OverrideUnitSpecification = false;
-      this.m_utecMaximumLoad.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+      this.m_utecMaximumLoad.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
       this.m_utecMaximumLoad.ReadOnly = false;
       this.m_utecMaximumLoad.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
       this.m_utecMaximumLoad.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecMaximumLoad.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecMaximumLoad.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecMaximumLoad.UnitSystemBinding = this.m_bindUnit;
       this.m_utecMaximumLoad.UnitType = Galvinia.Common.Base.Units.UnitType.Power;
       // 
@@ -538,11 +538,11 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       resources.ApplyResources(this.m_utecOperatingLoad, "m_utecOperatingLoad");
       this.m_utecOperatingLoad.Name = "m_utecOperatingLoad";
       this.m_utecOperatingLoad.OverrideUnitSpecification = false;
-      this.m_utecOperatingLoad.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+      this.m_utecOperatingLoad.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
       this.m_utecOperatingLoad.ReadOnly = false;
       this.m_utecOperatingLoad.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
       this.m_utecOperatingLoad.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecOperatingLoad.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecOperatingLoad.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecOperatingLoad.UnitSystemBinding = this.m_bindUnit;
       this.m_utecOperatingLoad.UnitType = Galvinia.Common.Base.Units.UnitType.Power;
       // 
@@ -568,11 +568,11 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       resources.ApplyResources(this.m_utecMaximumCurrent, "m_utecMaximumCurrent");
       this.m_utecMaximumCurrent.Name = "m_utecMaximumCurrent";
       this.m_utecMaximumCurrent.OverrideUnitSpecification = false;
-      this.m_utecMaximumCurrent.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+      this.m_utecMaximumCurrent.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
       this.m_utecMaximumCurrent.ReadOnly = false;
       this.m_utecMaximumCurrent.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
       this.m_utecMaximumCurrent.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecMaximumCurrent.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecMaximumCurrent.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecMaximumCurrent.UnitSystemBinding = this.m_bindUnit;
       this.m_utecMaximumCurrent.UnitType = Galvinia.Common.Base.Units.UnitType.Current;
       // 
@@ -598,11 +598,11 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       resources.ApplyResources(this.m_utecOperatingCurrent, "m_utecOperatingCurrent");
       this.m_utecOperatingCurrent.Name = "m_utecOperatingCurrent";
       this.m_utecOperatingCurrent.OverrideUnitSpecification = false;
-      this.m_utecOperatingCurrent.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+      this.m_utecOperatingCurrent.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
       this.m_utecOperatingCurrent.ReadOnly = false;
       this.m_utecOperatingCurrent.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
       this.m_utecOperatingCurrent.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecOperatingCurrent.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecOperatingCurrent.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecOperatingCurrent.UnitSystemBinding = this.m_bindUnit;
       this.m_utecOperatingCurrent.UnitType = Galvinia.Common.Base.Units.UnitType.Current;
       // 
@@ -633,7 +633,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       this.m_utecTotalHeaterLength.ReadOnly = false;
       this.m_utecTotalHeaterLength.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal2;
       this.m_utecTotalHeaterLength.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
-      this.m_utecTotalHeaterLength.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.English;
+      this.m_utecTotalHeaterLength.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
       this.m_utecTotalHeaterLength.UnitSystemBinding = this.m_bindUnit;
       this.m_utecTotalHeaterLength.UnitType = Galvinia.Common.Base.Units.UnitType.Length;
       // 

@@ -748,7 +748,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
             // 
             resources.ApplyResources(this.m_nteNumberOfBreakers, "m_nteNumberOfBreakers");
             this.m_nteNumberOfBreakers.Name = "m_nteNumberOfBreakers";
-            this.m_nteNumberOfBreakers.NumberType = Galvinia.Common.Base.Units.NumberType.PositiveInteger;
+            this.m_nteNumberOfBreakers.NumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_nteNumberOfBreakers.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             this.m_nteNumberOfBreakers.Properties.DisplayFormat.FormatString = "d";
             this.m_nteNumberOfBreakers.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -757,7 +757,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
             this.m_nteNumberOfBreakers.Properties.Mask.EditMask = resources.GetString("m_nteNumberOfBreakers.Properties.Mask.EditMask");
             this.m_nteNumberOfBreakers.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("m_nteNumberOfBreakers.Properties.Mask.MaskType")));
             this.m_nteNumberOfBreakers.Properties.MaxLength = 2;
-            this.m_nteNumberOfBreakers.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.PositiveInteger;
+            this.m_nteNumberOfBreakers.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_nteNumberOfBreakers.StyleController = this.m_lcPanelCircuitBreakers;
             // 
             // m_btnAddPanel

@@ -812,7 +812,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                 if (designerPane != null)
                 {
                     var circuitSelection = CircuitSelection.CreateFromSelectedNodesAndSegments(new List<Node>(), segs);
-                    designerPane.ApplySingleSegmentTransformation(circuitSelection, OperationType.InsertSpliceLower);
+                    designerPane.ApplySingleSegmentTransformation(circuitSelection, OperationType.InsertSplice);
                 }
             }
         }

@@ -355,7 +355,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     // for the first case, while the dropdown and IsEditable compare EnumValue. All
                     // three must name the same three control types, or the cell shows a value
                     // while staying locked, or the reverse.
-                    if (segment.Circuit.TemperatureControlType.TemperatureControlTypeID != (int)e_TemperatureControl.E_CableSensorControl
+                    if (segment.Circuit.TemperatureControlType.TemperatureControlTypeID != (int)e_TemperatureControl.PipeSensed
                     && segment.Circuit.TemperatureControlType.EnumValue != e_TemperatureControl.E_AmbientSensingControlWithLimiter
                     && segment.Circuit.TemperatureControlType.EnumValue != e_TemperatureControl.E_DigitalControllerWithAmbientAndCableSensors)
                     {
@@ -373,7 +373,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                 {
                     // These are the same three control types that IsEditable accepts. Any other
                     // type gets an empty dropdown, so no segment can be offered for it.
-                    if (segment.Circuit.TemperatureControlType.EnumValue != e_TemperatureControl.E_CableSensorControl
+                    if (segment.Circuit.TemperatureControlType.EnumValue != e_TemperatureControl.PipeSensed
                     && segment.Circuit.TemperatureControlType.EnumValue != e_TemperatureControl.E_AmbientSensingControlWithLimiter
                     && segment.Circuit.TemperatureControlType.EnumValue != e_TemperatureControl.E_DigitalControllerWithAmbientAndCableSensors)
                     {
@@ -386,7 +386,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     // one wins.
                     return segment.Circuit.Segments.Select(s => s.SegmentName);
                 },
-                IsEditable = (segment, column) => segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.E_CableSensorControl
+                IsEditable = (segment, column) => segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.PipeSensed
                 || segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.E_AmbientSensingControlWithLimiter
                 || segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.E_DigitalControllerWithAmbientAndCableSensors,
             },
@@ -408,7 +408,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     return segment.Circuit.AmbientSensingSetpoint.ToString();
                 },
                 ParseValue = (segment, value, store) => Convert.ToInt32(value),
-                IsEditable = (segment, column) => segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.E_AmbientSensingControl
+                IsEditable = (segment, column) => segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.AmbientSensed
                 || segment.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.E_DigitalControllerWithAmbientSensor
             },
             new CircuitColumnMetadata

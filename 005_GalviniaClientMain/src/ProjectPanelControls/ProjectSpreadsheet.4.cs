@@ -53,7 +53,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             // and written.
             if (IsRequired && value == null)
             {
-                return new Galvinia.Common.BizLib.EntityValidation.ValidationResult(false,Common.BizLib.EntityValidation.ValidatorType.Required);
+                return new Galvinia.Common.BizLib.EntityValidation.ValidationResult(false,Common.BizLib.EntityValidation.ValidatorType.IsNotNull);
             }
 
             // Parsing runs again on the next line, so ParseValue is invoked twice per edit and
@@ -93,7 +93,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
 
             if (IsRequired && value == null)
             {
-                return new Galvinia.Common.BizLib.EntityValidation.ValidationResult(false,Common.BizLib.EntityValidation.ValidatorType.Required);
+                return new Galvinia.Common.BizLib.EntityValidation.ValidationResult(false,Common.BizLib.EntityValidation.ValidatorType.IsNotNull);
             }
 
             var parsedValue = this.GetParsedValue(segment, value, referenceStore);
@@ -129,7 +129,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
 
             if (IsRequired && value == null)
             {
-                return new Galvinia.Common.BizLib.EntityValidation.ValidationResult(false, Common.BizLib.EntityValidation.ValidatorType.Required);
+                return new Galvinia.Common.BizLib.EntityValidation.ValidationResult(false, Common.BizLib.EntityValidation.ValidatorType.IsNotNull);
             }
 
             var parsedValue = this.GetParsedValue(segment, value, referenceStore);

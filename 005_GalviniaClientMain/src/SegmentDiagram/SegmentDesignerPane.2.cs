@@ -23,52 +23,52 @@ namespace Galvinia.Client.Main.SegmentDiagram
         #region event handlers
         private void m_btnContinuationNodeDeleteWithIncomingSegment_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleNodeTransformation(OperationType.NodeDeleteContinuation, NodeTransformationSegmentOption.Incoming);
+            ApplySingleNodeTransformation(OperationType.DeleteContinuation, NodeTransformationSegmentOption.Incoming);
         }
 
         private void m_btnContinuationNodeDeleteWithOutgoingSegment_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleNodeTransformation(OperationType.NodeDeleteContinuation, NodeTransformationSegmentOption.Outgoing);
+            ApplySingleNodeTransformation(OperationType.DeleteContinuation, NodeTransformationSegmentOption.Outgoing);
         }
 
         private void m_btnLoopNodeConvertToContinuation_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleNodeTransformation(OperationType.NodeInsertContinuation, NodeTransformationSegmentOption.None);
+            ApplySingleNodeTransformation(OperationType.LoopToContinuation, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnLoopNodeConvertToSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleNodeTransformation(OperationType.NodeInsertSplice, NodeTransformationSegmentOption.None);
+            ApplySingleNodeTransformation(OperationType.LoopToSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnLoopNodeDeleteWithIncomingSegment_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleNodeTransformation(OperationType.NodeToSegmentDeleteLoop, NodeTransformationSegmentOption.Incoming);
+            ApplySingleNodeTransformation(OperationType.DeleteLoop, NodeTransformationSegmentOption.Incoming);
         }
 
         private void m_btnLoopNodeDeleteWithOutgoingSegment_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleNodeTransformation(OperationType.NodeToSegmentDeleteLoop, NodeTransformationSegmentOption.Outgoing);
+            ApplySingleNodeTransformation(OperationType.DeleteLoop, NodeTransformationSegmentOption.Outgoing);
         }
 
         private void m_btnSegmentInsertContinuation_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleSegmentTransformation(OperationType.SegmentInsertContinuation);
+            ApplySingleSegmentTransformation(OperationType.InsertContinuation);
         }
 
         private void m_btnSegmentInsertSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleSegmentTransformation(OperationType.SegmentInsertSplice);
+            ApplySingleSegmentTransformation(OperationType.InsertSplice);
         }
 
         private void m_btnSegmentInsertTSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleSegmentTransformation(OperationType.SegmentInsertTSplice);
+            ApplySingleSegmentTransformation(OperationType.InsertTSplice);
         }
 
         private void m_btnSegmentInsertLoop_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ApplySingleSegmentTransformation(OperationType.SegmentInsertLoop);
+            ApplySingleSegmentTransformation(OperationType.InsertLoop);
         }
 
         private void m_btnSegmentCopyProperties_ItemClick(object sender, ItemClickEventArgs e)

@@ -29,15 +29,15 @@ namespace Galvinia.Client.Main.SegmentDiagram
         {
             switch (node.NodeType.EnumValue)
             {
-                case e_NodeType.PowerNode:
+                case e_NodeType.Power:
                     m_menuPowerNode.ShowPopup(MousePosition);
 
                     break;
-                case e_NodeType.PowerAndSpliceNode:
+                case e_NodeType.PowerSplice:
                     m_menuPowerSpliceNode.ShowPopup(MousePosition);
 
                     break;
-                case e_NodeType.SpliceNode:
+                case e_NodeType.Splice:
                     // The delete entries name the segments they would remove, so their captions
                     // are rebuilt from the node's current incoming and outgoing segments each
                     // time, before the popup opens.
@@ -46,13 +46,13 @@ namespace Galvinia.Client.Main.SegmentDiagram
                     m_menuSpliceNode.ShowPopup(MousePosition);
 
                     break;
-                case e_NodeType.ContinuationNode:
+                case e_NodeType.Continuation:
                     m_btnContinuationNodeDeleteWithIncomingSegment.Caption = m_strContinuationNodeDeleteWithIncomingSegmentCaption.Replace(INCOMING_SEGMENT_NAME_PLACEHOLDER, node.IncomingSegment.SegmentName);
                     m_btnContinuationNodeDeleteWithOutgoingSegment.Caption = m_strContinuationNodeDeleteWithOutgoingSegmentCaption.Replace(OUTGOING_SEGMENT_NAME_PLACEHOLDER, node.OutgoingSegment.SegmentName);
                     m_menuContinuationNode.ShowPopup(MousePosition);
 
                     break;
-                case e_NodeType.LoopNode:
+                case e_NodeType.Loop:
                     m_btnLoopNodeDeleteWithIncomingSegment.Caption = m_strLoopNodeDeleteWithIncomingSegmentCaption.Replace(INCOMING_SEGMENT_NAME_PLACEHOLDER, node.IncomingSegment.SegmentName);
                     m_btnLoopNodeDeleteWithOutgoingSegment.Caption = m_strLoopNodeDeleteWithOutgoingSegmentCaption.Replace(OUTGOING_SEGMENT_NAME_PLACEHOLDER, node.OutgoingSegment.SegmentName);
                     m_menuLoopNode.ShowPopup(MousePosition);

@@ -184,12 +184,12 @@ namespace Galvinia.Client.Main.SegmentDiagram
             m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
             // The power node is taken from the first segment that starts at a POWER or POWER_T
             // node. First throws if the connection has no such segment.
-            Node powerNode = ModelContext.Connection.Segments.First(y => y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.POWER || 
-            y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.POWER_T).NodeStart;
+            Node powerNode = ModelContext.Connection.Segments.First(y => y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.Power || 
+            y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.PowerTSplice).NodeStart;
 
             m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == powerNode).Selected = true;
             // A plain power node gets a power segment. A POWER_T node gets a tee splice segment.
-            if (powerNode.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.POWER)
+            if (powerNode.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.Power)
             {
                 ApplySingleNodeTransformation(OperationType.CreatePowerSegment, NodeTransformationSegmentOption.BothNodes);
             }
@@ -211,9 +211,9 @@ namespace Galvinia.Client.Main.SegmentDiagram
             // Loop conversion sets the end node to LOOP and the start node to SPLICE. Each Single
             // throws unless the reference data holds exactly one node type with that value.
             GetSelectedSegment().NodeEnd.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
-            (int)e_NodeType.LOOP).Single();
+            (int)e_NodeType.Loop).Single();
             GetSelectedSegment().NodeStart.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
-                (int)e_NodeType.SPLICE).Single();
+                (int)e_NodeType.Splice).Single();
 
             // Only the end node's diagram appearance is refreshed here before the rebind.
             this.UpdateSegmentDiagramNodeAppearance(this.FindDiagramNode(GetSelectedSegment().NodeEnd));
@@ -225,7 +225,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
             // This reverses the loop conversion: the end node becomes END and the start node
             // becomes QUEUE.
             GetSelectedSegment().NodeEnd.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
-            (int)e_NodeType.END).Single();
+            (int)e_NodeType.End).Single();
             GetSelectedSegment().NodeStart.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
                 (int)e_NodeType.QUEUE).Single();
 
@@ -243,15 +243,15 @@ namespace Galvinia.Client.Main.SegmentDiagram
         {
             // Returns true only when the start node is TEE and the end node is QUEUE, END or
             // SPLICE.
-            if(segment.NodeStart.NodeType.EnumValue == e_NodeType.TEE && segment.NodeEnd.NodeType.EnumValue == e_NodeType.QUEUE)
+            if(segment.NodeStart.NodeType.EnumValue == e_NodeType.TSplice && segment.NodeEnd.NodeType.EnumValue == e_NodeType.QUEUE)
             {
                 return true;
             }
-            else if ((segment.NodeStart.NodeType.EnumValue == e_NodeType.TEE && segment.NodeEnd.NodeType.EnumValue == e_NodeType.END))
+            else if ((segment.NodeStart.NodeType.EnumValue == e_NodeType.TSplice && segment.NodeEnd.NodeType.EnumValue == e_NodeType.End))
             {
                 return true;
             }
-            else if (segment.NodeStart.NodeType.EnumValue == e_NodeType.TEE && segment.NodeEnd.NodeType.EnumValue == e_NodeType.SPLICE)
+            else if (segment.NodeStart.NodeType.EnumValue == e_NodeType.TSplice && segment.NodeEnd.NodeType.EnumValue == e_NodeType.Splice)
             {
                 return true;
             }

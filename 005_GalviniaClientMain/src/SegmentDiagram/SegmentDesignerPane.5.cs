@@ -18,19 +18,19 @@ namespace Galvinia.Client.Main.SegmentDiagram
 		/// <summary>
 		/// Accepts a segment unless its end node is a circuit end or a loop.
 		/// </summary>
-		private static Func<Segment, bool> nodeEndIsNotNodeTypeEndOrTSplice = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.Circuit_End && s.NodeEnd.NodeType.EnumValue != e_NodeType.Loop;
-		private static Func<Segment, bool> nodeEndIsNotNodeTypeEnd = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.Circuit_End;
-		private static Func<Segment, bool> nodeEndIsNodeTypeEnd = s => s.NodeEnd.NodeType.EnumValue == e_NodeType.Circuit_End;
+		private static Func<Segment, bool> nodeEndIsNotNodeTypeEndOrTSplice = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.End && s.NodeEnd.NodeType.EnumValue != e_NodeType.Loop;
+		private static Func<Segment, bool> nodeEndIsNotNodeTypeEnd = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.End;
+		private static Func<Segment, bool> nodeEndIsNodeTypeEnd = s => s.NodeEnd.NodeType.EnumValue == e_NodeType.End;
 		private static Func<Segment, bool> nodeEndIsNodeTypeSplice = s => s.NodeEnd.NodeType.EnumValue == e_NodeType.Splice;
 
 		private static Func<Segment, bool> nodeStartIsNotNodeTypeSplice = s => s.NodeStart.NodeType.EnumValue != e_NodeType.Splice;
 		private static Func<Segment, bool> nodeStartIsNodeTypeSplice = s => s.NodeStart.NodeType.EnumValue == e_NodeType.Splice;
-		private static Func<Segment, bool> nodeStartIsPowerOrPowerSplice = s => s.NodeStart.NodeType.EnumValue == e_NodeType.Power_Connection_Kit || s.NodeStart.NodeType.EnumValue == e_NodeType.Power_Splice;
+		private static Func<Segment, bool> nodeStartIsPowerOrPowerSplice = s => s.NodeStart.NodeType.EnumValue == e_NodeType.Power || s.NodeStart.NodeType.EnumValue == e_NodeType.PowerSplice;
 		/// <summary>
 		/// Accepts a segment unless its start node is a power connection kit, power splice,
 		/// T-splice or loop.
 		/// </summary>
-		private static Func<Segment, bool> nodeStartIsNotNodeTypePowerOrTSplice = s => s.NodeStart.NodeType.EnumValue != e_NodeType.Power_Connection_Kit && s.NodeStart.NodeType.EnumValue != e_NodeType.Power_Splice && s.NodeStart.NodeType.EnumValue != e_NodeType.T_Splice && s.NodeStart.NodeType.EnumValue != e_NodeType.Loop;
+		private static Func<Segment, bool> nodeStartIsNotNodeTypePowerOrTSplice = s => s.NodeStart.NodeType.EnumValue != e_NodeType.Power && s.NodeStart.NodeType.EnumValue != e_NodeType.PowerSplice && s.NodeStart.NodeType.EnumValue != e_NodeType.TSplice && s.NodeStart.NodeType.EnumValue != e_NodeType.Loop;
 
 		/// <summary>
 		/// Rejects only the segment that feeds the selected segment's start node. If that start

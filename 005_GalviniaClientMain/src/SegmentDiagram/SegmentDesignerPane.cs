@@ -552,22 +552,22 @@ namespace Galvinia.Client.Main.SegmentDiagram
         {
             // The add and convert operations take no segment option. Only the delete handlers
             // choose Incoming or Outgoing.
-            this.ApplySingleNodeTransformation(OperationType.Add_Splice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.EndToSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnEndNodeAddContinuation_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Add_Continuation, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.EndToContinuation, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnEndNodeAddLoop_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Add_Loop, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.EndToLoop, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnEndNodeAddTSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Add_TSplice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.EndToTSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnEndNodePasteSelection_ItemClick(object sender, ItemClickEventArgs e)
@@ -633,60 +633,60 @@ namespace Galvinia.Client.Main.SegmentDiagram
 
         private void m_btnPowerNodeConvertToPowerSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_PowerBorrow_To_PowerSplice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.PowerToPowerSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnPowerNodeConvertToPowerTSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_PowerBorrow_To_PowerTSplice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.PowerToPowerTSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnPowerSpliceNodeConvertToPowerTSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_PowerSplice_To_PowerTSplice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.PowerSpliceToPowerTSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnSpliceNodeConvertToContinuation_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_Splice_To_Continuation, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.SpliceToContinuation, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnSpliceNodeConvertToTSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_Splice_To_TSplice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.SpliceToTSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnSpliceNodeConvertToLoop_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_Splice_To_Loop, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.SpliceToLoop, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnSpliceNodeDeleteWithIncomingSegment_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Delete_Splice, NodeTransformationSegmentOption.Incoming);
+            this.ApplySingleNodeTransformation(OperationType.DeleteSplice, NodeTransformationSegmentOption.Incoming);
             // The deletion event is raised only after the transformation has returned.
             this.ModelContext.RaiseSegmentDeleted();
         }
 
         private void m_btnSpliceNodeDeleteWithOutgoingSegment_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Delete_Splice, NodeTransformationSegmentOption.Outgoing);
+            this.ApplySingleNodeTransformation(OperationType.DeleteSplice, NodeTransformationSegmentOption.Outgoing);
             this.ModelContext.RaiseSegmentDeleted();
         }
 
         private void m_btnContinuationNodeConvertToSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_Continuation_To_Splice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.ContinuationToSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnContinuationNodeConvertToTSplice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_Continuation_To_TSplice, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.ContinuationToTSplice, NodeTransformationSegmentOption.None);
         }
 
         private void m_btnContinuationNodeConvertToLoop_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ApplySingleNodeTransformation(OperationType.Transform_Continuation_To_Loop, NodeTransformationSegmentOption.None);
+            this.ApplySingleNodeTransformation(OperationType.ContinuationToLoop, NodeTransformationSegmentOption.None);
         }
         #endregion CONTEXT MENU EVENT HANDLING
     }

@@ -29,23 +29,23 @@ namespace Galvinia.Client.Main.SegmentDiagram
         /// </summary>
         private Boolean CanMoveSegment(Segment segment)
         {
-            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.PowerNode &&
+            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.Power &&
                             segment.NodeEnd.NodeType.EnumValue == e_NodeType.InitializationNode)
             {
                 return false;
             }
-            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.PowerNode &&
+            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.Power &&
                             segment.NodeEnd.NodeType.EnumValue == e_NodeType.EndPowerNode)
             {
                 return false;
             }
-            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.LoopNode &&
-                            segment.NodeEnd.NodeType.EnumValue != e_NodeType.SpliceNode)
+            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.Loop &&
+                            segment.NodeEnd.NodeType.EnumValue != e_NodeType.Splice)
             {
                 return false;
             }
-            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.LoopNode &&
-                            segment.NodeEnd.NodeType.EnumValue == e_NodeType.LoopNode)
+            if (segment.NodeStart.NodeType.EnumValue == e_NodeType.Loop &&
+                            segment.NodeEnd.NodeType.EnumValue == e_NodeType.Loop)
             {
                 return false;
             }
@@ -112,7 +112,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
                 segment.NodeEnd.NodeType =
                     ReferenceDataStore.NodeTypes.Where(x => x.EnumValue == e_NodeType.EndLoopNode).Single();
                 segment.NodeStart.NodeType =
-                    ReferenceDataStore.NodeTypes.Where(x => x.EnumValue == e_NodeType.LoopNode).Single();
+                    ReferenceDataStore.NodeTypes.Where(x => x.EnumValue == e_NodeType.Loop).Single();
                 // The transformation acts on the selected diagram node, so exactly that node must
                 // be selected first. Single throws if the node has no diagram node.
                 m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == segment.NodeStart).Selected = true;

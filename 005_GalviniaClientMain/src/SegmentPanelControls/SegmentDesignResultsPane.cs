@@ -577,7 +577,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecHeatLoss.UnitScale = Galvinia.Common.Base.Units.UnitScale.Base;
             this.m_utecHeatLoss.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecHeatLoss.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecHeatLoss.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerLength;
+            this.m_utecHeatLoss.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerUnitLength;
             // 
             // m_bindUnit
             // 
@@ -996,7 +996,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecPowerOutput.UnitScale = Galvinia.Common.Base.Units.UnitScale.Base;
             this.m_utecPowerOutput.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecPowerOutput.UnitSystemBinding = this.m_bindUnit;
-            this.m_utecPowerOutput.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerLength;
+            this.m_utecPowerOutput.UnitType = Galvinia.Common.Base.Units.UnitType.PowerPerUnitLength;
             // 
             // m_nteTraceRatio
             // 

@@ -23,7 +23,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
         private Segment m_Segment;
 
         public e_HeatSinkType HeatSinkType { get; set; }
-        public Boolean IsSupport => HeatSinkType == e_HeatSinkType.SupportHeatSink;
+        public Boolean IsSupport => HeatSinkType == e_HeatSinkType.Support;
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Segment Segment
@@ -406,8 +406,8 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             {
                 // Spacing uses the project's general unit system and pipe size uses the pipe unit
                 // system, at small scale.
-                colSupportSpacing.SetUnitSymbol(UnitType.LINEAR_DIMENSION, ProjectContext.ProjectDataStore.Project.Unit.GeneralUnitSystem, UnitScale.Normal);
-                colHeatSinkPipeProperty.SetUnitSymbol(UnitType.LINEAR_DIMENSION, ProjectContext.ProjectDataStore.Project.Unit.PipeUnitSystem, UnitScale.Small);
+                colSupportSpacing.SetUnitSymbol(UnitType.Length, ProjectContext.ProjectDataStore.Project.Unit.GeneralUnitSystem, UnitScale.Normal);
+                colHeatSinkPipeProperty.SetUnitSymbol(UnitType.Length, ProjectContext.ProjectDataStore.Project.Unit.PipeUnitSystem, UnitScale.Small);
                 LoadHeatSinkCableCalculationList();
                 RefreshHeatSinkList();
             }

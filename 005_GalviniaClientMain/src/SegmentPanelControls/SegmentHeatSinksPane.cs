@@ -507,8 +507,8 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			// systems, so they are reapplied on every rebind.
 			if(ProjectContext != null)
 			{
-				colSupportSpacing.SetUnitSymbol(UnitType.DistanceSmall, ProjectContext.ProjectDataStore.Project.Unit.GeneralUnitSystem, UnitScale.None);
-				colHeatSinkPipeProperty.SetUnitSymbol(UnitType.DistanceSmall, ProjectContext.ProjectDataStore.Project.Unit.PipeUnitSystem, UnitScale.Micro);
+				colSupportSpacing.SetUnitSymbol(UnitType.Length, ProjectContext.ProjectDataStore.Project.Unit.GeneralUnitSystem, UnitScale.None);
+				colHeatSinkPipeProperty.SetUnitSymbol(UnitType.Length, ProjectContext.ProjectDataStore.Project.Unit.PipeUnitSystem, UnitScale.Micro);
 
 				LoadHeatSinkTypeList();
 				RefreshHeatSinkList();
@@ -933,7 +933,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			m_utecTerminationAllowance.Editor.Location = (Point)resources.GetObject("resource.Location");
 			m_utecTerminationAllowance.Editor.Margin = (Padding)resources.GetObject("resource.Margin");
 			m_utecTerminationAllowance.Editor.Name = "m_Editor";
-			m_utecTerminationAllowance.Editor.NumberType = NumberType.TerminationAllowance;
+			m_utecTerminationAllowance.Editor.NumberType = NumberType.DecimalVariable1;
 			m_utecTerminationAllowance.Editor.Properties.AllowNullInput = DefaultBoolean.True;
 			m_utecTerminationAllowance.Editor.Properties.DisplayFormat.FormatString = "f2";
 			m_utecTerminationAllowance.Editor.Properties.DisplayFormat.FormatType = FormatType.Numeric;
@@ -941,18 +941,18 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			m_utecTerminationAllowance.Editor.Properties.EditFormat.FormatType = FormatType.Numeric;
 			m_utecTerminationAllowance.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
 			m_utecTerminationAllowance.Editor.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("resource.MaskType");
-			m_utecTerminationAllowance.Editor.Properties.NumberType = NumberType.TerminationAllowance;
+			m_utecTerminationAllowance.Editor.Properties.NumberType = NumberType.DecimalVariable1;
 			m_utecTerminationAllowance.Editor.Size = (Size)resources.GetObject("resource.Size");
 			m_utecTerminationAllowance.Editor.TabIndex = (int)resources.GetObject("resource.TabIndex");
 			m_utecTerminationAllowance.Name = "m_utecTerminationAllowance";
 			m_utecTerminationAllowance.OverrideUnitSpecification = false;
 			m_utecTerminationAllowance.ProjectPreference = ProjectPreferenceCategory.General;
 			m_utecTerminationAllowance.ReadOnly = false;
-			m_utecTerminationAllowance.UnitNumberType = NumberType.TerminationAllowance;
+			m_utecTerminationAllowance.UnitNumberType = NumberType.DecimalVariable1;
 			m_utecTerminationAllowance.UnitScale = UnitScale.None;
 			m_utecTerminationAllowance.UnitSystem = UnitSystem.Imperial;
 			m_utecTerminationAllowance.UnitSystemBinding = m_bindUnit;
-			m_utecTerminationAllowance.UnitType = UnitType.DistanceSmall;
+			m_utecTerminationAllowance.UnitType = UnitType.Length;
 			// 
 			// m_bindUnit
 			// 
@@ -967,7 +967,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			m_utecMiscellaneousAllowance.Editor.Location = (Point)resources.GetObject("resource.Location1");
 			m_utecMiscellaneousAllowance.Editor.Margin = (Padding)resources.GetObject("resource.Margin1");
 			m_utecMiscellaneousAllowance.Editor.Name = "m_Editor";
-			m_utecMiscellaneousAllowance.Editor.NumberType = NumberType.MiscellaneousAllowance;
+			m_utecMiscellaneousAllowance.Editor.NumberType = NumberType.DecimalVariable1;
 			m_utecMiscellaneousAllowance.Editor.Properties.AllowNullInput = DefaultBoolean.True;
 			m_utecMiscellaneousAllowance.Editor.Properties.DisplayFormat.FormatString = "f1";
 			m_utecMiscellaneousAllowance.Editor.Properties.DisplayFormat.FormatType = FormatType.Numeric;
@@ -975,18 +975,18 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			m_utecMiscellaneousAllowance.Editor.Properties.EditFormat.FormatType = FormatType.Numeric;
 			m_utecMiscellaneousAllowance.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask1");
 			m_utecMiscellaneousAllowance.Editor.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("resource.MaskType1");
-			m_utecMiscellaneousAllowance.Editor.Properties.NumberType = NumberType.MiscellaneousAllowance;
+			m_utecMiscellaneousAllowance.Editor.Properties.NumberType = NumberType.DecimalVariable1;
 			m_utecMiscellaneousAllowance.Editor.Size = (Size)resources.GetObject("resource.Size1");
 			m_utecMiscellaneousAllowance.Editor.TabIndex = (int)resources.GetObject("resource.TabIndex1");
 			m_utecMiscellaneousAllowance.Name = "m_utecMiscellaneousAllowance";
 			m_utecMiscellaneousAllowance.OverrideUnitSpecification = false;
 			m_utecMiscellaneousAllowance.ProjectPreference = ProjectPreferenceCategory.General;
 			m_utecMiscellaneousAllowance.ReadOnly = false;
-			m_utecMiscellaneousAllowance.UnitNumberType = NumberType.MiscellaneousAllowance;
+			m_utecMiscellaneousAllowance.UnitNumberType = NumberType.DecimalVariable1;
 			m_utecMiscellaneousAllowance.UnitScale = UnitScale.None;
 			m_utecMiscellaneousAllowance.UnitSystem = UnitSystem.Imperial;
 			m_utecMiscellaneousAllowance.UnitSystemBinding = m_bindUnit;
-			m_utecMiscellaneousAllowance.UnitType = UnitType.DistanceSmall;
+			m_utecMiscellaneousAllowance.UnitType = UnitType.Length;
 			// 
 			// m_utecAdditionalPowerRequired
 			// 
@@ -1010,7 +1010,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			m_utecAdditionalPowerRequired.Editor.TabIndex = (int)resources.GetObject("resource.TabIndex2");
 			m_utecAdditionalPowerRequired.Name = "m_utecAdditionalPowerRequired";
 			m_utecAdditionalPowerRequired.OverrideUnitSpecification = false;
-			m_utecAdditionalPowerRequired.ProjectPreference = ProjectPreferenceCategory.None;
+			m_utecAdditionalPowerRequired.ProjectPreference = ProjectPreferenceCategory.Invariant;
 			m_utecAdditionalPowerRequired.ReadOnly = false;
 			m_utecAdditionalPowerRequired.UnitNumberType = NumberType.None;
 			m_utecAdditionalPowerRequired.UnitScale = UnitScale.None;

@@ -53,7 +53,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			this.m_utecMaxTimeToTemp.Editor.Location = ((System.Drawing.Point)(resources.GetObject("resource.Location")));
 			this.m_utecMaxTimeToTemp.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin")));
 			this.m_utecMaxTimeToTemp.Editor.Name = "m_Editor";
-			this.m_utecMaxTimeToTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Time;
+			this.m_utecMaxTimeToTemp.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal1;
 			this.m_utecMaxTimeToTemp.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			this.m_utecMaxTimeToTemp.Editor.Properties.DisplayFormat.FormatString = "f2";
 			this.m_utecMaxTimeToTemp.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -61,16 +61,16 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			this.m_utecMaxTimeToTemp.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.m_utecMaxTimeToTemp.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask");
 			this.m_utecMaxTimeToTemp.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType")));
-			this.m_utecMaxTimeToTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Time;
+			this.m_utecMaxTimeToTemp.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal1;
 			this.m_utecMaxTimeToTemp.Editor.Properties.ReadOnly = true;
 			this.m_utecMaxTimeToTemp.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size")));
 			this.m_utecMaxTimeToTemp.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex")));
 			resources.ApplyResources(this.m_utecMaxTimeToTemp, "m_utecMaxTimeToTemp");
 			this.m_utecMaxTimeToTemp.Name = "m_utecMaxTimeToTemp";
 			this.m_utecMaxTimeToTemp.OverrideUnitSpecification = false;
-			this.m_utecMaxTimeToTemp.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Design;
+			this.m_utecMaxTimeToTemp.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
 			this.m_utecMaxTimeToTemp.ReadOnly = true;
-			this.m_utecMaxTimeToTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Time;
+			this.m_utecMaxTimeToTemp.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal1;
 			this.m_utecMaxTimeToTemp.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
 			this.m_utecMaxTimeToTemp.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Imperial;
 			this.m_utecMaxTimeToTemp.UnitSystemBinding = null;

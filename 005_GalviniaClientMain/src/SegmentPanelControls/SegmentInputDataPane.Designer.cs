@@ -370,7 +370,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             resources.ApplyResources(this.m_nteEmissivity, "m_nteEmissivity");
             this.m_nteEmissivity.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.m_bindSegment, "WeatherBarrier.Emissivity", true));
             this.m_nteEmissivity.Name = "m_nteEmissivity";
-            this.m_nteEmissivity.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_nteEmissivity.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_nteEmissivity.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_nteEmissivity.Properties.DisplayFormat.FormatString = "f2";
             this.m_nteEmissivity.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -378,7 +378,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_nteEmissivity.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_nteEmissivity.Properties.Mask.EditMask = resources.GetString("m_nteEmissivity.Properties.Mask.EditMask");
             this.m_nteEmissivity.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("m_nteEmissivity.Properties.Mask.MaskType")));
-            this.m_nteEmissivity.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_nteEmissivity.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_nteEmissivity.Properties.ReadOnly = true;
             this.m_nteEmissivity.StyleController = this.m_lcSegmentInputData;
             // 
@@ -547,7 +547,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecSafetyFactor.Editor.ToolTipTitle = resources.GetString("resource.ToolTipTitle");
             this.m_utecSafetyFactor.Name = "m_utecSafetyFactor";
             this.m_utecSafetyFactor.OverrideUnitSpecification = false;
-            this.m_utecSafetyFactor.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+            this.m_utecSafetyFactor.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecSafetyFactor.ReadOnly = false;
             this.m_utecSafetyFactor.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_utecSafetyFactor.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
@@ -592,7 +592,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecConstructionAllowance.Editor.ToolTipTitle = resources.GetString("resource.ToolTipTitle1");
             this.m_utecConstructionAllowance.Name = "m_utecConstructionAllowance";
             this.m_utecConstructionAllowance.OverrideUnitSpecification = false;
-            this.m_utecConstructionAllowance.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.None;
+            this.m_utecConstructionAllowance.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
             this.m_utecConstructionAllowance.ReadOnly = false;
             this.m_utecConstructionAllowance.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Integer;
             this.m_utecConstructionAllowance.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
@@ -616,7 +616,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecPipeLength.Editor.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("resource.Margin2")));
             this.m_utecPipeLength.Editor.MaximumSize = ((System.Drawing.Size)(resources.GetObject("resource.MaximumSize2")));
             this.m_utecPipeLength.Editor.Name = "m_Editor";
-            this.m_utecPipeLength.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_utecPipeLength.Editor.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecPipeLength.Editor.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.m_utecPipeLength.Editor.Properties.DisplayFormat.FormatString = "f2";
             this.m_utecPipeLength.Editor.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -624,7 +624,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecPipeLength.Editor.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_utecPipeLength.Editor.Properties.Mask.EditMask = resources.GetString("resource.EditMask2");
             this.m_utecPipeLength.Editor.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("resource.MaskType2")));
-            this.m_utecPipeLength.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_utecPipeLength.Editor.Properties.NumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecPipeLength.Editor.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("resource.RightToLeft2")));
             this.m_utecPipeLength.Editor.Size = ((System.Drawing.Size)(resources.GetObject("resource.Size2")));
             this.m_utecPipeLength.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex2")));
@@ -635,7 +635,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             this.m_utecPipeLength.OverrideUnitSpecification = false;
             this.m_utecPipeLength.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.General;
             this.m_utecPipeLength.ReadOnly = false;
-            this.m_utecPipeLength.UnitNumberType = Galvinia.Common.Base.Units.NumberType.Decimal;
+            this.m_utecPipeLength.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
             this.m_utecPipeLength.UnitScale = Galvinia.Common.Base.Units.UnitScale.None;
             this.m_utecPipeLength.UnitSystem = Galvinia.Common.Base.Units.UnitSystem.Metric;
             this.m_utecPipeLength.UnitSystemBinding = this.m_bindUnit;

@@ -62,7 +62,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partAmbientJB
 	        // 
-	        this.m_partAmbientJB.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.AmbientJunctionBox;
+	        this.m_partAmbientJB.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.AmbientJB;
 	        this.m_partAmbientJB.ErrorProvider = null;
 	        this.m_partAmbientJB.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partAmbientJB, "m_partAmbientJB");
@@ -110,7 +110,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partIJBMarshallingBox
 	        // 
-	        this.m_partIJBMarshallingBox.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.IJBMarshalling;
+	        this.m_partIJBMarshallingBox.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.IJBMarshalingBox;
 	        this.m_partIJBMarshallingBox.ErrorProvider = null;
 	        this.m_partIJBMarshallingBox.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partIJBMarshallingBox, "m_partIJBMarshallingBox");
@@ -134,7 +134,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partThermostat
 	        // 
-	        this.m_partThermostat.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.ProcessThermostat;
+	        this.m_partThermostat.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.Thermostat;
 	        this.m_partThermostat.ErrorProvider = null;
 	        this.m_partThermostat.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partThermostat, "m_partThermostat");
@@ -146,7 +146,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partEHTCable
 	        // 
-	        this.m_partEHTCable.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.ElementHeatingCable;
+	        this.m_partEHTCable.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.EHTCable;
 	        this.m_partEHTCable.ErrorProvider = null;
 	        this.m_partEHTCable.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partEHTCable, "m_partEHTCable");
@@ -158,7 +158,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partPowerCable
 	        // 
-	        this.m_partPowerCable.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.ControlCable;
+	        this.m_partPowerCable.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.PowerCable;
 	        this.m_partPowerCable.ErrorProvider = null;
 	        this.m_partPowerCable.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partPowerCable, "m_partPowerCable");
@@ -194,7 +194,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partSpliceJunction
 	        // 
-	        this.m_partSpliceJunction.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.SpliceJunction;
+	        this.m_partSpliceJunction.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.SpliceJunctionBox;
 	        this.m_partSpliceJunction.ErrorProvider = null;
 	        this.m_partSpliceJunction.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partSpliceJunction, "m_partSpliceJunction");
@@ -206,7 +206,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
 	        // 
 	        // m_partPowerJunction
 	        // 
-	        this.m_partPowerJunction.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.PowerJunction;
+	        this.m_partPowerJunction.DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.PowerJunctionBox;
 	        this.m_partPowerJunction.ErrorProvider = null;
 	        this.m_partPowerJunction.Layer = Galvinia.Common.Base.e_TagLayer.AmbientSource;
 	        resources.ApplyResources(this.m_partPowerJunction, "m_partPowerJunction");

@@ -280,7 +280,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             IEnumerable<AvailableComponent> drainageWicks = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oCircuit.FirstConnection.IsParallelHeater, e_ComponentFieldType.DrainageWickCatalogPart);
             oSelectedDrainageWick = drainageWicks.Any() ? drainageWicks.FirstOrDefault().SelectableCatalogPart : null;
 
-            IEnumerable<AvailableComponent> cautionLabels = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oCircuit.FirstConnection.IsParallelHeater, e_ComponentFieldType.CautionLabel);
+            IEnumerable<AvailableComponent> cautionLabels = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oCircuit.FirstConnection.IsParallelHeater, e_ComponentFieldType.Label);
             // If no caution label is configured, the reference Label part is used. A missing
             // drainage wick stays null instead.
             oSelectedCautionLabel = cautionLabels.Any() ? cautionLabels.FirstOrDefault().SelectableCatalogPart : EnumAccessors.GetSelectedCatalogPart(e_CatalogPart.Label, ReferenceDataStore);
@@ -584,7 +584,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
         public SelectableCatalogPart DeterminePolyesterTapeToUse(Circuit oCircuit, DesignSegment oDesignSegment)
         {
-            var availableTapes = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oDesignSegment.Segment.Connection.IsParallelHeater, e_ComponentFieldType.FixingTapeCatalogPart);
+            var availableTapes = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oDesignSegment.Segment.Connection.IsParallelHeater, e_ComponentFieldType.Tape);
             e_CatalogPart selectedPolyesterTape = e_CatalogPart.None;
             if (oCircuit.Project.CircumferentialFixingTape.ID == (int)e_CircumferentialFixingTape.PolyesterRoll)
             {
@@ -635,7 +635,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
         public SelectableCatalogPart DetermineAluminumTapeToUse(Circuit oCircuit)
         {
-            var availableTapes = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oCircuit.FirstConnection.IsParallelHeater, e_ComponentFieldType.FixingTapeCatalogPart);
+            var availableTapes = oCircuit.Project.ProjectConfiguration.GetAvailableComponents(oCircuit.FirstConnection.IsParallelHeater, e_ComponentFieldType.Tape);
 
             //These should only be used if there isn't an available component for them
             SelectableCatalogPart defaultAluminumTape = EnumAccessors.GetSelectedCatalogPart(e_CatalogPart.AluminumTape2, ReferenceDataStore);

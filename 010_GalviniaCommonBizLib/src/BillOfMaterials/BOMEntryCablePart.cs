@@ -45,7 +45,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         /// part.
         /// </summary>
         public BOMEntryCablePart(CablePart oCablePart, double dQuantity, Segment segment)
-            : base(dQuantity, UnitType.LengthMetric, segment)
+            : base(dQuantity, UnitType.Length, segment)
         {
             CablePart = oCablePart;
         }
@@ -54,7 +54,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         /// Quantity is taken from the heater's rounded length, so miqHeater must not be null here.
         /// </summary>
         public BOMEntryCablePart(CablePart oCablePart, DesignMIQHeater miqHeater, String sComment, Segment segment)
-            : base(miqHeater.RoundedLength, UnitType.LengthMetric, segment)
+            : base(miqHeater.RoundedLength, UnitType.Length, segment)
         {
             CablePart = oCablePart;
             MIQHeater = miqHeater;

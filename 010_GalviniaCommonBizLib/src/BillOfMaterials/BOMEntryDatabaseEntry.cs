@@ -56,7 +56,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         /// <param name="dQuantity"></param>
         /// <param name="segment"></param>
         public BOMEntryDatabaseEntry(CablePart cablePart, Double dQuantity, Segment segment)
-            : base(dQuantity, UnitType.LengthMetric, segment)
+            : base(dQuantity, UnitType.Length, segment)
         {
             catalogNumber = cablePart.CatalogNumber;
             partNumber = cablePart.PartNumber;

@@ -125,7 +125,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         private IEnumerable<AvailableComponent> GetSelectedList(e_ComponentType eComponentType)
         {
             // Type for system
-            var eFieldType = e_ComponentFieldType.Null;
+            var eFieldType = e_ComponentFieldType.Undefined;
             switch (eComponentType)
             {
                 case e_ComponentType.Cap:

@@ -189,7 +189,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       }
 
       // Always T Nodes
-      foreach (var node in oConnection.Nodes.Where(n => (n.NodeType.ID == (int) e_NodeType.Tee || n.NodeType.ID == (int) e_NodeType.TeeNegative) && n.IsAnySegmentConnectedIncoming(oSegments) && (n.OutgoingSegments.First().DesignSegment.PipeTraceRatio + n.OutgoingSegments.Last().DesignSegment.PipeTraceRatio < n.IncomingSegment.DesignSegment.PipeTraceRatio))) {
+      foreach (var node in oConnection.Nodes.Where(n => (n.NodeType.ID == (int) e_NodeType.TSplice || n.NodeType.ID == (int) e_NodeType.TeeNegative) && n.IsAnySegmentConnectedIncoming(oSegments) && (n.OutgoingSegments.First().DesignSegment.PipeTraceRatio + n.OutgoingSegments.Last().DesignSegment.PipeTraceRatio < n.IncomingSegment.DesignSegment.PipeTraceRatio))) {
         var iOutT = node.OutgoingSegments.Max(s => s.DesignSegment.NumberOfHeaterSets);
         var iIn = node.IncomingSegment.DesignSegment.NumberOfHeaterSets;
         var iDiffBetweenInAndOutT = iIn - iOutT;
@@ -220,7 +220,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       }
 
       var node = oSegment.NodeEnd;
-      if ((node.NodeType.ID == (int) e_NodeType.Tee || node.NodeType.ID == (int) e_NodeType.TeeNegative) && (node.OutgoingSegments.First().DesignSegment.PipeTraceRatio + node.OutgoingSegments.Last().DesignSegment.PipeTraceRatio < oDesignSegment.PipeTraceRatio)) {
+      if ((node.NodeType.ID == (int) e_NodeType.TSplice || node.NodeType.ID == (int) e_NodeType.TeeNegative) && (node.OutgoingSegments.First().DesignSegment.PipeTraceRatio + node.OutgoingSegments.Last().DesignSegment.PipeTraceRatio < oDesignSegment.PipeTraceRatio)) {
         var iDiffBetweenInAndOutT = oDesignSegment.NumberOfHeaterSets - node.OutgoingSegments.Max(s => s.DesignSegment.NumberOfHeaterSets);
         iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / (double) iCableConnectionsPerBox);
         iTotalCableConnections += iDiffBetweenInAndOutT;
@@ -240,7 +240,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       var oSegments = oCalcs.Select(c => { return c.Segment; });
 
 			//Entering T or TN nodes determine splices
-  		foreach (var node in oConnection.Nodes.Where(n => n.NodeType.ID == (int) e_NodeType.Tee && n.IsAnySegmentConnectedIncoming(oSegments))) {
+  		foreach (var node in oConnection.Nodes.Where(n => n.NodeType.ID == (int) e_NodeType.TSplice && n.IsAnySegmentConnectedIncoming(oSegments))) {
   		  iNumSpliceBoxes += CalculateNumberOfSpliceBoxesForSegmentPair(node, node.IncomingSegment, node.OutgoingSegment, iNumCableConnectionsPerBox, ref iTotalCableConnections);
   		}
 
@@ -267,7 +267,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       // connection overload, it falls back to 1 connection per box when the component is null.
       var iNumCableConnectionsPerBox = (oSegment.Connection.Circuit.AllHeaterSetsOnSingleBreaker) ? component?.MaxCableConnections ?? 1 : 2;
 
-      if (oSegment.NodeEnd.NodeType.ID == (int) e_NodeType.Tee) {
+      if (oSegment.NodeEnd.NodeType.ID == (int) e_NodeType.TSplice) {
         iNumSpliceBoxes += CalculateNumberOfSpliceBoxesForSegmentPair(oSegment.NodeEnd, oSegment, oSegment.NodeEnd.OutgoingSegment, iNumCableConnectionsPerBox, ref iTotalCableConnections);
       }
 
@@ -293,7 +293,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       var bIsDifferentCableFamilyCrossingASplice = oIncomingSegment.DesignSegment.SelectedCable?.ID != oOutgoingSegment.DesignSegment.SelectedCable?.ID;
 
       //Handle Tee Splices and "Cable Transitions" Splices
-      if (oSpliceNode.NodeType.EnumValue == e_NodeType.Tee || bIsDifferentCableFamilyCrossingASplice) {
+      if (oSpliceNode.NodeType.EnumValue == e_NodeType.TSplice || bIsDifferentCableFamilyCrossingASplice) {
         // For a tee, or where the cable changes across the node, splices are counted from the
         // outgoing pipe trace ratio. On three-phase circuits that ratio is divided by three. Each
         // spliced heater set needs two connections. For example, a ratio of 3 gives 6 connections,
@@ -693,9 +693,9 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
 
     private static void InitializeParallelTerminationKits(IReferenceDataStore referenceDataStore, DesignConnection designConnection, TerminationKitCriteria criteria) {
       if (designConnection.Connection.IsParallelHeater) {
-        designConnection.ValidTerminationKit_PETK = criteria.GetValidTerminationKit(referenceDataStore, e_CatalogPartType.TerminationKit_ParallelHeater_PETK, true);
-        designConnection.ValidTerminationKit_SCTK = criteria.GetValidTerminationKit(referenceDataStore, e_CatalogPartType.TerminationKit_ParallelHeater_SCTK, true);
-        designConnection.ValidTerminationKit_ET = criteria.GetValidTerminationKit(referenceDataStore, e_CatalogPartType.TerminationKit_ParallelHeater_ET, true);
+        designConnection.ValidTerminationKit_PETK = criteria.GetValidTerminationKit(referenceDataStore, e_CatalogPartType.TerminationKit_Parallel_PETK, true);
+        designConnection.ValidTerminationKit_SCTK = criteria.GetValidTerminationKit(referenceDataStore, e_CatalogPartType.TerminationKit_Parallel_SCTK, true);
+        designConnection.ValidTerminationKit_ET = criteria.GetValidTerminationKit(referenceDataStore, e_CatalogPartType.TerminationKit_Parallel_ET, true);
       }
       else {
         designConnection.ValidTerminationKit_PETK = null;
@@ -723,7 +723,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
     private static IList<SelectableCatalogPart> InitializeLocalControlDefault(IReferenceDataStore referenceDataStore, DesignConnection designConnection, bool bIsLocalControlApplicable, ControllerCriteria criteria) {
 
       Func<e_DesignControllerSelectionResult?, DesignControllerSelectionResult> getDesignControllerSelectionResult =
-          eDesignControllerSelectionResult => referenceDataStore.DesignControllerSelectionResults.Single(dcsr => dcsr.ID == (int) (eDesignControllerSelectionResult ?? e_DesignControllerSelectionResult.AcceptableCandidateFound));
+          eDesignControllerSelectionResult => referenceDataStore.DesignControllerSelectionResults.Single(dcsr => dcsr.ID == (int) (eDesignControllerSelectionResult ?? e_DesignControllerSelectionResult.Success));
 
       designConnection.ControllerResultsNotApplicable =
               getDesignControllerSelectionResult(e_DesignControllerSelectionResult.NotApplicable);
@@ -758,7 +758,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
         designConnection.ControllerResultsByControlType = new Dictionary<e_ComponentControlTypeSelection, DesignControllerSelectionResult> {
           {e_ComponentControlTypeSelection.Mechanical, getDesignControllerSelectionResult(eElectronicEliminatingCriterion)},
           {e_ComponentControlTypeSelection.Electronic, getDesignControllerSelectionResult(eElectronicControllerResult)},
-          {e_ComponentControlTypeSelection.ElectronicMechanical, getDesignControllerSelectionResult( e_DesignControllerSelectionResult.NotEvaluated) }
+          {e_ComponentControlTypeSelection.ElectronicMechanical, getDesignControllerSelectionResult( e_DesignControllerSelectionResult.NotApplicable) }
         };
 
         designConnection.DefaultLocalControlMechanical = OrderedDefault(
@@ -809,7 +809,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
 
       // A missing sensor list is recorded in eFound, but eFound is never returned.
       if (sensorsForController[0].Count == 0) {
-        eFound = e_ErrorNumber.CompDefaults_NoValidSensorsWereFound;
+        eFound = e_ErrorNumber.NoSensors;
       }
 
       //Set current default sensor

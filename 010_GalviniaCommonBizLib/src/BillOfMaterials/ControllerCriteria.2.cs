@@ -122,7 +122,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 }
             }
 
-            eEliminatingCriterion = e_DesignControllerSelectionResult.AcceptableCandidateFound;
+            eEliminatingCriterion = e_DesignControllerSelectionResult.Success;
 
             // Candidates keep the compatibility order; the project's own selectable part is taken
             // when it lists the controller.

@@ -119,16 +119,16 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 // Ambient-sensing control types have no pipe exposure limit, so that criterion is
                 // left out for them.
                 if (!DomainObjects.DataObjects.TemperatureControlType.IsAmbient((e_TemperatureControl)TemperatureControlTypeID))
-                    yield return e_DesignControllerSelectionResult.MeetsMaxExposureTemp;
+                    yield return e_DesignControllerSelectionResult.PipeExposureTemperature;
 
-                yield return e_DesignControllerSelectionResult.MeetsMinAmbientTempRange;
-                yield return e_DesignControllerSelectionResult.MeetsMaxAmbientTempRange;
-                yield return e_DesignControllerSelectionResult.MeetsMinAutoIgnitionTemp;
-                yield return e_DesignControllerSelectionResult.MeetsElectricalServiceSpecifications;
-                yield return e_DesignControllerSelectionResult.MeetsMinControlTemp;
+                yield return e_DesignControllerSelectionResult.MinimumAmbientTemperature;
+                yield return e_DesignControllerSelectionResult.MaximumAmbientTemperature;
+                yield return e_DesignControllerSelectionResult.TRating;
+                yield return e_DesignControllerSelectionResult.Voltage;
+                yield return e_DesignControllerSelectionResult.TemperatureControlRange;
                 yield return e_DesignControllerSelectionResult.MeetsMaintenanceTempRequirements;
-                yield return e_DesignControllerSelectionResult.ExcludeECMdpBasedOnLimitAmp;
-                yield return e_DesignControllerSelectionResult.ExcludeECMspBasedOnLimitAmp;
+                yield return e_DesignControllerSelectionResult.DualPoleAmpLimit;
+                yield return e_DesignControllerSelectionResult.SinglePoleAmpLimit;
             }
         }
 
@@ -207,10 +207,10 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             e_DesignControllerSelectionResult? ecmDpdVoltageFilter;
             // Only ECM parts whose catalog number carries the circuit's phase designator are
             // wanted here, for example "DP" for phase-to-phase.
-            var ecmControllersDpd = GetValidECMControllers(referenceDataStore, e_CatalogPartControlType.Electric, voltage, out ecmDpdVoltageFilter, phaseType, false);
+            var ecmControllersDpd = GetValidECMControllers(referenceDataStore, e_CatalogPartControlType.Electronic, voltage, out ecmDpdVoltageFilter, phaseType, false);
 
             e_DesignControllerSelectionResult? e_100XVoltageFilter;
-            var e100XControllers = GetValidNonECMControllers(referenceDataStore, e_CatalogPartControlType.Electric, voltage, out e_100XVoltageFilter, false);
+            var e100XControllers = GetValidNonECMControllers(referenceDataStore, e_CatalogPartControlType.Electronic, voltage, out e_100XVoltageFilter, false);
 
             eEliminatingCriterion = e_100XVoltageFilter;
 
@@ -252,17 +252,17 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
             // A part without an exposure rating in the project's unit passes this check. The same
             // applies to the ambient range checks below.
-            CriteriaPredicates[e_DesignControllerSelectionResult.MeetsMaxExposureTemp] = c => (IsMetricTemp ? c.CatalogPart.MaxPipeExposureTempC : c.CatalogPart.MaxPipeExposureTempF)
+            CriteriaPredicates[e_DesignControllerSelectionResult.PipeExposureTemperature] = c => (IsMetricTemp ? c.CatalogPart.MaxPipeExposureTempC : c.CatalogPart.MaxPipeExposureTempF)
                                                                   == null ||
                                                                  MaxExposureTemp <= (IsMetricTemp ? c.CatalogPart.MaxPipeExposureTempC : c.CatalogPart.MaxPipeExposureTempF);
 
 
-            CriteriaPredicates[e_DesignControllerSelectionResult.MeetsMinAmbientTempRange] = c => (IsMetricTemp ? c.CatalogPart.MinAmbientTempRangeC : c.CatalogPart.MinAmbientTempRangeF)
+            CriteriaPredicates[e_DesignControllerSelectionResult.MinimumAmbientTemperature] = c => (IsMetricTemp ? c.CatalogPart.MinAmbientTempRangeC : c.CatalogPart.MinAmbientTempRangeF)
                                                                   == null ||
                                                                   MinAmbientTemp >= (IsMetricTemp ? c.CatalogPart.MinAmbientTempRangeC : c.CatalogPart.MinAmbientTempRangeF);
 
 
-            CriteriaPredicates[e_DesignControllerSelectionResult.MeetsMaxAmbientTempRange] = c => (IsMetricTemp ? c.CatalogPart.MaxAmbientTempRangeC : c.CatalogPart.MaxAmbientTempRangeF)
+            CriteriaPredicates[e_DesignControllerSelectionResult.MaximumAmbientTemperature] = c => (IsMetricTemp ? c.CatalogPart.MaxAmbientTempRangeC : c.CatalogPart.MaxAmbientTempRangeF)
                                                                   == null ||
                                                                   MaxAmbientTemp <= (IsMetricTemp ? c.CatalogPart.MaxAmbientTempRangeC : c.CatalogPart.MaxAmbientTempRangeF);
 
@@ -271,7 +271,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             // auto-ignition temperature is known. Otherwise the first class whose threshold is met
             // and whose rating is present decides, checked T4, then T5, then T6. When no class
             // applies, the part fails.
-            CriteriaPredicates[e_DesignControllerSelectionResult.MeetsMinAutoIgnitionTemp] = c => !(c.CatalogPart.AmbientDependentForTRating && AutoIgnitionTemp != null)
+            CriteriaPredicates[e_DesignControllerSelectionResult.TRating] = c => !(c.CatalogPart.AmbientDependentForTRating && AutoIgnitionTemp != null)
                                                                  || (AutoIgnitionTemp >= T4_AutoIgnitionTemp && (IsMetricTemp ? c.CatalogPart.MaxAmbientT4RatingC : c.CatalogPart.MaxAmbientT4RatingF) != null ? MaxAmbientTemp <= (IsMetricTemp ? c.CatalogPart.MaxAmbientT4RatingC : c.CatalogPart.MaxAmbientT4RatingF) :
                                                                      AutoIgnitionTemp >= T5_AutoIgnitionTemp && (IsMetricTemp ? c.CatalogPart.MaxAmbientT5RatingC : c.CatalogPart.MaxAmbientT5RatingF) != null ? MaxAmbientTemp <= (IsMetricTemp ? c.CatalogPart.MaxAmbientT5RatingC : c.CatalogPart.MaxAmbientT5RatingF) :
                                                                      AutoIgnitionTemp >= T6_AutoIgnitionTemp && (IsMetricTemp ? c.CatalogPart.MaxAmbientT6RatingC : c.CatalogPart.MaxAmbientT6RatingF) != null && MaxAmbientTemp <= (IsMetricTemp ? c.CatalogPart.MaxAmbientT6RatingC : c.CatalogPart.MaxAmbientT6RatingF));
@@ -280,7 +280,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
             // A MaxVoltage of 0 means unlimited. When no switch ratings exist, the switch part of
             // the check passes.
-            CriteriaPredicates[e_DesignControllerSelectionResult.MeetsElectricalServiceSpecifications] = c => (c.CatalogPart.CatalogPartLocalControl.MaxVoltage == 0 || UserSpecifiedVoltage <= c.CatalogPart.CatalogPartLocalControl.MaxVoltage)
+            CriteriaPredicates[e_DesignControllerSelectionResult.Voltage] = c => (c.CatalogPart.CatalogPartLocalControl.MaxVoltage == 0 || UserSpecifiedVoltage <= c.CatalogPart.CatalogPartLocalControl.MaxVoltage)
                                                                                                                 && (!c.CatalogPartControlSwitchRatings.Any() || // the c.CatalogPartControlSwitchRatings.Any() check in this expression checks only if a switch is configured or not.. if it's NOT then we don't care about the switch ratings at all; just pass.
                                                                                                                         UserSpecifiedVoltage <= c.CatalogPartControlSwitchRatings.Max(rating => rating.SwitchRatingVoltage)); // b/c int is max value possible for voltage, this is both "paranoid" and sanity check in one.
 
@@ -290,7 +290,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             // Otherwise it is the amperage of the max-ambient switch rating (ordered by its
             // Celsius column) that covers the ambient. When no rating matches, the limit is 0, so
             // any positive current fails.
-            CriteriaPredicates[e_DesignControllerSelectionResult.MeetsMinControlTemp] = c => (c.CatalogPart.MaxCurrentRatingAmps == null || MaxCurrent <= c.CatalogPart.MaxCurrentRatingAmps.Value)
+            CriteriaPredicates[e_DesignControllerSelectionResult.TemperatureControlRange] = c => (c.CatalogPart.MaxCurrentRatingAmps == null || MaxCurrent <= c.CatalogPart.MaxCurrentRatingAmps.Value)
                                                                                          && MaxCurrent <= (!c.CatalogPartControlSwitchRatings.Any()
                                                                                                 ? (!c.CatalogPartControlMaxAmbientSwitchRatings.Any()
                                                                                                         ? 0
@@ -320,7 +320,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             // is outside 15..55 or the circuit current is below LimitAmpsDP. At 40 °C the limit is
             // about 32.25 - 4.07 - 5.25 = 22.9 A, so a 23 A circuit excludes the part. Non-ECM
             // parts always pass this check.
-            CriteriaPredicates[e_DesignControllerSelectionResult.ExcludeECMdpBasedOnLimitAmp] = c => !c.CatalogNumber.StartsWith(ECM) ||
+            CriteriaPredicates[e_DesignControllerSelectionResult.DualPoleAmpLimit] = c => !c.CatalogNumber.StartsWith(ECM) ||
                                                                                               !c.CatalogNumber.Contains("-DP") ||
                                                                                               this.MaxAmbientTempC < 15 ||
                                                                                               this.MaxAmbientTempC > 55 ||
@@ -328,7 +328,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             // The "-SP" variant applies only between 45 and 55 °C Celsius ambient. At 50 °C
             // LimitAmpsSP is -80 + 110 - 4.2 = 25.8 A, so the current must stay below that to keep
             // the part.
-            CriteriaPredicates[e_DesignControllerSelectionResult.ExcludeECMspBasedOnLimitAmp] = c => !c.CatalogNumber.StartsWith(ECM) ||
+            CriteriaPredicates[e_DesignControllerSelectionResult.SinglePoleAmpLimit] = c => !c.CatalogNumber.StartsWith(ECM) ||
                                                                                               !c.CatalogNumber.Contains("-SP") ||
                                                                                               this.MaxAmbientTempC < 45 ||
                                                                                               this.MaxAmbientTempC > 55 ||

@@ -103,7 +103,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                                                             .Distinct()
                                                             .ToList();
 
-            errorCode = candidates.Any() ? e_ErrorNumber.Success : e_ErrorNumber.CompDefaults_NoValidSensorsWereFound;
+            errorCode = candidates.Any() ? e_ErrorNumber.Success : e_ErrorNumber.NoSensors;
             return candidates;
         }
     }

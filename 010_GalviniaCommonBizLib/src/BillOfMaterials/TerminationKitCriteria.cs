@@ -46,14 +46,14 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             e_CompatibilityType eCompatibilityType = 0;
             switch (eCatalogPartType)
             {
-                case e_CatalogPartType.ParallelEndSeal:
+                case e_CatalogPartType.TerminationKit_Parallel_PETK:
                     {
                         eCompatibilityType = e_CompatibilityType.EndSealKitCompatibility;
                         sTerminationKit = "PETK";
                         cpValidTerminationKit = GetMatchingTerminationKit(referenceDataStore, eCompatibilityType);
                     }
                     break;
-                case e_CatalogPartType.ElectricalTermination:
+                case e_CatalogPartType.TerminationKit_Parallel_ET:
                     {
                         eCompatibilityType = e_CompatibilityType.ElectricalTerminationKitCompatibility;
                         sTerminationKit = "ET";
@@ -90,7 +90,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                         }
                     }
                     break;
-                case e_CatalogPartType.SpliceTerminationKit:
+                case e_CatalogPartType.TerminationKit_Parallel_SCTK:
                     {
                         sTerminationKit = "SCTK";
                         cpValidTerminationKit = GetMatchingSpliceTerminationKit(referenceDataStore);
@@ -107,7 +107,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             // An empty spares list applies no filter.
             if (cpValidTerminationKit != null && vAvailableSpares.Any() && vAvailableSpares.All(sc => sc.SelectableCatalogPart.CatalogPart != null && !cpValidTerminationKit.CatalogPartID.Equals(sc.SelectableCatalogPart.CatalogPart.ID)))
             {
-               cpValidTerminationKit = (eCatalogPartType == e_CatalogPartType.ElectricalTermination) ? null : cpValidTerminationKit;
+               cpValidTerminationKit = (eCatalogPartType == e_CatalogPartType.TerminationKit_Parallel_ET) ? null : cpValidTerminationKit;
             }
             TraceHelper.WriteLineIf(bTraceOutput, DebugMessageCategory.BillOfMaterials, "{0} Kit: {1}", sTerminationKit, cpValidTerminationKit != null ? cpValidTerminationKit.CatalogNumber : "*** NO MATCHING KITS");
             return cpValidTerminationKit;
@@ -121,7 +121,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         {
             return referenceDataStore.CatalogParts.Where(
                 CatalogPartCriteriaPredicate).Where(
-                cp => cp.CatalogPartType.ID == (int)e_CatalogPartType.SpliceTerminationKit).SingleOrDefault(
+                cp => cp.CatalogPartType.ID == (int)e_CatalogPartType.TerminationKit_Parallel_SCTK).SingleOrDefault(
                 cp => cp.ParentCatalogPartID == null);
         }
 

@@ -68,7 +68,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             CatalogPart validTerminationKit;
             switch (eCatalogPartType)
             {
-                case e_CatalogPartType.ParallelTerminationKit:
+                case e_CatalogPartType.TerminationKit_Parallel_PETK:
                     eCompatibilityType = e_CompatibilityType.ParallelSplice;
                     validTerminationKit = GetMatchingTerminationKit(referenceDataStore, eCompatibilityType);
                     break;
@@ -110,7 +110,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                     }
                     break;
 
-                case e_CatalogPartType.ParallelTerminationKitSplice:
+                case e_CatalogPartType.TerminationKit_Parallel_SCTK:
                     validTerminationKit = GetMatchingSpliceTerminationKit(referenceDataStore);
                     break;
 

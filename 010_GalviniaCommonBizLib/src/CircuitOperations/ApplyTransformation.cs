@@ -66,7 +66,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                     prototypeSegment = targetNode.IncomingSegment;
                     break;
 
-                case e_NodeType.LoopEnd:
+                case e_NodeType.LoopEndPoint:
                 case e_NodeType.LoopStart:
                     // Loop ends take the first segment listed as prototype; this throws if the
                     // node has no segments.
@@ -188,7 +188,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 case e_NodeType.LoopStart:
                     newNodeType = e_NodeType.Start;
                     break;
-                case e_NodeType.LoopEnd:
+                case e_NodeType.LoopEndPoint:
                     newNodeType = e_NodeType.LoopStart;
                     break;
                 default:

@@ -188,7 +188,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 return false;
             }
 
-            if (circuitGraph.Vertices.Count(v => (v.Node != null) && (v.Node.NodeType.EnumValue == e_NodeType.ENDCAP)) == 0)
+            if (circuitGraph.Vertices.Count(v => (v.Node != null) && (v.Node.NodeType.EnumValue == e_NodeType.End)) == 0)
             {
                 // selection must include end cap
                 return false;

@@ -56,28 +56,5 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         EndEndMove = 72,
         QueueQueueMove = 73,
 
-        Add_Splice = EndToSplice,
-        Add_Loop = EndToLoop,
-        Add_Continuation = EndToContinuation,
-        Add_TSplice = EndToTSplice,
-        Transform_PowerBorrow_To_PowerSplice = PowerToPowerSplice,
-        Transform_PowerBorrow_To_PowerTSplice = PowerToPowerTSplice,
-        Transform_PowerSplice_To_PowerTSplice = PowerSpliceToPowerTSplice,
-        Transform_Splice_To_Continuation = SpliceToContinuation,
-        Transform_Continuation_To_Splice = ContinuationToSplice,
-        Transform_Splice_To_Loop = SpliceToLoop,
-        Transform_Continuation_To_Loop = ContinuationToLoop,
-        NodeInsertSplice = LoopToSplice,
-        NodeInsertContinuation = LoopToContinuation,
-        Transform_Splice_To_TSplice = SpliceToTSplice,
-        Transform_Continuation_To_TSplice = ContinuationToTSplice,
-        SegmentInsertSplice = InsertSplice,
-        InsertSpliceLower = InsertSplice,
-        SegmentInsertLoop = InsertLoop,
-        SegmentInsertContinuation = InsertContinuation,
-        SegmentInsertTSplice = InsertTSplice,
-        Delete_Splice = DeleteSplice,
-        NodeToSegmentDeleteLoop = DeleteLoop,
-        NodeDeleteContinuation = DeleteContinuation
     }  
 }

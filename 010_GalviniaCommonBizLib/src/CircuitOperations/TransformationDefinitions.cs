@@ -27,143 +27,143 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             {
                 // Insert entries leave this null, since they work on a segment and not on a
                 // selected node.
-                ApplicableSelectedNodeType = e_NodeType.END,
-                NewNodeType1 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.End,
+                NewNodeType1 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.SPLICE,
+                NewSelectedNodeType = e_NodeType.Splice,
             },
             new TransformationInfo(OperationType.EndToContinuation)
             {
-                ApplicableSelectedNodeType = e_NodeType.END,
-                NewNodeType1 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.End,
+                NewNodeType1 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.CONTINUATION
+                NewSelectedNodeType = e_NodeType.Continuation
             },
             new TransformationInfo(OperationType.EndToLoop)
             {
-                ApplicableSelectedNodeType = e_NodeType.END,
-                NewNodeType1 = e_NodeType.END,
-                NewNodeType2 = e_NodeType.LOOPEND,
+                ApplicableSelectedNodeType = e_NodeType.End,
+                NewNodeType1 = e_NodeType.End,
+                NewNodeType2 = e_NodeType.LoopEndPoint,
                 Connector = new SegmentNodeConnector(TransformationConnectors.EndToLoopConnector),
-                NewSelectedNodeType = e_NodeType.LOOP
+                NewSelectedNodeType = e_NodeType.Loop
             },
             new TransformationInfo(OperationType.EndToTSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.END,
-                NewNodeType1 = e_NodeType.END,
-                NewNodeType2 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.End,
+                NewNodeType1 = e_NodeType.End,
+                NewNodeType2 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.TwoEndsToNodeConnector),
-                NewSelectedNodeType = e_NodeType.TSPLICE,
+                NewSelectedNodeType = e_NodeType.TSplice,
             },
             new TransformationInfo(OperationType.PowerToPowerSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.POWER,
-                NewNodeType1 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.Power,
+                NewNodeType1 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.POWERS
+                NewSelectedNodeType = e_NodeType.PowerSplice
             },
             new TransformationInfo(OperationType.PowerToPowerTSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.POWER,
-                NewNodeType1 = e_NodeType.END,
-                NewNodeType2 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.Power,
+                NewNodeType1 = e_NodeType.End,
+                NewNodeType2 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.TwoEndsToNodeConnector),
-                NewSelectedNodeType = e_NodeType.POWERTS,
+                NewSelectedNodeType = e_NodeType.PowerTSplice,
             },
             new TransformationInfo(OperationType.PowerSpliceToPowerTSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.POWERS,
-                NewNodeType1 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.PowerSplice,
+                NewNodeType1 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.POWERTS
+                NewSelectedNodeType = e_NodeType.PowerTSplice
             },
             new TransformationInfo(OperationType.SpliceToContinuation)
             {
-                ApplicableSelectedNodeType = e_NodeType.SPLICE,
+                ApplicableSelectedNodeType = e_NodeType.Splice,
                 Connector = TransformationConnectors.NoOpConnector,
-                NewSelectedNodeType = e_NodeType.CONTINUATION,
+                NewSelectedNodeType = e_NodeType.Continuation,
             },
             new TransformationInfo(OperationType.SpliceToLoop)
             {
-                ApplicableSelectedNodeType = e_NodeType.SPLICE,
-                NewNodeType1 = e_NodeType.LOOPEND,
+                ApplicableSelectedNodeType = e_NodeType.Splice,
+                NewNodeType1 = e_NodeType.LoopEndPoint,
                 Connector = new SegmentNodeConnector(TransformationConnectors.SpliceToLoopConnector),
-                NewSelectedNodeType = e_NodeType.LOOP,
+                NewSelectedNodeType = e_NodeType.Loop,
             },
             new TransformationInfo(OperationType.SpliceToTSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.SPLICE,
-                NewNodeType1 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.Splice,
+                NewNodeType1 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.TSPLICE,
+                NewSelectedNodeType = e_NodeType.TSplice,
             },
             new TransformationInfo(OperationType.DeleteSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.SPLICE,
+                ApplicableSelectedNodeType = e_NodeType.Splice,
                 Connector = new SegmentNodeConnector(TransformationConnectors.DeleteSpliceAndSegment),
             },
             new TransformationInfo(OperationType.ContinuationToSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.CONTINUATION,
+                ApplicableSelectedNodeType = e_NodeType.Continuation,
                 Connector = TransformationConnectors.NoOpConnector,
-                NewSelectedNodeType = e_NodeType.SPLICE
+                NewSelectedNodeType = e_NodeType.Splice
             },
             new TransformationInfo(OperationType.ContinuationToLoop)
             {
-                ApplicableSelectedNodeType = e_NodeType.CONTINUATION,
-                NewNodeType1 = e_NodeType.LOOPEND,
+                ApplicableSelectedNodeType = e_NodeType.Continuation,
+                NewNodeType1 = e_NodeType.LoopEndPoint,
                 Connector = new SegmentNodeConnector(TransformationConnectors.SpliceToLoopConnector),
-                NewSelectedNodeType = e_NodeType.LOOP,
+                NewSelectedNodeType = e_NodeType.Loop,
             },
             new TransformationInfo(OperationType.ContinuationToTSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.CONTINUATION,
-                NewNodeType1 = e_NodeType.END,
+                ApplicableSelectedNodeType = e_NodeType.Continuation,
+                NewNodeType1 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.TSPLICE,
+                NewSelectedNodeType = e_NodeType.TSplice,
             },
             new TransformationInfo(OperationType.DeleteContinuation)
             {
-                ApplicableSelectedNodeType = e_NodeType.CONTINUATION,
+                ApplicableSelectedNodeType = e_NodeType.Continuation,
                 Connector = new SegmentNodeConnector(TransformationConnectors.DeleteSpliceAndSegment),
             },
             new TransformationInfo(OperationType.LoopToContinuation)
             {
-                ApplicableSelectedNodeType = e_NodeType.LOOP,
-                NewSelectedNodeType = e_NodeType.CONTINUATION,
+                ApplicableSelectedNodeType = e_NodeType.Loop,
+                NewSelectedNodeType = e_NodeType.Continuation,
                 Connector = new SegmentNodeConnector(TransformationConnectors.LoopToSpliceConnector),
             },
             new TransformationInfo(OperationType.LoopToSplice)
             {
-                ApplicableSelectedNodeType = e_NodeType.LOOP,
-                NewSelectedNodeType = e_NodeType.SPLICE,
+                ApplicableSelectedNodeType = e_NodeType.Loop,
+                NewSelectedNodeType = e_NodeType.Splice,
                 Connector = new SegmentNodeConnector(TransformationConnectors.LoopToSpliceConnector),
             },
             new TransformationInfo(OperationType.DeleteLoop)
             {
-                ApplicableSelectedNodeType = e_NodeType.LOOP,
+                ApplicableSelectedNodeType = e_NodeType.Loop,
                 Connector = new SegmentNodeConnector(TransformationConnectors.DeleteLoopAndSegment),
             },
             new TransformationInfo(OperationType.InsertSplice)
             {
-                NewNodeType1 = e_NodeType.SPLICE,
+                NewNodeType1 = e_NodeType.Splice,
                 Connector = new SegmentNodeConnector(TransformationConnectors.InsertSpliceIntoSegmentConnector),
             },
             new TransformationInfo(OperationType.InsertContinuation)
             {
-                NewNodeType1 = e_NodeType.CONTINUATION,
+                NewNodeType1 = e_NodeType.Continuation,
                 Connector = new SegmentNodeConnector(TransformationConnectors.InsertSpliceIntoSegmentConnector),
             },
             new TransformationInfo(OperationType.InsertLoop)
             {
-                NewNodeType1 = e_NodeType.LOOP,
-                NewNodeType2 = e_NodeType.LOOPEND,
+                NewNodeType1 = e_NodeType.Loop,
+                NewNodeType2 = e_NodeType.LoopEndPoint,
                 Connector = new SegmentNodeConnector(TransformationConnectors.InsertLoopIntoSegmentConnector),
             },
             new TransformationInfo(OperationType.InsertTSplice)
             {
-                NewNodeType1 = e_NodeType.TSPLICE,
-                NewNodeType2 = e_NodeType.END,
+                NewNodeType1 = e_NodeType.TSplice,
+                NewNodeType2 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.InsertTSpliceIntoSegmentConnector),
             }
         }.ToDictionary(ti => ti.OperationType);

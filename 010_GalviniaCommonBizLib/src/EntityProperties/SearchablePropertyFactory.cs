@@ -98,7 +98,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
         {
             // The selector must resolve to a plain member access on TEntity, since the unit lookup
             // is keyed by that member.
-            UnitSpecification unitSpecification = UnitSpecifications.GetUnit(propertySelector.GetPropertyMember<TEntity>(), UnitSystem.Source);
+            UnitSpecification unitSpecification = UnitSpecifications.GetUnit(propertySelector.GetPropertyMember<TEntity>(), UnitSystem.Imperial);
             return UnitProperty(propertySelector, unitSpecification, validator);
         }
 

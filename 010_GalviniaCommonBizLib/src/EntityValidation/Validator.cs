@@ -22,7 +22,6 @@ namespace Galvinia.Common.BizLib.EntityValidation
         IsNull,
         IsNotEmpty,
         IsEmpty,
-        Required = IsNotNull
     }
 
     /// <summary>

@@ -182,7 +182,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
                                                    ComparisonLimitType comparisonType,
                                                    decimal metricLimit, decimal imperialLimit)
         {
-            return MakeOptionValidator(e => unitSystemSelector(e) == UnitSystem.METRIC,
+            return MakeOptionValidator(e => unitSystemSelector(e) == UnitSystem.Metric,
                                        MakeComparisonValidator(comparisonType, metricLimit),
                                        MakeComparisonValidator(comparisonType, imperialLimit));
         }
@@ -192,7 +192,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
                                            decimal metricLo, decimal metricHi, 
                                            decimal imperialLo, decimal imperialHi)
         {
-            return MakeOptionValidator(e => unitSystemSelector(e) == UnitSystem.METRIC,
+            return MakeOptionValidator(e => unitSystemSelector(e) == UnitSystem.Metric,
                                        MakeComparisonValidator(rangeType, metricLo, metricHi),
                                        MakeComparisonValidator(rangeType, imperialLo, imperialHi));
         }

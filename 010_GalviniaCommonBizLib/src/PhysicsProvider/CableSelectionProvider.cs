@@ -21,10 +21,10 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         {
             List<e_CableFamily> tAutoSelectableCableFamiliesOrdered = new List<e_CableFamily>()
             {
-                e_CableFamily.HTSX120v,
+                e_CableFamily.HTSX,
                 e_CableFamily.HTSX208v,
                 e_CableFamily.HSX,
-                e_CableFamily.FP,
+                e_CableFamily.FP_BARE,
                 e_CableFamily.Frost,
                 e_CableFamily.VPL
             };
@@ -54,7 +54,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
             // Under CEC this flag is always false, so the startup-amps check below applies
             // whatever the breaker size. Elsewhere it is skipped for breakers up to 40.
-            bool bCircuitBreakerSizeDoesNotExceedFloor = connectionCircuit.Project.ElectricalStandardsAgency.EnumValue != e_ElectricalStandardsAgency.CEC &&
+            bool bCircuitBreakerSizeDoesNotExceedFloor = connectionCircuit.Project.ElectricalStandardsAgency.EnumValue != e_ElectricalStandardsAgency.CEC_Divisions &&
                 (connectionCircuit.CircuitBreakerSize <= 40);
             
             #region Select Cable Families And Cables
@@ -67,7 +67,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
             IEnumerable<CableFamily> tblLaunchCableFamiliesOrdered = tblCableFamilies.Where(cf => arr_e_AutoSelectableCableFamilies.Contains((e_CableFamily)cf.CableFamilyID));
             if (!tblLaunchCableFamiliesOrdered.Any())
             {
-                eErrorNumber = e_ErrorNumber.EV_CableAutoSelectionNoCandidateLaunchCableFamilies;
+                eErrorNumber = e_ErrorNumber.NoAutoSelectableCableFamilies;
                 return null;
             }
 
@@ -116,7 +116,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                     (!c.MinVAC.HasValue || c.MinVAC < fCircuitVoltage) && c.MaxVAC >= fCircuitVoltage)); 
             if (!tblCableFamiliesCandidates.Any())
             {
-                eErrorNumber = e_ErrorNumber.EV_CableAutoSelectionNoCableFamiliesWithCompatibleMinMaxVACs;
+                eErrorNumber = e_ErrorNumber.NoAutoSelectableCableFamilyForVoltage;
                 return null;
             }
 
@@ -132,7 +132,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 tblCableFamiliesCandidates = tblCableFamiliesCandidates.Where(cf => cf.IsValidForNonMetallicPipe);
                 if (!tblCableFamiliesCandidates.Any())
                 {
-                    eErrorNumber = e_ErrorNumber.EV_CableAutoSelectionNonMetalPipeIncompatible;
+                    eErrorNumber = e_ErrorNumber.NoAutoSelectableCableFamilyForPlasticPipe;
                     return null;
                 }
             }
@@ -160,7 +160,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
             if (!tblCableFamiliesCandidates.Any())
             {
-                eErrorNumber = e_ErrorNumber.EV_CableAutoSelectionNoCableFamiliesWithCompatibleCircuitBreaker;
+                eErrorNumber = e_ErrorNumber.NoAutoSelectableCableFamilyForCircuitBreakerSize;
                 return null;
             }
 
@@ -180,7 +180,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
             if (!tblCableFamiliesCandidates.Any())
             {
-                eErrorNumber = e_ErrorNumber.EV_CableAutoSelectionNoCableFamiliesAvailableThatAreCompatibleWithAluminumTape;
+                eErrorNumber = e_ErrorNumber.NoAutoSelectableCableFamilyForAluminumTape;
                 return null;
             }
 
@@ -188,7 +188,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
             // The error number is set to none only on the success path; every earlier return sets
             // a specific failure instead.
-            eErrorNumber = e_ErrorNumber.EV_NONE;
+            eErrorNumber = e_ErrorNumber.Success;
 
             // Every candidate's EnumValue must be a key of the preference map, or the dictionary
             // lookup throws while the result is being enumerated.
@@ -248,14 +248,14 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 bPassedTemperatureCheck = iMaintenanceTemp <= fCircuitMaxTemp;
                 if (!bPassedTemperatureCheck)
                 {
-                    candidateErrors.Add(e_ErrorNumber.EV_CableAutoTemperatureSelectionMaintain);
+                    candidateErrors.Add(e_ErrorNumber.NoAutoSelectableCableFamilyForMaintenanceTemperature);
                     continue;
                 }
 
                 bPassedTemperatureCheck = bPassedTemperatureCheck && (iMaxExposureTemp <= iCircuitMaxExposure);
                 if (!bPassedTemperatureCheck)
                 {
-                    candidateErrors.Add(e_ErrorNumber.EV_CableAutoTemperatureSelectionExposureCriteria);
+                    candidateErrors.Add(e_ErrorNumber.NoAutoSelectableCableFamilyForMaxExposureTemperature);
                     continue;
                 }
 
@@ -273,7 +273,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 if (bPassedTemperatureCheck)
                     candidateFamilies.Add(cf);
                 else
-                    candidateErrors.Add(e_ErrorNumber.EV_CableAutoTemperatureSelectionExposureCriteria);
+                    candidateErrors.Add(e_ErrorNumber.NoAutoSelectableCableFamilyForMaxExposureTemperature);
             }
 
             return selectedResult;
@@ -339,7 +339,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
             // cables are ordered again by cable number.
             if (circuit.IsDivision1 && (cfSelected.EnumValue == e_CableFamily.HSX))
                 availableCables = availableCables.Where(c => ((c.CableID != (int) e_Cable_HSX.HSX_BZ1) && (c.CableID != (int) e_Cable_HSX.HSX_BZ2))).OrderBy(c => c.CableNumber);
-            if (circuit.IsDivision1 && (cfSelected.EnumValue == e_CableFamily.FP))
+            if (circuit.IsDivision1 && (cfSelected.EnumValue == e_CableFamily.FP_BARE))
                 availableCables = availableCables.Where(c => ((c.CableID != (int) e_Cable_FP.FP_BZ1) && (c.CableID != (int) e_Cable_FP.FP_BZ2))).OrderBy(c => c.CableNumber);
 
             // Having no cable for the circuit voltage is an exception here, not an error number.

@@ -561,7 +561,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         /// </summary>
         protected Calculations() 
         {
-            this.ErrorNumber = e_ErrorNumber.e_NoError;
+            this.ErrorNumber = e_ErrorNumber.Success;
             this.SpiralRatio = 1;
         }
 

@@ -44,7 +44,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			// A new design starts undesigned and error-free with an empty trace, so the error
 			// checks below start out false.
 			DesignStatus = e_CircuitDesignStatus.NotDesigned;
-			ErrorCode = e_ErrorNumber.NoError;
+			ErrorCode = e_ErrorNumber.Success;
 			TraceOutput = new StringBuilder();
 		}
 		#endregion
@@ -79,13 +79,13 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			{
 				// The localized description for this code is used as a format string, with the
 				// failed segment names joined by ", " filled into its placeholder.
-				if (ErrorCode == e_ErrorNumber.OneOrMoreSegmentsFailed)
+				if (ErrorCode == e_ErrorNumber.SegmentLevelErrorOccurred)
 				{
 					StringBuilder sbSegments = new StringBuilder();
 					IEnumerable<Calculations> failedCalculations = ConnectionOutputDesigns.Values
 						.SelectMany(cod => cod.SegmentOutputDesigns)
 						.Select(sod => sod.Value.Calculations)
-						.Where(c => c.ErrorNumber != e_ErrorNumber.NoError);
+						.Where(c => c.ErrorNumber != e_ErrorNumber.Success);
 					foreach (Calculations oCalc in failedCalculations)
 					{
 						sbSegments.Append(sbSegments.Length > 0 ? ", " : "");
@@ -95,10 +95,10 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 					return string.Format(CultureInfo.CurrentCulture, ErrorCode.GetLocalizedDescription(), sbSegments);
 				}
 
-				if (ErrorCode == e_ErrorNumber.OneOrMoreConnectionsFailed)
+				if (ErrorCode == e_ErrorNumber.ConnectionLevelErrorOccurred)
 				{
 					StringBuilder sbConnections = new StringBuilder();
-					foreach (KeyValuePair<Connection, ConnectionOutputDesign> kvp in ConnectionOutputDesigns.Where(cod => cod.Value.ErrorCode != e_ErrorNumber.NoError))
+					foreach (KeyValuePair<Connection, ConnectionOutputDesign> kvp in ConnectionOutputDesigns.Where(cod => cod.Value.ErrorCode != e_ErrorNumber.Success))
 					{
 						sbConnections.Append(sbConnections.Length > 0 ? ", " : "");
 						// Each failed connection is listed as "Name (its own error description)",
@@ -232,7 +232,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			m_eTemperatureUnits = oConnection.Unit.GetTemperatureUnitsEnum();
 			m_eMetersOrFeetUnit = oConnection.Unit.GetMetersOrFeetUnitEnum();
 			SegmentOutputDesigns = new Dictionary<Segment, SegmentOutputDesign>();
-			ErrorCode = e_ErrorNumber.NoError;
+			ErrorCode = e_ErrorNumber.Success;
 			Connection = oConnection;
 		}
 		#endregion
@@ -288,10 +288,10 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                             // preference of the segment, so the message reads in the same units as
                             // the converted amount.
                             var spec = DataHelpers.UnitSpecifications.TryGetUnitSpecification(DesignHeaterSet.PropertyMembers.AllocationPerHeatSinkImperial);
-                            spec.UnitSystem = oHeatSinkOutputDesign.SegmentHeatSink.Segment.Unit.GetUnitSystem(Units.ProjectPreferenceCategory.CableSpools);
+                            spec.UnitSystem = oHeatSinkOutputDesign.SegmentHeatSink.Segment.Unit.GetUnitSystem(Units.ProjectPreferenceCategory.General);
 
                             string strNumberAmountExceeded = string.Format(Units.UnitUtilities.FormatString(spec.NumberType), dAmountExceeded);
-                            string strUnitSymbol = Units.UnitUtilities.GetUnitSymbol(Units.UnitType.Distance, spec.UnitSystem, Units.UnitScale.Normal);
+                            string strUnitSymbol = Units.UnitUtilities.GetUnitSymbol(Units.UnitType.Length, spec.UnitSystem, Units.UnitScale.Normal);
 
                             // Each heat sink that exceeds the limit sets the error again on the
                             // same calculation, so a later heat sink can overwrite an earlier

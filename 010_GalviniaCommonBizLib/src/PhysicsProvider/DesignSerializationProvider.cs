@@ -291,9 +291,9 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 					// as under the insulation and no separate end component is stored.
 					if (designConnection.ValidTerminationKit_ET != null &&
 							designConnection.DefaultEndSealComponent != null &&
-							!designConnection.DefaultEndSealComponent.Equals(designConnection.Connection.DefaultComponentCatalogPart(e_ComponentType.End, e_ComponentDefaultsType.CalculatedDefault)) &&
+							!designConnection.DefaultEndSealComponent.Equals(designConnection.Connection.DefaultComponentCatalogPart(e_ComponentType.EndSeal, e_ComponentDefaultsType.CalculatedDefault)) &&
 							designConnection.DefaultEndSealComponent != null &&
-							!designConnection.DefaultEndSealComponent.Equals(designConnection.Connection.DefaultComponentCatalogPart(e_ComponentType.End, e_ComponentDefaultsType.SystemDefaultUseUserSelectableTermination)))
+							!designConnection.DefaultEndSealComponent.Equals(designConnection.Connection.DefaultComponentCatalogPart(e_ComponentType.EndSeal, e_ComponentDefaultsType.SystemDefaultUseUserSelectableTermination)))
 					{
 						cxnComp.IsUnderTheInsulationEndSealIncluded = true;
 						cxnComp.EndComponentCatalogPart = null;
@@ -463,11 +463,11 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			// Any configuration not listed leaves InsulationDimension at its previous value.
 			switch (designSegment.Segment.InsulationConfiguration)
 			{
-				case e_InsulationConfiguration.PipeIsInsulated:
-				case e_InsulationConfiguration.PipeNotInsulated:
+				case e_InsulationConfiguration.SingleLayer:
+				case e_InsulationConfiguration.Composite:
 					designSegment.InsulationDimension = segmentOutput.ChosenPipeTouchingInsulationDimension;
 					break;
-				case e_InsulationConfiguration.PipeIsNotInsulated:
+				case e_InsulationConfiguration.DoubleLayer:
 					designSegment.InsulationDimension = segmentOutput.ChosenNonPipeTouchingInsulationDimension;
 					break;
 			}
@@ -496,7 +496,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 					case e_HeatSinkType.Valve:
 						designSegment.ValveAllowance += allowancePerType;
 						break;
-					case e_HeatSinkType.PipeHanger:
+					case e_HeatSinkType.Support:
 						designSegment.SupportAllowance += allowancePerType;
 						break;
 					case e_HeatSinkType.Flange:

@@ -47,7 +47,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         if (String.IsNullOrEmpty(strProviderName))
         {
           // If not provided then default
-          strProviderName = e_PhysicsProviderType.DesignSoft.ToString();
+          strProviderName = e_PhysicsProviderType.Computrace60.ToString();
         }
 
         // Parsing fails with the formatted message when the configured name is not an

@@ -91,7 +91,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 bool bControllerApplicableForSegment = cxnOutput.Connection.Circuit.TemperatureControlType.IsLocalControlApplicable;
 
                 /// Validation for Power Kit
-                Tuple<IList<ComponentQuantity>, e_ErrorNumber> GetPowerValues = ConnectionComponentsProvider.InitializeComponentDefaults(ReferenceDataStore, cxnConnection, bPowerApplicableForSegment, componentCriteria, e_ComponentType.Power, false);
+                Tuple<IList<ComponentQuantity>, e_ErrorNumber> GetPowerValues = ConnectionComponentsProvider.InitializeComponentDefaults(ReferenceDataStore, cxnConnection, bPowerApplicableForSegment, componentCriteria, e_ComponentType.PowerConnection, false);
                 Func<IList<ComponentQuantity>> lstPowerComponent = () => GetPowerValues.Item1;
                 // Each kit result overwrites ErrorCode in turn unless a warning has been recorded,
                 // so after the four lookups the end kit result is what remains.
@@ -117,7 +117,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 }
 
                 /// Validation for End Kit
-                Tuple<IList<ComponentQuantity>, e_ErrorNumber> GetEndValues = ConnectionComponentsProvider.InitializeComponentDefaults(ReferenceDataStore, cxnConnection, bEndApplicableForSegment, componentCriteria, e_ComponentType.End, false);
+                Tuple<IList<ComponentQuantity>, e_ErrorNumber> GetEndValues = ConnectionComponentsProvider.InitializeComponentDefaults(ReferenceDataStore, cxnConnection, bEndApplicableForSegment, componentCriteria, e_ComponentType.EndSeal, false);
                 Func<IList<ComponentQuantity>> lstEndComponent = () => GetEndValues.Item1;
                 if (cxnOutput != null && !cxnOutput.WarningOccurred)
                 {
@@ -129,7 +129,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 if (cptConnection.IsPowerKitApplicable && !lstPowerComponent().Any() &&
                     cxnOutput != null && !cxnOutput.ErrorOccurred)
                 {
-                    cxnOutput.ErrorCode = e_ErrorNumber.NoPowerKitAvailableForSelectedVoltage;
+                    cxnOutput.ErrorCode = e_ErrorNumber.NoPowerConnectionKits;
                 }
                 /// Note:
                 ///     1.  For Powered Parcables, the voltage applied for the circuit cannot be greater
@@ -177,7 +177,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                         cxnOutput != null && 
                         !cxnOutput.WarningOccurred)
                     {
-                        cxnOutput.ErrorCode = e_ErrorNumber.NoControllerKitForSelectedVoltage;
+                        cxnOutput.ErrorCode = e_ErrorNumber.NoControllers;
                     }
                 }
 

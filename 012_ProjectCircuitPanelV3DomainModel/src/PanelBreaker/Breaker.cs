@@ -234,17 +234,17 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             var outAmps = breakerSize;
             if (tmpOperatingAmps > cableOperatingCurrent)
             {
-                return Domain.ProjectCircuit.Panel.e_ErrorNumber.CableOperatingCurrentLimitExceeded;
+                return Domain.ProjectCircuit.Panel.e_ErrorNumber.OperatingAmperage;
             }
             if (tmpMaxAmps > cableStartupCurrent)
             {
-                return Domain.ProjectCircuit.Panel.e_ErrorNumber.CableStartupCurrentLimitExceeded;
+                return Domain.ProjectCircuit.Panel.e_ErrorNumber.StartupAmperage;
             }
             if (this._outputOperatingAmps > outAmps || this._outputStartupAmps > outAmps)
             {
-                return Domain.ProjectCircuit.Panel.e_ErrorNumber.CircuitBreakerSizeExceeded;
+                return Domain.ProjectCircuit.Panel.e_ErrorNumber.AmperageExceedsBreakerSize;
             }
-            return Domain.ProjectCircuit.Panel.e_ErrorNumber.NoError;
+            return Domain.ProjectCircuit.Panel.e_ErrorNumber.Success;
         }
 
         /// <summary>
@@ -300,9 +300,9 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             if (operatingAmps > breakerSize || 
                 maxAmps > breakerSize)
             {
-                return Domain.ProjectCircuit.Panel.e_ErrorNumber.CircuitBreakerSizeExceeded;
+                return Domain.ProjectCircuit.Panel.e_ErrorNumber.AmperageExceedsBreakerSize;
             }
-            return Domain.ProjectCircuit.Panel.e_ErrorNumber.NoError;
+            return Domain.ProjectCircuit.Panel.e_ErrorNumber.Success;
         }
 
         /// <summary>

@@ -51,15 +51,15 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             var message = this.GetType().Name;
             message = " Breaker Load Validation Input:";
             message = string.Format("{0}{1}  {2} startup amps  |  {3} operating amps", message, Environment.NewLine, Format(InputStartupAmps), Format(InputOperatingAmps));
-            if (e_ErrorNumber.CableOperatingCurrentLimitExceeded == ErrorNumber)
+            if (e_ErrorNumber.OperatingAmperage == ErrorNumber)
             {
                 message = string.Format(" Breaker Load Validation Error: {0}", ErrorNumber);
             }
-            else if (e_ErrorNumber.CableStartupCurrentLimitExceeded == ErrorNumber)
+            else if (e_ErrorNumber.StartupAmperage == ErrorNumber)
             {
                 message = string.Format(" Breaker Load Validation Error: {0}", ErrorNumber);
             }
-            else if (e_ErrorNumber.CircuitBreakerSizeExceeded.Equals(ErrorNumber))
+            else if (e_ErrorNumber.AmperageExceedsBreakerSize.Equals(ErrorNumber))
             {
                 message = string.Format(" Breaker load validation error: {0}", ErrorNumber);
             }

@@ -56,7 +56,7 @@ namespace Galvinia.Collaboration.Common.Agents
             _Message = strMessage;
             // This constructor sets success directly, so the response code is always None. Code
             // that checks ResponseCode instead of IsSuccessful will not see success here.
-            _ResponseCode = e_CollaborationResponseCode.None;
+            _ResponseCode = e_CollaborationResponseCode.Undefined;
         }
 
         /// <summary>

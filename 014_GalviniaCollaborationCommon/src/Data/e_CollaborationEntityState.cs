@@ -11,9 +11,5 @@ namespace Galvinia.Collaboration.Common.Data
         Modified,
         Unmodified,
         Deleted,
-        Original = Nonexistent,
-        EntityCreated = Created,
-        EntityModified = Modified,
-        EntityDeleted = Deleted,
     }
 }

@@ -32,17 +32,5 @@ namespace Galvinia.Collaboration.Common.Data
         [LocalizableDescription("e_CollaborationResponseCode_UnknownError")]
         UnknownError,
         Failure,
-        None = Undefined,
-        ClientVersionFault = IncompatibleVersions,
-        AccessDenied = IncompatibleVersions,
-        DuplicateFault = DuplicateEntity,
-        CONFLICTED_EXCEPTION_OCCURRED = DuplicateEntity,
-        CollaborationOwnershipFault = OwnershipError,
-        SupercededVersionFault = SupercededVersion,
-        UnknownEntityFault = UnknownEntity,
-        UpdateFault = UpdateError,
-        Offline = ServerOffline,
-        Timedout = Timeout,
-        Unknown = UnknownError,
     }
 }

@@ -15,11 +15,5 @@ namespace Galvinia.Collaboration.Common.Data
         DeleteServer,
         Conflict,
         NoSync,
-        AddEntityToServer = AddToServer,
-        UpdateLocalEntity = UpdateLocal,
-        UpdateServerEntity = UpdateServer,
-        DeleteLocalEntity = DeleteLocal,
-        DeleteServerEntity = DeleteServer,
-        CopyConflictEntity = Conflict,
     }
 }

@@ -80,14 +80,14 @@ namespace Galvinia.Collaboration.Common.DataTransfer
 
             foreach (var prop in KeyMappings)
             {
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("{0} {1} {2} key only, {3}", DepthCount, EntityType, prop.PropertyName, prop.MappingType.ToString());
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("{0} {1} {2} key only, {3}", DepthCount, EntityType, prop.PropertyName, prop.MappingType.ToString());
                 prop.MapProperty_EntityToDto(entity, dto);
             }
             if (!isKeyOnly)
             {
                 foreach (var prop in GetPropertiesToMap(isShallow))
                 {
-                    Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("{0} {1} {2} -- {3}", DepthCount, EntityType, prop.PropertyName, prop.MappingType.ToString());
+                    Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("{0} {1} {2} -- {3}", DepthCount, EntityType, prop.PropertyName, prop.MappingType.ToString());
                     prop.MapProperty_EntityToDto(entity, dto);
                 }
             }
@@ -109,7 +109,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
 
             foreach (var prop in GetPropertiesToMap(isShallow))
             {
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("{0} {1} {2} -- {3}", DepthCount, DtoType, prop.PropertyName, prop.MappingType.ToString());
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("{0} {1} {2} -- {3}", DepthCount, DtoType, prop.PropertyName, prop.MappingType.ToString());
 
                 prop.MapProperty_DtoToEntity(dto, entity, context);
             }
@@ -125,7 +125,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
 
             foreach (var prop in KeyMappings)
             {
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("{0} {1} {2} -- {3}", DepthCount, DtoType, prop.PropertyName, prop.MappingType.ToString());
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("{0} {1} {2} -- {3}", DepthCount, DtoType, prop.PropertyName, prop.MappingType.ToString());
 
                 prop.MapProperty_DtoToEntity(dto, entity, context);
             }
@@ -160,18 +160,18 @@ namespace Galvinia.Collaboration.Common.DataTransfer
 
             if (targetEntity == null)
             {
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("Creating type {0}, didn't find key {1}", this.EntityType, keyVal);
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("Creating type {0}, didn't find key {1}", this.EntityType, keyVal);
                 targetEntity = Activator.CreateInstance(this.EntityType);
                 context.TrackAdd(targetEntity);
                 if (insertOnSubmit)
                 {
-                    Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("Calling insertOnSubmit on {0} {1}", this.DtoType, keyVal);
+                    Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("Calling insertOnSubmit on {0} {1}", this.DtoType, keyVal);
                     tableObject.Add(targetEntity);
                 }
                 
             }
             else
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("Found type {0} key {1}", this.DtoType, keyVal);
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("Found type {0} key {1}", this.DtoType, keyVal);
 
             return targetEntity;
         }

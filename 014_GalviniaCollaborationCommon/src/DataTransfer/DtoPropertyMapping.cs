@@ -209,7 +209,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
             {
                 var dtoItem = DtoUtility.GetByKey(dtoTypeTyped, keyPair, dtoListObjectQ) as object;
                 var entityItem = map.GetDtoTargetEntity(dtoItem, dtoTransformationContext); // sets targetEntity for DTO to existing or creates new                
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("Adding type {0} key {1}", dtoTypeTyped, keyPair.ToString());
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("Adding type {0} key {1}", dtoTypeTyped, keyPair.ToString());
                 map.MapDtoKeysToEntity(dtoItem, ref entityItem, dtoTransformationContext, false); // just does keys
                 ((IList)entitySetObject).Add(entityItem);
 
@@ -242,7 +242,7 @@ namespace Galvinia.Collaboration.Common.DataTransfer
             foreach (var keyPair in removed)
             {
                 var entityItem = DtoUtility.GetByKey(entityTypeTyped, keyPair, entitySetObjectQ) as object;
-                Logging.GetLogger(e_LoggingCategory.DataTransfer).Trace("Deleting type {0} key {1}", dtoTypeTyped, keyPair.ToString());
+                Logging.GetLogger(e_LoggingCategory.DtoTransform).Trace("Deleting type {0} key {1}", dtoTypeTyped, keyPair.ToString());
 
                 DtoUtility.Remove(this.EntityPropertyInfo.DeclaringType, entityTypeTyped, entitySetObject, entityItem);
             }

@@ -35,33 +35,5 @@ namespace Galvinia.Common.Base.Units
         // NOTE: These are in the tbl_ProjectPreferences table.  If a value is added, and
         //       someone uses a later database with an older version of the app, so anything
         //       having to do with this table won't work.
-        PipeSpecification = Pipe,
-        PipeLength = Pipe,
-        InsulationSpecification = Insulation,
-        TemperatureHandling = Temperature,
-        eSiteConditions = Temperature,
-        GeneralDimensions = General,
-        BillOfMaterialsEntryQuantity = General,
-        CableSpools = General,
-        CurrentProject = General,
-        Default = General,
-        Design = General,
-        DesignSummary = General,
-        Fluid = General,
-        HeaterGeneralInformation = General,
-        LinearDensity = General,
-        LinearLength = General,
-        Output = General,
-        ElectricalInput = Invariant,
-        None = Invariant,
-        TemperatureUnit = Temperature,
-        PipeSizeUnit = Pipe,
-        SizeDiameter = Pipe,
-        InsulationSizeUnit = Insulation,
-        LengthDistance = General,
-        SurfaceArea = General,
-        Power = General,
-        PowerUnit = General,
-        UnitSystem = General
     }
 }

@@ -28,13 +28,5 @@ namespace Galvinia.Common.Base.Units
         /// </summary>
         [LocalizableDescription(nameof(e_Resources.e_UnitSystem_Imperial))]
         Imperial = 2,
-        DEFAULT = Unknown,
-        English = Imperial,
-        METRIC = Metric,
-        SI = Metric,
-        US = Imperial,
-        USC = Imperial,
-        U_Standard = Imperial,
-        Source = Imperial
     }
 }

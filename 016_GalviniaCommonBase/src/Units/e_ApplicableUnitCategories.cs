@@ -32,15 +32,5 @@ namespace Galvinia.Common.Base.Units
         //Heat sink and Pipe cannot have a mix of Pipe and Insulation, while
         // Insulation can have a mix of everything.
         AllMeasurements = Pipe | Insulation | Temperature | General,
-        CableMaterial = HeatSink,
-        Density = General,
-        HeatSink_TemperatureRate = HeatSink,
-        InsulationType_ThermalConductivity_ = InsulationType,
-        PipeSize = Pipe,
-        PipeSizeAndHSFlange = HeatSink,
-        PipeType_PipeExpansion_ = PipeType,
-        ProcessFluid_MinimumTemperature_ = ProcessFluid,
-        ProcessFluids = ProcessFluid,
-        TemperatureDifferential = Temperature
     }
 }

@@ -46,7 +46,7 @@ namespace Galvinia.Common.DataAccess.Utility
         Version dBversion = new Version(dataBaseVersion);
         Version tempversion = new Version(dBversion.Major, dBversion.Minor, dBversion.Build, j);
         Version currentVersion = new Version("6.1.21.14");
-        Version latestVersion = DatabaseUtils.GetLatestUpdateEntryVersion(e_EnvironmentType.Offline1);
+        Version latestVersion = DatabaseUtils.GetLatestUpdateEntryVersion(e_EnvironmentType.Local);
         // If the schema string has only three parts, its Revision is -1.
         int DataBaseR = dBversion.Revision;
         int DataFileR = latestVersion.Revision;

@@ -108,7 +108,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
             new HeatSinkPipeProperty.PropertyMembers[] {HeatSinkPipeProperty.PropertyMembers.PipeSize,
                                            HeatSinkPipeProperty.PropertyMembers.FlangeDiameter}.ForEach((prop) =>
                  {
-                         HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.PipeSizeUnit;
+                         HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.Pipe;
                      });
 
 
@@ -125,12 +125,12 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
                                            HeatSinkPipeProperty.PropertyMembers.SupportThickness,
                                            HeatSinkPipeProperty.PropertyMembers.NotchDepth}.ForEach((prop) =>
                                            {
-                                               HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.UnitSystem;
+                                               HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.General;
                                            });
 
             new HeatSinkPipeProperty.PropertyMembers [] {HeatSinkPipeProperty.PropertyMembers.TotalWatts }.ForEach((prop) =>
             {
-                HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.PowerUnit;
+                HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.General;
             });
         }
 
@@ -141,7 +141,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
             new InsulationType.PropertyMembers[] { InsulationType.PropertyMembers.MaxTemp,
                                                InsulationType.PropertyMembers.MinTemp}.ForEach((prop) =>
                                                {
-                                                   InsulationTypePropertyUnits[prop] = ProjectPreferenceCategory.TemperatureUnit;
+                                                   InsulationTypePropertyUnits[prop] = ProjectPreferenceCategory.Temperature;
                                                });
 
             // All four sizes use InsulationSizeUnit, unlike heat-sink pipe dimensions, which use
@@ -151,19 +151,19 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
                                            InsulationDimension.PropertyMembers.ActualInnerDiameter,
                                            InsulationDimension.PropertyMembers.ActualOuterDiameter}.ForEach((prop) =>
                                            {
-                                               InsulationDimensionPropertyUnits[prop] = ProjectPreferenceCategory.InsulationSizeUnit;
+                                               InsulationDimensionPropertyUnits[prop] = ProjectPreferenceCategory.Insulation;
                                            });
 
             // KValueTemp and ThermalConductivity are filled separately because they take different
             // categories.
             new InsulationKValue.PropertyMembers[] {InsulationKValue.PropertyMembers.KValueTemp }.ForEach((prop) =>
             {
-                InsulationKValuePropertyUnits[prop] = ProjectPreferenceCategory.TemperatureUnit;
+                InsulationKValuePropertyUnits[prop] = ProjectPreferenceCategory.Temperature;
             });
 
             new InsulationKValue.PropertyMembers[] { InsulationKValue.PropertyMembers.ThermalConductivity}.ForEach((prop) =>
             {
-                InsulationKValuePropertyUnits[prop] = ProjectPreferenceCategory.UnitSystem;
+                InsulationKValuePropertyUnits[prop] = ProjectPreferenceCategory.General;
             });
         }
 
@@ -172,21 +172,21 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
             // Pipe size members are loaded here as well, into their own table.
             new PipeType.PropertyMembers[] { PipeType.PropertyMembers.MaxTemp }.ForEach((prop) =>
                 {
-                    PipeTypePropertyUnits[prop] = ProjectPreferenceCategory.TemperatureUnit;
+                    PipeTypePropertyUnits[prop] = ProjectPreferenceCategory.Temperature;
                 });
 
             new PipeType.PropertyMembers[] { PipeType.PropertyMembers.Density,
                                              PipeType.PropertyMembers.SpecificHeat,
                                              PipeType.PropertyMembers.ThermalConductivity }.ForEach((prop) =>
                 {
-                    PipeTypePropertyUnits[prop] = ProjectPreferenceCategory.UnitSystem;
+                    PipeTypePropertyUnits[prop] = ProjectPreferenceCategory.General;
                 });
 
             new PipeSize.PropertyMembers[] { PipeSize.PropertyMembers.NominalDiameter,
                                              PipeSize.PropertyMembers.ActualInnerDiameter,
                                              PipeSize.PropertyMembers.ActualOuterDiameter}.ForEach((prop) =>
                                              {
-                                                 PipeSizePropertyUnits[prop] = ProjectPreferenceCategory.PipeSizeUnit;
+                                                 PipeSizePropertyUnits[prop] = ProjectPreferenceCategory.Pipe;
                                              });
         }
 
@@ -198,7 +198,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
                                                  ProcessFluid.PropertyMembers.BoilingPoint,
                                                  ProcessFluid.PropertyMembers.MaxTemp}.ForEach((prop) =>
                                                  {
-                                                     ProcessFluidPropertyUnits[prop] = ProjectPreferenceCategory.TemperatureUnit;
+                                                     ProcessFluidPropertyUnits[prop] = ProjectPreferenceCategory.Temperature;
                                                  });
 
             new ProcessFluid.PropertyMembers[] { ProcessFluid.PropertyMembers.Density,
@@ -206,7 +206,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
                                                  ProcessFluid.PropertyMembers.HeatOfFusion,
                                                  ProcessFluid.PropertyMembers.HeatOfVaporization }.ForEach((prop) =>
                                                  {
-                                                     ProcessFluidPropertyUnits[prop] = ProjectPreferenceCategory.UnitSystem;
+                                                     ProcessFluidPropertyUnits[prop] = ProjectPreferenceCategory.General;
                                                  });
         }
 

@@ -146,15 +146,15 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((Projects.Project.PropertyMembers)property)
 					{
             case Projects.Project.PropertyMembers.WarningLabelInterval:
-              return GetPropertyUnits(NumberType.Decimal4, NumberType.Decimal4, UnitType.LengthShort, unitSystem);
+              return GetPropertyUnits(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem);
 						case Projects.Project.PropertyMembers.MaxSpiralRatio:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.UnitRatio, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Ratio, unitSystem);
 						case Projects.Project.PropertyMembers.DefaultTerminationAllowance:
-							return GetPropertyUnits(NumberType.Decimal4, NumberType.Decimal4, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem);
 						case Projects.Project.PropertyMembers.DefaultConstructionAllowance:
 							return GetPropertyUnits(NumberType.Decimal4, NumberType.Decimal4, UnitType.Percentage, unitSystem);
 						case Projects.Project.PropertyMembers.POAmount:
-							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.MonetaryValueShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.Currency, unitSystem);
                         default:
 							return null;
 					}
@@ -170,7 +170,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						switch ((Circuit.CustomPropertyMembers)property)
 						{
 							case Circuit.CustomPropertyMembers.HeaterVoltage:
-								return GetPropertyUnits(NumberType.Whole, NumberType.Whole, UnitType.Voltage, unitSystem);							
+								return GetPropertyUnits(NumberType.Integer, NumberType.Integer, UnitType.VoltageAC, unitSystem);							
 							default:
 								return null;
 						}
@@ -190,7 +190,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case Circuit.PropertyMembers.CircuitBreakerSize:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Current, unitSystem);
 						case Circuit.PropertyMembers.Voltage:						
-							return GetPropertyUnits(NumberType.Whole, NumberType.Whole, UnitType.Voltage, unitSystem);
+							return GetPropertyUnits(NumberType.Integer, NumberType.Integer, UnitType.VoltageAC, unitSystem);
 						case Circuit.PropertyMembers.ExtraWireFieldFactor:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Percentage, unitSystem);				
 						case Circuit.PropertyMembers.DesiredTimeToTemp:
@@ -206,9 +206,9 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((Connection.PropertyMembers)property)
 					{
 						case Connection.PropertyMembers.NumberOfHeaterSets:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Quantity, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Count, unitSystem);
 						case Connection.PropertyMembers.TraceRatioPerHeaterSet:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.UnitRatio, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Ratio, unitSystem);
 						case Connection.PropertyMembers.HighestContinuousTemperature:
 						case Connection.PropertyMembers.MaxExposureTemp:
 						case Connection.PropertyMembers.MaxProductTemp:
@@ -219,7 +219,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case Connection.PropertyMembers.StartUpAmbientTemp:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Temperature, unitSystem);
 						case Connection.PropertyMembers.Wind:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.WindSpeed, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Speed, unitSystem);
 						default:
 							return null;
 					}
@@ -236,7 +236,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 							case Segment.CustomPropertyMembers.SpiralPitch:
 								// Centi scale, so the symbol comes out in the centi form of the
 								// short length unit rather than the base unit.
-								return GetPropertyUnitsWithScale(NumberType.Whole, NumberType.Whole, UnitType.LengthShort, unitSystem, UnitScale.Centi);
+								return GetPropertyUnitsWithScale(NumberType.Integer, NumberType.Integer, UnitType.Length, unitSystem, UnitScale.Centi);
 							case Segment.CustomPropertyMembers.ActualSafetyFactor:
 								return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Percentage, unitSystem);
 							default:
@@ -249,17 +249,17 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case Segment.PropertyMembers.PipeLength:
 							// Metric gets one more decimal place than imperial here, for example 2
 							// places in imperial and 3 in metric.
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.Length, unitSystem);
 						case Segment.PropertyMembers.SafetyFactor:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Percentage, unitSystem);
 						case Segment.PropertyMembers.TerminationAllowance:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Length, unitSystem);
 						case Segment.PropertyMembers.ConstructionAllowance:
 							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Percentage, unitSystem);
 						case Segment.PropertyMembers.MiscAllowance:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.Length, unitSystem);
 						case Segment.PropertyMembers.AdditionalPowerRequired:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.NormalPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.PowerPerUnitLength, unitSystem);
 						default:
 							return null;
 					}
@@ -271,9 +271,9 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((SegmentHeatSink.PropertyMembers)property)
 					{
 						case SegmentHeatSink.PropertyMembers.Quantity:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Quantity, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Count, unitSystem);
 						case SegmentHeatSink.PropertyMembers.SupportSpacing:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.Length, unitSystem);
 						default:
 							return null;
 					}
@@ -288,9 +288,9 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case DesignHeaterSet.PropertyMembers.MaximumCurrent:
 							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Current, unitSystem);
 						case DesignHeaterSet.PropertyMembers.OperatingWatts:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.NormalPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.PowerPerUnitLength, unitSystem);
 						case DesignHeaterSet.PropertyMembers.Length:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.Length, unitSystem);
 						default:
 							return null;
 					}
@@ -309,7 +309,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 							case DesignCircuit.CustomPropertyMembers.TotalCircuitBreakerSize:
 								return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Current, unitSystem);
 							case DesignCircuit.CustomPropertyMembers.TotalCircuitHeaterLength:
-								return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+								return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.Length, unitSystem);
 							default:
 								return null;
 						}
@@ -318,7 +318,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((DesignCircuit.PropertyMembers)property)
 					{
 						case DesignCircuit.PropertyMembers.CircuitOperatingLoad:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.NormalPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.PowerPerUnitLength, unitSystem);
 						default:
 							return null;
 					}
@@ -345,7 +345,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						switch ((DesignSegment.CustomPropertyMembers)property)
 						{
 							case DesignSegment.CustomPropertyMembers.TotalCableForPipeOnly:
-								return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+								return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Length, unitSystem);
 							case DesignSegment.CustomPropertyMembers.ActualOperatingCableTemp:
 							case DesignSegment.CustomPropertyMembers.ActualOperatingCableTempForHt:
 							case DesignSegment.CustomPropertyMembers.ActualOperatingPipeTemp:
@@ -360,7 +360,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					{
 						case DesignSegment.PropertyMembers.HeatLoss:
 						case DesignSegment.PropertyMembers.PowerOutput:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.LinearPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.PowerPerUnitLength, unitSystem);
 						case DesignSegment.PropertyMembers.TotalCable:
 						case DesignSegment.PropertyMembers.ValveAllowance:
 						case DesignSegment.PropertyMembers.SupportAllowance:
@@ -369,9 +369,9 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case DesignSegment.PropertyMembers.MiscellaneousAllowance:
 						case DesignSegment.PropertyMembers.TerminationAllowance:
 						case DesignSegment.PropertyMembers.ConstructionAllowance:
-							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.Length, unitSystem);
 						case DesignSegment.PropertyMembers.AdditionalPowerAllowance:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.NormalPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.PowerPerUnitLength, unitSystem);
 						case DesignSegment.PropertyMembers.OperatingCableTemp:
 						case DesignSegment.PropertyMembers.OperatingCableTempHigh:
 						case DesignSegment.PropertyMembers.OperatingPipeTemp:
@@ -395,9 +395,9 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((DesignSegmentHeatSink.PropertyMembers)property)
 					{
 						case DesignSegmentHeatSink.PropertyMembers.HeatLossPerHeatSink:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.NormalPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.PowerPerUnitLength, unitSystem);
 						case DesignSegmentHeatSink.PropertyMembers.AllocationPerHeatSink:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Length, unitSystem);
 						default:
 							return null;
 					}
@@ -410,12 +410,12 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((HeatSinkPipeProperty.PropertyMembers)property)
 					{
 						case HeatSinkPipeProperty.PropertyMembers.HeaterLength:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.Length, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.EquivalentPipeLength:
 						case HeatSinkPipeProperty.PropertyMembers.MaxRecommendedLength:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Length, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.TotalWatts:
-							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.NormalPower, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.PowerPerUnitLength, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.FinThermalConductivity:
 							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.ThermalConductivity, unitSystem);
 						case HeatSinkPipeProperty.PropertyMembers.FaceToFaceDimension:
@@ -429,7 +429,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 							// All these dimensions use Milli scale with 4 decimals in both
 							// systems, so they are shown in the milli form of the short length
 							// unit.
-							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.LengthShort, unitSystem, UnitScale.Milli);
+							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem, UnitScale.Milli);
 						default:
 							return null;
 					}
@@ -477,7 +477,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case InsulationDimension.PropertyMembers.ThicknessStep:
 						case InsulationDimension.PropertyMembers.NominalInsulationSize:
 						case InsulationDimension.PropertyMembers.Thickness:
-							return GetPropertyUnitsWithScale(NumberType.Decimal3, NumberType.Decimal3, UnitType.LengthShort, unitSystem, UnitScale.Milli);
+							return GetPropertyUnitsWithScale(NumberType.Decimal3, NumberType.Decimal3, UnitType.Length, unitSystem, UnitScale.Milli);
 						default:
 							return null;
 					}
@@ -489,7 +489,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((PipeType.PropertyMembers)property)
 					{
 						case PipeType.PropertyMembers.Density:
-							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.DensitySolid, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal5, NumberType.Decimal5, UnitType.Density, unitSystem);
 						case PipeType.PropertyMembers.SpecificHeat:
 							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.SpecificHeat, unitSystem);
 						case PipeType.PropertyMembers.MaxTemp:
@@ -510,7 +510,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case PipeSize.PropertyMembers.DiameterMaximum:
 						case PipeSize.PropertyMembers.WallThickness:
 						case PipeSize.PropertyMembers.NominalDiameter:
-							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.LengthShort, unitSystem, UnitScale.Milli);
+							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem, UnitScale.Milli);
 						default:
 							return null;
 					}
@@ -526,14 +526,14 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case ProcessFluid.PropertyMembers.MaxTemp:
 							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal3, UnitType.Temperature, unitSystem);
 						case ProcessFluid.PropertyMembers.Density:
-							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.DensitySolid, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.Density, unitSystem);
 						case ProcessFluid.PropertyMembers.SpecificHeat:
 							// Imperial keeps 4 decimals while metric keeps 3, the reverse of the
 							// usual pattern where metric gets the extra place.
 							return GetPropertyUnits(NumberType.Decimal4, NumberType.Decimal3, UnitType.SpecificHeat, unitSystem);
 						case ProcessFluid.PropertyMembers.HeatOfFusion:
 						case ProcessFluid.PropertyMembers.HeatOfVaporization:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.SpecificEnergy, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.LatentHeat, unitSystem);
 						default:
 							return null;
 					}
@@ -545,7 +545,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					switch ((ConnectionMIQSpecification.PropertyMembers)property)
 					{
 						case ConnectionMIQSpecification.PropertyMembers.ColdLeadLength:
-							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.LengthShort, unitSystem);
+							return GetPropertyUnits(NumberType.Decimal2, NumberType.Decimal2, UnitType.Length, unitSystem);
 						case ConnectionMIQSpecification.PropertyMembers.MIQColdLeadSize:
 							return GetPropertyUnits(NumberType.Decimal1, NumberType.Decimal1, UnitType.WireGauge, unitSystem);
 						default:
@@ -630,7 +630,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 				eNumberTypeImperial,
 				eNumberTypeMetric, 
 				eUnitType,
-				UnitPropertyDefinitions.GetProjectPreferenceCategoryForPropertyMember(ePropertyMember) ?? (eUnitType == UnitType.LengthShort ? ProjectPreferenceCategory.LinearLength : UnitUtilities.GetUnitTypeCategory(eUnitType)),
+				UnitPropertyDefinitions.GetProjectPreferenceCategoryForPropertyMember(ePropertyMember) ?? (eUnitType == UnitType.Length ? ProjectPreferenceCategory.General : UnitUtilities.GetUnitTypeCategory(eUnitType)),
 				eUnitScale);
 		}
 		#endregion

@@ -7,6 +7,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// <summary>
         /// True for the steady-state heat loss (temperature maintenance) analysis.
         /// </summary>
-        public bool IsHeatLoss => EnumValue == e_AnalysisType.HeatLoss;
+        public bool IsHeatLoss => EnumValue == e_AnalysisType.TemperatureMaintenance;
     }
 }

@@ -669,12 +669,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         public bool CanSetAmbientSensingSetpoint
         {
-            get { return this.TemperatureControlType.EnumValue.ValueIn(e_TemperatureControl.SingleAmbient, e_TemperatureControl.RTDAmbientSensing); }
+            get { return this.TemperatureControlType.EnumValue.ValueIn(e_TemperatureControl.AmbientSensed, e_TemperatureControl.AmbientSensed); }
         }
 
         public bool CanSetControlLimitedSetpoint
         {
-            get { return this.TemperatureControlType.EnumValue == e_TemperatureControl.RTDControlLimited; }
+            get { return this.TemperatureControlType.EnumValue == e_TemperatureControl.ControlLimitedDesign; }
         }
 
         public bool IsControlledDesign
@@ -704,7 +704,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         public bool MustUseFOJ
         {
-            get { return this.Segments.Any(s => s.Connection.ChemicalExposure.EnumValue == e_ChemicalExposure.Organic); }
+            get { return this.Segments.Any(s => s.Connection.ChemicalExposure.EnumValue == e_ChemicalExposure.Organics); }
         }
 
         public bool IsClassIDiv1
@@ -732,8 +732,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (this.ElectricalStandardsDivisionOrZone != null)
                 {
-                    if (this.ElectricalStandardsClass.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.NEC
-                        || this.ElectricalStandardsClass.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.NEC505)
+                    if (this.ElectricalStandardsClass.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.NEC_Divisions
+                        || this.ElectricalStandardsClass.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.NEC_Zones)
                     {
                         return this.ElectricalStandardsDivisionOrZone.IsDivisionOrZone1;
                     }
@@ -890,10 +890,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 switch (this.TemperatureControlType.EnumValue)
                 {
-                    case e_TemperatureControl.NoLimiter:
+                    case e_TemperatureControl.ControlLimitedDesign_NoLimiter:
                         this.SetControlLimitedSetpointForNoLimiter();
                         break;
-                    case e_TemperatureControl.RTDControlLimited:
+                    case e_TemperatureControl.ControlLimitedDesign:
                         // The offset is the same step in either unit: 11 degrees C against 20
                         // degrees F, e.g. a maintain temperature of 50 F gives a setpoint of 70 F.
                         var controlLimitedSetpointOffset = this.Project.Unit.TemperatureMetric ? 11 : 20;
@@ -1030,7 +1030,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         private ProcessFluid GetDefaultProcessFluid(IReferenceDataStore datastore)
         {
-            var equivalentUnits = this.Project.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.ProcessFluids);
+            var equivalentUnits = this.Project.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.ProcessFluid);
 
             return IUserDefinableEntityTableExtensions.GetUnitCompatibleEntities(datastore.ProcessFluids.AsQueryable(), equivalentUnits)
                 .Single(pf => !pf.UserDefined && pf._RawProcessFluidName == "DB_ProcessFluid_Name_Water");
@@ -1140,7 +1140,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 return;
             }
 
-            if (this.TemperatureControlType != null && this.TemperatureControlType.EnumValue == e_TemperatureControl.NoLimiter)
+            if (this.TemperatureControlType != null && this.TemperatureControlType.EnumValue == e_TemperatureControl.ControlLimitedDesign_NoLimiter)
             {
                 this.SetControlLimitedSetpointForNoLimiter();
             }

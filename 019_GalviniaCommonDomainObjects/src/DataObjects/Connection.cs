@@ -65,23 +65,23 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         protected virtual void AddTagSequencesByItemGuid(Guid itemGuid)
         {
-            AddComponentTagSequence(_sequences, this, e_ComponentType.End, e_DefaultTagField.EndTag, itemGuid);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Power, e_DefaultTagField.PowerTag, itemGuid);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Splice, e_DefaultTagField.SpliceTag, itemGuid);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.Sensor1Tag, itemGuid);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.EndSeal, e_DefaultTagField.EndTerminationBox, itemGuid);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.PowerConnection, e_DefaultTagField.PowerJunctionBox, itemGuid);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.Splice, e_DefaultTagField.SpliceJunctionBox, itemGuid);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.RTD, itemGuid);
             AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.TempSensorTag, itemGuid);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.TempControlTag, itemGuid);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.Thermostat, itemGuid);
             AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.SensorThermostatTag, itemGuid);
         }
 
         protected virtual void AddTagSequences()
         {
-            AddComponentTagSequence(_sequences, this, e_ComponentType.End, e_DefaultTagField.EndTag);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Power, e_DefaultTagField.PowerTag);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Splice, e_DefaultTagField.SpliceTag);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.Sensor1Tag);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.EndSeal, e_DefaultTagField.EndTerminationBox);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.PowerConnection, e_DefaultTagField.PowerJunctionBox);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.Splice, e_DefaultTagField.SpliceJunctionBox);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.RTD);
             AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.TempSensorTag);
-            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.TempControlTag);
+            AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.Thermostat);
             AddComponentTagSequence(_sequences, this, e_ComponentType.Sensor, e_DefaultTagField.SensorThermostatTag);
         }
 
@@ -564,13 +564,13 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             switch (componentType)
             {
-                case e_ComponentType.Power:
+                case e_ComponentType.PowerConnection:
                     return defaultComponent.PowerComponentCatalogPart;
-                case e_ComponentType.End:
+                case e_ComponentType.EndSeal:
                     return defaultComponent.EndComponentCatalogPart;
                 case e_ComponentType.Splice:
                     return defaultComponent.SpliceComponentCatalogPart;
-                case e_ComponentType.TeeSplice:
+                case e_ComponentType.Tee:
                     return defaultComponent.TeeComponentCatalogPart;
                 default:
                     throw new ArgumentOutOfRangeException("componentType");
@@ -894,7 +894,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             // agency or division or zone leaves them valid.
             if (standardsClass?.ElectricalStandardsAgency is ElectricalStandardsAgency standardsAgency && divisionOrZone != null)
             {
-                rulesAreValid = !((standardsAgency.EnumValue == e_ElectricalStandardsAgency.CEC) && (standardsClass.EnumValue == e_ElectricalStandardsClass.Class1) && divisionOrZone.IsDivisionOrZone1);
+                rulesAreValid = !((standardsAgency.EnumValue == e_ElectricalStandardsAgency.CEC_Divisions) && (standardsClass.EnumValue == e_ElectricalStandardsClass.Class1) && divisionOrZone.IsDivisionOrZone1);
             }
             return rulesAreValid;
         }
@@ -1005,9 +1005,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             AssignRtdTagByTemperatureControlType(projectConfig, Circuit.TemperatureControlType.ID);
             AssignSensorGalviniastatTagByTemperatureControlType(projectConfig, Circuit.TemperatureControlType.ID);
 
-            ReplaceTags(projectConfig, e_DefaultTagField.PowerTag, e_ComponentType.Power, ConnectionID);
-            ReplaceTags(projectConfig, e_DefaultTagField.SpliceTag, e_ComponentType.Splice, ConnectionID);
-            ReplaceTags(projectConfig, e_DefaultTagField.EndTag, e_ComponentType.End, ConnectionID);
+            ReplaceTags(projectConfig, e_DefaultTagField.PowerJunctionBox, e_ComponentType.PowerConnection, ConnectionID);
+            ReplaceTags(projectConfig, e_DefaultTagField.SpliceJunctionBox, e_ComponentType.Splice, ConnectionID);
+            ReplaceTags(projectConfig, e_DefaultTagField.EndTerminationBox, e_ComponentType.EndSeal, ConnectionID);
 
             // Only the first segment is asked to update. It throws when there are no segments.
             var segment = Segments.First();
@@ -1022,7 +1022,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         private void AssignRtdTagByTemperatureControlType(ProjectConfiguration projectConfig, int temperatureControlTypeID)
         {
-            const e_DefaultTagField DefaultRtdTagField = e_DefaultTagField.Sensor1Tag;
+            const e_DefaultTagField DefaultRtdTagField = e_DefaultTagField.RTD;
 
             var defaultTagField = DefaultRtdTagField;
 
@@ -1054,7 +1054,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         private void AssignSensorGalviniastatTagByTemperatureControlType(ProjectConfiguration projectConfig, int temperatureControlTypeID)
         {
-            const e_DefaultTagField DefaultSensorTag = e_DefaultTagField.TempControlTag;
+            const e_DefaultTagField DefaultSensorTag = e_DefaultTagField.Thermostat;
 
             var defaultTagField = DefaultSensorTag;
 

@@ -855,7 +855,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             //  This is according to model, but why of why ???
             if (InstallationMethod?.InstallationMethodID == (int)e_InstallationMethod.ExposedPipe)
             {
-                Segments.ForEach(segment => segment.InsulationSize = DataHelpers.EnumAccessors.GetEntity(Galvinia.Common.Base.e_InsulationSize.Exposed, null));
+                Segments.ForEach(segment => segment.InsulationSize = DataHelpers.EnumAccessors.GetEntity(Galvinia.Common.Base.e_InsulationSize.None, null));
             }
         }
 

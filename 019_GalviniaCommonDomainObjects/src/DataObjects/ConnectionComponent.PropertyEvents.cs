@@ -22,7 +22,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			// current part until the user picks another.
 			if (!IsPowerKitOverridden)
 			{
-				PowerComponentCatalogPart = GetDefaultComponent(e_ComponentType.Power);
+				PowerComponentCatalogPart = GetDefaultComponent(e_ComponentType.PowerConnection);
 			}
 		}		
 		//---
@@ -239,7 +239,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		    {		        
 		        return;
 		    }		    
-		    UpdateNumberOfApplicableTags(PowerComponentCatalogPart.PowerComponent, e_ComponentType.Power);		    
+		    UpdateNumberOfApplicableTags(PowerComponentCatalogPart.PowerComponent, e_ComponentType.PowerConnection);		    
 			if (!SettingDefaults && Connection.DefaultComponent != null)
 			{
 				Connection.DefaultComponent.PowerComponentCatalogPart = PowerComponentCatalogPart;				

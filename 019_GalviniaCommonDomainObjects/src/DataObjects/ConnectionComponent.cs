@@ -293,7 +293,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 				{
 				    _IsLocalControlProvidingPowerConnection = value;					
 					SendPropertyChanged(CustomPropertyMembers.IsLocalControlProvidingPowerConnection);		            
-					UpdateNumberOfApplicableTags(PowerComponentCatalogPart?.PowerComponent, e_ComponentType.Power);
+					UpdateNumberOfApplicableTags(PowerComponentCatalogPart?.PowerComponent, e_ComponentType.PowerConnection);
 				}
 			}
 	    }
@@ -539,7 +539,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {                
                 switch (eComponentType)
                 {
-                    case e_ComponentType.Power:
+                    case e_ComponentType.PowerConnection:
                         return designConnection.DefaultPowerComponent;                        
                     case e_ComponentType.Splice:
                         return designConnection.DefaultSpliceComponent;                        

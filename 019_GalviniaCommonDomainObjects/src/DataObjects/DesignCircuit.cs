@@ -368,7 +368,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 					return string.Format(System.Globalization.CultureInfo.CurrentCulture, DesignError.ErrorDescription, sbErrorSegments);
 				}
 
-				if (DesignError.EnumValue.ValueIn(e_ErrorNumber.ConnectionTemperatureExceeded, e_ErrorNumber.ConnectionVoltageDropExceeded))
+				if (DesignError.EnumValue.ValueIn(e_ErrorNumber.ConnectionTemperatureExceeded, e_ErrorNumber.PowerDrop))
 				{
 					StringBuilder sbErrorConns = new StringBuilder();
 

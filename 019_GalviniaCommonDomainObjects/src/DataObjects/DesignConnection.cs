@@ -538,7 +538,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             if (Connection.ConnectionComponent.ComponentControlTypeSelection != null
                  && Connection.ConnectionComponent.ComponentControlTypeSelection.ID == (int)(e_ComponentControlTypeSelection.Excluded)
-                    && !Connection.Circuit.Project.ProjectConfiguration.GetAvailableComponents(Connection.IsParallelHeater, e_ComponentFieldType.catalogPartLocalControlID).Any())
+                    && !Connection.Circuit.Project.ProjectConfiguration.GetAvailableComponents(Connection.IsParallelHeater, e_ComponentFieldType.Controller).Any())
             {
                 // Index 0 is looked up for excluded control when the project offers no local
                 // controls. Throws KeyNotFoundException if the dictionary has no 0 entry.
@@ -550,7 +550,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // IECEx/ATEX flag alone chooses the first sensor; otherwise the second is
                     // taken. Example: for sensors [A, B], the result is A under IECEx/ATEX and B
                     // otherwise.
-                    SelectableCatalogPart defaultSensor = (Connection.Circuit.Project.ElectricalStandardsAgency.IsIECexOrATEX || Connection.Circuit.Project.ProjectConfiguration.GetAvailableComponents(Connection.IsParallelHeater, e_ComponentFieldType.catalogPartLocalControlID).Any()) ?
+                    SelectableCatalogPart defaultSensor = (Connection.Circuit.Project.ElectricalStandardsAgency.IsIECexOrATEX || Connection.Circuit.Project.ProjectConfiguration.GetAvailableComponents(Connection.IsParallelHeater, e_ComponentFieldType.Controller).Any()) ?
                                                                 validSensors.ElementAt(0) : validSensors.ElementAt(1);
                     // When true, the connection and project defaults are skipped.
                     // IsSystemDefaultSensorOverriden relies on this to compare against the pure
@@ -588,7 +588,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             switch (eComponentType)
             {
-                case e_ComponentType.ePower:
+                case e_ComponentType.PowerConnection:
                     // Power options are filtered so that local-control-powered entries appear only
                     // when the local control provides the power connection, and the rest appear
                     // only when it does not.
@@ -602,16 +602,16 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                                 )
                             : null;
                     break;
-                case e_ComponentType.eSplice:
+                case e_ComponentType.Splice:
                     // Splice, tee and end are read through Connection.DesignConnection rather than
                     // this. The results match only while the Connection link points back to this
                     // instance.
                     ret = Connection.DesignConnection.ValidSpliceComponents;
                     break;
-                case e_ComponentType.eTee:
+                case e_ComponentType.Tee:
                     ret = Connection.DesignConnection.ValidTeeComponents;
                     break;
-                case e_ComponentType.eEnd:
+                case e_ComponentType.EndSeal:
                     ret = Connection.DesignConnection.ValidEndComponents;
                     break;
                 default:

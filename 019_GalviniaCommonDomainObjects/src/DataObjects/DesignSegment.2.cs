@@ -265,7 +265,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 // The inner diameter of the non-pipe-touching layer is the outer diameter of the
                 // chosen inner insulation.
-                if (Segment.InsulationConfiguration != e_InsulationConfiguration.NonPipeTouchingComposite || InsulationDimension == null)
+                if (Segment.InsulationConfiguration != e_InsulationConfiguration.Composite || InsulationDimension == null)
                     return default(Nullable<double>);
 
                 return InsulationDimension.ActualOuterDiameter;
@@ -276,7 +276,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             get
             {
-                if (Segment.InsulationConfiguration != e_InsulationConfiguration.NonPipeTouchingComposite || InsulationDimension == null)
+                if (Segment.InsulationConfiguration != e_InsulationConfiguration.Composite || InsulationDimension == null)
                     return default(Nullable<double>);
 
                 // Adds the layer thickness on both sides; for example an outer diameter of 100 and
@@ -399,7 +399,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             get
             {
-                int flangeCount = Segment.GetHeatSinkCount(e_HeatSinkType.PipeFlange) ?? 1;
+                int flangeCount = Segment.GetHeatSinkCount(e_HeatSinkType.Flange) ?? 1;
                 return FlangeAllowance / ((flangeCount > 0) ? flangeCount : 1);
             }
         }
@@ -408,7 +408,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             get
             {
-                int supportCount = Segment.GetHeatSinkCount(e_HeatSinkType.PipeSupport) ?? 1;
+                int supportCount = Segment.GetHeatSinkCount(e_HeatSinkType.Support) ?? 1;
                 return SupportAllowance / ((supportCount > 0) ? supportCount : 1);
             }
         }

@@ -203,7 +203,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// <summary>
         /// Unknown IDs map to None, so the flag properties below are all false for them.
         /// </summary>
-        public Galvinia.Common.Base.e_AnalysisType EnumValue => this.AnalysisTypeID.ToEnumOrDefault<Galvinia.Common.Base.e_AnalysisType>(Galvinia.Common.Base.e_AnalysisType.None);
+        public Galvinia.Common.Base.e_AnalysisType EnumValue => this.AnalysisTypeID.ToEnumOrDefault<Galvinia.Common.Base.e_AnalysisType>(Galvinia.Common.Base.e_AnalysisType.Undefined);
 
         /// <summary>
         /// True for either transient analysis, heat-up or cool-down.
@@ -957,7 +957,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// precedence over the cable part's part number.
         /// </summary>
         public BillOfMaterialsEntry(CablePart oCablePart, DesignMIQHeater miqHeater, Segment oSegment) : 
-            this(1, UnitUtilities.GetUnitSymbol(UnitType.Heater, oSegment.Unit.GetUnitSystem()), oSegment)
+            this(1, UnitUtilities.GetUnitSymbol(UnitType.CatalogPartCount, oSegment.Unit.GetUnitSystem()), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.CablePartID = oCablePart.CablePartID;
@@ -980,7 +980,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// cold-lead comment is added.
         /// </summary>
         public BillOfMaterialsEntry(CablePart oCablePart, string partNumber, Segment oSegment) : 
-            this(1, UnitUtilities.GetUnitSymbol(UnitType.Heater, oSegment.Unit.GetUnitSystem()), oSegment)
+            this(1, UnitUtilities.GetUnitSymbol(UnitType.CatalogPartCount, oSegment.Unit.GetUnitSystem()), oSegment)
         {
             this.CatalogNumber = oCablePart.CatalogNumber;
             this.CablePartID = oCablePart.CablePartID;

@@ -252,14 +252,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// <summary>
         /// True for both the IECEx and ATEX agencies; both are grouped together here.
         /// </summary>
-        public bool IsIECexOrATEX { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.IECEx, e_ElectricalStandardsAgency.ATEX); } }
+        public bool IsIECexOrATEX { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.IEC_IECEx, e_ElectricalStandardsAgency.EN_ATEX); } }
 
         /// <summary>
         /// Both CEC agency values count as CEC.
         /// </summary>
-        public bool IsCEC { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.CEC118, e_ElectricalStandardsAgency.CEC22); } }
+        public bool IsCEC { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.CEC_Zones, e_ElectricalStandardsAgency.CEC_Divisions); } }
 
-        public bool IsNECDivisions { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.NECDiv); } }
+        public bool IsNECDivisions { get { return EnumValue.ValueIn(e_ElectricalStandardsAgency.NEC_Divisions); } }
         #endregion
 
         #region IEntity implementation

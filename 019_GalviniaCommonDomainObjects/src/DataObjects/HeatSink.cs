@@ -483,7 +483,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // IsNotchedSupport, and any other type gets an empty list. Every other calculation
                 // is looked up in s_dictVisibleMembers, so adding a new calculation value without
                 // a dictionary entry throws KeyNotFoundException here.
-                return (HeatSinkCableCalculation.EnumValue == e_HeatSinkCableCalculation.SupportHeatLoss ?
+                return (HeatSinkCableCalculation.EnumValue == e_HeatSinkCableCalculation.CalculateHeatLoss ?
                     (IsValve ? s_arrValveCalculateHeatLossVisibleMembers : (IsSupport ? (IsNotchedSupport ? s_arrNotchedSupportCalculateHeatLossVisibleMembers : s_arrUnnotchedSupportCalculateHeatLossVisibleMembers) : new HeatSinkPipeProperty.PropertyMembers[0])) :
                     s_dictVisibleMembers[HeatSinkCableCalculation.EnumValue]).ToList();
             }
@@ -722,7 +722,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         private static IDictionary<e_HeatSinkCableCalculation, HeatSinkPipeProperty.PropertyMembers[]> s_dictVisibleMembers = new Dictionary<e_HeatSinkCableCalculation, HeatSinkPipeProperty.PropertyMembers[]>()
         {
-            {e_HeatSinkCableCalculation.HeaterDimensions,
+            {e_HeatSinkCableCalculation.SpecifyHeaterLength,
                 new HeatSinkPipeProperty.PropertyMembers[]
                 {
                     HeatSinkPipeProperty.PropertyMembers.Deprecated,
@@ -731,7 +731,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     HeatSinkPipeProperty.PropertyMembers.MaxRecommendedLength
                 }
             },
-            {e_HeatSinkCableCalculation.TotalWattageNecessary,
+            {e_HeatSinkCableCalculation.SpecifyPower,
                 new HeatSinkPipeProperty.PropertyMembers[]
                 {
                     HeatSinkPipeProperty.PropertyMembers.Deprecated,
@@ -740,7 +740,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     HeatSinkPipeProperty.PropertyMembers.MaxRecommendedLength
                 }
             },
-            {e_HeatSinkCableCalculation.HeatEquipmentSize,
+            {e_HeatSinkCableCalculation.SpecifyEquivalentPipeLength,
                 new HeatSinkPipeProperty.PropertyMembers[]
                 {
                     HeatSinkPipeProperty.PropertyMembers.Deprecated,

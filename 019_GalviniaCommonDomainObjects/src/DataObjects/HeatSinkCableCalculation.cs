@@ -121,7 +121,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 // Unlike the other EnumValue properties, an ID with no matching enum member gives
                 // NoSelection here instead of being cast straight.
-                return System.EnumHelper.ToEnumOrDefault<Galvinia.Common.Base.e_HeatSinkCableCalculation>(this.HeatSinkCableCalculationID, Galvinia.Common.Base.e_HeatSinkCableCalculation.NoSelection);
+                return System.EnumHelper.ToEnumOrDefault<Galvinia.Common.Base.e_HeatSinkCableCalculation>(this.HeatSinkCableCalculationID, Galvinia.Common.Base.e_HeatSinkCableCalculation.Undefined);
             }
         }
         #endregion
@@ -138,7 +138,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             // Every other heat-sink type gets all options except NotApplicable; the query stays
             // deferred until enumerated.
-            return oContext.HeatSinkCableCalculations.Where(hscc => hscc.HeatSinkCableCalculationID != (int)e_HeatSinkCableCalculation.NotApplicable).OrderBy(hscc => hscc.HeatSinkCableCalculationID);
+            return oContext.HeatSinkCableCalculations.Where(hscc => hscc.HeatSinkCableCalculationID != (int)e_HeatSinkCableCalculation.Undefined).OrderBy(hscc => hscc.HeatSinkCableCalculationID);
         }
         #endregion
 

@@ -123,7 +123,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			get
 			{
 				// Only the Tape installation method counts as aluminum tape.
-				return this.EnumValue == e_InstallationMethod.Tape;
+				return this.EnumValue == e_InstallationMethod.AluminumTape;
 			}
 		}
 

@@ -695,7 +695,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             double dBareInnerDiameter = oSegment.PipeTouchingInsulationDimension.ActualInnerDiameter;
 
 
-            if (oSegment.InsulationSize.EnumValue == e_InsulationSize.cCustom)
+            if (oSegment.InsulationSize.EnumValue == e_InsulationSize.UserDefined)
             {
                 var tmp_dChannelHeight = dChannelHeightImperial.ConvertImperialToProperUnitOfMeasure(eMilimetersOrInchesUnits);
                 // The spacer adds one channel height when the ratio is 1 or spiral height is used,

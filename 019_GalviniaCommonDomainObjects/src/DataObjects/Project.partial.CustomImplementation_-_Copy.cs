@@ -50,7 +50,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			var _dictMoreDefaults = new Dictionary<PropertyMembers, object> {
 				{PropertyMembers.CircumferentialFixingTape, e_CircumferentialFixingTape.SS.GetEntity(context)},
 				{PropertyMembers.AluminumTape, e_AluminumTape.FBrazed.GetEntity(context)},
-				{PropertyMembers.ElectricalStandardsAgency, e_ElectricalStandardsAgency.IEC.GetEntity(context)},
+				{PropertyMembers.ElectricalStandardsAgency, e_ElectricalStandardsAgency.IEC_IECEx.GetEntity(context)},
 				{PropertyMembers.Culture, Culture.GetCurrent(context)}
 			};
 			foreach (var pair in _dictMoreDefaults) {

@@ -39,7 +39,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		private readonly IDictionary<Base.Units.UnitSystem, IDictionary<PropertyMembers, object>> m_DefaultLengths =
 		new Dictionary<Base.Units.UnitSystem, IDictionary<PropertyMembers, object>> {
 			{
-				UnitSystem.English, new Dictionary<PropertyMembers, object>() {
+				UnitSystem.Imperial, new Dictionary<PropertyMembers, object>() {
 					{PropertyMembers.WarningLabelInterval, 10}, {PropertyMembers.DefaultTerminationAllowance,1.7}, {PropertyMembers.DefaultConstructionAllowance, 0}
 				}
 			},

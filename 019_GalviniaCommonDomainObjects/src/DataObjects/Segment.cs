@@ -116,8 +116,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Connection, e_DefaultTagField.Segment, itemGuid);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Circuit, e_DefaultTagField.Circuit, itemGuid);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Panel, e_DefaultTagField.ControlPanel, itemGuid);
-            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.Drawing1, itemGuid);
-            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.Drawing2, itemGuid);
+            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.GalviniaDrawing, itemGuid);
+            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.CustomerDrawing, itemGuid);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.ControlPoint, itemGuid);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.CustomerLineNumber, itemGuid);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.Project, itemGuid);
@@ -127,8 +127,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Connection, e_DefaultTagField.Segment);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Circuit, e_DefaultTagField.Circuit);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Panel, e_DefaultTagField.ControlPanel);
-            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.Drawing1);
-            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.Drawing2);
+            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.GalviniaDrawing);
+            this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.CustomerDrawing);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.ControlPoint);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.CustomerLineNumber);
             this.AddComponentTagSequence(_sequences, this.Connection, e_ComponentType.Project, e_DefaultTagField.Project);
@@ -2360,11 +2360,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             get
             {
                 // For sim seg, there are two insulation layers.  Thus, the configuration has a variable number.
-                if (Connection.Circuit.AnalysisType.EnumValue == e_AnalysisType.SimSeg)
+                if (Connection.Circuit.AnalysisType.EnumValue == e_AnalysisType.DoubleLayerInsulation)
                     return e_InsulationConfiguration.VariableLayers;
 
                 // If the segment has a Non Pipe Touching Insulation Type, then the segment has two insulation layers.  Thus, the insulation configuration is double.
-                return NonPipeTouchingInsulationType != null ? e_InsulationConfiguration.Double : e_InsulationConfiguration.Single;
+                return NonPipeTouchingInsulationType != null ? e_InsulationConfiguration.DoubleLayer : e_InsulationConfiguration.SingleLayer;
             }
         }
 
@@ -2797,15 +2797,15 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             if (DrawingNumber.IsNullOrEmpty())
             {
                
-                var sDefaultNewTag = oProjectConfig.GetProjectDefaultTagName(e_DefaultTagField.Drawing1);
-                var sDrawingNump = TagReplacer.Replace(this, sDefaultNewTag, null, e_DefaultTagField.Drawing1, Circuit.CircuitID);
+                var sDefaultNewTag = oProjectConfig.GetProjectDefaultTagName(e_DefaultTagField.GalviniaDrawing);
+                var sDrawingNump = TagReplacer.Replace(this, sDefaultNewTag, null, e_DefaultTagField.GalviniaDrawing, Circuit.CircuitID);
                 DrawingNumber = sDrawingNump;
             }
             // Unlike the first drawing tag, no item ID is passed, and the current, still empty
             // value is handed to the replacer.
             if (CustomerDrawingNumber.IsNullOrEmpty())
             {
-                var sDefaultNewTag = oProjectConfig.GetProjectDefaultTagName(e_DefaultTagField.Drawing2);
+                var sDefaultNewTag = oProjectConfig.GetProjectDefaultTagName(e_DefaultTagField.CustomerDrawing);
 
                 CustomerDrawingNumber = TagReplacer.Replace(this, sDefaultNewTag, CustomerDrawingNumber);
             }
@@ -2901,7 +2901,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             var nfe = string.Format("EntrancePhysicsSeries.CanSegmentUseTeminator() does not support cable family '{0}'.", family);
             // This cable (family HTESH, cable number 4) is rejected before the hazardous-area or
             // family checks, so no table lookup or formula is ever reached for it.
-            if (family == e_CableFamily.HTESH && cableNumber == 4)
+            if (family == e_CableFamily.HTEK_3C_BN && cableNumber == 4)
             {
                 TraceSeries("Terminators cannot be used with HTEK-3C70.");
                 return false;
@@ -3033,17 +3033,17 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 double a, b, c;
                 switch (family)
                 {
-                    case e_CableFamily.HTEK:
+                    case e_CableFamily.HTEK_2C_BN:
                         a = -0.00043466538;
                         b = -0.12402672;
                         c = 19.43339;
                         break;
-                    case e_CableFamily.TEK:
+                    case e_CableFamily.TEK_2C_BN:
                         a = -0.00083344518;
                         b = -0.099314999;
                         c = 18.255604;
                         break;
-                    case e_CableFamily.HTESH:
+                    case e_CableFamily.HTEK_3C_BN:
                         a = -0.00025055838;
                         b = -0.26068093;
                         c = 28.126048;
@@ -3159,77 +3159,77 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         static IDictionary<Tuple<e_TClass, e_CableFamily, int>, double> m_dict40CPowerLimits_splice = new Dictionary<Tuple<e_TClass, e_CableFamily, int>, double>()
         {
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 0), 3.59},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 1), 3.67},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 2), 3.74},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 3), 3.8},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 4), 3.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 0), 3.59},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 1), 3.67},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 2), 3.74},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 3), 3.8},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 4), 3.86},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 0), 5.49},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 1), 5.58},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 2), 5.66},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 3), 5.73},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 4), 5.79},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 0), 5.49},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 1), 5.58},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 2), 5.66},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 3), 5.73},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 4), 5.79},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 0), 7.51},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 1), 7.86},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 2), 8.21},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 3), 8.56},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 4), 8.91},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 0), 7.51},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 1), 7.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 2), 8.21},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 3), 8.56},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 4), 8.91},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 0), 9.22},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 1), 9.69},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 2), 10.15},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 3), 10.62},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 4), 11.08},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 0), 9.22},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 1), 9.69},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 2), 10.15},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 3), 10.62},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 4), 11.08},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 0), 2.13},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 1), 2.54},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 2), 2.96},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 3), 3.39},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 4), 3.82},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 0), 2.13},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 1), 2.54},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 2), 2.96},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 3), 3.39},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 4), 3.82},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 0), 4.25},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 1), 4.82},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 2), 5.23},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 3), 5.49},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 4), 5.6},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 0), 4.25},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 1), 4.82},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 2), 5.23},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 3), 5.49},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 4), 5.6},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 0), 6.5},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 1), 6.94},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 2), 7.27},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 3), 7.49},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 4), 7.6},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 0), 6.5},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 1), 6.94},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 2), 7.27},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 3), 7.49},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 4), 7.6},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 0), 8.5},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 1), 8.68},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 2), 8.85},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 3), 9.03},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 4), 9.2},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 0), 8.5},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 1), 8.68},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 2), 8.85},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 3), 9.03},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 4), 9.2},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 0), 3.7},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 1), 3.76},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 2), 3.81},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 3), 3.86},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 4), 3.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 0), 3.7},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 1), 3.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 2), 3.81},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 3), 3.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 4), 3.86},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 0), 6.05},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 1), 6.13},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 2), 6.2},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 3), 6.25},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 4), 6.25},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 0), 6.05},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 1), 6.13},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 2), 6.2},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 3), 6.25},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 4), 6.25},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 0), 8.94},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 1), 9.35},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 2), 9.76},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 3), 10.17},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 4), 10.17},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 0), 8.94},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 1), 9.35},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 2), 9.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 3), 10.17},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 4), 10.17},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 0), 11.34},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 1), 12.09},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 2), 12.86},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 3), 13.65},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 4), 13.65},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 0), 11.34},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 1), 12.09},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 2), 12.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 3), 13.65},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 4), 13.65},
 
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 0), 3.64},
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 1), 3.71},
@@ -3262,77 +3262,77 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         static IDictionary<Tuple<e_TClass, e_CableFamily, int>, double> m_dict55CPowerLimits_splice = new Dictionary<Tuple<e_TClass, e_CableFamily, int>, double>()
         {
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 0), 1.68},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 1), 1.75},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 2), 1.82},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 3), 1.88},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 4), 1.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 0), 1.68},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 1), 1.75},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 2), 1.82},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 3), 1.88},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 4), 1.95},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 0), 3.26},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 1), 3.41},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 2), 3.57},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 3), 3.73},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 4), 3.88},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 0), 3.26},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 1), 3.41},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 2), 3.57},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 3), 3.73},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 4), 3.88},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 0), 6.01},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 1), 6.26},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 2), 6.49},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 3), 6.71},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 4), 6.92},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 0), 6.01},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 1), 6.26},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 2), 6.49},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 3), 6.71},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 4), 6.92},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 0), 7.6},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 1), 7.96},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 2), 8.31},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 3), 8.67},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 4), 9.02},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 0), 7.6},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 1), 7.96},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 2), 8.31},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 3), 8.67},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 4), 9.02},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 0), 0.38},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 1), 0.96},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 2), 1.41},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 3), 1.6},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 4), 1.7},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 0), 0.38},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 1), 0.96},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 2), 1.41},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 3), 1.6},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 4), 1.7},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 0), 2.13},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 1), 2.8},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 2), 3.29},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 3), 3.59},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 4), 3.70},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 0), 2.13},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 1), 2.8},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 2), 3.29},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 3), 3.59},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 4), 3.70},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 0), 4.96},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 1), 5.38},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 2), 5.73},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 3), 6.00},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 4), 6.20},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 0), 4.96},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 1), 5.38},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 2), 5.73},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 3), 6.00},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 4), 6.20},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 0), 7.08},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 1), 7.18},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 2), 7.27},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 3), 7.37},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 4), 7.46},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 0), 7.08},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 1), 7.18},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 2), 7.27},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 3), 7.37},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 4), 7.46},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 0), 1.88},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 1), 1.91},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 2), 1.93},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 3), 1.95},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 4), 1.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 0), 1.88},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 1), 1.91},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 2), 1.93},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 3), 1.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 4), 1.95},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 0), 3.65},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 1), 3.72},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 2), 3.79},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 3), 3.86},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 4), 3.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 0), 3.65},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 1), 3.72},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 2), 3.79},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 3), 3.86},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 4), 3.86},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 0), 6.74},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 1), 6.83},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 2), 6.9},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 3), 6.95},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 4), 6.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 0), 6.74},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 1), 6.83},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 2), 6.9},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 3), 6.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 4), 6.95},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 0), 8.52},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 1), 8.92},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 2), 9.32},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 3), 9.71},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 4), 9.71},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 0), 8.52},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 1), 8.92},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 2), 9.32},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 3), 9.71},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 4), 9.71},
 
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 0), 1.78},
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 1), 1.83},
@@ -3368,77 +3368,77 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         static IDictionary<Tuple<e_TClass, e_CableFamily, int>, double> m_dict40CPowerLimits_noSplice = new Dictionary<Tuple<e_TClass, e_CableFamily, int>, double>()
         {
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 0), 6.28},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 1), 6.41},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 2), 6.54},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 3), 6.65},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 4), 6.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 0), 6.28},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 1), 6.41},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 2), 6.54},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 3), 6.65},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 4), 6.76},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 0), 9.61},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 1), 9.77},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 2), 9.91},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 3), 10.03},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 4), 10.13},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 0), 9.61},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 1), 9.77},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 2), 9.91},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 3), 10.03},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 4), 10.13},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 0), 13.14},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 1), 13.76},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 2), 14.37},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 3), 14.99},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 4), 15.6},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 0), 13.14},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 1), 13.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 2), 14.37},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 3), 14.99},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 4), 15.6},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 0), 16.14},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 1), 16.95},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 2), 17.76},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 3), 18.58},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 4), 19.39},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 0), 16.14},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 1), 16.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 2), 17.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 3), 18.58},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 4), 19.39},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 0), 3.73},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 1), 4.44},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 2), 5.18},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 3), 5.93},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 4), 6.69},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 0), 3.73},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 1), 4.44},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 2), 5.18},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 3), 5.93},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 4), 6.69},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 0), 7.44},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 1), 8.43},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 2), 9.15},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 3), 9.61},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 4), 9.80},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 0), 7.44},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 1), 8.43},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 2), 9.15},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 3), 9.61},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 4), 9.80},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 0), 11.38},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 1), 12.15},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 2), 12.72},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 3), 13.11},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 4), 13.30},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 0), 11.38},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 1), 12.15},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 2), 12.72},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 3), 13.11},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 4), 13.30},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 0), 14.88},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 1), 15.18},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 2), 15.49},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 3), 15.79},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 4), 16.10},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 0), 14.88},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 1), 15.18},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 2), 15.49},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 3), 15.79},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 4), 16.10},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 0), 6.48},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 1), 6.58},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 2), 6.67},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 3), 6.76},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 4), 6.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 0), 6.48},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 1), 6.58},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 2), 6.67},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 3), 6.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 4), 6.76},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 0), 10.59},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 1), 10.73},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 2), 10.85},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 3), 10.94},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 4), 10.94},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 0), 10.59},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 1), 10.73},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 2), 10.85},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 3), 10.94},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 4), 10.94},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 0), 15.65},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 1), 16.36},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 2), 17.08},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 3), 17.8},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 4), 17.8},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 0), 15.65},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 1), 16.36},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 2), 17.08},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 3), 17.8},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 4), 17.8},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 0), 19.85},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 1), 21.16},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 2), 22.51},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 3), 23.89},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 4), 23.89},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 0), 19.85},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 1), 21.16},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 2), 22.51},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 3), 23.89},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 4), 23.89},
 
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 0), 6.38},
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 1), 6.50},
@@ -3473,77 +3473,77 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         static IDictionary<Tuple<e_TClass, e_CableFamily, int>, double> m_dict55CPowerLimits_noSplice = new Dictionary<Tuple<e_TClass, e_CableFamily, int>, double>()
         {
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 0), 2.93},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 1), 3.06},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 2), 3.18},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 3), 3.29},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK, 4), 3.41},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 0), 2.93},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 1), 3.06},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 2), 3.18},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 3), 3.29},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_2C_BN, 4), 3.41},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 0), 5.70},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 1), 5.97},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 2), 6.25},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 3), 6.52},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK, 4), 6.79},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 0), 5.70},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 1), 5.97},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 2), 6.25},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 3), 6.52},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_2C_BN, 4), 6.79},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 0), 10.52},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 1), 10.95},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 2), 11.36},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 3), 11.74},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK, 4), 12.11},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 0), 10.52},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 1), 10.95},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 2), 11.36},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 3), 11.74},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_2C_BN, 4), 12.11},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 0), 13.30},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 1), 13.92},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 2), 14.54},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 3), 15.16},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK, 4), 15.79},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 0), 13.30},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 1), 13.92},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 2), 14.54},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 3), 15.16},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_2C_BN, 4), 15.79},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 0), 0.67},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 1), 1.68},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 2), 2.47},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 3), 2.80},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK, 4), 2.98},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 0), 0.67},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 1), 1.68},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 2), 2.47},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 3), 2.80},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TEK_2C_BN, 4), 2.98},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 0), 3.73},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 1), 4.90},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 2), 5.75},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 3), 6.27},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK, 4), 6.48},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 0), 3.73},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 1), 4.90},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 2), 5.75},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 3), 6.27},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.TEK_2C_BN, 4), 6.48},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 0), 8.68},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 1), 9.24},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 2), 10.03},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 3), 10.50},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK, 4), 10.85},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 0), 8.68},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 1), 9.24},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 2), 10.03},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 3), 10.50},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.TEK_2C_BN, 4), 10.85},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 0), 12.39},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 1), 12.56},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 2), 12.72},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 3), 12.89},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK, 4), 13.06},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 0), 12.39},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 1), 12.56},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 2), 12.72},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 3), 12.89},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.TEK_2C_BN, 4), 13.06},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 0), 3.29},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 1), 3.34},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 2), 3.38},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 3), 3.41},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTESH, 4), 3.41},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 0), 3.29},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 1), 3.34},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 2), 3.38},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 3), 3.41},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.HTEK_3C_BN, 4), 3.41},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 0), 6.39},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 1), 6.52},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 2), 6.64},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 3), 6.76},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTESH, 4), 6.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 0), 6.39},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 1), 6.52},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 2), 6.64},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 3), 6.76},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T5, e_CableFamily.HTEK_3C_BN, 4), 6.76},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 0), 11.79},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 1), 11.94},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 2), 12.07},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 3), 12.16},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTESH, 4), 12.16},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 0), 11.79},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 1), 11.94},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 2), 12.07},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 3), 12.16},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T4, e_CableFamily.HTEK_3C_BN, 4), 12.16},
 
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 0), 14.91},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 1), 15.61},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 2), 16.30},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 3), 17.00},
-            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTESH, 4), 17.00},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 0), 14.91},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 1), 15.61},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 2), 16.30},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 3), 17.00},
+            {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T3, e_CableFamily.HTEK_3C_BN, 4), 17.00},
 
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 0), 3.11},
             {Tuple.Create<e_TClass, e_CableFamily, int>(e_TClass.T6, e_CableFamily.TESH, 1), 3.20},

@@ -190,9 +190,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             return CatalogPart?.Components.FirstOrDefault(c => c.ComponentType.ID == ((int)type));
         }
 
-        public Component EndComponent => CatalogPart?.Components.FirstOrDefault(c => c.ComponentType.ID == (int)e_ComponentType.End);
+        public Component EndComponent => CatalogPart?.Components.FirstOrDefault(c => c.ComponentType.ID == (int)e_ComponentType.EndSeal);
 
-        public Component PowerComponent => CatalogPart?.Components.FirstOrDefault(c => c.ComponentType.ID == (int)e_ComponentType.Power);
+        public Component PowerComponent => CatalogPart?.Components.FirstOrDefault(c => c.ComponentType.ID == (int)e_ComponentType.PowerConnection);
 
         public Component SpliceComponent => CatalogPart?.Components.FirstOrDefault(c => c.ComponentType.ID == (int)e_ComponentType.Splice);
 

@@ -207,7 +207,7 @@ this._TemperatureControlTypeName = other.TemperatureControlTypeName;
         {
             // An ID that matches no e_TemperatureControl member maps to NotSet, so the checks
             // below return false instead of throwing.
-            return System.EnumHelper.ToEnumOrDefault<Galvinia.Common.Base.e_TemperatureControl>((object)this.TemperatureControlTypeID, Galvinia.Common.Base.e_TemperatureControl.NotSet);
+            return System.EnumHelper.ToEnumOrDefault<Galvinia.Common.Base.e_TemperatureControl>((object)this.TemperatureControlTypeID, Galvinia.Common.Base.e_TemperatureControl.Undefined);
         }
     }
     /// <summary>
@@ -266,7 +266,7 @@ this._TemperatureControlTypeName = other.TemperatureControlTypeName;
     /// <summary>
     /// IsAmbient is true only for AmbientTemp.
     /// </summary>
-    private static Galvinia.Common.Base.e_TemperatureControl[] s_arrAmbientTemperatureControlTypes = new Galvinia.Common.Base.e_TemperatureControl[] { Galvinia.Common.Base.e_TemperatureControl.AmbientTemp};
+    private static Galvinia.Common.Base.e_TemperatureControl[] s_arrAmbientTemperatureControlTypes = new Galvinia.Common.Base.e_TemperatureControl[] { Galvinia.Common.Base.e_TemperatureControl.AmbientSensed};
     
     private static Galvinia.Common.Base.e_TemperatureControl[] s_arrControlledDesignTemperatureControlTypes = new Galvinia.Common.Base.e_TemperatureControl[] { 
                 Galvinia.Common.Base.e_TemperatureControl.LocalControlDesignSupplyTemp5C, 

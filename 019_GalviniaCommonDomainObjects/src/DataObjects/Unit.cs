@@ -251,14 +251,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
 
-        public UnitSystem GetUnitSystem(ProjectPreferenceCategory eProjectPreferenceCategory = ProjectPreferenceCategory.GeneralDimensions)
+        public UnitSystem GetUnitSystem(ProjectPreferenceCategory eProjectPreferenceCategory = ProjectPreferenceCategory.General)
         {
             switch (eProjectPreferenceCategory)
             {
-                case ProjectPreferenceCategory.PipeSpecification: return this.PipeUnitSystem;
-                case ProjectPreferenceCategory.InsulationSpecification: return this.InsulationUnitSystem;
-                case ProjectPreferenceCategory.TemperatureHandling: return this.TemperatureUnitSystem;
-                case ProjectPreferenceCategory.GeneralDimensions: return this.GeneralUnitSystem;
+                case ProjectPreferenceCategory.Pipe: return this.PipeUnitSystem;
+                case ProjectPreferenceCategory.Insulation: return this.InsulationUnitSystem;
+                case ProjectPreferenceCategory.Temperature: return this.TemperatureUnitSystem;
+                case ProjectPreferenceCategory.General: return this.GeneralUnitSystem;
                 case ProjectPreferenceCategory.Invariant: return this.InvariantUnitSystem;
                 // Values not named in ProjectPreferenceCategory, such as a cast integer, end here
                 // rather than falling back to a default system.

@@ -15,7 +15,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// constructor is private, so no other combinations can be created.
         /// </summary>
         private static readonly UnitEqualityComparer<HeatSink> s_HeatSinkUnitComparer =
-            new UnitEqualityComparer<HeatSink>(e_ApplicableUnitCategories.PipeSizeAndHSFlange);
+            new UnitEqualityComparer<HeatSink>(e_ApplicableUnitCategories.HeatSink);
 
         private static readonly UnitEqualityComparer<InsulationType> s_InsulationTypeUnitComparer =
             new UnitEqualityComparer<InsulationType>(e_ApplicableUnitCategories.Insulation);

@@ -87,7 +87,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     HeatSinkPipeProperty.PropertyMembers.PipeSize,
                     HeatSinkPipeProperty.PropertyMembers.FlangeDiameter
                 }
-                .ForEach(prop => HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.SizeDiameter);
+                .ForEach(prop => HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.Pipe);
 
             new []
                 {
@@ -101,12 +101,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     HeatSinkPipeProperty.PropertyMembers.StemDiameter,
                     HeatSinkPipeProperty.PropertyMembers.SupportThickness,
                     HeatSinkPipeProperty.PropertyMembers.NotchDepth
-                }.ForEach(prop => HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.LengthDistance);
+                }.ForEach(prop => HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.General);
 
             new []
                 {
                     HeatSinkPipeProperty.PropertyMembers.TotalWatts
-                }.ForEach(prop => HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.Power);
+                }.ForEach(prop => HeatSinkPipePropertyUnits[prop] = ProjectPreferenceCategory.General);
         }
 
         private static void LoadInsulationTypeProperties()
@@ -123,7 +123,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     InsulationDimension.PropertyMembers.Thickness,
                     InsulationDimension.PropertyMembers.ActualInnerDiameter,
                     InsulationDimension.PropertyMembers.ActualOuterDiameter
-                }.ForEach(prop => InsulationDimensionPropertyUnits[prop] = ProjectPreferenceCategory.SurfaceArea);
+                }.ForEach(prop => InsulationDimensionPropertyUnits[prop] = ProjectPreferenceCategory.General);
             new []
                 {
                     InsulationKValue.PropertyMembers.KValueTemp
@@ -132,7 +132,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             new []
                 {
                     InsulationKValue.PropertyMembers.ThermalConductivity
-                }.ForEach(prop => InsulationKValuePropertyUnits[prop] = ProjectPreferenceCategory.LengthDistance);
+                }.ForEach(prop => InsulationKValuePropertyUnits[prop] = ProjectPreferenceCategory.General);
         }
         
         private static void LoadPipeTypeProperties()
@@ -147,7 +147,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     PipeType.PropertyMembers.Density,
                     PipeType.PropertyMembers.SpecificHeat,
                     PipeType.PropertyMembers.ThermalConductivity
-                }.ForEach(prop => PipeTypePropertyUnits[prop] = ProjectPreferenceCategory.LengthDistance);
+                }.ForEach(prop => PipeTypePropertyUnits[prop] = ProjectPreferenceCategory.General);
             // PipeSize members go into their own table, which is registered under
             // PipeSize.PropertyMembers, even though they are loaded together with pipe-type
             // properties.
@@ -156,7 +156,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     PipeSize.PropertyMembers.NominalDiameter,
                     PipeSize.PropertyMembers.ActualInnerDiameter,
                     PipeSize.PropertyMembers.ActualOuterDiameter
-                }.ForEach(prop => PipeSizePropertyUnits[prop] = ProjectPreferenceCategory.SizeDiameter);
+                }.ForEach(prop => PipeSizePropertyUnits[prop] = ProjectPreferenceCategory.Pipe);
         }
 
         private static void LoadProcessFluidProperties()
@@ -173,7 +173,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     ProcessFluid.PropertyMembers.SpecificHeat,
                     ProcessFluid.PropertyMembers.HeatOfFusion,
                     ProcessFluid.PropertyMembers.HeatOfVaporization
-                }.ForEach(prop => ProcessFluidPropertyUnits[prop] = ProjectPreferenceCategory.LengthDistance);
+                }.ForEach(prop => ProcessFluidPropertyUnits[prop] = ProjectPreferenceCategory.General);
         }
     }
 }

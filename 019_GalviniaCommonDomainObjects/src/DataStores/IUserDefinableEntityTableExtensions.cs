@@ -39,7 +39,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         public static IQueryable<PipeType> GetUnitCompatiblePipeTypes(this IQueryable<PipeType> ptTable, Unit unit)
         {
             // Pipe types with no pipe sizes are left out even when their unit matches.
-            return from pt in ptTable.GetUnitCompatibleEntities<PipeType>(unit.GetEquivalentUnits(e_ApplicableUnitCategories.PipeSize))
+            return from pt in ptTable.GetUnitCompatibleEntities<PipeType>(unit.GetEquivalentUnits(e_ApplicableUnitCategories.Pipe))
                    where pt.PipeSizes.Any()
                    select pt;
         }

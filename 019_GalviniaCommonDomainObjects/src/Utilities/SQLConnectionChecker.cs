@@ -94,7 +94,7 @@ namespace Galvinia.Common.DomainObjects.Utilities
 
                 var DLLVictionVersion = new Version("6.1.21.14"); // get the one from the dll
 
-                var latestDatabaseVersion = Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion(Galvinia.Server.Tools.Common.e_EnvironmentType.Client);
+                var latestDatabaseVersion = Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion(Galvinia.Server.Tools.Common.e_EnvironmentType.Local);
                 var iVersionToCompareRevision = databaseVersionObject.Revision;
                 var iLatestVersionRevisionToCompare = latestDatabaseVersion.Revision;
                 

@@ -159,7 +159,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                     return false;
                 }
 
-                return ReportDomainProject.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC;
+                return ReportDomainProject.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC_IECEx;
             }
         }
     }

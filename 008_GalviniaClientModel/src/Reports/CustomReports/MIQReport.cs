@@ -53,7 +53,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
         {
             MIQFabricationSheetTemplateMap map = null;
 
-            if (project.ElectricalStandardsAgency.EnumValue.ValueIn(e_ElectricalStandardsAgency.IECEx))
+            if (project.ElectricalStandardsAgency.EnumValue.ValueIn(e_ElectricalStandardsAgency.IEC_IECEx))
             {
                 map = new MIQFabricationSheetTemplateMap()
                 {

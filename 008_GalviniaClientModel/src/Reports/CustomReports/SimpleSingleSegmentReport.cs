@@ -168,7 +168,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                         Object = entry,
                         ObjectType = typeof(BOMReportLine),
                         PropertyName = "Quantity",
-                        UnitSpecification = UnitSpecification.GetUnit(NumberType.Integer, UnitType.NotApplicable)
+                        UnitSpecification = UnitSpecification.GetUnit(NumberType.Integer, UnitType.None)
                     },
                     new StaticValuePropertyDescription()
                     {

@@ -661,7 +661,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
         /// </summary>
         private string FormatDouble( Enum property, double value)
         {
-            UnitSpecification unitSpec = UnitSpecifications.GetUnit(property, UnitSystem.English);
+            UnitSpecification unitSpec = UnitSpecifications.GetUnit(property, UnitSystem.Imperial);
 
             UnitSystem unitSystem = this.ReportCircuits.First().Unit.GetUnitSystem(unitSpec.UnitProjectPreference);
             unitSpec.UnitSystem = unitSystem;

@@ -62,7 +62,7 @@ namespace Galvinia.Client.Model.Reports.Localization
             this.PropertyName = property.ToString();
             // The unit is always looked up in the standard unit system, whatever system the report
             // displays.
-            this.UnitSpecification = UnitSpecifications.GetUnit(property, UnitSystem.U_Standard);
+            this.UnitSpecification = UnitSpecifications.GetUnit(property, UnitSystem.Imperial);
             this.GetValueDelegate = ApplyRounding(getValue, UnitSpecification);
         }
 

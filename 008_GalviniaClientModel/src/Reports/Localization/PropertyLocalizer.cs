@@ -63,7 +63,7 @@ namespace Galvinia.Client.Model.Reports.Localization {
                 var upSpec = property.UnitSpecification;
                 // The suffix is added only when a unit specification exists and is not NA. For
                 // example "Length" becomes "Length (m)" when the symbol is "m".
-                if (upSpec != null && upSpec.UnitType != UnitType.NA)
+                if (upSpec != null && upSpec.UnitType != UnitType.None)
                     uSpec = string.Format(" ({0})", UnitSpecifications.GetUnitSymbol(upSpec, unit));
             }
 

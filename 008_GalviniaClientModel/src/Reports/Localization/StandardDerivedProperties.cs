@@ -251,7 +251,7 @@ namespace Galvinia.Client.Model.Reports.Localization
             new DerivedProperty<Circuit, int>(Circuit.PropertyMembers.CircuitBreakerSize, c => c.CircuitBreakerSize),
 
             // connection derived properties
-            new DerivedProperty<Connection, string>(ForConnections.EndConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.EndComponent)),
+            new DerivedProperty<Connection, string>(ForConnections.EndConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.EndSeal)),
             new DerivedProperty<Connection, string>(ForConnections.HeaterFamily, c => c.DesignConnection != null && c.DesignConnection.SelectedCableFamily != null ? c.DesignConnection.SelectedCableFamily.CableFamilyName : null),
             new DerivedProperty<Connection, string>(ForConnections.HeaterStyle, c => c.IsParallelHeater ? ExternalMessages.REPORT_Heater_Parallel : ExternalMessages.REPORT_Heater_Series),
             new DerivedProperty<Connection, string>(ForConnections.InstallationMethod, cxn => cxn.InstallationMethod != null ? cxn.InstallationMethod.InstallationMethodName : null),
@@ -264,15 +264,15 @@ namespace Galvinia.Client.Model.Reports.Localization
             new DerivedProperty<Connection, string>(ForConnections.LocalControl2, c => c.ConnectionComponent != null && c.ConnectionComponent.CatalogPartLocalControl != null && c.ConnectionComponent.CatalogPartLocalControl.CatalogPart != null ? c.ConnectionComponent.LocalControlTag2 : null),
             new DerivedProperty<Connection, int?>(ForConnections.Wind, c => c.Wind, UnitSpecifications.GetUnit(Connection.PropertyMembers.Wind, default(UnitSystem))),
             new DerivedProperty<Connection, string>(ForConnections.ChemicalExposure, c => c.ChemicalExposure != null ? c.ChemicalExposure.ChemicalExposureName : null),
-            new DerivedProperty<Connection, string>(ForConnections.PowerConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.PowerComponent)),
+            new DerivedProperty<Connection, string>(ForConnections.PowerConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.PowerConnection)),
             new DerivedProperty<Connection, string>(ForConnections.CustomerDrawingNumbers, c => c != null ? string.Join("\n", c.Segments.OrderBy(s => s.SegmentOrder).Select(s => s.CustomerDrawingNumber).ToList()) : null),
             new DerivedProperty<Connection, string>(ForConnections.GalviniaDrawingNumbers, c => c != null ? string.Join("\n", c.Segments.OrderBy(s => s.SegmentOrder).Select(s => s.DrawingNumber).ToList()) : null),
             new DerivedProperty<Connection, string>(ForConnections.GalviniaDrawingSheets, c => c != null ? string.Join("\n", c.Segments.OrderBy(s => s.SegmentOrder).Select(s => s.DrawingSheet).ToList()) : null),
             new DerivedProperty<Connection, string>(ForConnections.GalviniaDrawingRevs, c => c != null ? string.Join("\n", c.Segments.OrderBy(s => s.SegmentOrder).Select(s => s.DrawingRevision).ToList()) : null),
             new DerivedProperty<Connection, double?>(ForConnections.RollupMaxCableTemp, c => c.Segments.Where(segment => segment.DesignSegment != null).Select(segment => segment.DesignSegment.MaxCableTemp).Max(), UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.MaxCableTemp, default(UnitSystem))),
             new DerivedProperty<Connection, string>(ForConnections.RTDTempSensor, c => c.ConnectionComponent != null && c.ConnectionComponent.CatalogPartSensor != null && c.ConnectionComponent.CatalogPartSensor.CatalogPart != null ? c.ConnectionComponent.CanSpecifySensorTag2 ? string.Format("{0}\n{1}", c.ConnectionComponent.SensorTag1, c.ConnectionComponent.SensorTag2) : c.ConnectionComponent.SensorTag1 : null),
-            new DerivedProperty<Connection, string>(ForConnections.SpliceConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.SpliceComponent)),
-            new DerivedProperty<Connection, string>(ForConnections.TeeConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.TeeComponent)),
+            new DerivedProperty<Connection, string>(ForConnections.SpliceConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.Splice)),
+            new DerivedProperty<Connection, string>(ForConnections.TeeConnectionKitAndTags, c => GetComponentAndTags(c, e_ComponentType.Tee)),
 
             // design heater set derived properties
             new DerivedProperty<DesignHeaterSet, double>(ForDesignHeaterSets.DesignHeaterSetOperatingCurrent, set => set.OperatingCurrent, UnitSpecifications.GetUnit(DesignHeaterSet.PropertyMembers.OperatingCurrent, default(UnitSystem))),
@@ -282,11 +282,11 @@ namespace Galvinia.Client.Model.Reports.Localization
             // segment derived properties
             new DerivedProperty<Segment, double?>(Segment.PropertyMembers.AdditionalPowerRequired, s => s.AdditionalPowerRequired),
             new DerivedProperty<Segment, int?>(Segment.PropertyMembers.SafetyFactor, s => s.SafetyFactor),
-            new DerivedProperty<Segment, double?>(ForSegments.ActualSafetyFactor, s => s.DesignSegment?.ActualSafetyFactor, UnitSpecification.GetUnit(NumberType.Count, UnitType.Product)),
+            new DerivedProperty<Segment, double?>(ForSegments.ActualSafetyFactor, s => s.DesignSegment?.ActualSafetyFactor, UnitSpecification.GetUnit(NumberType.Integer, UnitType.Ratio)),
             new DerivedProperty<Segment, double?>(ForSegments.AdditionalPower, s => s.DesignSegment != null ? s.DesignSegment.AdditionalPowerAllowance : (double?)null, UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.AdditionalPowerAllowance, default(UnitSystem))),
             new DerivedProperty<Segment, int?>(ForSegments.CableNumber, s => s.Cable != null ? s.Cable.CableNumber : (int?)null),
             new DerivedProperty<Segment, string>(ForSegments.CatalogNumber, s => s.DesignSegment != null ? s.DesignSegment.CableCatalogNumber : null),
-            new DerivedProperty<Segment, double?>(ForSegments.CoolDownTime, s => s.DesignSegment != null ? s.DesignSegment.HeatUpCoolDownTimeTotalHours : (double?)null, UnitSpecification.GetUnit(NumberType.Count, UnitType.Time)),
+            new DerivedProperty<Segment, double?>(ForSegments.CoolDownTime, s => s.DesignSegment != null ? s.DesignSegment.HeatUpCoolDownTimeTotalHours : (double?)null, UnitSpecification.GetUnit(NumberType.Integer, UnitType.Time)),
             new DerivedProperty<Segment, string>(ForSegments.ErrorCodeDescription, s => s.DesignSegment.ErrorNumberDescription),
             new DerivedProperty<Segment, double?>(ForSegments.FlangeAllowance, s => s.DesignSegment != null ? s.DesignSegment.FlangeAllowance : (double?)null, UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.FlangeAllowance, default(UnitSystem))),
             new DerivedProperty<Segment, double?>(ForSegments.ForFlanges, s => s.DesignSegment != null ? s.DesignSegment.FlangeAllowancePerUnit : (double?)null, UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.FlangeAllowance, default(UnitSystem))),
@@ -299,7 +299,7 @@ namespace Galvinia.Client.Model.Reports.Localization
             new DerivedProperty<Segment, double?>(ForSegments.HeaterSheathTemp, s => s.DesignSegment != null && s.DesignSegment.HasDesignTemperatureValues ? s.DesignSegment.OperatingCableTemp : (double?)null, UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.OperatingCableTemp, default(UnitSystem))),
             new DerivedProperty<Segment, double?>(ForSegments.HeaterSheathTempHigh, s => s.DesignSegment != null ? s.DesignSegment.OperatingCableTempHigh : (double?)null, UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.OperatingCableTempHigh, default(UnitSystem))),
             new DerivedProperty<Segment, double?>(ForSegments.HeatLoss, s => s.DesignSegment != null ? s.DesignSegment.HeatLoss : (double?)null, UnitSpecifications.GetUnit(DesignSegment.PropertyMembers.HeatLoss, default(UnitSystem))),
-            new DerivedProperty<Segment, double?>(ForSegments.HeatUpTime, s => s.DesignSegment != null ? s.DesignSegment.HeatUpCoolDownTimeTotalHours : (double?)null, UnitSpecification.GetUnit(NumberType.Count, UnitType.Time)),
+            new DerivedProperty<Segment, double?>(ForSegments.HeatUpTime, s => s.DesignSegment != null ? s.DesignSegment.HeatUpCoolDownTimeTotalHours : (double?)null, UnitSpecification.GetUnit(NumberType.Integer, UnitType.Time)),
             new DerivedProperty<Segment, string>(ForSegments.InsulationConfiguration, s => s.InsulationConfiguration.GetLocalizedDescription()),
             new DerivedProperty<Segment, double?>(ForSegments.InsulationKValue, s => s.DesignSegment != null ? s.Unit.GeneralMetric ? s.DesignSegment.PipeTouchingInsulationKValue : s.DesignSegment.PipeTouchingInsulationKValue.ConvertToImperialInches(e_ThermalConductivityUnit.BTU) : (double?)null, UnitSpecifications.GetUnit(InsulationKValue.PropertyMembers.KValue, default(UnitSystem))),
             new DerivedProperty<Segment, int?>(ForSegments.InsulationMeanTemp, s => s.DesignSegment != null ? Convert.ToInt32(s.DesignSegment.PipeTouchingInsulationMeanTemp) : (int?)null, UnitSpecifications.GetUnit(InsulationKValue.PropertyMembers.MeanTemp, default(UnitSystem))),
@@ -376,16 +376,16 @@ namespace Galvinia.Client.Model.Reports.Localization
             // selectablePart null, and the method returns null below.
             switch (eComponentType)
             {
-                case e_ComponentType.PowerComponent:
+                case e_ComponentType.PowerConnection:
                     selectablePart = connection.ConnectionComponent.PowerComponentCatalogPart;
                     break;
-                case e_ComponentType.EndComponent:
+                case e_ComponentType.EndSeal:
                     selectablePart = connection.ConnectionComponent.EndComponentCatalogPart;
                     break;
-                case e_ComponentType.SpliceComponent:
+                case e_ComponentType.Splice:
                     selectablePart = connection.ConnectionComponent.SpliceComponentCatalogPart;
                     break;
-                case e_ComponentType.TeeComponent:
+                case e_ComponentType.Tee:
                     selectablePart = connection.ConnectionComponent.TeeComponentCatalogPart;
                     break;
             }

@@ -176,7 +176,7 @@ namespace Galvinia.Client.Model.Reports.ReportObjects
             string methodText = string.Empty;
             switch (Connection?.Circuit?.TemperatureControlType?.EnumValue)
             {
-                case e_TemperatureControl.LimiterControlled:
+                case e_TemperatureControl.ControlLimitedDesign:
                     {
                         methodText = ExternalMessages.DB_TemperatureControlType_ControlLimitedDesign;
                         break;

@@ -15,7 +15,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.DefaultValues
         {
             // IEC and ATEX projects get 230 V with a 16 A breaker; every other agency gets 120 V
             // with a 20 A breaker.
-            if (c.Project.ElectricalStandardsAgency.EnumValue.ValueIn(e_ElectricalStandardsAgency.IEC, e_ElectricalStandardsAgency.ATEX))
+            if (c.Project.ElectricalStandardsAgency.EnumValue.ValueIn(e_ElectricalStandardsAgency.IEC_IECEx, e_ElectricalStandardsAgency.EN_ATEX))
             {
                 c.Voltage = 230;
                 c.CircuitBreakerSize = DEFAULT_CIRCUIT_BREAKER_SIZE_ATEX_IECEX;

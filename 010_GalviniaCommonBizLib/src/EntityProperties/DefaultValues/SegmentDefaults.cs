@@ -40,7 +40,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.DefaultValues
             s.PipeTouchingInsulationDimension = s.ValidInsulations(s.PipeTouchingInsulationType.InsulationDimensions.ToList(), true)
                 .FirstOrDefault(id => id.Thickness == iInsulationThickness);
 
-            s.InsulationSize = EnumAccessors.GetEntity(e_InsulationSize.NotApplicable, referenceDataStore);
+            s.InsulationSize = EnumAccessors.GetEntity(e_InsulationSize.None, referenceDataStore);
             s.WeatherBarrier = EnumAccessors.GetEntity(e_WeatherBarrier.NoHeatLoss, referenceDataStore);
             s.SafetyFactor = 20;
 

@@ -131,7 +131,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
             {
                 // Voltage must be a positive integer. The cable check runs only once the circuit
                 // has a connection, because the rule is decided by the first connection's cable.
-                yield return PropertyFactory.UnitProperty(c => c.Voltage, NumberType.PositiveInteger, UnitType.Voltage,
+                yield return PropertyFactory.UnitProperty(c => c.Voltage, NumberType.Integer, UnitType.VoltageAC,
                                                           ValidatorFactory.MakeCompoundValidator(ValidatorFactory.MakeValidator(ValidatorType.GreaterThanZero),
                                                                                                  ValidatorFactory.MakeConditionalValidator(c => c.Connections.Any(),
                                                                                                                                            (circuit, value, context) =>
@@ -160,7 +160,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 
                                                                                                                                                return new ValidationResult(result, message);
                                                                                                                                            })));
-                yield return PropertyFactory.UnitProperty(c => c.CircuitBreakerSize, NumberType.Integer, UnitType.ElectricalCurrent,
+                yield return PropertyFactory.UnitProperty(c => c.CircuitBreakerSize, NumberType.Integer, UnitType.Current,
                                                           ValidatorType.GreaterThanZero);
 
                 yield return PropertyFactory.UnitProperty(c => c.AmbientSensingSetpoint);
@@ -357,7 +357,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                                                                                      // division or zone 1. With no division or zone set,
                                                                                                      // the check always passes.
                                                                                                      bool result = circuit.ElectricalStandardsDivisionOrZone == null ||
-                                                                                                                   !circuit.ElectricalStandardsDivisionOrZone.IsDivisionOrZone1 || circuit.TemperatureControlType.EnumValue != e_TemperatureControl.ControlLimited;
+                                                                                                                   !circuit.ElectricalStandardsDivisionOrZone.IsDivisionOrZone1 || circuit.TemperatureControlType.EnumValue != e_TemperatureControl.ControlLimitedDesign;
                                                                                                      string message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Circuit_ControlLimitedDesignsInCriticalLocations,
                                                                                                                                     circuit.Project.ElectricalStandardsAgency.DisplayName, circuit.ElectricalStandardsDivisionOrZone == null ? "" : circuit.ElectricalStandardsDivisionOrZone.DivisionOrZoneName);
 

@@ -155,7 +155,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                         ccp => ccp.CatalogNumber, ccp => ccp.CatalogPart.ID,
                         (cc, table) =>
                         {
-                            return ComponentDataSource(cc, e_ComponentType.PowerKit);
+                            return ComponentDataSource(cc, e_ComponentType.PowerConnection);
                         },
                         (project, referenceDataStore, projectDataStore) =>
                         {
@@ -163,7 +163,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             // connection on active circuits; Distinct drops parts offered by more
                             // than one connection.
                             return project.ActiveCircuits().SelectMany(circuit => circuit.Connections)
-                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.PowerKit))
+                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.PowerConnection))
                                 .Distinct();
                         },
                         ValidatorFactory.MakeConditionalValidator(
@@ -175,12 +175,12 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                         ccp => ccp.CatalogNumber, ccp => ccp.CatalogPart.ID,
                         (cc, table) =>
                         {
-                            return ComponentDataSource(cc, e_ComponentType.SplicePart);
+                            return ComponentDataSource(cc, e_ComponentType.Splice);
                         },
                         (project, referenceDataStore, projectDataStore) =>
                         {
                             return project.ActiveCircuits().SelectMany(circuit => circuit.Connections)
-                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.SplicePart))
+                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.Splice))
                                 .Distinct();
                         },
                         ValidatorFactory.MakeConditionalValidator(
@@ -192,12 +192,12 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                         ccp => ccp.CatalogNumber, ccp => ccp.CatalogPart.ID,
                         (cc, table) =>
                         {
-                            return ComponentDataSource(cc, e_ComponentType.TeePart);
+                            return ComponentDataSource(cc, e_ComponentType.Tee);
                         },
                         (project, referenceDataStore, projectDataStore) =>
                         {
                             return project.ActiveCircuits().SelectMany(circuit => circuit.Connections)
-                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.TeePart))
+                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.Tee))
                                 .Distinct();
                         },
                         ValidatorFactory.MakeConditionalValidator(
@@ -209,12 +209,12 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                         ccp => ccp.CatalogNumber, ccp => ccp.CatalogPart.ID,
                         (cc, table) =>
                         {
-                            return ComponentDataSource(cc, e_ComponentType.EndTermination);
+                            return ComponentDataSource(cc, e_ComponentType.EndSeal);
                         },
                         (project, referenceDataStore, projectDataStore) =>
                         {
                             return project.ActiveCircuits().SelectMany(circuit => circuit.Connections)
-                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.EndTermination))
+                                .SelectMany(cxn => ComponentDataSource(cxn.ConnectionComponent, e_ComponentType.EndSeal))
                                 .Distinct();
                         },
                         ValidatorFactory.MakeConditionalValidator(

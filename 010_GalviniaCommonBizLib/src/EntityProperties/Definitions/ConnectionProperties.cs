@@ -58,7 +58,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             return new ValidationResult(valid, message); })));
 
                 yield return PropertyFactory.BooleanProperty(cxn => cxn.IsChannelAboveCenterline,
-                    ValidatorFactory.MakeOptionValidator(cxn => cxn.InstallationMethod.ID == (int)e_InstallationMethod.Channel, ValidatorType.None,
+                    ValidatorFactory.MakeOptionValidator(cxn => cxn.InstallationMethod.ID == (int)e_InstallationMethod.Channels, ValidatorType.None,
                         new Validator<Connection>((cxn, value, context) => new ValidationResult((!cxn.IsChannelAboveCenterline)!.Value, string.Empty))));
 
                 // A value is required. Heat-loss analysis, spiraling and Channel installation
@@ -82,7 +82,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                         ValidatorFactory.MakeConditionalValidator(cxn => cxn.InstallationMethod.EnumValue == e_InstallationMethod.Vsx,
                         new Validator<Connection>((cxn, value, context) => new ValidationResult(!cxn.IsParallelHeater, string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_IsParallelHeater_MustSelectSeriesForInstallationMethodFORMAT1, cxn.InstallationMethod.EnumValue.GetLocalizedDescription())))),
 
-                        ValidatorFactory.MakeConditionalValidator(cxn => cxn.InstallationMethod.EnumValue == e_InstallationMethod.Channel,
+                        ValidatorFactory.MakeConditionalValidator(cxn => cxn.InstallationMethod.EnumValue == e_InstallationMethod.Channels,
                         new Validator<Connection>((cxn, value, context) => new ValidationResult(cxn.IsParallelHeater, string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_IsParallelHeater_MustSelectParallelForInstallationMethodFORMAT1, cxn.InstallationMethod.EnumValue.GetLocalizedDescription()))))));
             }
         }
@@ -119,7 +119,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                     new Validator<Connection>((connection, value, context) => new ValidationResult(connection.StartUpAmbientTemp >= connection.MinAmbientTemp, ExternalMessages.UI_Validation_Connection_StartUpAmbientTemp_StartUpMustBeGreaterThanOrEqualToMin)),
                     new Validator<Connection>((connection, value, context) => new ValidationResult(connection.StartUpAmbientTemp <= connection.Circuit.MaintenanceTemp, ExternalMessages.UI_Validation_Connection_StartUpAmbientTemp_StartUpMustBeLessThanOrEqualToMaint))));
 
-                yield return PropertyFactory.UnitProperty(cxn => cxn.Wind, NumberType.Integer, UnitType.WindSpeed, ValidatorFactory.MakeCompoundValidator(ValidatorType.IsNotNull,
+                yield return PropertyFactory.UnitProperty(cxn => cxn.Wind, NumberType.Integer, UnitType.Speed, ValidatorFactory.MakeCompoundValidator(ValidatorType.IsNotNull,
                     ValidatorFactory.MakeUnitRangeValidator(cxn => cxn.Circuit.Project.Unit.GetUnitSystem(Connection.PropertyMembers.Wind), ComparisonRangeType.BetweenInclusive, 0m, 250m, 0m, 160m)));
 
                 yield return PropertyFactory.UnitProperty(cxn => cxn.NumberOfHeaterSets, NumberType.Integer, UnitType.None,
@@ -207,7 +207,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             // so an exposure of 122 fails.
                             var maint = (int)Math.Floor(maintTemp.Value);
                             var valid = cxn.MaxExposureTemp <= maint;
-                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_MaxExposureTemp_MustBeLessThanCableFamilyMaxMaintenanceTemp_FORMAT2, maint, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.English));
+                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_MaxExposureTemp_MustBeLessThanCableFamilyMaxMaintenanceTemp_FORMAT2, maint, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.Imperial));
                             return new ValidationResult(valid, message); })),
 
                         ValidatorFactory.MakeConditionalValidator(cxn => cxn.IsCableFamilyUserSelected && cxn.CableFamily != null,
@@ -218,7 +218,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             // voltage.
                             var maxExpo = cxn.CableFamily.GetMaxExposureTemp(cxn.Circuit, cxn.Circuit.Voltage);
                             var valid = cxn.MaxExposureTemp <= maxExpo;
-                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_CableFamily_MaxExposureTemp_FORMAT4, cxn.MaxExposureTemp, maxExpo, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.English) , "connection");
+                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_CableFamily_MaxExposureTemp_FORMAT4, cxn.MaxExposureTemp, maxExpo, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.Imperial) , "connection");
                             return new ValidationResult(valid, message); })),
 
                         new Validator<Connection>((cxn, value, context) => {
@@ -240,7 +240,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             // A null intermittent limit passes here; the next validator handles
                             // that case.
                             var valid = maxIntermittentExpo == null || cxn.MaxIntermittentExposure <= maxIntermittentExpo;
-                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_CableFamily_MaxExposureTemp_Intermittent_FORMAT4, cxn.MaxIntermittentExposure, maxIntermittentExpo, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.English), "connection");
+                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_CableFamily_MaxExposureTemp_Intermittent_FORMAT4, cxn.MaxIntermittentExposure, maxIntermittentExpo, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.Imperial), "connection");
                             return new ValidationResult(valid, message); })),
 
                         ValidatorFactory.MakeConditionalValidator(cxn => cxn.IsCableFamilyUserSelected && cxn.CableFamily != null,
@@ -255,7 +255,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             var isMetric = cxn.Circuit.Project.Unit.TemperatureMetric;
                             var maxExpo = cxn.CableFamily.GetMaxExposureTemp(cxn.Circuit, cxn.Circuit.Voltage);
                             var valid = cxn.MaxIntermittentExposure <= maxExpo;
-                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_CableFamily_MaxExposureTemp_FORMAT4, cxn.MaxIntermittentExposure, maxExpo, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.English), "connection");
+                            var message = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_CableFamily_MaxExposureTemp_FORMAT4, cxn.MaxIntermittentExposure, maxExpo, Galvinia.Common.Base.Units.UnitUtilities.GetUnitSymbol(Galvinia.Common.Base.Units.UnitType.Temperature, isMetric ? UnitSystem.Metric : UnitSystem.Imperial), "connection");
                             return new ValidationResult(valid, message); })
                         )
                     ));
@@ -344,7 +344,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                                                         }
                                                                         return new ValidationResult(valid, message); }),
 
-                                                                ValidatorFactory.MakeConditionalValidator(cxn => cxn.InstallationMethod.EnumValue == e_InstallationMethod.Aluminum,
+                                                                ValidatorFactory.MakeConditionalValidator(cxn => cxn.InstallationMethod.EnumValue == e_InstallationMethod.AluminumTape,
                                                                     new Validator<Connection>((cxn, value, context) => new ValidationResult(!cxn.CableFamily.IsVSX, string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Validation_Connection_IsVSX_CannotUseAluminumTapeFORMAT1, cxn.InstallationMethod.EnumValue.GetLocalizedDescription())))),
 
                                                                 ValidatorFactory.MakeConditionalValidator(cxn => cxn.InstallationMethod.EnumValue == e_InstallationMethod.Vsx,
@@ -381,7 +381,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                                                         if (maxStartTemp == null)
                                                                             return ValidationResult.Success;
 
-                                                                        var isAutoZone = cxn.Circuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC;
+                                                                        var isAutoZone = cxn.Circuit.Project.ElectricalStandardsAgency.EnumValue == e_ElectricalStandardsAgency.IEC_IECEx;
                                                                         // Breaker limit for the family. Under IEC the limit
                                                                         // is the family's amp value itself; otherwise it is
                                                                         // that value but never below 40. Example: a value of

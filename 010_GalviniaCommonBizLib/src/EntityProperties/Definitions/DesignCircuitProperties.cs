@@ -49,9 +49,9 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                 // Load and the two currents are formatted by the DesignSummary project
                 // preferences: load to one decimal in watts, currents with the current format in
                 // amps.
-                yield return PropertyFactory.UnitProperty(s => s.CircuitOperatingLoad, NumberType.OneDecimal, UnitType.Watts, ProjectPreferenceCategory.DesignSummary, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.CircuitOperatingCurrent, NumberType.Currents, UnitType.Amps, ProjectPreferenceCategory.DesignSummary, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.CircuitMaximumCurrent, NumberType.Currents, UnitType.Amps, ProjectPreferenceCategory.DesignSummary, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.CircuitOperatingLoad, NumberType.Decimal1, UnitType.Power, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.CircuitOperatingCurrent, NumberType.Decimal1, UnitType.Current, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.CircuitMaximumCurrent, NumberType.Decimal1, UnitType.Current, ProjectPreferenceCategory.General, ValidatorType.None);
                 // Heater length uses the factory's default formatting and units, unlike the load
                 // and currents above.
                 yield return PropertyFactory.UnitProperty(s => s.TotalCircuitHeaterLength, ValidatorType.None);

@@ -43,8 +43,8 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
             {
                 // Operating and maximum currents are results of the design, shown in amps with the
                 // DesignSummary preferences and not validated.
-                yield return PropertyFactory.UnitProperty(s => s.OperatingCurrent, NumberType.Currents, UnitType.Amps, ProjectPreferenceCategory.DesignSummary, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.MaximumCurrent, NumberType.Currents, UnitType.Amps, ProjectPreferenceCategory.DesignSummary, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.OperatingCurrent, NumberType.Decimal1, UnitType.Current, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.MaximumCurrent, NumberType.Decimal1, UnitType.Current, ProjectPreferenceCategory.General, ValidatorType.None);
             }
         }
 

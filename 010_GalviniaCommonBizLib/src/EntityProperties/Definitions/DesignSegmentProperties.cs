@@ -66,20 +66,20 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 
                 // HeatLoss and PowerOutput are Power values. The cable and allowance entries below
                 // are Length values. All of them take their display preference from LinearDensity.
-                yield return PropertyFactory.UnitProperty(s => s.HeatLoss, NumberType.Double, UnitType.Power, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.HeatLoss, NumberType.DecimalVariable2, UnitType.Power, ProjectPreferenceCategory.General, ValidatorType.None);
 
-                yield return PropertyFactory.UnitProperty(s => s.TotalCable, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.TotalCableForPipeOnly, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.TotalCable, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.TotalCableForPipeOnly, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
 
-                yield return PropertyFactory.UnitProperty(s => s.ValveAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.SupportAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.FlangeAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.PumpAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.MiscellaneousAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.ValveAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.SupportAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.FlangeAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.PumpAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.MiscellaneousAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
                 
-                yield return PropertyFactory.UnitProperty(s => s.TerminationAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.ConstructionAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.AdditionalPowerAllowance, NumberType.Double, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.TerminationAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.ConstructionAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.AdditionalPowerAllowance, NumberType.DecimalVariable2, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
 
                 #endregion
 
@@ -87,21 +87,21 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 
                 // SpiralRatio is the only entry declared as NumberType.Integer. All the others
                 // here are Double.
-                yield return PropertyFactory.UnitProperty(s => s.SpiralRatio, NumberType.Integer, UnitType.Length, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.PowerOutput, NumberType.Double, UnitType.Power, ProjectPreferenceCategory.LinearDensity, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.SpiralRatio, NumberType.Integer, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.PowerOutput, NumberType.DecimalVariable2, UnitType.Power, ProjectPreferenceCategory.General, ValidatorType.None);
                 // Temperature values convert through UnitType.Temperature and use the Temperature
                 // preference category.
-                yield return PropertyFactory.UnitProperty(s => s.OperatingCableTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.OperatingCableTempHigh, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.OperatingPipeTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.OperatingPipeTempHigh, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.MaxPipeTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.MaxCableTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.OperatingCableTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.OperatingCableTempHigh, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.OperatingPipeTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.OperatingPipeTempHigh, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.MaxPipeTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.MaxCableTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
 
                 // The K-value uses its own UnitType but shares the Temperature preference category
                 // with the mean temperature next to it.
-                yield return PropertyFactory.UnitProperty(s => s.PipeTouchingInsulationKValue, NumberType.Double, UnitType.KValue, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.PipeTouchingInsulationMeanTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.PipeTouchingInsulationKValue, NumberType.DecimalVariable2, UnitType.ThermalConductivity, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.PipeTouchingInsulationMeanTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
 
                 #endregion
 
@@ -109,10 +109,10 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 
                 // These Derived* results mirror the operating and maximum temperatures above, with
                 // the same unit settings.
-                yield return PropertyFactory.UnitProperty(s => s.DerivedOperatingCableTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.DerivedOperatingPipeTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.DerivedMaxPipeTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
-                yield return PropertyFactory.UnitProperty(s => s.DerivedMaxCableTemp, NumberType.Double, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.DerivedOperatingCableTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.DerivedOperatingPipeTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.DerivedMaxPipeTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.DerivedMaxCableTemp, NumberType.DecimalVariable2, UnitType.Temperature, ProjectPreferenceCategory.Temperature, ValidatorType.None);
 
                 #endregion
             }

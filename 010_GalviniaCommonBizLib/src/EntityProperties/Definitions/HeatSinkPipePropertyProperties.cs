@@ -162,7 +162,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                     .UnitProperty(
                         hspp => hspp.TotalWatts,
                         ValidatorFactory.MakeConditionalValidator(
-                            hspp => hspp.HeatSink.HeatSinkCableCalculation.EnumValue == e_HeatSinkCableCalculation.TotalWatts,
+                            hspp => hspp.HeatSink.HeatSinkCableCalculation.EnumValue == e_HeatSinkCableCalculation.SpecifyPower,
                             ValidatorFactory.MakeRangeValidator(
                                 0,
                                 1500)));

@@ -45,7 +45,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                     {
                         // Only heat sinks whose unit is equivalent to this one for the
                         // CableMaterial category count as duplicates.
-                        var useableUnitIds = heatSink.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.CableMaterial);
+                        var useableUnitIds = heatSink.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.HeatSink);
                         // A conflict needs a different HeatSinkID, so the record never clashes
                         // with itself when re-validated. It also needs the same ProjectID and an
                         // exact (case-sensitive) name match. For example, "HS1" and "hs1" can

@@ -37,7 +37,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 							// Equivalent units are taken for the TemperatureDifferential category;
 							// a pipe type whose unit is outside that set never counts as a
 							// duplicate.
-							var arrEquivalentUnits = pipeType.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.TemperatureDifferential);
+							var arrEquivalentUnits = pipeType.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.Temperature);
 
 							return new ValidationResult(
 								condition: !context.PipeTypes.Any(pt =>

@@ -88,7 +88,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                 // Duplicate names are only rejected among fluids whose unit is
                                 // equivalent to this fluid's unit for density, so the same name
                                 // may be used once per group of equivalent units.
-                                var equivalentUnits = processFluid.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.Density);
+                                var equivalentUnits = processFluid.Unit.GetEquivalentUnits(e_ApplicableUnitCategories.General);
 
                                 // Excluding the fluid's own ID lets a fluid that is already stored
                                 // revalidate without matching itself; the check is also limited to

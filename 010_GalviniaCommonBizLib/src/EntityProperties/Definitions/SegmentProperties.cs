@@ -239,16 +239,16 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 				yield return PropertyFactory.UnitProperty(s => s.PipeLength, ValidatorType.GreaterThanZero);
 
 				//................. SafetyFactor
-				yield return PropertyFactory.UnitProperty(s => s.SafetyFactor, NumberType.Ratio, UnitType.Ratio, ValidatorType.GreaterThanOrEqualToZero);
+				yield return PropertyFactory.UnitProperty(s => s.SafetyFactor, NumberType.Decimal2, UnitType.Ratio, ValidatorType.GreaterThanOrEqualToZero);
 
 				//................. TerminationAllowance
-				yield return PropertyFactory.UnitProperty(s => s.TerminationAllowance, NumberType.PipeLength, UnitType.PipeLength, ProjectPreferenceCategory.PipeLength, ValidatorType.GreaterThanOrEqualToZero);
+				yield return PropertyFactory.UnitProperty(s => s.TerminationAllowance, NumberType.DecimalVariable1, UnitType.Length, ProjectPreferenceCategory.Pipe, ValidatorType.GreaterThanOrEqualToZero);
 
 				//................. ConstructionAllowance
-				yield return PropertyFactory.UnitProperty(s => s.ConstructionAllowance, NumberType.PipeLength, UnitType.PipeLength, ProjectPreferenceCategory.PipeLength, ValidatorType.GreaterThanOrEqualToZero);
+				yield return PropertyFactory.UnitProperty(s => s.ConstructionAllowance, NumberType.DecimalVariable1, UnitType.Length, ProjectPreferenceCategory.Pipe, ValidatorType.GreaterThanOrEqualToZero);
 
 				//................. MiscAllowance
-				yield return PropertyFactory.UnitProperty(s => s.MiscAllowance, NumberType.PipeSpacing, UnitType.PipeLength, ProjectPreferenceCategory.PipeLength, ValidatorType.GreaterThanOrEqualToZero);
+				yield return PropertyFactory.UnitProperty(s => s.MiscAllowance, NumberType.DecimalVariable1, UnitType.Length, ProjectPreferenceCategory.Pipe, ValidatorType.GreaterThanOrEqualToZero);
 
 				//................. AdditionalPowerRequired
 				yield return PropertyFactory.UnitProperty(s => s.AdditionalPowerRequired, ValidatorFactory.MakeRangeValidator(0, 1500));
@@ -290,7 +290,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 										ValidatorFactory.MakeCompoundValidator(ValidatorType.IsNotNull,
 											new Validator<Segment>[]
 											{
-												ValidatorFactory.MakeConditionalValidator(s => s.InsulationSize.EnumValue == e_InsulationSize.Standard && s.PipeType != null && s.PipeSize != null && s.PipeTouchingInsulationDimension != null,
+												ValidatorFactory.MakeConditionalValidator(s => s.InsulationSize.EnumValue == e_InsulationSize.LineSized && s.PipeType != null && s.PipeSize != null && s.PipeTouchingInsulationDimension != null,
 												   new Validator<Segment>((segment, value, context) =>
 												   {
 													   bool b = true;

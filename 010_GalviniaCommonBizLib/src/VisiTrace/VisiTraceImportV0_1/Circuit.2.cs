@@ -106,7 +106,7 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
 					default:
 						if (!hasChildren)
 							ret.Add(VisiTraceExceptionFactory.VisiTraceException(e_VisiTraceException.FinalNodeMustBeTermination, null, null, names));
-						else if (node.e_NodeType == Base.e_NodeType.None)
+						else if (node.e_NodeType == Base.e_NodeType.Undefined)
 							ret.Add(VisiTraceExceptionFactory.VisiTraceException(e_VisiTraceException.InvalidNodeType, null, null, names));
 						break;
 				}

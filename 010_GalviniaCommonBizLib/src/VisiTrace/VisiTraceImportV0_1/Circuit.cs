@@ -103,23 +103,23 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
 					switch (this.temperatureControlTypeField)
 					{
 						case CircuitTemperatureControlType.AmbientSensed:
-							return e_TemperatureControl.AmbientSensing;
+							return e_TemperatureControl.AmbientSensed;
 						case CircuitTemperatureControlType.PipeSensed:
-							return e_TemperatureControl.PipeSensing;
+							return e_TemperatureControl.PipeSensed;
 						case CircuitTemperatureControlType.NoControl:
-							return e_TemperatureControl.NoElectronicControl;
+							return e_TemperatureControl.NoControl;
 						case CircuitTemperatureControlType.ControlLimitedDesign:
-							return e_TemperatureControl.ThermostatControlledAndLimited;
+							return e_TemperatureControl.ControlLimitedDesign;
 						case CircuitTemperatureControlType.AmbientProportionalControl:
-							return e_TemperatureControl.AmbientProportionalSwitchingControl;
+							return e_TemperatureControl.AmbientProportionalControl;
 						case CircuitTemperatureControlType.ControlledDesignWithoutLimiter:
-							return e_TemperatureControl.ThermostatControlledNoLimiter;
+							return e_TemperatureControl.ControlLimitedDesign_NoLimiter;
 						default:
 							throw new ArgumentOutOfRangeException();
 					}
 				}
 
-				return e_TemperatureControl.AmbientSensing;
+				return e_TemperatureControl.AmbientSensed;
 			}
 		}
 

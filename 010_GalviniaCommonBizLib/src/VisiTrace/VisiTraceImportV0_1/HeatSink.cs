@@ -91,7 +91,7 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
                     case HeatSinkHeatSinkType.Supports:
                         return e_HeatSinkType.Support;
                     default :
-                        return e_HeatSinkType.None;
+                        return e_HeatSinkType.Undefined;
                 }
             }
         }

@@ -63,25 +63,25 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
                 switch (proTraceType)
                 {
                     case NodeNodeType.Loop:
-                            return e_NodeType.LoopNode;
+                            return e_NodeType.Loop;
                     case NodeNodeType.Power:
                         switch (ChildSegments.Count())
                         {
                             case 1:
-                                return e_NodeType.PowerNode;
+                                return e_NodeType.Power;
                             case 2:
-                                return e_NodeType.PowerNodeParallel;
+                                return e_NodeType.ParallelPower;
                             case 3:
-                                return e_NodeType.PowerNodeSeries;
+                                return e_NodeType.Power;
                         }
                         break;
                     case NodeNodeType.Termination:
-                        return e_NodeType.TerminationNode;
+                        return e_NodeType.End;
                     case NodeNodeType.Normal:
                         switch (ChildSegments.Count())
                         {
                             case 1:
-                                return e_NodeType.TeeNode;
+                                return e_NodeType.TSplice;
                             case 2:
                                 return e_NodeType.StandardNode;
                         }
@@ -90,12 +90,12 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
                         switch (ChildSegments.Count())
                         {
                             case 1:
-                                return e_NodeType.ContinuationNode;
+                                return e_NodeType.Continuation;
                         }
                         break;
                 }
 
-                return e_NodeType.None;
+                return e_NodeType.Undefined;
             }
         }
 

@@ -35,8 +35,6 @@ namespace System.Diagnostics
         PhysicsSeriesSegmentLines,
         Sensor,
         VerboseOutput,
-        ControlRebind = UI_Binding,
-        Data = Data_DataContext,
 
         // Severity flags that DebugHelper.WriteLine tests one by one; above the values of the
         // categories, so no category carries one.

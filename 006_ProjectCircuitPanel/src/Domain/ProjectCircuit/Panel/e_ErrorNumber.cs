@@ -201,11 +201,5 @@ namespace Domain.ProjectCircuit.Panel
         NoAutoSelectableCableFamilyForPlasticPipe = 101007,
         [LocalizableDescription("e_ErrorNumber_WarningTimeToTemperatureIsLongerThanDesired")]
         WarningTimeToTemperatureIsLongerThanDesired = 101008,
-
-        // Names the V3 breaker-load check uses for the members above.
-        NoError = Success,
-        CableStartupCurrentLimitExceeded = StartupAmperage,
-        CableOperatingCurrentLimitExceeded = OperatingAmperage,
-        CircuitBreakerSizeExceeded = AmperageExceedsBreakerSize
     }
 }

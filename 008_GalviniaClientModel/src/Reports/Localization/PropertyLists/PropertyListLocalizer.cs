@@ -84,7 +84,7 @@ namespace Galvinia.Client.Model.Reports.Localization.PropertyLists
                 // The unit from the property metadata takes precedence over the unit set on the
                 // description, the reverse of the order GetPropertyValue uses.
                 UnitSpecification usSpecification = rpProperty.UnitSpecification ?? pdProperty.UnitSpecification;
-                if (bIncludeUnit && usSpecification != null && usSpecification.UnitType != UnitType.NotDefined)
+                if (bIncludeUnit && usSpecification != null && usSpecification.UnitType != UnitType.None)
                 {
                     return string.Format("{0} ({1})", rpProperty.Name, DataHelpers.UnitSpecifications.GetUnitSymbol(usSpecification, unit));
                 }

@@ -68,7 +68,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.ReportSpecific
             // unit symbol as arguments.
             string pipeLabel = string.Format(
                 StringLocalizer.LocalizeStringOrDefault("REPORT_ADDITIONALALLOWANCES_Pipe"),
-                UnitUtilities.FormatDouble(ReportObject.PipeSize.NominalDiameter, NumberType.PipeSize), UnitSpecifications.GetUnitSymbol(UnitSpecifications.GetUnit(PipeSize.PropertyMembers.NominalDiameter), Unit));
+                UnitUtilities.FormatDouble(ReportObject.PipeSize.NominalDiameter, NumberType.DecimalVariable2), UnitSpecifications.GetUnitSymbol(UnitSpecifications.GetUnit(PipeSize.PropertyMembers.NominalDiameter), Unit));
 
             // Total allocation equals pipe length times trace ratio times sets; for example 100 ×
             // 1.2 × 2 = 240.
@@ -78,9 +78,9 @@ namespace Galvinia.Client.Model.Reports.ReportSections.ReportSpecific
                 pipeLabel,
                 numberOfHeaterSets.ToString(),
                 string.Empty,
-                UnitUtilities.FormatDouble(spiralAdjustedTraceRatio, NumberType.Standard),
-                UnitUtilities.FormatDouble(ReportObject.PipeLength, NumberType.Standard),
-                UnitUtilities.FormatDouble(ReportObject.PipeLength * spiralAdjustedTraceRatio * numberOfHeaterSets, NumberType.Standard)
+                UnitUtilities.FormatDouble(spiralAdjustedTraceRatio, NumberType.DecimalVariable2),
+                UnitUtilities.FormatDouble(ReportObject.PipeLength, NumberType.DecimalVariable2),
+                UnitUtilities.FormatDouble(ReportObject.PipeLength * spiralAdjustedTraceRatio * numberOfHeaterSets, NumberType.DecimalVariable2)
                 );
             // RenderData has already advanced RowCount, so subtracting one points at the row just
             // written.
@@ -105,9 +105,9 @@ namespace Galvinia.Client.Model.Reports.ReportSections.ReportSpecific
                         heatSink.DisplayName,
                         shs.Quantity.ToString(),
                         pipeProperty.PipeSize.ToString(),
-                        UnitUtilities.FormatDouble(derivedProperties.HeatLossPerHeatSink, NumberType.Standard),
-                        UnitUtilities.FormatDouble(derivedProperties.AllocationPerHeatSink, NumberType.Standard),
-                        UnitUtilities.FormatDouble(derivedProperties.AllocationPerHeatSink * shs.Quantity, NumberType.Standard)
+                        UnitUtilities.FormatDouble(derivedProperties.HeatLossPerHeatSink, NumberType.DecimalVariable2),
+                        UnitUtilities.FormatDouble(derivedProperties.AllocationPerHeatSink, NumberType.DecimalVariable2),
+                        UnitUtilities.FormatDouble(derivedProperties.AllocationPerHeatSink * shs.Quantity, NumberType.DecimalVariable2)
                     );
                     FormatDefaultRow(activeWorksheet, iFirstDisplayRow + RowCount - 1);
                 }
@@ -124,7 +124,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.ReportSpecific
                 // The order here must match the values list above, since both are read by the same
                 // index.
                 var properties = new List<string>() { StandardDerivedProperties.ForSegments.MiscellaneousAllowance, StandardDerivedProperties.ForSegments.ForTerminations, StandardDerivedProperties.ForSegments.AdditionalPower, StandardDerivedProperties.ForSegments.TotalHeaterLength, };
-                values[2] = UnitUtilities.FormatDouble(ReportObject.DesignSegment.Segment.AdditionalPowerRequired, NumberType.Standard);
+                values[2] = UnitUtilities.FormatDouble(ReportObject.DesignSegment.Segment.AdditionalPowerRequired, NumberType.DecimalVariable2);
 
                 List<string> displayNames;
                 List<string> displayValues;

@@ -105,11 +105,11 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
 
 
                             }
-                        case (int)e_ElectricalStandardsAgency.IECEx:
+                        case (int)e_ElectricalStandardsAgency.IEC_IECEx:
                             {
                                 return ImageProvider.IEC_Logo;
                             }
-                        case (int)e_ElectricalStandardsAgency.NEC:
+                        case (int)e_ElectricalStandardsAgency.NEC_Divisions:
                         case (int)e_ElectricalStandardsAgency.UL:
                             {
                                 return ImageProvider.NEC_Logo;
@@ -509,7 +509,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
 
                             case SpecialProperty_IsOverSized:
                                 {
-                                    return oDesignMIQHeater.DesignSegments.Any(ds => ds.Segment.InsulationSize.EnumValue == e_InsulationSize.NA).ToYesNo();
+                                    return oDesignMIQHeater.DesignSegments.Any(ds => ds.Segment.InsulationSize.EnumValue == e_InsulationSize.None).ToYesNo();
                                 }
 
                             // Approvals standard info
@@ -581,10 +581,10 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
                                                 return "ATEX";                                          
                                             }
 
-                                        case e_ElectricalStandardsAgency.IECEx:
+                                        case e_ElectricalStandardsAgency.IEC_IECEx:
                                             return "IECEx";
 
-                                        case e_ElectricalStandardsAgency.NEC:
+                                        case e_ElectricalStandardsAgency.NEC_Divisions:
                                         case e_ElectricalStandardsAgency.UL:
                                             return "FM - " + oProject.ElectricalStandardsAgency.DisplayName;
 

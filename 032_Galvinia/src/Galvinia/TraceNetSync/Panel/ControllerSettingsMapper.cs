@@ -8,7 +8,7 @@ namespace Galvinia.TraceNetSync.Panel
     /// </summary>
     public class SensorConnection
     {
-        public SensorConnection(int sensorID, string sensorType, int address, int subAddress, Enumerations.RtdMode mode = Enumerations.RtdMode.standard)
+        public SensorConnection(int sensorID, string sensorType, int address, int subAddress, Enumerations.RtdMode mode = Enumerations.RtdMode.inLine)
         {
             ID = sensorID;
             Type = sensorType;

@@ -416,7 +416,7 @@ namespace Galvinia.TraceNetSync.Panel
                     // An unknown mode text falls back to standard mode.
                     if (!sensorModeMap.TryGetValue(sensorsWorksheet.Cells[sensorModeColumn, r].Data?.ToString(), out mode))
                     {
-                        mode = RtdMode.standard;
+                        mode = RtdMode.inLine;
                     }
                     sensorConnections.Add(id, new SensorConnection(id, type, canAddress, canSubAddress, mode));
                 }

@@ -47,6 +47,7 @@ namespace Galvinia.TraceNetSync.Panel {
 			sensorsWorksheet.Cells[sensorTypeColumn, index].Data = "OWRTD";
 			sensorsWorksheet.Cells[sensorCANAddressColumn, index].Data = CANAddress;
 			sensorsWorksheet.Cells[sensorCANSubAddressColumn, index].Data = CANSubAddress;
+			sensorsWorksheet.Cells[sensorModeColumn, index].Data = Properties.Resources.standardModeItem;
 			endInit();
 			suspendOnCellChangedEventHandler(false);
 			validateRow(sensorsWorksheet, index, rowCount);

@@ -334,12 +334,12 @@ namespace Galvinia.TraceNetSync.Panel
             // items list and a key here.
             sensorModeMap = new Dictionary<string, RtdMode>(StringComparer.OrdinalIgnoreCase)
             {
-                { Resources.standardModeItem, RtdMode.Standard },
-                { Resources.ambientModeItem, RtdMode.Ambient },
-                { Resources.mode1ModeItem, RtdMode.Mode1 },
-                { Resources.mode2ModeItem, RtdMode.Mode2 },
-                { Resources.mode3ModeItem, RtdMode.Mode3 },
-                { Resources.mode4ModeItem, RtdMode.Mode4 }
+                { Resources.standardModeItem, RtdMode.inLine },
+                { Resources.ambientModeItem, RtdMode.ambient },
+                { Resources.mode1ModeItem, RtdMode.boilerMonitor },
+                { Resources.mode2ModeItem, RtdMode.alarmLimit },
+                { Resources.mode3ModeItem, RtdMode.tripLimit },
+                { Resources.mode4ModeItem, RtdMode.limitControl }
             };
 
             IOMForceOnItems = new List<string>()

@@ -2,8 +2,7 @@ namespace Galvinia.TraceNetSync.Panel.Enumerations
 {
     /// <summary>
     /// What an RTD is used for. Saved by name ("mode" in config.json). Files without a mode read
-    /// as 0, the in-line (standard) control RTD. The capitalised names are the ones the sensor
-    /// mode dropdown uses, aliases of the same values.
+    /// as 0, the in-line (standard) control RTD. One name a value: the name is what is saved.
     /// </summary>
     public enum RtdMode
     {
@@ -12,14 +11,6 @@ namespace Galvinia.TraceNetSync.Panel.Enumerations
         boilerMonitor = 2,
         alarmLimit = 3,
         tripLimit = 4,
-        limitControl = 5,
-
-        standard = inLine,
-        Standard = inLine,
-        Ambient = ambient,
-        Mode1 = boilerMonitor,
-        Mode2 = alarmLimit,
-        Mode3 = tripLimit,
-        Mode4 = limitControl
+        limitControl = 5
     }
 }
