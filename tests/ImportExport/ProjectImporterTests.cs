@@ -3,6 +3,7 @@ using System.Data.Linq;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using Galvinia.Common.Base;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.ImportExportObjects.Models;
 using Xunit;
@@ -102,6 +103,50 @@ namespace Galvinia.Tests.ImportExport
             Assert.Equal(new[] { "S-1", "S-2" }, segments.Select(s => s.SegmentName));
             Assert.Equal(container.Project.ProjectName, imported.Project.ProjectName);
             Assert.Equal("2020-01-02", imported.Project.Remarks);
+        }
+
+        // Enum fields travel as their values: a value whose enum had several names for it (the
+        // cable-family, node-type, control and status names) reads back as the same member.
+        [Fact]
+        public void EnumValuesReadBackAsTheSameMembers()
+        {
+            ProjectContainer container = NewContainer();
+            Project project = container.Project;
+            project.ElectricalStandardsAgencyID = (int)e_ElectricalStandardsAgency.IEC_IECEx;
+            project.AluminumTapeID = (int)e_AluminumTape.AL30H_Only;
+            Circuit circuit = project.Circuits.Single();
+            circuit.AnalysisTypeID = (int)e_AnalysisType.HeatUp;
+            circuit.TemperatureControlTypeID = (int)e_TemperatureControl.ControlLimitedDesign;
+            circuit.CircuitConfigurationID = (int)e_CircuitConfiguration.ThreePhaseWye;
+            Connection connection = circuit.Connections.Single();
+            connection.CableFamilyID = (int)e_CableFamily.HTEK_3C_BN;
+            connection.InstallationMethodID = (int)e_InstallationMethod.AluminumTape;
+            connection.ChemicalExposureID = (int)e_ChemicalExposure.Organics;
+            connection.ConnectionComponent.ComponentControlTypeSelectionID = (int)e_ComponentControlTypeSelection.MechanicalThermostat;
+            foreach (Segment segment in connection.Segments)
+                segment.InsulationSizeID = (int)e_InsulationSize.UserDefined;
+            container.Nodes[1].NodeTypeID = (int)e_NodeType.TSplice;
+            container.DesignCircuits.Single().DesignStatusID = (int)e_CircuitDesignStatus.DesignInvalidated;
+            project.ProjectConfiguration.ProjectDefaultTagNames.Single().DefaultTagFieldID = (int)e_DefaultTagField.Thermostat;
+
+            IProjectContainer imported = new ProjectImporter().Import(Write(container), Xslt);
+
+            Project readProject = imported.Project;
+            Circuit readCircuit = readProject.Circuits.Single();
+            Connection readConnection = readCircuit.Connections.Single();
+            Assert.Equal(e_ElectricalStandardsAgency.IEC_IECEx, (e_ElectricalStandardsAgency)readProject.ElectricalStandardsAgencyID);
+            Assert.Equal(e_AluminumTape.AL30H_Only, (e_AluminumTape)readProject.AluminumTapeID);
+            Assert.Equal(e_AnalysisType.HeatUp, (e_AnalysisType)readCircuit.AnalysisTypeID);
+            Assert.Equal(e_TemperatureControl.ControlLimitedDesign, (e_TemperatureControl)readCircuit.TemperatureControlTypeID);
+            Assert.Equal(e_CircuitConfiguration.ThreePhaseWye, (e_CircuitConfiguration)readCircuit.CircuitConfigurationID);
+            Assert.Equal(e_CableFamily.HTEK_3C_BN, (e_CableFamily?)readConnection.CableFamilyID);
+            Assert.Equal(e_InstallationMethod.AluminumTape, (e_InstallationMethod)readConnection.InstallationMethodID);
+            Assert.Equal(e_ChemicalExposure.Organics, (e_ChemicalExposure)readConnection.ChemicalExposureID);
+            Assert.Equal(e_ComponentControlTypeSelection.MechanicalThermostat, (e_ComponentControlTypeSelection?)readConnection.ConnectionComponent.ComponentControlTypeSelectionID);
+            Assert.All(readConnection.Segments, s => Assert.Equal(e_InsulationSize.UserDefined, (e_InsulationSize)s.InsulationSizeID));
+            Assert.Equal(new[] { e_NodeType.Power, e_NodeType.TSplice, e_NodeType.Power }.Select(t => (int)t), imported.Nodes.Select(n => n.NodeTypeID));
+            Assert.Equal(e_CircuitDesignStatus.DesignInvalidated, (e_CircuitDesignStatus)imported.DesignCircuits.Single().DesignStatusID);
+            Assert.Equal(e_DefaultTagField.Thermostat, (e_DefaultTagField)readProject.ProjectConfiguration.ProjectDefaultTagNames.Single().DefaultTagFieldID);
         }
 
         [Fact]
