@@ -75,11 +75,11 @@ namespace Galvinia.Server.Tools.DBTool
             if (oParameters.Environment == e_EnvironmentType.Local)
             {
                 sConfigurationTable = ConfigurationManager.AppSettings["LocalConfigurationTable"];
-            }   // End of if (oParameters.Environment == e_EnvironmentType.eLocal)
+            }   // End of if (oParameters.Environment == e_EnvironmentType.Local)
             else if (oParameters.Environment == e_EnvironmentType.Global)
             {
                 sConfigurationTable = ConfigurationManager.AppSettings["GlobalConfigurationTable"];
-            }   // End of if (oParameters.Environment == e_EnvironmentType.eGlobal)
+            }   // End of if (oParameters.Environment == e_EnvironmentType.Global)
 
             try
             {
@@ -293,7 +293,7 @@ namespace Galvinia.Server.Tools.DBTool
                 {
                     // Do not need to update the metadata for GLOBAL database.
                     return;
-                }   // End of if (oParameters.Environment == e_EnvironmentType.eGlobal)
+                }   // End of if (oParameters.Environment == e_EnvironmentType.Global)
 
                 if (oParameters.RunForServer)
                 {

@@ -174,7 +174,7 @@ namespace Galvinia.Common.DataAccess
         /// <summary>
         /// Returns a deferred query, so oContext must stay undisposed until it is enumerated. For
         /// HotOilPipe and PowerVessel every row is offered. For any other type, the row whose ID
-        /// equals (int)e_HeatSinkCableCalculation.Value is left out. Both paths order by ID. Keep
+        /// equals (int)e_HeatSinkCableCalculation.Undefined is left out. Both paths order by ID. Keep
         /// the two types in step with HeatSinkType.IsHeatLossCalculationSupported.
         /// </summary>
         public static IOrderedQueryable<HeatSinkCableCalculation> GetHeatSinkCableCalculationForHeatSinkType(

@@ -165,7 +165,7 @@ namespace Galvinia.Common.DataAccess
 	    }
 
 	    /// <summary>
-	    /// True only for e_InstallationMethod.Tape.
+	    /// True only for e_InstallationMethod.AluminumTape.
 	    /// </summary>
 	    public bool IsAluminumTape
 	    {

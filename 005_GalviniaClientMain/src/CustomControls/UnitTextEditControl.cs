@@ -18,8 +18,7 @@ namespace Galvinia.Client.Main.CustomControls
         private string _BindingDataMember
         {
             // Builds the binding data member from the preference category's enum name plus
-            // "UnitSystem". A category named Length gives "LengthUnitSystem". The name is the first
-            // declared for the value, since the category's other names are aliases of it.
+            // "UnitSystem". A category named Length gives "LengthUnitSystem".
             get { return _ProjectPreference.GetCanonicalName() + _BindingPropertyName; }
         }
 
