@@ -174,7 +174,7 @@ namespace Galvinia.Common.DataAccess
         /// <summary>
         /// Returns a deferred query, so oContext must stay undisposed until it is enumerated. For
         /// HotOilPipe and PowerVessel every row is offered. For any other type, the row whose ID
-        /// equals (int)e_HeatSinkCableCalculation.Value is left out. Both paths order by ID. Keep
+        /// equals (int)e_HeatSinkCableCalculation.Undefined is left out. Both paths order by ID. Keep
         /// the two types in step with HeatSinkType.IsHeatLossCalculationSupported.
         /// </summary>
         public static IOrderedQueryable<HeatSinkCableCalculation> GetHeatSinkCableCalculationForHeatSinkType(
@@ -182,7 +182,7 @@ namespace Galvinia.Common.DataAccess
         {
             if (eHeatSinkType.ValueIn(e_HeatSinkType.HotOilPipe, e_HeatSinkType.PowerVessel))
                 return oContext.HeatSinkCableCalculations.OrderBy(hscc => hscc.HeatSinkCableCalculationID);
-            return oContext.HeatSinkCableCalculations.Where(hscc => hscc.HeatSinkCableCalculationID != (int)e_HeatSinkCableCalculation.Value)
+            return oContext.HeatSinkCableCalculations.Where(hscc => hscc.HeatSinkCableCalculationID != (int)e_HeatSinkCableCalculation.Undefined)
                 .OrderBy(hscc => hscc.HeatSinkCableCalculationID);
         }
 
