@@ -131,7 +131,7 @@ namespace Galvinia.Client.Main
 		}
         private void SetHeader()
         {
-            string headerCaption = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Message_AppHeader, DomainProjectContext.ProjectDataStore.Project.ProjectName);
+            string headerCaption = string.Format(CultureInfo.CurrentCulture, ExternalMessages.UI_Message_AppHeader, DomainProjectContext.ProjectDataStore.Project.ProjectName, DomainProjectContext.ProjectDataStore.Project.ProjectNumber);
             Text = headerCaption + " -  " + DomainProjectContext.Agent.DatabaseName;
         }
 

@@ -30,7 +30,7 @@ using NodeTypes = Galvinia.Common.Base.e_NodeType;
 
 namespace Galvinia.Client.Model
 {
-	public class DomainObjectHeatTraceContext : DomainObjectProjectContext, IHeatTraceContext, IDomainObjectRegulatedEntityContext
+	public class DomainObjectHeatTraceContext : DomainObjectProjectContext, IHeatTraceContext, IDomainObjectRegulatedEntityContext, IRegulatedEntityContext
     {
         #region Properties
 

@@ -441,7 +441,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			m_bindTemperatureControlType.DataSource =
 				CircuitProperties.Default.GetDataSourceList(ModelContext.Circuit,
 															ReferenceDataStore.TemperatureControlTypes).OrderBy(
-																dc => dc.SortOrder);
+																dc => dc.SortOrder).ToList();
 			m_bindChemicalExposure.DataSource = ReferenceDataStore.ChemicalExposures;
 
 			if (ModelContext.Circuit != null)

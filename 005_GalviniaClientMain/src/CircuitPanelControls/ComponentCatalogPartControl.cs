@@ -188,7 +188,11 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			var imageProperty = ComponentType == e_ComponentType.End
 				? ConnectionComponent.CustomPropertyMembers.UnderTheInsulationEndSeal + ".Image"
 				: m_ePropertyMember + ".CatalogPart.Image";
-			m_picCatalogPart.DataBindings.Add( "Image", m_bindConnectionComponent, imageProperty, true );
+			// Mono's BindingSource gives no currency manager for a path of two steps ("Kit.CatalogPart"), so the
+			// first step gets a binding source of its own.
+			var imageStep = imageProperty.IndexOf( '.' );
+			m_picCatalogPart.DataBindings.Add( "Image", new BindingSource( m_bindConnectionComponent, imageProperty.Substring( 0, imageStep ) ),
+				imageProperty.Substring( imageStep + 1 ), true );
 
 			// The bindings must exist before base.ParentForm_Load and Rebind run, so that the
 			// first data load fills them.

@@ -190,10 +190,13 @@ namespace Galvinia.Common.BizLib.EntityProperties
 
             // Get list value from <see cref="TListEntity"/>
             this.ListValuePropertyInfo = listValuePropertySelector.PropertySelectorExpressionToPropertyInfo();
+            // A value read through a reference (ccp => ccp.CatalogPart.ID) keeps the property it ends on, and its
+            // value is read through the whole selector.
             if (this.ListValuePropertyInfo.DeclaringType != this.ListType)
             {
-                this.ListValuePropertyInfo = this.ListType.GetProperties().Single(property => property.Name == this.ListValuePropertyInfo.Name);
+                this.ListValuePropertyInfo = this.ListType.GetProperties().SingleOrDefault(property => property.Name == this.ListValuePropertyInfo.Name) ?? this.ListValuePropertyInfo;
             }
+            var listValue = listValuePropertySelector.Compile();
 
             this.GetDataSource = dataSourceSelector;
             this.GetProjectApplicableDataSource = (project, referenceDataStore, projectDataStore) =>
@@ -216,7 +219,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
 
                     // Equals runs on the key read from the current record, so a null key throws,
                     // and a boxed int never equals a boxed long of the same number.
-                    return this.ListValuePropertyInfo.GetValue(current).Equals(val);
+                    return listValue(current).Equals(val);
                 };
 
             this.SetValue = (entity, val, context) =>
@@ -227,7 +230,7 @@ namespace Galvinia.Common.BizLib.EntityProperties
                 TListEntity selected = this.GetDataSource(
                         (TEntity)entity,
                         context.GetTable<TListEntity>()).SingleOrDefault(
-                    listEntity => this.ListValuePropertyInfo.GetValue(listEntity).Equals(val));
+                    listEntity => listValue(listEntity).Equals(val));
                 bool result = selected != null;
                 // The field is set even when no candidate matched, so a failed lookup clears the
                 // reference to null while still returning false.

@@ -167,8 +167,13 @@ namespace DevExpress.Utils
             if (value == null || value is DBNull) return string.Empty;
             if (value is IFormattable f && formatType != FormatType.None && !string.IsNullOrEmpty(formatString))
             {
-                if (formatString.Contains("{")) return string.Format(Format, formatString, value);
-                return f.ToString(formatString, Format);
+                // A format string the value's type has no use for ("d" for a decimal) leaves the plain text.
+                try
+                {
+                    if (formatString.Contains("{")) return string.Format(Format, formatString, value);
+                    return f.ToString(formatString, Format);
+                }
+                catch (FormatException) { }
             }
             if (!string.IsNullOrEmpty(formatString) && formatString.Contains("{")) return string.Format(Format, formatString, value);
             return Convert.ToString(value, Format ?? System.Globalization.CultureInfo.CurrentCulture);

@@ -103,7 +103,14 @@ namespace DevExpress.XtraLayout
             => (root?.Descendants() ?? Enumerable.Empty<BaseLayoutItem>()).Concat(HiddenItems.SelectMany(i => i.Descendants()));
 
         void ISupportInitialize.BeginInit() => initializing = true;
-        void ISupportInitialize.EndInit() { initializing = false; Relayout(); }
+        void ISupportInitialize.EndInit()
+        {
+            initializing = false;
+            Relayout();
+            InitializingBindings.HandOn(this, () => OnBindingContextChanged(EventArgs.Empty));
+        }
+
+        public override BindingContext BindingContext { get => initializing ? null : base.BindingContext; set => base.BindingContext = value; }
 
         /// <summary>Lays the items out again (after a change of items, sizes or visibility).</summary>
         internal void Relayout()

@@ -128,7 +128,15 @@ namespace DevExpress.XtraTab
             if (e.TabPage is XtraTabPage page && !page.PageEnabled) e.Cancel = true;
         }
 
-        void ISupportInitialize.BeginInit() => SuspendLayout();
-        void ISupportInitialize.EndInit() => ResumeLayout();
+        bool initializing;
+        void ISupportInitialize.BeginInit() { initializing = true; SuspendLayout(); }
+        void ISupportInitialize.EndInit()
+        {
+            initializing = false;
+            ResumeLayout();
+            InitializingBindings.HandOn(this, () => OnBindingContextChanged(EventArgs.Empty));
+        }
+
+        public override BindingContext BindingContext { get => initializing ? null : base.BindingContext; set => base.BindingContext = value; }
     }
 }
