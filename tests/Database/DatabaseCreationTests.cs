@@ -113,13 +113,13 @@ namespace Galvinia.Tests.Database
         public void ToolCreatesTheClientDatabaseAtTheNewestUpdateEntry()
         {
             Assert.True(f.CreateResult == 0, f.CreateOutput);
-            Assert.Equal("6.1.21.14", f.Tool.LatestUpdateEntryVersion());
-            Assert.Equal("6.1.21.14", f.Setting("CompuTrace", "DatabaseSchemaVersion"));
+            Assert.Equal(AssemblyConstants.REVISION_VERSION, f.Tool.LatestUpdateEntryVersion());
+            Assert.Equal(AssemblyConstants.REVISION_VERSION, f.Setting("CompuTrace", "DatabaseSchemaVersion"));
             Assert.Equal(AssemblyConstants.COLLABORATION_COMPATIBILITY_REVISION_STRING, f.Setting("CompuTrace", "CollaborationCompatibilityRevision"));
             Assert.Equal("Client", f.Setting("CompuTrace", "DatabaseType"));
 
             Assert.Equal(0, f.Run(out string output, "/version", "/catalog:CompuTrace"));
-            Assert.Contains("6.1.21.14", output);
+            Assert.Contains(AssemblyConstants.REVISION_VERSION, output);
         }
 
         [Fact]
@@ -138,7 +138,7 @@ namespace Galvinia.Tests.Database
 
             Assert.Equal(0, f.Run(out _, "/upgrade", "/catalog:CompuTraceOld"));
 
-            Assert.Equal("6.1.21.14", f.Setting("CompuTraceOld", "DatabaseSchemaVersion"));
+            Assert.Equal(AssemblyConstants.REVISION_VERSION, f.Setting("CompuTraceOld", "DatabaseSchemaVersion"));
             Assert.Equal("14", f.Setting("CompuTraceOld", "CollaborationCompatibilityRevision"));
         }
 

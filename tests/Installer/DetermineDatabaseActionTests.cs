@@ -58,7 +58,7 @@ namespace Galvinia.Tests.Installer
         [Fact]
         public void ActionFollowsTheDatabaseFound()
         {
-            Assert.Equal("NoUpdateRequired|6.1.21.14|Version 6.1.<font color=\"gray\">21.14</font>", Decide(server, "CompuTrace"));
+            Assert.Equal("NoUpdateRequired|6.1.21.11600|Version 6.1.<font color=\"gray\">21.11600</font>", Decide(server, "CompuTrace"));
             Assert.Equal("CreateDatabase||", Decide(server, "NoSuchDatabase"));
         }
 
