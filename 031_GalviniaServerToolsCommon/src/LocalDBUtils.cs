@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
@@ -22,6 +23,11 @@ namespace Galvinia.Server.Tools.Common
         };
 
         /// <summary>
+        /// The LocalDB instance and its login; the appSetting LocalDBConnection puts another server in its place.
+        /// </summary>
+        private static string Instance => ConfigurationManager.AppSettings["LocalDBConnection"] ?? "Data Source=(LocalDB)\\v11.0;Integrated Security=True";
+
+        /// <summary>
         /// The file is expected as &lt;dbName&gt;.mdf in the user configuration folder, and Initial
         /// Catalog equals dbName. deleteIfExists has no effect here.
         /// </summary>
@@ -33,7 +39,7 @@ namespace Galvinia.Server.Tools.Common
             string attachableDBFileName = System.IO.Path.Combine(ApplicationConfiguration.GetUserConfigurationFilePath(), dbFileName);
 
             return string.Format(CultureInfo.InvariantCulture,
-                "Data Source=(LocalDB)\\v11.0;AttachDBFileName={1};Initial Catalog={0};Integrated Security=True;", dbName, attachableDBFileName);
+                Instance + ";AttachDBFileName={1};Initial Catalog={0};", dbName, attachableDBFileName);
         }
 
         /// <summary>
@@ -52,7 +58,7 @@ namespace Galvinia.Server.Tools.Common
         /// </summary>
         public static SqlConnection GetGenericLocalDBConnection()
         {
-            SqlConnection conn = new SqlConnection(string.Format(CultureInfo.InvariantCulture, "Data Source=(LocalDB)\\v11.0;Integrated Security=True"));
+            SqlConnection conn = new SqlConnection(Instance);
             conn.Open();
             return conn;
         }
@@ -223,8 +229,7 @@ namespace Galvinia.Server.Tools.Common
         {
             try
             {
-                using (SqlConnection conn = new SqlConnection(string.Format(CultureInfo.InvariantCulture,
-                "Data Source=(LocalDB)\\v11.0;Initial Catalog=master;Integrated Security=True")))
+                using (SqlConnection conn = new SqlConnection(Instance + ";Initial Catalog=master"))
                 {
                     conn.Open();
                     SqlCommand cmd = conn.CreateCommand();
@@ -257,8 +262,7 @@ namespace Galvinia.Server.Tools.Common
         {
             try
             {
-                using (SqlConnection conn = new SqlConnection(string.Format(CultureInfo.InvariantCulture,
-                "Data Source=(LocalDB)\\v11.0;Initial Catalog=master;Integrated Security=True")))
+                using (SqlConnection conn = new SqlConnection(Instance + ";Initial Catalog=master"))
                 {
                     conn.Open();
                     SqlCommand cmd = conn.CreateCommand();
