@@ -6,7 +6,15 @@
    appears nowhere else in this file, and the file ends with one.
    Tables, keys, indexes and relations follow the Entity Framework model (020 ComputraceEntities) and the Dapper
    read models (019 DataModels); the reference rows are what the programs read.
+   A database of the same name is dropped first: only /recreate gets that far with one, the other actions stop at
+   the tool's exists check.
 */
+IF DB_ID(N'@DatabaseNameFromWizard') IS NOT NULL
+BEGIN
+    ALTER DATABASE [@DatabaseNameFromWizard] SET SINGLE_USER WITH ROLLBACK IMMEDIATE
+    DROP DATABASE [@DatabaseNameFromWizard]
+END
+GO
 CREATE DATABASE [@DatabaseNameFromWizard] --@LocalDBInfo
 GO
 --@SQLInstallOnly ALTER DATABASE [@DatabaseNameFromWizard] SET RECOVERY SIMPLE

@@ -21,6 +21,9 @@ namespace Galvinia.Server.Tools.DBTool
         {
             try
             {
+                // A first run may come before anything has made the user configuration folder.
+                Directory.CreateDirectory(ApplicationConfiguration.GetUserConfigurationFilePath());
+
                 // The StreamWriter overwrites the file, so the log only ever holds the last
                 // message written.
                 using (StreamWriter oLogWriter = new StreamWriter(Path.Combine(ApplicationConfiguration.GetUserConfigurationFilePath(), m_sLogFile)))

@@ -133,9 +133,9 @@ namespace Galvinia.Collaboration.Client
             var srvName = connectionStringInfo.DataSource;
             var cmdCatalog = "/catalog:" + connectionStringInfo.InitialCatalog;
             var cmdServer = "/server:" + srvName;
-            var cmdIntAuth = "/authentication:" + true.ToString();
-            var cmdUser = "/user:";
-            var cmdPassword = "/password:";
+            var cmdIntAuth = "/authentication:" + connectionStringInfo.IntegratedSecurity.ToString();
+            var cmdUser = "/user:" + connectionStringInfo.UserID;
+            var cmdPassword = "/password:" + connectionStringInfo.Password;
             var cmdAllTables = "/all";
             var cmdQuiet = "/quiet:";
             var cmdCreateSyncDBExtras = "/creatingsyncdb";

@@ -61,12 +61,16 @@ namespace Galvinia.Collaboration.Service.WindowsServiceHost
             // Server is passed as ServerName\InstanceName, taken from the project database
             // connection string.
             string server = "/server:" + databaseInfo.ConnectionParameters.ServerName + "\\" + databaseInfo.ConnectionParameters.InstanceName;
-            string auth = "/authentication:True";
-            string integratedInstallation = "/installintegrated:True";
+            // The login is the project database's: Windows authentication installs integrated,
+            // a SQL login installs as its user.
+            bool integrated = databaseInfo.ConnectionParameters.UseIntegratedSecurity;
+            string auth = "/authentication:" + integrated;
+            string integratedInstallation = integrated ? "/installintegrated:True" : "/installuser:" + databaseInfo.ConnectionParameters.UserID;
             string user = "/user:" + databaseInfo.ConnectionParameters.UserID;
             string pass = "/password:" + databaseInfo.ConnectionParameters.Password;
 
-            global::Galvinia.Server.Tools.DBTool.Program.Main(new String[] { catalog, server, auth, integratedInstallation, user, pass, "/environment:local", "/all", "/collabserver" });
+            // "/collabserver" comes first, so the catalog, server and login given here override its defaults.
+            global::Galvinia.Server.Tools.DBTool.Program.Main(new String[] { "/collabserver", catalog, server, auth, integratedInstallation, user, pass, "/environment:local", "/all" });
         }
 
         public static void UpdateDatabase()

@@ -520,15 +520,16 @@ END
          return GetDatabaseVersion( oConnection, strConfigurationTable, null );
       }
       public static Version GetDatabaseVersion( SqlConnection oConnection, string strConfigurationTable, SqlTransaction oTransaction ) {
-         // Version reads are refused while NOCOUNT is on for the session.
-         if ( !VerifyNoCountOff( oConnection, oTransaction ) ) {
-            throw new InvalidOperationException( "SET NOCOUNT is ON for this connection.  Please check the server settings to ensure that this setting is unchecked." );
-         }
-
          string strQuery;
          strQuery = "SELECT [configuration_value] FROM [dbo].[" + strConfigurationTable + "] WHERE [configuration_name]='DatabaseSchemaVersion'";
 
          try {
+            // Version reads are refused while NOCOUNT is on for the session. The check opens the
+            // connection, so a database that can't be opened is reported by the catch below.
+            if ( !VerifyNoCountOff( oConnection, oTransaction ) ) {
+               throw new InvalidOperationException( "SET NOCOUNT is ON for this connection.  Please check the server settings to ensure that this setting is unchecked." );
+            }
+
             if ( oConnection.State.ValueIn( ConnectionState.Closed, ConnectionState.Broken ) ) {
                oConnection.Open();
             }

@@ -237,7 +237,9 @@ namespace Galvinia.Server.Tools.Common
                             return;
                         SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(collabServerConnectionString);
                         this.Server = builder.DataSource;
-                        this.Authentication = Boolean.TrueString;
+                        this.Authentication = builder.IntegratedSecurity.ToString();
+                        this.RunasUser = builder.UserID;
+                        this.RunasPassword = builder.Password;
                         this.Catalog = builder.InitialCatalog;
                         this.RunForServer = true;
                     }

@@ -138,14 +138,15 @@ namespace Galvinia.Tests.Collaboration
                 DateTime.UtcNow, connection.LocalProjectDatabase);
         }
 
-        /// <summary>A sync agent of the current user, whom a local agent enters in a new sync database.</summary>
+        /// <summary>
+        /// A sync agent of the current user from the agent factory, which makes the connection's sync database
+        /// through the database tool (with the connection's SQL login) and enters the user in it.
+        /// </summary>
         SyncAgent Agent()
         {
-            CreateDatabase(sqlPort, connection.LocalProjectDatabase.DatabaseName);
             var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
             var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
-            var local = (AAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore());
-            return new SyncAgent(new CollaborationClient(installation, connection), factory, local.CurrentUser);
+            return (SyncAgent)new AgentFactory(installation, installation.UserInformation).CreateSyncAgent(connection, factory, factory.GetNewApplicationDataStore(null, false));
         }
 
         /// <summary>
@@ -216,6 +217,39 @@ namespace Galvinia.Tests.Collaboration
             return response.ResponseCode + " " + response.CollaborationFault?.GetType().Name;
         }
 
+        /// <summary>
+        /// The service's console start (015 Program.UpdateDatabase) with the server database one update entry
+        /// behind; gives the version the database holds after it.
+        /// </summary>
+        public string ConsoleStartWithDatabaseOneEntryBehind()
+        {
+            string connectionString = server.GetServerProjectDatabase().ConnectionString;
+            using (var c = new System.Data.SqlClient.SqlConnection(connectionString))
+            using (var command = new System.Data.SqlClient.SqlCommand("SELECT configuration_value FROM LocalConfiguration WHERE configuration_name = 'DatabaseSchemaVersion'", c))
+            {
+                c.Open();
+                var v = new System.Version((string)command.ExecuteScalar());
+                command.CommandText = "UPDATE LocalConfiguration SET configuration_value = '" + new System.Version(v.Major, v.Minor, v.Build, v.Revision - 1) + "' WHERE configuration_name = 'DatabaseSchemaVersion'";
+                command.ExecuteNonQuery();
+            }
+            // The service reads serverMetadata.xml beside its assemblies; this run's copy goes afterwards.
+            string metadata = Galvinia.Configuration.AssemblyAttributes.ApplicationConfiguration.GetServerMetadataItemsPathAndFileName();
+            try
+            {
+                typeof(Galvinia.Collaboration.Service.WindowsServiceHost.CollaborationWindowsService).Assembly
+                    .GetType("Galvinia.Collaboration.Service.WindowsServiceHost.Program").GetMethod("UpdateDatabase").Invoke(null, null);
+            }
+            finally { File.Delete(metadata); }
+            using (var c = new System.Data.SqlClient.SqlConnection(connectionString))
+            using (var command = new System.Data.SqlClient.SqlCommand("SELECT configuration_value FROM LocalConfiguration WHERE configuration_name = 'DatabaseSchemaVersion'", c))
+            {
+                c.Open();
+                return (string)command.ExecuteScalar();
+            }
+        }
+
+        public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
+
         public void Stop()
         {
             host?.Close();
@@ -235,6 +269,12 @@ namespace Galvinia.Tests.Collaboration
 
             Assert.Contains("Pipe rack 7", result.Take(result.Length - 1));
             Assert.Equal("Refinery", result.Last());
+        }
+
+        [Fact]
+        public void ConsoleStartUpgradesAServerDatabaseOneEntryBehind()
+        {
+            Assert.Equal(scenario.LatestVersion(), scenario.ConsoleStartWithDatabaseOneEntryBehind());
         }
 
         [Fact]

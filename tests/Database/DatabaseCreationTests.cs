@@ -38,6 +38,15 @@ namespace Galvinia.Tests.Database
         }
 
         public string LatestUpdateEntryVersion() => DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
+
+        /// <summary>The serverMetadata.xml a /runforserver run wrote beside the tool, which is then removed.</summary>
+        public string TakeServerMetadata()
+        {
+            string path = ApplicationConfiguration.GetServerMetadataItemsPathAndFileName();
+            string text = File.ReadAllText(path);
+            File.Delete(path);
+            return text;
+        }
     }
 
     /// <summary>The stand-in SQL Server in this process, and the client database the tool creates on it.</summary>
@@ -123,9 +132,58 @@ namespace Galvinia.Tests.Database
         }
 
         [Fact]
-        public void CreatingAnExistingDatabaseReportsIt()
+        public void ExistingDatabaseIsReportedByCreateAndRebuiltByRecreate()
         {
-            Assert.Equal(2, f.Run(out _, "/create", "/catalog:CompuTrace"));
+            Assert.Equal(0, f.Run(out _, "/create", "/catalog:CompuTraceRebuilt"));
+            using (var c = f.Open("CompuTraceRebuilt"))
+                c.Execute("UPDATE LocalConfiguration SET configuration_value = '6.1.21.13' WHERE configuration_name = 'DatabaseSchemaVersion'");
+
+            Assert.Equal(2, f.Run(out _, "/create", "/catalog:CompuTraceRebuilt"));
+            Assert.Equal("6.1.21.13", f.Setting("CompuTraceRebuilt", "DatabaseSchemaVersion"));
+
+            Assert.True(f.Run(out string output, "/recreate", "/catalog:CompuTraceRebuilt") == 0, output);
+            Assert.Equal(f.Tool.LatestUpdateEntryVersion(), f.Setting("CompuTraceRebuilt", "DatabaseSchemaVersion"));
+            using (var c = f.Open("CompuTraceRebuilt"))
+                Assert.Equal(1, c.ExecuteScalar<int>("SELECT COUNT(*) FROM LocalConfiguration WHERE configuration_name = 'DatabaseType'"));
+        }
+
+        [Fact]
+        public void VersionOfAMissingDatabasePrintsTheServersMessage()
+        {
+            f.Run(out string output, "/version", "/catalog:NoSuchDatabase");
+
+            Assert.Contains("Cannot open database \"NoSuchDatabase\"", output);
+        }
+
+        [Fact]
+        public void FirstRunMakesTheUserFolderForItsLog()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "dbtool-home-" + Guid.NewGuid().ToString("N"));
+            string previous = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            try
+            {
+                Assert.Equal(0, f.Run(out string output, "/upgrade", "/catalog:CompuTrace"));
+
+                Assert.DoesNotContain("Could not find", output);
+                Assert.Contains("Upgrade Successful", File.ReadAllText(Path.Combine(home, AssemblyConstants.COMPANY, AssemblyConstants.PRODUCT_COMPUTRACE, "DBTool.log")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", previous);
+                try { Directory.Delete(home, true); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
+        public void ServerMetadataNamesTheCatalogTheToolMade()
+        {
+            Assert.Equal(0, f.Run(out _, "/all", "/catalog:CompuTraceServerOther", "/runforserver", "/port:http://localhost:18399/"));
+
+            var root = System.Xml.Linq.XElement.Parse(f.Tool.TakeServerMetadata());
+            var database = root.Element("ProjectDatabase");
+            Assert.Equal("CompuTraceServerOther", database.Element("DataBaseName").Value);
+            Assert.Equal("CompuTraceServerOther", new SqlConnectionStringBuilder(database.Element("ConnectionString").Value).InitialCatalog);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -295,9 +296,10 @@ namespace Galvinia.Client.Main.Dialogs
             string serverName = databaseInfo.ConnectionParameters.ServerName + "\\" + databaseInfo.ConnectionParameters.InstanceName;
             var databaseNameParam = "/catalog:" + databaseName;
             var serverNameParam = "/server:" + serverName;
-            var authenticationParam = "/authentication:" + "True";
-            var usernameParam = "/user:";
-            var passwordParam = "/password:";
+            var connectionInfo = new SqlConnectionStringBuilder(databaseInfo.ConnectionParameters.ConnectionString);
+            var authenticationParam = "/authentication:" + connectionInfo.IntegratedSecurity;
+            var usernameParam = "/user:" + connectionInfo.UserID;
+            var passwordParam = "/password:" + connectionInfo.Password;
             var allParam = "/all";
             var creatingSyncDBParam = "/creatingsyncdb";
 
@@ -309,9 +311,10 @@ namespace Galvinia.Client.Main.Dialogs
 
             if (result == 0)
             {
-                // The stored connection string uses integrated security and the same server and
-                // catalog that were passed to the tool.
-                projectDatabase = new ProjectDatabase(Guid.NewGuid(), databaseName, "Data Source=" + serverName + ";Initial Catalog=" + databaseName + ";Integrated Security=True" + ";Connect Timeout=30", e_ProjectDatabaseType.LocalServerDB);
+                // The stored connection string uses the same server, catalog and login that were
+                // passed to the tool.
+                string login = connectionInfo.IntegratedSecurity ? ";Integrated Security=True" : ";User ID=" + connectionInfo.UserID + ";Password=" + connectionInfo.Password;
+                projectDatabase = new ProjectDatabase(Guid.NewGuid(), databaseName, "Data Source=" + serverName + ";Initial Catalog=" + databaseName + login + ";Connect Timeout=30", e_ProjectDatabaseType.LocalServerDB);
             }
             else
                 throw new Exception("Program Main returned an non-zero exit code");

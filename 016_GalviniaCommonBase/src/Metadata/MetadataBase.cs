@@ -311,10 +311,14 @@ namespace Galvinia.Common.Base.Metadata
             IServerInstallation preExisting = GetServerInstallations().FirstOrDefault();
             if (preExisting != null)
             {
-                // Only the connection string and service address are copied over; every other
-                // field of the new installation is dropped and its database is not added.
+                // Only the connection string (with the database it names) and service address are
+                // copied over; every other field of the new installation is dropped and its
+                // database is not added.
                 if (preExisting.PrivateProjectsDatabase.ConnectionString != serverInstallation.PrivateProjectsDatabase.ConnectionString)
+                {
                     preExisting.PrivateProjectsDatabase.ConnectionString = serverInstallation.PrivateProjectsDatabase.ConnectionString;
+                    preExisting.PrivateProjectsDatabase.DatabaseName = serverInstallation.PrivateProjectsDatabase.DatabaseName;
+                }
                 if (!preExisting.WCFServiceAddress.Equals(serverInstallation.WCFServiceAddress))
                     preExisting.WCFServiceAddress = serverInstallation.WCFServiceAddress;
             }
