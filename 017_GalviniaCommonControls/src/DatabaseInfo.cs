@@ -208,6 +208,11 @@ namespace Galvinia.Common.Controls
               }
               else {
                 switch (SqlExc.Number) {
+                  case 0:
+                    //Mono's SqlClient numbers these 0: no connection to the server (refused, unknown host; class 20) and a
+                    //failed integrated login (a lower class).
+                    if (SqlExc.Class >= 20) goto case 53;
+                    goto case 18456;
                   case -1:
                   case 2:
                     //Unable to reach the SQL Server instance, most likely because the specified server does not exist.

@@ -100,6 +100,18 @@ namespace Galvinia.Common.Controls
         public DatabaseParametersControl()
         {
             this.InitializeComponent();            
+            // Mono's BindingSource over one object doesn't pass the object's PropertyChanged on to its bindings: they
+            // are refreshed where the object changes, here when an editor is left.
+            foreach (BaseEdit editor in new BaseEdit[] { m_txtServerName, m_txtInstanceName, m_txtConnectionTimeout, m_txtDatabaseName, m_txtUserID, m_txtPassword, m_rgAuthenticationType })
+            {
+                editor.Validated += (s, e) => this.RefreshBindings();
+            }
+        }
+
+        private void RefreshBindings()
+        {
+            this.m_bindDatabaseInfo.ResetBindings(false);
+            this.m_bindCompuTraceConnectionStringBuilder.ResetBindings(false);
         }
 
         public DatabaseParametersControl(string sqlServerPrtNumber)
@@ -160,6 +172,7 @@ namespace Galvinia.Common.Controls
                 // Any exception is logged and reported with a generic message, so the test never
                 // throws out of the click handler.
                 this.DatabaseInfo.TryConnection();
+                this.RefreshBindings();
             }
             catch (Exception ex)
             {

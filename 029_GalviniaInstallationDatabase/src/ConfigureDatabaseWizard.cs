@@ -267,6 +267,8 @@ namespace Galvinia.Installation.Database
                         }
 
                         DetermineActionAndUpdateButtons();
+                        // The tool's text shows on the results page, as on the advanced path.
+                        this.RedirectConsoleOut();
 
                         this.m_wcConfigureDatabase.SelectedPage = this.m_wpConfigurationResults;
 

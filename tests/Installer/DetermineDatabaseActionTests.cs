@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using Galvinia.Common.Controls;
 using Galvinia.Installation.Database;
 using Galvinia.Tests.Database;
@@ -28,6 +31,33 @@ namespace Galvinia.Tests.Installer
         {
             var info = new DatabaseInfo(new CompuTraceConnectionStringBuilder(connectionString), true);
             return DetermineDatabaseAction.DetermineRequiredDatabaseAction(info) + "|" + info.CurrentSchemaVersion + "|" + info.CurrentVersionDisplay;
+        }
+
+        /// <summary>The wizard's decision on a connection that fails, and the test result it shows.</summary>
+        public string DecideOnFailure(string connectionString)
+        {
+            var info = new DatabaseInfo(new CompuTraceConnectionStringBuilder(connectionString), true);
+            return DetermineDatabaseAction.DetermineRequiredDatabaseAction(info) + "|" + info.TestConnectionDisplay;
+        }
+
+        /// <summary>
+        /// The connection parameters of the wizard's advanced page on a form, "Test connection" clicked: the result
+        /// text, the version label and the connection-string box it then shows.
+        /// </summary>
+        public string[] TestConnectionOnScreen(string connectionString)
+        {
+            using (var form = new Form { ShowInTaskbar = false })
+            {
+                var control = new DatabaseParametersControl { DefaultDatabaseInfo = new DatabaseInfo(new CompuTraceConnectionStringBuilder(connectionString), true), Dock = DockStyle.Fill };
+                control.RecreateDatabaseInfo();
+                form.Controls.Add(control);
+                form.Show();
+                Application.DoEvents();
+                T Field<T>(string name) => (T)typeof(DatabaseParametersControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                Field<SimpleButton>("m_btnTestConnection").PerformClick();
+                Application.DoEvents();
+                return new[] { Field<LayoutControlItem>("m_lciTestConnection").Text, Field<LabelControl>("m_lblDatabaseVersion").Text, (string)Field<TextEdit>("m_txtConnectionString").EditValue };
+            }
         }
     }
 
@@ -63,7 +93,7 @@ namespace Galvinia.Tests.Installer
         }
 
         [Fact]
-        public void OlderSchemaIsRecreated()
+        public void OlderSchemaIsDeletedAndRecreated()
         {
             Assert.Equal(0, f.Run(out _, "/create", "/catalog:CompuTraceInstalled"));
             using (var c = f.Open("CompuTraceInstalled"))
@@ -71,6 +101,37 @@ namespace Galvinia.Tests.Installer
                 command.ExecuteNonQuery();
 
             Assert.StartsWith("DeleteAndRecreateDatabase|6.1.21.13|", Decide(server, "CompuTraceInstalled"));
+
+            // The wizard's "Delete and Create" runs the tool with /recreate.
+            Assert.True(f.Run(out string output, "/recreate", "/catalog:CompuTraceInstalled") == 0, output);
+            Assert.StartsWith("NoUpdateRequired|", Decide(server, "CompuTraceInstalled"));
+        }
+
+        [Fact]
+        public void UnreachableServerAndFailedWindowsLoginGiveTheWizardsMessages()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int closedPort = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            Assert.Equal("ServerMisconfigured|" + InstallationMessages.UI_TestConnectionServerUnavailable,
+                installer.DecideOnFailure("Data Source=127.0.0.1," + closedPort + ";Initial Catalog=CompuTrace;User ID=sa;Password=sa;Connect Timeout=2"));
+            Assert.Equal("ServerMisconfigured|" + InstallationMessages.UI_TestConnectionServerUnavailable,
+                installer.DecideOnFailure("Data Source=nosuchhost.invalid,1433;Initial Catalog=CompuTrace;User ID=sa;Password=sa;Connect Timeout=2"));
+            Assert.EndsWith("|" + InstallationMessages.UI_TestConnectionDatabaseAuthenticationFailed,
+                installer.DecideOnFailure("Data Source=" + server + ";Initial Catalog=CompuTrace;Integrated Security=True;Connect Timeout=2"));
+        }
+
+        [Fact]
+        public void TestConnectionShowsItsResultVersionAndConnectionString()
+        {
+            string[] shown = installer.TestConnectionOnScreen("Data Source=" + server + ";Initial Catalog=CompuTrace;AttachDbFilename=/tmp/CompuTrace.mdf;User ID=sa;Password=sa;Connect Timeout=5");
+
+            Assert.Equal(InstallationMessages.UI_TestConnectionDatabaseSucceeded, shown[0]);
+            Assert.Equal("Version " + f.Setting("CompuTrace", "DatabaseSchemaVersion"), shown[1]);
+            Assert.DoesNotContain("AttachDbFilename", shown[2], StringComparison.OrdinalIgnoreCase);
+            Assert.Contains("Initial Catalog=CompuTrace", shown[2]);
         }
 
         public void Dispose() => AppDomain.Unload(domain);

@@ -47,6 +47,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public bool ShowLineShadow { get; set; }
+        /// <summary>True: HTML tags in the text are formatting, not text (here they are left out).</summary>
+        public bool AllowHtmlString { get; set; }
+        public override string Text
+        {
+            get => base.Text;
+            set => base.Text = AllowHtmlString && value != null ? System.Text.RegularExpressions.Regex.Replace(value, "<[^>]*>", "") : value;
+        }
         public new BorderStyles BorderStyle
         {
             get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Simple;

@@ -247,9 +247,14 @@ namespace DevExpress.XtraLayout
         Rectangle PlaceControl(Rectangle r)
         {
             int w = r.Width, h = r.Height;
-            if (!LayoutControl.GrowsVertically(control) && (!fillControlToClientArea || control.Height < h) && !(control is ButtonBase))
+            // A button fills the item's height unless the item keeps the control's own size.
+            if (!LayoutControl.GrowsVertically(control) && (!fillControlToClientArea || control.Height < h && !(control is ButtonBase)))
                 h = Math.Min(h, control.Height);
-            if ((control as SimpleButton)?.AutoWidthInLayoutControl == true || SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment)
+            // A button sized to its caption: the caption's width and the button's margins (Mono's Button gives its
+            // current size as its preferred size).
+            if ((control as SimpleButton)?.AutoWidthInLayoutControl == true)
+                w = Math.Min(w, TextRenderer.MeasureText(control.Text, control.Font).Width + 24);
+            else if (SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment)
                 w = Math.Min(w, control.GetPreferredSize(Size.Empty).Width);
             int bit = 0;
             while (bit < 11 && (1 << bit) != (int)controlAlignment) bit++;

@@ -51,7 +51,7 @@ namespace DevExpress.XtraWizard
     {
         bool allowNext = true;
         public BaseWizardPage() { Dock = DockStyle.Fill; Visible = false; }
-        WizardControl Owner => Parent?.Parent as WizardControl;
+        internal WizardControl Owner => Parent?.Parent as WizardControl;
         public bool AllowNext { get => allowNext; set { allowNext = value; Owner?.UpdateButtons(); } }
         public event WizardPageValidatingEventHandler PageValidating;
         /// <summary>Raised when the wizard leaves the page forward (or finishes on it).</summary>
@@ -70,12 +70,23 @@ namespace DevExpress.XtraWizard
 
     public class WizardPage : BaseWizardPage
     {
-        public string DescriptionText { get; set; }
+        string descriptionText;
+        /// <summary>The header's second line; a change shows at once on the selected page.</summary>
+        public string DescriptionText { get => descriptionText; set { descriptionText = value; Owner?.RefreshHeader(this); } }
         internal override string HeaderDescription => DescriptionText;
     }
 
-    public class WelcomeWizardPage : BaseWizardPage { }
-    public class CompletionWizardPage : BaseWizardPage { }
+    /// <summary>The first page; its foot says how to go on (DevExpress's default proceed text).</summary>
+    public class WelcomeWizardPage : BaseWizardPage
+    {
+        public WelcomeWizardPage() { Controls.Add(new Label { Text = "To continue, click Next.", Dock = DockStyle.Bottom, Height = 24, Padding = new Padding(16, 0, 0, 0) }); }
+    }
+
+    /// <summary>The last page; its foot says how to close (DevExpress's default finish text).</summary>
+    public class CompletionWizardPage : BaseWizardPage
+    {
+        public CompletionWizardPage() { Controls.Add(new Label { Text = "To close this wizard, click Finish.", Dock = DockStyle.Bottom, Height = 24, Padding = new Padding(16, 0, 0, 0) }); }
+    }
 
     public class WizardPageCollection : IEnumerable<BaseWizardPage>
     {
@@ -162,10 +173,18 @@ namespace DevExpress.XtraWizard
             if (page == null) return;
             page.Visible = true;
             page.BringToFront();
-            title.Text = page.Text;
-            description.Text = page.HeaderDescription;
-            header.Visible = !(page is WelcomeWizardPage || page is CompletionWizardPage) || !string.IsNullOrEmpty(page.Text);
+            RefreshHeader(page);
             UpdateButtons();
+        }
+
+        /// <summary>Shows the selected page's title and description; the description's HTML tags are drawn as a
+        /// DevExpress header draws them, as formatting (here: left out).</summary>
+        internal void RefreshHeader(BaseWizardPage page)
+        {
+            if (page != selectedPage || page == null) return;
+            title.Text = page.Text;
+            description.Text = page.HeaderDescription == null ? null : System.Text.RegularExpressions.Regex.Replace(page.HeaderDescription, "<[^>]*>", "");
+            header.Visible = !(page is WelcomeWizardPage || page is CompletionWizardPage) || !string.IsNullOrEmpty(page.Text);
         }
 
         internal void UpdateButtons()
@@ -268,6 +287,7 @@ namespace DevExpress.XtraWizard
         }
 
         void ISupportInitialize.BeginInit() => SuspendLayout();
-        void ISupportInitialize.EndInit() { ResumeLayout(); if (selectedPage == null && Pages.Count > 0) ShowPage(Pages[0]); }
+        /// <summary>Shows the first page, or the header of the one shown (its text is set after it was added).</summary>
+        void ISupportInitialize.EndInit() { ResumeLayout(); if (selectedPage == null && Pages.Count > 0) ShowPage(Pages[0]); else RefreshHeader(selectedPage); }
     }
 }
