@@ -417,6 +417,7 @@ namespace Galvinia.Common.Controls
             this.m_txtPassword.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.m_bindCompuTraceConnectionStringBuilder, "UseSQLAuthentication", true));
             resources.ApplyResources(this.m_txtPassword, "m_txtPassword");
             this.m_txtPassword.Name = "m_txtPassword";
+            this.m_txtPassword.Properties.PasswordChar = ((char)(resources.GetObject("m_txtPassword.Properties.PasswordChar")));
             this.m_txtPassword.StyleController = this.m_lcDatabaseParameters;
             // 
             // m_txtUserID

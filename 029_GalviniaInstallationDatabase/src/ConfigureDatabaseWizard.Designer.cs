@@ -299,6 +299,7 @@ namespace Galvinia.Installation.Database
             this.m_txtPassword.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("m_txtPassword.Properties.Mask.SaveLiteral")));
             this.m_txtPassword.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("m_txtPassword.Properties.Mask.ShowPlaceHolders")));
             this.m_txtPassword.Properties.NullValuePrompt = resources.GetString("m_txtPassword.Properties.NullValuePrompt");
+            this.m_txtPassword.Properties.PasswordChar = ((char)(resources.GetObject("m_txtPassword.Properties.PasswordChar")));
             this.m_txtPassword.StyleController = this.m_lcDatabaseParameters;
             // 
             // m_txtUserID

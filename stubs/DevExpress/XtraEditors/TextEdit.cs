@@ -47,6 +47,7 @@ namespace DevExpress.XtraEditors
                 var p = Properties;
                 tb.ReadOnly = p.ReadOnly;
                 tb.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+                tb.PasswordChar = p.PasswordChar;
                 tb.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
                 if (p.Appearance.Options.UseTextOptions) tb.TextAlign = p.Appearance.TextOptions.ToHorizontalAlignment();
             }

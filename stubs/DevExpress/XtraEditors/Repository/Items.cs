@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         int maxLength;
+        char passwordChar;
         DefaultBoolean allowNullInput = DefaultBoolean.Default;
         readonly MaskProperties mask = new MaskProperties();
 
@@ -22,6 +23,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public virtual MaskProperties Mask => mask;
         public virtual int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
+        /// <summary>The character shown for each one typed ('\0': the text itself).</summary>
+        public virtual char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
         /// <summary>Whether clearing the text gives a null value (Default: yes).</summary>
         public virtual DefaultBoolean AllowNullInput { get => allowNullInput; set { allowNullInput = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; }
@@ -37,7 +40,7 @@ namespace DevExpress.XtraEditors.Repository
                 base.Assign(item);
                 if (item is RepositoryItemTextEdit t)
                 {
-                    maxLength = t.maxLength; allowNullInput = t.allowNullInput; NullValuePrompt = t.NullValuePrompt;
+                    maxLength = t.maxLength; passwordChar = t.passwordChar; allowNullInput = t.allowNullInput; NullValuePrompt = t.NullValuePrompt;
                     NullValuePromptShowForEmptyValue = t.NullValuePromptShowForEmptyValue; ShowNullValuePromptWhenFocused = t.ShowNullValuePromptWhenFocused;
                     ValidateOnEnterKey = t.ValidateOnEnterKey;
                     mask.Assign(t.Mask);
