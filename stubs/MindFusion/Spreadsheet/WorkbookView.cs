@@ -82,8 +82,6 @@ namespace MindFusion.Spreadsheet
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint
                 | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
             Selection = new Selection(this);
-            vScroll.Dock = DockStyle.Right;
-            hScroll.Dock = DockStyle.Bottom;
             vScroll.ValueChanged += (s, e) => { EndEdit(true); firstRow = vScroll.Value; Invalidate(); };
             hScroll.ValueChanged += (s, e) => { EndEdit(true); firstColumn = hScroll.Value; Invalidate(); };
             Controls.Add(vScroll);
@@ -110,14 +108,14 @@ namespace MindFusion.Spreadsheet
             }
         }
 
-        /// <summary>The sheet shown; by default the first visible one of the workbook.</summary>
+        /// <summary>The sheet shown; by default, and when the shown one is hidden, the first visible one of the workbook.</summary>
         public Worksheet ActiveWorksheet
         {
             get
             {
                 if (workbook == null)
                     return null;
-                if (activeSheet == null || !workbook.Worksheets.Contains(activeSheet))
+                if (activeSheet == null || !workbook.Worksheets.Contains(activeSheet) || !activeSheet.Visible)
                 {
                     Worksheet first = workbook.Worksheets.FirstOrDefault(s => s.Visible) ?? workbook.Worksheets.FirstOrDefault();
                     if (first != activeSheet)
@@ -341,6 +339,15 @@ namespace MindFusion.Spreadsheet
             hScroll.LargeChange = Math.Max(1, GridArea.Width / DefaultColumnWidth);
             hScroll.Maximum = Math.Max(frozen, lastColumn) + hScroll.LargeChange - 1;
             hScroll.Value = Math.Max(frozen, Math.Min(firstColumn, lastColumn));
+        }
+
+        /// <summary>The scroll bars end above the sheet tabs.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int bottom = ClientSize.Height - TabsHeight - hScroll.Height;
+            vScroll.SetBounds(ClientSize.Width - vScroll.Width, 0, vScroll.Width, Math.Max(0, bottom));
+            hScroll.SetBounds(0, bottom, Math.Max(0, ClientSize.Width - vScroll.Width), hScroll.Height);
         }
 
         protected override void OnResize(EventArgs e)
@@ -873,6 +880,9 @@ namespace MindFusion.Spreadsheet
             }
             return base.IsInputKey(keyData);
         }
+
+        /// <summary>Typed characters are the cells' input, not the form's mnemonics.</summary>
+        protected override bool IsInputChar(char charCode) => !char.IsControl(charCode) || base.IsInputChar(charCode);
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

@@ -377,12 +377,14 @@ namespace MindFusion.Spreadsheet
             sheet.Changed();
         }
 
-        /// <summary>Removes the row at index; the rows below move up.</summary>
+        /// <summary>Removes the row at index; the rows below move up and the new last row is hidden if the last one was.</summary>
         public void Remove(int index)
         {
             Worksheet.Check(index, Worksheet.MaxRows);
             if (index < sheet.RowStore.Count)
             {
+                if (sheet.RowStore.Count == Worksheet.MaxRows && sheet.IsRowHidden(Worksheet.MaxRows - 1))
+                    sheet.RowStore.Add(new Worksheet.RowData { Hidden = true });
                 sheet.RowStore.RemoveAt(index);
                 sheet.Renumber(index);
             }
