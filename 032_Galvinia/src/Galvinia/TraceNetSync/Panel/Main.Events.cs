@@ -313,9 +313,10 @@ namespace Galvinia.TraceNetSync.Panel
                         ResizeColumnsWidth(worksheet);
 
                         cursorDefault();
-                        // The form is marked changed only if at least one cell was actually
-                        // cleared.
-                        setFormChangeStatus(isDeleted);
+                        // Only a cleared cell marks the form changed; clearing nothing leaves
+                        // the mark as it was.
+                        if (isDeleted)
+                            setFormChangeStatus(true);
                         e.SuppressKeyPress = true;
                     }
                     // CTRL+SHIFT+S
