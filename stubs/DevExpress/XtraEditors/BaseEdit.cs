@@ -195,10 +195,11 @@ namespace DevExpress.XtraEditors
         protected void UpdateDisplayText()
         {
             if (InnerControl == null) { Invalidate(); return; }
+            string before = InnerControl.Text;
             internalUpdate++;
             try { UpdateInnerControl(); }
             finally { internalUpdate--; }
-            base.OnTextChanged(EventArgs.Empty);
+            if (InnerControl.Text != before) base.OnTextChanged(EventArgs.Empty);
         }
 
         /// <summary>True while the editor itself writes into the hosted control (its change events are then not the user's).</summary>
