@@ -115,12 +115,12 @@ namespace Galvinia.TraceNetSync.Panel
         }
         
         /// <summary>
-        /// Converts only when the unit is exactly "degreesF"; any other unit returns the Celsius
-        /// value unchanged.
+        /// Converts only when the unit is exactly "degreesF"; any other unit, and the no-value
+        /// marker, return the value unchanged.
         /// </summary>
         private static double ConvertToFahrenheit(double temperature, string unit)
         {
-            if (unit == "degreesF")
+            if (unit == "degreesF" && temperature != DefaultTemperature)
             {
                 return Units.CelsiusToFahrenheit(temperature, true);
             }

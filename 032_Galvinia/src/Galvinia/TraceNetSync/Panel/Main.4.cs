@@ -22,9 +22,9 @@ namespace Galvinia.TraceNetSync.Panel
         {
             bool isSaved = false;
 
-            string fileToSaveAs = showSaveDialog("Excel Workbook(*.xls) | *.xls",
+            string fileToSaveAs = showSaveDialog("Excel Workbook(*.xlsx) | *.xlsx",
                 "untitled",
-                ".xls"
+                ".xlsx"
             );
 
             // An empty path means the dialog was cancelled, so nothing is exported.
