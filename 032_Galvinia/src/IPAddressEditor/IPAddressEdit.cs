@@ -61,6 +61,13 @@ namespace IPAddressEditor
 
         protected override string FormatEditValue(object value) => Properties.GetDisplayText(value);
 
+        /// <summary>Text that the validation refuses stays as typed, for the user to correct.</summary>
+        protected override void OnEditorLeave(EventArgs e)
+        {
+            if (!IsModified || DoValidate())
+                base.OnEditorLeave(e);
+        }
+
         public string IPAddress
         {
             get { return EditValue is DateTime value ? IPAddressHelper.ToIPAddress(value).ToString() : "0.0.0.0"; }

@@ -25,6 +25,11 @@ namespace Galvinia.TraceNetSync.Panel
             wirelessRTDFaultTimeoutUnitTextEdit.ValueValidating += new System.ComponentModel.CancelEventHandler(this.wirelessRTDFaultTimeoutUnitTextBox_Validating);
             maxCurrentWithHeaterOffUnitTextEdit.ValueValidating += new System.ComponentModel.CancelEventHandler(this.maxCurrentWithHeaterOffUnitTextBox_Validating);
             highCurrentAlarmDelayUnitTextEdit.ValueValidating += new System.ComponentModel.CancelEventHandler(this.highCurrentAlarmDelayUnitTextBox_Validating);
+            IPAddressEdit.Validating += new System.ComponentModel.CancelEventHandler(this.ipAddressEdit_Validating);
+            subnetMaskEdit.Validating += new System.ComponentModel.CancelEventHandler(this.ipAddressEdit_Validating);
+            gatewayIPEdit.Validating += new System.ComponentModel.CancelEventHandler(this.ipAddressEdit_Validating);
+            DH3IPAddress1Edit.Validating += new System.ComponentModel.CancelEventHandler(this.ipAddressEdit_Validating);
+            DH3IPAddress2Edit.Validating += new System.ComponentModel.CancelEventHandler(this.ipAddressEdit_Validating);
         }
 
         /// <summary>
@@ -238,6 +243,21 @@ namespace Galvinia.TraceNetSync.Panel
         }
 
 
+
+        /// <summary>
+        /// The IP editors read text that is not an address (such as 192.168.1.300) as 0.0.0.0, so
+        /// such text is refused here and stays for the user to correct. Empty text is 0.0.0.0.
+        /// </summary>
+        private void ipAddressEdit_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            var edit = (IPAddressEditor.IPAddressEdit)sender;
+            bool isAddress = true;
+            try { if (edit.Text.Length > 0) new IPAddressEditor.IPv4Addr(edit.Text); }
+            catch (FormatException) { isAddress = false; }
+
+            errorProviderMainForm.SetError(edit, isAddress ? string.Empty : string.Format(Properties.Resources.ipAddressValidationErrorMessage, edit.Text));
+            e.Cancel = !isAddress;
+        }
 
         private void controllerTypeComboBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {

@@ -88,7 +88,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to All Files (*.bmp, *.jpg, *.jpeg, *.png, *.gif, *.tif, *.tiff)|*.bmp;*.jpg;*.jpeg;*.png;*.gif;*.tif;*.tiff|Bitmap (*.bmp)|*.bmp|JPEG (*.jpg, *.jpeg)|*.jpg;*.jpeg|PNG (*.png)|*.png|GIF (*.gif)|*.gif|TIFF (*.tif, *.tiff)|*.tif;*.tiff.
+        ///   Looks up a localized string similar to ISO Files(*.png,*.pdf)|*.png;*.pdf|PDF Files (*.pdf)|*.pdf|PNG Files(*.png)|*.png.
         /// </summary>
         internal static string addImageFileDialogFilters {
             get {
@@ -604,7 +604,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Trace Net Sync Excel File.
+        ///   Looks up a localized string similar to Open Trace Net Sync Configuration.
         /// </summary>
         internal static string configFileDialogTitle {
             get {
@@ -613,7 +613,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The Trace Net Sync excel template could not be verified..
+        ///   Looks up a localized string similar to The configuration (config.json) of the Trace Net Sync package could not be read..
         /// </summary>
         internal static string configFileInvalid {
             get {
@@ -686,7 +686,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to. The default settings were loaded..
+        ///   Looks up a localized string similar to The default settings were loaded..
         /// </summary>
         internal static string defaultSettingsLoadedInformationMessage {
             get {
@@ -978,8 +978,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         ///Do you want to save the file before starting a new file..
         ///
         ///Yes - Save the file and start a new file.
-        ///No - Start the new file without saving.
-        ///Cancel - Return to the application..
+        ///No - Start the new file without saving..
         /// </summary>
         internal static string fileNewSaveMessage {
             get {
@@ -1001,8 +1000,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         ///Do you want to save the file before opening a new file..
         ///
         ///Yes - Save the file and open a new file.
-        ///No - Open a new file without saving.
-        ///Cancel - Return to the application..
+        ///No - Open a new file without saving..
         /// </summary>
         internal static string fileOpenSaveMessage {
             get {
@@ -1011,7 +1009,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Select each spreadsheet cell with data validation errors..
+        ///   Looks up a localized string similar to The file could not be read: .
         /// </summary>
         internal static string fileReadError {
             get {
@@ -1455,6 +1453,15 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to {0} is not an IP address: four numbers from 0 to 255 separated by dots, such as 192.168.1.10..
+        /// </summary>
+        internal static string ipAddressValidationErrorMessage {
+            get {
+                return ResourceManager.GetString("ipAddressValidationErrorMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Value must be between {0} and {1}..
         /// </summary>
         internal static string integerBetweenValidationErrorMessage {
@@ -1527,7 +1534,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to IP Address;.
+        ///   Looks up a localized string similar to IP Address.
         /// </summary>
         internal static string IPAddressLabel {
             get {
@@ -1664,7 +1671,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The Trace Net Sync excel metadata could not be verified..
+        ///   Looks up a localized string similar to The metadata (meta.json) of the Trace Net Sync package could not be read..
         /// </summary>
         internal static string metadataFileInvalid {
             get {
@@ -1682,7 +1689,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mode 1.
+        ///   Looks up a localized string similar to Boiler Monitor.
         /// </summary>
         internal static string mode1ModeItem {
             get {
@@ -1691,7 +1698,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mode 2.
+        ///   Looks up a localized string similar to Alarm Limit.
         /// </summary>
         internal static string mode2ModeItem {
             get {
@@ -1700,7 +1707,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mode 3.
+        ///   Looks up a localized string similar to Trip Limit.
         /// </summary>
         internal static string mode3ModeItem {
             get {
@@ -1709,7 +1716,7 @@ namespace Galvinia.TraceNetSync.Panel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mode 4.
+        ///   Looks up a localized string similar to Limit Control.
         /// </summary>
         internal static string mode4ModeItem {
             get {
