@@ -61,11 +61,21 @@ namespace IPAddressEditor
 
         protected override string FormatEditValue(object value) => Properties.GetDisplayText(value);
 
-        /// <summary>Text that the validation refuses stays as typed, for the user to correct.</summary>
+        private bool refused;
+
+        /// <summary>Text that the validation refuses stays as typed, also when the focus comes back, for the user to correct.</summary>
         protected override void OnEditorLeave(EventArgs e)
         {
-            if (!IsModified || DoValidate())
+            refused = IsModified && !DoValidate();
+            if (!refused)
                 base.OnEditorLeave(e);
+        }
+
+        protected override void OnEditorEnter(EventArgs e)
+        {
+            if (!refused)
+                base.OnEditorEnter(e);
+            refused = false;
         }
 
         public string IPAddress
