@@ -175,8 +175,10 @@ namespace Galvinia.TraceNetSync.Panel
             #endregion
 
             cursorDefault();
+            // Mono 6 no longer hands a document to the desktop's opener itself (mono/mono#17204),
+            // so on Unix the file goes to xdg-open (Debian's xdg-utils).
             if(isSaved)
-                Process.Start(fileToSaveAs);
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + fileToSaveAs + "\"") : new ProcessStartInfo(fileToSaveAs));
         }
 
         #region spreadsheet utilities

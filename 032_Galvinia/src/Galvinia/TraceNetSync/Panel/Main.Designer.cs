@@ -372,10 +372,10 @@ namespace Galvinia.TraceNetSync.Panel
             // controllerTypeLabel
             // 
             this.controllerTypeLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.controllerTypeLabel.Location = new System.Drawing.Point(100, 27);
+            this.controllerTypeLabel.Location = new System.Drawing.Point(30, 27);
             this.controllerTypeLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.controllerTypeLabel.Name = "controllerTypeLabel";
-            this.controllerTypeLabel.Size = new System.Drawing.Size(83, 13);
+            this.controllerTypeLabel.Size = new System.Drawing.Size(153, 13);
             this.controllerTypeLabel.TabIndex = 0;
             this.controllerTypeLabel.Text = "failed: Controller Type";
             this.controllerTypeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -457,10 +457,10 @@ namespace Galvinia.TraceNetSync.Panel
             // gatewayIPLabel
             // 
             this.gatewayIPLabel.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.gatewayIPLabel.Location = new System.Drawing.Point(16, 123);
+            this.gatewayIPLabel.Location = new System.Drawing.Point(4, 123);
             this.gatewayIPLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.gatewayIPLabel.Name = "gatewayIPLabel";
-            this.gatewayIPLabel.Size = new System.Drawing.Size(93, 13);
+            this.gatewayIPLabel.Size = new System.Drawing.Size(105, 13);
             this.gatewayIPLabel.TabIndex = 70;
             this.gatewayIPLabel.Text = "failed: Gateway IP";
             this.gatewayIPLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -602,7 +602,6 @@ namespace Galvinia.TraceNetSync.Panel
             // 
             this.temperatureUnitsComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.temperatureUnitsComboBox.FormattingEnabled = true;
-            this.temperatureUnitsComboBox.ItemHeight = 13;
             this.temperatureUnitsComboBox.Location = new System.Drawing.Point(273, 95);
             this.temperatureUnitsComboBox.Margin = new System.Windows.Forms.Padding(2);
             this.temperatureUnitsComboBox.Name = "temperatureUnitsComboBox";

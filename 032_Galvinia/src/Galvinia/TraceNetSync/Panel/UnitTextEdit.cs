@@ -58,6 +58,8 @@ namespace Galvinia.TraceNetSync.Panel
         {
             unitLabel.Show();
             unitLabel.Text = unit;
+            // The label sized to its text ends at the control's right edge.
+            unitLabel.Left = this.Width - unitLabel.Width;
             textEdit.Dock = DockStyle.None;
             // Width is fixed here from the current sizes (e.g. 120 - 20 = 100) and is not
             // recomputed when the unit text changes later.
