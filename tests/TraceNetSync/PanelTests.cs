@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Galvinia.TraceNetSync.Panel;
+using IPAddressEditor;
 using MindFusion.Spreadsheet;
 using Newtonsoft.Json;
 using Xunit;
@@ -25,7 +27,11 @@ namespace Galvinia.Tests.TraceNetSync
         public object Call(string method, params object[] args)
             => typeof(Main).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, args);
 
-        public Worksheet Circuits => (Worksheet)typeof(Main).GetField("circuitsWorksheet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
+        public Worksheet Circuits => Field<Worksheet>("circuitsWorksheet");
+
+        public T Field<T>(string name) => (T)typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
+
+        public bool Changed => Field<bool>("isFormChanged");
 
         public void Dispose() => Main.Dispose();
     }
@@ -61,6 +67,100 @@ namespace Galvinia.Tests.TraceNetSync
             Assert.Equal(6, settings.Circuits.Count);
             Assert.Equal(6, settings.Sensors.Count);
             Assert.Equal(before, JsonConvert.SerializeObject(panel.Call("GetControllerSettings")));
+        }
+
+        [Fact]
+        public void TypedCharacterOnTheSheetIsCellInputNotTheNewCommand()
+        {
+            var view = panel.Field<WorkbookView>("workbookView1");
+            // Shown without its start-up handlers (loaded already; the test host's arguments are no package).
+            foreach (var (name, handler) in new[] { ("Load", "Main_Load"), ("Shown", "Form1_Shown") })
+                typeof(Form).GetEvent(name).RemoveEventHandler(panel.Main, Delegate.CreateDelegate(typeof(EventHandler), panel.Main,
+                    typeof(Main).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)));
+            panel.Main.Show();
+            try
+            {
+                panel.Call("setFormChangeStatus", false);
+                view.Select();
+                view.ActiveCell = panel.Circuits.Cells[2, 0];
+                Message typed = Message.Create(view.Handle, 0x0102, (IntPtr)'n', IntPtr.Zero);
+
+                Assert.False(view.PreProcessMessage(ref typed));
+                Assert.NotNull(panel.Circuits.Cells[4, 5].Data);
+            }
+            finally { panel.Main.Hide(); }
+        }
+
+        [Fact]
+        public void DeletingMarksTheFormChangedOnlyWhenACellIsCleared()
+        {
+            var view = panel.Field<WorkbookView>("workbookView1");
+            panel.Main.ActiveControl = view;
+            panel.Call("setFormChangeStatus", true);
+            view.Selection.Set(2, 0, 2, 0);
+            panel.Call("Main_KeyDown", panel.Main, new KeyEventArgs(Keys.Delete));
+            Assert.True(panel.Changed);
+
+            panel.Circuits.Cells[14, 0].Data = "Heater Enabled";
+            panel.Circuits.Cells[2, 0].Data = "Tank 1";
+            panel.Call("setFormChangeStatus", false);
+            panel.Call("Main_KeyDown", panel.Main, new KeyEventArgs(Keys.Back));
+            Assert.Null(panel.Circuits.Cells[2, 0].Data);
+            Assert.True(panel.Changed);
+        }
+
+        [Fact]
+        public void FocusingAnIPFieldLeavesTheFormUnchangedTypingChangesIt()
+        {
+            panel.Call("updateView", "networkingViewToolStripButton");
+            try
+            {
+                var edit = panel.Field<IPAddressEdit>("IPAddressEdit");
+                Control inner = edit.Controls[0];
+                panel.Call("setFormChangeStatus", false);
+                foreach (string focusEvent in new[] { "OnEnter", "OnLeave" })
+                    typeof(Control).GetMethod(focusEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, new object[] { EventArgs.Empty });
+                Assert.False(panel.Changed);
+
+                inner.Text = "192.168.1.10";
+                Assert.True(panel.Changed);
+            }
+            finally { panel.Call("updateView", "designerViewToolStripButton"); }
+        }
+
+        [Fact]
+        public void ExportKeepsTheNoValueMarkerAndConvertsSetTemperatures()
+        {
+            panel.Field<ComboBox>("temperatureUnitsComboBox").SelectedItem = "°F";
+            try
+            {
+                panel.Circuits.Cells[14, 0].Data = "Heater Enabled";
+                panel.Circuits.Cells[18, 0].Data = "65";
+
+                var circuits = ControllerSettingsMapper.ToExcel((ControllerSettings)panel.Call("GetControllerSettings")).Circuits;
+
+                Assert.Equal(65, circuits[0].MaintainTemperature);
+                Assert.Null(circuits[1].MaintainTemperature);
+                Assert.Null(circuits[1].HighTemperatureTrip);
+            }
+            finally { panel.Field<ComboBox>("temperatureUnitsComboBox").SelectedItem = "°C"; }
+        }
+
+        [Fact]
+        public void IPFieldRefusesTextThatIsNoAddress()
+        {
+            var edit = panel.Field<IPAddressEdit>("IPAddressEdit");
+            var errors = panel.Field<ErrorProvider>("errorProviderMainForm");
+
+            edit.Controls[0].Text = "192.168.1.300";
+            Assert.False(edit.DoValidate());
+            Assert.NotEqual(string.Empty, errors.GetError(edit));
+            Assert.Equal("192.168.1.300", edit.Text);
+
+            edit.Controls[0].Text = "192.168.1.30";
+            Assert.True(edit.DoValidate());
+            Assert.Equal(string.Empty, errors.GetError(edit));
+            Assert.Equal("192.168.1.30", ((ControllerSettings)panel.Call("GetControllerSettings")).IPAddress);
         }
 
         [Fact]
