@@ -61,6 +61,23 @@ namespace IPAddressEditor
 
         protected override string FormatEditValue(object value) => Properties.GetDisplayText(value);
 
+        private bool refused;
+
+        /// <summary>Text that the validation refuses stays as typed, also when the focus comes back, for the user to correct.</summary>
+        protected override void OnEditorLeave(EventArgs e)
+        {
+            refused = IsModified && !DoValidate();
+            if (!refused)
+                base.OnEditorLeave(e);
+        }
+
+        protected override void OnEditorEnter(EventArgs e)
+        {
+            if (!refused)
+                base.OnEditorEnter(e);
+            refused = false;
+        }
+
         public string IPAddress
         {
             get { return EditValue is DateTime value ? IPAddressHelper.ToIPAddress(value).ToString() : "0.0.0.0"; }

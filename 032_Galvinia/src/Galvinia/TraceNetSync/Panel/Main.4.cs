@@ -22,9 +22,9 @@ namespace Galvinia.TraceNetSync.Panel
         {
             bool isSaved = false;
 
-            string fileToSaveAs = showSaveDialog("Excel Workbook(*.xls) | *.xls",
+            string fileToSaveAs = showSaveDialog("Excel Workbook(*.xlsx) | *.xlsx",
                 "untitled",
-                ".xls"
+                ".xlsx"
             );
 
             // An empty path means the dialog was cancelled, so nothing is exported.
@@ -175,8 +175,10 @@ namespace Galvinia.TraceNetSync.Panel
             #endregion
 
             cursorDefault();
+            // Mono 6 no longer hands a document to the desktop's opener itself (mono/mono#17204),
+            // so on Unix the file goes to xdg-open (Debian's xdg-utils).
             if(isSaved)
-                Process.Start(fileToSaveAs);
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + fileToSaveAs + "\"") : new ProcessStartInfo(fileToSaveAs));
         }
 
         #region spreadsheet utilities
