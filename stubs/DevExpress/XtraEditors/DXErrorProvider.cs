@@ -54,6 +54,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
                 return;
             }
             foreach (var c in new[] { control }.Concat(control.Controls.Cast<Control>())) tip.SetToolTip(c, text);
+            // with no icon to point at, the message shows under the control when it is set
+            if (text.Length > 0 && control.IsHandleCreated && control.Visible) tip.Show(text, control, 0, control.Height, 5000);
         }
 
         string GetError(Control control) => control != null && errors.TryGetValue(control, out var e) ? e : string.Empty;
