@@ -2605,11 +2605,11 @@ GO
 
 SET IDENTITY_INSERT [dbo].[CableFamily] ON
 INSERT INTO [dbo].[CableFamily] ([CableFamilyID], [CableFamilyName], [Description], [IsParallel], [NumberOfConductors], [Zoned], [MaxMaintainTempF], [MaxMaintainTempC], [MaxExposureTempF], [MaxExposureTempC], [MaxIntermittentOffTempF], [MaxIntermittentOffTempC], [MaxIntermittentOnTempF], [MaxIntermittentOnTempC], [MaxWattDensityPerFoot], [ConductorCoefficient1], [ConductorCoefficient2], [ConductorCoefficient3], [BusWireOhmsPerFootAt68F], [BusWireAlphaCoefficient], [StandardChannelHeight], [SpiralChannelHeight], [IsUSPartNumber], [CatalogFormatArg0], [HasOptionFOJ], [SupportsOrganicsExposure], [MetallicPipeChannelDeratingFactor], [NonMetallicPipeChannelDeratingFactor], [IsValidForNonMetallicPipe], [DescriptionShort], [MetallicPipeChannelDeratingFactorTop], [Deprecated], [NextOrdinalID])
-VALUES (2, 'HTSX', 'DB_CableFamily_HTSX_Description', 1, 2, 0, 250, 121, 482, 250, 482, 250, 482, 250, 20.0, NULL, NULL, NULL, 0.00253, 0.00393, 0.25, 0.2, 1, 'HTSX', 0, 1, 1.0, 0.6, 1, 'HTSX', 1.0, 0, NULL),
-       (4, 'BSX', 'DB_CableFamily_BSX_Description', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, NULL, NULL, NULL, 0.00402, 0.00393, 0.25, 0.2, 1, 'BSX', 0, 1, 1.0, 0.6, 1, 'BSX', 1.0, 0, NULL),
-       (16, 'HPT', 'DB_CableFamily_HPT_Description', 1, 2, 0, 300, 149, 500, 260, 500, 260, 500, 260, 20.0, NULL, NULL, NULL, 0.00253, 0.00393, 0.3, 0.24, 1, 'HPT', 0, 1, 1.0, 0.6, 1, 'HPT', 1.0, 0, NULL),
+VALUES (2, 'HTSX', 'DB_CableFamily_HTSX_Description', 1, 2, 0, 250, 121, 482, 250, 482, 250, 482, 250, 20.0, 0, 1.0, 0, 0.00253, 0.00393, 0.25, 0.2, 1, 'HTSX', 0, 1, 1.0, 0.6, 1, 'HTSX', 1.0, 0, NULL),
+       (4, 'BSX', 'DB_CableFamily_BSX_Description', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, 0, 1.0, 0, 0.00402, 0.00393, 0.25, 0.2, 1, 'BSX', 0, 1, 1.0, 0.6, 1, 'BSX', 1.0, 0, NULL),
+       (16, 'HPT', 'DB_CableFamily_HPT_Description', 1, 2, 0, 300, 149, 500, 260, 500, 260, 500, 260, 20.0, 0, 1.0, 0, 0.00253, 0.00393, 0.3, 0.24, 1, 'HPT', 0, 1, 1.0, 0.6, 1, 'HPT', 1.0, 0, NULL),
        (26, 'MIQ_2S_300', 'DB_CableFamily_MIQ_2S_300_Description', 0, 2, 0, 300, 149, 400, 204, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0.25, 0.2, 1, 'MIQ', 0, 0, 1.0, NULL, 0, 'MIQ_2S_300', 1.0, 0, NULL),
-       (35, 'TracerLine', 'TracerLine', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, NULL, NULL, NULL, 0.00402, 0.00393, 0.25, 0.2, 1, 'TracerLine', 0, 1, 1.0, 0.6, 1, 'TracerLine', 1.0, 0, NULL)
+       (35, 'TracerLine', 'TracerLine', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, 0, 1.0, 0, 0.00402, 0.00393, 0.25, 0.2, 1, 'TracerLine', 0, 1, 1.0, 0.6, 1, 'TracerLine', 1.0, 0, NULL)
 SET IDENTITY_INSERT [dbo].[CableFamily] OFF
 GO
 
@@ -3978,8 +3978,7 @@ VALUES (1, N'DB_TemperatureControlType_AmbientSensing', 1),
        (3, N'DB_TemperatureControlType_NoControl', 3),
        (4, N'DB_TemperatureControlType_ControlLimitedDesign', 4),
        (5, N'DB_TemperatureControlType_AmbientProportionalControl', 5),
-       (6, N'DB_TemperatureControlType_ControlLimitedDesign_NoLimiter', 6),
-       (42, N'Thermostat High Limit', 7)
+       (6, N'DB_TemperatureControlType_ControlLimitedDesign_NoLimiter', 6)
 SET IDENTITY_INSERT [dbo].[TemperatureControlType] OFF
 GO
 

@@ -441,7 +441,7 @@ namespace Galvinia.Common.Base
         SpliceTerminationKit = TerminationKit_Parallel_SCTK,
         ParallelTerminationKit = TerminationKit_Parallel_PETK,
         ParallelTerminationKitSplice = TerminationKit_Parallel_SCTK,
-        ParallelJunctionBox = 214
+        ParallelJunctionBox = TerminationKit_Parallel_ET
     }
     public enum e_ChemicalExposure
     {
@@ -645,8 +645,8 @@ namespace Galvinia.Common.Base
         Connection = 2,
         ProjectDefaultComponent = Project,
         ConnectionDefaultComponent = Connection,
-        ProjectDefault_ExcludedComponent = 3,
-        ConnectionDefault_ExcludedComponent = 4,
+        ProjectDefault_ExcludedComponent = Project,
+        ConnectionDefault_ExcludedComponent = Connection,
         CalculatedDefault = 5,
         SystemDefaultUseUserSelectableTermination = 6
     }

@@ -80,7 +80,7 @@ namespace Galvinia.Common.Base
         Recirculation = 39,
         SelfRegulating = 40,
         SelfRegulatingElectronic = 41,
-        ThermostatHighLimit = 42,
+        ThermostatHighLimit = PipeSensed,
         WiredMaintenance = 43,
         WirelessMaintenance = 44,
         RTDAmbientSensing = AmbientSensed

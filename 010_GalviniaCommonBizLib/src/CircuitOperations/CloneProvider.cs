@@ -849,6 +849,22 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                              Segment.PropertyMembers.AreStepsMeasured,
                              Segment.PropertyMembers.HeatLoss,
                              Segment.PropertyMembers.NeedsLayout,
+                             // The segment's own inputs, each type before its size; the length
+                             // stays the new segment's own.
+                             Segment.PropertyMembers.PipeType,
+                             Segment.PropertyMembers.PipeSize,
+                             Segment.PropertyMembers.PipeTouchingInsulationType,
+                             Segment.PropertyMembers.PipeTouchingInsulationDimension,
+                             Segment.PropertyMembers.NonPipeTouchingInsulationType,
+                             Segment.PropertyMembers.NonPipeTouchingInsulationDimension,
+                             Segment.PropertyMembers.InsulationSize,
+                             Segment.PropertyMembers.WeatherBarrier,
+                             Segment.PropertyMembers.SafetyFactor,
+                             Segment.PropertyMembers.Overvoltage,
+                             Segment.PropertyMembers.TerminationAllowance,
+                             Segment.PropertyMembers.ConstructionAllowance,
+                             Segment.PropertyMembers.MiscAllowance,
+                             Segment.PropertyMembers.AdditionalPowerRequired,
                          };
 
         /// <summary>

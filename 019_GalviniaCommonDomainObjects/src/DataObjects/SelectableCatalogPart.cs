@@ -378,6 +378,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
         }
 
+        /// <summary>
+        /// The key the component lists select by: the catalogue part's ID, as CatalogPartSensor's.
+        /// </summary>
+        public int ID => CatalogPart.ID;
+
         [Parent]
         public Project Project
         {

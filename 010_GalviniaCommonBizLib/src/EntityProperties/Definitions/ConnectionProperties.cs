@@ -196,9 +196,9 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                             var ds = cxn.Circuit;
                             // This heat-loss check uses the circuit's HeaterVoltage, while the
                             // exposure check below uses Circuit.Voltage.
-                            var maintTemp = cxn.CableFamily.GetMaxMaintenanceTempForHeaterVoltage(ds, ds.HeaterVoltage);
-                            // A null result means the family gives no maintenance limit for this
-                            // heater voltage, so the check passes.
+                            var maintTemp = cxn.CableFamily?.GetMaxMaintenanceTempForHeaterVoltage(ds, ds.HeaterVoltage);
+                            // A null result (no family chosen, or no maintenance limit for this
+                            // heater voltage) passes the check.
                             if (maintTemp is null)
                                 return ValidationResult.Success; //no cable
 
