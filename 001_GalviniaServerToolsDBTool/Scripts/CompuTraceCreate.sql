@@ -2713,7 +2713,27 @@ VALUES (1, 10, 'B-10', '10001', 'DB_CatalogPart_Desc_B_10', NULL, NULL, NULL, NU
        (1022, 120, 'TED1-1-100', '11022', 'DB_CatalogPart_Desc_TED1_1_100', NULL, 500, 260, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_TED1_1_100', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
        (1031, 130, 'RTD-100', '11031', 'DB_CatalogPart_Desc_RTD_100', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_RTD_100', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
        (123, 220, 'MIQ-PJBRP-TB4', '10123', 'DB_CatalogPart_Desc_MIQ_PJBRP_TB4', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_MIQ_PJBRP_TB4', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
-       (485, 220, 'MIQ-JBS', '10485', 'DB_CatalogPart_Desc_MIQ_JBS', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_MIQ_JBS', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1)
+       (485, 220, 'MIQ-JBS', '10485', 'DB_CatalogPart_Desc_MIQ_JBS', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_MIQ_JBS', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (487, 10, 'AL-20', '10487', 'Aluminum tape, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Aluminum tape, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (488, 10, 'AL-20MS', '10488', 'Aluminum tape with movable slitter strip', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Aluminum tape with movable slitter strip', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (493, 10, 'MIQ-BS', '10493', 'MIQ banding seal', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ banding seal', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (494, 10, 'MIQ-MS-58', '10494', 'MIQ mid seal, 5/8 in, no tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ mid seal, 5/8 in, no tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (495, 10, 'MIQ-JC', '10495', 'MIQ junction box jungle clamp', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ junction box jungle clamp', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (496, 10, 'MIQ-PTW', '10496', 'MIQ pouch tie wire', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ pouch tie wire', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (497, 10, 'MIQ-BP', '10497', 'MIQ band pouch', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ band pouch', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (498, 10, 'PJBRP', '10498', 'Power junction box, raised pad', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Power junction box, raised pad', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (500, 10, 'PR-1', '10500', 'Polyester tape roll', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Polyester tape roll', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (501, 10, 'RT-1', '10501', 'Reflective tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Reflective tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (502, 10, 'SNS-150', '10502', 'Sensor, 0 to 150 F', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Sensor, 0 to 150 F', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (503, 10, 'SNS-HT', '10503', 'Sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (504, 10, 'SNS-LHT', '10504', 'Limiter sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Limiter sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (505, 10, 'SNS-LST', '10505', 'Limiter sensor, standard temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Limiter sensor, standard temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (506, 10, 'GT-2', '10506', 'Woven glass tape roll, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Woven glass tape roll, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (507, 10, 'GT-7', '10507', 'Woven glass tape roll, 7 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Woven glass tape roll, 7 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (513, 10, 'ECM-K-IEC', '10513', 'Controller kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Controller kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (514, 10, 'ECM-SK-IEC', '10514', 'Controller starter kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Controller starter kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (515, 10, 'MSK-D12', '10515', 'Manual starter kit, Divisions 1 and 2', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Manual starter kit, Divisions 1 and 2', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (516, 10, 'MSK-Z21', '10516', 'Manual starter kit, Zones 2 and 1', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Manual starter kit, Zones 2 and 1', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1)
 GO
 
 INSERT INTO [dbo].[CatalogPartControlSwitchType] ([CatalogPartControlSwitchTypeID], [SwitchTypeName])
@@ -4039,7 +4059,7 @@ GO
 INSERT INTO [dbo].[CatalogPartCableFamilyCompatibility] ([CatalogPartID], [CableFamilyID])
 SELECT p.[CatalogPartID], f.[CableFamilyID]
 FROM [dbo].[CatalogPart] p CROSS JOIN [dbo].[CableFamily] f
-WHERE (p.[CatalogPartTypeID] IN (211, 212, 213) AND f.[IsParallel] = 1) OR (p.[CatalogPartTypeID] = 220 AND f.[IsParallel] = 0)
+WHERE (p.[CatalogPartTypeID] IN (110, 211, 212, 213) AND f.[IsParallel] = 1) OR (p.[CatalogPartTypeID] = 220 AND f.[IsParallel] = 0)
 ORDER BY p.[CatalogPartID], f.[CableFamilyID]
 GO
 

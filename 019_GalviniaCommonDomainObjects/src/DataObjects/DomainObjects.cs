@@ -1268,9 +1268,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         public ProjectCircuitStatus CircuitStatus { get; set; }
 
         /// <summary>
-        /// Stored owner key. After loading from storage it stays in place until Segment is linked.
+        /// Stored owner key. After loading from storage it stays in place until Segment is linked;
+        /// a linked segment gives its own key.
         /// </summary>
-        public Guid SegmentID { get; set; }
+        public Guid SegmentID { get { return Segment?.SegmentID ?? _SegmentID; } set { _SegmentID = value; } }
+        private Guid _SegmentID;
 
         #endregion
 
