@@ -21,6 +21,9 @@ namespace Galvinia.Server.Tools.DBTool
         {
             try
             {
+                // A first run may come before anything has made the user configuration folder.
+                Directory.CreateDirectory(ApplicationConfiguration.GetUserConfigurationFilePath());
+
                 // The StreamWriter overwrites the file, so the log only ever holds the last
                 // message written.
                 using (StreamWriter oLogWriter = new StreamWriter(Path.Combine(ApplicationConfiguration.GetUserConfigurationFilePath(), m_sLogFile)))
@@ -72,14 +75,14 @@ namespace Galvinia.Server.Tools.DBTool
 
             // An environment other than local or global leaves the table name empty for the
             // upgrade and version queries.
-            if (oParameters.Environment == e_EnvironmentType.eLocal)
+            if (oParameters.Environment == e_EnvironmentType.Local)
             {
                 sConfigurationTable = ConfigurationManager.AppSettings["LocalConfigurationTable"];
-            }   // End of if (oParameters.Environment == e_EnvironmentType.eLocal)
-            else if (oParameters.Environment == e_EnvironmentType.eGlobal)
+            }   // End of if (oParameters.Environment == e_EnvironmentType.Local)
+            else if (oParameters.Environment == e_EnvironmentType.Global)
             {
                 sConfigurationTable = ConfigurationManager.AppSettings["GlobalConfigurationTable"];
-            }   // End of if (oParameters.Environment == e_EnvironmentType.eGlobal)
+            }   // End of if (oParameters.Environment == e_EnvironmentType.Global)
 
             try
             {
@@ -289,11 +292,11 @@ namespace Galvinia.Server.Tools.DBTool
             // written into the active project metadata.
             try
             {
-                if (oParameters.Environment == e_EnvironmentType.eGlobal)
+                if (oParameters.Environment == e_EnvironmentType.Global)
                 {
                     // Do not need to update the metadata for GLOBAL database.
                     return;
-                }   // End of if (oParameters.Environment == e_EnvironmentType.eGlobal)
+                }   // End of if (oParameters.Environment == e_EnvironmentType.Global)
 
                 if (oParameters.RunForServer)
                 {

@@ -208,6 +208,11 @@ namespace Galvinia.Common.Controls
               }
               else {
                 switch (SqlExc.Number) {
+                  case 0:
+                    //Mono's SqlClient numbers these 0: no connection to the server (refused, unknown host; class 20) and a
+                    //failed integrated login (a lower class).
+                    if (SqlExc.Class >= 20) goto case 53;
+                    goto case 18456;
                   case -1:
                   case 2:
                     //Unable to reach the SQL Server instance, most likely because the specified server does not exist.
@@ -257,7 +262,7 @@ namespace Galvinia.Common.Controls
                 // string makes the Version constructor throw a non-SQL exception, which reaches
                 // the outer catch.
                 var currentVersion = new Version(this.CurrentSchemaVersion);
-                var latestUpdateVersion = DatabaseUtils.GetLatestUpdateEntryVersion(e_EnvironmentType.Client);
+                var latestUpdateVersion = DatabaseUtils.GetLatestUpdateEntryVersion(e_EnvironmentType.Local);
 
                 var isServerDatabase = DatabaseUtils.IsDatabaseType(databaseOnlyConnection, "Server");
                 // Contains is case-sensitive. Either check alone is enough to flag a collaboration

@@ -38,11 +38,6 @@ namespace Galvinia.Server.Tools.Common
         Unknown,
         Local,
         Global,
-        eLocal = Local,
-        eGlobal = Global,
-        Client = Local,
-        Production = Local,
-        Offline1 = Local
     }
 
     /// <summary>
@@ -237,7 +232,9 @@ namespace Galvinia.Server.Tools.Common
                             return;
                         SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(collabServerConnectionString);
                         this.Server = builder.DataSource;
-                        this.Authentication = Boolean.TrueString;
+                        this.Authentication = builder.IntegratedSecurity.ToString();
+                        this.RunasUser = builder.UserID;
+                        this.RunasPassword = builder.Password;
                         this.Catalog = builder.InitialCatalog;
                         this.RunForServer = true;
                     }

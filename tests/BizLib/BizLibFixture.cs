@@ -28,10 +28,10 @@ namespace Galvinia.Tests.BizLib
             store.Table<AnalysisType>().Add(new AnalysisType { AnalysisTypeID = (int)e_AnalysisType.NoCalculation });
             store.Table<CircuitBreakerType>().Add(new CircuitBreakerType { CircuitBreakerTypeID = (int)e_CircuitBreakerType.KCPS });
             store.Table<CircuitConfiguration>().Add(new CircuitConfiguration { CircuitConfigurationID = 1 });
-            store.Table<TemperatureControlType>().Add(new TemperatureControlType { TemperatureControlTypeID = (int)e_TemperatureControl.ThermostatHighLimit });
+            store.Table<TemperatureControlType>().Add(new TemperatureControlType { TemperatureControlTypeID = (int)e_TemperatureControl.PipeSensed });
             store.Table<ChemicalExposure>().Add(new ChemicalExposure { ChemicalExposureID = (int)e_ChemicalExposure.SomeSplashing });
             store.Table<InstallationMethod>().Add(new InstallationMethod(new InstallationMethodModel { InstallationMethodID = (int)e_InstallationMethod.ChannelUnderPipeNoInsulation }));
-            store.Table<InsulationSize>().Add(new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.NotApplicable }));
+            store.Table<InsulationSize>().Add(new InsulationSize(new InsulationSizeModel { InsulationSizeID = (int)e_InsulationSize.None }));
             store.Table<WeatherBarrier>().Add(new WeatherBarrier { WeatherBarrierID = (int)e_WeatherBarrier.NoHeatLoss });
             foreach (var nodeType in new[] { e_NodeType.Power, e_NodeType.End, e_NodeType.Splice, e_NodeType.TSplice, e_NodeType.Loop, e_NodeType.LoopEndPoint })
             {

@@ -68,7 +68,7 @@ namespace Galvinia.Tests.ClientModel
             var circuit = context.CreateCircuit();
             var connection = circuit.Connections.Single();
             for (int i = 0; i < 2; i++)
-                connection.TransformSingleSegment(CircuitSelection.CreateFromSelectedNodesAndSegments(new Node[0], new[] { connection.Segments.Last() }), OperationType.SegmentInsertSplice, context.ReferenceDataStore);
+                connection.TransformSingleSegment(CircuitSelection.CreateFromSelectedNodesAndSegments(new Node[0], new[] { connection.Segments.Last() }), OperationType.InsertSplice, context.ReferenceDataStore);
             int length = 30;
             foreach (var segment in connection.Segments) segment.PipeLength = length -= 5;
             connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");

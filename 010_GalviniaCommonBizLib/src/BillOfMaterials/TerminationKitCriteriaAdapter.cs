@@ -68,12 +68,12 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             CatalogPart validTerminationKit;
             switch (eCatalogPartType)
             {
-                case e_CatalogPartType.ParallelTerminationKit:
+                case e_CatalogPartType.TerminationKit_Parallel_PETK:
                     eCompatibilityType = e_CompatibilityType.ParallelSplice;
                     validTerminationKit = GetMatchingTerminationKit(referenceDataStore, eCompatibilityType);
                     break;
 
-                case e_CatalogPartType.ParallelJunctionBox:
+                case e_CatalogPartType.TerminationKit_Parallel_ET:
                     eCompatibilityType = e_CompatibilityType.ParallelJointBox;
                     validTerminationKit = GetMatchingTerminationKit(referenceDataStore, eCompatibilityType);
 
@@ -110,7 +110,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                     }
                     break;
 
-                case e_CatalogPartType.ParallelTerminationKitSplice:
+                case e_CatalogPartType.TerminationKit_Parallel_SCTK:
                     validTerminationKit = GetMatchingSpliceTerminationKit(referenceDataStore);
                     break;
 
@@ -137,7 +137,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 availableComponentsForEndSeal.All(sc => sc.SelectableCatalogPart.CatalogPart != null && 
                 !cpValidTerminationKit.CatalogPartID.Equals(sc.SelectableCatalogPart.CatalogPart.ID)))
             {
-                cpValidTerminationKit = eCatalogPartType == e_CatalogPartType.ParallelJunctionBox ? null : cpValidTerminationKit;
+                cpValidTerminationKit = eCatalogPartType == e_CatalogPartType.TerminationKit_Parallel_ET ? null : cpValidTerminationKit;
             }
             return cpValidTerminationKit;
         }

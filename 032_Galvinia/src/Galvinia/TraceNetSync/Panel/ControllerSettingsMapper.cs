@@ -8,7 +8,7 @@ namespace Galvinia.TraceNetSync.Panel
     /// </summary>
     public class SensorConnection
     {
-        public SensorConnection(int sensorID, string sensorType, int address, int subAddress, Enumerations.RtdMode mode = Enumerations.RtdMode.standard)
+        public SensorConnection(int sensorID, string sensorType, int address, int subAddress, Enumerations.RtdMode mode = Enumerations.RtdMode.inLine)
         {
             ID = sensorID;
             Type = sensorType;
@@ -115,12 +115,12 @@ namespace Galvinia.TraceNetSync.Panel
         }
         
         /// <summary>
-        /// Converts only when the unit is exactly "degreesF"; any other unit returns the Celsius
-        /// value unchanged.
+        /// Converts only when the unit is exactly "degreesF"; any other unit, and the no-value
+        /// marker, return the value unchanged.
         /// </summary>
         private static double ConvertToFahrenheit(double temperature, string unit)
         {
-            if (unit == "degreesF")
+            if (unit == "degreesF" && temperature != DefaultTemperature)
             {
                 return Units.CelsiusToFahrenheit(temperature, true);
             }
