@@ -157,7 +157,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 // All generated entries of every segment of every connection appear in one flat
                 // list. With no active circuit the source becomes null.
                 m_bindBOM.DataSource = ModelContext.Circuit?.Connections.SelectMany(cxn => cxn.Segments)
-                    .SelectMany(seg => seg.BillOfMaterialsEntries);
+                    .SelectMany(seg => seg.BillOfMaterialsEntries).ToList();
 
                 m_sbAddToCustomBom.Enabled = true;
             }
