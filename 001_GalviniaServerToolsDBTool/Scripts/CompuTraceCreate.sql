@@ -2613,11 +2613,11 @@ GO
 
 SET IDENTITY_INSERT [dbo].[CableFamily] ON
 INSERT INTO [dbo].[CableFamily] ([CableFamilyID], [CableFamilyName], [Description], [IsParallel], [NumberOfConductors], [Zoned], [MaxMaintainTempF], [MaxMaintainTempC], [MaxExposureTempF], [MaxExposureTempC], [MaxIntermittentOffTempF], [MaxIntermittentOffTempC], [MaxIntermittentOnTempF], [MaxIntermittentOnTempC], [MaxWattDensityPerFoot], [ConductorCoefficient1], [ConductorCoefficient2], [ConductorCoefficient3], [BusWireOhmsPerFootAt68F], [BusWireAlphaCoefficient], [StandardChannelHeight], [SpiralChannelHeight], [IsUSPartNumber], [CatalogFormatArg0], [HasOptionFOJ], [SupportsOrganicsExposure], [MetallicPipeChannelDeratingFactor], [NonMetallicPipeChannelDeratingFactor], [IsValidForNonMetallicPipe], [DescriptionShort], [MetallicPipeChannelDeratingFactorTop], [Deprecated], [NextOrdinalID])
-VALUES (2, 'HTSX', 'DB_CableFamily_HTSX_Description', 1, 2, 0, 250, 121, 482, 250, 482, 250, 482, 250, 20.0, NULL, NULL, NULL, 0.00253, 0.00393, 0.25, 0.2, 1, 'HTSX', 0, 1, 1.0, 0.6, 1, 'HTSX', 1.0, 0, NULL),
-       (4, 'BSX', 'DB_CableFamily_BSX_Description', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, NULL, NULL, NULL, 0.00402, 0.00393, 0.25, 0.2, 1, 'BSX', 0, 1, 1.0, 0.6, 1, 'BSX', 1.0, 0, NULL),
-       (16, 'HPT', 'DB_CableFamily_HPT_Description', 1, 2, 0, 300, 149, 500, 260, 500, 260, 500, 260, 20.0, NULL, NULL, NULL, 0.00253, 0.00393, 0.3, 0.24, 1, 'HPT', 0, 1, 1.0, 0.6, 1, 'HPT', 1.0, 0, NULL),
+VALUES (2, 'HTSX', 'DB_CableFamily_HTSX_Description', 1, 2, 0, 250, 121, 482, 250, 482, 250, 482, 250, 20.0, 0, 1.0, 0, 0.00253, 0.00393, 0.25, 0.2, 1, 'HTSX', 0, 1, 1.0, 0.6, 1, 'HTSX', 1.0, 0, NULL),
+       (4, 'BSX', 'DB_CableFamily_BSX_Description', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, 0, 1.0, 0, 0.00402, 0.00393, 0.25, 0.2, 1, 'BSX', 0, 1, 1.0, 0.6, 1, 'BSX', 1.0, 0, NULL),
+       (16, 'HPT', 'DB_CableFamily_HPT_Description', 1, 2, 0, 300, 149, 500, 260, 500, 260, 500, 260, 20.0, 0, 1.0, 0, 0.00253, 0.00393, 0.3, 0.24, 1, 'HPT', 0, 1, 1.0, 0.6, 1, 'HPT', 1.0, 0, NULL),
        (26, 'MIQ_2S_300', 'DB_CableFamily_MIQ_2S_300_Description', 0, 2, 0, 300, 149, 400, 204, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0.25, 0.2, 1, 'MIQ', 0, 0, 1.0, NULL, 0, 'MIQ_2S_300', 1.0, 0, NULL),
-       (35, 'TracerLine', 'TracerLine', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, NULL, NULL, NULL, 0.00402, 0.00393, 0.25, 0.2, 1, 'TracerLine', 0, 1, 1.0, 0.6, 1, 'TracerLine', 1.0, 0, NULL)
+       (35, 'TracerLine', 'TracerLine', 1, 2, 0, 150, 66, 185, 85, NULL, NULL, NULL, NULL, 20.0, 0, 1.0, 0, 0.00402, 0.00393, 0.25, 0.2, 1, 'TracerLine', 0, 1, 1.0, 0.6, 1, 'TracerLine', 1.0, 0, NULL)
 SET IDENTITY_INSERT [dbo].[CableFamily] OFF
 GO
 
@@ -2721,7 +2721,27 @@ VALUES (1, 10, 'B-10', '10001', 'DB_CatalogPart_Desc_B_10', NULL, NULL, NULL, NU
        (1022, 120, 'TED1-1-100', '11022', 'DB_CatalogPart_Desc_TED1_1_100', NULL, 500, 260, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_TED1_1_100', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
        (1031, 130, 'RTD-100', '11031', 'DB_CatalogPart_Desc_RTD_100', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_RTD_100', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
        (123, 220, 'MIQ-PJBRP-TB4', '10123', 'DB_CatalogPart_Desc_MIQ_PJBRP_TB4', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_MIQ_PJBRP_TB4', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
-       (485, 220, 'MIQ-JBS', '10485', 'DB_CatalogPart_Desc_MIQ_JBS', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_MIQ_JBS', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1)
+       (485, 220, 'MIQ-JBS', '10485', 'DB_CatalogPart_Desc_MIQ_JBS', NULL, 900, 482, -40, -40, -40, -40, 104, 40, 0, NULL, NULL, NULL, NULL, NULL, NULL, 40, 0, NULL, NULL, 600, 0, 'DB_CatalogPart_Short_MIQ_JBS', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (487, 10, 'AL-20', '10487', 'Aluminum tape, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Aluminum tape, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (488, 10, 'AL-20MS', '10488', 'Aluminum tape with movable slitter strip', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Aluminum tape with movable slitter strip', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (493, 10, 'MIQ-BS', '10493', 'MIQ banding seal', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ banding seal', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (494, 10, 'MIQ-MS-58', '10494', 'MIQ mid seal, 5/8 in, no tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ mid seal, 5/8 in, no tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (495, 10, 'MIQ-JC', '10495', 'MIQ junction box jungle clamp', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ junction box jungle clamp', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (496, 10, 'MIQ-PTW', '10496', 'MIQ pouch tie wire', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ pouch tie wire', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (497, 10, 'MIQ-BP', '10497', 'MIQ band pouch', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'MIQ band pouch', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (498, 10, 'PJBRP', '10498', 'Power junction box, raised pad', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Power junction box, raised pad', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (500, 10, 'PR-1', '10500', 'Polyester tape roll', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Polyester tape roll', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (501, 10, 'RT-1', '10501', 'Reflective tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Reflective tape', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (502, 10, 'SNS-150', '10502', 'Sensor, 0 to 150 F', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Sensor, 0 to 150 F', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (503, 10, 'SNS-HT', '10503', 'Sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (504, 10, 'SNS-LHT', '10504', 'Limiter sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Limiter sensor, high temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (505, 10, 'SNS-LST', '10505', 'Limiter sensor, standard temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Limiter sensor, standard temperature', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (506, 10, 'GT-2', '10506', 'Woven glass tape roll, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Woven glass tape roll, 2 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (507, 10, 'GT-7', '10507', 'Woven glass tape roll, 7 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Woven glass tape roll, 7 in', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (513, 10, 'ECM-K-IEC', '10513', 'Controller kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Controller kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (514, 10, 'ECM-SK-IEC', '10514', 'Controller starter kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Controller starter kit, IECEx', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (515, 10, 'MSK-D12', '10515', 'Manual starter kit, Divisions 1 and 2', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Manual starter kit, Divisions 1 and 2', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1),
+       (516, 10, 'MSK-Z21', '10516', 'Manual starter kit, Zones 2 and 1', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL, NULL, 0, 'Manual starter kit, Zones 2 and 1', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1)
 GO
 
 INSERT INTO [dbo].[CatalogPartControlSwitchType] ([CatalogPartControlSwitchTypeID], [SwitchTypeName])
@@ -3986,8 +4006,7 @@ VALUES (1, N'DB_TemperatureControlType_AmbientSensing', 1),
        (3, N'DB_TemperatureControlType_NoControl', 3),
        (4, N'DB_TemperatureControlType_ControlLimitedDesign', 4),
        (5, N'DB_TemperatureControlType_AmbientProportionalControl', 5),
-       (6, N'DB_TemperatureControlType_ControlLimitedDesign_NoLimiter', 6),
-       (42, N'Thermostat High Limit', 7)
+       (6, N'DB_TemperatureControlType_ControlLimitedDesign_NoLimiter', 6)
 SET IDENTITY_INSERT [dbo].[TemperatureControlType] OFF
 GO
 
@@ -4048,7 +4067,7 @@ GO
 INSERT INTO [dbo].[CatalogPartCableFamilyCompatibility] ([CatalogPartID], [CableFamilyID])
 SELECT p.[CatalogPartID], f.[CableFamilyID]
 FROM [dbo].[CatalogPart] p CROSS JOIN [dbo].[CableFamily] f
-WHERE (p.[CatalogPartTypeID] IN (211, 212, 213) AND f.[IsParallel] = 1) OR (p.[CatalogPartTypeID] = 220 AND f.[IsParallel] = 0)
+WHERE (p.[CatalogPartTypeID] IN (110, 211, 212, 213) AND f.[IsParallel] = 1) OR (p.[CatalogPartTypeID] = 220 AND f.[IsParallel] = 0)
 ORDER BY p.[CatalogPartID], f.[CableFamilyID]
 GO
 

@@ -62,7 +62,6 @@ namespace Galvinia.Common.Base
         Recirculation = 39,
         SelfRegulating = 40,
         SelfRegulatingElectronic = 41,
-        ThermostatHighLimit = 42,
         WiredMaintenance = 43,
         WirelessMaintenance = 44,
     }

@@ -34,7 +34,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.DefaultValues
             c.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.NoCalculation, context);
             c.CircuitConfiguration = context.CircuitConfigurations.Single(cc => cc.ID == 1);
             c.AllHeaterSetsOnSingleBreaker = true;
-            c.TemperatureControlType = EnumAccessors.GetEntity(e_TemperatureControl.ThermostatHighLimit, context);
+            c.TemperatureControlType = EnumAccessors.GetEntity(e_TemperatureControl.PipeSensed, context);
 
             // Temperature defaults follow the project's temperature unit, so 5 is read as Celsius
             // and 40 as Fahrenheit.
