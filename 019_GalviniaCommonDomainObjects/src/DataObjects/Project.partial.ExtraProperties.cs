@@ -42,6 +42,13 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 		public double? VoltageVariation { get; set; }
 		public double? AmpVariationAllowed { get; set; }
 		public double? MaxCableLineLength { get; set; }
+		public string DesignReference { get; set; }
+		public string ProjectType { get; set; }
+		public string ProjectEngineerEmail { get; set; }
+		public string ProjectManagerEmail { get; set; }
+		public string ProjectManagerPhone { get; set; }
+		public string VoltageSupply { get; set; }
+		public int? AmbientTemperatureHigh => this.ActiveCircuits().SelectMany(c => c.Connections).Max(c => (int?)c.MaxAmbientTemp);
 
 		public bool IsCEC {
 			get {

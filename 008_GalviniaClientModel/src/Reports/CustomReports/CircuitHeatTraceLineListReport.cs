@@ -173,7 +173,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = null,
                     ObjectType = typeof (Connection),
-                    PropertyName =  Connection.PropertyMembers.ItemTag.ToString(),
+                    PropertyName =  Connection.PropertyMembers.ConnectionName.ToString(),
                 },
                 new PropertyDescription()
                 {
@@ -362,7 +362,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = connection,
                     ObjectType = typeof (Connection),
-                    PropertyName =  Connection.PropertyMembers.ItemTag.ToString(),
+                    PropertyName =  Connection.PropertyMembers.ConnectionName.ToString(),
                 },
                 new PropertyDescription()
                 {

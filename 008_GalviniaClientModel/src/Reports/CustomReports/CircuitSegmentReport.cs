@@ -133,9 +133,9 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     new List<string>
                     {
-                        CircuitConstants.CircuitReferenceNumber.ToString(),
-                        CircuitConstants.ProjectReferenceNumber.ToString(),
-                        CircuitCustomConstants.VoltageDisplay.ToString(),
+                        CircuitConstants.CustomerCircuitNumber.ToString(),
+                        CircuitConstants.ExternalReferenceNumber.ToString(),
+                        CircuitCustomConstants.HeaterVoltage.ToString(),
                         CircuitConstants.Voltage.ToString(),
                         StandardDerivedProperties.ForCircuits.CircuitBreakerType,
                         StandardDerivedProperties.ForCircuits.CircuitOperatingLoad,
@@ -156,8 +156,8 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                         CircuitConstants.ApplicableStandardAgencyID.ToString(),
                         StandardDerivedProperties.ForCircuits.TemperatureControlType,
                         StandardDerivedProperties.ForCircuits.TempSensingSegment,
-                        CircuitConstants.ControlSetPointTemperature.ToString(),
-                        CircuitConstants.MaintainTemperature.ToString(),
+                        CircuitConstants.ControlLimitedSetpoint.ToString(),
+                        CircuitConstants.MaintenanceTemp.ToString(),
                         StandardDerivedProperties.ForCircuits.CircuitReferenceDrawings,
                         StandardDerivedProperties.ForCircuits.CircuitOtherDrawings
                     }
@@ -281,7 +281,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                     ? new List<string>
                         {
                             StandardDerivedProperties.ForSegments.LineNumber,
-                            SegmentConstants.AmbientTemperature.ToString(),
+                            StandardDerivedProperties.ForSegments.MinAmbientTemp,
                             SegmentConstants.MaxWindSpeed.ToString(),
                             SegmentConstants.MinWindSpeed.ToString(),
                             SegmentConstants.NumberOfBends.ToString(),
@@ -300,7 +300,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                         new List<string>
                         {
                             StandardDerivedProperties.ForSegments.LineNumber,
-                            SegmentConstants.AmbientTemperature.ToString(),
+                            StandardDerivedProperties.ForSegments.MinAmbientTemp,
                             SegmentConstants.MaxWindSpeed.ToString(),
                             SegmentConstants.MinWindSpeed.ToString(),
                             SegmentConstants.NumberOfBends.ToString(),

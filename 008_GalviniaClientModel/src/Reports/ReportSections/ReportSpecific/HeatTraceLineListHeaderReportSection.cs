@@ -24,11 +24,11 @@ namespace Galvinia.Client.Model.Reports.ReportSections.ReportSpecific
             new List<string> {
                 Project.PropertyMembers.ProjectName.ToString(),
                 Project.PropertyMembers.JobNumber.ToString(),
-                Project.PropertyMembers.ProjectEngineer.ToString(),
+                Project.PropertyMembers.Designer.ToString(),
                 PropertyListLocalizer.BlankField,
                 Project.PropertyMembers.VoltageSupply.ToString(),
                 Project.PropertyMembers.AmbientTemperatureHigh.ToString(),
-                Project.PropertyMembers.ProjectDate.ToString()
+                Project.PropertyMembers.DateEntered.ToString()
             },
             new List<string> {
                 Project.PropertyMembers.ProjectManager.ToString(),
