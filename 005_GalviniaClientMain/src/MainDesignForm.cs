@@ -542,7 +542,7 @@ namespace Galvinia.Client.Main
                     AxaptaFileExport bomExport = new AxaptaFileExport(saveDialog.FileName, projNo,
                         this.DomainProjectContext, ProjectDataStore);
 
-                    bomExport.ExportFileXML();
+                    bomExport.ExportFileCSV();
                 }
             }
         }

@@ -1,8 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using Galvinia.Client.Model;
+using Galvinia.Client.Model.Reports;
 using Galvinia.Client.Model.Reports.CustomReports;
+using Galvinia.Collaboration.Client;
 using Galvinia.Common.Base;
+using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.CompuTrace.Domain.Interface;
 using Galvinia.Tests.BizLib;
 using OfficeOpenXml;
 using Xunit;
@@ -12,49 +21,181 @@ namespace Galvinia.Tests.ClientModel
     [Collection(BizLibFixture.Collection)]
     public class ReportTests
     {
+        /// <summary>
+        /// Project "Test" (P-7) with circuits HT-101 and HT-102, each designed: one heater set over its
+        /// segment S1, the segment's heat loss and cable, and a bill of materials line of its own part.
+        /// </summary>
+        static Project DesignedProject(FakeDataStore store)
+        {
+            var project = BizLibFixture.NewProject(store);
+            project.ProjectNumber = "P-7";
+            project.ElectricalStandardsAgency.ElectricalStandardsClassificationType = new ElectricalStandardsClassificationType();
+            foreach (var (name, part, length, workPackage, maintain) in new[] { ("HT-101", "HT-10", 27.5, "WP-1", 65), ("HT-102", "HT-20", 31.0, "WP-2", 80) })
+            {
+                var circuit = BizLibFixture.NewCircuit(store, project, null);
+                circuit.CircuitName = name;
+                circuit.MaintenanceTemp = maintain;
+                circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful }, DesignError = new DesignError() };
+                var connection = circuit.Connections.Single();
+                var segment = connection.Segments.Single();
+                segment.WorkPackage = workPackage;
+                circuit.CircuitEquipmentCoordinates.Add(new CircuitEquipmentCoordinate { Circuit = circuit, CircuitEquipmentCoordinatesType = new CircuitEquipmentCoordinatesType { EquipmentCoordinatesTypeName = "Power connection" }, East = "120.5", North = "48.0", UserTag = name + "-PC" });
+                segment.PipeTouchingInsulationDimension = new InsulationDimension { NominalInsulationSize = 60.3, Thickness = 50 };
+                segment.DesignSegment = new DesignSegment { Segment = segment, DesignError = new DesignError(), HeatLoss = 12.5, TotalCable = length };
+                segment.DesignSegment.AddBillOfMaterialsEntry(new CatalogPart { CatalogNumber = part, PartNumber = "1000" + part.Substring(3), Description = "Heating cable" }, length, "m");
+                connection.DesignConnection = new DesignConnection { Connection = connection };
+                var set = new DesignHeaterSet { DesignHeaterSetID = Guid.NewGuid(), DesignConnection = connection.DesignConnection, HeaterSetName = "A", Length = length, OperatingWatts = 550, OperatingCurrent = 2.3, MaximumCurrent = 4.1 };
+                new DesignSegmentHeaterSet { DesignSegmentHeaterSetID = Guid.NewGuid(), DesignHeaterSet = set, DesignSegment = segment.DesignSegment };
+            }
+            return project;
+        }
+
+        static List<string> Texts(string written)
+        {
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                var texts = package.Workbook.Worksheets.SelectMany(ws => ws.Cells.Select(c => c.Text)).ToList();
+                File.Delete(written);
+                return texts;
+            }
+        }
+
+        static string NewFile(string extension = ".xlsx") => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+
         [Fact]
         public void BomReportOfADesignedProjectListsItsLines()
         {
             var store = BizLibFixture.NewStore();
-            var project = BizLibFixture.NewProject(store);
-            var circuit = BizLibFixture.NewCircuit(store, project, null);
-            circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful } };
-            var segment = circuit.Connections.Single().Segments.Single();
-            segment.DesignSegment = new DesignSegment();
-            segment.DesignSegment.AddBillOfMaterialsEntry(new CatalogPart { CatalogNumber = "HT-10", PartNumber = "100010", Description = "Heating cable" }, 27.5, "m");
-            segment.DesignSegment.AddBillOfMaterialsEntry(new CatalogPart { CatalogNumber = "PK-1", PartNumber = "200001", Description = "Power connection kit" }, 1, "ea");
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            var project = DesignedProject(store);
 
-            string written = new BOMReport(store, store, project, null).Render(file);
+            var texts = Texts(new BOMReport(store, store, project, null).Render(NewFile()));
 
-            using (var package = new ExcelPackage(new FileInfo(written)))
+            Assert.Contains("HT-10", texts);
+            Assert.Contains("HT-20", texts);
+            Assert.Contains("27.50", texts);
+        }
+
+        /// <summary>The Reports menu's work package, module and area submenus: only the circuits in the chosen one count.</summary>
+        [Fact]
+        public void BomReportFilteredByWorkPackageListsOnlyItsParts()
+        {
+            var store = BizLibFixture.NewStore();
+            var project = DesignedProject(store);
+            Assert.Equal(new[] { "WP-1", "WP-2" }, ReportFilterHelper.GetWorkPackages(project));
+
+            var texts = Texts(new BOMReport(store, store, project, null, ReportFilterType.WorkPackage, "WP-2").Render(NewFile()));
+
+            Assert.Contains("HT-20", texts);
+            Assert.DoesNotContain("HT-10", texts);
+        }
+
+        public static IEnumerable<object[]> ProjectReports => new[]
+        {
+            new object[] { "circuit tag", (Func<Project, CompuTraceReport>)(p => new CircuitTagReport(p)) },
+            new object[] { "equipment coordinates", (Func<Project, CompuTraceReport>)(p => new EquipmentCoordinatesReport(p)) },
+            new object[] { "segment heat-trace line list", (Func<Project, CompuTraceReport>)(p => new TemplateLineListReport(p)) },
+            new object[] { "circuit heat-trace line list", (Func<Project, CompuTraceReport>)(p => new CircuitHeatTraceLineListReport(p)) },
+            new object[] { "report generator", (Func<Project, CompuTraceReport>)(p => new CustomGridReport(p, new List<CustomGridReport.CustomReportColumn>
             {
-                var texts = package.Workbook.Worksheets.SelectMany(ws => ws.Cells.Select(c => c.Text)).ToList();
-                Assert.Contains("HT-10", texts);
-                Assert.Contains("PK-1", texts);
-                Assert.Contains("27.50", texts);
-            }
-            File.Delete(written);
+                new CustomGridReport.CustomReportColumn { Name = Circuit.PropertyMembers.CircuitName.ToString(), ObjectType = typeof(Circuit) },
+                new CustomGridReport.CustomReportColumn { Name = Segment.PropertyMembers.SegmentName.ToString(), ObjectType = typeof(Segment) },
+            })) },
+        };
+
+        /// <summary>The project-wide reports of the Reports menu list each designed circuit of the project.</summary>
+        [Theory]
+        [MemberData(nameof(ProjectReports))]
+        public void ProjectReportListsEachDesignedCircuit(string report, Func<Project, CompuTraceReport> create)
+        {
+            var store = BizLibFixture.NewStore();
+            var project = DesignedProject(store);
+
+            var texts = Texts(create(project).Render(NewFile()));
+
+            Assert.True(texts.Any(t => t.StartsWith("HT-101")) && texts.Any(t => t.StartsWith("HT-102")), report);
+        }
+
+        [Fact]
+        public void CircuitSegmentReportHoldsItsCircuitsValues()
+        {
+            var store = BizLibFixture.NewStore();
+            var circuit = DesignedProject(store).Circuits.Last();
+
+            var texts = Texts(new CircuitSegmentReport(circuit).Render(NewFile()));
+
+            Assert.Contains("80.0", texts);
+            Assert.DoesNotContain("65.0", texts);
         }
 
         [Fact]
         public void SingleSegmentReportFillsItsTemplate()
         {
             var store = BizLibFixture.NewStore();
-            var circuit = BizLibFixture.NewCircuit(store, BizLibFixture.NewProject(store), null);
-            circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful } };
-            circuit.Connections.Single().Segments.Single().DesignSegment = new DesignSegment();
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
-
-            string written = new SimpleSingleSegmentReport(circuit, store, store, null).Render(file);
+            var circuit = DesignedProject(store).Circuits.First();
+            string written = new SimpleSingleSegmentReport(circuit, store, store, null).Render(NewFile());
 
             using (var package = new ExcelPackage(new FileInfo(written)))
             {
                 var sheet = package.Workbook.Worksheets.First();
                 Assert.Equal("Test", sheet.Cells["C3"].Text);
-                Assert.Equal("C1", sheet.Cells["C4"].Text);
+                Assert.Equal("HT-101", sheet.Cells["C4"].Text);
             }
             File.Delete(written);
+        }
+
+        /// <summary>The review form ships beside the program and is copied once per save.</summary>
+        [Fact]
+        public void ClassIDiv1ChecklistCopiesTheReviewForm()
+        {
+            var store = BizLibFixture.NewStore();
+            string file = NewFile(".pdf");
+
+            string written = new ClassIDiv1ReviewFormReport(2, DesignedProject(store)).Render(file);
+
+            Assert.Contains("Class I, Division 1 Review Form", File.ReadAllText(written));
+            File.Delete(written);
+        }
+
+        [Fact]
+        public void AxaptaExportWritesEachBomLineWithTheQuoteNumber()
+        {
+            var store = BizLibFixture.NewStore();
+            var project = DesignedProject(store);
+            string file = NewFile(".csv");
+
+            Assert.True(new AxaptaFileExport(file, project.ProjectNumber, new StoreContext(store), store).ExportFileCSV());
+
+            var lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal("Quote Number, Part Number, Quantity", lines[0]);
+            Assert.Contains("P-7,100010,27.5", lines);
+            Assert.Contains("P-7,100020,31", lines);
+        }
+
+        /// <summary>The project context as the export reads it: the project's stores and user.</summary>
+        class StoreContext : IProjectContext
+        {
+            readonly FakeDataStore store;
+            public StoreContext(FakeDataStore store) { this.store = store; }
+            public IProjectDataStore ProjectDataStore => store;
+            public IReferenceDataStore ReferenceDataStore => store;
+            public User CurrentUser => null;
+            public bool IsProjectOwned => true;
+            public IAgent Agent => null;
+            public UserSetting UserSettings => null;
+            public bool IsServerProject => false;
+            public bool UpdatingActiveData => false;
+            public event PropertyChangingEventHandler PropertyChanging { add { } remove { } }
+            public event PropertyChangedEventHandler PropertyChanged { add { } remove { } }
+            public event PropertyChangedEventHandler ProjectPropertyChanged { add { } remove { } }
+            public event PropertyChangedEventHandler ActiveDataChanged { add { } remove { } }
+            public event EventHandler<EntityValidatedEventArgs> ProjectValidated { add { } remove { } }
+            public event EventHandler ProjectDataRefreshed { add { } remove { } }
+            public event EventHandler ProjectDataImported { add { } remove { } }
+            public event EventHandler AgentDuplicateEntityConflict { add { } remove { } }
+            public void ClaimCurrentProject() => throw new NotSupportedException();
+            public void ClaimProject(Project project) => throw new NotSupportedException();
+            public IProject GetCopy(Project projectToCopy) => throw new NotSupportedException();
         }
     }
 }

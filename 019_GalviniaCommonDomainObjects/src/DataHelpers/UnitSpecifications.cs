@@ -360,7 +360,9 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					{
 						case DesignSegment.PropertyMembers.HeatLoss:
 						case DesignSegment.PropertyMembers.PowerOutput:
+						case DesignSegment.PropertyMembers.UnitHeatOutput:
 							return GetPropertyUnits(NumberType.Decimal3, NumberType.Decimal3, UnitType.LinearPower, unitSystem);
+						case DesignSegment.PropertyMembers.PipeLength:
 						case DesignSegment.PropertyMembers.TotalCable:
 						case DesignSegment.PropertyMembers.ValveAllowance:
 						case DesignSegment.PropertyMembers.SupportAllowance:

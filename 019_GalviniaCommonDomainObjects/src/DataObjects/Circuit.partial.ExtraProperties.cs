@@ -10,6 +10,18 @@ namespace Galvinia.Common.DomainObjects.DataObjects
     {
         public int? AmbientTemperature => Connections.Min(c => (int?)c.MinAmbientTemp);
         public int? ApplicableStandardAgencyID => Project?.ElectricalStandardsAgency?.ElectricalStandardsAgencyID;
+        public string GroupNumber => ElectricalStandardsGroup?.GroupName;
+        public string CircuitDesignNotes => DesignCircuit?.DesignError?.ErrorDescription;
+        public string Notes { get; set; }
+        public int? BreakerPoles { get; set; }
+        public string VoltageType { get; set; }
+        public string FluidState { get; set; }
+        public double? PipeFlowRate { get; set; }
+    }
+
+    partial class ExternalLoadCircuit
+    {
+        public string GroupNumber => ElectricalStandardsGroup?.GroupName;
     }
 
     partial class Connection

@@ -355,7 +355,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = circuit,
                     ObjectType = typeof (Circuit),
-                    PropertyName =  Circuit.PropertyMembers.CircuitID.ToString(),
+                    PropertyName =  Circuit.PropertyMembers.CircuitName.ToString(),
                     SpecialMarking = set != null ? "*" : string.Empty
                 },
                 new PropertyDescription()
@@ -506,7 +506,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = circuit,
                     ObjectType = typeof (Circuit),
-                    PropertyName =  Circuit.PropertyMembers.BreakerSize.ToString(),
+                    PropertyName =  Circuit.PropertyMembers.CircuitBreakerSize.ToString(),
                 },
                 new PropertyDescription()
                 {

@@ -68,7 +68,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                                         },
                                       new List<string>
                                         {
-                                          Circuit.PropertyMembers.OperatingTemperature.ToString(),
+                                          Circuit.PropertyMembers.OperatingTemp.ToString(),
                                           Circuit.PropertyMembers.PipeFlowRate.ToString(),
 																					StandardDerivedProperties.ForCircuits.ProcessFluidMeltTemperature,
                                           StandardDerivedProperties.ForCircuits.ProcessFluidLatentHeatOfFusion,
