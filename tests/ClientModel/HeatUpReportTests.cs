@@ -15,16 +15,20 @@ namespace Galvinia.Tests.ClientModel
     public class HeatUpReportTests
     {
         /// <summary>
-        /// The points give the heat-up time (the last point's, in whole hours) and the black curve of the chart picture.
+        /// The points give the heat-up or cool-down time (the last point's, in whole hours) and the black curve of the
+        /// chart picture; the Reports menu's reports take the project's circuits of their analysis type.
         /// </summary>
-        [Fact]
-        public void HeatUpReportWritesItsPoints()
+        [Theory]
+        [InlineData(e_AnalysisType.HeatUp, "HeatUpTime")]
+        [InlineData(e_AnalysisType.CoolDown, "CoolDownTime")]
+        public void HeatUpCoolDownReportWritesItsPoints(e_AnalysisType analysis, string timeCaption)
         {
             var store = BizLibFixture.NewStore();
             store.Table<ProcessFluid>().Add(new ProcessFluid { ProcessFluidName = "DB_ProcessFluid_Name_Water", Unit = store.Units.Single() });
-            var circuit = BizLibFixture.NewCircuit(store, BizLibFixture.NewProject(store), null);
+            var project = BizLibFixture.NewProject(store);
+            var circuit = BizLibFixture.NewCircuit(store, project, null);
             circuit.MaintenanceTemp = 65;
-            circuit.AnalysisType = new AnalysisType { AnalysisTypeID = (int)e_AnalysisType.HeatUp };
+            circuit.AnalysisType = new AnalysisType { AnalysisTypeID = (int)analysis };
             circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful }, DesignError = new DesignError() };
             var segment = circuit.Connections.Single().Segments.Single();
             segment.DesignSegment = new DesignSegment { DesignError = new DesignError() };
@@ -34,12 +38,12 @@ namespace Galvinia.Tests.ClientModel
             }
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
 
-            string written = new CircuitSegmentHeatUpReport(circuit).Render(file);
+            string written = (analysis == e_AnalysisType.HeatUp ? (CompuTraceReport)new CircuitSegmentHeatUpReport(project) : new CircuitSegmentCoolDownReport(project)).Render(file);
 
             using (var package = new ExcelPackage(new FileInfo(written)))
             {
                 var sheet = package.Workbook.Worksheets.First();
-                var heatUpTime = sheet.Cells.Single(c => c.Text.Contains("HeatUpTime"));
+                var heatUpTime = sheet.Cells.Single(c => c.Text.Contains(timeCaption));
                 Assert.Equal("3", sheet.Cells[heatUpTime.Start.Row, heatUpTime.Start.Column + 1].Text);
                 var chart = (Bitmap)((ExcelPicture)sheet.Drawings.Single()).Image;
                 Assert.Contains(Enumerable.Range(1, chart.Width - 2).SelectMany(x => Enumerable.Range(1, chart.Height - 2).Select(y => chart.GetPixel(x, y))), p => p.R + p.G + p.B == 0);
