@@ -165,11 +165,11 @@ namespace Galvinia.Common.DataAccess
 	    }
 
 	    /// <summary>
-	    /// True only for e_InstallationMethod.Tape.
+	    /// True only for e_InstallationMethod.AluminumTape.
 	    /// </summary>
 	    public bool IsAluminumTape
 	    {
-            get { return (EnumValue == e_InstallationMethod.Tape); }
+            get { return (EnumValue == e_InstallationMethod.AluminumTape); }
 	    }
         #endregion
 
