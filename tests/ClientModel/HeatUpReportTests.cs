@@ -19,8 +19,8 @@ namespace Galvinia.Tests.ClientModel
         /// chart picture; the Reports menu's reports take the project's circuits of their analysis type.
         /// </summary>
         [Theory]
-        [InlineData(e_AnalysisType.HeatUp, "HeatUpTime")]
-        [InlineData(e_AnalysisType.CoolDown, "CoolDownTime")]
+        [InlineData(e_AnalysisType.HeatUp, "Heat Up Time")]
+        [InlineData(e_AnalysisType.CoolDown, "Cool Down Time")]
         public void HeatUpCoolDownReportWritesItsPoints(e_AnalysisType analysis, string timeCaption)
         {
             var store = BizLibFixture.NewStore();

@@ -102,7 +102,8 @@ namespace Galvinia.Tests.ClientModel
             })) },
         };
 
-        /// <summary>The project-wide reports of the Reports menu list each designed circuit of the project.</summary>
+        /// <summary>The project-wide reports of the Reports menu list each designed circuit of the project, under captions
+        /// the string table holds.</summary>
         [Theory]
         [MemberData(nameof(ProjectReports))]
         public void ProjectReportListsEachDesignedCircuit(string report, Func<Project, CompuTraceReport> create)
@@ -113,6 +114,7 @@ namespace Galvinia.Tests.ClientModel
             var texts = Texts(create(project).Render(NewFile()));
 
             Assert.True(texts.Any(t => t.StartsWith("HT-101")) && texts.Any(t => t.StartsWith("HT-102")), report);
+            Assert.DoesNotContain(texts, t => t.StartsWith("failed: "));
         }
 
         [Fact]
