@@ -46,6 +46,7 @@ namespace Galvinia.Tests.ClientModel
                 connection.DesignConnection = new DesignConnection { Connection = connection };
                 var set = new DesignHeaterSet { DesignHeaterSetID = Guid.NewGuid(), DesignConnection = connection.DesignConnection, HeaterSetName = "A", Length = length, OperatingWatts = 550, OperatingCurrent = 2.3, MaximumCurrent = 4.1 };
                 new DesignSegmentHeaterSet { DesignSegmentHeaterSetID = Guid.NewGuid(), DesignHeaterSet = set, DesignSegment = segment.DesignSegment };
+            connection.DesignConnection.DesignHeaterSets.Add(set);
             }
             return project;
         }

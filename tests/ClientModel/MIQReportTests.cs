@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using Galvinia.Client.Model.Reports.CustomReports;
+using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Tests.BizLib;
+using Galvinia.Tests.Database;
+using OfficeOpenXml;
+using Xunit;
+
+namespace Galvinia.Tests.ClientModel
+{
+    /// <summary>MIQ fabrication sheets: the report takes the reference store of the client's database for its model.</summary>
+    [Collection("Database")]
+    public class MIQReportTests
+    {
+        readonly string connectionString;
+        public MIQReportTests(DatabaseFixture fixture)
+        {
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:CompuTraceMIQReport"));
+            using (var c = fixture.Open("CompuTraceMIQReport")) connectionString = c.ConnectionString;
+        }
+
+        /// <summary>One sheet per MIQ heater, named by position, connection, segment and length, filled from its circuit.</summary>
+        [Fact]
+        public void MIQReportWritesASheetPerHeater()
+        {
+            var referenceStore = new DataStoreFactory(connectionString).GetNewCompuTraceDataStore(connectionString);
+            var store = BizLibFixture.NewStore();
+            var project = BizLibFixture.NewProject(store);
+            project.ProjectName = "MI Plant";
+            var circuit = BizLibFixture.NewCircuit(store, project, null);
+            circuit.CircuitName = "MI-201";
+            circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful }, DesignError = new DesignError() };
+            var connection = circuit.Connections.Single();
+            connection.ConnectionName = "Main";
+            connection.ConnectionMIQSpecification = new ConnectionMIQSpecification { Connection = connection, MIQColdLeadLength = new MIQColdLeadLength(), MIQColdLeadSize = new MIQColdLeadSize() };
+            var segment = connection.Segments.Single();
+            segment.DesignSegment = new DesignSegment { Segment = segment, DesignError = new DesignError() };
+            connection.DesignConnection = new DesignConnection { Connection = connection };
+            var set = new DesignHeaterSet { DesignHeaterSetID = Guid.NewGuid(), DesignConnection = connection.DesignConnection, HeaterSetName = "A", Length = 42.5, OperatingWatts = 1200, OperatingCurrent = 5.0, MaximumCurrent = 6.3 };
+            new DesignSegmentHeaterSet { DesignSegmentHeaterSetID = Guid.NewGuid(), DesignHeaterSet = set, DesignSegment = segment.DesignSegment };
+            connection.DesignConnection.DesignHeaterSets.Add(set);
+            var heater = new DesignMIQHeater { DesignMIQHeaterID = Guid.NewGuid(), DesignHeaterSet = set, Length = 42.5, Cable = new Cable { CatalogNumber = "MI-2H", MaxVAC = 600, CableFamily = new CableFamily() } };
+            heater.DesignSegmentMIQHeaters.Add(new DesignSegmentMIQHeater { DesignSegmentMIQHeaterID = Guid.NewGuid(), DesignSegment = segment.DesignSegment, DesignMIQHeater = heater });
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+
+            string written = new MIQReport(circuit, referenceStore).Render(file);
+
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                var sheet = package.Workbook.Worksheets.Single();
+                Assert.EndsWith("-MAIN-S1-42.5", sheet.Name);
+                Assert.Equal("MI Plant", sheet.Cells["C3"].Text);
+                Assert.Equal("MI-201", sheet.Cells["C4"].Text);
+                Assert.Equal("42.5", sheet.Cells["C7"].Text);
+                Assert.Equal("5", sheet.Cells["C9"].Text);
+                Assert.Equal("600", sheet.Cells["C10"].Text);
+            }
+            File.Delete(written);
+        }
+    }
+}
