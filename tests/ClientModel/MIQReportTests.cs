@@ -23,9 +23,14 @@ namespace Galvinia.Tests.ClientModel
             using (var c = fixture.Open("CompuTraceMIQReport")) connectionString = c.ConnectionString;
         }
 
-        /// <summary>One sheet per MIQ heater, named by position, connection, segment and length, filled from its circuit.</summary>
-        [Fact]
-        public void MIQReportWritesASheetPerHeater()
+        /// <summary>
+        /// One sheet per MIQ heater, named by position, connection, segment and length, filled from its circuit; a circuit
+        /// whose fab sheet values were overridden (MIQFabSheetOverrideForm) gets a sheet per override instead.
+        /// </summary>
+        [Theory]
+        [InlineData(false, "42.5")]
+        [InlineData(true, "38")]
+        public void MIQReportWritesASheetPerHeaterOrOverride(bool overridden, string length)
         {
             var referenceStore = new DataStoreFactory(connectionString).GetNewCompuTraceDataStore(connectionString);
             var store = BizLibFixture.NewStore();
@@ -44,6 +49,11 @@ namespace Galvinia.Tests.ClientModel
             new DesignSegmentHeaterSet { DesignSegmentHeaterSetID = Guid.NewGuid(), DesignHeaterSet = set, DesignSegment = segment.DesignSegment };
             connection.DesignConnection.DesignHeaterSets.Add(set);
             var heater = new DesignMIQHeater { DesignMIQHeaterID = Guid.NewGuid(), DesignHeaterSet = set, Length = 42.5, Cable = new Cable { CatalogNumber = "MI-2H", MaxVAC = 600, CableFamily = new CableFamily() } };
+            segment.DesignSegment.SelectedCable = heater.Cable;
+            if (overridden)
+            {
+                circuit.MIQCircuitOverrides.Add(new MIQCircuitOverride { Circuit = circuit, SegmentLength = 38, MIQColdLeadType = "Straight" });
+            }
             heater.DesignSegmentMIQHeaters.Add(new DesignSegmentMIQHeater { DesignSegmentMIQHeaterID = Guid.NewGuid(), DesignSegment = segment.DesignSegment, DesignMIQHeater = heater });
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
 
@@ -52,10 +62,10 @@ namespace Galvinia.Tests.ClientModel
             using (var package = new ExcelPackage(new FileInfo(written)))
             {
                 var sheet = package.Workbook.Worksheets.Single();
-                Assert.EndsWith("-MAIN-S1-42.5", sheet.Name);
+                Assert.EndsWith("-MAIN-S1-" + length, sheet.Name);
                 Assert.Equal("MI Plant", sheet.Cells["C3"].Text);
                 Assert.Equal("MI-201", sheet.Cells["C4"].Text);
-                Assert.Equal("42.5", sheet.Cells["C7"].Text);
+                Assert.Equal(length, sheet.Cells["C7"].Text);
                 Assert.Equal("5", sheet.Cells["C9"].Text);
                 Assert.Equal("600", sheet.Cells["C10"].Text);
             }
