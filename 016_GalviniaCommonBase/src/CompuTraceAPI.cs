@@ -381,7 +381,6 @@ namespace Galvinia.Common.Base
         TerminationKit_Series_TEK_HTEK = 230,
 
         TerminationKit_Series_TESH = 240,
-        ParallelJunctionBox = 214
     }
     public enum e_ChemicalExposure
     {
@@ -583,8 +582,8 @@ namespace Galvinia.Common.Base
         Connection = 2,
         ProjectDefaultComponent = Project,
         ConnectionDefaultComponent = Connection,
-        ProjectDefault_ExcludedComponent = 3,
-        ConnectionDefault_ExcludedComponent = 4,
+        ProjectDefault_ExcludedComponent = Project,
+        ConnectionDefault_ExcludedComponent = Connection,
         CalculatedDefault = 5,
         SystemDefaultUseUserSelectableTermination = 6
     }

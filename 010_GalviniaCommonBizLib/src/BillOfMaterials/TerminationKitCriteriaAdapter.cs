@@ -73,7 +73,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                     validTerminationKit = GetMatchingTerminationKit(referenceDataStore, eCompatibilityType);
                     break;
 
-                case e_CatalogPartType.ParallelJunctionBox:
+                case e_CatalogPartType.TerminationKit_Parallel_ET:
                     eCompatibilityType = e_CompatibilityType.ParallelJointBox;
                     validTerminationKit = GetMatchingTerminationKit(referenceDataStore, eCompatibilityType);
 
@@ -137,7 +137,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 availableComponentsForEndSeal.All(sc => sc.SelectableCatalogPart.CatalogPart != null && 
                 !cpValidTerminationKit.CatalogPartID.Equals(sc.SelectableCatalogPart.CatalogPart.ID)))
             {
-                cpValidTerminationKit = eCatalogPartType == e_CatalogPartType.ParallelJunctionBox ? null : cpValidTerminationKit;
+                cpValidTerminationKit = eCatalogPartType == e_CatalogPartType.TerminationKit_Parallel_ET ? null : cpValidTerminationKit;
             }
             return cpValidTerminationKit;
         }
