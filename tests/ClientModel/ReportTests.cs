@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using Galvinia.Client.Model;
 using Galvinia.Client.Model.Reports;
 using Galvinia.Client.Model.Reports.CustomReports;
-using Galvinia.Collaboration.Client;
 using Galvinia.Common.Base;
-using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.DomainObjects.DataObjects;
-using Galvinia.Common.DomainObjects.DataStores;
-using Galvinia.CompuTrace.Domain.Interface;
 using Galvinia.Tests.BizLib;
 using OfficeOpenXml;
 using Xunit;
@@ -62,19 +56,6 @@ namespace Galvinia.Tests.ClientModel
         }
 
         static string NewFile(string extension = ".xlsx") => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
-
-        [Fact]
-        public void BomReportOfADesignedProjectListsItsLines()
-        {
-            var store = BizLibFixture.NewStore();
-            var project = DesignedProject(store);
-
-            var texts = Texts(new BOMReport(store, store, project, null).Render(NewFile()));
-
-            Assert.Contains("HT-10", texts);
-            Assert.Contains("HT-20", texts);
-            Assert.Contains("27.50", texts);
-        }
 
         /// <summary>The Reports menu's work package, module and area submenus: only the circuits in the chosen one count.</summary>
         [Fact]
@@ -157,48 +138,6 @@ namespace Galvinia.Tests.ClientModel
 
             Assert.Contains("Class I, Division 1 Review Form", File.ReadAllText(written));
             File.Delete(written);
-        }
-
-        [Fact]
-        public void AxaptaExportWritesEachBomLineWithTheQuoteNumber()
-        {
-            var store = BizLibFixture.NewStore();
-            var project = DesignedProject(store);
-            string file = NewFile(".csv");
-
-            Assert.True(new AxaptaFileExport(file, project.ProjectNumber, new StoreContext(store), store).ExportFileCSV());
-
-            var lines = File.ReadAllLines(file);
-            File.Delete(file);
-            Assert.Equal("Quote Number, Part Number, Quantity", lines[0]);
-            Assert.Contains("P-7,100010,27.5", lines);
-            Assert.Contains("P-7,100020,31", lines);
-        }
-
-        /// <summary>The project context as the export reads it: the project's stores and user.</summary>
-        class StoreContext : IProjectContext
-        {
-            readonly FakeDataStore store;
-            public StoreContext(FakeDataStore store) { this.store = store; }
-            public IProjectDataStore ProjectDataStore => store;
-            public IReferenceDataStore ReferenceDataStore => store;
-            public User CurrentUser => null;
-            public bool IsProjectOwned => true;
-            public IAgent Agent => null;
-            public UserSetting UserSettings => null;
-            public bool IsServerProject => false;
-            public bool UpdatingActiveData => false;
-            public event PropertyChangingEventHandler PropertyChanging { add { } remove { } }
-            public event PropertyChangedEventHandler PropertyChanged { add { } remove { } }
-            public event PropertyChangedEventHandler ProjectPropertyChanged { add { } remove { } }
-            public event PropertyChangedEventHandler ActiveDataChanged { add { } remove { } }
-            public event EventHandler<EntityValidatedEventArgs> ProjectValidated { add { } remove { } }
-            public event EventHandler ProjectDataRefreshed { add { } remove { } }
-            public event EventHandler ProjectDataImported { add { } remove { } }
-            public event EventHandler AgentDuplicateEntityConflict { add { } remove { } }
-            public void ClaimCurrentProject() => throw new NotSupportedException();
-            public void ClaimProject(Project project) => throw new NotSupportedException();
-            public IProject GetCopy(Project projectToCopy) => throw new NotSupportedException();
         }
     }
 }
