@@ -173,7 +173,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = null,
                     ObjectType = typeof (Connection),
-                    PropertyName =  Connection.PropertyMembers.ItemTag.ToString(),
+                    PropertyName =  Connection.PropertyMembers.ConnectionName.ToString(),
                 },
                 new PropertyDescription()
                 {
@@ -355,14 +355,14 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = circuit,
                     ObjectType = typeof (Circuit),
-                    PropertyName =  Circuit.PropertyMembers.CircuitID.ToString(),
+                    PropertyName =  Circuit.PropertyMembers.CircuitName.ToString(),
                     SpecialMarking = set != null ? "*" : string.Empty
                 },
                 new PropertyDescription()
                 {
                     Object = connection,
                     ObjectType = typeof (Connection),
-                    PropertyName =  Connection.PropertyMembers.ItemTag.ToString(),
+                    PropertyName =  Connection.PropertyMembers.ConnectionName.ToString(),
                 },
                 new PropertyDescription()
                 {
@@ -506,7 +506,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 {
                     Object = circuit,
                     ObjectType = typeof (Circuit),
-                    PropertyName =  Circuit.PropertyMembers.BreakerSize.ToString(),
+                    PropertyName =  Circuit.PropertyMembers.CircuitBreakerSize.ToString(),
                 },
                 new PropertyDescription()
                 {
