@@ -1040,6 +1040,7 @@ namespace Galvinia.Client.Main.Dialogs
             this.LookAndFeel.UseDefaultLookAndFeel = false;
             this.LookAndFeel.UseWindowsXPTheme = true;
             this.Name = "NewProjectWizard";
+            this.Load += new System.EventHandler(this.NewProjectWizard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.m_deDateEntered.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_deDateEntered.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_bindProject)).EndInit();

@@ -79,6 +79,7 @@ namespace Galvinia.Client.Main.Dialogs
         }
 
         public NewProjectWizard(IAgent agent, Project existingProject)
+            : this(agent.ReferenceDataStore, agent.CurrentUser, existingProject, agent.DataStoreFactory)
         {
         }
 
@@ -243,16 +244,18 @@ namespace Galvinia.Client.Main.Dialogs
 
         private void m_wcNewProject_SelectedPageChanging(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e)
         {
-            // Forward from design defaults always jumps straight to completion, and Back from
-            // completion always returns to design defaults. Every page that sits between them in
-            // the Pages order is skipped both ways.
-            if (e.PrevPage == m_wpDesignDefaults && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+            // With the advanced configuration hidden (setting HideAdvancedConfiguration), forward
+            // from design defaults jumps straight to completion and Back from completion returns
+            // to design defaults; unticked, the advanced page itself is the last one before
+            // completion. The pages between are skipped both ways.
+            var lastPage = hideAdvancedConfig ? m_wpDesignDefaults : cb_UseAdvanceConfig.Checked ? null : m_wpAdvancedConfiguration;
+            if (lastPage != null && e.PrevPage == lastPage && e.Direction == DevExpress.XtraWizard.Direction.Forward)
             {
                 e.Page = m_wpCompletion;
             }
-            else if (e.PrevPage == m_wpCompletion && e.Direction == DevExpress.XtraWizard.Direction.Backward)
+            else if (lastPage != null && e.PrevPage == m_wpCompletion && e.Direction == DevExpress.XtraWizard.Direction.Backward)
             {
-                e.Page = m_wpDesignDefaults;
+                e.Page = lastPage;
             }
 
             // Moving forward from the advanced page with the box ticked loads reference data for
