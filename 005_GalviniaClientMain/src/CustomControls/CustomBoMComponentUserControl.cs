@@ -199,8 +199,8 @@ namespace Galvinia.Client.Main.CustomControls
             // shows a stale message.
             gridView.ClearColumnErrors();
             var item = e.Row as BillOfMaterialsCustomEntry;
-            // Only catalog and part number are copied, so only columns whose field names match
-            // properties of SelectableCatalogPart get a validation rule; other columns pass.
+            // Only catalog and part number are copied; the view's entity type (the custom BoM entry)
+            // gives the rules, which check them as a SelectableCatalogPart; other columns pass.
             var selectableCatalogPart = new SelectableCatalogPart();
             selectableCatalogPart.CatalogNumber = item.CatalogNumber;
             selectableCatalogPart.PartNumber = item.PartNumber;
@@ -220,7 +220,7 @@ namespace Galvinia.Client.Main.CustomControls
                 foreach (GridColumn column in view.VisibleColumns)
                 {
                     var validationResult = ValidationResult.Success;
-                    IValidatableProperty property = ValidatableProperties.GetProperty(selectableCatalogPart.GetType(), column.FieldName);
+                    IValidatableProperty property = ValidatableProperties.GetProperty(view.CompuTraceEntityType, column.FieldName);
                     if (property != null)
                     {
                         // Rules are checked against the default reference data store, which is how

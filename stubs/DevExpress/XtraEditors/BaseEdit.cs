@@ -65,6 +65,9 @@ namespace DevExpress.XtraEditors
                 Controls.Add(InnerControl);
             }
             OnPropertiesChanged();
+            // An emptied editor writes null back, as .NET's Binding does for a reference-type member; Mono's writes
+            // its default DataSourceNullValue, DBNull, which a typed property refuses.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b && b.DataSourceNullValue == DBNull.Value) b.DataSourceNullValue = null; };
         }
 
         protected override Size DefaultSize => new Size(100, 20);
