@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Entrance.Custom;
@@ -90,6 +91,7 @@ namespace Galvinia.Client.Main.ProjectSetupControls
         {
             return new DataGridViewComboBoxColumn
             {
+                CellTemplate = new PartCell(),
                 DataPropertyName = propertyName,
                 HeaderText = header,
                 DataSource = parts,
@@ -97,6 +99,19 @@ namespace Galvinia.Client.Main.ProjectSetupControls
                 DisplayMember = "DisplayValue",
                 Width = 250
             };
+        }
+
+        /// <summary>
+        /// Takes the chosen part's ID from the text shown: Mono's combo-box cell would convert that text with the
+        /// ID's type converter instead of looking the item up.
+        /// </summary>
+        private sealed class PartCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                var part = (DataSource as IEnumerable<SelectableCatalogPart>)?.FirstOrDefault(p => p.DisplayValue == formattedValue as string);
+                return part != null ? part.SelectableCatalogPartID : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
     }
 }

@@ -65,8 +65,9 @@ namespace DevExpress.XtraEditors
                 Controls.Add(InnerControl);
             }
             OnPropertiesChanged();
-            // An emptied editor writes null back, as .NET's Binding does for a reference-type member; Mono's writes
-            // its default DataSourceNullValue, DBNull, which a typed property refuses.
+            // An empty value (null or a binding's DBNull) is kept as null and written back as null, as .NET's Binding
+            // does for a reference-type member; Mono's writes its default DataSourceNullValue, DBNull, which a typed
+            // property refuses.
             DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b && b.DataSourceNullValue == DBNull.Value) b.DataSourceNullValue = null; };
         }
 
@@ -146,6 +147,7 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                if (value is DBNull) value = null;
                 if (Equals(value, editValue) && (value == null || value.GetType() == editValue?.GetType())) return;
                 ChangeValue(value, false);
             }
