@@ -94,7 +94,7 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
             allowedCatalogParts.AddRange(this.AvailableDataSource.Where(scp => !scp.CatalogPartID.HasValue).Where(scp => (scp.CatalogPart != null && approvedCatalogPartIDs.Contains(scp.CatalogPart.CatalogPartID)) || scp.CatalogPart == null).ToList());
             this.AvailableDataSource = allowedCatalogParts;
 
-            this.m_bindComponentCatalogPart.DataSource = this.AvailableDataSource;
+            this.m_bindComponentCatalogPart.DataSource = this.AvailableDataSource.ToList();
 
             // Clamps and splice kits allow at most one selected entry. Add is enabled with none
             // selected and disabled with one. Any other count leaves the button as it was.
@@ -161,7 +161,7 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
             // The available list is reset to the whole static list here, and Rebind then narrows
             // it by selection and cable family.
             this.AvailableDataSource = this.StaticDataSource;
-            this.m_bindComponentCatalogPart.DataSource = this.AvailableDataSource;
+            this.m_bindComponentCatalogPart.DataSource = this.AvailableDataSource.ToList();
 
         }
 

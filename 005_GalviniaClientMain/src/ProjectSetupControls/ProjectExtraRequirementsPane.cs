@@ -102,11 +102,17 @@ namespace Galvinia.Client.Main.ProjectSetupControls
         }
 
         /// <summary>
-        /// Takes the chosen part's ID from the text shown: Mono's combo-box cell would convert that text with the
-        /// ID's type converter instead of looking the item up.
+        /// Shows a part's text for its ID and takes the chosen part's ID from the text shown: Mono's combo-box cell
+        /// would show the ID and convert the text with the ID's type converter instead of looking the item up.
         /// </summary>
         private sealed class PartCell : DataGridViewComboBoxCell
         {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                var part = (DataSource as IEnumerable<SelectableCatalogPart>)?.FirstOrDefault(p => Equals(p.SelectableCatalogPartID, value));
+                return part != null ? part.DisplayValue : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
             {
                 var part = (DataSource as IEnumerable<SelectableCatalogPart>)?.FirstOrDefault(p => p.DisplayValue == formattedValue as string);
