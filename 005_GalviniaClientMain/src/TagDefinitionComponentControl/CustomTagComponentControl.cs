@@ -23,7 +23,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
         public CustomTagComponentControl()
         {
             m_lblComponent.Dock = DockStyle.Left;
-            m_lblComponent.Width = 160;
+            m_lblComponent.Width = 280;
             m_lblComponent.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             m_txtFormat.Dock = DockStyle.Fill;
             m_pnlFormat.Dock = DockStyle.Fill;
@@ -59,15 +59,29 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
         }
 
         /// <summary>
-        /// Takes this component's tag name from the project and shows its format.
+        /// Takes this component's tag name from the project, adding an empty one to a project that has none yet
+        /// (a new project), and shows its format.
         /// </summary>
         public void RebindComponent()
         {
             m_lblComponent.Text = DefaultTagField.GetLocalizedDescription();
+            if (ProjectDefaultTagName != null) ProjectDefaultTagName.PropertyChanged -= ShowFormat;
             ProjectDefaultTagName = Project == null
                 ? null
                 : Project.ProjectConfiguration.ProjectDefaultTagNames.FirstOrDefault(pdtn => pdtn.DefaultTagFieldID == (int)DefaultTagField);
+            if (Project != null && ProjectDefaultTagName == null)
+            {
+                ProjectDefaultTagName = new ProjectDefaultTagName { ProjectDefaultTagNameID = Guid.NewGuid(), ProjectID = Project.ProjectID, DefaultTagFieldID = (int)DefaultTagField };
+                Project.ProjectConfiguration.ProjectDefaultTagNames.Add(ProjectDefaultTagName);
+            }
+            // A format set from elsewhere (the Defaults button) shows at once.
+            if (ProjectDefaultTagName != null) ProjectDefaultTagName.PropertyChanged += ShowFormat;
+            ShowFormat(null, null);
+        }
 
+        private void ShowFormat(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (m_bBinding) return;
             m_bBinding = true;
             try
             {
