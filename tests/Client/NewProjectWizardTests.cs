@@ -1,0 +1,119 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraWizard;
+using Galvinia.Client.Main.CustomControls;
+using Galvinia.Client.Main.Dialogs;
+using Galvinia.Client.Main.TagDefinitionComponentControl;
+using Galvinia.Collaboration.Client;
+using static Galvinia.Common.DomainObjects.DataObjects.DataObjectUtilities;
+using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Tests.Database;
+using Xunit;
+
+namespace Galvinia.Tests.Client
+{
+    /// <summary>The new-project wizard's pages as the client runs them: the pages' own controls, then the agent's save at Finish.</summary>
+    [Collection("Database")]
+    public class NewProjectWizardTests
+    {
+        readonly string connectionString;
+        public NewProjectWizardTests(DatabaseFixture fixture)
+        {
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:CompuTraceWizard"));
+            using (var c = fixture.Open("CompuTraceWizard")) connectionString = c.ConnectionString;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        }
+
+        IAgent NewAgent(string user)
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var userInformation = new UserInformation(Guid.NewGuid(), user, user, "S-1-5-21-37-" + user, null);
+            return new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+        }
+
+        [Fact]
+        public void FinishSavesWhatTheAdvancedPagesSet()
+        {
+            var agent = NewAgent("advanced");
+            var store = agent.ReferenceDataStore;
+            var project = new Project(store, agent.CurrentUser) { ProjectName = "Plant Delta", ProjectNumber = "D-400", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+            var cfg = project.ProjectConfiguration;
+            store.LoadReferenceByProjectData(project.Unit, project.ElectricalStandardsAgency);
+            project.AddDefaultComponent(store);
+            var parts = store.DefaultSelectableCatalogParts.ToList();
+            cfg.CustomBomEntries.Add(new BillOfMaterialsCustomEntry { BillOfMaterialsCustomEntryID = Guid.NewGuid(), CatalogNumber = "CUST-1", PartNumber = "P-9001", Description = "Heat shrink sleeve" });
+            cfg.ProjectDefaultTagNames.Add(new ProjectDefaultTagName { ProjectDefaultTagNameID = Guid.NewGuid(), ProjectID = project.ProjectID, DefaultTagFieldID = 15, DefaultTagFormat = "AJB-[Circuit Reference]" });
+            cfg.CatalogPartExtraRequirements.Add(new ProjectCatalogPartExtraRequirement { ProjectCatalogPartExtraRequirementID = Guid.NewGuid(), ParentCatalogPartID = parts[2].SelectableCatalogPartID, RequiredCatalogPartID = parts[6].SelectableCatalogPartID, Numerator = 2, Denominator = 3, RoundUp = true });
+            cfg.SelectableCatalogParts.Add(new SelectableCatalogPart { SelectableCatalogPartID = Guid.NewGuid(), SelectableCatalogPartDisplayName = "My Splice", CatalogNumber = "CC-SPL-1", PartNumber = "PN-77", ComponentField = store.ComponentFieldTypes.First(f => f.ComponentFieldID == 3), Project = project });
+
+            agent.SaveNewProject(project);
+
+            using (var c = new System.Data.SqlClient.SqlConnection(connectionString))
+            {
+                c.Open();
+                Func<string, object> scalar = sql => { using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c)) { cmd.Parameters.AddWithValue("@p", project.ProjectID); return cmd.ExecuteScalar(); } };
+                Assert.Equal("CUST-1", scalar("SELECT CatalogNumber FROM BillOfMaterialsCustomEntry WHERE ProjectID = @p"));
+                Assert.Equal("AJB-[Circuit Reference]", scalar("SELECT DefaultTagFormat FROM ProjectDefaultTagName WHERE ProjectID = @p"));
+                Assert.Equal(3, Convert.ToInt32(scalar("SELECT Denominator FROM ProjectCatalogPartExtraRequirement WHERE ProjectID = @p")));
+                Assert.Equal("PN-77", scalar("SELECT PartNumber FROM SelectableCatalogPart WHERE ProjectID = @p"));
+            }
+        }
+        [Fact]
+        public void AdvancedPagesFollowTheBoxAndTheSetting()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("pages")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                T Field<T>(string name) => (T)typeof(NewProjectWizard).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                wizard.Show();
+                control.SelectedPage = Field<BaseWizardPage>("m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                Assert.Same(Field<BaseWizardPage>("m_wpCompletion"), control.SelectedPage);
+
+                control.SelectedPage = Field<BaseWizardPage>("m_wpAdvancedConfiguration");
+                Field<CheckBox>("cb_UseAdvanceConfig").Checked = true;
+                control.SetNextPage();
+                Assert.Same(Field<BaseWizardPage>("m_wpCustomBoMEntries"), control.SelectedPage);
+
+                typeof(NewProjectWizard).GetField("hideAdvancedConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(wizard, true);
+                control.SelectedPage = Field<BaseWizardPage>("m_wpDesignDefaults");
+                control.SetNextPage();
+                Assert.Same(Field<BaseWizardPage>("m_wpCompletion"), control.SelectedPage);
+            }
+        }
+
+        [Fact]
+        public void CustomBoMRowWithACatalogueNumberInUseIsRefused()
+        {
+            NewAgent("bom");
+            using (var page = new CustomBoMComponentUserControl())
+            {
+                var view = new CompuTraceGridView { CompuTraceEntityType = CompuTraceTableTypes.BillOfMaterialsCustomEntry };
+                view.Columns.Add(new GridColumn { FieldName = "CatalogNumber", Visible = true });
+                Assert.False(page.ValidateRow(view, new SelectableCatalogPart { CatalogNumber = "B-10", PartNumber = "P-9001" }));
+                Assert.True(page.ValidateRow(view, new SelectableCatalogPart { CatalogNumber = "CUST-1", PartNumber = "P-9001" }));
+            }
+        }
+
+        [Fact]
+        public void TagRowOfANewProjectTakesItsFormat()
+        {
+            var agent = NewAgent("tags");
+            var project = new Project(agent.ReferenceDataStore, agent.CurrentUser);
+            using (var row = new CustomTagComponentControl { DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.AmbientJunctionBox, Project = project })
+            {
+                row.RebindComponent();
+                row.TextBoxText = "AJB-[Circuit Reference]";
+                Assert.Equal("AJB-[Circuit Reference]", project.ProjectConfiguration.ProjectDefaultTagNames.Single().DefaultTagFormat);
+                project.ProjectConfiguration.ProjectDefaultTagNames.Single().DefaultTagFormat = "[Prefix]-[Circuit Reference]";
+                Assert.Equal("[Prefix]-[Circuit Reference]", row.TextBoxText);
+            }
+        }
+    }
+}
