@@ -32,13 +32,25 @@ namespace Galvinia.Tests.Base
                     database.ConnectionString, database.ProjectDatabaseType.ToString("d"), read.GetCompuTraceVersion().VersionNumbers
                 };
             }
+
+            /// <summary>Two starts with /user and /config as Program.ProcessArguments applies them; the user each start finds.</summary>
+            public string[] StartTwiceAs(string file, string displayName)
+            {
+                var found = new string[2];
+                for (int start = 0; start < 2; start++)
+                {
+                    MetadataLocationProvider.Instance.ClientLocation = file;
+                    UserProvider.Instance.CreateUserFromArguments("jdoe", displayName, "S-1-5-21-99", null, Path.GetDirectoryName(file), Path.GetDirectoryName(file));
+                    MetadataItemsFactory.SetClientMetadataEditor(null);
+                    MetadataItemsFactory.GetMetadataEditor().GetClientInstallation();
+                    found[start] = MetadataItemsFactory.GetMetadataEditor().GetUserInformation()?.UniqueUserID.ToString();
+                }
+                return found;
+            }
         }
 
-        [Fact]
-        public void ClientMetadataIsWrittenToTheFileAndReadBack()
+        private static AppDomain NewDomain(string folder)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "metadata-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
             string configuration = Path.Combine(folder, "test.config");
             File.WriteAllText(configuration,
                 "<?xml version=\"1.0\"?><configuration><connectionStrings><add name=\"CompuTraceConnectionString\" " +
@@ -46,7 +58,38 @@ namespace Galvinia.Tests.Base
                 "</connectionStrings></configuration>");
             AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
             setup.ConfigurationFile = configuration;
-            AppDomain domain = AppDomain.CreateDomain("metadata", null, setup);
+            return AppDomain.CreateDomain("metadata", null, setup);
+        }
+
+        [Fact]
+        public void UserFromArgumentsIsReusedByDisplayNameOnTheNextStart()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "metadata-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppDomain domain = NewDomain(folder);
+            try
+            {
+                var probe = (MetadataProbe)domain.CreateInstanceAndUnwrap(typeof(MetadataProbe).Assembly.FullName, typeof(MetadataProbe).FullName);
+                string file = Path.Combine(folder, "elsewhere.xml");
+                string[] found = probe.StartTwiceAs(file, "Second Designer");
+
+                Assert.NotNull(found[0]);
+                Assert.Equal(found[0], found[1]);
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(file), "<DisplayName>Second Designer</DisplayName>"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ClientMetadataIsWrittenToTheFileAndReadBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "metadata-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppDomain domain = NewDomain(folder);
             try
             {
                 var probe = (MetadataProbe)domain.CreateInstanceAndUnwrap(typeof(MetadataProbe).Assembly.FullName, typeof(MetadataProbe).FullName);

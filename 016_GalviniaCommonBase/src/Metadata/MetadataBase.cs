@@ -252,10 +252,9 @@ namespace Galvinia.Common.Base.Metadata
         /// <returns></returns>
         public IUserInformation GetUserInformation()
         {
-            // The name is lower-cased before comparing, so stored display names only match if they
-            // were saved in lower case; a null user name throws.
+            // Display names match whatever their case; a null user name throws.
             string userName = m_userProvider.CurrentUserName.ToLowerInvariant();
-            return m_listUserInformations.FirstOrDefault(ui => ui.DisplayName == userName);
+            return m_listUserInformations.FirstOrDefault(ui => string.Equals(ui.DisplayName, userName, StringComparison.OrdinalIgnoreCase));
         }
         /// <summary>
         /// Initializes this instance.
@@ -438,11 +437,9 @@ namespace Galvinia.Common.Base.Metadata
         /// <returns>The current user</returns>
         protected IUserInformation GetOrAddCurrentUser()
         {
-            // Lookup and the later add use the same lower-cased name, so whether the user is found
-            // again depends on CreateUserForCurrent storing its display name in lower case; if
-            // not, a new user is added on every call.
+            // A user given on the command line (/user) is found again by its display name, whatever its case.
             string userName = m_userProvider.CurrentUserName.ToLowerInvariant();
-            IUserInformation userInfo = m_listUserInformations.FirstOrDefault(ui => ui.DisplayName == userName);
+            IUserInformation userInfo = m_listUserInformations.FirstOrDefault(ui => string.Equals(ui.DisplayName, userName, StringComparison.OrdinalIgnoreCase));
 
             if (userInfo == null)
             {
