@@ -130,6 +130,9 @@ namespace Galvinia.Client.Main.Dialogs
 		public ProjectDetailControl()
 		{
 			InitializeComponent();
+			// Mono's BindingSource gives no currency manager for a path of two steps ("ProjectOwner.User"), so the
+			// first step gets a binding source of its own, made once m_bindProject knows its type.
+			m_lblProjectOwner.DataBindings.Add(new Binding("Text", new BindingSource(m_bindProject, "ProjectOwner"), "User.DisplayName", true));
 		}
 
 		protected override void ParentForm_Load(object sender, EventArgs e)
@@ -498,7 +501,6 @@ namespace Galvinia.Client.Main.Dialogs
 			// 
 			// m_lblProjectOwner
 			// 
-			this.m_lblProjectOwner.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.m_bindProject, "ProjectOwner.User.DisplayName", true));
 			resources.ApplyResources(this.m_lblProjectOwner, "m_lblProjectOwner");
 			this.m_lblProjectOwner.Name = "m_lblProjectOwner";
 			this.m_lblProjectOwner.StyleController = this.m_layoutProjectDetail;
