@@ -1301,7 +1301,9 @@ namespace Galvinia.Collaboration.Client
                 Logging.GetLogger(e_LoggingCategory.General).Info("Call to server timed out.");
                 return new CollaborationResponse(e_CollaborationResponseCode.Timeout, null);
             }
-            else if (exception is CommunicationException)
+            // Mono's WCF passes a failed HTTP request on as the WebException itself, where .NET's
+            // wraps it in a CommunicationException.
+            else if (exception is CommunicationException || exception is System.Net.WebException)
             {
                 IsOnline = false;
                 Logging.GetLogger(e_LoggingCategory.CollaborationServer).Info("Server not available");
