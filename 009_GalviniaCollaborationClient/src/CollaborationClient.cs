@@ -107,6 +107,10 @@ namespace Galvinia.Collaboration.Client
 
             var wsBinding = new BasicHttpBinding("CollaborationBinding");
             var endpoint = new EndpointAddress(ServerConnection.WCFServiceAddress);
+            // Mono's HttpListener (the service's host on Mono) closes a kept-alive connection idle for
+            // 15 s, and Mono's HttpWebRequest then waits on it until the send timeout: connections idle
+            // for longer are not taken again.
+            System.Net.ServicePointManager.FindServicePoint(endpoint.Uri).MaxIdleTime = 10000;
 
             _channelFactory = new ChannelFactory<ICollaborationServiceChannel>(wsBinding, endpoint);
             ServiceKnownTypeBehavior.Apply(_channelFactory.Endpoint);

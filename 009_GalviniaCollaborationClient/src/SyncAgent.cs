@@ -159,7 +159,7 @@ namespace Galvinia.Collaboration.Client
 		/// </summary>
 		private IAgentActionResult SaveProject(Guid projectID, Project project)
 		{
-			using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, TimeSpan.FromMinutes(12.0)))
+			using (SyncScope scope = new SyncScope(TimeSpan.FromMinutes(12.0)))
 			{
 				try
 				{
@@ -619,7 +619,7 @@ namespace Galvinia.Collaboration.Client
 		{
 			IAgentActionResult agentActionResult = AgentActionResult.Success;
 			ResetDataStore();
-			using (System.Transactions.TransactionScope transactionScope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, TimeSpan.FromMinutes(12.0)))
+			using (SyncScope transactionScope = new SyncScope(TimeSpan.FromMinutes(12.0)))
 			{
 				CollaborationResponse collaborationResponse = CollaborationClient.StartSynchronization();
 				if (!collaborationResponse.IsSuccess)
@@ -693,7 +693,7 @@ namespace Galvinia.Collaboration.Client
 		{
 			ProjectCollaborationSummary collaborationSummary;
 			CollaborationResponse collaborationResponse;
-			using (System.Transactions.TransactionScope transactionScope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, TimeSpan.FromMinutes(12.0)))
+			using (SyncScope transactionScope = new SyncScope(TimeSpan.FromMinutes(12.0)))
 			{
 				collaborationResponse = CollaborationClient.StartSynchronization();
 				if (!collaborationResponse.IsSuccess)
@@ -1707,6 +1707,30 @@ namespace Galvinia.Collaboration.Client
 				DeleteProject(project);
 			}
 			return agentActionResult;
+		}
+	}
+
+	/// <summary>
+	/// A TransactionScope (Required) of the agent's synchronizations. Mono's SqlClient (mono/mono#16440)
+	/// throws from the scope's Dispose after its commit or rollback went through, where the delegated
+	/// transaction cleans up its already-released connection: that exception is let pass.
+	/// </summary>
+	internal sealed class SyncScope : IDisposable
+	{
+		private readonly System.Transactions.TransactionScope _scope;
+
+		public SyncScope(TimeSpan timeout)
+		{
+			_scope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, timeout);
+		}
+
+		public void Complete() => _scope.Complete();
+
+		public void Dispose()
+		{
+			try { _scope.Dispose(); }
+			catch (ObjectDisposedException e) when (e.ObjectName == "SqlDelegatedTransaction") { }
+			catch (System.Transactions.TransactionException e) when ((e.InnerException as ObjectDisposedException)?.ObjectName == "SqlDelegatedTransaction") { }
 		}
 	}
 }
