@@ -107,6 +107,10 @@ namespace Galvinia.Collaboration.Client
 
             var wsBinding = new BasicHttpBinding("CollaborationBinding");
             var endpoint = new EndpointAddress(ServerConnection.WCFServiceAddress);
+            // Mono's HttpListener (the service's host on Mono) closes a kept-alive connection idle for
+            // 15 s, and Mono's HttpWebRequest then waits on it until the send timeout: connections idle
+            // for longer are not taken again.
+            System.Net.ServicePointManager.FindServicePoint(endpoint.Uri).MaxIdleTime = 10000;
 
             _channelFactory = new ChannelFactory<ICollaborationServiceChannel>(wsBinding, endpoint);
             ServiceKnownTypeBehavior.Apply(_channelFactory.Endpoint);
@@ -1301,7 +1305,9 @@ namespace Galvinia.Collaboration.Client
                 Logging.GetLogger(e_LoggingCategory.General).Info("Call to server timed out.");
                 return new CollaborationResponse(e_CollaborationResponseCode.Timeout, null);
             }
-            else if (exception is CommunicationException)
+            // Mono's WCF passes a failed HTTP request on as the WebException itself, where .NET's
+            // wraps it in a CommunicationException.
+            else if (exception is CommunicationException || exception is System.Net.WebException)
             {
                 IsOnline = false;
                 Logging.GetLogger(e_LoggingCategory.CollaborationServer).Info("Server not available");
