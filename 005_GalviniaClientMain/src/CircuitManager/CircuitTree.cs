@@ -394,6 +394,12 @@ namespace Galvinia.Client.Main.CircuitManager
                 {
                     yield return new CircuitTreeSegmentRecord(segment, this.ModelContext);
                 }
+
+                // The connections follow the segments, so a circuit's first child stays its first segment.
+                foreach (Connection connection in circuit.Connections)
+                {
+                    yield return new CircuitTreeConnectionRecord(connection, this.ModelContext);
+                }
             }
         }
 
@@ -924,7 +930,7 @@ namespace Galvinia.Client.Main.CircuitManager
                         foreach (TreeListColumn col in tree.VisibleColumns)
                         {
                             ValidationResult r = ValidationResult.Success;
-                            IValidatableProperty prop = ValidatableProperties.GetProperty(segment.GetType(), col.FieldName);
+                            IValidatableProperty prop = ValidatableProperties.GetProperty(segment.GetType(), EntityFieldName(record, col));
                             if (prop != null)
                             {
                                 r = prop.Validate(segment, null, DataStoreFactory.DefaultReferenceDataStore as CompuTraceDataStore);
@@ -943,7 +949,7 @@ namespace Galvinia.Client.Main.CircuitManager
                         foreach (TreeListColumn col in tree.VisibleColumns)
                         {
                             ValidationResult r = ValidationResult.Success;
-                            IValidatableProperty prop = ValidatableProperties.GetProperty(circuit.GetType(), col.FieldName);
+                            IValidatableProperty prop = ValidatableProperties.GetProperty(circuit.GetType(), EntityFieldName(record, col));
                             if (prop != null)
                             {
                                 r = prop.Validate(circuit, null, DataStoreFactory.DefaultReferenceDataStore as CompuTraceDataStore);
@@ -960,6 +966,15 @@ namespace Galvinia.Client.Main.CircuitManager
                 return valid;
             }
             return true;
+        }
+
+        /// <summary>
+        /// The record's Name column holds the entity's own name property (CircuitName, SegmentName);
+        /// the other columns have the entity's property names.
+        /// </summary>
+        private string EntityFieldName(ICircuitTreeRecord record, TreeListColumn col)
+        {
+            return col.FieldName == m_colName.FieldName ? record.RecordType + col.FieldName : col.FieldName;
         }
 
         private void m_treeCircuitManager_InvalidNodeException(object sender, InvalidNodeExceptionEventArgs e)
