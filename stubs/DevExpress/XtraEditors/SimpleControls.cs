@@ -174,7 +174,9 @@ namespace DevExpress.XtraEditors
             {
                 int total = horizontal ? split.Width : split.Height;
                 int distance = fixedPanel == SplitFixedPanel.Panel2 ? total - value - split.SplitterWidth : value;
-                if (distance > split.Panel1MinSize && distance < total - split.Panel2MinSize) split.SplitterDistance = distance;
+                // A position past either end stops at that end's panel minimum (0 collapses the fixed panel).
+                int max = total - split.Panel2MinSize - split.SplitterWidth;
+                if (max > split.Panel1MinSize) split.SplitterDistance = Math.Max(split.Panel1MinSize, Math.Min(max, distance));
             }
         }
 
