@@ -256,13 +256,12 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
             selection.Segments.ForEach(segment =>
             {
-                segment.SegmentName = NameProvider.GetNewSegmentName(segment.Connection);
-                segment.SegmentOrder = segment.Connection.NextSegmentOrder;
+                segment.SegmentName = NameProvider.GetNewSegmentName(connection);
+                segment.SegmentOrder = connection.NextSegmentOrder;
                 segment.Connection = connection;
             });
-            // Segments are renamed and reordered while still attached to their source connection,
-            // so names and order come from that source; only then are they moved to this
-            // connection.
+            // Each segment is named and numbered in this connection before it joins it, so the
+            // next one gets the next name; a copied selection belongs to no connection.
             selection.Segments.ForEach(segment =>
             {
                 changes.Add(new CircuitElementChange(segment, CircuitElementChangeType.Added));

@@ -72,8 +72,9 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         }
 
         /// <summary>
-        /// Only a multiple selection whose open segment leads to one of these node types can be
-        /// deleted; no open segment leaves AdjacentNodeType null and the result false.
+        /// Only a multiple selection whose open segment leads to one of these node types (the ones
+        /// ApplyTransformation.DeleteSelection retypes) can be deleted; a power node can't lose its
+        /// only segment, and no open segment leaves AdjacentNodeType null and the result false.
         /// </summary>
         public bool CanBeDeleted
         {
@@ -82,12 +83,12 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 return
                     SelectionType == CircuitSelectionType.Multiple &&
                     AdjacentNodeType is e_NodeType type &&
-                    (type == e_NodeType.CONTROLLER ||
-                    type == e_NodeType.DIST_PANEL ||
-                    type == e_NodeType.TS ||
-                    type == e_NodeType.TC ||
-                    type == e_NodeType.LS ||
-                    type == e_NodeType.LC);
+                    (type == e_NodeType.Splice ||
+                    type == e_NodeType.Continuation ||
+                    type == e_NodeType.TSplice ||
+                    type == e_NodeType.Loop ||
+                    type == e_NodeType.PowerSplice ||
+                    type == e_NodeType.PowerTSplice);
             }
         }
 

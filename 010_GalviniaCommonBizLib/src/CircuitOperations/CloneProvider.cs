@@ -372,9 +372,9 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
                 foreach (Segment segment in newSelection.Segments)
                 {
-                    // The name is taken from the segment's current connection, before the segment
-                    // is reassigned.
-                    segment.SegmentName = NameProvider.GetNewSegmentName(segment.Connection);
+                    // The name is taken from the new connection (a cloned selection belongs to
+                    // none) before the segment joins it.
+                    segment.SegmentName = NameProvider.GetNewSegmentName(newConnection);
                     segment.Connection = newConnection;
                 }
 
