@@ -50,10 +50,10 @@ namespace Galvinia.Tests.BizLib
             m_Connection.TransformSingleNode(CircuitSelection.CreateFromSelectedNodesAndSegments(new[] { node }, new Segment[0]), operation, option, m_Store);
 
         [Theory]
-        [InlineData(OperationType.Add_Splice, e_NodeType.Splice, 1)]
-        [InlineData(OperationType.Add_Continuation, e_NodeType.Continuation, 1)]
-        [InlineData(OperationType.Add_Loop, e_NodeType.Loop, 2)]
-        [InlineData(OperationType.Add_TSplice, e_NodeType.TSplice, 2)]
+        [InlineData(OperationType.EndToSplice, e_NodeType.Splice, 1)]
+        [InlineData(OperationType.EndToContinuation, e_NodeType.Continuation, 1)]
+        [InlineData(OperationType.EndToLoop, e_NodeType.Loop, 2)]
+        [InlineData(OperationType.EndToTSplice, e_NodeType.TSplice, 2)]
         public void AddingAtTheEndNode(OperationType operation, e_NodeType expected, int added)
         {
             var end = NodeOf("E");
@@ -66,21 +66,21 @@ namespace Galvinia.Tests.BizLib
             Assert.All(result.NodesAdded, node => Assert.True(node.IncomingSegment.NodeStart == end));
             Assert.Equal(3 + added, m_Connection.Segments.Count);
             Assert.Equal("S3", end.IncomingSegment.SegmentName);
-            Assert.Equal(operation == OperationType.Add_Loop, end.LoopSegment != null);
+            Assert.Equal(operation == OperationType.EndToLoop, end.LoopSegment != null);
         }
 
         [Theory]
-        [InlineData("A", OperationType.None, OperationType.Transform_Splice_To_Continuation, e_NodeType.Continuation, 3)]
-        [InlineData("A", OperationType.None, OperationType.Transform_Splice_To_TSplice, e_NodeType.TSplice, 4)]
-        [InlineData("A", OperationType.None, OperationType.Transform_Splice_To_Loop, e_NodeType.Loop, 4)]
-        [InlineData("B", OperationType.None, OperationType.Transform_Continuation_To_Splice, e_NodeType.Splice, 3)]
-        [InlineData("B", OperationType.None, OperationType.Transform_Continuation_To_TSplice, e_NodeType.TSplice, 4)]
-        [InlineData("B", OperationType.None, OperationType.Transform_Continuation_To_Loop, e_NodeType.Loop, 4)]
-        [InlineData("B", OperationType.Transform_Continuation_To_Loop, OperationType.NodeInsertSplice, e_NodeType.Splice, 3)]
-        [InlineData("A", OperationType.Transform_Splice_To_Loop, OperationType.NodeInsertContinuation, e_NodeType.Continuation, 3)]
-        [InlineData("P", OperationType.None, OperationType.Transform_PowerBorrow_To_PowerSplice, e_NodeType.PowerSplice, 4)]
-        [InlineData("P", OperationType.None, OperationType.Transform_PowerBorrow_To_PowerTSplice, e_NodeType.PowerTSplice, 5)]
-        [InlineData("P", OperationType.Transform_PowerBorrow_To_PowerSplice, OperationType.Transform_PowerSplice_To_PowerTSplice, e_NodeType.PowerTSplice, 5)]
+        [InlineData("A", OperationType.None, OperationType.SpliceToContinuation, e_NodeType.Continuation, 3)]
+        [InlineData("A", OperationType.None, OperationType.SpliceToTSplice, e_NodeType.TSplice, 4)]
+        [InlineData("A", OperationType.None, OperationType.SpliceToLoop, e_NodeType.Loop, 4)]
+        [InlineData("B", OperationType.None, OperationType.ContinuationToSplice, e_NodeType.Splice, 3)]
+        [InlineData("B", OperationType.None, OperationType.ContinuationToTSplice, e_NodeType.TSplice, 4)]
+        [InlineData("B", OperationType.None, OperationType.ContinuationToLoop, e_NodeType.Loop, 4)]
+        [InlineData("B", OperationType.ContinuationToLoop, OperationType.LoopToSplice, e_NodeType.Splice, 3)]
+        [InlineData("A", OperationType.SpliceToLoop, OperationType.LoopToContinuation, e_NodeType.Continuation, 3)]
+        [InlineData("P", OperationType.None, OperationType.PowerToPowerSplice, e_NodeType.PowerSplice, 4)]
+        [InlineData("P", OperationType.None, OperationType.PowerToPowerTSplice, e_NodeType.PowerTSplice, 5)]
+        [InlineData("P", OperationType.PowerToPowerSplice, OperationType.PowerSpliceToPowerTSplice, e_NodeType.PowerTSplice, 5)]
         public void ConvertingANode(string name, OperationType before, OperationType operation, e_NodeType expected, int segments)
         {
             var node = NodeOf(name);
@@ -99,18 +99,18 @@ namespace Galvinia.Tests.BizLib
         }
 
         [Theory]
-        [InlineData("A", OperationType.Delete_Splice, NodeTransformationSegmentOption.Incoming, "S1", "P", "B")]
-        [InlineData("A", OperationType.Delete_Splice, NodeTransformationSegmentOption.Outgoing, "S2", "P", "B")]
-        [InlineData("B", OperationType.NodeDeleteContinuation, NodeTransformationSegmentOption.Incoming, "S2", "A", "E")]
-        [InlineData("B", OperationType.NodeDeleteContinuation, NodeTransformationSegmentOption.Outgoing, "S3", "A", "E")]
-        [InlineData("B", OperationType.NodeToSegmentDeleteLoop, NodeTransformationSegmentOption.Incoming, "S2", "A", "E")]
-        [InlineData("B", OperationType.NodeToSegmentDeleteLoop, NodeTransformationSegmentOption.Outgoing, "S3", "A", "E")]
+        [InlineData("A", OperationType.DeleteSplice, NodeTransformationSegmentOption.Incoming, "S1", "P", "B")]
+        [InlineData("A", OperationType.DeleteSplice, NodeTransformationSegmentOption.Outgoing, "S2", "P", "B")]
+        [InlineData("B", OperationType.DeleteContinuation, NodeTransformationSegmentOption.Incoming, "S2", "A", "E")]
+        [InlineData("B", OperationType.DeleteContinuation, NodeTransformationSegmentOption.Outgoing, "S3", "A", "E")]
+        [InlineData("B", OperationType.DeleteLoop, NodeTransformationSegmentOption.Incoming, "S2", "A", "E")]
+        [InlineData("B", OperationType.DeleteLoop, NodeTransformationSegmentOption.Outgoing, "S3", "A", "E")]
         public void DeletingANodeWithOneOfItsSegments(string name, OperationType operation, NodeTransformationSegmentOption option, string removed, string from, string to)
         {
             var node = NodeOf(name);
-            if (operation == OperationType.NodeToSegmentDeleteLoop)
+            if (operation == OperationType.DeleteLoop)
             {
-                OnNode(node, OperationType.Transform_Continuation_To_Loop);
+                OnNode(node, OperationType.ContinuationToLoop);
             }
             var nodes = new[] { "P", "A", "B", "E" }.ToDictionary(n => n, NodeOf);
 
@@ -121,14 +121,14 @@ namespace Galvinia.Tests.BizLib
             var kept = result.SegmentsModified.Single();
             Assert.True(nodes[from] == kept.NodeStart, from);
             Assert.True(nodes[to] == kept.NodeEnd, to);
-            Assert.Equal(operation == OperationType.NodeToSegmentDeleteLoop ? 2 : 1, result.SegmentsRemoved.Count);
+            Assert.Equal(operation == OperationType.DeleteLoop ? 2 : 1, result.SegmentsRemoved.Count);
         }
 
         [Theory]
-        [InlineData(OperationType.SegmentInsertSplice, e_NodeType.Splice, 4)]
-        [InlineData(OperationType.SegmentInsertContinuation, e_NodeType.Continuation, 4)]
-        [InlineData(OperationType.SegmentInsertLoop, e_NodeType.Loop, 5)]
-        [InlineData(OperationType.SegmentInsertTSplice, e_NodeType.TSplice, 5)]
+        [InlineData(OperationType.InsertSplice, e_NodeType.Splice, 4)]
+        [InlineData(OperationType.InsertContinuation, e_NodeType.Continuation, 4)]
+        [InlineData(OperationType.InsertLoop, e_NodeType.Loop, 5)]
+        [InlineData(OperationType.InsertTSplice, e_NodeType.TSplice, 5)]
         public void InsertingIntoASegment(OperationType operation, e_NodeType expected, int segments)
         {
             var oldEnd = S2.NodeEnd;
@@ -148,13 +148,13 @@ namespace Galvinia.Tests.BizLib
         {
             // A menu item's operation on a node of another type, a loop segment, and a multiple
             // selection given to a single-node transformation.
-            Assert.Throws<InvalidOperationException>(() => OnNode(NodeOf("A"), OperationType.Add_Splice));
-            Assert.Throws<InvalidOperationException>(() => OnNode(NodeOf("E"), OperationType.Transform_PowerBorrow_To_PowerSplice));
+            Assert.Throws<InvalidOperationException>(() => OnNode(NodeOf("A"), OperationType.EndToSplice));
+            Assert.Throws<InvalidOperationException>(() => OnNode(NodeOf("E"), OperationType.PowerToPowerSplice));
             var several = CircuitSelection.CreateFromSelectedNodesAndSegments(new[] { NodeOf("E") }, new[] { S3 });
-            Assert.Throws<InvalidOperationException>(() => m_Connection.TransformSingleNode(several, OperationType.Add_Splice, NodeTransformationSegmentOption.None, m_Store));
-            OnNode(NodeOf("E"), OperationType.Add_Loop);
+            Assert.Throws<InvalidOperationException>(() => m_Connection.TransformSingleNode(several, OperationType.EndToSplice, NodeTransformationSegmentOption.None, m_Store));
+            OnNode(NodeOf("E"), OperationType.EndToLoop);
             var loopSegment = NodeOf("E").LoopSegment;
-            Assert.Throws<InvalidOperationException>(() => m_Connection.TransformSingleSegment(CircuitSelection.CreateFromSelectedNodesAndSegments(new Node[0], new[] { loopSegment }), OperationType.SegmentInsertSplice, m_Store));
+            Assert.Throws<InvalidOperationException>(() => m_Connection.TransformSingleSegment(CircuitSelection.CreateFromSelectedNodesAndSegments(new Node[0], new[] { loopSegment }), OperationType.InsertSplice, m_Store));
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
             switch (targetNode.NodeType.EnumValue)
             {
-                case e_NodeType.Start:
+                case e_NodeType.Power:
                 case e_NodeType.End:
                 case e_NodeType.Equipment:
                     // A single-segment from one of these nodes will be connected to one of the new
@@ -38,9 +38,9 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                     prototypeSegment = targetNode.SingleSegment;
                     break;
 
-                case e_NodeType.Sequence:
+                case e_NodeType.Continuation:
                 case e_NodeType.Splice:
-                case e_NodeType.TestPoint:
+                case e_NodeType.Loop:
                     // For these pass-through nodes the incoming segment is the prototype, while
                     // the segment passed as deletion target depends on the option; any other
                     // option leaves it null.
@@ -62,14 +62,14 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
                     break;
 
-                case e_NodeType.WaypointEnd:
+                case e_NodeType.TSplice:
                     prototypeSegment = targetNode.IncomingSegment;
                     break;
 
-                case e_NodeType.LoopEnd:
-                case e_NodeType.LoopStart:
-                    // Loop ends take the first segment listed as prototype; this throws if the
-                    // node has no segments.
+                case e_NodeType.LoopEndPoint:
+                case e_NodeType.PowerSplice:
+                    // Loop end points and power splices take the first segment listed as
+                    // prototype; this throws if the node has no segments.
                     prototypeSegment = targetNode.Segments.First();
                     break;
 
@@ -170,34 +170,34 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             // Only set by the switch below; the default case throws, so the zero value of the enum
             // is never applied.
             e_NodeType newNodeType = new e_NodeType();
-            // Maps the node left behind by the deleted branch to its new type: Sequence or Splice
-            // becomes End, WaypointEnd becomes Sequence, TestPoint becomes Splice, LoopStart
-            // becomes Start, and LoopEnd becomes LoopStart.
+            // Maps the node left behind by the deleted branch to its new type: Continuation or
+            // Splice becomes End, TSplice becomes Continuation, Loop becomes Splice, PowerSplice
+            // becomes Power, and PowerTSplice becomes PowerSplice.
             switch (selection.AdjacentNodeType)
             {
-                case e_NodeType.Sequence:
+                case e_NodeType.Continuation:
                 case e_NodeType.Splice:
                     newNodeType = e_NodeType.End;
                     break;
-                case e_NodeType.WaypointEnd:
-                    newNodeType = e_NodeType.Sequence;
+                case e_NodeType.TSplice:
+                    newNodeType = e_NodeType.Continuation;
                     break;
-                case e_NodeType.TestPoint:
+                case e_NodeType.Loop:
                     newNodeType = e_NodeType.Splice;
                     break;
-                case e_NodeType.LoopStart:
-                    newNodeType = e_NodeType.Start;
+                case e_NodeType.PowerSplice:
+                    newNodeType = e_NodeType.Power;
                     break;
-                case e_NodeType.LoopEnd:
-                    newNodeType = e_NodeType.LoopStart;
+                case e_NodeType.PowerTSplice:
+                    newNodeType = e_NodeType.PowerSplice;
                     break;
                 default:
                     throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, InternalMessages.IDS_InvalidDeleteSelectionAdjacentNode_FORMAT, selection.AdjacentNodeType));
             }
 
-            // Deleting from a test point also turns the far node of its loop segment into an End
+            // Deleting from a loop also turns the far node of its loop segment into an End
             // node, and that node is recorded as modified before its type changes.
-            if (selection.AdjacentNodeType == e_NodeType.TestPoint)
+            if (selection.AdjacentNodeType == e_NodeType.Loop)
             {
                 changes.Add(new CircuitElementChange(selection.AdjacentNode.LoopSegment.NodeEnd, CircuitElementChangeType.Modified));
                 selection.AdjacentNode.LoopSegment.NodeEnd.NodeType = referenceDataStore.NodeTypes.Get((int)e_NodeType.End);
