@@ -19,7 +19,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 // Keeps a fluid whose ProjectID is null and otherwise only one whose ProjectID
                 // equals the open project's, so fluids tied to other projects never reach the
                 // list.
-                m_bindProcessFluid.DataSource = CircuitProperties.Default.GetDataSourceList<ProcessFluid>(this.ModelContext.Circuit, ReferenceDataStore.ProcessFluids).Where(pf => (pf.ProjectID != null ? (pf.ProjectID.HasValue ? pf.ProjectID.Value.Equals(ProjectDataStore.Project.ProjectID) : false) : true));
+                m_bindProcessFluid.DataSource = CircuitProperties.Default.GetDataSourceList<ProcessFluid>(this.ModelContext.Circuit, ReferenceDataStore.ProcessFluids).Where(pf => (pf.ProjectID != null ? (pf.ProjectID.HasValue ? pf.ProjectID.Value.Equals(ProjectDataStore.Project.ProjectID) : false) : true)).ToList();
             }
             finally
             {
