@@ -509,6 +509,8 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case PipeSize.PropertyMembers.DiameterMinimum:
 						case PipeSize.PropertyMembers.DiameterMaximum:
 						case PipeSize.PropertyMembers.WallThickness:
+						case PipeSize.PropertyMembers.ActualInnerDiameter:
+						case PipeSize.PropertyMembers.ActualOuterDiameter:
 						case PipeSize.PropertyMembers.NominalDiameter:
 							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem, UnitScale.Milli);
 						default:

@@ -65,6 +65,9 @@ namespace DevExpress.XtraEditors
                 Controls.Add(InnerControl);
             }
             OnPropertiesChanged();
+            // An emptied editor writes null back, as .NET's Binding does for a reference-type member; Mono's writes
+            // its default DataSourceNullValue, DBNull, which a typed property refuses.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b && b.DataSourceNullValue == DBNull.Value) b.DataSourceNullValue = null; };
         }
 
         protected override Size DefaultSize => new Size(100, 20);
@@ -143,6 +146,9 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                // Mono's Binding pushes DBNull for a null member and writes the editor's value back on
+                // its change, which a typed member refuses: the editor holds null for it.
+                if (value is DBNull) value = null;
                 if (Equals(value, editValue) && (value == null || value.GetType() == editValue?.GetType())) return;
                 ChangeValue(value, false);
             }

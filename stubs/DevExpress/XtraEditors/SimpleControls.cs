@@ -198,6 +198,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
+        /// <summary>Without a ValueMember the value is the item itself.</summary>
+        public new object SelectedValue
+        {
+            get => string.IsNullOrEmpty(ValueMember) ? SelectedItem : base.SelectedValue;
+            set { if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value; else base.SelectedValue = value; }
+        }
     }
 
     /// <summary>A list box with a check box per item; ItemCheck reports the new state after a change.</summary>
