@@ -215,7 +215,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
             m_SegmentDiagram.Nodes.Add(segmentDiagramNode);
             // Loop midpoints use a smaller fixed 20x20 shape and get no label; all other nodes use
             // NODE_SIZE.
-            if (node.NodeType.EnumValue == e_NodeType.Loop_Midpoint)
+            if (node.NodeType.EnumValue == e_NodeType.LoopEndPoint)
             {
                 segmentDiagramNode.Shape = m_shapeLoopEndPoint;
                 segmentDiagramNode.Resize(20, 20);
@@ -260,7 +260,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
             segmentDiagramNode.TextBrush = new MindFusion.Drawing.SolidBrush(GetSegmentDiagramNodeTextColor(segmentDiagramNode));
             // The label is empty when the node or its type is missing, or when it is a loop
             // midpoint.
-            segmentDiagramNode.Text = (segmentDiagramNode.Node != null && segmentDiagramNode.Node.NodeType != null && segmentDiagramNode.Node.NodeType.EnumValue != e_NodeType.Loop_Midpoint)
+            segmentDiagramNode.Text = (segmentDiagramNode.Node != null && segmentDiagramNode.Node.NodeType != null && segmentDiagramNode.Node.NodeType.EnumValue != e_NodeType.LoopEndPoint)
                 ? segmentDiagramNode.Node.NodeType.NodeTypeName
                 : string.Empty;
         }

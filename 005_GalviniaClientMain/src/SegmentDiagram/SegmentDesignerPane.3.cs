@@ -58,7 +58,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
                     m_menuLoopNode.ShowPopup(MousePosition);
 
                     break;
-                case e_NodeType.EndPowerNode:
+                case e_NodeType.End:
                     // Paste is enabled only while the model clipboard holds something; every other
                     // entry of this menu keeps its current state.
                     m_btnEndNodePasteSelection.Enabled = !ModelContext.IsClipboardEmpty;

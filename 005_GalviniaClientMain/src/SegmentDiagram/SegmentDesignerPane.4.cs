@@ -222,12 +222,12 @@ namespace Galvinia.Client.Main.SegmentDiagram
 
         void convertLoopSegmentToTSpliceSegmentButton_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // This reverses the loop conversion: the end node becomes END and the start node
-            // becomes QUEUE.
+            // This reverses the loop conversion: the end node becomes an end and the start node
+            // a T-splice.
             GetSelectedSegment().NodeEnd.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
             (int)e_NodeType.End).Single();
             GetSelectedSegment().NodeStart.NodeType = ReferenceDataStore.NodeTypes.Where(x => (int)x.EnumValue ==
-                (int)e_NodeType.QUEUE).Single();
+                (int)e_NodeType.TSplice).Single();
 
             this.UpdateSegmentDiagramNodeAppearance(this.FindDiagramNode(GetSelectedSegment().NodeEnd));
             Rebind();
@@ -241,9 +241,9 @@ namespace Galvinia.Client.Main.SegmentDiagram
         /// <returns></returns>
         private bool ShouldRemoveStartNode(Segment segment)
         {
-            // Returns true only when the start node is TEE and the end node is QUEUE, END or
-            // SPLICE.
-            if(segment.NodeStart.NodeType.EnumValue == e_NodeType.TSplice && segment.NodeEnd.NodeType.EnumValue == e_NodeType.QUEUE)
+            // Returns true only when the start node is a T-splice and the end node a T-splice,
+            // an end or a splice.
+            if(segment.NodeStart.NodeType.EnumValue == e_NodeType.TSplice && segment.NodeEnd.NodeType.EnumValue == e_NodeType.TSplice)
             {
                 return true;
             }

@@ -35,7 +35,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
                 return false;
             }
             if (segment.NodeStart.NodeType.EnumValue == e_NodeType.Power &&
-                            segment.NodeEnd.NodeType.EnumValue == e_NodeType.EndPowerNode)
+                            segment.NodeEnd.NodeType.EnumValue == e_NodeType.End)
             {
                 return false;
             }
@@ -107,7 +107,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
         private void DeleteSegmentAsPartOfMoveOperation(Segment segment)
         {
             if (segment.NodeStart.NodeType.EnumValue == e_NodeType.InitializationNode &&
-                segment.NodeEnd.NodeType.EnumValue == e_NodeType.EndPowerNode)
+                segment.NodeEnd.NodeType.EnumValue == e_NodeType.End)
             {
                 segment.NodeEnd.NodeType =
                     ReferenceDataStore.NodeTypes.Where(x => x.EnumValue == e_NodeType.EndLoopNode).Single();
@@ -120,7 +120,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
                 ApplySingleNodeTransformation(OperationType.LoopStart, NodeTransformationSegmentOption.Forward);
             }
             else if (segment.NodeStart.IncomingSegment == null &&
-                     segment.NodeEnd.NodeType.EnumValue == e_NodeType.EndPowerNode)
+                     segment.NodeEnd.NodeType.EnumValue == e_NodeType.End)
             {
                 CircuitSelection circuitSelection = CircuitSelection.CreateFromSelectedNodesAndSegments(new List<Node> { segment.NodeEnd }, new List<Segment> { segment });
                 DeleteSelection(circuitSelection);

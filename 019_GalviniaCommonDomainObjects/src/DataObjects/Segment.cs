@@ -2412,8 +2412,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             get
             {
-                return this.NodeEnd != null && this.NodeEnd.NodeType.EnumValue == e_NodeType.LoopBack
-                    || this.NodeStart != null && this.NodeStart.NodeType.EnumValue == e_NodeType.LoopBack;
+                return this.NodeEnd != null && this.NodeEnd.NodeType.EnumValue == e_NodeType.LoopEndPoint
+                    || this.NodeStart != null && this.NodeStart.NodeType.EnumValue == e_NodeType.LoopEndPoint;
             }
         }
 
@@ -2495,7 +2495,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // that leaves the same node and ends in a LoopBack. Single throws unless
                     // exactly one such segment exists.
                     if (segBranchCurrent.NodeStart.NodeType.EnumValue == e_NodeType.LoopConnection && this.Connection.IsParallelHeater)
-                        segmentsThatMustUseSameCable.Add(this.Connection.Segments.Single(s => s.NodeStart.NodeID == tempSegment.NodeStart.NodeID && s.NodeEnd.NodeType.EnumValue == e_NodeType.LoopBack));
+                        segmentsThatMustUseSameCable.Add(this.Connection.Segments.Single(s => s.NodeStart.NodeID == tempSegment.NodeStart.NodeID && s.NodeEnd.NodeType.EnumValue == e_NodeType.LoopEndPoint));
                     segmentsThatMustUseSameCable.Add(segBranchCurrent.PreviousSegment);
                     segBranchCurrent = segBranchCurrent.PreviousSegment;
                 }
@@ -2516,7 +2516,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     var assocSegments = this.Connection.Segments.Where(s => s.NodeStart.NodeID == tempSegment.NodeEnd.NodeID);
                     // The walk continues along the branch that does not end in a LoopBack. Single
                     // throws unless exactly one such branch leaves the node.
-                    var tempSegment2 = assocSegments.Single(s => s.NodeEnd.NodeType.EnumValue != e_NodeType.LoopBack);
+                    var tempSegment2 = assocSegments.Single(s => s.NodeEnd.NodeType.EnumValue != e_NodeType.LoopEndPoint);
 
                     // If we are splicing parallel heaters, we must use the same cable as all heaters created from the splice.  Thus, use the parallel segments.
                     if (Connection.IsParallelHeater)
