@@ -106,7 +106,7 @@ namespace Galvinia.Tests.Client
         {
             var agent = NewAgent("tags");
             var project = new Project(agent.ReferenceDataStore, agent.CurrentUser);
-            using (var row = new CustomTagComponentControl { DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.AmbientJunctionBox, Project = project })
+            using (var row = new CustomTagComponentControl { DefaultTagField = Galvinia.Common.Base.e_DefaultTagField.AmbientJB, Project = project })
             {
                 row.RebindComponent();
                 row.TextBoxText = "AJB-[Circuit Reference]";
