@@ -142,6 +142,10 @@ namespace Galvinia.Client.Main.Dialogs
 
 			//Setup binding sources
 			m_bindProject.DataSource = ProjectContext.ProjectDataStore.Project;
+			// The owner's name ("ProjectOwner.User.DisplayName") is bound once the project is there, each step but the
+			// last through a binding source of its own: Mono's BindingSource gives no currency manager for a path of
+			// more than one step.
+			m_lblProjectOwner.DataBindings.Add("Text", new BindingSource(new BindingSource(m_bindProject, "ProjectOwner"), "User"), "DisplayName", true);
 			m_bindUserSettings.DataSource = ProjectContext.UserSettings;
 
 			m_bindCircumferentialFixingTape.DataSource = ReferenceDataStore.CircumferentialFixingTapes;
@@ -498,8 +502,7 @@ namespace Galvinia.Client.Main.Dialogs
 			// 
 			// m_lblProjectOwner
 			// 
-			this.m_lblProjectOwner.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.m_bindProject, "ProjectOwner.User.DisplayName", true));
-			resources.ApplyResources(this.m_lblProjectOwner, "m_lblProjectOwner");
+						resources.ApplyResources(this.m_lblProjectOwner, "m_lblProjectOwner");
 			this.m_lblProjectOwner.Name = "m_lblProjectOwner";
 			this.m_lblProjectOwner.StyleController = this.m_layoutProjectDetail;
 			// 
