@@ -130,9 +130,6 @@ namespace Galvinia.Client.Main.Dialogs
 		public ProjectDetailControl()
 		{
 			InitializeComponent();
-			// Mono's BindingSource gives no currency manager for a path of two steps ("ProjectOwner.User"), so the
-			// first step gets a binding source of its own, made once m_bindProject knows its type.
-			m_lblProjectOwner.DataBindings.Add(new Binding("Text", new BindingSource(m_bindProject, "ProjectOwner"), "User.DisplayName", true));
 		}
 
 		protected override void ParentForm_Load(object sender, EventArgs e)
@@ -145,6 +142,10 @@ namespace Galvinia.Client.Main.Dialogs
 
 			//Setup binding sources
 			m_bindProject.DataSource = ProjectContext.ProjectDataStore.Project;
+			// The owner's name ("ProjectOwner.User.DisplayName") is bound once the project is there, each step but the
+			// last through a binding source of its own: Mono's BindingSource gives no currency manager for a path of
+			// more than one step.
+			m_lblProjectOwner.DataBindings.Add("Text", new BindingSource(new BindingSource(m_bindProject, "ProjectOwner"), "User"), "DisplayName", true);
 			m_bindUserSettings.DataSource = ProjectContext.UserSettings;
 
 			m_bindCircumferentialFixingTape.DataSource = ReferenceDataStore.CircumferentialFixingTapes;
