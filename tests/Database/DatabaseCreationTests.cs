@@ -178,7 +178,7 @@ namespace Galvinia.Tests.Database
         [Fact]
         public void ServerMetadataNamesTheCatalogTheToolMade()
         {
-            Assert.Equal(0, f.Run(out _, "/all", "/catalog:CompuTraceServerOther", "/runforserver", "/port:http://localhost:18399/"));
+            Assert.True(f.Run(out var output, "/all", "/catalog:CompuTraceServerOther", "/runforserver", "/port:http://localhost:18399/") == 0, output);
 
             var root = System.Xml.Linq.XElement.Parse(f.Tool.TakeServerMetadata());
             var database = root.Element("ProjectDatabase");
