@@ -182,6 +182,7 @@ namespace Galvinia.Tests.BizLib
             Assert.True(project.Circuits.Contains(newCircuit));
             Assert.Equal(1, newCircuit.Segments.Count());
             Assert.Equal(e_NodeType.Power, newCircuit.Segments.Single().NodeStart.NodeType.EnumValue);
+            Assert.NotNull(newCircuit.AnalysisType);
 
             var deleted = m_Connection.DeleteSelection(moved, m_Store);
             Assert.True(deleted.SegmentsRemoved.Contains(clipboard.OpenSegment));

@@ -199,6 +199,9 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             {
                 newCircuit.BeginUpdate(false);
 
+                // A new circuit gets the defaults a circuit made by the factory has (analysis
+                // type, breaker, configuration, ...); the source's own fields then go over them.
+                CircuitDefaults.SetDefaultValues(newCircuit, referenceDataStore);
                 CloneCircuitProperties(selection.Connection.Circuit, newCircuit);
 
                 CloneSelectionToNewCircuit(selection, newCircuit, referenceDataStore);
