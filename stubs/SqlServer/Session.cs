@@ -59,7 +59,14 @@ namespace SqlServerStandIn
             if (name == "master") return "main";
             int gen = Server.Generation(name);
             if (attached.TryGetValue(name, out int had) && had != gen) { NonQuery("DETACH DATABASE " + Gen.Q(name)); attached.Remove(name); }
-            if (!attached.ContainsKey(name)) { NonQuery("ATTACH DATABASE ? AS " + Gen.Q(name), Server.PathOf(name)); attached[name] = gen; }
+            if (!attached.ContainsKey(name))
+            {
+                // SQLite attaches at most ten databases to a connection: a long-lived (pooled) session outside a
+                // transaction lets go of another it attached before
+                if (attached.Count >= 9 && TranCount == 0 && attached.Keys.FirstOrDefault(k => !Is(k, Database)) is string old)
+                { NonQuery("DETACH DATABASE " + Gen.Q(old)); attached.Remove(old); }
+                NonQuery("ATTACH DATABASE ? AS " + Gen.Q(name), Server.PathOf(name)); attached[name] = gen;
+            }
             return name;
         }
 
