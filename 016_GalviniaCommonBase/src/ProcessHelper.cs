@@ -30,6 +30,12 @@ namespace Galvinia.Common.Base
         {
             // MainWindowHandle is zero when the process has no visible main window; the call then
             // has no window to bring forward.
+            // user32's SetForegroundWindow is Windows only; elsewhere the desktop gives the opened
+            // window its focus.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                return;
+            }
             var h = process.MainWindowHandle;
             // Short pause before asking Windows to switch focus to the window.
             Thread.Sleep(100);
