@@ -506,8 +506,8 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 					GetPropertyUnitsWithScale = GetUnitPropertyLookupWithScale((PipeSize.PropertyMembers)property);
 					switch ((PipeSize.PropertyMembers)property)
 					{
-						case PipeSize.PropertyMembers.DiameterMinimum:
-						case PipeSize.PropertyMembers.DiameterMaximum:
+						case PipeSize.PropertyMembers.ActualInnerDiameter:
+						case PipeSize.PropertyMembers.ActualOuterDiameter:
 						case PipeSize.PropertyMembers.WallThickness:
 						case PipeSize.PropertyMembers.NominalDiameter:
 							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem, UnitScale.Milli);

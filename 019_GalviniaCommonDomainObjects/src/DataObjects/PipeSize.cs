@@ -279,8 +279,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             ActualInnerDiameter,
             ActualOuterDiameter,
             PipeType,
-            DiameterMinimum,
-            DiameterMaximum,
             WallThickness,
             MinSize,
             PickList_Description
