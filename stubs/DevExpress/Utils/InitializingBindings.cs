@@ -30,6 +30,32 @@ namespace DevExpress.Utils
             }
         }
 
+        /// <summary>.NET's BindingSource passes its current item's PropertyChanged on to the bindings (an ItemChanged
+        /// list change); Mono's doesn't, so a value or availability the object changes itself stays as first shown. The
+        /// container's bindings on a BindingSource read their values again when its current item reports a change.</summary>
+        internal static void FollowItemChanges(Control container)
+        {
+            foreach (var source in Bindings(container).Select(b => b.DataSource).OfType<BindingSource>().Distinct())
+            {
+                INotifyPropertyChanged item = null;
+                PropertyChangedEventHandler changed = (o, e) =>
+                {
+                    foreach (var binding in Bindings(container).Where(b => b.DataSource == source && b.IsBinding)) binding.ReadValue();
+                };
+                EventHandler current = (o, e) =>
+                {
+                    if (item != null) item.PropertyChanged -= changed;
+                    item = source.Current as INotifyPropertyChanged;
+                    if (item != null) item.PropertyChanged += changed;
+                };
+                source.CurrentItemChanged += current;
+                current(source, EventArgs.Empty);
+            }
+        }
+
+        static IEnumerable<Binding> Bindings(Control control) =>
+            control.DataBindings.Cast<Binding>().Concat(control.Controls.Cast<Control>().SelectMany(Bindings));
+
         static IEnumerable<ISupportInitializeNotification> Sources(Control control) =>
             control.DataBindings.Cast<Binding>().Select(b => b.DataSource).OfType<ISupportInitializeNotification>()
                 .Concat(control.Controls.Cast<Control>().SelectMany(Sources));

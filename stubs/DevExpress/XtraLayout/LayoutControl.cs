@@ -108,6 +108,7 @@ namespace DevExpress.XtraLayout
             initializing = false;
             Relayout();
             InitializingBindings.HandOn(this, () => OnBindingContextChanged(EventArgs.Empty));
+            InitializingBindings.FollowItemChanges(this);
         }
 
         public override BindingContext BindingContext { get => initializing ? null : base.BindingContext; set => base.BindingContext = value; }
