@@ -347,6 +347,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 					// rebound.
 					case Connection.PropertyMembers.IsWinterized:
 					case Connection.PropertyMembers.IsParallelHeater:
+					case Connection.PropertyMembers.IsCableFamilyUserSelected:
 						Rebind();
 						break;
 
