@@ -323,7 +323,8 @@ namespace Galvinia.Client.Main.CustomControls
             }
             UnitSpecification us;
 
-            us = UnitSpecifications.TryGetUnitSpecification(propertyName);
+            // A property registered with its own number and unit type carries its specification.
+            us = UnitSpecifications.TryGetUnitSpecification(propertyName) ?? (p as Galvinia.Common.BizLib.EntityProperties.IEntityUnitProperty)?.UnitSpecification;
 
             if (us != null)
             {
