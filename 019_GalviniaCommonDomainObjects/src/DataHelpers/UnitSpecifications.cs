@@ -511,8 +511,6 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case PipeSize.PropertyMembers.ActualInnerDiameter:
 						case PipeSize.PropertyMembers.ActualOuterDiameter:
 						case PipeSize.PropertyMembers.WallThickness:
-						case PipeSize.PropertyMembers.ActualInnerDiameter:
-						case PipeSize.PropertyMembers.ActualOuterDiameter:
 						case PipeSize.PropertyMembers.NominalDiameter:
 							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem, UnitScale.Milli);
 						default:
