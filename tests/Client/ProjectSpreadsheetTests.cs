@@ -1,0 +1,205 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Galvinia.Client.Main;
+using Galvinia.Client.Main.ProjectPanelControls;
+using Galvinia.Client.Model;
+using Galvinia.Collaboration.Client;
+using Galvinia.Common.Base;
+using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Tests.Database;
+using MindFusion.Spreadsheet;
+using Xunit;
+
+namespace Galvinia.Tests.Client
+{
+    /// <summary>The main form's spreadsheet view, driven through its toolbar buttons, context menu and cell entries.</summary>
+    [Collection("Database")]
+    public class ProjectSpreadsheetTests
+    {
+        readonly string connectionString;
+        static readonly Guid userId = Guid.NewGuid();
+        static IAgent sharedAgent;
+        public ProjectSpreadsheetTests(DatabaseFixture fixture)
+        {
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:CompuTraceSpreadsheet"));
+            using (var c = fixture.Open("CompuTraceSpreadsheet")) connectionString = c.ConnectionString;
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        /// <summary>Runs the test on a new project open in the main design form, as the selector opens it.</summary>
+        void WithOpenProject(Action<MainDesignForm, DomainObjectHeatTraceContext, Func<IAgent>> test)
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var user = new UserInformation(userId, "designer", "Designer", "S-1-5-21-3", null);
+            Func<IAgent> newAgent = () => new AgentFactory(null, user).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            // One agent for the class: a second local agent of the same user doesn't create projects (foreign key).
+            var agent = sharedAgent ?? (sharedAgent = newAgent());
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Sheet", ProjectNumber = "S-" + Guid.NewGuid().ToString("N").Substring(0, 6), Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+                agent.CreateProject(project);
+                agent.LoadProject(project.ProjectID);
+                var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+                context.Initialize();
+                using (var form = new MainDesignForm(context))
+                {
+                    form.Show();
+                    test(form, context, newAgent);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary>The spreadsheet, shown by the toolbar's toggle as a user shows it.</summary>
+        static ProjectSpreadsheet Sheet(MainDesignForm form)
+        {
+            ((BarButtonItem)Field(form, "m_btnToggleExcelView")).PerformClick();
+            Application.DoEvents();
+            return form.Controls.GetChildrenOfType<ProjectSpreadsheet>().Single();
+        }
+
+        /// <summary>A right click on a cell (the view selects it first), then a context-menu item.</summary>
+        static void Menu(ProjectSpreadsheet sheet, int column, int row, string item)
+        {
+            var view = (WorkbookView)Field(sheet, "m_workbookView");
+            view.Selection.Set(column, row, column, row);
+            Call(sheet, "M_workbookView_CellClicked", view, new CellMouseEventArgs(view.ActiveWorksheet.Cells[column, row], MouseButtons.Right, 5, 5));
+            var menu = (ContextMenuStrip)Field(sheet, "cellContextMenu");
+            var menuItem = (ToolStripMenuItem)Field(sheet, item);
+            Assert.True(menuItem.Enabled, item);
+            menuItem.PerformClick();
+            menu.Close();
+        }
+
+        static int Column(Worksheet worksheet, string title) => worksheet.Columns.TakeWhile(c => c.Tag != null).First(c => c.Title.Replace(Environment.NewLine, " ") == title).Index;
+
+        [Fact]
+        public void ToolbarTogglesTheSpreadsheetAndTheGridResizerTheSplitter()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var tabs = (DevExpress.XtraTab.XtraTabControl)Field(form, "m_tabProject");
+                var splitter = (DevExpress.XtraEditors.SplitContainerControl)Field(form, "m_spltMainDesign");
+                var resizer = (BarButtonItem)Field(form, "m_btnGridResizer");
+                form.Size = new System.Drawing.Size(1580, 980);
+                ((BarButtonItem)Field(form, "m_btnToggleExcelView")).PerformClick();
+                Assert.Equal(1, tabs.SelectedTabPageIndex);
+                Assert.True(resizer.Enabled);
+                Assert.Equal(458, splitter.SplitterPosition);
+                resizer.PerformClick();
+                Assert.True(splitter.SplitterPosition < 50, "the grid takes the height: " + splitter.SplitterPosition);
+                resizer.PerformClick();
+                Assert.Equal(458, splitter.SplitterPosition);
+                ((BarButtonItem)Field(form, "m_btnToggleExcelView")).PerformClick();
+                Assert.Equal(0, tabs.SelectedTabPageIndex);
+                Assert.False(resizer.Enabled);
+            });
+        }
+
+        [Fact]
+        public void ContextMenuAddsCircuitsAndSegmentsShownColumnsFillAndDeleteRemovesACircuit()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var worksheet = ((WorkbookView)Field(sheet, "m_workbookView")).ActiveWorksheet;
+                Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                Menu(sheet, 1, 1, "addCircuitContextMenuItem");
+                Assert.Equal(new[] { "Circuit 1", "Circuit 2" }, context.ProjectDataStore.Project.ActiveCircuits().Select(c => c.CircuitName).OrderBy(n => n).ToArray());
+                Assert.Equal("Circuit 1", (worksheet.Rows[0].Tag as Segment).Circuit.CircuitName);
+                Assert.Equal("Circuit 2", (worksheet.Rows[1].Tag as Segment).Circuit.CircuitName);
+
+                // The display-column form's OK hands its choice to SetColumnVisibility: a shown column fills with the rows' values.
+                var pipeSize = Column(worksheet, "Pipe Size");
+                var visibility = ProjectSpreadsheet.GetColumnVisibility().ToList();
+                try
+                {
+                    ProjectSpreadsheet.SetColumnVisibility(new[] { new ColumnVisibility { Title = "Pipe Size", IsVisible = true } });
+                    Assert.False(worksheet.Columns[pipeSize].IsHidden);
+                    Assert.Equal((worksheet.Rows[0].Tag as Segment).PipeSize.NominalDiameter, Convert.ToDouble(worksheet.Cells[pipeSize, 0].Value.ToString(), CultureInfo.InvariantCulture));
+                    ProjectSpreadsheet.SetColumnVisibility(new[] { new ColumnVisibility { Title = "Pipe Size", IsVisible = false } });
+                    Assert.True(worksheet.Columns[pipeSize].IsHidden);
+                }
+                finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
+
+                Menu(sheet, 1, 0, "deleteCircuitContextMenuItem");
+                Assert.Equal(new[] { "Circuit 2" }, context.ProjectDataStore.Project.ActiveCircuits().Select(c => c.CircuitName).ToArray());
+                Assert.Equal("Circuit 2", (worksheet.Rows[0].Tag as Segment).Circuit.CircuitName);
+                Assert.Null(worksheet.Rows[1].Tag);
+            });
+        }
+
+        [Fact]
+        public void CellEntriesReachTheCircuitAndSegmentAreSavedAndReadOnlyCellsRefuse()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var view = (WorkbookView)Field(sheet, "m_workbookView");
+                var worksheet = view.ActiveWorksheet;
+                Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                var segment = (Segment)worksheet.Rows[0].Tag;
+                // What the view does with a user's entry when the editor closes.
+                Func<string, string, bool> enter = (title, text) => (bool)view.GetType().GetMethod("EnterData", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view, new object[] { worksheet.Cells[Column(worksheet, title), 0], text, false });
+
+                Assert.True(enter("Voltage", "240"));
+                Assert.True(enter("Pipe Length", "55"));
+                Assert.Equal(240, segment.Circuit.Voltage);
+                Assert.Equal(55, segment.PipeLength);
+
+                // A value the circuit's rules refuse keeps its message on the cell.
+                Assert.True(enter("Voltage", "-5"));
+                Assert.NotNull(worksheet.Cells[Column(worksheet, "Voltage"), 0].Annotation);
+                Assert.True(enter("Voltage", "230"));
+                Assert.Null(worksheet.Cells[Column(worksheet, "Voltage"), 0].Annotation);
+
+                // Heater voltage is never editable: the entry is refused and nothing changes.
+                var visibility = ProjectSpreadsheet.GetColumnVisibility().ToList();
+                try
+                {
+                    ProjectSpreadsheet.SetColumnVisibility(new[] { new ColumnVisibility { Title = "Heater Voltage", IsVisible = true } });
+                    var before = worksheet.Cells[Column(worksheet, "Heater Voltage"), 0].Data;
+                    Assert.False(enter("Heater Voltage", "99"));
+                    Assert.Equal(before, worksheet.Cells[Column(worksheet, "Heater Voltage"), 0].Data);
+                }
+                finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
+
+                // The agent's save that SaveChanges makes (the panels' rebind that follows it is theirs, not the sheet's).
+                sharedAgent.SaveProject(context.ProjectDataStore.Project);
+                var reopened = newAgent();
+                reopened.LoadProject(context.ProjectDataStore.Project.ProjectID);
+                var saved = reopened.DataStore.Project.ActiveCircuits().Single();
+                Assert.Equal(230, saved.Voltage);
+                Assert.Equal(55, saved.Segments.Single().PipeLength);
+            });
+        }
+
+        [Fact]
+        public void DesignCircuitFromTheMenuDesignsIt()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var worksheet = ((WorkbookView)Field(sheet, "m_workbookView")).ActiveWorksheet;
+                Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                var circuit = ((Segment)worksheet.Rows[0].Tag).Circuit;
+                Assert.NotEqual(e_CircuitDesignStatus.CircuitHasBeenDesigned, circuit.DesignStatusEnumValue);
+                Menu(sheet, 1, 0, "designCircuitContextMenuItem");
+                Assert.NotEqual(e_CircuitDesignStatus.NotDesigned, circuit.DesignStatusEnumValue);
+            });
+        }
+    }
+}
