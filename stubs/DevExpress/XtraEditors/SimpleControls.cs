@@ -200,6 +200,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
+        /// <summary>The selected item's ValueMember field, or the item itself without a ValueMember (as a bound
+        /// reference property takes it).</summary>
+        public new object SelectedValue
+        {
+            get => string.IsNullOrEmpty(ValueMember) ? SelectedItem : base.SelectedValue;
+            set { if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value; else base.SelectedValue = value; }
+        }
     }
 
     /// <summary>A list box with a check box per item; ItemCheck reports the new state after a change.</summary>
