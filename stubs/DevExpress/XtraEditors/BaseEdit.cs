@@ -143,6 +143,9 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                // An empty editor holds null, whether a binding pushes null or DBNull (formatting turns a null
+                // value into DBNull), so an empty value pushed in is no change written back to the source.
+                if (value is DBNull) value = null;
                 if (Equals(value, editValue) && (value == null || value.GetType() == editValue?.GetType())) return;
                 ChangeValue(value, false);
             }
