@@ -179,16 +179,16 @@ DELETE FROM LogEntry WHERE LogEntryID IN
 			string connectionString,
 			Action saveComplete = null)
 		{
-			// The scope is created before the connection on purpose. When the connection opens, it
-			// joins the ambient transaction, so every statement in the batch commits or rolls back
-			// together. A default TransactionScope uses Serializable isolation and a one minute
-			// timeout, and a large project that exceeds it is rolled back.
-			using (var scope = new TransactionScope())
+			// The connection opens inside the scope, so it joins the ambient transaction and every
+			// statement in the batch commits or rolls back together. It stays open until the scope
+			// has committed: Mono's SqlClient fails the commit of a transaction whose connection went
+			// back to the pool first. A default TransactionScope uses Serializable isolation and a
+			// one minute timeout, and a large project that exceeds it is rolled back.
 			using (var connection = new SqlConnection(connectionString))
+			using (var scope = new TransactionScope())
 			{
-				// The connection is never opened here. Dapper opens it for the call and closes it
-				// afterwards, and it is opened inside the scope so it is enlisted. The anonymous
-				// object binds the @projectId parameter used by every statement in the batch.
+				// The anonymous object binds the @projectId parameter used by every statement in the batch.
+				connection.Open();
 				connection.Execute(_deleteProjectSql, new { projectId });
 				// Complete is called only after Execute returns without throwing. If any statement
 				// fails, the exception skips this line, and disposing the scope rolls back every
