@@ -1,0 +1,91 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Xml;
+using Galvinia.Client.Main.Dialogs;
+using Galvinia.Client.Model;
+using Galvinia.Collaboration.Client;
+using Galvinia.Common.Base.Metadata;
+using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.Base.Utils;
+using Galvinia.Common.BizLib.Integration;
+using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using ProjectContainer = Galvinia.Common.ImportExportObjects.Models.ProjectContainer;
+using Galvinia.Tests.Database;
+using Xunit;
+
+namespace Galvinia.Tests.Client
+{
+    /// <summary>The client's project files as its forms run them: properties, XML export, delete, import back.</summary>
+    [Collection("Database")]
+    public class ProjectFileTests
+    {
+        readonly string connectionString;
+        public ProjectFileTests(DatabaseFixture fixture)
+        {
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:CompuTraceProjectFiles"));
+            using (var c = fixture.Open("CompuTraceProjectFiles")) connectionString = c.ConnectionString;
+        }
+
+        // The user the client starts with (/user, else the Windows account), as UserProvider hands it to the import.
+        readonly UserInformation userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-7", null);
+
+        IAgent NewAgent()
+        {
+            var factory = new DataStoreFactory(connectionString);
+            return new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+        }
+
+        [Fact]
+        public void ExportedProjectIsDeletedAndImportedBackWithItsProperties()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            string file = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xml");
+            UserProvider.Instance.CreateUserFromArguments(userInformation);
+            try
+            {
+                var agent = NewAgent();
+                var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Plant Gamma", ProjectNumber = "P-300", Customer = "ACME Refinery", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+                agent.CreateProject(project);
+                agent.LoadProject(project.ProjectID);
+                var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+                context.Initialize();
+
+                // Preferences > Project Properties.
+                using (var form = new ProjectDetailForm(context))
+                {
+                    form.Show();
+                    Assert.True(form.Visible);
+                }
+
+                // File > Export (MainDesignForm.m_btnFileExport_ItemClick).
+                var store = (CompuTraceDataStore)agent.DataStore;
+                XmlExporter.ExportObjectToXmlFile(new XMLImporter(store).ExportToProjectContainer(store.GetPanelsByProjectID(project.ProjectID)), file);
+
+                // The selector's delete (LocalAgent.DeleteProject), then Import File (CompuTraceApplicationContext.ImportXmlAndOpenProject).
+                agent.DeleteProject(agent.ReferenceDataStore.ProjectList.Single(p => p.ProjectID == project.ProjectID));
+                var importer = NewAgent();
+                Assert.DoesNotContain(importer.ReferenceDataStore.ProjectList, p => p.ProjectID == project.ProjectID);
+                var xml = new XmlDocument();
+                xml.Load(file);
+                var imported = (IProjectDataStore)importer.DataStore.ImportToDataStore(new ProjectContainer(importer.DataStore, importer.CurrentUser.UserID, true), xml);
+                Assert.Equal(new[] { "Plant Gamma", "P-300", "ACME Refinery" }, new[] { imported.Project.ProjectName, imported.Project.ProjectNumber, imported.Project.Customer });
+
+                // A file that is not a project export is refused before anything is written.
+                xml.LoadXml("<notes><note>not a project</note></notes>");
+                Assert.Throws<InvalidOperationException>(() => importer.DataStore.ImportToDataStore(new ProjectContainer(importer.DataStore, importer.CurrentUser.UserID, true), xml));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                UserProvider.Instance.CreateUserFromArguments(null);
+                File.Delete(file);
+            }
+        }
+    }
+}
