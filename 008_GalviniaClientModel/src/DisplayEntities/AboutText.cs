@@ -56,13 +56,14 @@ namespace Galvinia.Client.Model.DisplayEntities
         /// </summary>
         public AboutText(IProjectContext projectContext)
         {
-            // The format takes five values; the product, version and year are fixed here, and "|"
-            // in the result marks where lines are split.
+            // The format takes five values; the product, version and year are fixed here, the last is
+            // this build's schema revision, and "|" in the result marks where lines are split.
             Text = string.Format(global::System.Globalization.CultureInfo.CurrentCulture, ExternalMessages.UI_AboutText_FORMAT5,
                 "CompuTrace Design Suite",
                 "6.1",
                 "2021",
-                ""); // "|" provides a line break in the split lines
+                "", // "|" provides a line break in the split lines
+                global::Galvinia.Configuration.AssemblyAttributes.AssemblyConstants.REVISION_VERSION);
             // The database name is appended after formatting, so it ends up in the last line after
             // the split.
             Text += projectContext.Agent.DatabaseName;

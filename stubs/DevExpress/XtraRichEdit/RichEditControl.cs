@@ -12,5 +12,8 @@ namespace DevExpress.XtraRichEdit
 
         /// <summary>Simple view wraps the text to the control; the others keep the page width.</summary>
         public RichEditViewType ActiveViewType { get => viewType; set { viewType = value; WordWrap = true; } }
+
+        /// <summary>The document as RTF text (what a binding sets and reads).</summary>
+        public string RtfText { get => Rtf; set { if (string.IsNullOrEmpty(value)) Clear(); else Rtf = value; } }
     }
 }
