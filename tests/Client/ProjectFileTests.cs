@@ -20,7 +20,7 @@ using Xunit;
 
 namespace Galvinia.Tests.Client
 {
-    /// <summary>The client's project files as its forms run them: properties, XML export, delete, import back.</summary>
+    /// <summary>The client's project files as its forms run them: properties, search, about, XML export, delete, import back.</summary>
     [Collection("Database")]
     public class ProjectFileTests
     {
@@ -56,12 +56,14 @@ namespace Galvinia.Tests.Client
                 var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
                 context.Initialize();
 
-                // Preferences > Project Properties.
+                // Preferences > Project Properties, File > Search and Replace, Help > About.
                 using (var form = new ProjectDetailForm(context))
                 {
                     form.Show();
                     Assert.True(form.Visible);
                 }
+                using (var form = new SearchAndReplaceForm(context)) form.Show();
+                using (var form = new AboutForm(context)) form.Show();
 
                 // File > Export (MainDesignForm.m_btnFileExport_ItemClick).
                 var store = (CompuTraceDataStore)agent.DataStore;
