@@ -51,6 +51,7 @@ namespace Galvinia.Tests.Client
             cfg.ProjectDefaultTagNames.Add(new ProjectDefaultTagName { ProjectDefaultTagNameID = Guid.NewGuid(), ProjectID = project.ProjectID, DefaultTagFieldID = 15, DefaultTagFormat = "AJB-[Circuit Reference]" });
             cfg.CatalogPartExtraRequirements.Add(new ProjectCatalogPartExtraRequirement { ProjectCatalogPartExtraRequirementID = Guid.NewGuid(), ParentCatalogPartID = parts[2].SelectableCatalogPartID, RequiredCatalogPartID = parts[6].SelectableCatalogPartID, Numerator = 2, Denominator = 3, RoundUp = true });
             cfg.SelectableCatalogParts.Add(new SelectableCatalogPart { SelectableCatalogPartID = Guid.NewGuid(), SelectableCatalogPartDisplayName = "My Splice", CatalogNumber = "CC-SPL-1", PartNumber = "PN-77", ComponentField = store.ComponentFieldTypes.First(f => f.ComponentFieldID == 3), Project = project });
+            cfg.CircuitReferenceDrawings.Add(new CircuitReferenceDrawing { CircuitReferenceDrawingID = Guid.NewGuid(), Number = "DWG-101", Revision = "B", Received = DateTime.Today, UserReferenceDrawingType = "P&ID", Project = project });
 
             agent.SaveNewProject(project);
 
@@ -62,6 +63,7 @@ namespace Galvinia.Tests.Client
                 Assert.Equal("AJB-[Circuit Reference]", scalar("SELECT DefaultTagFormat FROM ProjectDefaultTagName WHERE ProjectID = @p"));
                 Assert.Equal(3, Convert.ToInt32(scalar("SELECT Denominator FROM ProjectCatalogPartExtraRequirement WHERE ProjectID = @p")));
                 Assert.Equal("PN-77", scalar("SELECT PartNumber FROM SelectableCatalogPart WHERE ProjectID = @p"));
+                Assert.Equal("DWG-101", scalar("SELECT Number FROM CircuitReferenceDrawing WHERE ProjectID = @p"));
             }
         }
         [Fact]

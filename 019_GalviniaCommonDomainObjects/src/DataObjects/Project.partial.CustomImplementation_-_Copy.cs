@@ -35,6 +35,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			listOfChildDomainObjects.AddRange(this.ProjectConfiguration.AvailableComponents);
 			listOfChildDomainObjects.AddRange(this.ProjectConfiguration.CatalogPartExtraRequirements);
 			listOfChildDomainObjects.AddRange(this.ProjectConfiguration.CustomBomEntries);
+			listOfChildDomainObjects.AddRange(this.ProjectConfiguration.CircuitReferenceDrawings);
 			listOfChildDomainObjects.AddRange(this.ProjectConfiguration.ProjectDefaultTagNames);
 			listOfChildDomainObjects.AddRange(this.ProjectConfiguration.SelectableCatalogParts.Where(o => o.ProjectID.HasValue));
 
