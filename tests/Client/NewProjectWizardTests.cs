@@ -91,6 +91,27 @@ namespace Galvinia.Tests.Client
         }
 
         [Fact]
+        public void ExtraRequirementRowReachesTheProjectOnceAValueIsEntered()
+        {
+            var agent = NewAgent("extra");
+            var store = agent.ReferenceDataStore;
+            var project = new Project(store, agent.CurrentUser) { Unit = agent.CurrentUser.DefaultUnit };
+            store.LoadReferenceByProjectData(project.Unit, project.ElectricalStandardsAgency);
+            using (var form = new Form())
+            using (var pane = new Galvinia.Client.Main.ProjectSetupControls.ProjectExtraRequirementsPane { Project = project, ReferenceDataStore = store })
+            {
+                form.Controls.Add(pane);
+                form.Show();
+                pane.RebindComponent();
+                var grid = (DataGridView)typeof(Galvinia.Client.Main.ProjectSetupControls.ProjectExtraRequirementsPane).GetField("m_grid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pane);
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[3];
+                Assert.Empty(project.ProjectConfiguration.CatalogPartExtraRequirements);
+                grid.Rows[0].Cells[3].Value = 3;
+                Assert.Equal(3, project.ProjectConfiguration.CatalogPartExtraRequirements.Single().Denominator);
+            }
+        }
+
+        [Fact]
         public void CustomBoMRowWithACatalogueNumberInUseIsRefused()
         {
             NewAgent("bom");

@@ -26,6 +26,13 @@ namespace Galvinia.Client.Main.ProjectSetupControls
             m_grid.AllowUserToAddRows = true;
             m_grid.AllowUserToDeleteRows = true;
             m_grid.DataError += (s, e) => e.ThrowException = false;
+            // A new row reaches the project once the user enters a value in it: Mono's grid adds a row on a click.
+            m_grid.CellValueChanged += (s, e) =>
+            {
+                var requirements = Project?.ProjectConfiguration.CatalogPartExtraRequirements;
+                if (requirements != null && e.RowIndex >= 0 && m_grid.Rows[e.RowIndex].DataBoundItem is ProjectCatalogPartExtraRequirement item && !requirements.Contains(item))
+                    requirements.Add(item);
+            };
             Controls.Add(m_grid);
         }
 
@@ -74,15 +81,8 @@ namespace Galvinia.Client.Main.ProjectSetupControls
             };
             m_requirements.ListChanging += (s, e) =>
             {
-                switch (e.ListChangingType)
-                {
-                    case ListChangingType.ItemAdding:
-                        configuration.CatalogPartExtraRequirements.Add(e.Item);
-                        break;
-                    case ListChangingType.ItemDeleting:
-                        configuration.CatalogPartExtraRequirements.Remove(e.Item);
-                        break;
-                }
+                if (e.ListChangingType == ListChangingType.ItemDeleting)
+                    configuration.CatalogPartExtraRequirements.Remove(e.Item);
             };
             m_grid.DataSource = m_requirements;
         }
