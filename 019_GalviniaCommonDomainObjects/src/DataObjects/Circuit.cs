@@ -1650,7 +1650,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         public void ClaimConnection(Connection connection)
         {
+            // The Circuit setter sets only the back-reference, so the connection changes lists here.
+            connection.Circuit.Connections.Remove(connection);
             connection.Circuit = this;
+            this.Connections.Add(connection);
         }
 
         public bool IsOwnedByUser(User user)
