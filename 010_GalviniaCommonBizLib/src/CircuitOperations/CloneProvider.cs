@@ -773,8 +773,34 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                                         Project.PropertyMembers.InspectionCommentLine5
                                     };
 
+        // The design values and reference choices come first (in the members' order: the standards class before its
+        // division, group and T-class), then the descriptive members.
         static List<Circuit.PropertyMembers> s_listCircuitPropertiesToCopy = new List<Circuit.PropertyMembers>()
                                      {
+                                         Circuit.PropertyMembers.Voltage,
+                                         Circuit.PropertyMembers.CircuitBreakerSize,
+                                         Circuit.PropertyMembers.AllowSpiraling,
+                                         Circuit.PropertyMembers.AllHeaterSetsOnSingleBreaker,
+                                         Circuit.PropertyMembers.AmbientSensingSetpoint,
+                                         Circuit.PropertyMembers.ControlLimitedSetpoint,
+                                         Circuit.PropertyMembers.MaintenanceTemp,
+                                         Circuit.PropertyMembers.OperatingTemp,
+                                         Circuit.PropertyMembers.AutoignitionTemp,
+                                         Circuit.PropertyMembers.HeatUpInitialTemp,
+                                         Circuit.PropertyMembers.HeatUpFinalTemp,
+                                         Circuit.PropertyMembers.CoolDownInitialTemp,
+                                         Circuit.PropertyMembers.CoolDownFinalTemp,
+                                         Circuit.PropertyMembers.ExtraWireFieldFactor,
+                                         Circuit.PropertyMembers.AnalysisType,
+                                         Circuit.PropertyMembers.CircuitBreakerType,
+                                         Circuit.PropertyMembers.CircuitConfiguration,
+                                         Circuit.PropertyMembers.ElectricalStandardsClass,
+                                         Circuit.PropertyMembers.ElectricalStandardsDivisionOrZone,
+                                         Circuit.PropertyMembers.ElectricalStandardsGroup,
+                                         Circuit.PropertyMembers.ProcessFluid,
+                                         Circuit.PropertyMembers.TClass,
+                                         Circuit.PropertyMembers.TemperatureControlType,
+                                         Circuit.PropertyMembers.DesiredTimeToTemp,
                                          Circuit.PropertyMembers.CircuitDescription,
                                          Circuit.PropertyMembers.CircuitNumber,
                                          Circuit.PropertyMembers.CircuitConduitNumber,
@@ -801,8 +827,27 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                                          Circuit.PropertyMembers.DrawingNumberPrefix
                                      };
 
+        // As for circuits: the design values and reference choices, then the descriptive members.
         static List<Connection.PropertyMembers> s_listConnectionPropertiesToCopy = new List<Connection.PropertyMembers>()
                                       {
+                                          Connection.PropertyMembers.UserSpecifiedTraceRatio,
+                                          Connection.PropertyMembers.NumberOfHeaterSets,
+                                          Connection.PropertyMembers.TraceRatioPerHeaterSet,
+                                          Connection.PropertyMembers.IsParallelHeater,
+                                          Connection.PropertyMembers.IsCableFamilyUserSelected,
+                                          Connection.PropertyMembers.UseSameHeaterForAllSegments,
+                                          Connection.PropertyMembers.MaxExposureTemp,
+                                          Connection.PropertyMembers.MaxProductTemp,
+                                          Connection.PropertyMembers.ForceTESHColdLeads,
+                                          Connection.PropertyMembers.MaxIntermittentExposure,
+                                          Connection.PropertyMembers.IsChannelAboveCenterline,
+                                          Connection.PropertyMembers.MinAmbientTemp,
+                                          Connection.PropertyMembers.MaxAmbientTemp,
+                                          Connection.PropertyMembers.StartUpAmbientTemp,
+                                          Connection.PropertyMembers.Wind,
+                                          Connection.PropertyMembers.ChemicalExposure,
+                                          Connection.PropertyMembers.InstallationMethod,
+                                          Connection.PropertyMembers.CableFamily,
                                           Connection.PropertyMembers.ConnectionDescription,
                                           Connection.PropertyMembers.ConnectionRemark,
                                           Connection.PropertyMembers.CircuitSection,
