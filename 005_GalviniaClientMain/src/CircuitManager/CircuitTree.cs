@@ -933,7 +933,7 @@ namespace Galvinia.Client.Main.CircuitManager
                             IValidatableProperty prop = ValidatableProperties.GetProperty(segment.GetType(), EntityFieldName(record, col));
                             if (prop != null)
                             {
-                                r = prop.Validate(segment, null, DataStoreFactory.DefaultReferenceDataStore as CompuTraceDataStore);
+                                r = prop.Validate(segment, prop.GetValue(segment), DataStoreFactory.DefaultReferenceDataStore as CompuTraceDataStore);
                                 valid &= r.IsValid;
                                 if (!r.IsValid)
                                 {
@@ -952,7 +952,7 @@ namespace Galvinia.Client.Main.CircuitManager
                             IValidatableProperty prop = ValidatableProperties.GetProperty(circuit.GetType(), EntityFieldName(record, col));
                             if (prop != null)
                             {
-                                r = prop.Validate(circuit, null, DataStoreFactory.DefaultReferenceDataStore as CompuTraceDataStore);
+                                r = prop.Validate(circuit, prop.GetValue(circuit), DataStoreFactory.DefaultReferenceDataStore as CompuTraceDataStore);
                                 valid &= r.IsValid;
                                 if (!r.IsValid)
                                 {
