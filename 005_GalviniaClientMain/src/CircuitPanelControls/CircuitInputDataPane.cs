@@ -409,7 +409,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			    // Deprecated cable families are left out. The same filter is used when the market
 			    // regions change, so the two lists always match.
 			    m_bindCableFamily.DataSource = ConnectionProperties.Default
-			        .GetDataSourceList(ModelContext.Connection, ReferenceDataStore.CableFamilies).Where(hspp => !hspp.Deprecated);
+			        .GetDataSourceList(ModelContext.Connection, ReferenceDataStore.CableFamilies).Where(hspp => !hspp.Deprecated).ToList();
                 
                 m_bindInstallationMethod.DataSource = ConnectionProperties.Default.GetDataSourceList(ModelContext.Connection, ReferenceDataStore.InstallationMethods);
 
@@ -521,7 +521,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 						
                         if (ModelContext.Connection.IsParallelHeater && ModelContext.Connection.IsCableFamilyUserSelected)
                         {
-                            m_bindCableFamily.DataSource = ConnectionProperties.Default.GetDataSourceList(ModelContext.Connection, ReferenceDataStore.CableFamilies).Where(hspp => !hspp.Deprecated);
+                            m_bindCableFamily.DataSource = ConnectionProperties.Default.GetDataSourceList(ModelContext.Connection, ReferenceDataStore.CableFamilies).Where(hspp => !hspp.Deprecated).ToList();
                         }
 						break;
 				}

@@ -364,11 +364,11 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 // and "10" sort as 9, 10 numerically but as "10", "9" as strings.
                 if (crds.Select(d => d.Number).All(dn => double.TryParse(dn, out dub)))
                 {
-                    m_bindCircuitReferenceDrawing.DataSource = crds.OrderBy(d => Convert.ToDouble(d.Number));
+                    m_bindCircuitReferenceDrawing.DataSource = crds.OrderBy(d => Convert.ToDouble(d.Number)).ToList();
                 }
                 else
                 {
-                    m_bindCircuitReferenceDrawing.DataSource = crds.OrderBy(d => d.Number);
+                    m_bindCircuitReferenceDrawing.DataSource = crds.OrderBy(d => d.Number).ToList();
                 }
             }
             else

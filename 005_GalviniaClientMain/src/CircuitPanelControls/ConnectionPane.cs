@@ -153,7 +153,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 m_bindConnection.DataSource = ModelContext.Connection;
                 // Deprecated cable families are hidden from the pick list.
                 m_bindCableFamily.DataSource = ConnectionProperties.Default.GetDataSourceList<CableFamily>(ModelContext.Connection, ReferenceDataStore.CableFamilies).Where(
-                    hspp => !hspp.Deprecated);
+                    hspp => !hspp.Deprecated).ToList();
 
                 // The radio item whose value is false stays enabled only while the connection uses
                 // a parallel heater.

@@ -363,7 +363,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
                 if (ude.ProjectID != null) return ude.ProjectID == ProjectDataStore.Project.ProjectID;
 
                 return true;
-            });
+            }).ToList();
         }
 
         private void LoadPipeSizes()
@@ -383,7 +383,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
                 if (ude.ProjectID != null) return ude.ProjectID == ProjectDataStore.Project.ProjectID;
 
                 return true;
-            });
+            }).ToList();
         }
 
         private void LoadInsulationSizes()

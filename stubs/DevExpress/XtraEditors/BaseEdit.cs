@@ -143,6 +143,9 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                // Mono's Binding hands a null source value on as DBNull and would write that DBNull back into a
+                // reference or Nullable member (.NET hands on null); the editor holds it as the null it stands for.
+                if (value is DBNull) value = null;
                 if (Equals(value, editValue) && (value == null || value.GetType() == editValue?.GetType())) return;
                 ChangeValue(value, false);
             }
