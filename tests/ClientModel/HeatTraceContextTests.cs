@@ -6,6 +6,7 @@ using Galvinia.Client.Model;
 using Galvinia.Collaboration.Client;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.BizLib.EntityValidation;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
@@ -26,22 +27,33 @@ namespace Galvinia.Tests.ClientModel
             using (var c = fixture.Open("CompuTraceClientModel")) connectionString = c.ConnectionString;
         }
 
+        // The class's tests share its database: each test is a user of its own.
+        readonly UserInformation user = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
+
+        /// <summary>A project made and loaded as the wizard and the selector do, and its initialized context.</summary>
+        DomainObjectHeatTraceContext NewContext(Guid? reopen = null)
+        {
+            var factory = new DataStoreFactory(connectionString);
+            // The client preloads the application store; the stand-in cannot run that preload's agency query, and the agent needs only its units.
+            var agent = new AgentFactory(null, user).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Project project = null;
+            if (reopen == null)
+            try { project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Context project", ProjectNumber = "P-2", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow }; }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            if (project != null) agent.CreateProject(project);
+            Guid projectID = reopen ?? project.ProjectID;
+            agent.LoadProject(projectID);
+            var context = new DomainObjectHeatTraceContext(agent, projectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+            context.Initialize();
+            return context;
+        }
+
         [Fact]
         public void NewCircuitHasItsDefaultConnectionAndSegment()
         {
-            var factory = new DataStoreFactory(connectionString);
-            var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-2", null);
-            // The client preloads the application store; the stand-in cannot run that preload's agency query, and the agent needs only its units.
-            var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Project project;
-            try { project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Context project", ProjectNumber = "P-2", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow }; }
-            finally { Thread.CurrentThread.CurrentCulture = culture; }
-            agent.CreateProject(project);
-            agent.LoadProject(project.ProjectID);
-            var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
-            context.Initialize();
+            var context = NewContext();
 
             var circuit = context.CreateCircuit();
 
@@ -50,6 +62,131 @@ namespace Galvinia.Tests.ClientModel
             var segment = Assert.Single(Assert.Single(circuit.Connections).Segments);
             Assert.Equal(e_NodeType.End, segment.NodeEnd.NodeType.EnumValue);
             Assert.True(segment.IsTemperatureSensingSegment);
+        }
+
+        /// <summary>The tree's Name column edits CircuitName; its rule refuses an empty name and another circuit's name.</summary>
+        [Fact]
+        public void NewCircuitsGetTheirOwnNamesAndTheNameRuleRefusesEmptyAndDuplicateNames()
+        {
+            var context = NewContext();
+            var first = context.CreateCircuit(true);
+            var second = context.CreateCircuit(true);
+
+            Assert.Same(second, context.Circuit);
+            Assert.NotEqual(first.CircuitName, second.CircuitName);
+            var rule = ValidatableProperties.GetProperty(typeof(Circuit), "CircuitName");
+            var reference = (CompuTraceDataStore)context.ReferenceDataStore;
+            Assert.True(rule.Validate(second, rule.GetValue(second), reference).IsValid);
+            second.CircuitTreeRecordName = first.CircuitName;
+            Assert.False(rule.Validate(second, rule.GetValue(second), reference).IsValid);
+            second.CircuitTreeRecordName = "";
+            Assert.False(rule.Validate(second, rule.GetValue(second), reference).IsValid);
+        }
+
+        /// <summary>The circuit menu's add connection, the connection menu's delete: the selection follows the connection.</summary>
+        [Fact]
+        public void ConnectionIsAddedToACircuitAndDeleted()
+        {
+            var context = NewContext();
+            var circuit = context.CreateCircuit(true);
+            var first = circuit.Connections.Single();
+
+            context.CreateConnection(circuit.CircuitID);
+
+            Assert.Equal(2, circuit.Connections.Count);
+            var added = circuit.Connections.Single(c => c != first);
+            Assert.Same(added, context.Connection);
+            Assert.Same(added.FirstSegment, context.Segment);
+
+            context.DeleteConnection(added);
+
+            Assert.Same(first, circuit.Connections.Single());
+            Assert.Same(first, context.Connection);
+        }
+
+        /// <summary>Copy circuit, make template circuit, and a new circuit from the template (the tree's template list).</summary>
+        [Fact]
+        public void CircuitIsCopiedMadeATemplateAndATemplateMakesACircuit()
+        {
+            var context = NewContext();
+            var circuit = context.CreateCircuit(true);
+
+            var copy = context.CreateCircuitFromExistingCircuit(circuit, false);
+            var template = context.CreateCircuitTemplateFromExistingCircuit(circuit);
+            var fromTemplate = context.CreateCircuitFromExistingTemplate(template);
+
+            Assert.Equal(4, context.ProjectDataStore.Project.ActiveCircuits().Count());
+            Assert.False(copy.IsTemplate);
+            Assert.True(template.IsTemplate);
+            Assert.False(fromTemplate.IsTemplate);
+            Assert.Equal(4, new[] { circuit.CircuitID, copy.CircuitID, template.CircuitID, fromTemplate.CircuitID }.Distinct().Count());
+            Assert.Same(fromTemplate, context.Circuit);
+            Assert.Single(fromTemplate.Connections);
+        }
+
+        /// <summary>Deleting the selected circuit selects another one; a new circuit takes the default circuit's values.</summary>
+        [Fact]
+        public void DefaultCircuitModelsNewCircuitsAndDeletingTheSelectedCircuitSelectsAnother()
+        {
+            var context = NewContext();
+            var first = context.CreateCircuit(true);
+            first.Voltage = 277;
+            context.ProjectDataStore.Project.DefaultCircuit = first;
+            var second = context.CreateCircuit(true);
+
+            Assert.Equal(277, second.Voltage);
+            Assert.Same(first, context.ProjectDataStore.Project.DefaultCircuit);
+
+            context.DeleteCircuit(second);
+
+            Assert.DoesNotContain(second, context.ProjectDataStore.Project.Circuits);
+            Assert.Same(first, context.Circuit);
+        }
+
+        /// <summary>The connection menu's move and the drop on a circuit; a circuit's last connection stays.</summary>
+        [Fact]
+        public void ConnectionMovesToAnotherCircuitButNotACircuitsLastOne()
+        {
+            var context = NewContext();
+            var source = context.CreateCircuit(true);
+            context.CreateConnection(source.CircuitID);
+            var target = context.CreateCircuit(true);
+            var moving = source.Connections.Last();
+
+            Assert.True(moving.CanMoveToNewCircuit(context.CurrentUser));
+            Assert.True(target.CanClaimConnection(moving, context.CurrentUser));
+            context.CopyConnectionToCircuit(target, moving);
+
+            Assert.Same(target, moving.Circuit);
+            Assert.Equal(2, target.Connections.Count);
+            var last = source.Connections.Single();
+            Assert.False(last.CanMoveToNewCircuit(context.CurrentUser));
+            Assert.False(target.CanClaimConnection(last, context.CurrentUser));
+            Assert.False(source.CanClaimConnection(source.Connections.Single(), context.CurrentUser));
+        }
+
+        /// <summary>What the tree made is there when the project is saved and opened again.</summary>
+        [Fact]
+        public void SavedCircuitsTemplateDefaultAndMovedConnectionAreThereWhenReopened()
+        {
+            var context = NewContext();
+            var source = context.CreateCircuit(true);
+            context.CreateConnection(source.CircuitID);
+            var target = context.CreateCircuit(true);
+            context.CopyConnectionToCircuit(target, source.Connections.Last());
+            var template = context.CreateCircuitTemplateFromExistingCircuit(source);
+            context.ProjectDataStore.Project.DefaultCircuit = target;
+            target.CircuitTreeRecordName = "Renamed";
+
+            Assert.True(context.SaveChanges().IsSuccessful);
+            var reopened = NewContext(context.ProjectDataStore.Project.ProjectID).ProjectDataStore.Project;
+
+            Assert.Equal(3, reopened.ActiveCircuits().Count());
+            Assert.True(reopened.Circuits.Single(c => c.CircuitID == template.CircuitID).IsTemplate);
+            Assert.Equal(target.CircuitID, reopened.DefaultCircuit.CircuitID);
+            Assert.Equal("Renamed", reopened.DefaultCircuit.CircuitName);
+            Assert.Equal(2, reopened.DefaultCircuit.Connections.Count);
+            Assert.Single(reopened.Circuits.Single(c => c.CircuitID == source.CircuitID).Connections);
         }
     }
 }
