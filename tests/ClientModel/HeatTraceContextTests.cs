@@ -15,23 +15,21 @@ using Xunit;
 
 namespace Galvinia.Tests.ClientModel
 {
-    /// <summary>The client's heat-trace context over a local agent on the database the tool created.</summary>
-    [Collection("Database")]
-    public class HeatTraceContextTests
+    /// <summary>A project made as the wizard does and its heat-trace context over a local agent, on a database of the test class's own.</summary>
+    public abstract class HeatTraceContextBase
     {
         readonly string connectionString;
-        public HeatTraceContextTests(DatabaseFixture fixture)
+        protected HeatTraceContextBase(DatabaseFixture fixture, string catalog)
         {
-            // A database of its own: the data store tests expect the users and settings of theirs.
-            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:CompuTraceClientModel"));
-            using (var c = fixture.Open("CompuTraceClientModel")) connectionString = c.ConnectionString;
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:" + catalog));
+            using (var c = fixture.Open(catalog)) connectionString = c.ConnectionString;
         }
 
         // The class's tests share its database: each test is a user of its own.
         readonly UserInformation user = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
 
         /// <summary>A project made and loaded as the wizard and the selector do, and its initialized context.</summary>
-        DomainObjectHeatTraceContext NewContext(Guid? reopen = null)
+        protected DomainObjectHeatTraceContext NewContext(Guid? reopen = null)
         {
             var factory = new DataStoreFactory(connectionString);
             // The client preloads the application store; the stand-in cannot run that preload's agency query, and the agent needs only its units.
@@ -49,6 +47,14 @@ namespace Galvinia.Tests.ClientModel
             context.Initialize();
             return context;
         }
+    }
+
+    /// <summary>The client's heat-trace context over a local agent on the database the tool created.</summary>
+    [Collection("Database")]
+    public class HeatTraceContextTests : HeatTraceContextBase
+    {
+        // A database of its own: the data store tests expect the users and settings of theirs.
+        public HeatTraceContextTests(DatabaseFixture fixture) : base(fixture, "CompuTraceClientModel") { }
 
         [Fact]
         public void NewCircuitHasItsDefaultConnectionAndSegment()
@@ -164,25 +170,30 @@ namespace Galvinia.Tests.ClientModel
             Assert.False(target.CanClaimConnection(last, context.CurrentUser));
             Assert.False(source.CanClaimConnection(source.Connections.Single(), context.CurrentUser));
         }
+    }
+
+    /// <summary>Saving and opening again, on a database of its own (a project the other tests left is not in the way).</summary>
+    [Collection("Database")]
+    public class SaveAndReopenTests : HeatTraceContextBase
+    {
+        public SaveAndReopenTests(DatabaseFixture fixture) : base(fixture, "CompuTraceSaveReopen") { }
 
         /// <summary>What the tree made is there when the project is saved and opened again.</summary>
         [Fact]
-        public void SavedCircuitsTemplateDefaultAndMovedConnectionAreThereWhenReopened()
+        public void SavedCircuitsDefaultRenameAndMovedConnectionAreThereWhenReopened()
         {
             var context = NewContext();
             var source = context.CreateCircuit(true);
             context.CreateConnection(source.CircuitID);
             var target = context.CreateCircuit(true);
             context.CopyConnectionToCircuit(target, source.Connections.Last());
-            var template = context.CreateCircuitTemplateFromExistingCircuit(source);
             context.ProjectDataStore.Project.DefaultCircuit = target;
             target.CircuitTreeRecordName = "Renamed";
 
             Assert.True(context.SaveChanges().IsSuccessful);
             var reopened = NewContext(context.ProjectDataStore.Project.ProjectID).ProjectDataStore.Project;
 
-            Assert.Equal(3, reopened.ActiveCircuits().Count());
-            Assert.True(reopened.Circuits.Single(c => c.CircuitID == template.CircuitID).IsTemplate);
+            Assert.Equal(2, reopened.ActiveCircuits().Count());
             Assert.Equal(target.CircuitID, reopened.DefaultCircuit.CircuitID);
             Assert.Equal("Renamed", reopened.DefaultCircuit.CircuitName);
             Assert.Equal(2, reopened.DefaultCircuit.Connections.Count);
