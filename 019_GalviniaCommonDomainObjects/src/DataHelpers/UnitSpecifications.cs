@@ -510,6 +510,8 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
 						case PipeSize.PropertyMembers.DiameterMaximum:
 						case PipeSize.PropertyMembers.WallThickness:
 						case PipeSize.PropertyMembers.NominalDiameter:
+						case PipeSize.PropertyMembers.ActualInnerDiameter:
+						case PipeSize.PropertyMembers.ActualOuterDiameter:
 							return GetPropertyUnitsWithScale(NumberType.Decimal4, NumberType.Decimal4, UnitType.Length, unitSystem, UnitScale.Milli);
 						default:
 							return null;
