@@ -57,6 +57,8 @@ namespace DevExpress.XtraEditors
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
+            // .NET writes an emptied editor back as null into a reference or Nullable member; Mono's default is DBNull.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.DataSourceNullValue = null; };
             InnerControl = CreateInnerControl();
             if (InnerControl != null)
             {
