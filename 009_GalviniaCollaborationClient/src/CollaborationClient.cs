@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 
 using Galvinia.Collaboration.Common;
 using Galvinia.Collaboration.Common.Data;
@@ -107,12 +108,13 @@ namespace Galvinia.Collaboration.Client
 
             var wsBinding = new BasicHttpBinding("CollaborationBinding");
             var endpoint = new EndpointAddress(ServerConnection.WCFServiceAddress);
-            // Mono's HttpListener (the service's host on Mono) closes a kept-alive connection idle for
-            // 15 s, and Mono's HttpWebRequest then waits on it until the send timeout: connections idle
-            // for longer are not taken again.
-            System.Net.ServicePointManager.FindServicePoint(endpoint.Uri).MaxIdleTime = 10000;
+            // Mono's HttpWebRequest takes again a kept-alive connection that Mono's HttpListener (the
+            // service's host on Mono) has closed, and waits on it until the send timeout: each call
+            // has a connection of its own.
+            var binding = new CustomBinding(wsBinding);
+            binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
 
-            _channelFactory = new ChannelFactory<ICollaborationServiceChannel>(wsBinding, endpoint);
+            _channelFactory = new ChannelFactory<ICollaborationServiceChannel>(binding, endpoint);
             ServiceKnownTypeBehavior.Apply(_channelFactory.Endpoint);
             Reset();
         }
