@@ -113,6 +113,7 @@ namespace Galvinia.Collaboration.Client
             // has a connection of its own.
             var binding = new CustomBinding(wsBinding);
             binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
+            System.Net.ServicePointManager.FindServicePoint(endpoint.Uri).Expect100Continue = false;
 
             _channelFactory = new ChannelFactory<ICollaborationServiceChannel>(binding, endpoint);
             ServiceKnownTypeBehavior.Apply(_channelFactory.Endpoint);
