@@ -188,7 +188,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         /// </summary>
         public CompuTraceDataStore GetNewCompuTraceDataStore(string connectionString = null, Guid? projectId = null)
         {
-            var computraceDataStore = new CompuTraceDataStore(connectionString ?? DefaultConnectionString, CompuTraceDataContextType, projectId);
+            var computraceDataStore = new CompuTraceDataStore(string.IsNullOrEmpty(connectionString) ? DefaultConnectionString : connectionString, CompuTraceDataContextType, projectId);
 
             _DefaultReferenceDataStore = computraceDataStore;
 
