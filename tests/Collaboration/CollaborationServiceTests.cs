@@ -248,6 +248,20 @@ namespace Galvinia.Tests.Collaboration
             }
         }
 
+        /// <summary>
+        /// The server connection form's check (AgentFactory.IsValidServerConnection) of a service address,
+        /// then the server tab's list of active projects (SyncAgent.GetProjectCollaborationSummaries).
+        /// </summary>
+        public string[] CheckAddressAndListActive(string address)
+        {
+            var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+            var factory = new AgentFactory(installation, installation.UserInformation);
+            var wrong = new ServerConnection(Guid.NewGuid(), "Wrong", "Wrong", address, server.GetCompuTraceVersion(), server.GetCompuTraceVersion().CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, connection.LocalProjectDatabase);
+            var codes = new[] { factory.IsValidServerConnection(wrong).ResponseCode.ToString(), factory.IsValidServerConnection(connection).ResponseCode.ToString() };
+            Check(Agent().GetProjectCollaborationSummaries(true, out var summaries));
+            return codes.Concat(summaries.Select(s => s.Name)).ToArray();
+        }
+
         public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
 
         public void Stop()
@@ -269,6 +283,22 @@ namespace Galvinia.Tests.Collaboration
 
             Assert.Contains("Pipe rack 7", result.Take(result.Length - 1));
             Assert.Equal("Refinery", result.Last());
+        }
+
+        [Fact]
+        public void WrongServiceAddressIsOfflineAndTheServerTabListsActiveProjects()
+        {
+            scenario.CreateListAndSync("Tank farm", "Terminal");
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int closed = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            var result = scenario.CheckAddressAndListActive("http://127.0.0.1:" + closed + "/");
+
+            Assert.Equal(e_CollaborationResponseCode.ServerOffline.ToString(), result[0]);
+            Assert.Equal(e_CollaborationResponseCode.Success.ToString(), result[1]);
+            Assert.Contains("Tank farm", result.Skip(2));
         }
 
         [Fact]
