@@ -107,7 +107,10 @@ namespace Galvinia.Common.DomainObjects.DataStores
             // Runs only after every mapper has finished and the connection is closed, so post-map
             // actions can rely on all result sets being mapped. They run in parallel in no set
             // order, so none may depend on another. Queries without an action are skipped.
-            Parallel.Invoke(dataQueries.Where(o => o.PostMapAction != null).Select(o => o.PostMapAction).ToArray());
+            // They read outside an ambient transaction, as those the pool's threads run already do: one that the calling
+            // thread runs would otherwise enlist a second connection, which needs a distributed transaction (Mono has none).
+            using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
+                Parallel.Invoke(dataQueries.Where(o => o.PostMapAction != null).Select(o => o.PostMapAction).ToArray());
         }
     }
 }
