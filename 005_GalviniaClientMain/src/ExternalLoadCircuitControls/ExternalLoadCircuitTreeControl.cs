@@ -146,6 +146,8 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
       protected override void Rebind()
       {
          m_bindProject.DataSource = ProjectDataStore.Project;
+         // The same project is set again, so the count label is refreshed by hand.
+         m_bindProject.ResetBindings(false);
 
          // The active load's ID is taken before the data source is replaced, because rebinding
          // rebuilds every node and the old focus cannot be relied on afterwards.
