@@ -1,0 +1,69 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Galvinia.Client.Main.CustomControls;
+using Galvinia.Client.Main.Dialogs;
+using Galvinia.Client.Model;
+using Galvinia.Collaboration.Client;
+using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Tests.Database;
+using Xunit;
+
+namespace Galvinia.Tests.Client
+{
+    /// <summary>The heat-sink library as the segment panel opens it: copying a listed entry saves a user-defined one.</summary>
+    [Collection("Database")]
+    public class UserLibraryTests
+    {
+        readonly string connectionString;
+        public UserLibraryTests(DatabaseFixture fixture)
+        {
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:CompuTraceUserLibrary"));
+            using (var c = fixture.Open("CompuTraceUserLibrary")) connectionString = c.ConnectionString;
+        }
+
+        static Control Find(Control parent, string name)
+            => parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
+
+        [Fact]
+        public void CopiedHeatSinkIsListedAndSaved()
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-3", null);
+            var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Library", ProjectNumber = "U-1", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+                agent.CreateProject(project);
+                agent.LoadProject(project.ProjectID);
+                var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+                context.Initialize();
+
+                int before = agent.DataStore.Project.GetAvailableHeatSinks(context.ReferenceDataStore).Count();
+                using (var form = new HeatSinksForm(context))
+                {
+                    form.Show();
+                    var grid = (CompuTraceGridControl)Find(form, "m_grid");
+                    var view = (CompuTraceGridView)grid.MainView;
+                    int row = view.GetRowHandle(0);
+                    view.FocusedRowHandle = row;
+                    view.SelectRow(row);
+                    var source = (HeatSink)view.SelectedItem;
+                    ((IButtonControl)Find(form, "m_btnCopy")).PerformClick();
+
+                    var copy = agent.DataStore.Project.GetAvailableHeatSinks(context.ReferenceDataStore).Single(h => h.Name.StartsWith(source.Name) && h.Name != source.Name);
+                    Assert.True(copy.UserDefined);
+                }
+                Assert.Equal(before + 1, agent.DataStore.Project.GetAvailableHeatSinks(context.ReferenceDataStore).Count());
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+    }
+}
