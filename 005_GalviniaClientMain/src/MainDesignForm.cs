@@ -1234,8 +1234,7 @@ namespace Galvinia.Client.Main
 
             if (File.Exists(path))
             {
-                // On Unix the document goes to xdg-open, as Mono 6 no longer opens one itself.
-                Process process = Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + path + "\"") : new ProcessStartInfo(path));
+                Process process = ProcessHelper.OpenDocument(path);
 
                 // Process.Start can return null when an existing process handles the file, so
                 // focus is only moved when a process is returned.

@@ -23,6 +23,15 @@ namespace Galvinia.Common.Base
         public static extern bool SetForegroundWindow(IntPtr hWnd);
 
         /// <summary>
+        /// Opens a document with the program the desktop associates with it. Mono 6 no longer hands a document to
+        /// the desktop's opener itself (mono/mono#17204), so on Unix it goes to xdg-open (Debian's xdg-utils).
+        /// </summary>
+        public static Process OpenDocument(string path)
+        {
+            return Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + path + "\"") : new ProcessStartInfo(path));
+        }
+
+        /// <summary>
         /// Sources via https://stackoverflow.com/questions/5752346/prompt-a-running-process-to-focus-to-its-window
         /// </summary>
         /// <param name="process"></param>

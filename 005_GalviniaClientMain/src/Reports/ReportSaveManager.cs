@@ -51,9 +51,7 @@ namespace Galvinia.Client.Main.Reports
 			{
 				// Opens the file with its associated application. The call may return null when no
 				// new process is started, so focus is set only when one is returned.
-				// Mono 6 no longer hands a document to the desktop's opener itself (mono/mono#17204), so on
-				// Unix the file goes to xdg-open (Debian's xdg-utils).
-				var reportOpener = Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + reportFile + "\"") : new ProcessStartInfo(reportFile));
+				var reportOpener = ProcessHelper.OpenDocument(reportFile);
 				if (reportOpener != null)
 				{
 					ProcessHelper.SetFocusToExternalApp(reportOpener);
