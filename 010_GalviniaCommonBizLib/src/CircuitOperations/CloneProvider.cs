@@ -483,6 +483,14 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                     }
                 }
 
+                // A full clone (a copied circuit's segment) also keeps the source's length and
+                // temperature-sensing choice, without which the copy does not validate.
+                if (bFullClone)
+                {
+                    targetSegment.PipeLength = sourceSegment.PipeLength;
+                    targetSegment.IsTemperatureSensingSegment = sourceSegment.IsTemperatureSensingSegment;
+                }
+
                 foreach (Segment.CustomPropertyMembers prop in s_listSegmentCustomPropertiesToCopy)
                 {
                     PropertyInfo propertyInfo = typeof(Segment).GetProperty(prop.ToString());
