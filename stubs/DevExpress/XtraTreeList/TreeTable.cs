@@ -22,6 +22,7 @@ namespace DevExpress.XtraTreeList
             int syncing;
             Point dragStart;
             TreeListNode dragNode;
+            readonly ToolTip errorTip = new ToolTip();
 
             public TreeTable(TreeList tree)
             {
@@ -46,7 +47,10 @@ namespace DevExpress.XtraTreeList
                 CellPainting += OnCellPainting;
                 ColumnHeaderMouseClick += OnHeaderClick;
                 ColumnWidthChanged += (s, e) => { if (syncing == 0 && e.Column.Tag is TreeListColumn c) { syncing++; try { c.Width = e.Column.Width; } finally { syncing--; } } };
-                CellToolTipTextNeeded += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count && rows[e.RowIndex] == tree.focusedNode && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count) { var t = tree.GetColumnError(shown[e.ColumnIndex]); if (t != null) e.ToolTipText = t; } };
+                // A column error of the focused node shows as its cell's tool tip, from a tool tip of the table's own: Mono's
+                // DataGridView shows only its error icons' tool tips, not CellToolTipTextNeeded's.
+                CellMouseEnter += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count && rows[e.RowIndex] == tree.focusedNode && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count) { var t = tree.GetColumnError(shown[e.ColumnIndex]); var r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false); if (t != null) errorTip.Show(t, this, r.Left, r.Bottom); } };
+                CellMouseLeave += (s, e) => errorTip.Hide(this);
                 Scroll += (s, e) => tree.CloseEditor();
                 Enter += (s, e) => Invalidate();
                 Leave += (s, e) => Invalidate();
@@ -279,7 +283,9 @@ namespace DevExpress.XtraTreeList
 
             protected override bool ProcessDialogKey(Keys keyData)
             {
-                if ((keyData & Keys.KeyCode) == Keys.Enter) { tree.ShowEditor(); return true; }
+                // Enter and Escape of the in-place editor (a dialog key: its text box raises no KeyDown for them) close it.
+                if ((keyData & Keys.KeyCode) == Keys.Enter) { if (tree.ActiveEditor == null) tree.ShowEditor(); else if (tree.CloseEditor()) Focus(); return true; }
+                if ((keyData & Keys.KeyCode) == Keys.Escape && tree.ActiveEditor != null) { tree.HideEditor(); Focus(); return true; }
                 return base.ProcessDialogKey(keyData);
             }
 
