@@ -43,6 +43,7 @@ namespace Galvinia.Client.Main.CircuitManager
         #region member variables
 
         private bool m_Disabled;
+        private bool m_Loaded;
         private DXMenuItem SortNameAsc;
         private DXMenuItem SortNameDesc;
         private DXMenuItem SortDefault;
@@ -87,6 +88,11 @@ namespace Galvinia.Client.Main.CircuitManager
         protected override void ParentForm_Load(object sender, EventArgs e)
         {
             base.ParentForm_Load(sender, e);
+            if (m_Loaded)
+            {
+                return;
+            }
+            m_Loaded = true;
 
             LoadSortButtons();
             InitializeEventHandlers();
@@ -98,15 +104,17 @@ namespace Galvinia.Client.Main.CircuitManager
 
         /// <summary>
         /// This mirrors ParentForm_Load for the case where the tree loads after a model context is
-        /// in place; without a context there is nothing to bind yet. If both handlers run, the
-        /// model event handlers are attached twice.
+        /// in place; without a context there is nothing to bind yet. Whichever of the two runs
+        /// first sets the tree up, so its event handlers are attached once (twice, a dropped
+        /// connection was moved and then refused as already in its circuit).
         /// </summary>
         private void m_treeCircuitManager_Load(object sender, EventArgs e)
         {
-            if (null == this.ModelContext)
+            if (null == this.ModelContext || m_Loaded)
             {
                 return;
             }
+            m_Loaded = true;
 
             LoadSortButtons();
             InitializeEventHandlers();

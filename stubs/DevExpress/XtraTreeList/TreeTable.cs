@@ -22,6 +22,7 @@ namespace DevExpress.XtraTreeList
             int syncing;
             Point dragStart;
             TreeListNode dragNode;
+            bool downOnFocused;
             readonly ToolTip errorTip = new ToolTip();
 
             public TreeTable(TreeList tree)
@@ -49,7 +50,7 @@ namespace DevExpress.XtraTreeList
                 ColumnWidthChanged += (s, e) => { if (syncing == 0 && e.Column.Tag is TreeListColumn c) { syncing++; try { c.Width = e.Column.Width; } finally { syncing--; } } };
                 // A column error of the focused node shows as its cell's tool tip, from a tool tip of the table's own: Mono's
                 // DataGridView shows only its error icons' tool tips, not CellToolTipTextNeeded's.
-                CellMouseEnter += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count && rows[e.RowIndex] == tree.focusedNode && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count) { var t = tree.GetColumnError(shown[e.ColumnIndex]); var r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false); if (t != null) errorTip.Show(t, this, r.Left, r.Bottom); } };
+                CellMouseEnter += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count && rows[e.RowIndex] == tree.focusedNode && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count) { var t = tree.GetColumnError(shown[e.ColumnIndex]); var r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false); if (t != null) errorTip.Show(t, this, r.Left, r.Bottom, 5000); } };
                 CellMouseLeave += (s, e) => errorTip.Hide(this);
                 Scroll += (s, e) => tree.CloseEditor();
                 Enter += (s, e) => Invalidate();
@@ -217,6 +218,8 @@ namespace DevExpress.XtraTreeList
                 if (hit.Node == null) { base.OnMouseDown(e); if (e.Button == MouseButtons.Right && hit.HitInfoType == HitInfoType.Empty) { } return; }
                 if (!Focused) Focus();
                 var node = hit.Node;
+                // As the tree's default editor show mode: a click opens the editor only in the cell that had focus.
+                downOnFocused = node == tree.focusedNode && hit.Column == tree.focusedColumn;
                 if (e.Button == MouseButtons.Left && hit.HitInfoType == HitInfoType.Button) { node.Expanded = !node.Expanded; return; }
                 if (e.Button == MouseButtons.Left && hit.HitInfoType == HitInfoType.NodeCheckBox) { tree.ToggleCheck(node); return; }
                 if (tree.OptionsSelection.MultiSelect && (ModifierKeys & Keys.Control) != 0) node.Selected = !node.Selected;
@@ -245,7 +248,7 @@ namespace DevExpress.XtraTreeList
 
             protected override void OnMouseUp(MouseEventArgs e)
             {
-                bool startEdit = dragNode != null && e.Button == MouseButtons.Left && dragNode == tree.focusedNode && CalcHitInfo(PointToScreen(e.Location)) is TreeListHitInfo h && h.HitInfoType == HitInfoType.Cell && h.Node == dragNode;
+                bool startEdit = downOnFocused && dragNode != null && e.Button == MouseButtons.Left && dragNode == tree.focusedNode && CalcHitInfo(PointToScreen(e.Location)) is TreeListHitInfo h && h.HitInfoType == HitInfoType.Cell && h.Node == dragNode;
                 dragNode = null;
                 var hit = HitTest(e.X, e.Y);
                 if (hit.Type != DataGridViewHitTestType.Cell && hit.Type != DataGridViewHitTestType.RowHeader) base.OnMouseUp(e);
