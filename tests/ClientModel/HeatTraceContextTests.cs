@@ -32,7 +32,7 @@ namespace Galvinia.Tests.ClientModel
         readonly UserInformation user = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
 
         /// <summary>A project made and loaded as the wizard and the selector do, and its initialized context.</summary>
-        protected DomainObjectHeatTraceContext NewContext(Guid? reopen = null)
+        protected DomainObjectHeatTraceContext NewContext(Guid? reopen = null, e_Unit? unit = null)
         {
             var factory = new DataStoreFactory(connectionString);
             // The client preloads the application store; the stand-in cannot run that preload's agency query, and the agent needs only its units.
@@ -41,7 +41,7 @@ namespace Galvinia.Tests.ClientModel
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Project project = null;
             if (reopen == null)
-            try { project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Context project", ProjectNumber = "P-2", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow }; }
+            try { project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Context project", ProjectNumber = "P-2", Unit = unit == null ? agent.CurrentUser.DefaultUnit : agent.DataStore.Units.Single(u => u.UnitID == (int)unit), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow }; }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
             if (project != null) agent.CreateProject(project);
             Guid projectID = reopen ?? project.ProjectID;
@@ -86,8 +86,6 @@ namespace Galvinia.Tests.ClientModel
             connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
             connection.IsCableFamilyUserSelected = true;
             circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
-            // The project's tape as its properties dialog sets it (the new-project default has no bill-of-materials part).
-            circuit.Project.AluminumTape = EnumAccessors.GetEntity(e_AluminumTape.AluminumTape, context.ReferenceDataStore);
             return circuit;
         }
 

@@ -658,7 +658,9 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             var tapeType = oCircuit.Project.AluminumTape.EnumValue;
             switch (tapeType)
             {
+                // FBrazed, the new project's default, is a 2 in aluminum tape like the plain one.
                 case e_AluminumTape.AluminumTape:
+                case e_AluminumTape.FBrazed:
                     return defaultAluminumTape;
 
                 case e_AluminumTape.AluminumTapeWithMovableSlitterStrip:
