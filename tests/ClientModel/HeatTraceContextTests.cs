@@ -122,6 +122,26 @@ namespace Galvinia.Tests.ClientModel
             Assert.True(context.SaveChanges().IsSuccessful);
         }
 
+        /// <summary>Circuit New in a project of other unit systems: the segment takes the built-in pipe and insulation of
+        /// its units (metric pipe 50 mm, 25 mm mineral fibre; imperial pipe 2 in) and the circuit designs on them.</summary>
+        [Theory]
+        [InlineData(e_Unit.PipeInsulationTemperatureGeneral, "CS-Std-M", 50, 25, 30)]
+        [InlineData(e_Unit.InsulationTemperature, "CS-40", 2, 25, 100)]
+        public void NewCircuitInOtherUnitsTakesItsUnitsBuiltInTypesAndDesigns(e_Unit unit, string pipeType, double nominal, double thickness, double length)
+        {
+            var context = NewContext(unit: unit);
+            var circuit = ThreeSegmentCircuit(context);
+            var segment = circuit.Segments.First();
+
+            Assert.Equal(pipeType, segment.PipeType.PipeTypeName);
+            Assert.Equal(nominal, segment.PipeSize.NominalDiameter);
+            Assert.Equal(thickness, segment.PipeTouchingInsulationDimension.Thickness);
+            Assert.Equal(length, context.CreateCircuit().Segments.Single().PipeLength);
+            Design(context, circuit);
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit.DesignError.EnumValue.ToString());
+            Assert.All(circuit.Segments, s => Assert.True(s.DesignSegment.HeatLoss > 0));
+        }
+
         [Fact]
         public void RefusedInputGivesDesignErrorsAndNoBillOfMaterials()
         {
