@@ -110,7 +110,7 @@ namespace DevExpress.XtraEditors
             {
                 if (Properties.TextEditStyle != TextEditStyles.Standard) TextBox.ReadOnly = true;
                 TextBox.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
-                buttonPanel.Dock = TextBox.Visible ? DockStyle.Right : DockStyle.Fill;
+                buttonPanel.Dock = Properties.TextEditStyle != TextEditStyles.HideTextEditor ? DockStyle.Right : DockStyle.Fill;
             }
             base.OnPropertiesChanged();
             RebuildButtons();

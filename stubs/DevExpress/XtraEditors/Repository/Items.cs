@@ -101,6 +101,20 @@ namespace DevExpress.XtraEditors.Repository
         }
         protected virtual EditorButton CreateDefaultButton() => new EditorButton(ButtonPredefines.Ellipsis);
 
+        EditorButton defaultButton;
+        public override void BeginInit()
+        {
+            base.BeginInit();
+            defaultButton = Buttons.Count == 1 ? Buttons[0] : null;
+        }
+        /// <summary>Buttons added while initializing (a designer lists all of them) take the default button's place.</summary>
+        public override void EndInit()
+        {
+            if (defaultButton != null && Buttons.Count > 1 && Buttons[0] == defaultButton) Buttons.RemoveAt(0);
+            defaultButton = null;
+            base.EndInit();
+        }
+
         public override string EditorTypeName => "ButtonEdit";
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
