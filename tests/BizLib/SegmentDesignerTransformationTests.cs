@@ -143,6 +143,41 @@ namespace Galvinia.Tests.BizLib
             Assert.Equal(segments, m_Connection.Segments.Count);
         }
 
+        /// <summary>
+        /// As the pane's move-to-power item: the segment leaves with the node it ends at
+        /// selected, and the first power or power-splice node gets a new segment.
+        /// </summary>
+        private void MoveToPower(Segment segment, NodeTransformationSegmentOption option)
+        {
+            OnNode(segment.NodeEnd, OperationType.RemoveStartNode, option);
+            segment.NodeStart.OutgoingSegments.Remove(segment);
+            var power = m_Connection.Segments.Select(s => s.NodeStart).First(n => n.NodeType.EnumValue == e_NodeType.Power || n.NodeType.EnumValue == e_NodeType.PowerSplice);
+            OnNode(power, power.NodeType.EnumValue == e_NodeType.Power ? OperationType.CreatePowerSegment : OperationType.CreateTSpliceSegment);
+        }
+
+        [Fact]
+        public void MovingASegmentsStartToThePowerNode()
+        {
+            var nodes = new[] { "P", "A", "B", "E" }.ToDictionary(n => n, NodeOf);
+
+            // The splice that only passed S2 on goes; S1 runs on to S2's end.
+            MoveToPower(S2, NodeTransformationSegmentOption.LastNodeOnly);
+            Assert.False(m_Connection.Segments.Contains(S2));
+            Assert.True(S1.NodeEnd == nodes["B"]);
+            Assert.Equal(e_NodeType.PowerSplice, nodes["P"].NodeType.EnumValue);
+            Assert.Equal(2, nodes["P"].OutgoingSegments.Count);
+
+            // A T-splice start keeps its other branch and becomes a continuation.
+            OnNode(nodes["E"], OperationType.EndToTSplice);
+            var branch = nodes["E"].OutgoingSegments.First();
+            MoveToPower(branch, NodeTransformationSegmentOption.FirstNodeOnly);
+            Assert.Equal(e_NodeType.Continuation, nodes["E"].NodeType.EnumValue);
+            Assert.Equal(1, nodes["E"].OutgoingSegments.Count);
+            Assert.Equal(e_NodeType.PowerTSplice, nodes["P"].NodeType.EnumValue);
+            Assert.Equal(3, nodes["P"].OutgoingSegments.Count);
+            Assert.Equal(5, m_Connection.Segments.Count);
+        }
+
         [Fact]
         public void TransformationsRefuseWhatDoesNotFit()
         {
@@ -155,6 +190,10 @@ namespace Galvinia.Tests.BizLib
             OnNode(NodeOf("E"), OperationType.EndToLoop);
             var loopSegment = NodeOf("E").LoopSegment;
             Assert.Throws<InvalidOperationException>(() => m_Connection.TransformSingleSegment(CircuitSelection.CreateFromSelectedNodesAndSegments(new Node[0], new[] { loopSegment }), OperationType.InsertSplice, m_Store));
+            // Moving a segment away: a T-splice start can't take the loop at its end.
+            OnNode(NodeOf("B"), OperationType.ContinuationToTSplice);
+            Assert.Throws<InvalidOperationException>(() => OnNode(NodeOf("E"), OperationType.RemoveStartNode, NodeTransformationSegmentOption.LastNodeOnly));
+            Assert.True(m_Connection.Segments.Contains(S3));
         }
 
         [Fact]

@@ -163,18 +163,22 @@ namespace Galvinia.Client.Main.SegmentDiagram
             m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
             m_SegmentDiagram.Links.ForEach(x => x.Selected = false);
 
-            // Only a tee-started segment ending in a queue, end or splice drops its start node.
-            // Every other segment drops its end node instead. Both branches use RemoveStartNode
-            // and differ only in which node is selected and the segment option.
+            // RemoveStartNode takes out the segment ending at the selected node (its end node
+            // selected for both options): a tee-started segment ending in a T-splice, end or
+            // splice is named with FirstNodeOnly, every other segment with LastNodeOnly.
+            m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == originalSegment.NodeEnd).Selected = true;
             if (ShouldRemoveStartNode(originalSegment))
             {
-                m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == originalSegment.NodeStart).Selected = true;
                 ApplySingleNodeTransformation(OperationType.RemoveStartNode, NodeTransformationSegmentOption.FirstNodeOnly);
             }
             else
             {
-                m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == originalSegment.NodeEnd).Selected = true;
                 ApplySingleNodeTransformation(OperationType.RemoveStartNode, NodeTransformationSegmentOption.LastNodeOnly);
+            }
+            // A segment whose nodes can't become one (the transformation refused it) stays.
+            if (ModelContext.Connection.Segments.Contains(originalSegment))
+            {
+                return;
             }
 
             // Unlike the move handlers, the segment is detached from its start node only after the
@@ -182,13 +186,13 @@ namespace Galvinia.Client.Main.SegmentDiagram
             originalSegment.NodeStart.OutgoingSegments.Remove(originalSegment);
 
             m_SegmentDiagram.Nodes.ForEach(x => x.Selected = false);
-            // The power node is taken from the first segment that starts at a POWER or POWER_T
-            // node. First throws if the connection has no such segment.
+            // The power node is taken from the first segment that starts at a power or power
+            // splice node (a power T-splice has no room: the menu item is hidden for it).
             Node powerNode = ModelContext.Connection.Segments.First(y => y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.Power || 
-            y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.PowerTSplice).NodeStart;
+            y.NodeStart.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.PowerSplice).NodeStart;
 
             m_SegmentDiagram.Nodes.Single(x => (x as SegmentDiagramNode).Node == powerNode).Selected = true;
-            // A plain power node gets a power segment. A POWER_T node gets a tee splice segment.
+            // A plain power node gets a power segment. A power splice gets a tee splice segment.
             if (powerNode.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.Power)
             {
                 ApplySingleNodeTransformation(OperationType.CreatePowerSegment, NodeTransformationSegmentOption.BothNodes);

@@ -461,11 +461,12 @@ namespace Galvinia.Client.Main.SegmentDiagram
                 && seg.NodeEnd.NodeType.EnumValue == e_NodeType.End);
 
         /// <summary>
-        /// Move-to-power is shown only when no segment in the connection starts at a PowerBorrow
-        /// node and the given segment's start node has an incoming segment.
+        /// Move-to-power is shown only when no segment in the connection starts at a power T-splice
+        /// node (it has no room for another segment) and the given segment's start node has an
+        /// incoming segment.
         /// </summary>
         private BarItemVisibility ShouldMoveToPowerButtonBeVisible(Segment segment) =>
-            this.ShouldButtonBeVisible(() => this.ModelContext.Connection.Segments.All(x => x.NodeStart.NodeType.EnumValue != e_NodeType.PowerBorrow) && segment.NodeStart.IncomingSegment != null);
+            this.ShouldButtonBeVisible(() => this.ModelContext.Connection.Segments.All(x => x.NodeStart.NodeType.EnumValue != e_NodeType.PowerTSplice) && segment.NodeStart.IncomingSegment != null);
 
         /// <summary>
         /// Hidden items use Never rather than a conditional state, so they do not appear at all in

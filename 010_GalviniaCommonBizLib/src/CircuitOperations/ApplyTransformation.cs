@@ -77,6 +77,12 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                     throw new Exception("Node without valid node type");
             }
 
+            // Moving a segment away names it by the node it ends at.
+            if (segmentToDelete == NodeTransformationSegmentOption.FirstNodeOnly || segmentToDelete == NodeTransformationSegmentOption.LastNodeOnly)
+            {
+                segmentToDelete1 = targetNode.IncomingSegment;
+            }
+
             return connection.Transform(TransformationDefinitions.Transformations[operationType], targetNode, segmentToDelete1, prototypeSegment, referenceDataStore);
         }
 

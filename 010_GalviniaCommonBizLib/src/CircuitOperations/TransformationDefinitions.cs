@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Base;
+using Galvinia.Common.DomainObjects;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 
@@ -165,6 +167,26 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 NewNodeType1 = e_NodeType.TSplice,
                 NewNodeType2 = e_NodeType.End,
                 Connector = new SegmentNodeConnector(TransformationConnectors.InsertTSpliceIntoSegmentConnector),
+            },
+            // Moving a segment's start to the power node: the segment leaves its place, then the
+            // power node gets a new segment the way its conversions add one.
+            new TransformationInfo(OperationType.RemoveStartNode)
+            {
+                Connector = new SegmentNodeConnector(TransformationConnectors.RemoveStartNodeConnector),
+            },
+            new TransformationInfo(OperationType.CreatePowerSegment)
+            {
+                ApplicableSelectedNodeType = e_NodeType.Power,
+                NewNodeType1 = e_NodeType.End,
+                Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
+                NewSelectedNodeType = e_NodeType.PowerSplice
+            },
+            new TransformationInfo(OperationType.CreateTSpliceSegment)
+            {
+                ApplicableSelectedNodeType = e_NodeType.PowerSplice,
+                NewNodeType1 = e_NodeType.End,
+                Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
+                NewSelectedNodeType = e_NodeType.PowerTSplice
             }
         }.ToDictionary(ti => ti.OperationType);
         #endregion Helpers
@@ -344,6 +366,51 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             rc.Add(new CircuitElementChange(loopEnd, CircuitElementChangeType.Removed));
             // go for remaining regular continuation delete transformation connector
             return rc.Concat(DeleteSpliceAndSegment(targetNode, targetSegment, prototypeSegment, newNode1, newNode2, referenceDataStore));
+        }
+
+        /// <summary>
+        /// Takes the segment ending at the selected node (targetSegment) out of the circuit and
+        /// makes its two nodes one, so what hung from its end stays in place. A start node that
+        /// only passed it on goes; a T-splice or loop start stays, takes the end node's branches
+        /// and gets the node type of the branches it then has, as DeleteSelection retypes.
+        /// </summary>
+        public static IEnumerable<CircuitElementChange> RemoveStartNodeConnector(Node targetNode, Segment targetSegment, Segment prototypeSegment, Node newNode1, Node newNode2, IReferenceDataStore referenceDataStore)
+        {
+            List<CircuitElementChange> rc = new List<CircuitElementChange>();
+            var startNode = targetSegment.NodeStart;
+            var branches = startNode.OutgoingSegments.Where(s => s != targetSegment && !s.IsLoopSegment).Concat(targetNode.OutgoingSegments).ToList();
+            var loopSegment = startNode.LoopSegment;
+            if (loopSegment == null && branches.Count == targetNode.OutgoingSegments.Count)
+            {
+                startNode.IncomingSegment.NodeEnd = targetNode;
+                rc.Add(new CircuitElementChange(targetNode.IncomingSegment, CircuitElementChangeType.Modified));
+                rc.Add(new CircuitElementChange(startNode, CircuitElementChangeType.Removed));
+            }
+            else
+            {
+                if (targetNode.LoopSegment != null || branches.Count > (loopSegment == null ? 2 : 1))
+                {
+                    throw new InvalidOperationException("Segment " + targetSegment.SegmentName + " can't leave node type " + startNode.NodeType.EnumValue + " with " + branches.Count + " branches.");
+                }
+                var newNodeType = branches.Count == 2 ? e_NodeType.TSplice : loopSegment != null ? (branches.Any() ? e_NodeType.Loop : e_NodeType.Splice) : (branches.Any() ? e_NodeType.Continuation : e_NodeType.End);
+                if (newNodeType == e_NodeType.Splice)
+                {
+                    loopSegment.NodeEnd.NodeType = referenceDataStore.NodeTypes.Get((int)e_NodeType.End);
+                    rc.Add(new CircuitElementChange(loopSegment.NodeEnd, CircuitElementChangeType.Modified));
+                }
+                targetNode.OutgoingSegments.ToList().ForEach(segment =>
+                {
+                    segment.NodeStart = startNode;
+                    rc.Add(new CircuitElementChange(segment, CircuitElementChangeType.Modified));
+                });
+                startNode.NodeType = referenceDataStore.NodeTypes.Get((int)newNodeType);
+                rc.Add(new CircuitElementChange(startNode, CircuitElementChangeType.Modified));
+                rc.Add(new CircuitElementChange(targetNode, CircuitElementChangeType.Removed));
+            }
+            // Deleting keeps the segment's nodes, which the pane's handler reads afterwards.
+            targetSegment.Delete(false);
+            rc.Add(new CircuitElementChange(targetSegment, CircuitElementChangeType.Removed));
+            return rc;
         }
 
         #region Helpers
