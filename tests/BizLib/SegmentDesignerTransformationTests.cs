@@ -214,6 +214,7 @@ namespace Galvinia.Tests.BizLib
             Assert.True(end == clipboard.OpenSegment.NodeStart);
             Assert.Equal(1, pasted.NodesAdded.Count);
             Assert.Equal(4, m_Connection.Segments.Count);
+            Assert.Equal(10, clipboard.OpenSegment.PipeLength);
 
             var moved = CircuitSelection.CreateFromSelectedNodesAndSegments(new[] { clipboard.Nodes.Single() }, clipboard.Segments);
             var project = m_Connection.Circuit.Project;
@@ -221,6 +222,9 @@ namespace Galvinia.Tests.BizLib
             Assert.True(project.Circuits.Contains(newCircuit));
             Assert.Equal(1, newCircuit.Segments.Count());
             Assert.Equal(e_NodeType.Power, newCircuit.Segments.Single().NodeStart.NodeType.EnumValue);
+            // Savable: its segment keeps its length and senses the circuit's temperature.
+            Assert.Equal(10, newCircuit.Segments.Single().PipeLength);
+            Assert.True(newCircuit.TemperatureSensingSegment == newCircuit.Segments.Single());
             Assert.NotNull(newCircuit.AnalysisType);
 
             var deleted = m_Connection.DeleteSelection(moved, m_Store);

@@ -206,6 +206,8 @@ namespace Galvinia.Client.Main.SegmentDiagram
             // copied onto the segment just appended to the power node.
             CloneProvider.CopySegmentProperties(originalSegment, powerNode.OutgoingSegments.Last(), true, true);
             powerNode.OutgoingSegments.Last().SegmentName = originalSegment.SegmentName;
+            // The moved segment keeps its length, which the copied properties leave out.
+            powerNode.OutgoingSegments.Last().PipeLength = originalSegment.PipeLength;
 
             UpdateNodesAndLinksAppearance();
         }

@@ -147,7 +147,13 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             {
                 Node newStartNode = (dict.ContainsKey(segment.NodeStart)) ? dict[segment.NodeStart] : null;
                 Node newEndNode = (dict.ContainsKey(segment.NodeEnd)) ? dict[segment.NodeEnd] : null;
-                newSegments.Add(CloneProvider.CloneSegment(segment, null, newStartNode, newEndNode, true, false));
+                var newSegment = CloneProvider.CloneSegment(segment, null, newStartNode, newEndNode, true, false);
+                // A copied or moved piece of the circuit keeps its pipe lengths (set while
+                // updating: the copy belongs to no circuit yet whose design the change would drop).
+                newSegment.BeginUpdate(false);
+                newSegment.PipeLength = segment.PipeLength;
+                newSegment.EndUpdate();
+                newSegments.Add(newSegment);
             }
 
             // The clone is built through the private constructor, so it is not checked by

@@ -383,6 +383,12 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
                 // The open segment is given a fresh start node.
                 newSelection.OpenSegment.NodeStart = node;
+                // As in a new circuit, the segment at the power node senses its temperature
+                // unless a moved segment already does.
+                if (!newSelection.Segments.Any(segment => segment.IsTemperatureSensingSegment))
+                {
+                    newSelection.OpenSegment.IsTemperatureSensingSegment = true;
+                }
             }
             finally
             {
