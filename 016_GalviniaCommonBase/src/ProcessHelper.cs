@@ -24,11 +24,12 @@ namespace Galvinia.Common.Base
 
         /// <summary>
         /// Opens a document with the program the desktop associates with it. Mono 6 no longer hands a document to
-        /// the desktop's opener itself (mono/mono#17204), so on Unix it goes to xdg-open (Debian's xdg-utils).
+        /// the desktop's opener itself (mono/mono#17204), so on Unix it goes to xdg-open (Debian's xdg-utils),
+        /// with the Windows separators the client's paths carry (MONO_IOMAP reads them) made Unix ones.
         /// </summary>
         public static Process OpenDocument(string path)
         {
-            return Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + path + "\"") : new ProcessStartInfo(path));
+            return Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + path.Replace('\\', '/') + "\"") : new ProcessStartInfo(path));
         }
 
         /// <summary>

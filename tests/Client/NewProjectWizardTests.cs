@@ -91,6 +91,23 @@ namespace Galvinia.Tests.Client
         }
 
         [Fact]
+        public void TagNamesTheAdvancedPagesAddCarryTheFieldTheExportWrites()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("tagfields")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                T Field<T>(string name) => (T)typeof(NewProjectWizard).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                wizard.Show();
+                Field<CheckBox>("cb_UseAdvanceConfig").Checked = true;
+                control.SelectedPage = Field<BaseWizardPage>("m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                var tags = ((Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard)).ProjectConfiguration.ProjectDefaultTagNames;
+                Assert.NotEmpty(tags);
+                Assert.All(tags, t => Assert.Equal(t.DefaultTagFieldID, t.DefaultTagField.ID));
+            }
+        }
+
+        [Fact]
         public void ExtraRequirementRowReachesTheProjectOnceAValueIsEntered()
         {
             var agent = NewAgent("extra");

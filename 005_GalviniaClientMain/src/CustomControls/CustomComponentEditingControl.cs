@@ -274,7 +274,7 @@ namespace Galvinia.Client.Main.CustomControls
                     // The import replaces every existing entry even when the reader reported
                     // errors, so a partly failed import keeps only the rows that did load.
                     Project.ProjectConfiguration.SelectableCatalogParts.Clear();
-                    result.ImportedData.ForEach(data => Project.ProjectConfiguration.SelectableCatalogParts.Add(data));
+                    result.ImportedData.ForEach(data => { data.Project = Project; Project.ProjectConfiguration.SelectableCatalogParts.Add(data); });
 
                     // Rebind alone does not run UpdateValidation, so the Next button keeps its
                     // earlier state after an import.

@@ -128,7 +128,7 @@ namespace Galvinia.Client.Main.ProjectSetupControls
                     MessageBox.Show(ExternalMessages.UI_Message_Error_Export_Template, ExternalMessages.UI_Message_UnknownException_Caption);
                 }
 
-                var p = Process.Start(path);
+                var p = ProcessHelper.OpenDocument(path);
                 if (p != null)
                 {
                     ProcessHelper.SetFocusToExternalApp(p);

@@ -71,6 +71,9 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
                 part.Project = Project;
                 part.SelectedTagVariable = SelectedTagVariable;
                 part.RebindComponent();
+                // A tag name the part added to a new project takes its field, which the export writes by name.
+                if (part.ProjectDefaultTagName != null && part.ProjectDefaultTagName.DefaultTagField == null)
+                    part.ProjectDefaultTagName.DefaultTagField = ReferenceDataStore.DefaultTagFields.FirstOrDefault(f => f.ID == part.ProjectDefaultTagName.DefaultTagFieldID);
             }
             AddTags();
         }
