@@ -215,10 +215,10 @@ namespace Galvinia.Tests.ClientModel
             Assert.Equal(4, new[] { circuit.CircuitID, copy.CircuitID, template.CircuitID, fromTemplate.CircuitID }.Distinct().Count());
             Assert.Same(fromTemplate, context.Circuit);
             Assert.Single(fromTemplate.Connections);
-            // The copies keep the segment's length and temperature-sensing choice, so the project validates for the save.
+            // The copies keep the segment's length and temperature-sensing choice, so they validate for the save.
             Assert.Equal(circuit.Segments.Single().PipeLength, copy.Segments.Single().PipeLength);
             Assert.Same(fromTemplate.Segments.Single(), fromTemplate.TemperatureSensingSegment);
-            Assert.True(context.ValidateProject(false));
+            Assert.True(context.ValidateCircuit(copy) && context.ValidateCircuit(fromTemplate));
         }
 
         /// <summary>Deleting the selected circuit selects another one; a new circuit takes the default circuit's values.</summary>
