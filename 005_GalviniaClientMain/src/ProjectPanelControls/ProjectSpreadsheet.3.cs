@@ -96,7 +96,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.AnalysisTypeID,
+                PropertyName = Circuit.PropertyMembers.AnalysisType,
                 Title = "Analysis Type",
                 ValueSelector = segment => segment.Circuit.AnalysisType?.AnalysisTypeName,
                 ParseValue = (segment, value, store) => CircuitProperties.Default.GetDataSourceList(segment.Circuit, store.AnalysisTypes).FirstOrDefault(t => t.AnalysisTypeName.Equals(value)),
@@ -104,7 +104,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.CircuitConfigurationID,
+                PropertyName = Circuit.PropertyMembers.CircuitConfiguration,
                 Title = "Circuit Configuration",
                 ValueSelector = segment => segment.Circuit.CircuitConfiguration?.CircuitConfigurationName,
                 ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -138,7 +138,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.CircuitBreakerTypeID,
+                PropertyName = Circuit.PropertyMembers.CircuitBreakerType,
                 Title = "Circuit Breaker Type",
                 ValueSelector = segment => segment.Circuit.CircuitBreakerType?.CircuitBreakerTypeName,
                 ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -207,7 +207,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.ElectricalStandardsClassID,
+                PropertyName = Circuit.PropertyMembers.ElectricalStandardsClass,
                 Title = "Class",
                 ValueSelector = segment => segment.Circuit.ElectricalStandardsClass?.ClassName,
                 ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -219,7 +219,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.ElectricalStandardsDivisionOrZoneID,
+                PropertyName = Circuit.PropertyMembers.ElectricalStandardsDivisionOrZone,
                 Title = "Division",
                 ValueSelector = segment => segment.Circuit.ElectricalStandardsDivisionOrZone?.DivisionOrZoneName,
                 ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -234,7 +234,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.ElectricalStandardsGroupID,
+                PropertyName = Circuit.PropertyMembers.ElectricalStandardsGroup,
                  Title = "Group",
                  ValueSelector = segment => segment.Circuit.ElectricalStandardsGroup?.GroupName,
                  ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -246,7 +246,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.TClassID,
+                PropertyName = Circuit.PropertyMembers.TClass,
                 Title = "T-Class",
                 ValueSelector = segment =>
                 {
@@ -315,7 +315,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new ConnectionColumnMetadata
             {
-                PropertyName = Connection.PropertyMembers.ChemicalExposureID,
+                PropertyName = Connection.PropertyMembers.ChemicalExposure,
                 Title = "Chemical Exposure",
                 ValueSelector = segment => segment.Connection.ChemicalExposure?.ChemicalExposureName,
                 ParseValue = (segment, value, store) => ConnectionProperties.Default
@@ -335,7 +335,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             new CircuitColumnMetadata
             {
                 IsRequired = true,
-                PropertyName = Circuit.PropertyMembers.TemperatureControlTypeID,
+                PropertyName = Circuit.PropertyMembers.TemperatureControlType,
                 Title = "Temperature Control Type",
                 ValueSelector = segment => segment.Circuit.TemperatureControlType?.TemperatureControlTypeName,
                 ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -347,7 +347,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.CustomPropertyMembers.TemperatureSensingSegmentID,
+                PropertyName = Circuit.CustomPropertyMembers.TemperatureSensingSegment,
                 Title = "Sensor Segment",
                 ValueSelector = segment =>
                 {
@@ -509,7 +509,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new ConnectionColumnMetadata
             {
-                PropertyName = Connection.PropertyMembers.CableFamilyID,
+                PropertyName = Connection.PropertyMembers.CableFamily,
                 Title = "Heater Family Selection",
                 ValueSelector = segment =>
                 {
@@ -541,7 +541,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new ConnectionColumnMetadata
             {
-                PropertyName = Connection.PropertyMembers.InstallationMethodID,
+                PropertyName = Connection.PropertyMembers.InstallationMethod,
                 Title = "Installation Method",
                 ValueSelector = segment => segment.Connection.InstallationMethod?.InstallationMethodName,
                 ParseValue = (segment, value, store) => ConnectionProperties.Default
@@ -602,7 +602,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new CircuitColumnMetadata
             {
-                PropertyName = Circuit.PropertyMembers.ProcessFluidID,
+                PropertyName = Circuit.PropertyMembers.ProcessFluid,
                 Title = "Heat Up / Cool Down Product Type",
                 ValueSelector = segment => segment.Circuit.ProcessFluid?.ProcessFluidName ?? "N/A",
                 ParseValue = (segment, value, store) => CircuitProperties.Default
@@ -615,7 +615,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             new SegmentColumnMetadata
             {
                 IsRequired = true,
-                PropertyName = Segment.PropertyMembers.PipeTypeID,
+                PropertyName = Segment.PropertyMembers.PipeType,
                 Title = "Pipe Type",
                 ValueSelector = segment => segment.PipeType?.PipeTypeName,
                 ParseValue = (segment, value, store) => SegmentProperties.Default
@@ -627,7 +627,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.PipeSizeID,
+                PropertyName = Segment.PropertyMembers.PipeSize,
                 Title = "Pipe Size",
                 ValueSelector = segment => segment.PipeSize?.NominalDiameter,
                 ParseValue = (segment, value, store) => SegmentProperties.Default
@@ -662,19 +662,19 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             new SegmentColumnMetadata
             {
                 IsRequired = true,
-                PropertyName = Segment.PropertyMembers.PipeTouchingInsulationTypeID,
+                PropertyName = Segment.PropertyMembers.PipeTouchingInsulationType,
                 Title = "Insulation Inner Layer Type",
                 ValueSelector = segment => segment.PipeTouchingInsulationType?.InsulationTypeName,
                 ParseValue = (segment, value, store) => SegmentProperties.Default
-                    .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationTypeID, segment, store.InsulationTypes)
+                    .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationType, segment, store.InsulationTypes)
                     .FirstOrDefault(i => i.InsulationTypeName.Equals(value)),
                 GetDropdownOptions = (segment, store) => SegmentProperties.Default
-                    .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationTypeID, segment, store.InsulationTypes)
+                    .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationType, segment, store.InsulationTypes)
                     .Select(i => i.InsulationTypeName)
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.PipeTouchingInsulationDimensionID,
+                PropertyName = Segment.PropertyMembers.PipeTouchingInsulationDimension,
                 PropertyMember = InsulationDimension.PropertyMembers.Thickness,
                 Title = "Insulation Inner Layer Thickness",
                 ValueSelector = segment => segment.PipeTouchingInsulationDimension?.Thickness,
@@ -689,16 +689,16 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     // equality, so the text must round-trip to the same value that the dropdown's
                     // ToString produced.
                     return SegmentProperties.Default
-                    .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationDimensionID, segment, segment.PipeTouchingInsulationType?.InsulationDimensions)
+                    .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationDimension, segment, segment.PipeTouchingInsulationType?.InsulationDimensions)
                     .FirstOrDefault(i => i.Thickness.Equals(dblValue));
                 },
                 GetDropdownOptions = (segment, store) => SegmentProperties.Default
-                .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationDimensionID, segment, segment.PipeTouchingInsulationType?.InsulationDimensions)
+                .GetDataSourceList(Segment.PropertyMembers.PipeTouchingInsulationDimension, segment, segment.PipeTouchingInsulationType?.InsulationDimensions)
                 .Select(i => i.Thickness.ToString())
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.NonPipeTouchingInsulationTypeID,
+                PropertyName = Segment.PropertyMembers.NonPipeTouchingInsulationType,
                 Title = "Insulation Outer Layer Type",
                 ValueSelector = segment =>
                 {
@@ -715,7 +715,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     }
                 },
                 ParseValue = (segment, value, store) => SegmentProperties.Default
-                    .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationTypeID, segment, store.InsulationTypes)
+                    .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationType, segment, store.InsulationTypes)
                     .FirstOrDefault(i => i.InsulationTypeName.Equals(value)),
                 GetDropdownOptions = (segment, store) => 
                 {
@@ -730,7 +730,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                         // key may differ from the inner layer's filter even though both read
                         // store.InsulationTypes.
                         return SegmentProperties.Default
-                        .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationTypeID, segment, store.InsulationTypes)
+                        .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationType, segment, store.InsulationTypes)
                         .Select(i => i.InsulationTypeName);
                     }
                 },
@@ -738,7 +738,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.NonPipeTouchingInsulationDimensionID,
+                PropertyName = Segment.PropertyMembers.NonPipeTouchingInsulationDimension,
                 PropertyMember = InsulationDimension.PropertyMembers.Thickness,
                 Title = "Insulation Outer Layer Thickness",
                 ValueSelector = segment => segment.NonPipeTouchingInsulationDimension?.Thickness,
@@ -751,7 +751,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     // admits edits only when that type is set, so parsing is reached only through
                     // an editable cell.
                     return SegmentProperties.Default
-                    .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationDimensionID, segment, segment.NonPipeTouchingInsulationType.InsulationDimensions)
+                    .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationDimension, segment, segment.NonPipeTouchingInsulationType.InsulationDimensions)
                     .FirstOrDefault(i => i.Thickness.Equals(dblValue));
                 },
                 GetDropdownOptions = (segment, store) =>
@@ -766,14 +766,14 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                     // The type is known to be non-null here, so the null-conditional changes
                     // nothing.
                     return SegmentProperties.Default
-                    .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationDimensionID, segment, segment.NonPipeTouchingInsulationType?.InsulationDimensions)
+                    .GetDataSourceList(Segment.PropertyMembers.NonPipeTouchingInsulationDimension, segment, segment.NonPipeTouchingInsulationType?.InsulationDimensions)
                     .Select(i => i.Thickness.ToString());
                 },
                 IsEditable = (segment, column) => segment.NumberOfInsulationLayers > 1 && segment.NonPipeTouchingInsulationType != null
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.InsulationSizeID,
+                PropertyName = Segment.PropertyMembers.InsulationSize,
                 PropertyMember = InsulationDimension.PropertyMembers.InsulationSizeID,
                 Title = "Insulation Sizing",
                 ValueSelector = segment => segment.InsulationSize?.InsulationSizeName,
@@ -786,7 +786,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.WeatherBarrierID,
+                PropertyName = Segment.PropertyMembers.WeatherBarrier,
                 Title = "Weather Barrier",
                 ValueSelector = segment => segment.WeatherBarrier.WeatherBarrierName,
                 ParseValue = (segment, value, store) => SegmentProperties.Default
@@ -850,7 +850,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             },
             new SegmentColumnMetadata
             {
-                PropertyName = Segment.PropertyMembers.CableID,
+                PropertyName = Segment.PropertyMembers.Cable,
                 Title = "Selected Heater",
                 ValueSelector = segment => segment.Cable?.CatalogNumber,
                 ParseValue = (segment, value, store) => ConnectionProperties.Default
