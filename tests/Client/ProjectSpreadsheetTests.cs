@@ -134,10 +134,22 @@ namespace Galvinia.Tests.Client
                 }
                 finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
 
+                // Add segment splices a second segment into the row's circuit: it takes the next row.
+                Menu(sheet, 1, 1, "addSegmentContextMenuItem");
+                var second = ((Segment)worksheet.Rows[1].Tag).Circuit;
+                Assert.Equal(2, second.Segments.Count());
+                Assert.Same(second, ((Segment)worksheet.Rows[2].Tag).Circuit);
+
+                // A circuit another user owns is claimed from the menu.
+                second.CircuitOwner.User = new User { WindowsUserSecurityIdentifier = "S-1-5-21-99" };
+                Menu(sheet, 1, 1, "claimCircuitToolStripMenuItem");
+                Assert.True(second.IsOwnedByUser(context.CurrentUser));
+
                 Menu(sheet, 1, 0, "deleteCircuitContextMenuItem");
                 Assert.Equal(new[] { "Circuit 2" }, context.ProjectDataStore.Project.ActiveCircuits().Select(c => c.CircuitName).ToArray());
                 Assert.Equal("Circuit 2", (worksheet.Rows[0].Tag as Segment).Circuit.CircuitName);
-                Assert.Null(worksheet.Rows[1].Tag);
+                Assert.Same(second, (worksheet.Rows[1].Tag as Segment).Circuit);
+                Assert.Null(worksheet.Rows[2].Tag);
             });
         }
 
@@ -184,6 +196,38 @@ namespace Galvinia.Tests.Client
                 var saved = reopened.DataStore.Project.ActiveCircuits().Single();
                 Assert.Equal(230, saved.Voltage);
                 Assert.Equal(55, saved.Segments.Single().PipeLength);
+            });
+        }
+
+        [Fact]
+        public void LookedUpCellsOfferTheirListAndAnEntryFromItReachesTheSegmentCircuitAndConnection()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var view = (WorkbookView)Field(sheet, "m_workbookView");
+                var worksheet = view.ActiveWorksheet;
+                var visibility = ProjectSpreadsheet.GetColumnVisibility().ToList();
+                try
+                {
+                    ProjectSpreadsheet.SetColumnVisibility(new[] { "Analysis Type", "Installation Method" }.Select(t => new ColumnVisibility { Title = t, IsVisible = true }));
+                    Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                    var segment = (Segment)worksheet.Rows[0].Tag;
+                    // The user picks an entry of the cell's drop-down list other than the one shown.
+                    Func<string, string> pick = title =>
+                    {
+                        var cell = worksheet.Cells[Column(worksheet, title), 0];
+                        var entry = cell.Validation.First.Split(',').First(e => e != cell.Value?.ToString());
+                        Assert.True((bool)view.GetType().GetMethod("EnterData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { cell, entry, false }));
+                        return entry;
+                    };
+
+                    Assert.Equal(pick("Pipe Size"), segment.PipeSize.NominalDiameter.ToString());
+                    Assert.Equal(pick("Insulation Inner Layer Type"), segment.PipeTouchingInsulationType.InsulationTypeName);
+                    Assert.Equal(pick("Analysis Type"), segment.Circuit.AnalysisType.AnalysisTypeName);
+                    Assert.Equal(pick("Installation Method"), segment.Connection.InstallationMethod.InstallationMethodName);
+                }
+                finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
             });
         }
 
