@@ -3392,7 +3392,7 @@ VALUES (0, N'DB_InstallationMethod_FixingTape'),
        (1, N'DB_InstallationMethod_AluminumTape'),
        (2, N'DB_InstallationMethod_HeatTransferCompound'),
        (3, N'DB_InstallationMethod_Channels'),
-       (8, N'Channel Under Pipe, No Insulation')
+       (8, N'Channel Under Pipe (No Insulation)')
 SET IDENTITY_INSERT [dbo].[InstallationMethod] OFF
 GO
 
