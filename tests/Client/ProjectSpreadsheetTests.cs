@@ -226,6 +226,12 @@ namespace Galvinia.Tests.Client
                     Assert.Equal(pick("Insulation Inner Layer Type"), segment.PipeTouchingInsulationType.InsulationTypeName);
                     Assert.Equal(pick("Analysis Type"), segment.Circuit.AnalysisType.AnalysisTypeName);
                     Assert.Equal(pick("Installation Method"), segment.Connection.InstallationMethod.InstallationMethodName);
+
+                    // A typed entry the list doesn't hold clears the choice, and the cell keeps the rule's message.
+                    var pipeSize = worksheet.Cells[Column(worksheet, "Pipe Size"), 0];
+                    Assert.True((bool)view.GetType().GetMethod("EnterData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { pipeSize, "7", false }));
+                    Assert.Null(segment.PipeSize);
+                    Assert.NotNull(pipeSize.Annotation);
                 }
                 finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
             });

@@ -67,8 +67,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             
             if (property == null)//cannot validate because we don't know how
                 return null;
-            // Validation receives the raw input, not the parsed value that was stored.
-            return property.Validate(segment.Circuit, value, dataStore as CompuTraceDataStore);
+            return property.Validate(segment.Circuit, parsedValue, dataStore as CompuTraceDataStore);
            
         }
 
@@ -104,7 +103,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             
             if (property == null)//cannot validate because we don't know how
                 return null;
-            return property.Validate(segment.Connection, value, dataStore as CompuTraceDataStore);
+            return property.Validate(segment.Connection, parsedValue, dataStore as CompuTraceDataStore);
            
         }
 
@@ -139,7 +138,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
 
             if (property == null)//cannot validate because we don't know how
                 return null;
-            return property.Validate(segment, value, dataStore as CompuTraceDataStore);
+            return property.Validate(segment, parsedValue, dataStore as CompuTraceDataStore);
 
         }
 
