@@ -227,11 +227,16 @@ namespace Galvinia.Tests.Client
                     Assert.Equal(pick("Analysis Type"), segment.Circuit.AnalysisType.AnalysisTypeName);
                     Assert.Equal(pick("Installation Method"), segment.Connection.InstallationMethod.InstallationMethodName);
 
+                    pick("Insulation Inner Layer Thickness");
                     // A typed entry the list doesn't hold clears the choice, and the cell keeps the rule's message.
                     var pipeSize = worksheet.Cells[Column(worksheet, "Pipe Size"), 0];
                     Assert.True((bool)view.GetType().GetMethod("EnterData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { pipeSize, "7", false }));
                     Assert.Null(segment.PipeSize);
                     Assert.NotNull(pipeSize.Annotation);
+                    // That cleared the insulation thickness too: once a pipe size is chosen again, its list is offered.
+                    Assert.Equal(pick("Pipe Size"), segment.PipeSize.NominalDiameter.ToString());
+                    Assert.Null(pipeSize.Annotation);
+                    Assert.Equal(pick("Insulation Inner Layer Thickness"), segment.PipeTouchingInsulationDimension.Thickness.ToString());
                 }
                 finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
             });

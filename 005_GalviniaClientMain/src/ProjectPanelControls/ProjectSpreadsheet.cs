@@ -569,6 +569,10 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                 case "NonPipeTouchingInsulationType":
                     RefreshCell(segment, "NonPipeTouchingInsulationDimension");
                     break;
+                case "PipeSize":
+                case "PipeTouchingInsulationType":
+                    RefreshCell(segment, "PipeTouchingInsulationDimension");
+                    break;
                 case "IsCableUserSelected":
                     RefreshCell(segment, "Cable");
                     break;
