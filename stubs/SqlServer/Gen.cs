@@ -473,6 +473,10 @@ namespace SqlServerStandIn
                 case "len": A("length(rtrim("); Expr(ps[0]); A("))"); return;
                 case "datalength": A("length(CAST("); Expr(ps[0]); A(" AS BLOB))"); return;
                 case "substring": A("substr("); Exprs(ps); A(")"); return;
+                case "concat": // NULL arguments count as empty strings
+                    A("(");
+                    for (int i = 0; i < ps.Count; i++) { if (i > 0) A(" || "); A("ifnull(CAST("); Expr(ps[i]); A(" AS TEXT), '')"); }
+                    A(")"); return;
                 case "charindex": A("instr("); Expr(ps[1]); A(", "); Expr(ps[0]); A(")"); return;
                 case "year": case "month": case "day":
                     A("CAST(strftime('" + (n == "year" ? "%Y" : n == "month" ? "%m" : "%d") + "', "); Expr(ps[0]); A(") AS INTEGER)"); return;
