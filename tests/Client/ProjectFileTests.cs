@@ -20,7 +20,7 @@ using Xunit;
 
 namespace Galvinia.Tests.Client
 {
-    /// <summary>The client's project files as its forms run them: properties, search, about, XML export, delete, import back.</summary>
+    /// <summary>The client's project files as its forms run them: properties, search, about, XML export with circuits and segments, delete, import back.</summary>
     [Collection("Database")]
     public class ProjectFileTests
     {
@@ -41,7 +41,7 @@ namespace Galvinia.Tests.Client
         }
 
         [Fact]
-        public void ExportedProjectIsDeletedAndImportedBackWithItsProperties()
+        public void ExportedProjectIsDeletedAndImportedBackWithItsPropertiesCircuitsAndSegments()
         {
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -55,6 +55,17 @@ namespace Galvinia.Tests.Client
                 agent.LoadProject(project.ProjectID);
                 var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
                 context.Initialize();
+                // Two circuits, the second with a second connection; inputs the round trip keeps.
+                var pump = context.CreateCircuit(true);
+                pump.MaintenanceTemp = 65;
+                pump.Segments.Single().PipeLength = 140;
+                var tank = context.CreateCircuit(true);
+                context.CreateConnection(tank.CircuitID);
+                Assert.True(context.SaveChanges().IsSuccessful);
+                string[] Inputs(Project p) => p.ActiveCircuits().OrderBy(c => c.CircuitName).SelectMany(c => c.Segments.OrderBy(g => g.Connection.ConnectionName).ThenBy(g => g.SegmentName)
+                    .Select(g => $"{c.CircuitName} {c.MaintenanceTemp} {g.Connection.ConnectionName} {g.SegmentName} {g.PipeLength} {g.PipeSize?.PipeSizeID}")).ToArray();
+                string[] exported = Inputs(context.ProjectDataStore.Project);
+                Assert.Equal(3, exported.Length);
 
                 // Preferences > Project Properties, File > Search and Replace, Help > About.
                 using (var form = new ProjectDetailForm(context))
@@ -77,6 +88,7 @@ namespace Galvinia.Tests.Client
                 xml.Load(file);
                 var imported = (IProjectDataStore)importer.DataStore.ImportToDataStore(new ProjectContainer(importer.DataStore, importer.CurrentUser.UserID, true), xml);
                 Assert.Equal(new[] { "Plant Gamma", "P-300", "ACME Refinery" }, new[] { imported.Project.ProjectName, imported.Project.ProjectNumber, imported.Project.Customer });
+                Assert.Equal(exported, Inputs(imported.Project));
 
                 // A file that is not a project export is refused before anything is written.
                 xml.LoadXml("<notes><note>not a project</note></notes>");
