@@ -202,6 +202,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
+        /// <summary>Any IEnumerable (a LINQ query too) as DevExpress's takes it: the list box shows a list of its items.</summary>
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set => base.DataSource = value is System.Collections.IEnumerable items && !(value is System.Collections.IList) && !(value is IListSource)
+                ? new System.Collections.ArrayList(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(items))) : value;
+        }
         /// <summary>The selected item's ValueMember field, or the item itself without a ValueMember (as a bound
         /// reference property takes it).</summary>
         public new object SelectedValue
