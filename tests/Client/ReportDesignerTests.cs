@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Main.Reports.ReportDesigner;
 using Galvinia.Client.Model;
 using Galvinia.Collaboration.Client;
@@ -27,11 +29,12 @@ namespace Galvinia.Tests.Client
             using (var c = fixture.Open("CompuTraceReportDesigner")) connectionString = c.ConnectionString;
         }
 
-        static void Click(ReportDesigner designer, string button) =>
-            ((Button)typeof(ReportDesigner).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(designer)).PerformClick();
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        static void Click(ReportDesigner designer, string button) => Field<Button>(designer, button).PerformClick();
 
         [Fact]
-        public void NewSavedTemplateIsStoredAndDeletedTemplateIsGone()
+        public void ColumnAddedAndNewTemplateSavedAreKeptAndDeletedTemplateIsGone()
         {
             var factory = new DataStoreFactory(connectionString);
             var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-4", null);
@@ -49,6 +52,13 @@ namespace Galvinia.Tests.Client
                 using (var designer = new ReportDesigner(context))
                 {
                     designer.Show();
+                    // The column picker lists the project level's hidden columns; one added shows in the grid.
+                    var picker = (ReportDesignerColumnControl)ReportGridEventManager.m_ReportGridView.CustomizationForm.Controls[0];
+                    var hidden = Field<ListBox>(picker, "m_lstAllColumns");
+                    hidden.SelectedItem = hidden.Items.Cast<GridColumn>().Single(c => c.FieldName == "ProjectNumber");
+                    Field<Button>(picker, "m_sbAddColumn").PerformClick();
+                    Assert.True(ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].Visible);
+
                     Click(designer, "m_btnCreateNewTemplate");
                     Click(designer, "m_btnSaveTemplate");
                     var saved = Assert.Single(factory.GetNewReportTemplateDataStore(connectionString).ReportTemplates);
