@@ -142,9 +142,9 @@ namespace Galvinia.Tests.Collaboration
         /// A sync agent of the current user from the agent factory, which makes the connection's sync database
         /// through the database tool (with the connection's SQL login) and enters the user in it.
         /// </summary>
-        SyncAgent Agent()
+        SyncAgent Agent(ClientInstallation installation = null)
         {
-            var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+            installation = installation ?? Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
             var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
             return (SyncAgent)new AgentFactory(installation, installation.UserInformation).CreateSyncAgent(connection, factory, factory.GetNewApplicationDataStore(null, false));
         }
@@ -200,6 +200,48 @@ namespace Galvinia.Tests.Collaboration
         {
             if (!result.IsSuccessful)
                 throw new InvalidOperationException(result.ResponseCode + " " + result.Message);
+        }
+
+        /// <summary>
+        /// The selector's move of a local project to the server (MoveLocalProjectToServerForm: the sync agent's
+        /// CopyLocalProjectToServer, then the local copy's delete), and its copy of a server project to local
+        /// (SelectProjectForm.CopyServerProjectToLocal: the full server project cloned into the private database);
+        /// gives the server's project names after the move, the local names after it and after the copy back.
+        /// </summary>
+        public string[][] MoveToServerAndCopyBack(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                string catalog = "CompuTraceLocal" + Guid.NewGuid().ToString("N");
+                CreateDatabase(sqlPort, catalog);
+                var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+                var localFactory = new DataStoreFactory("Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=" + catalog + ";User Id=sa;Password=sa;");
+                var local = (LocalAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(localFactory, localFactory.GetNewApplicationDataStore());
+                var project = new Project(local.ReferenceDataStore, local.CurrentUser)
+                    { ProjectName = name, ProjectNumber = "M-1", Unit = local.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
+                Check(local.SaveNewProject(project));
+
+                // One installation, as the client has: its user is the same row in both databases.
+                var agent = Agent(installation);
+                var item = local.ProjectListItems.Single(p => p.ProjectName == name);
+                Sync(() => agent.CopyLocalProjectToServer(item, true, local));
+                local.DeleteProject(item);
+                local.ReferenceDataStore.SubmitChanges();
+                Check(agent.GetProjectCollaborationSummaries(true, out var summaries));
+                var afterMove = new LocalAgent(local.ProjectDatabase, localFactory, local.CurrentUser).ProjectListItems.Select(p => p.ProjectName).ToArray();
+
+                // The selector's copy to local, with a fresh local agent as it makes one.
+                local = (LocalAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(localFactory, localFactory.GetNewApplicationDataStore());
+                var original = agent.Projects.Single(p => p.ProjectName == name);
+                agent.LoadNewProjectDataStore(original.ProjectID, string.Empty);
+                var copy = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CloneProject(agent.ProjectDataStore.Project, agent.CurrentUser, agent.ReferenceDataStore);
+                local.ProjectDataStore.Save(copy, local.CurrentUser);
+                var afterCopy = new LocalAgent(local.ProjectDatabase, localFactory, local.CurrentUser).ProjectListItems.Select(p => p.ProjectName).ToArray();
+                return new[] { summaries.Select(s => s.Name).ToArray(), afterMove, afterCopy };
+            }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
         /// <summary>A client of another compatibility revision starts a synchronization.</summary>
@@ -299,6 +341,16 @@ namespace Galvinia.Tests.Collaboration
             Assert.Equal(e_CollaborationResponseCode.ServerOffline.ToString(), result[0]);
             Assert.Equal(e_CollaborationResponseCode.Success.ToString(), result[1]);
             Assert.Contains("Tank farm", result.Skip(2));
+        }
+
+        [Fact]
+        public void LocalProjectMovesToTheServerAndCopiesBackToLocal()
+        {
+            var result = scenario.MoveToServerAndCopyBack("Boiler house");
+
+            Assert.Contains("Boiler house", result[0]);
+            Assert.DoesNotContain("Boiler house", result[1]);
+            Assert.Contains("Boiler house", result[2]);
         }
 
         [Fact]

@@ -745,8 +745,35 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         /// Member names in these lists are looked up by reflection; only those naming a writable
         /// public property are copied, and everything else keeps its value on the new entity.
         /// </summary>
+        // The project's own values and reference choices (units, culture, standards agency, tapes), then the
+        // descriptive members.
         static List<Project.PropertyMembers> s_listProjectPropertiesToCopy = new List<Project.PropertyMembers>()
                                     {
+                                        Project.PropertyMembers.JobNumber,
+                                        Project.PropertyMembers.Customer,
+                                        Project.PropertyMembers.Location,
+                                        Project.PropertyMembers.SBU,
+                                        Project.PropertyMembers.ProjectManager,
+                                        Project.PropertyMembers.Designer,
+                                        Project.PropertyMembers.PurchaseOrder,
+                                        Project.PropertyMembers.POAmount,
+                                        Project.PropertyMembers.DateEntered,
+                                        Project.PropertyMembers.DateDue,
+                                        Project.PropertyMembers.ForCustomer,
+                                        Project.PropertyMembers.ForLocation,
+                                        Project.PropertyMembers.ByCustomer,
+                                        Project.PropertyMembers.ByLocation,
+                                        Project.PropertyMembers.Remarks,
+                                        Project.PropertyMembers.WarningLabelInterval,
+                                        Project.PropertyMembers.MaxSpiralRatio,
+                                        Project.PropertyMembers.DefaultTerminationAllowance,
+                                        Project.PropertyMembers.DefaultConstructionAllowance,
+                                        Project.PropertyMembers.HeatSinkAllocationPerPass,
+                                        Project.PropertyMembers.AluminumTape,
+                                        Project.PropertyMembers.CircumferentialFixingTape,
+                                        Project.PropertyMembers.Culture,
+                                        Project.PropertyMembers.ElectricalStandardsAgency,
+                                        Project.PropertyMembers.Unit,
                                         Project.PropertyMembers.ConduitNumber,
                                         Project.PropertyMembers.Contractor,
                                         Project.PropertyMembers.Description,
