@@ -1666,14 +1666,18 @@ namespace Galvinia.Collaboration.Client
 			this.RaiseOfflineStatusChangedEvent(EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Removes the project's copy from the sync database (the selector's disconnect, and a failed copy to the
+		/// server); the server keeps the project.
+		/// </summary>
 		public override void DeleteProject(Project project)
 		{
-			throw new NotImplementedException();
+			ProjectDataStore.Delete(project);
 		}
 
 		public override void DeleteProject(ProjectListItem project)
 		{
-			throw new NotImplementedException();
+			ProjectDataStore.DeleteProjectByID(project.ProjectID);
 		}
 
 		public ProjectListItem CopyProject(Guid projectID, bool deep)
@@ -1685,7 +1689,7 @@ namespace Galvinia.Collaboration.Client
 		/// The project is cloned into this agent's store under the local list item's name, and
 		/// design data is removed from circuits that are not designed. It is saved and reloaded
 		/// before the server sync. If the sync fails, the copy is handed to DeleteProject, which
-		/// throws in this agent.
+		/// removes it from the sync database.
 		/// </summary>
 		public IAgentActionResult CopyLocalProjectToServer(ProjectListItem localProjectListItem, bool deleteLocalProjectAfterCopy, LocalAgent localAgent)
 		{

@@ -205,8 +205,9 @@ namespace Galvinia.Tests.Collaboration
         /// <summary>
         /// The selector's move of a local project to the server (MoveLocalProjectToServerForm: the sync agent's
         /// CopyLocalProjectToServer, then the local copy's delete), and its copy of a server project to local
-        /// (SelectProjectForm.CopyServerProjectToLocal: the full server project cloned into the private database);
-        /// gives the server's project names after the move, the local names after it and after the copy back.
+        /// (SelectProjectForm.CopyServerProjectToLocal: the full server project cloned into the private database),
+        /// then its disconnect; gives the server's project names after the move, the local names after it and after
+        /// the copy back, the sync database's and the server's names after the disconnect.
         /// </summary>
         public string[][] MoveToServerAndCopyBack(string name)
         {
@@ -239,7 +240,13 @@ namespace Galvinia.Tests.Collaboration
                 var copy = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CloneProject(agent.ProjectDataStore.Project, agent.CurrentUser, agent.ReferenceDataStore);
                 local.ProjectDataStore.Save(copy, local.CurrentUser);
                 var afterCopy = new LocalAgent(local.ProjectDatabase, localFactory, local.CurrentUser).ProjectListItems.Select(p => p.ProjectName).ToArray();
-                return new[] { summaries.Select(s => s.Name).ToArray(), afterMove, afterCopy };
+
+                // The selector's disconnect (AttemptDisconnect with nothing changed locally): the sync
+                // database's copy goes, the server keeps the project.
+                agent.DeleteProject(agent.ProjectDataStore.Project);
+                var syncAfterDisconnect = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString).GetNewApplicationDataStore().ProjectList.Select(p => p.ProjectName).ToArray();
+                agent.CollaborationClient.GetProjectCollaborationSummaries(true, out var onServer);
+                return new[] { summaries.Select(s => s.Name).ToArray(), afterMove, afterCopy, syncAfterDisconnect, onServer.Select(s => s.Name).ToArray() };
             }
             finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
@@ -344,13 +351,15 @@ namespace Galvinia.Tests.Collaboration
         }
 
         [Fact]
-        public void LocalProjectMovesToTheServerAndCopiesBackToLocal()
+        public void LocalProjectMovesToTheServerCopiesBackToLocalAndDisconnects()
         {
             var result = scenario.MoveToServerAndCopyBack("Boiler house");
 
             Assert.Contains("Boiler house", result[0]);
             Assert.DoesNotContain("Boiler house", result[1]);
             Assert.Contains("Boiler house", result[2]);
+            Assert.DoesNotContain("Boiler house", result[3]);
+            Assert.Contains("Boiler house", result[4]);
         }
 
         [Fact]

@@ -687,9 +687,18 @@ namespace Galvinia.Client.Main.Dialogs
 
         }
 
+        /// <summary>
+        /// Disconnects the selected server project: AttemptDisconnect syncs its local changes first, then
+        /// removes its local copy (the server keeps it).
+        /// </summary>
         private void m_btnDisconnectServerProject_Click(object sender, EventArgs e)
         {
-
+            SyncAgent agent = ActiveAgent as SyncAgent;
+            if (agent == null || SelectedProject == null) return;
+            agent.LoadNewProjectDataStore(SelectedProject.Value, string.Empty);
+            if (agent.ProjectDataStore.Project == null) return;
+            AttemptDisconnect(true, agent.ProjectDataStore.Project, true);
+            InitializeActiveProjectList();
         }
 
         /// <summary>
@@ -1198,11 +1207,11 @@ namespace Galvinia.Client.Main.Dialogs
 
         private void UpdateServerProjectButtonStatus()
         {
-            // Open and Copy follow the selection. Sync, disconnect, archive and connect stay
+            // Open, Copy and Disconnect follow the selection. Sync, archive and connect stay
             // disabled, and New depends only on a chosen server connection.
             m_btnOpenServerProject.Enabled = (SelectedProject != null);
             m_btnSynchronizeProject.Enabled = false;
-            m_btnDisconnectServerProject.Enabled = false;
+            m_btnDisconnectServerProject.Enabled = (SelectedProject != null);
             m_btnCopyServerProjectToLocal.Enabled = (SelectedProject != null);
             m_btnArchiveProject.Enabled = false;
             // The caption changes to de-archive when the selected Project's owner is deactivated.
