@@ -204,10 +204,11 @@ namespace Galvinia.Tests.Collaboration
 
         /// <summary>
         /// The selector's move of a local project to the server (MoveLocalProjectToServerForm: the sync agent's
-        /// CopyLocalProjectToServer, then the local copy's delete), and its copy of a server project to local
-        /// (SelectProjectForm.CopyServerProjectToLocal: the full server project cloned into the private database),
-        /// then its disconnect; gives the server's project names after the move, the local names after it and after
-        /// the copy back, the sync database's and the server's names after the disconnect.
+        /// CopyLocalProjectToServer, then the local copy's delete), its disconnect (SyncAgent.DeleteProject), then
+        /// its copy back to local (SelectProjectForm.CopyServerProjectToLocal: the server
+        /// project synchronized into the sync database and cloned into the private database); gives the server's
+        /// project names after the move, the local names after it, after the copy back, the sync database's and
+        /// the server's names after the disconnect.
         /// </summary>
         public string[][] MoveToServerAndCopyBack(string name)
         {
@@ -236,16 +237,17 @@ namespace Galvinia.Tests.Collaboration
                 // The selector's copy to local, with a fresh local agent as it makes one.
                 local = (LocalAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(localFactory, localFactory.GetNewApplicationDataStore());
                 var original = agent.Projects.Single(p => p.ProjectName == name);
+                // First the disconnect (AttemptDisconnect with nothing changed locally): the sync database's
+                // copy goes, the server keeps the project; the copy then starts from the server's project.
+                agent.LoadNewProjectDataStore(original.ProjectID, string.Empty);
+                agent.DeleteProject(agent.ProjectDataStore.Project);
+                var syncAfterDisconnect = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString).GetNewApplicationDataStore().ProjectList.Select(p => p.ProjectName).ToArray();
+                agent.CollaborationClient.GetProjectCollaborationSummaries(true, out var onServer);
+                Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = original.ProjectID }));
                 agent.LoadNewProjectDataStore(original.ProjectID, string.Empty);
                 var copy = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CloneProject(agent.ProjectDataStore.Project, agent.CurrentUser, agent.ReferenceDataStore);
                 local.ProjectDataStore.Save(copy, local.CurrentUser);
                 var afterCopy = new LocalAgent(local.ProjectDatabase, localFactory, local.CurrentUser).ProjectListItems.Select(p => p.ProjectName).ToArray();
-
-                // The selector's disconnect (AttemptDisconnect with nothing changed locally): the sync
-                // database's copy goes, the server keeps the project.
-                agent.DeleteProject(agent.ProjectDataStore.Project);
-                var syncAfterDisconnect = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString).GetNewApplicationDataStore().ProjectList.Select(p => p.ProjectName).ToArray();
-                agent.CollaborationClient.GetProjectCollaborationSummaries(true, out var onServer);
                 return new[] { summaries.Select(s => s.Name).ToArray(), afterMove, afterCopy, syncAfterDisconnect, onServer.Select(s => s.Name).ToArray() };
             }
             finally { System.Globalization.CultureInfo.CurrentCulture = culture; }

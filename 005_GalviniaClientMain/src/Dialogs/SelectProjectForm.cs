@@ -835,8 +835,10 @@ namespace Galvinia.Client.Main.Dialogs
                         return;
                     }
 
-                    // Loads the full server project into the sync agent's data store, so the clone
-                    // below has circuits and reference data.
+                    // Synchronizes the server project into the sync database, as opening it does (a project
+                    // not yet opened here has no copy there), then loads the full project into the sync
+                    // agent's data store, so the clone below has circuits and reference data.
+                    SaveProject(new ProjectListItem { ProjectID = originalProject.ProjectID });
                     agent.LoadNewProjectDataStore(originalProject.ProjectID, String.Empty);
                     Project clonedProject = CloneProvider.CloneProject(agent.ProjectDataStore.Project, agent.CurrentUser, agent.ReferenceDataStore);
                     foreach (Circuit circuit in clonedProject.Circuits)
