@@ -164,7 +164,11 @@ namespace Galvinia.Collaboration.Client
 				try
 				{
 					IAgentActionResult agentActionResult = AgentActionResult.Success;
-					CollaborationClient.StartSynchronization();
+					CollaborationResponse startResponse = CollaborationClient.StartSynchronization();
+					if (!startResponse.IsSuccess)
+					{
+						return ProcessResponse(startResponse);
+					}
 					ProjectContainerSync target = null;
 					ProjectCollaborationSummary projectSummaryFromLocal = GetProjectSummaryFromLocal(projectID);
 					ProjectCollaborationSummary projectSummaryFromServer = GetProjectSummaryFromServer(projectID);

@@ -313,6 +313,20 @@ namespace Galvinia.Tests.Collaboration
             return codes.Concat(summaries.Select(s => s.Name)).ToArray();
         }
 
+        /// <summary>
+        /// The main form's save of a synced server project (SyncAgent.SaveProject) through a connection whose
+        /// service doesn't answer; gives the result's code and the agent's online state.
+        /// </summary>
+        public string SaveWhileOffline(string address, string name)
+        {
+            var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+            var offline = new ServerConnection(Guid.NewGuid(), "Offline", "Offline", address, server.GetCompuTraceVersion(), server.GetCompuTraceVersion().CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, connection.LocalProjectDatabase);
+            var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
+            var agent = (SyncAgent)new AgentFactory(installation, installation.UserInformation).CreateSyncAgent(offline, factory, factory.GetNewApplicationDataStore(null, false));
+            var result = agent.SaveProject(agent.ProjectListItems.Single(p => p.ProjectName == name));
+            return result.ResponseCode + " " + agent.IsOnline;
+        }
+
         public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
 
         public void Stop()
@@ -337,7 +351,7 @@ namespace Galvinia.Tests.Collaboration
         }
 
         [Fact]
-        public void WrongServiceAddressIsOfflineAndTheServerTabListsActiveProjects()
+        public void WrongServiceAddressIsOfflineTheServerTabListsActiveProjectsAndASaveReportsOffline()
         {
             scenario.CreateListAndSync("Tank farm", "Terminal");
             var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
@@ -350,6 +364,7 @@ namespace Galvinia.Tests.Collaboration
             Assert.Equal(e_CollaborationResponseCode.ServerOffline.ToString(), result[0]);
             Assert.Equal(e_CollaborationResponseCode.Success.ToString(), result[1]);
             Assert.Contains("Tank farm", result.Skip(2));
+            Assert.Equal(e_CollaborationResponseCode.ServerOffline + " False", scenario.SaveWhileOffline("http://127.0.0.1:" + closed + "/", "Tank farm"));
         }
 
         [Fact]
