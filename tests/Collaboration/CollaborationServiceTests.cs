@@ -130,10 +130,15 @@ namespace Galvinia.Tests.Collaboration
                 throw new InvalidOperationException("DBTool gave " + result + " for " + catalog);
         }
 
+        // The user of the client installation: one for all the scenario's agents, as a client has (its users'
+        // rows in the private and the sync database have its ID).
+        IUserInformation user;
+
         ClientInstallation Installation(int compatibilityRevision)
         {
             var version = server.GetCompuTraceVersion();
-            return new ClientInstallation(Guid.NewGuid(), UserProvider.Instance.CreateUserForCurrent(),
+            user = user ?? UserProvider.Instance.CreateUserForCurrent();
+            return new ClientInstallation(Guid.NewGuid(), user,
                 new CompuTraceVersion(version.UniqueVersionID, version.VersionName, version.VersionNumbers, version.ReleaseDate, compatibilityRevision, version.CollaborationCompatibilityRevisionDate),
                 DateTime.UtcNow, connection.LocalProjectDatabase);
         }
@@ -225,7 +230,6 @@ namespace Galvinia.Tests.Collaboration
                     { ProjectName = name, ProjectNumber = "M-1", Unit = local.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
                 Check(local.SaveNewProject(project));
 
-                // One installation, as the client has: its user is the same row in both databases.
                 var agent = Agent(installation);
                 var item = local.ProjectListItems.Single(p => p.ProjectName == name);
                 Sync(() => agent.CopyLocalProjectToServer(item, true, local));
