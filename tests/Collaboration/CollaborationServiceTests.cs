@@ -319,16 +319,18 @@ namespace Galvinia.Tests.Collaboration
 
         /// <summary>
         /// The main form's save of a synced server project (SyncAgent.SaveProject) through a connection whose
-        /// service doesn't answer; gives the result's code and the agent's online state.
+        /// service doesn't answer; gives the result's code, the agent's online state and the server tab's project names.
         /// </summary>
-        public string SaveWhileOffline(string address, string name)
+        public string[] SaveWhileOffline(string address, string name)
         {
             var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
             var offline = new ServerConnection(Guid.NewGuid(), "Offline", "Offline", address, server.GetCompuTraceVersion(), server.GetCompuTraceVersion().CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, connection.LocalProjectDatabase);
             var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
             var agent = (SyncAgent)new AgentFactory(installation, installation.UserInformation).CreateSyncAgent(offline, factory, factory.GetNewApplicationDataStore(null, false));
             var result = agent.SaveProject(agent.ProjectListItems.Single(p => p.ProjectName == name));
-            return result.ResponseCode + " " + agent.IsOnline;
+            // The server tab's list meanwhile comes from the sync database's projects.
+            agent.GetProjectCollaborationSummaries(true, out var summaries);
+            return new[] { result.ResponseCode.ToString(), agent.IsOnline.ToString() }.Concat(summaries.Select(s => s.Name)).ToArray();
         }
 
         public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
@@ -368,7 +370,9 @@ namespace Galvinia.Tests.Collaboration
             Assert.Equal(e_CollaborationResponseCode.ServerOffline.ToString(), result[0]);
             Assert.Equal(e_CollaborationResponseCode.Success.ToString(), result[1]);
             Assert.Contains("Tank farm", result.Skip(2));
-            Assert.Equal(e_CollaborationResponseCode.ServerOffline + " False", scenario.SaveWhileOffline("http://127.0.0.1:" + closed + "/", "Tank farm"));
+            var offline = scenario.SaveWhileOffline("http://127.0.0.1:" + closed + "/", "Tank farm");
+            Assert.Equal(new[] { e_CollaborationResponseCode.ServerOffline.ToString(), "False" }, offline.Take(2));
+            Assert.Contains("Tank farm", offline.Skip(2));
         }
 
         [Fact]

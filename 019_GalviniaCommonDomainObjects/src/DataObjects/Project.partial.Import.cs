@@ -74,7 +74,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		/// through its setter. Collections stay as the parameterless constructor would leave them
 		/// unset, so they are null here.
 		/// </summary>
-		public Project(ProjectModel other)
+		public Project(ProjectModel other) : this()
 		{
 			this._aluminumTapeID = other.AluminumTapeID;
 			this._ByCustomer = other.ByCustomer;

@@ -254,6 +254,12 @@ FROM Project p
                                 item.SetProject(projects[item.ProjectID]);
                             }
 
+                            // set the user, as the project's full load does
+                            if (UserDictionary.ContainsKey(item.UserID))
+                            {
+                                item.SetUser(UserDictionary[item.UserID]);
+                            }
+
                             item.MarkOld(false);
                         }
                     })
