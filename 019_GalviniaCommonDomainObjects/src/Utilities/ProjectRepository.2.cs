@@ -276,8 +276,10 @@ namespace Galvinia.Common.DomainObjects.Utilities
                             }
                             RemoveDeletedObjects(ctx, deletedObjects.ToLookup(o => o.GetTypeName()));
                             // Deletions are flushed before inserts, so a new row can reuse a key
-                            // or unique value held by a removed row.
+                            // or unique value held by a removed row (also the rows the removed ones
+                            // leave orphaned, as a connection's default components).
                             ctx.BulkSaveChanges();
+                            ctx.Database.Connection.Execute(_removeOrphanedObjectsSql, transaction: dbCtxTran.UnderlyingTransaction);
                         }
 
                         if (newObjects.Any() || changedObjects.Any())
