@@ -922,10 +922,8 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
         protected virtual IEnumerable<global::Domain.ProjectCircuit.Panel.Circuit> GetCircuitData(Guid projectId)
         {
-            // The cached data is refreshed when empty or for another project. FirstOrDefault on an
-            // empty cached sequence returns null, so an empty result for the current project will
-            // throw on the ProjectID read.
-            if (_projectCircuitData == null || _projectCircuitData.FirstOrDefault().ProjectID != projectId)
+            // The cached data is refreshed when empty or for another project.
+            if (_projectCircuitData == null || _projectCircuitData.FirstOrDefault()?.ProjectID != projectId)
             {
                 // Only circuits whose design status is one of the success flags (2 or 5) are kept;
                 // circuits without a DesignCircuit are dropped.
