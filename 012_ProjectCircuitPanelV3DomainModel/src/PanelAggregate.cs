@@ -380,8 +380,9 @@ namespace ProjectCircuitPanel.V3.DomainModel
                     RemoveBreakerAssignmentByBreakerID(breaker.BreakerID);
                     _projectRepository.Breakers.Remove(repoBkr);
                     Save();
-                    Breaker_Deleted?.Invoke(breaker, new EventArgs());
                 }
+                // A breaker added and not yet saved is gone too, so its row leaves the tree as well.
+                Breaker_Deleted?.Invoke(breaker, new EventArgs());
             }
             catch (Exception e)
             {

@@ -738,7 +738,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
             // started, and the focus is not moved.
             try
             {
-                var process = System.Diagnostics.Process.Start(tempPath);
+                var process = ProcessHelper.OpenDocument(tempPath);
                 if (process != null)
                 {
                     ProcessHelper.SetFocusToExternalApp(process);
@@ -794,7 +794,7 @@ namespace Galvinia.Client.Main.PanelBreakerControls
         {
             trlCircuits.DataSource = bsrcCircuitTreeRecord;
 
-            bsrcCircuitTreeRecord.DataSource = Presenter.GetCircuitTreeRecords();
+            bsrcCircuitTreeRecord.DataSource = Presenter.GetCircuitTreeRecords().ToList();
         }
 
 

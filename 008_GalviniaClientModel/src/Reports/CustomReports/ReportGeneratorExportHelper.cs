@@ -62,7 +62,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
 
             try
             {
-                unMergedWorksheet.MergedCells.ForEach(cell => unMergedWorksheet.Cells[cell].Merge = false);
+                unMergedWorksheet.MergedCells.ToList().ForEach(cell => unMergedWorksheet.Cells[cell].Merge = false);
                 // The merged title row is cleared so its long text does not widen column widths in
                 // the copy.
                 unMergedWorksheet.Cells[START_ROW, 1, START_ROW, unMergedWorksheet.Dimension.End.Column].Clear();
