@@ -844,7 +844,9 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
             if (!result.Any() || result.FirstOrDefault().ProjectID != project.ProjectID)
             {
-                int designCount = _panelViewRepository.GetAll().Where(pnl => pnl.ProjectID == project.ProjectID).Count();
+                // The view lists loads on breakers, not panels: the project's panels are counted, so a
+                // panel with no assignment is listed too.
+                int designCount = ProjectRepository.Panels.Find(pnl => pnl.ProjectID == project.ProjectID).Count();
                 result = ProjectRepository.GetProjectPanels(project.ProjectID, designCount)
                     .Select(p => new DomainModel.PanelBreaker.Panel(p, _panelControllerTypes, _breakerPhaseTypes))
                     .ToList();
@@ -863,7 +865,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             if (!dataPanels.Any() || dataPanels.FirstOrDefault().ProjectID != projectID)
             {
                 IEnumerable<PanelBreakerLoad> panelLoads = _panelViewRepository.GetAllWithNoTracking().Where(pnl => pnl.ProjectID == projectID);
-                int designCount = panelLoads.Count();
+                int designCount = ProjectRepository.Panels.Find(pnl => pnl.ProjectID == projectID).Count();
                 IEnumerable<Domain.ProjectCircuit.Panel.Panel> data = ProjectRepository.GetProjectPanels(projectID, designCount);
                 // Panels are ordered by name, and breakers inside each panel by space number and
                 // then name, before loads are attached.
