@@ -22,7 +22,13 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
-        public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public XtraUserControl()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            // .NET writes an empty bound value (a Tag holding no number) back as null into a reference or Nullable member;
+            // Mono pushes DBNull into the control and writes it back, which such a member refuses.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += (o, a) => { if (a.Value == DBNull.Value) a.Value = null; }; };
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
