@@ -1,0 +1,157 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using Galvinia.Client.Main.Factories;
+using Galvinia.Client.Main.PanelBreakerControls;
+using Galvinia.Client.Model;
+using Galvinia.Collaboration.Client;
+using Galvinia.Common.Base;
+using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects.DataHelpers;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Tests.Database;
+using ProjectCircuitPanel.Presenter;
+using ProjectCircuitPanel.Presenters;
+using ProjectCircuitPanel.Presenters.Interface;
+using ProjectCircuitPanel.V3.DomainModel;
+using Xunit;
+
+namespace Galvinia.Tests.PanelBreaker
+{
+    /// <summary>The panel assignment form (Ctrl+B) with the presenters the main form builds for it, on a saved project.</summary>
+    [Collection("Database")]
+    public class PanelAssignmentFormTests
+    {
+        readonly DatabaseFixture fixture;
+        public PanelAssignmentFormTests(DatabaseFixture fixture) { this.fixture = fixture; }
+
+        static Control Find(Control parent, string name)
+            => parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
+
+        /// <summary>A saved project with circuits HT-1 and HT-2, designed when <paramref name="design"/> is set.</summary>
+        DomainObjectHeatTraceContext SavedProject(bool design)
+        {
+            // A database of its own: a second project's creation in one database fails here (a foreign key of the first's rows).
+            string catalog = "CompuTracePanels" + (design ? "Designed" : "Plain"), connectionString;
+            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:" + catalog));
+            using (var c = fixture.Open(catalog)) connectionString = c.ConnectionString;
+            var factory = new DataStoreFactory(connectionString);
+            var userInformation = new UserInformation(Guid.NewGuid(), "designerP", "Designer", "S-1-5-21-7", null);
+            var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Panels", ProjectNumber = "PB-38", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+            agent.CreateProject(project);
+            agent.LoadProject(project.ProjectID);
+            var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+            context.Initialize();
+            project.AluminumTape = EnumAccessors.GetEntity(e_AluminumTape.AluminumTape, context.ReferenceDataStore);
+            foreach (var name in new[] { "HT-1", "HT-2" })
+            {
+                var circuit = context.CreateCircuit();
+                circuit.CircuitName = name;
+                if (design)
+                {
+                    var connection = circuit.Connections.Single();
+                    connection.Segments.Single().PipeLength = 100;
+                    connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
+                    connection.IsCableFamilyUserSelected = true;
+                    circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+                    context.Physics.DesignCircuit(circuit);
+                    Assert.True(circuit.HasSuccessfulDesign);
+                }
+            }
+            context.SaveChanges();
+            return context;
+        }
+
+        /// <summary>The form as MainDesignForm.OpenPanelAssignmentForm opens it, its circuits loaded.</summary>
+        static ProjectCircuitPanelForm OpenForm(DomainObjectHeatTraceContext context, int circuits)
+        {
+            var form = new ProjectCircuitPanelForm(context);
+            var factory = new PanelFactory();
+            var aggregate = new PanelAggregate(factory.CreatePanelRepository(connectionStringOf(context)), factory.CreateCircuitRepository(connectionStringOf(context)), context.ProjectDataStore.Project.ProjectID);
+            var model = new ProjectModel(aggregate, context.CurrentUser.Username);
+            form.LoadPresenter(new PanelPresenter(model, form, new ProjectPresenter(model, form)), null);
+            form.Show();
+            var tree = (TreeList)Find(form, "trlCircuits");
+            for (int i = 0; i < 200 && tree.Nodes.Count < circuits; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            return form;
+        }
+
+        /// <summary>Types into a box and leaves it, so its binding writes the value.</summary>
+        static void Enter(Control form, string name, string text)
+        {
+            var box = Find(form, name);
+            box.Text = text;
+            foreach (Binding binding in box.DataBindings) binding.WriteValue();
+        }
+
+        static string connectionStringOf(DomainObjectHeatTraceContext context) => context.Agent.ProjectDatabase.ConnectionString;
+
+        [Fact]
+        public void PanelsBreakersAndAssignmentsAreSavedAndListedAgain()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: true);
+                using (var form = OpenForm(context, 2))
+                {
+                    Assert.Equal(2, form.Presenter.CircuitTreeRecords.Count);
+                    Assert.Equal(2, ((TreeList)Find(form, "trlCircuits")).Nodes.Count);
+                    var presenter = (PanelPresenter)form.Presenter;
+                    foreach (var (name, breakers) in new[] { ("PNL-A", "4"), ("PNL-B", "2") })
+                    {
+                        Enter(form, "tbPanelName", name);
+                        Enter(form, "tbNumberOfBreakers", breakers);
+                        ((IButtonControl)Find(form, "btnAddPanel")).PerformClick();
+                        ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                    }
+                    // A breaker added and deleted before the panel is saved leaves the tree.
+                    presenter.AddBreaker_Clicked();
+                    var added = presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().Last();
+                    presenter.Delete_Clicked((object)added);
+                    Assert.DoesNotContain(presenter.PanelTreeRecords, r => r.BreakerID == added.BreakerID);
+
+                    var panelA = presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().Where(b => b.PanelName == "PNL-A").ToList();
+                    var circuits = presenter.CircuitTreeRecords.OrderBy(c => c.CircuitName).ToList();
+                    presenter.AssignCircuitToBreaker(circuits[0], panelA[0]);
+                    presenter.AssignCircuitToBreaker(circuits[1], panelA[2]);
+                    var bus = presenter.FormPanelBusTotals;
+                    // Spaces 1 and 3 are on buses A and B.
+                    Assert.True(bus.BusA > 0 && bus.BusB > 0 && bus.BusC == 0);
+                    ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                }
+
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    Assert.Equal(new[] { "PNL-A", "PNL-B" }, presenter.PanelTreeRecords.Where(r => r.GetType() == typeof(PanelTreeRecord)).Select(r => r.PanelName).OrderBy(n => n));
+                    Assert.Equal(new[] { "PNL-A - Breaker 1", "PNL-A - Breaker 3" }, presenter.CircuitTreeRecords.OrderBy(c => c.CircuitName).Select(c => c.BreakerNumber));
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void FormOpensOnAProjectWithNoDesignedCircuit()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (var form = OpenForm(SavedProject(design: false), 0))
+                {
+                    Assert.True(form.Visible);
+                    Assert.Empty(form.Presenter.CircuitTreeRecords);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+    }
+}
