@@ -198,6 +198,8 @@ namespace Galvinia.Client.Main.CustomControls
                     sEditFormatString = @"f" + ( iPrecision >= 0 ? iPrecision.ToString( CultureInfo.InvariantCulture ) : string.Empty );
                     sDisplayFormat = sEditFormatString;
                     break;
+                case NumberType.DecimalVariable1:
+                case NumberType.DecimalVariable2:
                 case NumberType.DecimalVariable3:
                     maskType = MaskType.Numeric;
                     formatType = FormatType.Numeric;
