@@ -202,6 +202,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
+        /// <summary>The list's data source; unlike WinForms' list box, a null source keeps the DisplayMember
+        /// (a list box cleared and given its source again still shows the member's text).</summary>
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set { var member = DisplayMember; base.DataSource = value; if (value == null) DisplayMember = member; }
+        }
         /// <summary>The selected item's ValueMember field, or the item itself without a ValueMember (as a bound
         /// reference property takes it).</summary>
         public new object SelectedValue
