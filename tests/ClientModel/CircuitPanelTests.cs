@@ -1,0 +1,35 @@
+using System.Linq;
+using Galvinia.Common.Base;
+using Galvinia.Common.BizLib.EntityProperties.Definitions;
+using Galvinia.Common.DomainObjects.DataHelpers;
+using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Tests.Database;
+using Xunit;
+
+namespace Galvinia.Tests.ClientModel
+{
+    /// <summary>The circuit panel's jobs on a project's context, as the panels join them.</summary>
+    [Collection("Database")]
+    public class CircuitPanelTests : HeatTraceContextBase
+    {
+        public CircuitPanelTests(DatabaseFixture fixture) : base(fixture, "CompuTraceCircuitPanel") { }
+
+        /// <summary>The heat-up tab's product list (CircuitInputDataPane.LoadProcessFluids) in each unit system the
+        /// project can have: the built-in fluids, their temperatures in the project's temperature unit.</summary>
+        [Theory]
+        [InlineData(e_Unit.None, 212)]
+        [InlineData(e_Unit.Temperature, 100)]
+        [InlineData(e_Unit.General, 212)]
+        [InlineData(e_Unit.TemperatureGeneral, 100)]
+        public void ProductListHasTheBuiltInFluidsInTheProjectsUnits(e_Unit unit, double waterMaxTemp)
+        {
+            var context = NewContext(unit: unit);
+            var circuit = context.CreateCircuit();
+
+            var fluids = CircuitProperties.Default.GetDataSourceList<ProcessFluid>(circuit, context.ReferenceDataStore.ProcessFluids).ToList();
+
+            Assert.Equal(5, fluids.Count);
+            Assert.Equal((double?)waterMaxTemp, fluids.Single(f => f.ProcessFluidName.EndsWith("Water")).MaxTemp);
+        }
+    }
+}
