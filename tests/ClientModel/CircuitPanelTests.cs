@@ -31,5 +31,29 @@ namespace Galvinia.Tests.ClientModel
             Assert.Equal(5, fluids.Count);
             Assert.Equal((double?)waterMaxTemp, fluids.Single(f => f.ProcessFluidName.EndsWith("Water")).MaxTemp);
         }
+
+        /// <summary>Ctrl+D on a circuit the provider refuses (no calculation chosen) shows its error; mended (maintenance,
+        /// BSX) it designs again, as MainDesignForm.DesignCircuit runs it.</summary>
+        [Fact]
+        public void CircuitRefusedOnceDesignsWhenMended()
+        {
+            var context = NewContext();
+            var circuit = context.CreateCircuit();
+            var connection = circuit.Connections.Single();
+            connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
+            connection.IsCableFamilyUserSelected = true;
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            Assert.True(context.ValidateCircuit(circuit));
+            context.Physics.DesignCircuit(circuit);
+            Assert.True(circuit.HasSuccessfulDesign);
+
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.NoCalculation, context.ReferenceDataStore);
+            context.Physics.DesignCircuit(circuit);
+            Assert.False(circuit.HasSuccessfulDesign);
+
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            context.Physics.DesignCircuit(circuit);
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
+        }
     }
 }

@@ -30,7 +30,8 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
     /// <param name="iControllerSpecificKitQuantity">Number of component kits required for the power connection(s) to the controller if mechanical</param>
     private static int DetermineNumberOfComponents(DesignConnection designConnection, Component component, bool bIsLocalControlProvidingPowerConnection, out int iTotalKitQuantity, out int iControllerSpecificKitQuantity) {
       var cxn = designConnection.Connection;
-      var calcs = designConnection.DesignSegments;
+      // A segment whose design a failed run removed has none; it adds no component.
+      var calcs = designConnection.DesignSegments.Where(designSegment => designSegment != null);
       var cType = component.ComponentType.EnumValue;
 
       switch (cType) {
