@@ -202,12 +202,19 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
-        /// <summary>The list's data source; unlike WinForms' list box, a null source keeps the DisplayMember
-        /// (a list box cleared and given its source again still shows the member's text).</summary>
+        /// <summary>Any IEnumerable (a LINQ query too) as DevExpress's takes it: the list box shows a list of its items.
+        /// Unlike WinForms' list box, a null source keeps the DisplayMember (a list box cleared and given its source
+        /// again still shows the member's text).</summary>
         public new object DataSource
         {
             get => base.DataSource;
-            set { var member = DisplayMember; base.DataSource = value; if (value == null) DisplayMember = member; }
+            set
+            {
+                var member = DisplayMember;
+                base.DataSource = value is System.Collections.IEnumerable items && !(value is System.Collections.IList) && !(value is IListSource)
+                    ? new System.Collections.ArrayList(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(items))) : value;
+                if (value == null) DisplayMember = member;
+            }
         }
         /// <summary>The selected item's ValueMember field, or the item itself without a ValueMember (as a bound
         /// reference property takes it).</summary>
