@@ -471,11 +471,6 @@ namespace SqlServerStandIn
             {
                 case "isnull": A("ifnull("); Exprs(ps); A(")"); return;
                 case "len": A("length(rtrim("); Expr(ps[0]); A("))"); return;
-                case "concat":
-                    // T-SQL's CONCAT takes a NULL argument as an empty string.
-                    A("(");
-                    for (int i = 0; i < ps.Count; i++) { if (i > 0) A(" || "); A("ifnull(CAST("); Expr(ps[i]); A(" AS TEXT), '')"); }
-                    A(")"); return;
                 case "datalength": A("length(CAST("); Expr(ps[0]); A(" AS BLOB))"); return;
                 case "substring": A("substr("); Exprs(ps); A(")"); return;
                 case "concat": // NULL arguments count as empty strings
