@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,12 +33,12 @@ namespace Galvinia.Tests.Client
                 form.Show();
                 form.Size = new System.Drawing.Size(1580, 980);
                 Application.DoEvents();
-                int messages = 0;
+                var shown = new HashSet<Form>();
                 var timer = new Timer { Interval = 300 };
-                timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { messages++; f.Close(); } };
+                timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { shown.Add(f); f.Close(); } };
                 timer.Start();
                 var circuitTree = form.Controls.GetChildrenOfType<CircuitTree>().Single();
-                try { test(circuitTree, (TreeList)Field(circuitTree, "m_treeCircuitManager"), () => messages); }
+                try { test(circuitTree, (TreeList)Field(circuitTree, "m_treeCircuitManager"), () => shown.Count); }
                 finally { timer.Dispose(); }
             }
         }

@@ -62,7 +62,7 @@ namespace Galvinia.Tests.Installer
     }
 
     [Collection("Database")]
-    public class DetermineDatabaseActionTests : IClassFixture<DatabaseFixture>, IDisposable
+    public class DetermineDatabaseActionTests : IDisposable
     {
         readonly DatabaseFixture f;
         readonly AppDomain domain;

@@ -38,7 +38,7 @@ namespace Galvinia.Tests.PanelBreaker
         {
             // A database of its own: a second project's creation in one database fails here (a foreign key of the first's rows).
             string catalog = "CompuTracePanels" + (design ? "Designed" : "Plain"), connectionString;
-            Assert.Equal(0, fixture.Run(out _, "/all", "/catalog:" + catalog));
+            Assert.True(fixture.Run(out var output, "/all", "/catalog:" + catalog) == 0, output);
             using (var c = fixture.Open(catalog)) connectionString = c.ConnectionString;
             var factory = new DataStoreFactory(connectionString);
             var userInformation = new UserInformation(Guid.NewGuid(), "designerP", "Designer", "S-1-5-21-7", null);
