@@ -33,12 +33,13 @@ namespace Galvinia.Tests.Client
                 form.Show();
                 form.Size = new System.Drawing.Size(1580, 980);
                 Application.DoEvents();
-                var shown = new HashSet<Form>();
+                var shown = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f != form));
+                int before = shown.Count;
                 var timer = new Timer { Interval = 300 };
                 timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { shown.Add(f); f.Close(); } };
                 timer.Start();
                 var circuitTree = form.Controls.GetChildrenOfType<CircuitTree>().Single();
-                try { test(circuitTree, (TreeList)Field(circuitTree, "m_treeCircuitManager"), () => shown.Count); }
+                try { test(circuitTree, (TreeList)Field(circuitTree, "m_treeCircuitManager"), () => shown.Count - before); }
                 finally { timer.Dispose(); }
             }
         }

@@ -108,6 +108,28 @@ namespace Galvinia.Tests.Client
         }
 
         [Fact]
+        public void AvailableComponentsPageListsThePartsAndAddsTheChosenOneToTheProject()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("available")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                object Get(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+                wizard.Show();
+                ((CheckBox)Get(wizard, "cb_UseAdvanceConfig")).Checked = true;
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                var part = Get(Get(wizard, "c_AvailableComponentSelection"), "m_partPowerConnection");
+                var list = (ListBox)Get(part, "lst_SelectableCatalogPartAvailable");
+                Assert.NotEqual(0, list.Items.Count);
+                list.SelectedIndex = 0;
+                var chosen = (SelectableCatalogPart)list.Items[0];
+                part.GetType().GetMethod("sb_Add_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(part, new object[] { null, EventArgs.Empty });
+                var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                Assert.Equal(chosen.SelectableCatalogPartID, project.ProjectConfiguration.AvailableComponents.Single().SelectableCatalogPartID);
+            }
+        }
+
+        [Fact]
         public void ExtraRequirementRowReachesTheProjectOnceAValueIsEntered()
         {
             var agent = NewAgent("extra");
