@@ -104,7 +104,7 @@ namespace Galvinia.Client.Main.Dialogs
             {
                 // Opens the copy with its associated application; the template inside the install
                 // folder is never opened directly.
-                Process p = Process.Start(CopyToTempFile(strFileName, strRelativePath));
+                Process p = ProcessHelper.OpenDocument(CopyToTempFile(strFileName, strRelativePath));
                 if (p != null)
                 {
                     ProcessHelper.SetFocusToExternalApp(p);
