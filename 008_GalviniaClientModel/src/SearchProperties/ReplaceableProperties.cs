@@ -140,8 +140,6 @@ namespace Galvinia.Client.Model.SearchProperties
             // list and therefore the combined list as well.
             foreach (Circuit.CustomPropertyMembers customCircuitPropertyMember in s_SearchableCircuitCustomPropertyMembers)
             {
-                // Each lookup on a Default property set must find a definition; a member with no
-                // entry would make the type initializer fail and leave the whole class unusable.
                 s_SearchableCircuitProperties.Add(CircuitProperties.Default[customCircuitPropertyMember]);
             }
 
@@ -183,6 +181,11 @@ namespace Galvinia.Client.Model.SearchProperties
                 // equipment coordinates.
                 s_SearchablePanelProperties.Add(PanelProperties.Default[panelPropertyMember.ToString()]);
             }
+
+            // A member the entity's property definitions don't hold has no searchable property to
+            // offer (its indexer gives null): it is left out of its group.
+            foreach (var list in new[] { s_SearchableCircuitProperties, s_SearchableConnectionProperties, s_SearchableSegmentProperties, s_SearchableCircuitReferenceDrawingProperties, s_SearchableBreakerProperties, s_SearchableCircuitEquipmentCoordinateProperties, s_SearchablePanelProperties })
+                list.RemoveAll(p => p == null);
 
             // The combined list keeps the group order circuit, connection, segment, drawing,
             // breaker, equipment coordinate, panel; it must be built after every group list is
