@@ -103,6 +103,9 @@ namespace Galvinia.Tests.Client
             Assert.Equal(60, first.MaintenanceTemp);
             Assert.Equal(new[] { "VT-100 S1 120", "VT-100 S2 45" }, first.Segments.OrderBy(s => s.SegmentOrder).Select(s => s.SegmentName + " " + s.PipeLength));
             Assert.Equal("VT-200 S1", circuits.Single(c => c.CircuitName == "VT-200").Segments.Single().SegmentName);
+            // The imported circuits sense temperature on their first segment, so the project can be saved.
+            Assert.Equal("VT-100 S1", first.TemperatureSensingSegment?.SegmentName);
+            Assert.True(context.ValidateProject(false));
         }
 
         static string Circuit(string name, int maintenance, string segments) =>

@@ -81,7 +81,10 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
 				{
 					ret.Add(con.Convert(project, circuit, referenceDataStore));
 				}
-				circuit.TemperatureSensingSegment = circuit.Segments.FirstOrDefault(s => s.Name == circuit.DefaultCircuit().TemperatureSensingSegment.Name);
+				// The segment named as the default circuit's sensing one, else the one the file marks, else
+				// (as in a new circuit, where the control type senses one) the first segment.
+				circuit.TemperatureSensingSegment = circuit.Segments.FirstOrDefault(s => s.Name == circuit.DefaultCircuit().TemperatureSensingSegment.Name)
+					?? circuit.TemperatureSensingSegment ?? (circuit.CanSetTemperatureSensingSegment ? circuit.FirstSegmentOrDefault : null);
 				project.Circuits.Add(circuit);
 			}
 			catch (Exception x)
