@@ -380,8 +380,9 @@ namespace ProjectCircuitPanel.V3.DomainModel
                     RemoveBreakerAssignmentByBreakerID(breaker.BreakerID);
                     _projectRepository.Breakers.Remove(repoBkr);
                     Save();
-                    Breaker_Deleted?.Invoke(breaker, new EventArgs());
                 }
+                // A breaker added and not yet saved is gone too, so its row leaves the tree as well.
+                Breaker_Deleted?.Invoke(breaker, new EventArgs());
             }
             catch (Exception e)
             {
@@ -843,7 +844,9 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
             if (!result.Any() || result.FirstOrDefault().ProjectID != project.ProjectID)
             {
-                int designCount = _panelViewRepository.GetAll().Where(pnl => pnl.ProjectID == project.ProjectID).Count();
+                // The view lists loads on breakers, not panels: the project's panels are counted, so a
+                // panel with no assignment is listed too.
+                int designCount = ProjectRepository.Panels.Find(pnl => pnl.ProjectID == project.ProjectID).Count();
                 result = ProjectRepository.GetProjectPanels(project.ProjectID, designCount)
                     .Select(p => new DomainModel.PanelBreaker.Panel(p, _panelControllerTypes, _breakerPhaseTypes))
                     .ToList();
@@ -862,7 +865,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             if (!dataPanels.Any() || dataPanels.FirstOrDefault().ProjectID != projectID)
             {
                 IEnumerable<PanelBreakerLoad> panelLoads = _panelViewRepository.GetAllWithNoTracking().Where(pnl => pnl.ProjectID == projectID);
-                int designCount = panelLoads.Count();
+                int designCount = ProjectRepository.Panels.Find(pnl => pnl.ProjectID == projectID).Count();
                 IEnumerable<Domain.ProjectCircuit.Panel.Panel> data = ProjectRepository.GetProjectPanels(projectID, designCount);
                 // Panels are ordered by name, and breakers inside each panel by space number and
                 // then name, before loads are attached.
@@ -922,10 +925,8 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
         protected virtual IEnumerable<global::Domain.ProjectCircuit.Panel.Circuit> GetCircuitData(Guid projectId)
         {
-            // The cached data is refreshed when empty or for another project. FirstOrDefault on an
-            // empty cached sequence returns null, so an empty result for the current project will
-            // throw on the ProjectID read.
-            if (_projectCircuitData == null || _projectCircuitData.FirstOrDefault().ProjectID != projectId)
+            // The cached data is refreshed when empty or for another project.
+            if (_projectCircuitData == null || _projectCircuitData.FirstOrDefault()?.ProjectID != projectId)
             {
                 // Only circuits whose design status is one of the success flags (2 or 5) are kept;
                 // circuits without a DesignCircuit are dropped.

@@ -130,10 +130,15 @@ namespace Galvinia.Tests.Collaboration
                 throw new InvalidOperationException("DBTool gave " + result + " for " + catalog);
         }
 
+        // The user of the client installation: one for all the scenario's agents, as a client has (its users'
+        // rows in the private and the sync database have its ID).
+        IUserInformation user;
+
         ClientInstallation Installation(int compatibilityRevision)
         {
             var version = server.GetCompuTraceVersion();
-            return new ClientInstallation(Guid.NewGuid(), UserProvider.Instance.CreateUserForCurrent(),
+            user = user ?? UserProvider.Instance.CreateUserForCurrent();
+            return new ClientInstallation(Guid.NewGuid(), user,
                 new CompuTraceVersion(version.UniqueVersionID, version.VersionName, version.VersionNumbers, version.ReleaseDate, compatibilityRevision, version.CollaborationCompatibilityRevisionDate),
                 DateTime.UtcNow, connection.LocalProjectDatabase);
         }
@@ -142,9 +147,9 @@ namespace Galvinia.Tests.Collaboration
         /// A sync agent of the current user from the agent factory, which makes the connection's sync database
         /// through the database tool (with the connection's SQL login) and enters the user in it.
         /// </summary>
-        SyncAgent Agent()
+        SyncAgent Agent(ClientInstallation installation = null)
         {
-            var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+            installation = installation ?? Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
             var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
             return (SyncAgent)new AgentFactory(installation, installation.UserInformation).CreateSyncAgent(connection, factory, factory.GetNewApplicationDataStore(null, false));
         }
@@ -200,6 +205,56 @@ namespace Galvinia.Tests.Collaboration
         {
             if (!result.IsSuccessful)
                 throw new InvalidOperationException(result.ResponseCode + " " + result.Message);
+        }
+
+        /// <summary>
+        /// The selector's move of a local project to the server (MoveLocalProjectToServerForm: the sync agent's
+        /// CopyLocalProjectToServer, then the local copy's delete), its disconnect (SyncAgent.DeleteProject), then
+        /// its copy back to local (SelectProjectForm.CopyServerProjectToLocal: the server
+        /// project synchronized into the sync database and cloned into the private database); gives the server's
+        /// project names after the move, the local names after it, after the copy back, the sync database's and
+        /// the server's names after the disconnect.
+        /// </summary>
+        public string[][] MoveToServerAndCopyBack(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                string catalog = "CompuTraceLocal" + Guid.NewGuid().ToString("N");
+                CreateDatabase(sqlPort, catalog);
+                var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+                var localFactory = new DataStoreFactory("Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=" + catalog + ";User Id=sa;Password=sa;");
+                var local = (LocalAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(localFactory, localFactory.GetNewApplicationDataStore());
+                var project = new Project(local.ReferenceDataStore, local.CurrentUser)
+                    { ProjectName = name, ProjectNumber = "M-1", Unit = local.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
+                Check(local.SaveNewProject(project));
+
+                var agent = Agent(installation);
+                var item = local.ProjectListItems.Single(p => p.ProjectName == name);
+                Sync(() => agent.CopyLocalProjectToServer(item, true, local));
+                local.DeleteProject(item);
+                local.ReferenceDataStore.SubmitChanges();
+                Check(agent.GetProjectCollaborationSummaries(true, out var summaries));
+                var afterMove = new LocalAgent(local.ProjectDatabase, localFactory, local.CurrentUser).ProjectListItems.Select(p => p.ProjectName).ToArray();
+
+                // The selector's copy to local, with a fresh local agent as it makes one.
+                local = (LocalAgent)new AgentFactory(installation, installation.UserInformation).CreateLocalAgent(localFactory, localFactory.GetNewApplicationDataStore());
+                var original = agent.Projects.Single(p => p.ProjectName == name);
+                // First the disconnect (AttemptDisconnect with nothing changed locally): the sync database's
+                // copy goes, the server keeps the project; the copy then starts from the server's project.
+                agent.LoadNewProjectDataStore(original.ProjectID, string.Empty);
+                agent.DeleteProject(agent.ProjectDataStore.Project);
+                var syncAfterDisconnect = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString).GetNewApplicationDataStore().ProjectList.Select(p => p.ProjectName).ToArray();
+                agent.CollaborationClient.GetProjectCollaborationSummaries(true, out var onServer);
+                Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = original.ProjectID }));
+                agent.LoadNewProjectDataStore(original.ProjectID, string.Empty);
+                var copy = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CloneProject(agent.ProjectDataStore.Project, agent.CurrentUser, agent.ReferenceDataStore);
+                local.ProjectDataStore.Save(copy, local.CurrentUser);
+                var afterCopy = new LocalAgent(local.ProjectDatabase, localFactory, local.CurrentUser).ProjectListItems.Select(p => p.ProjectName).ToArray();
+                return new[] { summaries.Select(s => s.Name).ToArray(), afterMove, afterCopy, syncAfterDisconnect, onServer.Select(s => s.Name).ToArray() };
+            }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
         /// <summary>A client of another compatibility revision starts a synchronization.</summary>
@@ -262,6 +317,22 @@ namespace Galvinia.Tests.Collaboration
             return codes.Concat(summaries.Select(s => s.Name)).ToArray();
         }
 
+        /// <summary>
+        /// The main form's save of a synced server project (SyncAgent.SaveProject) through a connection whose
+        /// service doesn't answer; gives the result's code, the agent's online state and the server tab's project names.
+        /// </summary>
+        public string[] SaveWhileOffline(string address, string name)
+        {
+            var installation = Installation(server.GetCompuTraceVersion().CollaborationCompatibilityRevision);
+            var offline = new ServerConnection(Guid.NewGuid(), "Offline", "Offline", address, server.GetCompuTraceVersion(), server.GetCompuTraceVersion().CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, connection.LocalProjectDatabase);
+            var factory = new DataStoreFactory(connection.LocalProjectDatabase.ConnectionString);
+            var agent = (SyncAgent)new AgentFactory(installation, installation.UserInformation).CreateSyncAgent(offline, factory, factory.GetNewApplicationDataStore(null, false));
+            var result = agent.SaveProject(agent.ProjectListItems.Single(p => p.ProjectName == name));
+            // The server tab's list meanwhile comes from the sync database's projects.
+            agent.GetProjectCollaborationSummaries(true, out var summaries);
+            return new[] { result.ResponseCode.ToString(), agent.IsOnline.ToString() }.Concat(summaries.Select(s => s.Name)).ToArray();
+        }
+
         public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
 
         public void Stop()
@@ -286,7 +357,7 @@ namespace Galvinia.Tests.Collaboration
         }
 
         [Fact]
-        public void WrongServiceAddressIsOfflineAndTheServerTabListsActiveProjects()
+        public void WrongServiceAddressIsOfflineTheServerTabListsActiveProjectsAndASaveReportsOffline()
         {
             scenario.CreateListAndSync("Tank farm", "Terminal");
             var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
@@ -299,6 +370,21 @@ namespace Galvinia.Tests.Collaboration
             Assert.Equal(e_CollaborationResponseCode.ServerOffline.ToString(), result[0]);
             Assert.Equal(e_CollaborationResponseCode.Success.ToString(), result[1]);
             Assert.Contains("Tank farm", result.Skip(2));
+            var offline = scenario.SaveWhileOffline("http://127.0.0.1:" + closed + "/", "Tank farm");
+            Assert.Equal(new[] { e_CollaborationResponseCode.ServerOffline.ToString(), "False" }, offline.Take(2));
+            Assert.Contains("Tank farm", offline.Skip(2));
+        }
+
+        [Fact]
+        public void LocalProjectMovesToTheServerCopiesBackToLocalAndDisconnects()
+        {
+            var result = scenario.MoveToServerAndCopyBack("Boiler house");
+
+            Assert.Contains("Boiler house", result[0]);
+            Assert.DoesNotContain("Boiler house", result[1]);
+            Assert.Contains("Boiler house", result[2]);
+            Assert.DoesNotContain("Boiler house", result[3]);
+            Assert.Contains("Boiler house", result[4]);
         }
 
         [Fact]

@@ -22,7 +22,13 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
-        public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public XtraUserControl()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            // .NET writes an empty bound value (a Tag holding no number) back as null into a reference or Nullable member;
+            // Mono pushes DBNull into the control and writes it back, which such a member refuses.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += (o, a) => { if (a.Value == DBNull.Value) a.Value = null; }; };
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -202,6 +208,20 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
+        /// <summary>Any IEnumerable (a LINQ query too) as DevExpress's takes it: the list box shows a list of its items.
+        /// Unlike WinForms' list box, a null source keeps the DisplayMember (a list box cleared and given its source
+        /// again still shows the member's text).</summary>
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set
+            {
+                var member = DisplayMember;
+                base.DataSource = value is System.Collections.IEnumerable items && !(value is System.Collections.IList) && !(value is IListSource)
+                    ? new System.Collections.ArrayList(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(items))) : value;
+                if (value == null) DisplayMember = member;
+            }
+        }
         /// <summary>The selected item's ValueMember field, or the item itself without a ValueMember (as a bound
         /// reference property takes it).</summary>
         public new object SelectedValue
