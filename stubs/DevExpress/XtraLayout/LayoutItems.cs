@@ -419,13 +419,14 @@ namespace DevExpress.XtraLayout
                 TextBounds = new Rectangle(bounds.X + 6, bounds.Y + 2, Math.Max(0, bounds.Width - 12), Math.Max(0, client.Y - bounds.Y - 4));
         }
 
-        /// <summary>A size on one axis kept within the item's limits; an item that does not grow keeps its designed size.</summary>
+        /// <summary>A size on one axis kept within the item's limits; an item that does not grow keeps its designed size
+        /// (also one the designer laid out above its maximum, as a column's width).</summary>
         static int Fit(BaseLayoutItem item, bool horizontal, int room)
         {
             var (min, max) = item.Constraints(horizontal);
             int design = horizontal ? item.Size.Width : item.Size.Height;
             int size = item.Grows(horizontal) ? room : Math.Min(room, Math.Max(design, min));
-            if (max > 0) size = Math.Min(size, max);
+            if (max > 0) size = Math.Min(size, Math.Max(max, design));
             return Math.Max(0, Math.Min(size, Math.Max(room, min)));
         }
 
