@@ -152,7 +152,7 @@ namespace Galvinia.Tests.BizLib
             OnNode(segment.NodeEnd, OperationType.RemoveStartNode, option);
             segment.NodeStart.OutgoingSegments.Remove(segment);
             var power = m_Connection.Segments.Select(s => s.NodeStart).First(n => n.NodeType.EnumValue == e_NodeType.Power || n.NodeType.EnumValue == e_NodeType.PowerSplice);
-            OnNode(power, power.NodeType.EnumValue == e_NodeType.Power ? OperationType.CreatePowerSegment : OperationType.CreateTSpliceSegment);
+            OnNode(power, power.NodeType.EnumValue == e_NodeType.Power ? OperationType.PowerToPowerSplice : OperationType.PowerSpliceToPowerTSplice);
         }
 
         [Fact]

@@ -195,11 +195,11 @@ namespace Galvinia.Client.Main.SegmentDiagram
             // A plain power node gets a power segment. A power splice gets a tee splice segment.
             if (powerNode.NodeType.EnumValue == Galvinia.Common.Base.e_NodeType.Power)
             {
-                ApplySingleNodeTransformation(OperationType.CreatePowerSegment, NodeTransformationSegmentOption.BothNodes);
+                ApplySingleNodeTransformation(OperationType.PowerToPowerSplice, NodeTransformationSegmentOption.BothNodes);
             }
             else
             {
-                ApplySingleNodeTransformation(OperationType.CreateTSpliceSegment, NodeTransformationSegmentOption.BothNodes);
+                ApplySingleNodeTransformation(OperationType.PowerSpliceToPowerTSplice, NodeTransformationSegmentOption.BothNodes);
             }
 
             // originalSegment is already detached but still carries its properties, which are

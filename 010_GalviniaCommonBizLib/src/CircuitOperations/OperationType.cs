@@ -50,8 +50,6 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         LoopStart = 61,
         InsertDeviceBefore = 62,
         InsertDeviceAfter = 63,
-        CreatePowerSegment = 64,
-        CreateTSpliceSegment = 65,
         SpliceSpliceMove = 71,
         EndEndMove = 72,
         QueueQueueMove = 73,

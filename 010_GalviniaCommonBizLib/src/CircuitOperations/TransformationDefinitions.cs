@@ -169,24 +169,11 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 Connector = new SegmentNodeConnector(TransformationConnectors.InsertTSpliceIntoSegmentConnector),
             },
             // Moving a segment's start to the power node: the segment leaves its place, then the
-            // power node gets a new segment the way its conversions add one.
+            // power node gets a new segment through its own conversion (power to power splice,
+            // power splice to power T-splice).
             new TransformationInfo(OperationType.RemoveStartNode)
             {
                 Connector = new SegmentNodeConnector(TransformationConnectors.RemoveStartNodeConnector),
-            },
-            new TransformationInfo(OperationType.CreatePowerSegment)
-            {
-                ApplicableSelectedNodeType = e_NodeType.Power,
-                NewNodeType1 = e_NodeType.End,
-                Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.PowerSplice
-            },
-            new TransformationInfo(OperationType.CreateTSpliceSegment)
-            {
-                ApplicableSelectedNodeType = e_NodeType.PowerSplice,
-                NewNodeType1 = e_NodeType.End,
-                Connector = new SegmentNodeConnector(TransformationConnectors.OneEndToNodeConnector),
-                NewSelectedNodeType = e_NodeType.PowerTSplice
             }
         }.ToDictionary(ti => ti.OperationType);
         #endregion Helpers
