@@ -534,12 +534,21 @@ namespace SqlServerStandIn
 
         // ---- predicates ----
 
+        /// <summary>A string literal compared with a date column is a date to SQL Server ('2021-03-04T05:06:07.089'): it is written in the text form the column stores.</summary>
+        void Operand(ScalarExpression e, ScalarExpression other)
+        {
+            if (e is StringLiteral l && TypeOf(other) is SqlType t && t.Name.Contains("date") && t.Name != "datetimeoffset"
+                && DateTime.TryParse(l.Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d))
+                A(Str(d.ToString(SqlType.DateFormat, CultureInfo.InvariantCulture)));
+            else Expr(e);
+        }
+
         public void Bool(BooleanExpression b)
         {
             switch (b)
             {
                 case BooleanComparisonExpression c:
-                    Expr(c.FirstExpression);
+                    Operand(c.FirstExpression, c.SecondExpression);
                     switch (c.ComparisonType)
                     {
                         case BooleanComparisonType.Equals: A(" = "); break;
@@ -550,7 +559,7 @@ namespace SqlServerStandIn
                         case BooleanComparisonType.NotEqualToBrackets: case BooleanComparisonType.NotEqualToExclamation: A(" <> "); break;
                         default: throw Unsupported(c);
                     }
-                    Expr(c.SecondExpression);
+                    Operand(c.SecondExpression, c.FirstExpression);
                     break;
                 case BooleanBinaryExpression bb:
                     Bool(bb.FirstExpression); A(bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " AND " : " OR "); Bool(bb.SecondExpression);
