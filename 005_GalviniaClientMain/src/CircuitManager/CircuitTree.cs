@@ -904,7 +904,9 @@ namespace Galvinia.Client.Main.CircuitManager
             this.ModelContext.ClaimCircuit(circuit);
             this.Rebind();
             // Rebinding before changing the active segment makes the segment's node exist in the
-            // rebuilt tree. A circuit with no segments passes null here.
+            // rebuilt tree. A circuit with no segments passes null here. Deselecting first lets the
+            // panels rebind to the claimed circuit when it was already the active one.
+            this.ModelContext.ChangeActiveSegment((Segment)null);
             this.ModelContext.ChangeActiveSegment(circuit.Segments.FirstOrDefault());
         }
 
