@@ -328,7 +328,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
                     // The owner is exposed only through the derived OwnerName and OwnerUserID
                     // properties. A change of owner is therefore re-announced under those two
                     // names so bound views refresh them.
-                    case ExternalLoadCircuit.CustomPropertyMembers.ExternalLoadOwner:
+                    case ExternalLoadCircuit.CustomPropertyMembers.ExternalLoadCircuitOwner:
                         SendPropertyChanged(PropertyMembers.OwnerName);
                         SendPropertyChanged(PropertyMembers.OwnerUserID);
                         break;
