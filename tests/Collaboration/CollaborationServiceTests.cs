@@ -96,7 +96,7 @@ namespace Galvinia.Tests.Collaboration
     }
 
     /// <summary>The server, its database and a synchronizing client, inside the fixture's domain.</summary>
-    public class CollaborationScenario : MarshalByRefObject
+    public partial class CollaborationScenario : MarshalByRefObject
     {
         TcpListener sql;
         int sqlPort;
@@ -342,7 +342,7 @@ namespace Galvinia.Tests.Collaboration
         }
     }
 
-    public class CollaborationServiceTests : IClassFixture<CollaborationFixture>
+    public partial class CollaborationServiceTests : IClassFixture<CollaborationFixture>
     {
         readonly CollaborationScenario scenario;
         public CollaborationServiceTests(CollaborationFixture fixture) { scenario = fixture.Scenario; }
