@@ -79,6 +79,27 @@ namespace Galvinia.Tests.Client
             });
         }
 
+        /// <summary>The circuit menu's Claim Ownership on the active circuit: the panels are told its circuit again (they rebind to the new owner).</summary>
+        [Fact]
+        public void ClaimingTheActiveCircuitFromItsMenuTellsThePanelsItsCircuitAgain()
+        {
+            var context = NewContext();
+            context.CreateCircuit(true);
+            var claimed = context.CreateCircuit(true);
+
+            WithTree(context, (circuitTree, tree, messages) =>
+            {
+                var told = new List<Guid?>();
+                context.CircuitChanged += (s, e) => told.Add(e.EntityID);
+                var claim = (DevExpress.XtraBars.BarButtonItem)Field(circuitTree, "m_bbiClaimOwnership");
+                claim.Tag = tree.GetDataRecordByNode(tree.FindNodeByKeyID(claimed.CircuitID));
+                Call(circuitTree, "m_bbiClaimOwnership_ItemClick", claim, new DevExpress.XtraBars.ItemClickEventArgs(claim, claim.Links.First()));
+
+                Assert.Equal(claimed.CircuitID, told.Last());
+                Assert.Same(claimed, context.Circuit);
+            });
+        }
+
         /// <summary>Renaming in the Name cell: an empty or another circuit's name keeps the node focused with the rule's message.</summary>
         [Fact]
         public void RenamedCircuitKeepsFocusOnAnEmptyOrDuplicateNameWithTheMessage()
