@@ -539,7 +539,7 @@ namespace SqlServerStandIn
             switch (b)
             {
                 case BooleanComparisonExpression c:
-                    Expr(c.FirstExpression);
+                    Compared(c.FirstExpression, c.SecondExpression);
                     switch (c.ComparisonType)
                     {
                         case BooleanComparisonType.Equals: A(" = "); break;
@@ -550,7 +550,7 @@ namespace SqlServerStandIn
                         case BooleanComparisonType.NotEqualToBrackets: case BooleanComparisonType.NotEqualToExclamation: A(" <> "); break;
                         default: throw Unsupported(c);
                     }
-                    Expr(c.SecondExpression);
+                    Compared(c.SecondExpression, c.FirstExpression);
                     break;
                 case BooleanBinaryExpression bb:
                     Bool(bb.FirstExpression); A(bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " AND " : " OR "); Bool(bb.SecondExpression);
@@ -574,6 +574,18 @@ namespace SqlServerStandIn
                     break;
                 default: throw Unsupported(b);
             }
+        }
+
+        /// <summary>
+        /// One side of a comparison: a string compared with a date column is converted to a date, as SQL Server does,
+        /// so it takes the stored text form ('2026-12-13T22:06:04.026' against '2026-12-13 22:06:04.0269640').
+        /// </summary>
+        void Compared(ScalarExpression e, ScalarExpression other)
+        {
+            if (e is StringLiteral l && TypeOf(other) is SqlType t && t.Name.Contains("date") && t.Name != "datetimeoffset" &&
+                DateTime.TryParse(l.Value, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out var d))
+                A(Str(d.ToString(SqlType.DateFormat, CultureInfo.InvariantCulture)));
+            else Expr(e);
         }
 
         // ---- static types (for result metadata and for + on strings) ----

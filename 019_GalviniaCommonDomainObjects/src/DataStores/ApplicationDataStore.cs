@@ -102,8 +102,11 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
         public void SubmitChanges()
         {
-            // The event is raised with three empty type lists and nothing is saved; subscribers
-            // get notified but learn no changed types.
+            // Users added to the list (the agent factory's installation user) are stored under their
+            // IDs. The event is raised with three empty type lists; subscribers learn no changed types.
+            foreach (var user in (_users ?? new List<User>()).Where(u => !_entities.Users.Any(e => e.UserID == u.UserID)).ToList())
+                _entities.Users.Add(Mapper.Map<EFDataAccess.Model.User>(user));
+            _entities.SaveChanges();
             SubmittedChanges.SafeInvoke(this, new SubmittedChangesEventArgs(new List<Type>(), new List<Type>(), new List<Type>()));
         }
 
