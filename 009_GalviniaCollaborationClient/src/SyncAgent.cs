@@ -169,6 +169,8 @@ namespace Galvinia.Collaboration.Client
 					{
 						return ProcessResponse(startResponse);
 					}
+					// A service that answers again ends the offline status the last failed call left.
+					UpdateOnlineStatus(startResponse.ResponseCode);
 					ProjectContainerSync target = null;
 					ProjectCollaborationSummary projectSummaryFromLocal = GetProjectSummaryFromLocal(projectID);
 					ProjectCollaborationSummary projectSummaryFromServer = GetProjectSummaryFromServer(projectID);

@@ -257,6 +257,61 @@ namespace Galvinia.Tests.Collaboration
             finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
+        /// <summary>
+        /// A second installation (another user, its own sync database) opens a project the first made on the
+        /// server (the selector's open: SyncAgent.SaveProject of the list item), adds a circuit as the main form
+        /// does (DomainObjectHeatTraceContext.NewSystemDefaultCircuit) and saves it; gives the server's circuit
+        /// summaries as "name owner" and the owner names of the circuits in the second sync database.
+        /// </summary>
+        public string[] SecondInstallationAddsACircuit(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var other = new UserInformation(Guid.NewGuid(), "jdoe", "Jane Doe", "S-1-5-21-77", Path.GetTempPath(), Path.GetTempPath());
+            try
+            {
+                var first = Agent();
+                var project = new Project(first.ReferenceDataStore, first.CurrentUser)
+                    { ProjectName = name, ProjectNumber = "S-2", Unit = first.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
+                Check(first.SaveNewProject(project));
+                first.LoadProject(project.ProjectID);
+                Sync(() => first.CreateProject(first.DataStore.Project));
+
+                // The client of the other user runs with that user (Program's /user or its installation).
+                UserProvider.Instance.CreateUserFromArguments(other);
+                var version = server.GetCompuTraceVersion();
+                var syncDatabase = new ProjectDatabase(Guid.NewGuid(), "CompuTraceSyncOther", "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=CompuTraceSyncOther;User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
+                var otherConnection = new ServerConnection(Guid.NewGuid(), "Other", "Other", connection.WCFServiceAddress, version, version.CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, syncDatabase);
+                var installation = new ClientInstallation(Guid.NewGuid(), other, version, DateTime.UtcNow, syncDatabase);
+                var factory = new DataStoreFactory(syncDatabase.ConnectionString);
+                var agent = (SyncAgent)new AgentFactory(installation, other).CreateSyncAgent(otherConnection, factory, factory.GetNewApplicationDataStore(null, false));
+                Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = project.ProjectID }));
+                agent.LoadNewProjectDataStore(project.ProjectID, string.Empty);
+                var opened = agent.ProjectDataStore.Project;
+                var circuit = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CreateNewCircuitForProject(opened, agent.CurrentUser);
+                Galvinia.Common.BizLib.EntityProperties.DefaultValues.CircuitDefaults.SetDefaultValues(circuit, agent.ReferenceDataStore);
+                var wire = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CreateNewConnectionForCircuit(circuit);
+                Galvinia.Common.BizLib.EntityProperties.DefaultValues.ConnectionDefaults.SetDefaultValues(wire, agent.ReferenceDataStore);
+                Galvinia.Common.BizLib.EntityProperties.DefaultValues.SegmentDefaults.SetDefaultValues(new Segment
+                {
+                    SegmentID = Guid.NewGuid(), SegmentName = "Segment 1", SegmentOrder = 1, Connection = wire, IsTemperatureSensingSegment = true,
+                    NodeStart = new Node { NodeID = Guid.NewGuid(), NodeType = agent.ReferenceDataStore.NodeTypes.First(t => t.NodeTypeID == (int)Galvinia.Common.Base.e_NodeType.Power) },
+                    NodeEnd = new Node { NodeID = Guid.NewGuid(), NodeType = agent.ReferenceDataStore.NodeTypes.First(t => t.NodeTypeID == (int)Galvinia.Common.Base.e_NodeType.End) }
+                }, agent.ReferenceDataStore);
+                Sync(() => agent.SaveProject(opened));
+
+                first.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var summary);
+                agent.LoadNewProjectDataStore(project.ProjectID, string.Empty);
+                return summary.CircuitCollaborationSummaries.Select(c => c.Name + " " + c.OwnerUserInformation.DisplayName)
+                    .Concat(agent.ProjectDataStore.Project.Circuits.Select(c => c.CircuitOwner.User.DisplayName)).ToArray();
+            }
+            finally
+            {
+                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
         /// <summary>A client of another compatibility revision starts a synchronization.</summary>
         public string StartWithCompatibilityRevision(int revision)
         {
@@ -385,6 +440,12 @@ namespace Galvinia.Tests.Collaboration
             Assert.Contains("Boiler house", result[2]);
             Assert.DoesNotContain("Boiler house", result[3]);
             Assert.Contains("Boiler house", result[4]);
+        }
+
+        [Fact]
+        public void SecondInstallationSyncsTheFirstCircuitItAddsToAServerProject()
+        {
+            Assert.Equal(new[] { "Circuit 1 Jane Doe", "Jane Doe" }, scenario.SecondInstallationAddsACircuit("Compressor station"));
         }
 
         [Fact]
