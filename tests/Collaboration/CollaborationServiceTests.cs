@@ -397,7 +397,7 @@ namespace Galvinia.Tests.Collaboration
         }
     }
 
-    public partial class CollaborationServiceTests : IClassFixture<CollaborationFixture>
+    public class CollaborationServiceTests : IClassFixture<CollaborationFixture>
     {
         readonly CollaborationScenario scenario;
         public CollaborationServiceTests(CollaborationFixture fixture) { scenario = fixture.Scenario; }

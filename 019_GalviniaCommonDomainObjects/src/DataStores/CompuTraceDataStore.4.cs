@@ -96,8 +96,6 @@ namespace Galvinia.Common.DomainObjects.DataStores
             // ImportAndSaveUsers materialises it, before the current user or project touches the
             // context.
             this.ImportAndSaveUsers(users);
-            // The owners below find the users just imported (the reference data read its users once).
-            this._referenceDataStore.UpdateUsers();
 
             var currentUser = UserProvider.Instance.CreateUserForCurrent();
 
