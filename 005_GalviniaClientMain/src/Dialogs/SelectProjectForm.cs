@@ -1107,6 +1107,8 @@ namespace Galvinia.Client.Main.Dialogs
                             LastModified = agent.ProjectListItems?.FirstOrDefault(pli => pli.ProjectID == cs.ID)?.LastModifiedLocal ?? DateTime.MinValue,
                             ProjectOwner = new ProjectOwner
                             {
+                                // The owner column shows the summary's owner.
+                                User = cs.OwnerUserInformation == null ? null : new User { DisplayName = cs.OwnerUserInformation.DisplayName },
                                 ClientRevision = agent.ProjectListItems?.FirstOrDefault(pli => pli.ProjectID == cs.ID)?.ClientRevisionID,
                                 ServerRevision = agent.ProjectListItems?.FirstOrDefault(pli => pli.ProjectID == cs.ID)?.ServerRevisionID,
                                 ServerRevisionDate = agent.ProjectListItems?.FirstOrDefault(pli => pli.ProjectID == cs.ID)?.ServerRevisionDate                                
