@@ -259,8 +259,8 @@ namespace Galvinia.Tests.Collaboration
 
         /// <summary>
         /// A second installation (another user, its own sync database) opens a project the first made on the
-        /// server (the selector's open: SyncAgent.SaveProject of the list item), adds a circuit as the main form
-        /// does (DomainObjectHeatTraceContext.NewSystemDefaultCircuit) and saves it; gives the server's circuit
+        /// server with a circuit (the selector's open: SyncAgent.SaveProject of the list item), claims that circuit
+        /// (the circuit panel's Claim Circuit: ClaimEntity), adds a circuit and saves; gives the server's circuit
         /// summaries as "name owner" and the owner names of the circuits in the second sync database.
         /// </summary>
         public string[] SecondInstallationAddsACircuit(string name)
@@ -276,6 +276,8 @@ namespace Galvinia.Tests.Collaboration
                 Check(first.SaveNewProject(project));
                 first.LoadProject(project.ProjectID);
                 Sync(() => first.CreateProject(first.DataStore.Project));
+                AddCircuit(first.DataStore.Project, first);
+                Sync(() => first.SaveProject(first.DataStore.Project));
 
                 // The client of the other user runs with that user (Program's /user or its installation).
                 UserProvider.Instance.CreateUserFromArguments(other);
@@ -288,16 +290,9 @@ namespace Galvinia.Tests.Collaboration
                 Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = project.ProjectID }));
                 agent.LoadNewProjectDataStore(project.ProjectID, string.Empty);
                 var opened = agent.ProjectDataStore.Project;
-                var circuit = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CreateNewCircuitForProject(opened, agent.CurrentUser);
-                Galvinia.Common.BizLib.EntityProperties.DefaultValues.CircuitDefaults.SetDefaultValues(circuit, agent.ReferenceDataStore);
-                var wire = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CreateNewConnectionForCircuit(circuit);
-                Galvinia.Common.BizLib.EntityProperties.DefaultValues.ConnectionDefaults.SetDefaultValues(wire, agent.ReferenceDataStore);
-                Galvinia.Common.BizLib.EntityProperties.DefaultValues.SegmentDefaults.SetDefaultValues(new Segment
-                {
-                    SegmentID = Guid.NewGuid(), SegmentName = "Segment 1", SegmentOrder = 1, Connection = wire, IsTemperatureSensingSegment = true,
-                    NodeStart = new Node { NodeID = Guid.NewGuid(), NodeType = agent.ReferenceDataStore.NodeTypes.First(t => t.NodeTypeID == (int)Galvinia.Common.Base.e_NodeType.Power) },
-                    NodeEnd = new Node { NodeID = Guid.NewGuid(), NodeType = agent.ReferenceDataStore.NodeTypes.First(t => t.NodeTypeID == (int)Galvinia.Common.Base.e_NodeType.End) }
-                }, agent.ReferenceDataStore);
+                // The other user claims the first user's circuit and adds one of its own.
+                agent.ClaimEntity(opened.Circuits.Single());
+                AddCircuit(opened, agent);
                 Sync(() => agent.SaveProject(opened));
 
                 first.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var summary);
@@ -310,6 +305,21 @@ namespace Galvinia.Tests.Collaboration
                 UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
+        }
+
+        /// <summary>A circuit as the main form's New Circuit makes it (DomainObjectHeatTraceContext.NewSystemDefaultCircuit).</summary>
+        static void AddCircuit(Project project, SyncAgent agent)
+        {
+            var circuit = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CreateNewCircuitForProject(project, agent.CurrentUser);
+            Galvinia.Common.BizLib.EntityProperties.DefaultValues.CircuitDefaults.SetDefaultValues(circuit, agent.ReferenceDataStore);
+            var wire = Galvinia.Common.BizLib.CircuitOperations.CloneProvider.CreateNewConnectionForCircuit(circuit);
+            Galvinia.Common.BizLib.EntityProperties.DefaultValues.ConnectionDefaults.SetDefaultValues(wire, agent.ReferenceDataStore);
+            Galvinia.Common.BizLib.EntityProperties.DefaultValues.SegmentDefaults.SetDefaultValues(new Segment
+            {
+                SegmentID = Guid.NewGuid(), SegmentName = "Segment 1", SegmentOrder = 1, Connection = wire, IsTemperatureSensingSegment = true,
+                NodeStart = new Node { NodeID = Guid.NewGuid(), NodeType = agent.ReferenceDataStore.NodeTypes.First(t => t.NodeTypeID == (int)Galvinia.Common.Base.e_NodeType.Power) },
+                NodeEnd = new Node { NodeID = Guid.NewGuid(), NodeType = agent.ReferenceDataStore.NodeTypes.First(t => t.NodeTypeID == (int)Galvinia.Common.Base.e_NodeType.End) }
+            }, agent.ReferenceDataStore);
         }
 
         /// <summary>A client of another compatibility revision starts a synchronization.</summary>
@@ -443,9 +453,12 @@ namespace Galvinia.Tests.Collaboration
         }
 
         [Fact]
-        public void SecondInstallationSyncsTheFirstCircuitItAddsToAServerProject()
+        public void SecondInstallationClaimsACircuitAndSyncsTheFirstCircuitItAdds()
         {
-            Assert.Equal(new[] { "Circuit 1 Jane Doe", "Jane Doe" }, scenario.SecondInstallationAddsACircuit("Compressor station"));
+            var result = scenario.SecondInstallationAddsACircuit("Compressor station");
+
+            Assert.Equal(new[] { "Circuit 1 Jane Doe", "Circuit 2 Jane Doe" }, result.Take(2).OrderBy(n => n));
+            Assert.Equal(new[] { "Jane Doe", "Jane Doe" }, result.Skip(2));
         }
 
         [Fact]
