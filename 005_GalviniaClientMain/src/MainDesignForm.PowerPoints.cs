@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Galvinia.Common.BizLib.PowerPoints;
 using Galvinia.Common.Controls.Utility;
@@ -34,6 +35,11 @@ namespace Galvinia.Client.Main
             }
 
             this.DomainHeatTraceContext.ProjectDataStore.RefreshCircuits(this.DomainHeatTraceContext.CurrentUser);
+            if (splitCircuits != null)
+            {
+                // The parts are not made through the context, so the spreadsheet gets its rows here.
+                this.m_spreadsheetProject.PopulateAddedCircuits(splitCircuits.ToList());
+            }
         }
     }
 }
