@@ -346,11 +346,10 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                                               => CircuitProperties.CircuitBreakerTypeDataSource(project, DataStoreFactory.DefaultReferenceDataStore.CircuitBreakerTypes),
                                                           ValidatorType.IsNotNull);
 
-                // The control type is required, yet it must be null on power-parallel circuits, so
-                // a power-parallel circuit fails one of these two checks whichever value it holds.
+                // The control type is required on every circuit, power-parallel ones too: design
+                // reads it for each connection.
                 yield return PropertyFactory.ListProperty(c => c.TemperatureControlType, tct => tct.TemperatureControlTypeName, tct => tct.TemperatureControlTypeID,
                                                           ValidatorFactory.MakeCompoundValidator(ValidatorType.IsNotNull,
-                                                                                                 ValidatorFactory.MakeConditionalValidator(c => c.IsPowerParallel, ValidatorType.IsNull),
                                                                                                  (circuit, value, context) =>
                                                                                                  {
                                                                                                      // Control-limited designs are refused only in
