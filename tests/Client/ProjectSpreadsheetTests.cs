@@ -12,6 +12,7 @@ using Galvinia.Collaboration.Client;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.BizLib.PhysicsProvider;
+using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Tests.Database;
@@ -254,6 +255,40 @@ namespace Galvinia.Tests.Client
                 Assert.NotEqual(e_CircuitDesignStatus.CircuitHasBeenDesigned, circuit.DesignStatusEnumValue);
                 Menu(sheet, 1, 0, "designCircuitContextMenuItem");
                 Assert.NotEqual(e_CircuitDesignStatus.NotDesigned, circuit.DesignStatusEnumValue);
+            });
+        }
+
+        /// <summary>Calculate Power Point on a 3000-long circuit whose design fails: answered Yes, the circuit is split into
+        /// parts that design, linked to it, and the spreadsheet shows them as rows.</summary>
+        [Fact]
+        public void CalculatePowerPointSplitsAFailingCircuitIntoRowsThatDesign()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var worksheet = ((WorkbookView)Field(sheet, "m_workbookView")).ActiveWorksheet;
+                Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                var circuit = ((Segment)worksheet.Rows[0].Tag).Circuit;
+                circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+                circuit.Connections.Single().CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
+                circuit.Connections.Single().IsCableFamilyUserSelected = true;
+                circuit.Segments.Single().PipeLength = 3000;
+                context.ChangeActiveSegment(circuit.Segments.Single());     // as the click on its row makes it the active cell
+
+                // The confirmation is answered Yes.
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form)
+                    .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick();
+                timer.Start();
+                try { Menu(sheet, 1, 0, "calculatePowerPointContextMenuItem"); }
+                finally { timer.Dispose(); }
+
+                Assert.False(circuit.HasSuccessfulDesign);
+                var parts = context.ProjectDataStore.Project.ActiveCircuits().Where(c => c.ParentCircuitID == circuit.ID).ToList();
+                Assert.True(parts.Count >= 2, parts.Count.ToString());
+                Assert.All(parts, p => Assert.True(p.HasSuccessfulDesign, p.CircuitName));
+                Assert.Equal(3000, parts.Sum(p => p.Segments.Single().PipeLength));
+                Assert.Equal(parts.OrderBy(p => p.CircuitName), Enumerable.Range(1, parts.Count).Select(r => (worksheet.Rows[r].Tag as Segment)?.Circuit).OrderBy(p => p?.CircuitName));
             });
         }
     }

@@ -197,6 +197,26 @@ namespace Galvinia.Tests.ClientModel
             Assert.Same(first, context.Connection);
         }
 
+        /// <summary>A circuit with a second connection (power-parallel): it keeps its control type, validates, designs and saves.</summary>
+        [Fact]
+        public void CircuitWithTwoConnectionsValidatesDesignsAndSaves()
+        {
+            var context = NewContext();
+            var circuit = context.CreateCircuit(true);
+            context.CreateConnection(circuit.CircuitID);
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            foreach (var connection in circuit.Connections)
+            {
+                connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
+                connection.IsCableFamilyUserSelected = true;
+            }
+
+            Assert.NotNull(circuit.TemperatureControlType);
+            Design(context, circuit);
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit.DesignError.EnumValue.ToString());
+            Assert.True(context.SaveChanges().IsSuccessful);
+        }
+
         /// <summary>Copy circuit, make template circuit, and a new circuit from the template (the tree's template list).</summary>
         [Fact]
         public void CircuitIsCopiedMadeATemplateAndATemplateMakesACircuit()
