@@ -290,7 +290,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 			}
 			// The lookup gets a fresh binding source per popup, narrowed to this row's heat sink.
 			look.Properties.DataSource = bindHeatSinkPipeProperty;
-			bindHeatSinkPipeProperty.DataSource = hspp;
+			bindHeatSinkPipeProperty.DataSource = hspp.ToList();
 		}
 
 		/// <summary>
