@@ -48,7 +48,7 @@ namespace Galvinia.Common.PhysicsProvider
             string sTrace2 = "{0} for heat sink type {1} {2}, per heat sink allowance of {3}";
             // A given heater length is already a cable length, so this path skips the
             // power-to-length conversion that every other calculation type uses.
-            if (eCalculationType == e_HeatSinkCableCalculation.CalculateHeatLoss)
+            if (eCalculationType == e_HeatSinkCableCalculation.SpecifyHeaterLength)
             {
                 double? dHeaterLength = oHeatSinkPipeProperty.HeaterLengthImperial;
                 if (!dHeaterLength.HasValue)
