@@ -11,7 +11,8 @@ namespace Galvinia.Common.PhysicsProvider
     internal class PhysicsStringBuilderTraceListener : TraceListener
     {
         private readonly StringBuilder m_sbOutput;
-        private static string[] s_arrPhysicsCategories = { DebugMessageCategory.DETAIL.ToString(), DebugMessageCategory.AP_DETAIL.ToString() };
+        private static string[] s_arrPhysicsCategories = { DebugMessageCategory.DETAIL.ToString(), DebugMessageCategory.AP_DETAIL.ToString(),
+            DebugMessageCategory.Physics_Invariant.ToString(), DebugMessageCategory.Physics_Parallel.ToString(), DebugMessageCategory.Physics_Series.ToString() };
 
         public PhysicsStringBuilderTraceListener(StringBuilder sbTarget)
         {

@@ -137,11 +137,12 @@ namespace Galvinia.Client.Main.SegmentPanelControls
             // Rebind from then on.
             this.ModelContext.SegmentChanged += this.ProjectContext_SegmentChanged;
             this.ModelContext.CircuitChanged += this.ProjectContext_CircuitChanged;
-            // The calculation detail controls start hidden, and Rebind never changes their
-            // visibility.
-            m_btnCopyCalculationsDetailToClipboard.Visible = false;
-            m_lblCalculationsDetail.Visible = false;
-            m_meCalculationsDetail.Visible = false;
+            // The calculation detail controls show only where the settings enable the design
+            // calculations output, and Rebind never changes their visibility.
+            bool showDetail = Properties.Settings.Default.Circuit_DesignCalculationsDetail_Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            m_btnCopyCalculationsDetailToClipboard.Visible = showDetail;
+            m_lblCalculationsDetail.Visible = showDetail;
+            m_meCalculationsDetail.Visible = showDetail;
             // A change in design status triggers a rebind so the results reflect the latest design
             // run.
             this.ModelContext.CircuitDesignStatusChanged += this.ProjectContext_CircuitDesignStatusChanged;
