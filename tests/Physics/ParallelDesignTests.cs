@@ -102,5 +102,36 @@ namespace Galvinia.Tests.Physics
             Assert.Equal(e_CircuitDesignStatus.Error, output.DesignStatus);
             Assert.Equal(e_ErrorNumber.MaximumProductTemperature, calcs.ErrorNumber);
         }
+        [Fact]
+        public void HeaterLengthHeatSinksAddTheirLengthToTheDesign()
+        {
+            double bare = new EntrancePhysicsProvider().ProcessDesign(OneSegmentCircuit(1000)).CircuitOperatingLoad;
+
+            Circuit circuit = OneSegmentCircuit(1000);
+            Segment segment = circuit.Connections.Single().Segments.Single();
+            var valve = new Galvinia.Common.DomainObjects.DataObjects.HeatSink { PropertyChangeEventsEnabled = false, HeatSinkName = "Gate valve", Unit = circuit.Project.Unit,
+                HeatSinkType = new HeatSinkType { PropertyChangeEventsEnabled = false, HeatSinkTypeID = (int)e_HeatSinkType.Valve },
+                HeatSinkCableCalculation = new HeatSinkCableCalculation { PropertyChangeEventsEnabled = false, HeatSinkCableCalculationID = (int)e_HeatSinkCableCalculation.SpecifyHeaterLength } };
+            var pipeProperty = new HeatSinkPipeProperty { PropertyChangeEventsEnabled = false, HeatSink = valve, PipeSize = 2, HeaterLength = 2.6, MaxRecommendedLength = 20 };
+            new SegmentHeatSink { PropertyChangeEventsEnabled = false, SegmentHeatSinkID = Guid.NewGuid(), HeatSinkPipeProperty = pipeProperty, Quantity = 2, AllocationMultiplier = 1 }.Segment = segment;
+
+            CalculationsOutputDesign output = new EntrancePhysicsProvider().ProcessDesign(circuit);
+
+            // Two valves of 2.6 ft of heater each: 5.2 ft more cable than the bare 100 ft pipe.
+            Assert.Equal(e_CircuitDesignStatus.Valid, output.DesignStatus);
+            Assert.True(output.CircuitOperatingLoad > bare, output.CircuitOperatingLoad + " W is not above " + bare + " W");
+        }
+
+        [Fact]
+        public void TheCalculationDetailListenerTakesThePhysicsTrace()
+        {
+            var detail = new System.Text.StringBuilder();
+            var listener = new PhysicsStringBuilderTraceListener(detail);
+            System.Diagnostics.Trace.Listeners.Add(listener);
+            try { new EntrancePhysicsProvider().ProcessDesign(OneSegmentCircuit(1000)); }
+            finally { System.Diagnostics.Trace.Listeners.Remove(listener); }
+
+            Assert.Contains("Designing connection C1", detail.ToString());
+        }
     }
 }
