@@ -95,5 +95,20 @@ namespace Galvinia.Tests.DomainObjects
             Assert.Equal("HT-101", back.CircuitName);
             Assert.Same(roundTrip, back.Project);
         }
+        [Fact]
+        public void ADrawingTypeChosenInTheGridIsTheKeySaved()
+        {
+            var drawing = new CircuitReferenceDrawing { CircuitReferenceDrawingID = Guid.NewGuid(), Number = "D-101" };
+            var row = new Galvinia.Client.Model.EditableEntities.EditableCircuitReferenceDrawing(drawing);
+
+            row.DerivedCircuitReferenceDrawingType = new CircuitReferenceDrawingType { CircuitReferenceDrawingTypeID = (int)Galvinia.Common.Base.e_CircuitReferenceDrawingType.PID };
+            Assert.Equal(2, Mapper.Map<CircuitReferenceDrawing, EF.CircuitReferenceDrawing>(drawing).CircuitReferenceDrawingTypeID);
+
+            // A user-defined type is kept by its name only.
+            row.DerivedCircuitReferenceDrawingType = new CircuitReferenceDrawingType { CircuitReferenceDrawingTypeID = -1, ReferenceDrawingTypeName = "Isometric" };
+            EF.CircuitReferenceDrawing saved = Mapper.Map<CircuitReferenceDrawing, EF.CircuitReferenceDrawing>(drawing);
+            Assert.Null(saved.CircuitReferenceDrawingTypeID);
+            Assert.Equal("Isometric", saved.UserReferenceDrawingType);
+        }
     }
 }

@@ -324,6 +324,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 {
                     this.SendPropertyChanging();
                     this._CircuitReferenceDrawingType = value;
+                    // The saved key follows the chosen type (none for a user-defined one).
+                    this._circuitReferenceDrawingTypeID = value?.CircuitReferenceDrawingTypeID;
                     this.SendPropertyChanged("CircuitReferenceDrawingType");
                 }
             }
