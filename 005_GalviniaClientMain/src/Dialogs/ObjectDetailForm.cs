@@ -74,6 +74,16 @@ namespace Galvinia.Client.Main.Dialogs
 		}
 
 		/// <summary>
+		/// Save and Cancel go below the derived form's layout, in its bottom right corner.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			m_btnCancel.Location = new System.Drawing.Point(ClientSize.Width - m_btnCancel.Width - 8, ClientSize.Height - m_btnCancel.Height - 8);
+			m_btnSave.Location = new System.Drawing.Point(m_btnCancel.Left - m_btnSave.Width - 6, m_btnCancel.Top);
+			base.OnLoad(e);
+		}
+
+		/// <summary>
 		/// Initialize the units to format the appropriate units for the grid
 		/// associated with this dialog. It is done for each property because
 		/// the user can set unit symbol preferences for each one individually.
