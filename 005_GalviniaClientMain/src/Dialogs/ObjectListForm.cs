@@ -220,6 +220,9 @@ namespace Galvinia.Client.Main.Dialogs
 		{
 			using (new WaitCursor())
 			{
+				// Update the reference data store to reflect the imported entity.
+				this.ReferenceDataStore.ReloadUDEs(null);
+
 				// Reload the items back into the grid
 				m_grid.RefreshDataSource();
 				Rebind();
