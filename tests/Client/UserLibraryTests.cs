@@ -65,5 +65,43 @@ namespace Galvinia.Tests.Client
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
+
+        [Fact]
+        public void PipeTypeImportedFromAnotherProjectIsListed()
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-3", null);
+            var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                DomainObjectHeatTraceContext Open(string name)
+                {
+                    var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = name, Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == 1), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+                    agent.CreateProject(project);
+                    agent.LoadProject(project.ProjectID);
+                    var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+                    context.Initialize();
+                    return context;
+                }
+                var first = Open("Source");
+                var copy = agent.DataStore.Project.GetAvailablePipeTypes(first.ReferenceDataStore).First().CopyUserDefinedEntity(agent.DataStore.Project, agent.CurrentUser, false, false);
+                copy.Name = "Imported pipe";
+                copy.ImportUDE(agent.DataStoreFactory, null);
+
+                var second = Open("Target");
+                using (var form = new PipeTypesForm(second, second.ReferenceDataStore))
+                {
+                    form.Show();
+                    agent.ImportUDE(agent.GetNewPipeTypeListDataStore(null).PipeTypes.Single(p => p.ReferenceName == "Imported pipe"));
+                    // The import list's FormClosed handler, as the Import button joins it.
+                    typeof(ObjectListForm).GetMethod("Import", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    var grid = (CompuTraceGridControl)Find(form, "m_grid");
+                    Assert.Contains(((System.Collections.IList)grid.DataSource).Cast<PipeType>(), p => p.Name == "Imported pipe" && p.UserDefined);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
