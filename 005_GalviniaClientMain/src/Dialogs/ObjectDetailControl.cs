@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Galvinia.Client.Main.CustomControls;
@@ -38,6 +39,14 @@ namespace Galvinia.Client.Main.Dialogs
 
         public bool ValidateAll()
         {
+            // Each bound editor is checked against its entity property's rule (a blank or
+            // duplicate name, a value out of range), which sets or clears its error.
+            foreach (IValidatedEditor editor in Controls.GetChildrenOfType<IValidatedEditor>())
+            {
+                if (editor.Validator == null)
+                    editor.AssignValidator();
+                editor.ValidateData(this);
+            }
             return IsValid;
         }
     }
