@@ -103,5 +103,42 @@ namespace Galvinia.Tests.Client
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
+
+        [Fact]
+        public void BlankFluidNameIsRefusedOnSave()
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-3", null);
+            var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Fluids", ProjectNumber = "F-1", Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == 1), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+                agent.CreateProject(project);
+                agent.LoadProject(project.ProjectID);
+                var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+                context.Initialize();
+                var fluid = agent.DataStore.Project.GetAvailableProcessFluids(context.ReferenceDataStore).First().CopyUserDefinedEntity(agent.DataStore.Project, agent.CurrentUser, false, false);
+                fluid.Name = "Brine";
+                fluid.ImportUDE(agent.DataStoreFactory, null);
+
+                var store = agent.DataStoreFactory.GetNewProcessFluidDataStore(fluid.Key);
+                using (var form = new ProcessFluidDetailForm(fluid.Key, context, store))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+                {
+                    // Closes any message the save shows.
+                    timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) f.Close(); };
+                    timer.Start();
+                    form.Show();
+                    ((ProcessFluid)store.ActiveEntity).ProcessFluidName = "";
+                    ((IButtonControl)Find(form, "m_btnSave")).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(form.Visible);
+                }
+                Assert.Equal("Brine", agent.DataStoreFactory.GetNewProcessFluidDataStore(fluid.Key).ActiveEntity.Name);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
