@@ -3976,22 +3976,22 @@ SET IDENTITY_INSERT [dbo].[PanelControllerType] OFF
 GO
 
 INSERT INTO [dbo].[PipeType] ([PipeTypeID], [PipeTypeName], [UserDefined], [Description], [Density], [SpecificHeat], [MaxTemp], [ThermalConductivity], [LastModified], [DisplayName], [ParentPipeTypeID], [Promoted], [ProjectID], [UnitID])
-VALUES ('1B5DF1B4-7CA3-5D18-8AA8-FA8719320FB6', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 1),
-       ('1B2BCEB4-DD46-5832-9B03-150D0A1BD55D', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 1500, 9.4, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 1),
-       ('7D289114-D4C9-51CD-AEC1-46988B4DAFEC', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 140, 0.11, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 1),
-       ('4082CFAA-7B48-53C8-833A-04382E75C07E', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 3),
-       ('AFABB875-7D02-5D90-85B8-47BD834F9C5F', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 538, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 4),
-       ('4CAE7709-8D0B-5FDF-B3A0-51E178008424', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 816, 9.4, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 4),
-       ('8533ABFC-4CC9-5637-968A-0A8B94811BB4', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 60, 0.11, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 4),
-       ('0044CBB1-44EC-5898-B53B-FC089E628237', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 538, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 6),
-       ('36D54589-F622-50A5-9D9E-A61D386FA0EA', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 1000, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 7),
-       ('E046C2EB-0E47-59EB-8305-A5EE18582806', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 1500, 1.355769, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 7),
-       ('6C4EEB76-2124-5200-8BAC-D8B472393909', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 140, 0.015865, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 7),
-       ('295A8BA7-29E1-5B72-A606-6000136A8D6A', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 1000, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 9),
-       ('C06A55A2-AB80-5074-8682-8F32E24B4C22', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 538, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 10),
-       ('6E7AB695-9B93-510C-AE03-76407DA554FA', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 816, 1.355769, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 10),
-       ('3C207A5D-20CC-5888-94C0-27065ECCF8B1', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 60, 0.015865, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 10),
-       ('7D67D097-7444-5C81-847F-C37601AF4215', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 538, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 12)
+VALUES ('1B5DF1B4-7CA3-5D18-8AA8-FA8719320FB6', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 1000, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 1),
+       ('1B2BCEB4-DD46-5832-9B03-150D0A1BD55D', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 1500, 112.8, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 1),
+       ('7D289114-D4C9-51CD-AEC1-46988B4DAFEC', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 140, 1.32, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 1),
+       ('4082CFAA-7B48-53C8-833A-04382E75C07E', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 1000, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 3),
+       ('AFABB875-7D02-5D90-85B8-47BD834F9C5F', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 538, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 4),
+       ('4CAE7709-8D0B-5FDF-B3A0-51E178008424', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 816, 112.8, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 4),
+       ('8533ABFC-4CC9-5637-968A-0A8B94811BB4', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 60, 1.32, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 4),
+       ('0044CBB1-44EC-5898-B53B-FC089E628237', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 538, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 6),
+       ('36D54589-F622-50A5-9D9E-A61D386FA0EA', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 1000, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 7),
+       ('E046C2EB-0E47-59EB-8305-A5EE18582806', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 1500, 16.269231, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 7),
+       ('6C4EEB76-2124-5200-8BAC-D8B472393909', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 140, 0.190385, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 7),
+       ('295A8BA7-29E1-5B72-A606-6000136A8D6A', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 1000, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 9),
+       ('C06A55A2-AB80-5074-8682-8F32E24B4C22', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 538, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 10),
+       ('6E7AB695-9B93-510C-AE03-76407DA554FA', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 816, 16.269231, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 10),
+       ('3C207A5D-20CC-5888-94C0-27065ECCF8B1', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 60, 0.190385, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 10),
+       ('7D67D097-7444-5C81-847F-C37601AF4215', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 538, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 12)
 GO
 
 INSERT INTO [dbo].[PipeSize] ([PipeSizeID], [PipeTypeID], [NominalDiameter], [ActualInnerDiameter], [ActualOuterDiameter])

@@ -221,7 +221,10 @@ namespace Galvinia.Common.PhysicsProvider
 				qOut = -4.2249805E-11 * Math.Pow(dTempToUse, 5.0) + 5.9747108E-09 * Math.Pow(dTempToUse, 4.0) + 4.107115E-07 * Math.Pow(dTempToUse, 3.0) + 1.0614193E-05 * Math.Pow(dTempToUse, 2.0) - 0.10099555 * dTempToUse + 16.951693;
 			}
 			// Supplies within 0.1 V of 120 or 240 use the curve directly; anything else goes
-			// through the voltage correction with the uncorrected output as input.
+			// through the voltage correction with the uncorrected output as input. The curve is
+			// floored at zero first: the correction, quadratic in output, turns a negative output
+			// above the cable's cut-off temperature into a large positive one.
+			qOut = Math.Max(qOut, 0.0);
 			if (!(dOperatingVoltage > 119.9 && dOperatingVoltage < 120.1)
 				&& !(dOperatingVoltage > 239.9 && dOperatingVoltage < 240.1))
 			{
