@@ -3940,7 +3940,8 @@ INSERT INTO [dbo].[MIQQuickDisconnect] ([MIQQuickDisconnectID], [QuickDisconnect
 VALUES (1, 'NoDisconnect', 'DB_MIQQuickDisconnect_Description_NoDisconnect'),
        (2, 'MaleQuickConnect', 'DB_MIQQuickDisconnect_Description_MaleQuickConnect'),
        (3, 'FemaleQuickConnect', 'DB_MIQQuickDisconnect_Description_FemaleQuickConnect'),
-       (4, 'MaleAndFemaleQuickConnect', 'DB_MIQQuickDisconnect_Description_MaleAndFemaleQuickConnect')
+       (4, 'MaleAndFemaleQuickConnect', 'DB_MIQQuickDisconnect_Description_MaleAndFemaleQuickConnect'),
+       (5, 'Many', 'DB_MIQQuickDisconnect_Description_Many')
 SET IDENTITY_INSERT [dbo].[MIQQuickDisconnect] OFF
 GO
 
@@ -3949,7 +3950,9 @@ INSERT INTO [dbo].[MIQUsageMarking] ([MIQUsageMarkingID], [UsageMarkingType], [U
 VALUES (1, 'General', 'DB_MIQUsageMarking_Description_General'),
        (2, 'WetAndWeatherResistance', 'DB_MIQUsageMarking_Description_WetAndWeatherResistance'),
        (3, 'PotableWater', 'DB_MIQUsageMarking_Description_PotableWater'),
-       (4, 'Pressure', 'DB_MIQUsageMarking_Description_Pressure')
+       (4, 'Pressure', 'DB_MIQUsageMarking_Description_Pressure'),
+       (5, 'ELECTRIC', 'DB_MIQUsageMarking_Description_ELECTRIC'),
+       (6, 'HEATTRACED', 'DB_MIQUsageMarking_Description_HEATTRACED')
 SET IDENTITY_INSERT [dbo].[MIQUsageMarking] OFF
 GO
 
@@ -4381,6 +4384,8 @@ GO
 INSERT INTO [dbo].[SelectableCatalogPart] ([SelectableCatalogPartID], [CustomComponentDisplayName], [ComponentFieldID], [ProjectID], [CatalogPartID], [CatalogNumber], [PartNumber], [Description], [DescriptionShort])
 VALUES ('19945748-5913-5DE8-ADE9-8A22CC3BDA6C', NULL, 1, NULL, 1011, NULL, NULL, NULL, NULL),
        ('B03E43EA-5FAE-5769-A280-7D84491867FF', NULL, 2, NULL, 1014, NULL, NULL, NULL, NULL),
+       ('97F56F3C-075E-5A23-8838-26099BFA2785', NULL, 1, NULL, 485, NULL, NULL, NULL, NULL),
+       ('B1AC0FB3-A90E-566B-A531-5FEB40EA7BA1', NULL, 2, NULL, 123, NULL, NULL, NULL, NULL),
        ('4B5598ED-F905-5DB4-BBAB-BDC65531B31B', NULL, 3, NULL, 1012, NULL, NULL, NULL, NULL),
        ('E1DC6157-BB77-5FE1-9DEC-98AE8F0CAC3B', NULL, 4, NULL, 1013, NULL, NULL, NULL, NULL),
        ('EB75C9CB-1A91-5380-BF6F-5A51D093C81B', NULL, 5, NULL, 1021, NULL, NULL, NULL, NULL),

@@ -55,5 +55,34 @@ namespace Galvinia.Tests.ClientModel
             context.Physics.DesignCircuit(circuit);
             Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
         }
+        /// <summary>Ctrl+D on a series circuit of MIQ cable, tie-wired to 200 ft of the default carbon-steel pipe (metallic), at
+        /// 120 V to maintain 150 °F: the design runs through 010's physics context and the connection gets MIQ heaters and its
+        /// MIQ specification (the cold lead the components pane shows).</summary>
+        [Fact]
+        public void MIQCircuitOnSteelPipeDesignsWithItsSpecification()
+        {
+            var context = NewContext();
+            var circuit = context.CreateCircuit();
+            var connection = circuit.Connections.Single();
+            connection.IsParallelHeater = false;
+            connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "MIQ_2S_300");
+            connection.InstallationMethod = EnumAccessors.GetEntity(e_InstallationMethod.FixingTapeOrBanding, context.ReferenceDataStore);
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            circuit.Voltage = 120;
+            circuit.MaintenanceTemp = 150;
+            circuit.CircuitBreakerSize = 40;
+            var segment = connection.Segments.Single();
+            segment.PipeLength = 200;
+            Assert.True(segment.PipeType.IsMetallic);
+            Assert.True(context.ValidateCircuit(circuit));
+
+            context.Physics.DesignCircuit(circuit);
+
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
+            var heaters = circuit.DesignMIQHeaters.ToList();
+            Assert.NotEmpty(heaters);
+            Assert.All(heaters, h => Assert.True(h.Cable.CableFamily.IsMIQ && h.Length == 200));
+            Assert.NotNull(connection.ConnectionMIQSpecification.MIQColdLeadSize);
+        }
     }
 }
