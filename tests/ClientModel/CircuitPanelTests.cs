@@ -1,9 +1,14 @@
+using System.IO;
 using System.Linq;
+using Galvinia.Client.Model;
+using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.EntityProperties.Definitions;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Tests.Database;
+using OfficeOpenXml;
 using Xunit;
 
 namespace Galvinia.Tests.ClientModel
@@ -55,13 +60,10 @@ namespace Galvinia.Tests.ClientModel
             context.Physics.DesignCircuit(circuit);
             Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
         }
-        /// <summary>Ctrl+D on a series circuit of MIQ cable, tie-wired to 200 ft of the default carbon-steel pipe (metallic), at
-        /// 120 V to maintain 150 °F: the design runs through 010's physics context and the connection gets MIQ heaters and its
-        /// MIQ specification (the cold lead the components pane shows).</summary>
-        [Fact]
-        public void MIQCircuitOnSteelPipeDesignsWithItsSpecification()
+        /// <summary>A series circuit of MIQ cable, tie-wired to 200 ft of the default carbon-steel pipe (metallic), at 120 V to
+        /// maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
+        Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context)
         {
-            var context = NewContext();
             var circuit = context.CreateCircuit();
             var connection = circuit.Connections.Single();
             connection.IsParallelHeater = false;
@@ -75,14 +77,44 @@ namespace Galvinia.Tests.ClientModel
             segment.PipeLength = 200;
             Assert.True(segment.PipeType.IsMetallic);
             Assert.True(context.ValidateCircuit(circuit));
-
             context.Physics.DesignCircuit(circuit);
+            return circuit;
+        }
+
+        /// <summary>The MIQ design gives the connection MIQ heaters and its MIQ specification (the cold lead the components
+        /// pane shows).</summary>
+        [Fact]
+        public void MIQCircuitOnSteelPipeDesignsWithItsSpecification()
+        {
+            var circuit = DesignedMIQCircuit(NewContext());
 
             Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
             var heaters = circuit.DesignMIQHeaters.ToList();
             Assert.NotEmpty(heaters);
             Assert.All(heaters, h => Assert.True(h.Cable.CableFamily.IsMIQ && h.Length == 200));
-            Assert.NotNull(connection.ConnectionMIQSpecification.MIQColdLeadSize);
+            Assert.NotNull(circuit.Connections.Single().ConnectionMIQSpecification.MIQColdLeadSize);
+        }
+
+        /// <summary>The tree's Generate MIQ Fab Sheets on the designed circuit: a fabrication sheet per heater with the
+        /// project, circuit, heater length and voltage.</summary>
+        [Fact]
+        public void MIQFabSheetsOfADesignedCircuitHoldItsHeaters()
+        {
+            var context = NewContext();
+            var circuit = DesignedMIQCircuit(context);
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+
+            string written = new MIQReport(circuit, (CompuTraceDataStore)context.ReferenceDataStore).Render(file);
+
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                Assert.Equal(circuit.DesignMIQHeaters.Count(), package.Workbook.Worksheets.Count);
+                var sheet = package.Workbook.Worksheets.First();
+                Assert.Equal("Context project", sheet.Cells["C3"].Text);
+                Assert.Equal(circuit.CircuitName, sheet.Cells["C4"].Text);
+                Assert.Equal("120", sheet.Cells["C8"].Text);
+            }
+            File.Delete(written);
         }
     }
 }
