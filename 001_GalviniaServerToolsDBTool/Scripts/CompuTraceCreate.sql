@@ -3924,9 +3924,9 @@ GO
 
 SET IDENTITY_INSERT [dbo].[MIQColdLeadSize] ON
 INSERT INTO [dbo].[MIQColdLeadSize] ([MIQColdLeadSizeID], [Size], [IsDefault])
-VALUES (1, 20, 1),
-       (2, 30, 0),
-       (3, 40, 0)
+VALUES (1, 14, 1),
+       (2, 12, 0),
+       (3, 10, 0)
 SET IDENTITY_INSERT [dbo].[MIQColdLeadSize] OFF
 GO
 
@@ -4133,9 +4133,9 @@ GO
 
 SET IDENTITY_INSERT [Report].[MIQColdLeadGauge] ON
 INSERT INTO [Report].[MIQColdLeadGauge] ([ID], [Gauge])
-VALUES (1, N'20'),
-       (2, N'30'),
-       (3, N'40')
+VALUES (1, N'14'),
+       (2, N'12'),
+       (3, N'10')
 SET IDENTITY_INSERT [Report].[MIQColdLeadGauge] OFF
 GO
 

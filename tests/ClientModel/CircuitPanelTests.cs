@@ -92,7 +92,8 @@ namespace Galvinia.Tests.ClientModel
             var heaters = circuit.DesignMIQHeaters.ToList();
             Assert.NotEmpty(heaters);
             Assert.All(heaters, h => Assert.True(h.Cable.CableFamily.IsMIQ && h.Length == 200));
-            Assert.NotNull(circuit.Connections.Single().ConnectionMIQSpecification.MIQColdLeadSize);
+            // The smallest cold lead (AWG) rated above the heater sets' currents.
+            Assert.Equal(14, circuit.Connections.Single().ConnectionMIQSpecification.MIQColdLeadSize.Size);
         }
 
         /// <summary>The tree's Generate MIQ Fab Sheets on the designed circuit: a fabrication sheet per heater with the
