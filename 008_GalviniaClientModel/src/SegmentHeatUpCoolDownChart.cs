@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using DevExpress.Utils;
@@ -244,7 +245,8 @@ namespace Galvinia.Client.Model
             // is sized to the point count plus two. This assumes no more than two phase change
             // points per design; more would only make the list grow past its initial capacity.
             var points = new List<SeriesPoint>(Segment.DesignSegment.DesignSegmentHeatUpCoolDownPoints.Count + 2);   // + 2 Makes room for the phase change points
-            foreach (DesignSegmentHeatUpCoolDownPoint p in Segment.DesignSegment.DesignSegmentHeatUpCoolDownPoints)
+            // The points are drawn in time order: a reloaded project holds them in the order they were read.
+            foreach (DesignSegmentHeatUpCoolDownPoint p in Segment.DesignSegment.DesignSegmentHeatUpCoolDownPoints.OrderBy(x => x.Time))
             {
                 // Stored temperatures are imperial and are converted to the project's temperature
                 // units, so the curve matches the Y axis title built from the same unit system.

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using Galvinia.Client.Model;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -49,6 +50,28 @@ namespace Galvinia.Tests.ClientModel
                 Assert.Contains(Enumerable.Range(1, chart.Width - 2).SelectMany(x => Enumerable.Range(1, chart.Height - 2).Select(y => chart.GetPixel(x, y))), p => p.R + p.G + p.B == 0);
             }
             File.Delete(written);
+        }
+
+        /// <summary>A reloaded project holds a segment's points in the order they were read; the chart draws them in time order.</summary>
+        [Fact]
+        public void ChartDrawsThePointsInTimeOrder()
+        {
+            Bitmap Chart(params double[] hours)
+            {
+                var store = BizLibFixture.NewStore();
+                store.Table<ProcessFluid>().Add(new ProcessFluid { ProcessFluidName = "DB_ProcessFluid_Name_Water", Unit = store.Units.Single() });
+                var circuit = BizLibFixture.NewCircuit(store, BizLibFixture.NewProject(store), null);
+                circuit.AnalysisType = new AnalysisType { AnalysisTypeID = (int)e_AnalysisType.HeatUp };
+                circuit.HeatUpInitialTemp = 10;
+                circuit.HeatUpFinalTemp = 40;
+                var segment = circuit.Connections.Single().Segments.Single();
+                segment.DesignSegment = new DesignSegment();
+                foreach (double h in hours) segment.DesignSegment.DesignSegmentHeatUpCoolDownPoints.Add(new DesignSegmentHeatUpCoolDownPoint { Time = h, Temperature = 50 + 30 * h - 4 * h * h });
+                return (Bitmap)new SegmentHeatUpCoolDownChart(segment).RenderImage(300, 130);
+            }
+            Bitmap ordered = Chart(0, 1, 2, 3), shuffled = Chart(2, 0, 3, 1);
+
+            Assert.Equal(0, Enumerable.Range(0, 300 * 130).Count(i => ordered.GetPixel(i % 300, i / 300) != shuffled.GetPixel(i % 300, i / 300)));
         }
     }
 }
