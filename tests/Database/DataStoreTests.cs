@@ -55,6 +55,8 @@ namespace Galvinia.Tests.Database
             Assert.NotEmpty(store.CatalogPartDictionary);
             Assert.NotEmpty(store.DefaultPipeSizeDictionary);
             Assert.NotEmpty(store.DefaultInsulationKValueDictionary);
+            // The heat-up and cool-down reports name the product in the pipe by the fluid's display name.
+            Assert.All(store.DefaultProcessFluidDictionary.Values, fluid => Assert.Equal(fluid.ProcessFluidName, fluid.DisplayName));
         }
 
         [Fact]
