@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +16,7 @@ using Galvinia.Common.BizLib.PhysicsProvider;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Tests.Database;
+using OfficeOpenXml;
 using Xunit;
 
 namespace Galvinia.Tests.Client
@@ -33,8 +36,14 @@ namespace Galvinia.Tests.Client
 
         static void Click(ReportDesigner designer, string button) => Field<Button>(designer, button).PerformClick();
 
+        static void Bar(ReportDesigner designer, string handler) => typeof(ReportDesigner).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { null, null });
+
+        /// <summary>
+        /// A column added and moved to the front is kept in a new template, which brings it back after the grid is
+        /// reset; the export (opened through xdg-open, here one that notes the file) has it first; a deleted template is gone.
+        /// </summary>
         [Fact]
-        public void ColumnAddedAndNewTemplateSavedAreKeptAndDeletedTemplateIsGone()
+        public void ColumnAddedAndMovedIsKeptInATemplateAndLeadsTheExportAndDeletedTemplateIsGone()
         {
             var factory = new DataStoreFactory(connectionString);
             var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-4", null);
@@ -58,11 +67,39 @@ namespace Galvinia.Tests.Client
                     hidden.SelectedItem = hidden.Items.Cast<GridColumn>().Single(c => c.FieldName == "ProjectNumber");
                     Field<Button>(picker, "m_sbAddColumn").PerformClick();
                     Assert.True(ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].Visible);
+                    var selected = Field<ListBox>(picker, "m_lstSelectedColumns");
+                    selected.SelectedItem = selected.Items.Cast<GridColumn>().Single(c => c.FieldName == "ProjectNumber");
+                    Field<Button>(picker, "m_spMoveUp").PerformClick();
 
                     Click(designer, "m_btnCreateNewTemplate");
                     Click(designer, "m_btnSaveTemplate");
                     var saved = Assert.Single(factory.GetNewReportTemplateDataStore(connectionString).ReportTemplates);
                     Assert.False(string.IsNullOrEmpty(saved.TemplateData));
+                    Bar(designer, "barReset_ItemClick");
+                    Assert.False(ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].Visible);
+                    Click(designer, "m_btnLoadTemplate");
+                    Assert.Equal(0, ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].VisibleIndex);
+
+                    string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, opened = Path.Combine(bin, "opened");
+                    File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+                    Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+                    string path = Environment.GetEnvironmentVariable("PATH");
+                    Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                    try { Bar(designer, "barExport_ItemClick"); }
+                    finally { Environment.SetEnvironmentVariable("PATH", path); }
+                    for (int i = 0; i < 50 && !File.Exists(opened); i++) Thread.Sleep(100);
+                    string written = File.ReadAllText(opened).Trim();
+                    // The opener is given the report's backslash path with slashes; without MONO_IOMAP it is one file name.
+                    if (!File.Exists(written)) written = "/" + written.Substring(1).Replace('/', '\\');
+                    Assert.EndsWith("User_Defined_Report.xlsx", written);
+                    using (var package = new ExcelPackage(new FileInfo(written)))
+                    {
+                        var cells = package.Workbook.Worksheets.First().Cells;
+                        var header = cells.Single(c => c.Text.EndsWith("Project Number"));
+                        Assert.Equal("RP-1", cells[header.Start.Row + 1, header.Start.Column].Text);
+                        Assert.EndsWith("Project Name", cells[header.Start.Row, header.Start.Column + 1].Text);
+                    }
+                    File.Delete(written);
 
                     Click(designer, "m_btnDeleteTemplate");
                     Assert.Empty(factory.GetNewReportTemplateDataStore(connectionString).ReportTemplates);

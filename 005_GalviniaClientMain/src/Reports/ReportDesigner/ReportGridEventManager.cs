@@ -143,7 +143,8 @@ namespace Galvinia.Client.Main.Reports.ReportDesigner
                 {
                     typeList.Add((view.DataSource).GetType().ToString());
 
-                    foreach (GridColumn customReportColumn in view.Columns)
+                    // In the order the grid shows them, as the column picker moved them.
+                    foreach (GridColumn customReportColumn in view.VisibleColumns)
                     {
                         if (customReportColumn.Visible)
                         {

@@ -18,7 +18,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
     {
         List<CustomReportColumn> Columns = null;
 
-        public override string DefaultFileName => ExternalMessages.REPORT_Default_Filename_BOMReport;
+        public override string DefaultFileName => ExternalMessages.REPORT_Default_Filename_UserDefinedReport;
         private const int REPORT_HEADER_CELLS_COUNT = 6;
 
         #region Constructor and Render
