@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Main.Reports.ReportDesigner;
 using Galvinia.Client.Model;
@@ -75,6 +77,11 @@ namespace Galvinia.Tests.Client
                     Click(designer, "m_btnSaveTemplate");
                     var saved = Assert.Single(factory.GetNewReportTemplateDataStore(connectionString).ReportTemplates);
                     Assert.False(string.IsNullOrEmpty(saved.TemplateData));
+                    // A second template may not take the first one's name.
+                    var twin = new ValidateRowEventArgs(0, new ReportTemplate { TemplateID = saved.TemplateID + 1, TemplateName = saved.TemplateName });
+                    typeof(ReportDesigner).GetMethod("m_gvReportTemplates_ValidateRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { Field<GridView>(designer, "m_gvReportTemplates"), twin });
+                    Assert.False(twin.Valid);
+                    Assert.StartsWith("Report Template name '" + saved.TemplateName + "' is already in use.", twin.ErrorText);
                     Bar(designer, "barReset_ItemClick");
                     Assert.False(ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].Visible);
                     Click(designer, "m_btnLoadTemplate");

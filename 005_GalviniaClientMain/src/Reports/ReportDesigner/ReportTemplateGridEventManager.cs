@@ -90,7 +90,7 @@ namespace Galvinia.Client.Main.Reports.ReportDesigner
             else if (IsTemplateNameDuplicate(validatingTemplate))
             {
                 bIsValid = false;
-                sErrorMessage = ExternalMessages.UI_Error_ReportTemplateName_Duplicate;
+                sErrorMessage = string.Format(ExternalMessages.UI_Error_ReportTemplateName_Duplicate, validatingTemplate.TemplateName);
             }
             
             // The blank name check runs first, so a blank name reports the blank error even when
