@@ -3924,9 +3924,9 @@ GO
 
 SET IDENTITY_INSERT [dbo].[MIQColdLeadSize] ON
 INSERT INTO [dbo].[MIQColdLeadSize] ([MIQColdLeadSizeID], [Size], [IsDefault])
-VALUES (1, 20, 1),
-       (2, 30, 0),
-       (3, 40, 0)
+VALUES (1, 14, 1),
+       (2, 12, 0),
+       (3, 10, 0)
 SET IDENTITY_INSERT [dbo].[MIQColdLeadSize] OFF
 GO
 
@@ -3940,7 +3940,8 @@ INSERT INTO [dbo].[MIQQuickDisconnect] ([MIQQuickDisconnectID], [QuickDisconnect
 VALUES (1, 'NoDisconnect', 'DB_MIQQuickDisconnect_Description_NoDisconnect'),
        (2, 'MaleQuickConnect', 'DB_MIQQuickDisconnect_Description_MaleQuickConnect'),
        (3, 'FemaleQuickConnect', 'DB_MIQQuickDisconnect_Description_FemaleQuickConnect'),
-       (4, 'MaleAndFemaleQuickConnect', 'DB_MIQQuickDisconnect_Description_MaleAndFemaleQuickConnect')
+       (4, 'MaleAndFemaleQuickConnect', 'DB_MIQQuickDisconnect_Description_MaleAndFemaleQuickConnect'),
+       (5, 'Many', 'DB_MIQQuickDisconnect_Description_Many')
 SET IDENTITY_INSERT [dbo].[MIQQuickDisconnect] OFF
 GO
 
@@ -3949,7 +3950,9 @@ INSERT INTO [dbo].[MIQUsageMarking] ([MIQUsageMarkingID], [UsageMarkingType], [U
 VALUES (1, 'General', 'DB_MIQUsageMarking_Description_General'),
        (2, 'WetAndWeatherResistance', 'DB_MIQUsageMarking_Description_WetAndWeatherResistance'),
        (3, 'PotableWater', 'DB_MIQUsageMarking_Description_PotableWater'),
-       (4, 'Pressure', 'DB_MIQUsageMarking_Description_Pressure')
+       (4, 'Pressure', 'DB_MIQUsageMarking_Description_Pressure'),
+       (5, 'ELECTRIC', 'DB_MIQUsageMarking_Description_ELECTRIC'),
+       (6, 'HEATTRACED', 'DB_MIQUsageMarking_Description_HEATTRACED')
 SET IDENTITY_INSERT [dbo].[MIQUsageMarking] OFF
 GO
 
@@ -3976,22 +3979,22 @@ SET IDENTITY_INSERT [dbo].[PanelControllerType] OFF
 GO
 
 INSERT INTO [dbo].[PipeType] ([PipeTypeID], [PipeTypeName], [UserDefined], [Description], [Density], [SpecificHeat], [MaxTemp], [ThermalConductivity], [LastModified], [DisplayName], [ParentPipeTypeID], [Promoted], [ProjectID], [UnitID])
-VALUES ('1B5DF1B4-7CA3-5D18-8AA8-FA8719320FB6', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 1),
-       ('1B2BCEB4-DD46-5832-9B03-150D0A1BD55D', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 1500, 9.4, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 1),
-       ('7D289114-D4C9-51CD-AEC1-46988B4DAFEC', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 140, 0.11, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 1),
-       ('4082CFAA-7B48-53C8-833A-04382E75C07E', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 1000, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 3),
-       ('AFABB875-7D02-5D90-85B8-47BD834F9C5F', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 538, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 4),
-       ('4CAE7709-8D0B-5FDF-B3A0-51E178008424', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 816, 9.4, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 4),
-       ('8533ABFC-4CC9-5637-968A-0A8B94811BB4', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 60, 0.11, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 4),
-       ('0044CBB1-44EC-5898-B53B-FC089E628237', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 538, 26.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 6),
-       ('36D54589-F622-50A5-9D9E-A61D386FA0EA', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 1000, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 7),
-       ('E046C2EB-0E47-59EB-8305-A5EE18582806', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 1500, 1.355769, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 7),
-       ('6C4EEB76-2124-5200-8BAC-D8B472393909', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 140, 0.015865, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 7),
-       ('295A8BA7-29E1-5B72-A606-6000136A8D6A', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 1000, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 9),
-       ('C06A55A2-AB80-5074-8682-8F32E24B4C22', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 538, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 10),
-       ('6E7AB695-9B93-510C-AE03-76407DA554FA', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 816, 1.355769, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 10),
-       ('3C207A5D-20CC-5888-94C0-27065ECCF8B1', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 60, 0.015865, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 10),
-       ('7D67D097-7444-5C81-847F-C37601AF4215', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 538, 3.75, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 12)
+VALUES ('1B5DF1B4-7CA3-5D18-8AA8-FA8719320FB6', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 1000, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 1),
+       ('1B2BCEB4-DD46-5832-9B03-150D0A1BD55D', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 1500, 112.8, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 1),
+       ('7D289114-D4C9-51CD-AEC1-46988B4DAFEC', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 140, 1.32, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 1),
+       ('4082CFAA-7B48-53C8-833A-04382E75C07E', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 1000, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 3),
+       ('AFABB875-7D02-5D90-85B8-47BD834F9C5F', N'CS-40', 0, N'Carbon steel, schedule 40', 490.0, 0.12, 538, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 4),
+       ('4CAE7709-8D0B-5FDF-B3A0-51E178008424', N'SS-10', 0, N'Stainless steel, schedule 10S', 500.0, 0.12, 816, 112.8, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 4),
+       ('8533ABFC-4CC9-5637-968A-0A8B94811BB4', N'PVC-40', 0, N'PVC, schedule 40', 87.4, 0.25, 60, 1.32, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 4),
+       ('0044CBB1-44EC-5898-B53B-FC089E628237', N'CS-Std-M', 0, N'Carbon steel, standard wall', 490.0, 0.12, 538, 312.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 6),
+       ('36D54589-F622-50A5-9D9E-A61D386FA0EA', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 1000, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 7),
+       ('E046C2EB-0E47-59EB-8305-A5EE18582806', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 1500, 16.269231, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 7),
+       ('6C4EEB76-2124-5200-8BAC-D8B472393909', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 140, 0.190385, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 7),
+       ('295A8BA7-29E1-5B72-A606-6000136A8D6A', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 1000, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 9),
+       ('C06A55A2-AB80-5074-8682-8F32E24B4C22', N'CS-40', 0, N'Carbon steel, schedule 40', 7849.0454, 502.416, 538, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CS40_Imperial', NULL, 0, NULL, 10),
+       ('6E7AB695-9B93-510C-AE03-76407DA554FA', N'SS-10', 0, N'Stainless steel, schedule 10S', 8009.23, 502.416, 816, 16.269231, '2021-01-01T00:00:00', 'DB_PipeType_SS10_Imperial', NULL, 0, NULL, 10),
+       ('3C207A5D-20CC-5888-94C0-27065ECCF8B1', N'PVC-40', 0, N'PVC, schedule 40', 1400.013404, 1046.7, 60, 0.190385, '2021-01-01T00:00:00', 'DB_PipeType_PVC40_Imperial', NULL, 0, NULL, 10),
+       ('7D67D097-7444-5C81-847F-C37601AF4215', N'CS-Std-M', 0, N'Carbon steel, standard wall', 7849.0454, 502.416, 538, 45.0, '2021-01-01T00:00:00', 'DB_PipeType_CSStdM_Metric', NULL, 0, NULL, 12)
 GO
 
 INSERT INTO [dbo].[PipeSize] ([PipeSizeID], [PipeTypeID], [NominalDiameter], [ActualInnerDiameter], [ActualOuterDiameter])
@@ -4106,33 +4109,33 @@ VALUES ('12054F7C-6DA5-5347-9426-DC3BE9E764C6', '1B5DF1B4-7CA3-5D18-8AA8-FA87193
 GO
 
 INSERT INTO [dbo].[ProcessFluid] ([ProcessFluidID], [ProcessFluidName], [Description], [MeltingPoint], [Density], [SpecificHeat], [HeatOfFusion], [HeatOfVaporization], [BoilingPoint], [MaxTemp], [UserDefined], [LastModified], [DisplayName], [ParentProcessFluidID], [Promoted], [ProjectID], [UnitID])
-VALUES ('1DE3D2B6-11E9-5BC1-8CAD-5BFBACADFE18', N'DB_ProcessFluid_Name_Water', NULL, 32, 62.4, 1.0, 144, 970, 212, 212, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('57900465-A481-5040-9633-5CC8FE5791B5', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 246, 112.0, 0.24, 17, 121, 832, 320, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('CFE86AE9-D050-50D0-897C-1839D5F93289', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 60.0, 0.43, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('98F5982A-1F8A-5D36-9B86-99BA113FCE69', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 55.0, 0.45, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('A72ADA13-E96D-590A-B5AD-431312A76157', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 9, 69.6, 0.57, 80, 364, 388, 350, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 1),
-       ('E1F5276C-9508-58EA-815E-C638F2210F08', N'DB_ProcessFluid_Name_Water', NULL, 0, 62.4, 1, 144, 970, 100, 100, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 4),
-       ('A7C0AA2F-9F7B-5B4D-938D-B1512864E5BA', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 118.89, 112, 0.24, 17, 121, 444.44, 160, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 4),
-       ('6D05A634-E4E1-5F3E-B5A3-B62B80F4173C', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 60, 0.43, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 4),
-       ('711D125B-F4B6-5BE7-B899-EB9EF66188A9', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 55, 0.45, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 4),
-       ('A9EFC3F1-3BE1-5E6D-B5D6-7DCAD1251FBA', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, -12.78, 69.6, 0.57, 80, 364, 197.78, 176.67, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 4),
-       ('99D62007-D1FF-5CF2-884F-203AAFCC5B24', N'DB_ProcessFluid_Name_Water', NULL, 32, 999.6, 4186.8, 334944, 2256220, 212, 212, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 7),
-       ('1C8F26B9-6C2D-59E6-BFC1-3E89366B01BF', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 246, 1794.1, 1004.8, 39542, 281446, 832, 320, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 7),
-       ('25D08003-BE34-52DC-B125-0A452AB746EE', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 961.1, 1800.3, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 7),
-       ('32644A6C-16F9-5F3D-93D4-B0A0E223D60C', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 881, 1884.1, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 7),
-       ('A4792026-8BC6-5C1B-8E4E-8438735A7E20', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 9, 1114.9, 2386.5, 186080, 846664, 388, 350, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 7),
-       ('D8B80B44-4CE3-54CF-8619-A63F71220D82', N'DB_ProcessFluid_Name_Water', NULL, 0, 999.6, 4186.8, 334944, 2256220, 100, 100, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 10),
-       ('A0F362CF-E0A6-55B7-802E-4BF8A139D5CB', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 118.89, 1794.1, 1004.8, 39542, 281446, 444.44, 160, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 10),
-       ('A95968AD-0E86-5EB8-A690-C5F2F0BE23A6', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 961.1, 1800.3, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 10),
-       ('1B74BF09-BFA0-5D8F-839C-E9734DCD06F9', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 881, 1884.1, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 10),
-       ('3FF31220-A4C7-5303-A9F4-26AE7BB98239', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, -12.78, 1114.9, 2386.5, 186080, 846664, 197.78, 176.67, 0, '2021-01-01T00:00:00', NULL, NULL, 0, NULL, 10)
+VALUES ('1DE3D2B6-11E9-5BC1-8CAD-5BFBACADFE18', N'DB_ProcessFluid_Name_Water', NULL, 32, 62.4, 1.0, 144, 970, 212, 212, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Water', NULL, 0, NULL, 1),
+       ('57900465-A481-5040-9633-5CC8FE5791B5', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 246, 112.0, 0.24, 17, 121, 832, 320, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 0, NULL, 1),
+       ('CFE86AE9-D050-50D0-897C-1839D5F93289', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 60.0, 0.43, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_6FuelOil', NULL, 0, NULL, 1),
+       ('98F5982A-1F8A-5D36-9B86-99BA113FCE69', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 55.0, 0.45, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, 0, NULL, 1),
+       ('A72ADA13-E96D-590A-B5AD-431312A76157', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 9, 69.6, 0.57, 80, 364, 388, 350, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 0, NULL, 1),
+       ('E1F5276C-9508-58EA-815E-C638F2210F08', N'DB_ProcessFluid_Name_Water', NULL, 0, 62.4, 1, 144, 970, 100, 100, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Water', NULL, 0, NULL, 4),
+       ('A7C0AA2F-9F7B-5B4D-938D-B1512864E5BA', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 118.89, 112, 0.24, 17, 121, 444.44, 160, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 0, NULL, 4),
+       ('6D05A634-E4E1-5F3E-B5A3-B62B80F4173C', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 60, 0.43, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_6FuelOil', NULL, 0, NULL, 4),
+       ('711D125B-F4B6-5BE7-B899-EB9EF66188A9', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 55, 0.45, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, 0, NULL, 4),
+       ('A9EFC3F1-3BE1-5E6D-B5D6-7DCAD1251FBA', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, -12.78, 69.6, 0.57, 80, 364, 197.78, 176.67, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 0, NULL, 4),
+       ('99D62007-D1FF-5CF2-884F-203AAFCC5B24', N'DB_ProcessFluid_Name_Water', NULL, 32, 999.6, 4186.8, 334944, 2256220, 212, 212, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Water', NULL, 0, NULL, 7),
+       ('1C8F26B9-6C2D-59E6-BFC1-3E89366B01BF', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 246, 1794.1, 1004.8, 39542, 281446, 832, 320, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 0, NULL, 7),
+       ('25D08003-BE34-52DC-B125-0A452AB746EE', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 961.1, 1800.3, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_6FuelOil', NULL, 0, NULL, 7),
+       ('32644A6C-16F9-5F3D-93D4-B0A0E223D60C', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 881, 1884.1, NULL, NULL, NULL, 300, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, 0, NULL, 7),
+       ('A4792026-8BC6-5C1B-8E4E-8438735A7E20', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 9, 1114.9, 2386.5, 186080, 846664, 388, 350, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 0, NULL, 7),
+       ('D8B80B44-4CE3-54CF-8619-A63F71220D82', N'DB_ProcessFluid_Name_Water', NULL, 0, 999.6, 4186.8, 334944, 2256220, 100, 100, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Water', NULL, 0, NULL, 10),
+       ('A0F362CF-E0A6-55B7-802E-4BF8A139D5CB', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 118.89, 1794.1, 1004.8, 39542, 281446, 444.44, 160, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_SulfurLiquid', NULL, 0, NULL, 10),
+       ('A95968AD-0E86-5EB8-A690-C5F2F0BE23A6', N'DB_ProcessFluid_Name_6FuelOil', NULL, NULL, 961.1, 1800.3, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_6FuelOil', NULL, 0, NULL, 10),
+       ('1B74BF09-BFA0-5D8F-839C-E9734DCD06F9', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, NULL, 881, 1884.1, NULL, NULL, NULL, 148.89, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_Sae10MotorOil', NULL, 0, NULL, 10),
+       ('3FF31220-A4C7-5303-A9F4-26AE7BB98239', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, -12.78, 1114.9, 2386.5, 186080, 846664, 197.78, 176.67, 0, '2021-01-01T00:00:00', N'DB_ProcessFluid_Name_EthyleneGlycol', NULL, 0, NULL, 10)
 GO
 
 SET IDENTITY_INSERT [Report].[MIQColdLeadGauge] ON
 INSERT INTO [Report].[MIQColdLeadGauge] ([ID], [Gauge])
-VALUES (1, N'20'),
-       (2, N'30'),
-       (3, N'40')
+VALUES (1, N'14'),
+       (2, N'12'),
+       (3, N'10')
 SET IDENTITY_INSERT [Report].[MIQColdLeadGauge] OFF
 GO
 
@@ -4381,6 +4384,8 @@ GO
 INSERT INTO [dbo].[SelectableCatalogPart] ([SelectableCatalogPartID], [CustomComponentDisplayName], [ComponentFieldID], [ProjectID], [CatalogPartID], [CatalogNumber], [PartNumber], [Description], [DescriptionShort])
 VALUES ('19945748-5913-5DE8-ADE9-8A22CC3BDA6C', NULL, 1, NULL, 1011, NULL, NULL, NULL, NULL),
        ('B03E43EA-5FAE-5769-A280-7D84491867FF', NULL, 2, NULL, 1014, NULL, NULL, NULL, NULL),
+       ('97F56F3C-075E-5A23-8838-26099BFA2785', NULL, 1, NULL, 485, NULL, NULL, NULL, NULL),
+       ('B1AC0FB3-A90E-566B-A531-5FEB40EA7BA1', NULL, 2, NULL, 123, NULL, NULL, NULL, NULL),
        ('4B5598ED-F905-5DB4-BBAB-BDC65531B31B', NULL, 3, NULL, 1012, NULL, NULL, NULL, NULL),
        ('E1DC6157-BB77-5FE1-9DEC-98AE8F0CAC3B', NULL, 4, NULL, 1013, NULL, NULL, NULL, NULL),
        ('EB75C9CB-1A91-5380-BF6F-5A51D093C81B', NULL, 5, NULL, 1021, NULL, NULL, NULL, NULL),

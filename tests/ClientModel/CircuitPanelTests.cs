@@ -1,9 +1,14 @@
+using System.IO;
 using System.Linq;
+using Galvinia.Client.Model;
+using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.EntityProperties.Definitions;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
+using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Tests.Database;
+using OfficeOpenXml;
 using Xunit;
 
 namespace Galvinia.Tests.ClientModel
@@ -54,6 +59,63 @@ namespace Galvinia.Tests.ClientModel
             circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
             context.Physics.DesignCircuit(circuit);
             Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
+        }
+        /// <summary>A series circuit of MIQ cable, tie-wired to 200 ft of the default carbon-steel pipe (metallic), at 120 V to
+        /// maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
+        Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context)
+        {
+            var circuit = context.CreateCircuit();
+            var connection = circuit.Connections.Single();
+            connection.IsParallelHeater = false;
+            connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "MIQ_2S_300");
+            connection.InstallationMethod = EnumAccessors.GetEntity(e_InstallationMethod.FixingTapeOrBanding, context.ReferenceDataStore);
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            circuit.Voltage = 120;
+            circuit.MaintenanceTemp = 150;
+            circuit.CircuitBreakerSize = 40;
+            var segment = connection.Segments.Single();
+            segment.PipeLength = 200;
+            Assert.True(segment.PipeType.IsMetallic);
+            Assert.True(context.ValidateCircuit(circuit));
+            context.Physics.DesignCircuit(circuit);
+            return circuit;
+        }
+
+        /// <summary>The MIQ design gives the connection MIQ heaters and its MIQ specification (the cold lead the components
+        /// pane shows).</summary>
+        [Fact]
+        public void MIQCircuitOnSteelPipeDesignsWithItsSpecification()
+        {
+            var circuit = DesignedMIQCircuit(NewContext());
+
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
+            var heaters = circuit.DesignMIQHeaters.ToList();
+            Assert.NotEmpty(heaters);
+            Assert.All(heaters, h => Assert.True(h.Cable.CableFamily.IsMIQ && h.Length == 200));
+            // The smallest cold lead (AWG) rated above the heater sets' currents.
+            Assert.Equal(14, circuit.Connections.Single().ConnectionMIQSpecification.MIQColdLeadSize.Size);
+        }
+
+        /// <summary>The tree's Generate MIQ Fab Sheets on the designed circuit: a fabrication sheet per heater with the
+        /// project, circuit, heater length and voltage.</summary>
+        [Fact]
+        public void MIQFabSheetsOfADesignedCircuitHoldItsHeaters()
+        {
+            var context = NewContext();
+            var circuit = DesignedMIQCircuit(context);
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+
+            string written = new MIQReport(circuit, (CompuTraceDataStore)context.ReferenceDataStore).Render(file);
+
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                Assert.Equal(circuit.DesignMIQHeaters.Count(), package.Workbook.Worksheets.Count);
+                var sheet = package.Workbook.Worksheets.First();
+                Assert.Equal("Context project", sheet.Cells["C3"].Text);
+                Assert.Equal(circuit.CircuitName, sheet.Cells["C4"].Text);
+                Assert.Equal("120", sheet.Cells["C8"].Text);
+            }
+            File.Delete(written);
         }
     }
 }
