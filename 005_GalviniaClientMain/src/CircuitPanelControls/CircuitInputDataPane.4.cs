@@ -203,7 +203,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecCoolDownFinalTemperature.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex17")));
 			this.m_utecCoolDownFinalTemperature.Name = "m_utecCoolDownFinalTemperature";
 			this.m_utecCoolDownFinalTemperature.OverrideUnitSpecification = false;
-			this.m_utecCoolDownFinalTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
+			this.m_utecCoolDownFinalTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Temperature;
 			this.m_utecCoolDownFinalTemperature.ReadOnly = false;
 			this.m_utecCoolDownFinalTemperature.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecCoolDownFinalTemperature.UnitScale = Galvinia.Common.Base.Units.UnitScale.Normal;
@@ -234,7 +234,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecCoolDownInitialTemperature.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex18")));
 			this.m_utecCoolDownInitialTemperature.Name = "m_utecCoolDownInitialTemperature";
 			this.m_utecCoolDownInitialTemperature.OverrideUnitSpecification = false;
-			this.m_utecCoolDownInitialTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
+			this.m_utecCoolDownInitialTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Temperature;
 			this.m_utecCoolDownInitialTemperature.ReadOnly = false;
 			this.m_utecCoolDownInitialTemperature.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecCoolDownInitialTemperature.UnitScale = Galvinia.Common.Base.Units.UnitScale.Normal;
@@ -265,7 +265,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecHeatUpFinalTemperature.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex19")));
 			this.m_utecHeatUpFinalTemperature.Name = "m_utecHeatUpFinalTemperature";
 			this.m_utecHeatUpFinalTemperature.OverrideUnitSpecification = false;
-			this.m_utecHeatUpFinalTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
+			this.m_utecHeatUpFinalTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Temperature;
 			this.m_utecHeatUpFinalTemperature.ReadOnly = false;
 			this.m_utecHeatUpFinalTemperature.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecHeatUpFinalTemperature.UnitScale = Galvinia.Common.Base.Units.UnitScale.Normal;
@@ -296,7 +296,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			this.m_utecHeatUpInitialTemperature.Editor.TabIndex = ((int)(resources.GetObject("resource.TabIndex20")));
 			this.m_utecHeatUpInitialTemperature.Name = "m_utecHeatUpInitialTemperature";
 			this.m_utecHeatUpInitialTemperature.OverrideUnitSpecification = false;
-			this.m_utecHeatUpInitialTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Invariant;
+			this.m_utecHeatUpInitialTemperature.ProjectPreference = Galvinia.Common.Base.Units.ProjectPreferenceCategory.Temperature;
 			this.m_utecHeatUpInitialTemperature.ReadOnly = false;
 			this.m_utecHeatUpInitialTemperature.UnitNumberType = Galvinia.Common.Base.Units.NumberType.DecimalVariable2;
 			this.m_utecHeatUpInitialTemperature.UnitScale = Galvinia.Common.Base.Units.UnitScale.Normal;
