@@ -60,6 +60,25 @@ namespace Galvinia.Tests.ClientModel
             context.Physics.DesignCircuit(circuit);
             Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
         }
+        /// <summary>A designed circuit whose maintenance temperature is changed on the panel is no longer designed, so the
+        /// tree's Design Circuit (enabled while the status is not a successful design) offers it again.</summary>
+        [Fact]
+        public void ChangingAnInputOfADesignedCircuitInvalidatesItsDesign()
+        {
+            var context = NewContext();
+            var circuit = context.CreateCircuit();
+            var connection = circuit.Connections.Single();
+            connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
+            connection.IsCableFamilyUserSelected = true;
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            context.Physics.DesignCircuit(circuit);
+            Assert.True(circuit.HasSuccessfulDesign);
+
+            circuit.MaintenanceTemp = circuit.MaintenanceTemp + 10;
+
+            Assert.Equal(e_CircuitDesignStatus.DesignInvalidated, circuit.DesignStatusEnumValue);
+        }
+
         /// <summary>A series circuit of MIQ cable, tie-wired to 200 ft of the default carbon-steel pipe (metallic), at 120 V to
         /// maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
         Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context)
