@@ -61,7 +61,8 @@ namespace Galvinia.Tests.Collaboration
 </configuration>";
 
         readonly string folder = Path.Combine(Path.GetTempPath(), "collaboration-" + Guid.NewGuid().ToString("N"));
-        readonly AppDomain domain;
+        readonly AppDomain domain, serviceDomain;
+        readonly CollaborationServiceRunner service;
         public readonly CollaborationScenario Scenario;
 
         public CollaborationFixture()
@@ -74,8 +75,14 @@ namespace Galvinia.Tests.Collaboration
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
                 ConfigurationFile = Path.Combine(folder, "collaboration.config")
             });
+            string address = "http://127.0.0.1:" + FreePort() + "/";
+            // The service runs in a domain of its own, as on its server: the sync agent saves to the service
+            // and to the local database at once, and both saves keep ProjectRepository's static status lists.
+            serviceDomain = AppDomain.CreateDomain("CollaborationService", null, domain.SetupInformation);
+            service = (CollaborationServiceRunner)serviceDomain.CreateInstanceAndUnwrap(typeof(CollaborationServiceRunner).Assembly.FullName, typeof(CollaborationServiceRunner).FullName);
+            service.Start(sqlPort, folder, address);
             Scenario = (CollaborationScenario)domain.CreateInstanceAndUnwrap(typeof(CollaborationScenario).Assembly.FullName, typeof(CollaborationScenario).FullName);
-            Scenario.Start(sqlPort, folder, "http://127.0.0.1:" + FreePort() + "/");
+            Scenario.Start(sqlPort, folder, address);
         }
 
         static int FreePort()
@@ -89,8 +96,8 @@ namespace Galvinia.Tests.Collaboration
 
         public void Dispose()
         {
-            Scenario.Stop();
-            AppDomain.Unload(domain);
+            // The domains stay till the test host ends: Mono aborts the host on unloading a domain that ran a service host.
+            service.Stop();
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
     }
@@ -98,10 +105,8 @@ namespace Galvinia.Tests.Collaboration
     /// <summary>The server, its database and a synchronizing client, inside the fixture's domain.</summary>
     public partial class CollaborationScenario : MarshalByRefObject
     {
-        TcpListener sql;
         int sqlPort;
         IMetadataEditor server;
-        CollaborationServiceHost host;
         IServerConnection connection;
 
         public override object InitializeLifetimeService() => null;
@@ -110,20 +115,12 @@ namespace Galvinia.Tests.Collaboration
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             this.sqlPort = sqlPort;
-            sql = SqlServerStandIn.Server.Start(sqlPort, Path.Combine(folder, "sql"));
             server = MetadataItemsFactory.GetServerMetadataEditor(Path.Combine(folder, "serverMetadata.xml"), "Default", address);
-            CreateDatabase(sqlPort, server.GetServerProjectDatabase().DatabaseName);
-            host = new CollaborationServiceHost(server, new Uri(address));
-            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens it, which
-            // the client's connections would then join: the host opens on a thread of its own.
-            var opener = new System.Threading.Thread(host.Open);
-            opener.Start();
-            opener.Join();
             var sync = new ProjectDatabase(Guid.NewGuid(), "CompuTraceSync", "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=CompuTraceSync;User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
             connection = new ServerConnection(Guid.NewGuid(), "Loopback", "Loopback", address, server.GetCompuTraceVersion(), server.GetCompuTraceVersion().CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, sync);
         }
 
-        static void CreateDatabase(int sqlPort, string catalog)
+        internal static void CreateDatabase(int sqlPort, string catalog)
         {
             int result = Galvinia.Server.Tools.DBTool.Program.Main(new[] { "/all", "/environment:local", "/server:127.0.0.1," + sqlPort, "/catalog:" + catalog, "/user:sa", "/password:sa", "/creatingsyncdb" });
             if (result != 0)
@@ -399,6 +396,29 @@ namespace Galvinia.Tests.Collaboration
         }
 
         public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
+
+    }
+
+    /// <summary>The stand-in SQL server, the server's database and the collaboration service on its address.</summary>
+    public class CollaborationServiceRunner : MarshalByRefObject
+    {
+        TcpListener sql;
+        CollaborationServiceHost host;
+
+        public override object InitializeLifetimeService() => null;
+
+        public void Start(int sqlPort, string folder, string address)
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            sql = SqlServerStandIn.Server.Start(sqlPort, Path.Combine(folder, "sql"));
+            var server = MetadataItemsFactory.GetServerMetadataEditor(Path.Combine(folder, "serverMetadata.xml"), "Default", address);
+            CollaborationScenario.CreateDatabase(sqlPort, server.GetServerProjectDatabase().DatabaseName);
+            host = new CollaborationServiceHost(server, new Uri(address));
+            // Mono's ServiceHost.Open leaves a transaction scope on the thread that opens it: the host opens on a thread of its own.
+            var opener = new System.Threading.Thread(host.Open);
+            opener.Start();
+            opener.Join();
+        }
 
         public void Stop()
         {
