@@ -275,13 +275,7 @@ namespace Galvinia.Tests.Client
                 circuit.Segments.Single().PipeLength = 3000;
                 context.ChangeActiveSegment(circuit.Segments.Single());     // as the click on its row makes it the active cell
 
-                // The confirmation is answered Yes.
-                var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form)
-                    .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick();
-                timer.Start();
-                try { Menu(sheet, 1, 0, "calculatePowerPointContextMenuItem"); }
-                finally { timer.Dispose(); }
+                SplitByMenu(form, sheet);
 
                 Assert.False(circuit.HasSuccessfulDesign);
                 var parts = context.ProjectDataStore.Project.ActiveCircuits().Where(c => c.ParentCircuitID == circuit.ID).ToList();
@@ -289,6 +283,45 @@ namespace Galvinia.Tests.Client
                 Assert.All(parts, p => Assert.True(p.HasSuccessfulDesign, p.CircuitName));
                 Assert.Equal(3000, parts.Sum(p => p.Segments.Single().PipeLength));
                 Assert.Equal(parts.OrderBy(p => p.CircuitName), Enumerable.Range(1, parts.Count).Select(r => (worksheet.Rows[r].Tag as Segment)?.Circuit).OrderBy(p => p?.CircuitName));
+            });
+        }
+
+        /// <summary>The confirmation is answered Yes.</summary>
+        static void SplitByMenu(MainDesignForm form, ProjectSpreadsheet sheet)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form)
+                .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick();
+            timer.Start();
+            try { Menu(sheet, 1, 0, "calculatePowerPointContextMenuItem"); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>A second split of the same circuit: its parts take free names instead of the first parts' "-1".. names,
+        /// which the refresh after the split keys the user's circuits by.</summary>
+        [Fact]
+        public void CalculatePowerPointTwiceNamesTheSecondPartsApart()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var worksheet = ((WorkbookView)Field(sheet, "m_workbookView")).ActiveWorksheet;
+                Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                var circuit = ((Segment)worksheet.Rows[0].Tag).Circuit;
+                circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+                circuit.Connections.Single().CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "BSX");
+                circuit.Connections.Single().IsCableFamilyUserSelected = true;
+                circuit.Segments.Single().PipeLength = 3000;
+                context.ChangeActiveSegment(circuit.Segments.Single());
+
+                SplitByMenu(form, sheet);
+                context.ChangeActiveSegment(circuit.Segments.Single());
+                SplitByMenu(form, sheet);
+
+                var parts = context.ProjectDataStore.Project.ActiveCircuits().Where(c => c.ParentCircuitID == circuit.ID).ToList();
+                Assert.Equal(parts.Count, parts.Select(p => p.CircuitName).Distinct().Count());
+                Assert.Contains(parts, p => p.CircuitName == circuit.CircuitName + "-1");
+                Assert.True(parts.Count(p => p.CircuitName.StartsWith(circuit.CircuitName + "-")) * 2 == parts.Count, string.Join(", ", parts.Select(p => p.CircuitName)));
             });
         }
     }

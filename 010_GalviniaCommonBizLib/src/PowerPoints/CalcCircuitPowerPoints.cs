@@ -149,8 +149,11 @@ namespace Galvinia.Common.BizLib.PowerPoints
             for (var i = 0; i < number; i++)
             {
                 var newCircuit = circuit.CloneCircuit(currentUser);
-                // Parts are named with the suffixes "-1" to "-n".
-                newCircuit.CircuitName = circuit.CircuitName + @"-" + (i + 1);
+                // Parts are named with the suffixes "-1" to "-n"; a name another circuit already has
+                // (the parts of an earlier split) leaves the part the free name the clone was given.
+                var partName = circuit.CircuitName + @"-" + (i + 1);
+                if (!circuit.Project.ActiveCircuits(true, null).Any(c => partName.Equals(c.CircuitName, StringComparison.OrdinalIgnoreCase)))
+                    newCircuit.CircuitName = partName;
                 var newSegment = newCircuit.Segments.Single();
                 newSegment.PipeLength = i < number - 1 ?
                                             newLength :
