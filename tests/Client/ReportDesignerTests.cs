@@ -13,6 +13,7 @@ using Galvinia.Client.Main.CustomControls;
 using Galvinia.Client.Main.Reports.ReportDesigner;
 using Galvinia.Client.Model;
 using Galvinia.Collaboration.Client;
+using Galvinia.Common.Base.Metadata;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.BizLib.PhysicsProvider;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -88,16 +89,27 @@ namespace Galvinia.Tests.Client
                     Assert.Equal(0, ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].VisibleIndex);
 
                     string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, opened = Path.Combine(bin, "opened");
+                    // The installation's metadata names the report save directory the export writes into.
+                    string user = Guid.NewGuid().ToString(), local = Guid.NewGuid().ToString(), version = Guid.NewGuid().ToString();
+                    File.WriteAllText(Path.Combine(bin, "clientMetadata.xml"), $@"<Root><ProjectDatabase><Guid>{local}</Guid><DataBaseName>CompuTraceReportDesigner</DataBaseName><ConnectionString>Data Source=unused</ConnectionString><DatabaseType>0</DatabaseType></ProjectDatabase>
+<UserInformation><Guid>{user}</Guid><UserName>designer</UserName><DisplayName>Designer</DisplayName><WindowsUserSecurityIdentifier>S-1-5-21-4</WindowsUserSecurityIdentifier><ReportFileDefaultSaveLocation>{bin}</ReportFileDefaultSaveLocation></UserInformation>
+<CompuTraceVersion><Guid>{version}</Guid><VersionName>CompuTrace 6.1</VersionName><VersionNumbers>6.1.21.14</VersionNumbers><ReleaseDate>2021-07-01T00:00:00</ReleaseDate><CollaborationCompatibilityRevision>14</CollaborationCompatibilityRevision><CollaborationCompatibilityRevisionDate>2018-02-20T00:00:00</CollaborationCompatibilityRevisionDate></CompuTraceVersion>
+<ClientInstallation><Guid>{Guid.NewGuid()}</Guid><UserInformation>{user}</UserInformation><CompuTraceVersion>{version}</CompuTraceVersion><InstallDate>2026-12-13T19:25:23Z</InstallDate><PrivateProjectsDatabase>{local}</PrivateProjectsDatabase></ClientInstallation></Root>");
+                    MetadataLocationProvider.Instance.ClientLocation = Path.Combine(bin, "clientMetadata.xml");
+                    MetadataItemsFactory.SetClientMetadataEditor(null);
                     File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
                     Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
                     string path = Environment.GetEnvironmentVariable("PATH");
                     Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
                     try { Bar(designer, "barExport_ItemClick"); }
-                    finally { Environment.SetEnvironmentVariable("PATH", path); }
+                    finally
+                    {
+                        Environment.SetEnvironmentVariable("PATH", path);
+                        MetadataItemsFactory.SetClientMetadataEditor(null);
+                        MetadataLocationProvider.Instance.ClientLocation = null;
+                    }
                     for (int i = 0; i < 50 && !File.Exists(opened); i++) Thread.Sleep(100);
                     string written = File.ReadAllText(opened).Trim();
-                    // The opener is given the report's backslash path with slashes; without MONO_IOMAP it is one file name.
-                    if (!File.Exists(written)) written = "/" + written.Substring(1).Replace('/', '\\');
                     Assert.EndsWith("User_Defined_Report.xlsx", written);
                     using (var package = new ExcelPackage(new FileInfo(written)))
                     {
