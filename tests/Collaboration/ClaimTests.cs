@@ -1,11 +1,7 @@
 using System;
 using System.IO;
-using System.Linq;
-using Galvinia.Collaboration.Client;
 using Galvinia.Common.Base.Metadata;
-using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.Base.Metadata.MetadataItems;
-using Galvinia.Common.DomainObjects.DataObjects;
 using Xunit;
 
 namespace Galvinia.Tests.Collaboration
@@ -26,22 +22,9 @@ namespace Galvinia.Tests.Collaboration
             try
             {
                 var agent = Agent();
-                var project = new Project(agent.ReferenceDataStore, agent.CurrentUser)
-                    { ProjectName = name, ProjectNumber = "C-1", Unit = agent.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
-                Check(agent.SaveNewProject(project));
-                agent.LoadProject(project.ProjectID);
-                Sync(() => agent.CreateProject(agent.DataStore.Project));
+                var project = CreateServerProject(agent, name, "C-1");
 
-                // The second user's client (Program's /user), with a sync database of its own.
-                UserProvider.Instance.CreateUserFromArguments(second);
-                var version = server.GetCompuTraceVersion();
-                var syncDatabase = new ProjectDatabase(Guid.NewGuid(), "CompuTraceSyncClaim", "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=CompuTraceSyncClaim;User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
-                var secondConnection = new ServerConnection(Guid.NewGuid(), "Claim", "Claim", connection.WCFServiceAddress, version, version.CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, syncDatabase);
-                var factory = new DataStoreFactory(syncDatabase.ConnectionString);
-                var other = (SyncAgent)new AgentFactory(new ClientInstallation(Guid.NewGuid(), second, version, DateTime.UtcNow, syncDatabase), second)
-                    .CreateSyncAgent(secondConnection, factory, factory.GetNewApplicationDataStore(null, false));
-                Sync(() => other.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = project.ProjectID }));
-                other.LoadNewProjectDataStore(project.ProjectID, string.Empty);
+                var other = OpenInOtherInstallation(second, "CompuTraceSyncClaim", project.ProjectID);
                 other.ClaimEntity(other.ProjectDataStore.Project);
                 Sync(() => other.SaveProject(other.ProjectDataStore.Project));
 

@@ -168,14 +168,7 @@ namespace Galvinia.Tests.Collaboration
         string[] CreateListAndSyncInCulture(string name, string customer)
         {
             var agent = Agent();
-            // The new-project wizard has its user pick the units and the date entered.
-            var project = new Project(agent.ReferenceDataStore, agent.CurrentUser)
-                { ProjectName = name, ProjectNumber = "P-" + name.Length, Unit = agent.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
-            Check(agent.SaveNewProject(project));
-            // As the client does, the created project is opened from the database.
-            agent.LoadProject(project.ProjectID);
-            project = agent.DataStore.Project;
-            Sync(() => agent.CreateProject(project));
+            var project = CreateServerProject(agent, name, "P-" + name.Length);
             Check(agent.GetProjectCollaborationSummaries(false, out var summaries));
 
             project.Customer = customer;
@@ -268,24 +261,11 @@ namespace Galvinia.Tests.Collaboration
             try
             {
                 var first = Agent();
-                var project = new Project(first.ReferenceDataStore, first.CurrentUser)
-                    { ProjectName = name, ProjectNumber = "S-2", Unit = first.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
-                Check(first.SaveNewProject(project));
-                first.LoadProject(project.ProjectID);
-                Sync(() => first.CreateProject(first.DataStore.Project));
+                var project = CreateServerProject(first, name, "S-2");
                 AddCircuit(first.DataStore.Project, first);
                 Sync(() => first.SaveProject(first.DataStore.Project));
 
-                // The client of the other user runs with that user (Program's /user or its installation).
-                UserProvider.Instance.CreateUserFromArguments(other);
-                var version = server.GetCompuTraceVersion();
-                var syncDatabase = new ProjectDatabase(Guid.NewGuid(), "CompuTraceSyncOther", "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=CompuTraceSyncOther;User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
-                var otherConnection = new ServerConnection(Guid.NewGuid(), "Other", "Other", connection.WCFServiceAddress, version, version.CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, syncDatabase);
-                var installation = new ClientInstallation(Guid.NewGuid(), other, version, DateTime.UtcNow, syncDatabase);
-                var factory = new DataStoreFactory(syncDatabase.ConnectionString);
-                var agent = (SyncAgent)new AgentFactory(installation, other).CreateSyncAgent(otherConnection, factory, factory.GetNewApplicationDataStore(null, false));
-                Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = project.ProjectID }));
-                agent.LoadNewProjectDataStore(project.ProjectID, string.Empty);
+                var agent = OpenInOtherInstallation(other, "CompuTraceSyncOther", project.ProjectID);
                 var opened = agent.ProjectDataStore.Project;
                 // The other user claims the first user's circuit and adds one of its own.
                 agent.ClaimEntity(opened.Circuits.Single());
@@ -302,6 +282,38 @@ namespace Galvinia.Tests.Collaboration
                 UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
+        }
+
+        /// <summary>
+        /// A project the new-project wizard saves (its user picks the units and the date entered), opened from the
+        /// database as the client does, and created on the server.
+        /// </summary>
+        static Project CreateServerProject(SyncAgent agent, string name, string number)
+        {
+            var project = new Project(agent.ReferenceDataStore, agent.CurrentUser)
+                { ProjectName = name, ProjectNumber = number, Unit = agent.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
+            Check(agent.SaveNewProject(project));
+            agent.LoadProject(project.ProjectID);
+            Sync(() => agent.CreateProject(agent.DataStore.Project));
+            return agent.DataStore.Project;
+        }
+
+        /// <summary>
+        /// The client of another user (Program's /user) in an installation with a sync database of its own,
+        /// which opens a server project (the selector's open: SyncAgent.SaveProject of the list item).
+        /// </summary>
+        SyncAgent OpenInOtherInstallation(UserInformation user, string syncDatabaseName, Guid projectID)
+        {
+            UserProvider.Instance.CreateUserFromArguments(user);
+            var version = server.GetCompuTraceVersion();
+            var syncDatabase = new ProjectDatabase(Guid.NewGuid(), syncDatabaseName, "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=" + syncDatabaseName + ";User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
+            var otherConnection = new ServerConnection(Guid.NewGuid(), syncDatabaseName, syncDatabaseName, connection.WCFServiceAddress, version, version.CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, syncDatabase);
+            var factory = new DataStoreFactory(syncDatabase.ConnectionString);
+            var agent = (SyncAgent)new AgentFactory(new ClientInstallation(Guid.NewGuid(), user, version, DateTime.UtcNow, syncDatabase), user)
+                .CreateSyncAgent(otherConnection, factory, factory.GetNewApplicationDataStore(null, false));
+            Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = projectID }));
+            agent.LoadNewProjectDataStore(projectID, string.Empty);
+            return agent;
         }
 
         /// <summary>A circuit as the main form's New Circuit makes it (DomainObjectHeatTraceContext.NewSystemDefaultCircuit).</summary>
