@@ -30,6 +30,17 @@ namespace Galvinia.Tests.Client
         static Control Find(Control parent, string name)
             => parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
 
+        /// <summary>A new imperial project (the stored unit 1), opened as the main form opens it.</summary>
+        static DomainObjectHeatTraceContext OpenNewProject(IAgent agent, string name)
+        {
+            var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = name, Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == 1), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+            agent.CreateProject(project);
+            agent.LoadProject(project.ProjectID);
+            var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+            context.Initialize();
+            return context;
+        }
+
         [Fact]
         public void CopiedHeatSinkIsListedAndSaved()
         {
@@ -76,21 +87,12 @@ namespace Galvinia.Tests.Client
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
-                DomainObjectHeatTraceContext Open(string name)
-                {
-                    var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = name, Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == 1), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
-                    agent.CreateProject(project);
-                    agent.LoadProject(project.ProjectID);
-                    var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
-                    context.Initialize();
-                    return context;
-                }
-                var first = Open("Source");
+                var first = OpenNewProject(agent, "Source");
                 var copy = agent.DataStore.Project.GetAvailablePipeTypes(first.ReferenceDataStore).First().CopyUserDefinedEntity(agent.DataStore.Project, agent.CurrentUser, false, false);
                 copy.Name = "Imported pipe";
                 copy.ImportUDE(agent.DataStoreFactory, null);
 
-                var second = Open("Target");
+                var second = OpenNewProject(agent, "Target");
                 using (var form = new PipeTypesForm(second, second.ReferenceDataStore))
                 {
                     form.Show();
@@ -114,11 +116,7 @@ namespace Galvinia.Tests.Client
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
-                var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Fluids", ProjectNumber = "F-1", Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == 1), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
-                agent.CreateProject(project);
-                agent.LoadProject(project.ProjectID);
-                var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
-                context.Initialize();
+                var context = OpenNewProject(agent, "Fluids");
                 var fluid = agent.DataStore.Project.GetAvailableProcessFluids(context.ReferenceDataStore).First().CopyUserDefinedEntity(agent.DataStore.Project, agent.CurrentUser, false, false);
                 fluid.Name = "Brine";
                 fluid.ImportUDE(agent.DataStoreFactory, null);
