@@ -296,10 +296,14 @@ namespace Galvinia.Collaboration.Client
 			}
 			else
 			{
-				list.AddRange(project.GetEntityOwners());
+				// The panel form saves panels and their owners to the database apart from this project, so
+				// their owners come from the local summary below, as the panels from the database.
+				list.AddRange(project.GetEntityOwners().Where((EntityOwner o) => !project.Panels.Any((Panel p) => p.PanelID == o.ID)));
 			}
 			XMLImporter importer = new XMLImporter(DataStore, null);
-			IProjectContainer projectContainer = importer.ExportToProjectContainer();
+			// The panel form saves panels to the database apart from the loaded project, so they are read
+			// from there, as for the main form's XML export.
+			IProjectContainer projectContainer = importer.ExportToProjectContainer(DataStore.GetPanelsByProjectID(id));
 			if (local != null)
 			{
 				list.AddRange(from o0 in local.Owners

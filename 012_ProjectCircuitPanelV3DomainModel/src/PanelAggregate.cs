@@ -740,6 +740,8 @@ namespace ProjectCircuitPanel.V3.DomainModel
                 // attached.
                 if (repoPanel.PanelOwner == null) repoPanel.PanelOwner = new global::Domain.ProjectCircuit.Panel.PanelOwner { PanelID = panelId, ClientRevision = System.Guid.NewGuid() };
                 repoPanel.PanelOwner.User = repoOwner;
+                // A claim takes a new client revision, as the agent's ClaimEntity, so a sync sends it.
+                repoPanel.PanelOwner.ClientRevision = System.Guid.NewGuid();
                 ((IUIPanel)panel).OwnerName = repoOwner.DisplayName;
                 panel.PanelOwnerUserSID = repoOwner.WindowsUserSecurityIdentifier;
                 try
@@ -801,6 +803,8 @@ namespace ProjectCircuitPanel.V3.DomainModel
                 {
                     UserID = owner.UserID,
                     PanelID = newPanel.PanelID,
+                    // As an owner made on a claim: a sync reads a panel without a client revision as changed on both sides.
+                    ClientRevision = Guid.NewGuid(),
                 };
                 global::Domain.ProjectCircuit.Panel.Panel repoPanel = new global::Domain.ProjectCircuit.Panel.Panel
                 {
