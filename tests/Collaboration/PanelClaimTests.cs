@@ -25,8 +25,9 @@ namespace Galvinia.Tests.Collaboration
         /// The first user adds a panel in the panel form (Ctrl+B: its model saves to the sync database) and saves
         /// the project (SyncAgent.SaveProject of the loaded project); a second user of another installation opens
         /// the project, claims the panel in the panel form (PanelPresenter.ClaimOwnership) and saves; the first
-        /// reopens and saves. Gives the panels the server got from the first, the server's panel owners after the
-        /// claim and the panel's owner in the first user's reopened project.
+        /// reopens and saves the project, claims the panel back and saves. Gives the panels the server got from the
+        /// first, the server's panel owners after the claim, the panel's owner the first user's panel form then
+        /// lists, the server's panel owners after the claim back and the first user's name.
         /// </summary>
         public string[] PanelClaimedBySecondUser(string name)
         {
@@ -52,14 +53,22 @@ namespace Galvinia.Tests.Collaboration
                 Sync(() => other.SaveProject(other.DataStore.Project));
                 first.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var summary);
 
+                // The first user reopens and saves the project, then claims the panel back in the panel form.
                 first.LoadNewProjectDataStore(project.ProjectID, string.Empty);
                 Sync(() => first.SaveProject(first.DataStore.Project));
-                first.LoadNewProjectDataStore(project.ProjectID, string.Empty);
+                model = PanelModel(first, project.ProjectID);
+                model.Panels = model.GetProjectPanelsById(project.ProjectID);
+                string reopened = string.Join(",", model.Panels.Select(p => p.PanelName + " " + ((ProjectCircuitPanel.V3.DomainModel.Interface.IUIPanel)p).OwnerName));
+                model.ChangeOwnershipToCurrentUser(model.Panels.Single());
+                Sync(() => first.SaveProject(first.DataStore.Project));
+                first.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var claimedBack);
                 return new[]
                 {
                     string.Join(",", full.ProjectContainer.Project.Panels.Select(p => p.Name)),
                     string.Join(",", summary.PanelCollaborationSummaries.Select(p => p.Name + " " + p.OwnerUserInformation.DisplayName)),
-                    string.Join(",", first.DataStore.Project.Panels.Select(p => p.PanelName + " " + p.PanelOwner.User.DisplayName))
+                    reopened,
+                    string.Join(",", claimedBack.PanelCollaborationSummaries.Select(p => p.Name + " " + p.OwnerUserInformation.DisplayName)),
+                    first.CurrentUser.DisplayName
                 };
             }
             finally
@@ -81,7 +90,7 @@ namespace Galvinia.Tests.Collaboration
         {
             var result = scenario.PanelClaimedBySecondUser("Panel yard");
 
-            Assert.Equal(new[] { "PNL-1", "PNL-1 Panelist", "PNL-1 Panelist" }, result);
+            Assert.Equal(new[] { "PNL-1", "PNL-1 Panelist", "PNL-1 Panelist", "PNL-1 " + result[4] }, result.Take(4));
         }
     }
 }

@@ -774,6 +774,8 @@ namespace Galvinia.Client.Main.PanelBreakerControls
             PanelTreeRecord record = e.Link.Item.Tag as PanelTreeRecord;
 
             Presenter.ClaimOwnership(record);
+            // The presenter lists the panels anew after a claim; the tree takes that list, so its menu follows the new owner.
+            bsrcPanelPresenter.DataSource = Presenter.PanelTreeRecords;
         }
 
         #endregion

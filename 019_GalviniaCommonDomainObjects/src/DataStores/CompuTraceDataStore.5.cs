@@ -25,7 +25,8 @@ namespace Galvinia.Common.DomainObjects.DataStores
                 .Where(e => e.Circuit.ProjectID == projectID).ToList().Select(e => e.ToEntityOwner()).ToList();
             List<EntityOwner> externalCircuits = _entities.ExternalLoadCircuitOwners.Include("User")
                 .Where(e => e.ExternalLoadCircuit.ProjectID == projectID).ToList().Select(e => e.ToEntityOwner()).ToList();
-            List<EntityOwner> panels = _entities.PanelOwners.Include("User")
+            // Read past this context's cache: the panel form saves panel owners through a context of its own.
+            List<EntityOwner> panels = _entities.PanelOwners.AsNoTracking().Include("User")
                 .Where(e => e.Panel.ProjectID == projectID).ToList().Select(e => e.ToEntityOwner()).ToList();
             List<EntityOwner> insulationTypes = _entities.InsulationTypeOwners.Include("User")
                 .Where(e => e.InsulationType.ProjectID == projectID).ToList().Select(e => e.ToEntityOwner()).ToList();
