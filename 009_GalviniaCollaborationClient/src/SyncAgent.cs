@@ -289,6 +289,7 @@ namespace Galvinia.Collaboration.Client
 		private ProjectContainerSync GetProjectFromLocal(Guid id, Project project, ProjectCollaborationSummary local)
 		{
 			List<EntityOwner> list = new List<EntityOwner>();
+			Project panelsProject = null;
 			if (project == null)
 			{
 				DataStore.LoadProject(id);
@@ -296,14 +297,14 @@ namespace Galvinia.Collaboration.Client
 			}
 			else
 			{
-				// The panel form saves panels and their owners to the database apart from this project, so
-				// their owners come from the local summary below, as the panels from the database.
+				// The panel form saves panels and their owners to the database apart from the loaded project,
+				// so the panels are read from there, as for the main form's XML export, and their owners come
+				// from the local summary below.
 				list.AddRange(project.GetEntityOwners().Where((EntityOwner o) => !project.Panels.Any((Panel p) => p.PanelID == o.ID)));
+				panelsProject = DataStore.GetPanelsByProjectID(id);
 			}
 			XMLImporter importer = new XMLImporter(DataStore, null);
-			// The panel form saves panels to the database apart from the loaded project, so they are read
-			// from there, as for the main form's XML export.
-			IProjectContainer projectContainer = importer.ExportToProjectContainer(DataStore.GetPanelsByProjectID(id));
+			IProjectContainer projectContainer = importer.ExportToProjectContainer(panelsProject);
 			if (local != null)
 			{
 				list.AddRange(from o0 in local.Owners
