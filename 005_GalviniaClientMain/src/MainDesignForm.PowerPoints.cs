@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Galvinia.Common.BizLib.BillOfMaterials;
 using Galvinia.Common.BizLib.PowerPoints;
 using Galvinia.Common.Controls.Utility;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -25,7 +26,15 @@ namespace Galvinia.Client.Main
             this.SafeUseWaitCursor(() => splitCircuits = circuit.GetPowerPointSplitCircuit(
                 this.ReferenceDataStore,
                 this.DomainProjectContext.CurrentUser,
-                c => this.DomainHeatTraceContext.Physics.DesignCircuit(c),
+                c =>
+                {
+                    // Each designed circuit gets its bill of materials, as DesignCircuit gives it.
+                    this.DomainHeatTraceContext.Physics.DesignCircuit(c);
+                    if (c.HasSuccessfulDesign && c.VerifyHasCompleteDesign())
+                    {
+                        new BOM(this.ReferenceDataStore, this.ProjectDataStore, this.DomainProjectContext.CurrentUser).GenerateBillOfMaterialsToDatabase(c);
+                    }
+                },
                 c => this.DomainHeatTraceContext.DeleteCircuit(c)));
 
             // Null also when the circuit designs whole: then there is nothing to split.

@@ -259,7 +259,7 @@ namespace Galvinia.Tests.Client
         }
 
         /// <summary>Calculate Power Point on a 3000-long circuit whose design fails: answered Yes, the circuit is split into
-        /// parts that design, linked to it, and the spreadsheet shows them as rows.</summary>
+        /// parts that design, each with its bill of materials, linked to it, and the spreadsheet shows them as rows.</summary>
         [Fact]
         public void CalculatePowerPointSplitsAFailingCircuitIntoRowsThatDesign()
         {
@@ -281,6 +281,7 @@ namespace Galvinia.Tests.Client
                 var parts = context.ProjectDataStore.Project.ActiveCircuits().Where(c => c.ParentCircuitID == circuit.ID).ToList();
                 Assert.True(parts.Count >= 2, parts.Count.ToString());
                 Assert.All(parts, p => Assert.True(p.HasSuccessfulDesign, p.CircuitName));
+                Assert.All(parts, p => Assert.Contains(p.Segments.Single().BillOfMaterialsEntries, e => e.CablePartID != null));
                 Assert.Equal(3000, parts.Sum(p => p.Segments.Single().PipeLength));
                 Assert.Equal(parts.OrderBy(p => p.CircuitName), Enumerable.Range(1, parts.Count).Select(r => (worksheet.Rows[r].Tag as Segment)?.Circuit).OrderBy(p => p?.CircuitName));
             });
