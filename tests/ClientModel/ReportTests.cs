@@ -5,6 +5,7 @@ using System.Linq;
 using Galvinia.Client.Model.Reports;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
+using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Tests.BizLib;
 using OfficeOpenXml;
@@ -97,6 +98,19 @@ namespace Galvinia.Tests.ClientModel
 
             Assert.True(texts.Any(t => t.StartsWith("HT-101")) && texts.Any(t => t.StartsWith("HT-102")), report);
             Assert.DoesNotContain(texts, t => t.StartsWith("failed: "));
+        }
+
+        /// <summary>The circuit line list of a project with an external load (Ctrl+E, New Circuit): the load's row follows the circuits'.</summary>
+        [Fact]
+        public void CircuitLineListListsTheExternalLoadAfterTheCircuits()
+        {
+            var store = BizLibFixture.NewStore();
+            var project = DesignedProject(store);
+            CloneProvider.CreateNewLoadForProject(project, null).Name = "EL-7";
+
+            var texts = Texts(new CircuitHeatTraceLineListReport(project).Render(NewFile()));
+
+            Assert.True(texts.FindIndex(t => t.StartsWith("HT-102")) < texts.IndexOf("EL-7"));
         }
 
         [Fact]
