@@ -35,7 +35,8 @@ namespace Galvinia.Tests.ClientModel
         DomainObjectHeatTraceContext DesignedProject()
         {
             var factory = new DataStoreFactory(connectionString);
-            var userInformation = new UserInformation(Guid.NewGuid(), "designerR", "Designer", "S-1-5-21-9", null);
+            // Each test a user of its own: a second agent of one user doesn't create projects (foreign key).
+            var userInformation = new UserInformation(Guid.NewGuid(), "designerR", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
             var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
             var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Report Plant", ProjectNumber = "RP-35", Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
             agent.CreateProject(project);
@@ -89,6 +90,31 @@ namespace Galvinia.Tests.ClientModel
                 File.Delete(file + ".csv");
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary>The circuit tag report lists the power, splice and end kits the design chose, each with its tags.</summary>
+        [Fact]
+        public void TagReportListsTheDesignedKitsAndTheirTags()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            DomainObjectHeatTraceContext context;
+            try { context = DesignedProject(); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            var project = context.ProjectDataStore.Project;
+            var component = project.Circuits.First().Connections.Single().ConnectionComponent;
+            component.ConnectionComponentTags.Single(t => t.ComponentType.ID == (int)e_ComponentType.PowerConnection).Tag = "PB-101";
+
+            string written = new CircuitTagReport(project).Render(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx"));
+
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                var texts = package.Workbook.Worksheets.Single().Cells.Select(c => c.Text).ToList();
+                Assert.Contains("JB-K-1\nPB-101", texts);
+                Assert.Contains(texts, t => t.StartsWith("JB-K-2"));
+                Assert.Contains(texts, t => t.StartsWith("CL-End"));
+            }
+            File.Delete(written);
         }
     }
 }

@@ -371,9 +371,9 @@ namespace Galvinia.Client.Model.Reports.Localization
         }
 
         /// <summary>
-        /// Builds the text for one kit column: the connection's tags for the given component kind,
-        /// one per line, ordered by TagNumber. It returns null when there is no component or no
-        /// catalog part in that slot, so an unselected kit shows blank.
+        /// Builds the text for one kit column: the kit's catalog number, then the connection's tags
+        /// for the given component kind, one per line, ordered by TagNumber. It returns null when
+        /// there is no component or no catalog part in that slot, so an unselected kit shows blank.
         /// </summary>
         private static string GetComponentAndTags(Connection connection, e_ComponentType eComponentType)
         {
@@ -405,15 +405,14 @@ namespace Galvinia.Client.Model.Reports.Localization
             if (selectablePart == null || selectablePart.CatalogPart == null)
                 return null;
 
-            StringBuilder sb = new StringBuilder();
+            // The kit's catalog number comes first, its tags on the lines below it.
+            StringBuilder sb = new StringBuilder(selectablePart.CatalogPart.CatalogNumber);
             // Tags are matched to the kind by comparing the tag's component-type ID with the
             // enum's integer value. This relies on the enum values equalling the stored IDs.
             // object.Equals also keeps a boxed or null ID from throwing.
             string[] tags = connection.ConnectionComponent.ConnectionComponentTags.Where(tag => object.Equals(tag.ComponentType.ID, (int)eComponentType)).OrderBy(tag => tag.TagNumber).Select(tag => tag.Tag).ToArray();
-            // A kit with a part but no matching tags yields an empty string, not null. This lets a
-            // report tell "kit chosen, untagged" apart from "no kit".
             if (tags.Length > 0)
-                sb.Append(string.Join("\n", tags));
+                sb.Append("\n" + string.Join("\n", tags));
 
             return sb.ToString();
         }
