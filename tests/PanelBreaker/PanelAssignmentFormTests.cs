@@ -1,6 +1,9 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -15,10 +18,12 @@ using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Tests.Database;
+using Galvinia.TraceNetSync.Panel;
 using ProjectCircuitPanel.Presenter;
 using ProjectCircuitPanel.Presenters;
 using ProjectCircuitPanel.Presenters.Interface;
 using ProjectCircuitPanel.V3.DomainModel;
+using ProjectCircuitPanel.V3.DomainModel.Interface;
 using Xunit;
 
 namespace Galvinia.Tests.PanelBreaker
@@ -34,10 +39,10 @@ namespace Galvinia.Tests.PanelBreaker
             => parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
 
         /// <summary>A saved project with circuits HT-1 and HT-2, designed when <paramref name="design"/> is set.</summary>
-        DomainObjectHeatTraceContext SavedProject(bool design)
+        DomainObjectHeatTraceContext SavedProject(bool design, string prefix = "CompuTracePanels")
         {
             // A database of its own: a second project's creation in one database fails here (a foreign key of the first's rows).
-            string catalog = "CompuTracePanels" + (design ? "Designed" : "Plain"), connectionString;
+            string catalog = prefix + (design ? "Designed" : "Plain"), connectionString;
             Assert.True(fixture.Run(out var output, "/all", "/catalog:" + catalog) == 0, output);
             using (var c = fixture.Open(catalog)) connectionString = c.ConnectionString;
             var factory = new DataStoreFactory(connectionString);
@@ -152,6 +157,55 @@ namespace Galvinia.Tests.PanelBreaker
                 }
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        /// <summary>The hidden Export Controller Settings as the main form runs it for a panel with an assigned designed circuit: the
+        /// .thrcfg is written from the default package beside the client and opens in TraceNet Sync.</summary>
+        [Fact]
+        public void ExportedControllerSettingsOpenInTraceNetSync()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            string[] args = Environment.GetCommandLineArgs();
+            try
+            {
+                var context = SavedProject(design: true, "CompuTraceExport");
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    Enter(form, "tbPanelName", "PNL-X");
+                    Enter(form, "tbNumberOfBreakers", "2");
+                    ((IButtonControl)Find(form, "btnAddPanel")).PerformClick();
+                    ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                    presenter.AssignCircuitToBreaker(presenter.CircuitTreeRecords.Single(c => c.CircuitName == "HT-1"), presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().First());
+                    ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                }
+                Guid projectID = context.ProjectDataStore.Project.ProjectID;
+                var factory = new PanelFactory();
+                IPanel panel = new PanelAggregate(factory.CreatePanelRepository(connectionStringOf(context)), factory.CreateCircuitRepository(connectionStringOf(context)), projectID).GetProject(projectID).Panels.Single();
+                // The export reads the package beside the program (Application.ExecutablePath: the process's first argument,
+                // here the test host), so it runs as from the client; without the package it would wait on its message box.
+                Type export = typeof(PanelFactory).Assembly.GetType("Galvinia.Client.Main.ExportSettingsControls.ExportControllerSettings");
+                string client = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Galvinia.Client.Main.exe");
+                Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(client), (string)export.GetField("DefaultSettingsRelativePath").GetValue(null))));
+                mono_runtime_set_main_args(args.Length, new[] { client }.Concat(args.Skip(1)).ToArray());
+                string path = (string)export.GetMethod("CreateSettingsFile").Invoke(Activator.CreateInstance(export, true), new object[] { context.ProjectDataStore.Project, panel });
+
+                using (var sync = new Main())
+                {
+                    var (metadata, settings) = ((Metadata, ControllerSettings))typeof(Main).GetMethod("openConfigFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sync, new object[] { path });
+                    Assert.Equal("TraceNet Genesis", metadata.type);
+                    Assert.Equal(new[] { "HT-1", "", "", "", "", "" }, settings.Circuits.Select(c => c.Name));
+                }
+            }
+            finally
+            {
+                mono_runtime_set_main_args(args.Length, args);
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
