@@ -67,8 +67,18 @@ namespace DevExpress.XtraEditors
             OnPropertiesChanged();
             // An empty value (null or a binding's DBNull) is kept as null and written back as null, as .NET's Binding
             // does for a reference-type member; Mono's writes its default DataSourceNullValue, DBNull, which a typed
-            // property refuses.
-            DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b && b.DataSourceNullValue == DBNull.Value) b.DataSourceNullValue = null; };
+            // property refuses. A number goes to a nullable member in the member's underlying type, as .NET's Binding
+            // converts it; Mono's converts only into the nullable type itself, which fails (a numeric mask gives a decimal).
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (!(e.Element is Binding b) || e.Action != CollectionChangeAction.Add) return;
+                if (b.DataSourceNullValue == DBNull.Value) b.DataSourceNullValue = null;
+                b.Parse += (o, a) =>
+                {
+                    var type = Nullable.GetUnderlyingType(a.DesiredType);
+                    if (type != null && !type.IsEnum && a.Value is IConvertible && !(a.Value is string)) a.Value = Convert.ChangeType(a.Value, type, System.Globalization.CultureInfo.CurrentCulture);
+                };
+            };
         }
 
         protected override Size DefaultSize => new Size(100, 20);
