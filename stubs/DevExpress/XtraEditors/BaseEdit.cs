@@ -104,10 +104,12 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += (s, e) => OnKeyDown(e);
             inner.KeyUp += (s, e) => OnKeyUp(e);
             inner.KeyPress += (s, e) => OnKeyPress(e);
-            inner.MouseDown += (s, e) => OnMouseDown(Translate(inner, e));
-            inner.MouseUp += (s, e) => OnMouseUp(Translate(inner, e));
-            inner.MouseMove += (s, e) => OnMouseMove(Translate(inner, e));
-            inner.MouseWheel += (s, e) => OnMouseWheel(Translate(inner, e));
+            // Mono still hands a button's release to a hosted control the press disposed (an in-place editor
+            // closed by the click): a disposed control's mouse events are dropped.
+            inner.MouseDown += (s, e) => { if (!inner.IsDisposed) OnMouseDown(Translate(inner, e)); };
+            inner.MouseUp += (s, e) => { if (!inner.IsDisposed) OnMouseUp(Translate(inner, e)); };
+            inner.MouseMove += (s, e) => { if (!inner.IsDisposed) OnMouseMove(Translate(inner, e)); };
+            inner.MouseWheel += (s, e) => { if (!inner.IsDisposed) OnMouseWheel(Translate(inner, e)); };
             inner.MouseEnter += (s, e) => OnMouseEnter(e);
             inner.MouseLeave += (s, e) => OnMouseLeave(e);
             inner.Click += (s, e) => OnClick(e);
