@@ -413,20 +413,29 @@ namespace DevExpress.XtraEditors.Popup
         protected internal override void FocusContent() => list.Focus();
     }
 
-    /// <summary>The find box and row list of a SearchLookUpEdit's drop-down.</summary>
+    /// <summary>The find box and row list of a SearchLookUpEdit's drop-down; find box, Find and close button are
+    /// items of a layout control.</summary>
     public class SearchEditLookUpPopup : UserControl
     {
         public SearchEditLookUpPopup()
         {
-            var top = new Panel { Dock = DockStyle.Top, Height = FindBox.PreferredHeight };
-            CloseButton.Dock = DockStyle.Right;
-            FindBox.Dock = DockStyle.Fill;
-            top.Controls.Add(FindBox);
-            top.Controls.Add(CloseButton);
+            int h = FindButton.Height + 4;
+            var top = new XtraLayout.LayoutControl { Dock = DockStyle.Top, Height = h };
+            top.Root.EnableIndentsWithoutBorders = Utils.DefaultBoolean.False;
+            top.Controls.AddRange(new Control[] { FindBox, FindButton, CloseButton });
+            top.Root.Items.AddRange(new[] { Item(FindBox, 0, 100, h), Item(FindButton, 100, FindButton.Width, h), Item(CloseButton, 100 + FindButton.Width, CloseButton.Width, h) });
             Controls.Add(top);
         }
         public TextBox FindBox { get; } = new TextBox { Name = "teFind" };
+        public Button FindButton { get; } = new Button { Text = "Find", Width = 50, FlatStyle = FlatStyle.Flat, Name = "btFind" };
         public Button CloseButton { get; } = new Button { Text = "×", Width = 24, FlatStyle = FlatStyle.Flat, Name = "btClose" };
+
+        /// <summary>An item of the find row; the buttons keep their width.</summary>
+        static XtraLayout.BaseLayoutItem Item(Control c, int x, int width, int height) => new XtraLayout.LayoutControlItem
+        {
+            Control = c, TextVisible = false, Location = new Point(x, 0), Size = new Size(width, height),
+            SizeConstraintsType = c is Button ? XtraLayout.SizeConstraintsType.Custom : XtraLayout.SizeConstraintsType.Default, MaxSize = new Size(width, 0),
+        };
     }
 
     public class PopupSearchLookUpEditForm : PopupLookUpEditForm
@@ -445,6 +454,7 @@ namespace DevExpress.XtraEditors.Popup
             Popup.Controls.Add(list);
             list.BringToFront();
             Popup.CloseButton.Click += (s, e) => Cancel();
+            Popup.FindButton.Click += (s, e) => Fill(Popup.FindBox.Text);
             Popup.FindBox.TextChanged += (s, e) => Fill(Popup.FindBox.Text);
             Popup.FindBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && list.Items.Count > 0) { list.Focus(); list.Items[0].Selected = true; } };
             Controls.Add(Popup);
