@@ -269,7 +269,7 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly Dictionary<GridColumn, object> originalValues = new Dictionary<GridColumn, object>();
         readonly Dictionary<GridColumn, string> columnErrors = new Dictionary<GridColumn, string>();
         string rowError;
-        bool editorModified, committing;
+        bool editorModified, committing, refusing;
         int pendingGroupCount = -1;
 
         protected ColumnView()
@@ -725,8 +725,8 @@ namespace DevExpress.XtraGrid.Views.Base
             get => focusedColumn;
             set
             {
-                if (focusedColumn == value) return;
-                CloseEditorCore(true);
+                // A value the editor can't post keeps the focus in its cell.
+                if (focusedColumn == value || !CloseEditorCore(true)) return;
                 focusedColumn = value;
                 OnFocusedRowMoved();
             }
@@ -868,6 +868,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var editor = ActiveEditor;
             if (editor == null) return true;
+            if (refusing) return false;
             if (!editorModified && !editor.IsModified) return true;
             var value = editor.EditValue;
             try
@@ -883,7 +884,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 var args = new InvalidValueExceptionEventArgs(inner is FormatException || inner is InvalidCastException ? GridLocalizer.Active.GetLocalizedString(GridStringId.ColumnViewExceptionMessage) : inner.Message, inner, value);
                 RaiseInvalidValueException(args);
                 if (args.ExceptionMode == ExceptionMode.DisplayError)
-                    MessageBox.Show(GridControl?.FindForm(), args.ErrorText, args.WindowCaption ?? GridLocalizer.Active.GetLocalizedString(GridStringId.ColumnViewExceptionCaption), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                {
+                    // The value stays refused while its message is shown: Mono's message box disables the form (a
+                    // disabled grid closes its editor) and takes the focus from the editor, both posting it again.
+                    refusing = true;
+                    try { MessageBox.Show(GridControl?.FindForm(), args.ErrorText, args.WindowCaption ?? GridLocalizer.Active.GetLocalizedString(GridStringId.ColumnViewExceptionCaption), MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                    finally { refusing = false; }
+                }
                 else if (args.ExceptionMode == ExceptionMode.ThrowException) throw;
                 else if (args.ExceptionMode == ExceptionMode.Ignore) { editorModified = false; editor.IsModified = false; return true; }
                 return false;
