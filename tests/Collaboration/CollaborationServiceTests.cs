@@ -304,16 +304,22 @@ namespace Galvinia.Tests.Collaboration
         /// </summary>
         SyncAgent OpenInOtherInstallation(UserInformation user, string syncDatabaseName, Guid projectID)
         {
+            var agent = OtherInstallation(user, syncDatabaseName);
+            Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = projectID }));
+            agent.LoadNewProjectDataStore(projectID, string.Empty);
+            return agent;
+        }
+
+        /// <summary>The sync agent of another user (Program's /user) in an installation with a sync database of its own.</summary>
+        SyncAgent OtherInstallation(UserInformation user, string syncDatabaseName)
+        {
             UserProvider.Instance.CreateUserFromArguments(user);
             var version = server.GetCompuTraceVersion();
             var syncDatabase = new ProjectDatabase(Guid.NewGuid(), syncDatabaseName, "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=" + syncDatabaseName + ";User Id=sa;Password=sa;", e_ProjectDatabaseType.SynchronizedProjects);
             var otherConnection = new ServerConnection(Guid.NewGuid(), syncDatabaseName, syncDatabaseName, connection.WCFServiceAddress, version, version.CollaborationCompatibilityRevision, DateTime.UtcNow, DateTime.UtcNow, syncDatabase);
             var factory = new DataStoreFactory(syncDatabase.ConnectionString);
-            var agent = (SyncAgent)new AgentFactory(new ClientInstallation(Guid.NewGuid(), user, version, DateTime.UtcNow, syncDatabase), user)
+            return (SyncAgent)new AgentFactory(new ClientInstallation(Guid.NewGuid(), user, version, DateTime.UtcNow, syncDatabase), user)
                 .CreateSyncAgent(otherConnection, factory, factory.GetNewApplicationDataStore(null, false));
-            Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = projectID }));
-            agent.LoadNewProjectDataStore(projectID, string.Empty);
-            return agent;
         }
 
         /// <summary>A circuit as the main form's New Circuit makes it (DomainObjectHeatTraceContext.NewSystemDefaultCircuit).</summary>

@@ -2471,12 +2471,13 @@ WHERE
             _projectQueries.Add(new DataQuery(projectByProject,
                 delegate(SqlMapper.GridReader data)
                 {
-                    // ReadSingle throws when the project row is missing or repeated, which aborts
-                    // the whole load instead of returning a project with no data.
-                    _project = DataObjects.Project.CreateFromModel(data.ReadSingle<DataModels.Project.ProjectModel>());
+                    // A project the database doesn't hold (one the server lists but this installation never
+                    // opened) leaves the store without a project.
+                    _project = DataObjects.Project.CreateFromModel(data.ReadSingleOrDefault<DataModels.Project.ProjectModel>());
                 }, delegate
                 {
                     Project project = _project;
+                    if (project == null) return;
 
                     using (var disabler = new PropertyChangedEventsDisabler(project))
                     {
