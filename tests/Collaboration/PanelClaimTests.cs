@@ -14,7 +14,7 @@ namespace Galvinia.Tests.Collaboration
     public partial class CollaborationScenario
     {
         /// <summary>The panel form's model as MainDesignForm.CreatePresenter builds it, on the agent's project database.</summary>
-        static ProjectModel PanelModel(SyncAgent agent, Guid projectID)
+        static ProjectModel PanelModel(AAgent agent, Guid projectID)
         {
             var factory = new PanelFactory();
             string connectionString = agent.ProjectDatabase.ConnectionString;

@@ -60,7 +60,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 {
                     Panel newPanel = ClonePanel(p, currentUser);
 
-                    newProject.Panels.Add(newPanel);
+                    // Setting the project moves the panel into the new project's Panels.
                     newPanel.Project = newProject;
                     newPanel.PanelName = p.PanelName;
                 });
@@ -640,14 +640,18 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 newPanel = CreateNewPanelForProject(sourcePanel.Project, currentUser);
 
             ClonePanelProperties(sourcePanel, newPanel);
+            // The controller type and sizes are no PropertyMembers of the panel.
+            newPanel.PanelControllerTypeID = sourcePanel.PanelControllerTypeID;
+            newPanel.TransformerSize = sourcePanel.TransformerSize;
+            newPanel.MainBreakerSize = sourcePanel.MainBreakerSize;
 
-            // Each breaker of the source panel is cloned. The clone is given the source breaker's
-            // panel.
-            sourcePanel.Breakers.ForEach(b =>
+            // Each breaker of the source panel is cloned into the new panel. This is a snapshot:
+            // CloneBreaker adds the clone to the source panel's breakers until it moves here.
+            sourcePanel.Breakers.ToList().ForEach(b =>
             {
                 // need to attach to saved entity so it gets persisted
                 Breaker newBreaker = CloneBreaker(b, currentUser);
-                newBreaker.Panel = b.Panel;
+                newBreaker.Panel = newPanel;
             });
 
             return newPanel;
@@ -655,8 +659,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
 
         /// <summary>
         /// The panel number is one past the current panel count; for example, a project with 3
-        /// panels gets panel 4. The panel is not added to project.Panels here, so the caller adds
-        /// it.
+        /// panels gets panel 4. Setting its Project adds the panel to project.Panels.
         /// </summary>
         public static Panel CreateNewPanelForProject(Project project, User currentUser)
         {
@@ -673,6 +676,8 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                                PanelOwner = new PanelOwner() {User = currentUser, ClientRevision = Guid.NewGuid()},
                                Project = project
                            };
+            // The owner record needs a back-link to the panel it belongs to.
+            newPanel.PanelOwner.Panel = newPanel;
 
             return newPanel;
         }
@@ -690,7 +695,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         public static Breaker CloneBreaker(Breaker sourceBreaker, User currentUser)
         {
             Breaker
-                newBreaker = new Breaker {Panel = sourceBreaker.Panel};
+                newBreaker = new Breaker {BreakerID = Guid.NewGuid(), BreakerPhaseTypeID = sourceBreaker.BreakerPhaseTypeID, SpaceNumber = sourceBreaker.SpaceNumber, Panel = sourceBreaker.Panel};
 
             CloneBreakerProperties(sourceBreaker, newBreaker);
 
@@ -1036,6 +1041,8 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                                          {
                                              Breaker.PropertyMembers.ID,
                                              Breaker.PropertyMembers.Size,
+                                             Breaker.PropertyMembers.BreakerNumber,
+                                             Breaker.PropertyMembers.ControlPoint,
                                          };
     }
 }

@@ -2271,6 +2271,7 @@ WHERE
                         {
                             using (var disabler = new PropertyChangedEventsDisabler(panel))
                             {
+                                panel.SetProject(_project);
                                 foundPanelID = panel.PanelID;
                                 if (_panelOwners.ContainsKey(foundPanelID))
                                 {
