@@ -861,7 +861,9 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             this.ModelContext.ClaimCurrentCircuit();
             var circuit = ModelContext.Circuit;
             // After claiming, the first segment of the current circuit becomes active, or null if
-            // it has no segments.
+            // it has no segments. Deselecting first lets the panels rebind to the claimed circuit,
+            // which is already the active one.
+            ModelContext.ChangeActiveSegment((Segment)null);
             ModelContext.ChangeActiveSegment(circuit.Segments.FirstOrDefault());
         }
         #endregion Cell Context Menu
