@@ -67,6 +67,33 @@ namespace Galvinia.Tests.Client
             }
         }
         [Fact]
+        public void LineListOfTheWelcomePageMakesItsCircuitsAtFinish()
+        {
+            var path = Galvinia.Tests.BizLib.LineListImporterTests.WriteLineList(
+                new object[] { "Circuit Name", "Segment Name", "Pipe Length" },
+                new object[] { "HT-301", "S1", 40 },
+                new object[] { "HT-302", "S1", 60 });
+            using (var wizard = new NewProjectWizard(NewAgent("linelist")))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                T Field<T>(string name) => (T)typeof(NewProjectWizard).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                wizard.Show();
+                Field<DevExpress.XtraEditors.CheckEdit>("m_chkDisplayImportLineList").Checked = true;
+                Field<DevExpress.XtraEditors.ButtonEdit>("m_filepickerLineList").EditValue = path;
+                control.SetNextPage();
+                // A failed import shows its message: closed here.
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != wizard).ToList().ForEach(f => f.Close());
+                timer.Start();
+                var finish = new System.ComponentModel.CancelEventArgs();
+                typeof(NewProjectWizard).GetMethod("m_wcNewProject_FinishClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(wizard, new object[] { control, finish });
+                var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                Assert.False(finish.Cancel);
+                Assert.Equal(new[] { "HT-301", "HT-302" }, project.Circuits.Select(c => c.CircuitName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void AdvancedPagesFollowTheBoxAndTheSetting()
         {
             using (var wizard = new NewProjectWizard(NewAgent("pages")))

@@ -390,6 +390,9 @@ namespace Galvinia.Client.Main.Dialogs
             {
                 try
                 {
+                    // The import reads the reference data of the project's unit and agency, as the
+                    // main form's import does on the opened project.
+                    ReferenceDataStore.LoadReferenceByProjectData(Project.Unit, Project.ElectricalStandardsAgency);
                     m_LineListImporter.ImportCircuitsAndSegmentsFromLineList(this.Project, this.ReferenceDataStore, this.ProjectDataStore,
                                                                              this.CurrentUser, null, null);
                 }
