@@ -157,6 +157,40 @@ namespace Galvinia.Tests.Client
         }
 
         [Fact]
+        public void AvailableComponentsExportHoldingACustomPartReadsBack()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("roundtrip")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                object Get(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+                wizard.Show();
+                ((CheckBox)Get(wizard, "cb_UseAdvanceConfig")).Checked = true;
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                var store = wizard.ReferenceDataStore;
+                var cfg = ((Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard)).ProjectConfiguration;
+                cfg.SelectableCatalogParts.Add(new SelectableCatalogPart { SelectableCatalogPartID = Guid.NewGuid(), SelectableCatalogPartDisplayName = "My Tee", CatalogNumber = "CC-TEE-1", PartNumber = "PN-77", ComponentField = store.ComponentFieldTypes.First(f => f.ComponentFieldID == 4) });
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAvailableComponentDefault");
+                var part = Get(Get(wizard, "c_AvailableComponentSelection"), "m_partTee");
+                var list = (ListBox)Get(part, "lst_SelectableCatalogPartAvailable");
+                foreach (var item in list.Items.Cast<object>().ToList())
+                {
+                    list.SelectedItem = item;
+                    part.GetType().GetMethod("sb_Add_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(part, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(2, cfg.AvailableComponents.Count);
+
+                // The page's export, then its import, as its two buttons make them.
+                var template = typeof(NewProjectWizard).Assembly.GetType("Galvinia.Client.Main.ProjectSetupControls.DataImportTemplateAvailableCatalogParts");
+                var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+                template.GetMethod("SaveCustomEntries").Invoke(Activator.CreateInstance(template, path, store.ComponentFieldTypes, cfg.SelectableCatalogParts), new object[] { cfg.AvailableComponents.ToList() });
+                var result = template.GetMethod("LoadCustomEntries").Invoke(Activator.CreateInstance(template, path, store.ComponentFieldTypes, store.DefaultSelectableCatalogParts.ToList().Concat(cfg.SelectableCatalogParts)), null);
+                var read = (System.Collections.Generic.List<AvailableComponent>)result.GetType().GetProperty("ImportedData").GetValue(result);
+                Assert.Equal(cfg.AvailableComponents.Select(c => c.SelectableCatalogPartID), read.Select(c => c.SelectableCatalogPartID));
+            }
+        }
+
+        [Fact]
         public void ExtraRequirementRowReachesTheProjectOnceAValueIsEntered()
         {
             var agent = NewAgent("extra");

@@ -50,13 +50,13 @@ namespace Galvinia.Client.Main.ProjectSetupControls
                 return result;
             }
             
-            // A catalog part may appear only once per list; the same part in the parallel and
-            // non-parallel list of a field is still allowed.
+            // A part may appear only once per list (a custom part has no catalog part); the same
+            // part in the parallel and non-parallel list of a field is still allowed.
             if (result.ImportedData.GroupBy(data => new
             {
                 data.IsParallel,
                 componentId = data.ComponentField.ID,
-                catPart = data.SelectableCatalogPart.CatalogPart.CatalogPartID
+                catPart = data.SelectableCatalogPartID
             }).Any(d => d.Count() > 1))
             {
                 var dupException = new Exception("Duplicate Catalog Parts are not accepted in a list");
