@@ -191,6 +191,31 @@ namespace Galvinia.Tests.Client
         }
 
         [Fact]
+        public void EachCustomComponentAddKeepsItsOwnEntry()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("custom")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                object Get(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+                wizard.Show();
+                ((CheckBox)Get(wizard, "cb_UseAdvanceConfig")).Checked = true;
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpProjectCustomComponent");
+                var page = Get(wizard, "c_CustomComponentSelection");
+                var catalogNumber = (DevExpress.XtraEditors.BaseEdit)Get(page, "m_txtCatalogNumber");
+                foreach (var number in new[] { "CC-1", "CC-2" })
+                {
+                    page.GetType().GetMethod("m_sbAdd_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                    catalogNumber.EditValue = number;
+                    catalogNumber.DataBindings[0].WriteValue();
+                }
+                var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                Assert.Equal(new[] { "CC-1", "CC-2" }, project.ProjectConfiguration.SelectableCatalogParts.Select(p => p.CatalogNumber));
+            }
+        }
+
+        [Fact]
         public void ExtraRequirementRowReachesTheProjectOnceAValueIsEntered()
         {
             var agent = NewAgent("extra");

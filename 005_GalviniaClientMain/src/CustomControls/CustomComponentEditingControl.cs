@@ -53,7 +53,7 @@ namespace Galvinia.Client.Main.CustomControls
         {
             // The selected-part binding is refreshed only once a selected-list source has been
             // assigned.
-            if (selectedPartDataSource != null)
+            if (AllselectedPartDataSource != null)
             {
                 m_bindSelectedCatalogPart.DataSource = SelectableCatalogPart;
             }
@@ -62,10 +62,14 @@ namespace Galvinia.Client.Main.CustomControls
         private void RebindAllSelectedCatalogs()
         {
             RebindSelectedCatalog();
+            var selectedPart = SelectableCatalogPart;
             // The list is rebuilt from the project on each call, so it reflects adds, deletes and
             // imports.
             AllselectedPartDataSource = Project.ProjectConfiguration.GetSelectableComponents();
             m_bindSelectedCatalogPartList.DataSource = AllselectedPartDataSource.ToList();
+            // The rebuilt list selects its first entry (and the editors follow it): the part in
+            // edit is selected again.
+            m_lbcCustomComponents.SelectedItem = selectedPart;
         }
 
         private void RebindAllCatalogParts()
@@ -288,6 +292,7 @@ namespace Galvinia.Client.Main.CustomControls
             var selectedPart = m_lbcCustomComponents.SelectedItem as SelectableCatalogPart;
             if (selectedPart != null)
             {
+                SelectableCatalogPart = selectedPart;
                 m_bindSelectedCatalogPart.DataSource = selectedPart;
                 ToggleComponentProperties(true);
             }
