@@ -87,8 +87,11 @@ namespace Galvinia.Client.Main.ProjectSetupControls
             m_grid.DataSource = m_requirements;
         }
 
-        private static DataGridViewComboBoxColumn CreatePartColumn(string propertyName, string header, object parts)
+        private DataGridViewComboBoxColumn CreatePartColumn(string propertyName, string header, List<SelectableCatalogPart> parts)
         {
+            // A part's text is its field type, padded with tabs, then its name: the column and its list are as
+            // wide as the longest text, so the names that tell the parts apart show.
+            var width = parts.Max(p => TextRenderer.MeasureText(p.DisplayValue, m_grid.Font).Width) + SystemInformation.VerticalScrollBarWidth;
             return new DataGridViewComboBoxColumn
             {
                 CellTemplate = new PartCell(),
@@ -97,7 +100,8 @@ namespace Galvinia.Client.Main.ProjectSetupControls
                 DataSource = parts,
                 ValueMember = "SelectableCatalogPartID",
                 DisplayMember = "DisplayValue",
-                Width = 250
+                Width = width,
+                DropDownWidth = width
             };
         }
 
