@@ -67,6 +67,33 @@ namespace Galvinia.Tests.Client
             }
         }
         [Fact]
+        public void LineListOfTheWelcomePageMakesItsCircuitsAtFinish()
+        {
+            var path = Galvinia.Tests.BizLib.LineListImporterTests.WriteLineList(
+                new object[] { "Circuit Name", "Segment Name", "Pipe Length" },
+                new object[] { "HT-301", "S1", 40 },
+                new object[] { "HT-302", "S1", 60 });
+            using (var wizard = new NewProjectWizard(NewAgent("linelist")))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                T Field<T>(string name) => (T)typeof(NewProjectWizard).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                wizard.Show();
+                Field<DevExpress.XtraEditors.CheckEdit>("m_chkDisplayImportLineList").Checked = true;
+                Field<DevExpress.XtraEditors.ButtonEdit>("m_filepickerLineList").EditValue = path;
+                control.SetNextPage();
+                // A failed import shows its message: closed here.
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != wizard).ToList().ForEach(f => f.Close());
+                timer.Start();
+                var finish = new System.ComponentModel.CancelEventArgs();
+                typeof(NewProjectWizard).GetMethod("m_wcNewProject_FinishClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(wizard, new object[] { control, finish });
+                var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                Assert.False(finish.Cancel);
+                Assert.Equal(new[] { "HT-301", "HT-302" }, project.Circuits.Select(c => c.CircuitName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void AdvancedPagesFollowTheBoxAndTheSetting()
         {
             using (var wizard = new NewProjectWizard(NewAgent("pages")))
@@ -126,6 +153,65 @@ namespace Galvinia.Tests.Client
                 part.GetType().GetMethod("sb_Add_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(part, new object[] { null, EventArgs.Empty });
                 var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
                 Assert.Equal(chosen.SelectableCatalogPartID, project.ProjectConfiguration.AvailableComponents.Single().SelectableCatalogPartID);
+            }
+        }
+
+        [Fact]
+        public void AvailableComponentsExportHoldingACustomPartReadsBack()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("roundtrip")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                object Get(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+                wizard.Show();
+                ((CheckBox)Get(wizard, "cb_UseAdvanceConfig")).Checked = true;
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                var store = wizard.ReferenceDataStore;
+                var cfg = ((Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard)).ProjectConfiguration;
+                cfg.SelectableCatalogParts.Add(new SelectableCatalogPart { SelectableCatalogPartID = Guid.NewGuid(), SelectableCatalogPartDisplayName = "My Tee", CatalogNumber = "CC-TEE-1", PartNumber = "PN-77", ComponentField = store.ComponentFieldTypes.First(f => f.ComponentFieldID == 4) });
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAvailableComponentDefault");
+                var part = Get(Get(wizard, "c_AvailableComponentSelection"), "m_partTee");
+                var list = (ListBox)Get(part, "lst_SelectableCatalogPartAvailable");
+                foreach (var item in list.Items.Cast<object>().ToList())
+                {
+                    list.SelectedItem = item;
+                    part.GetType().GetMethod("sb_Add_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(part, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(2, cfg.AvailableComponents.Count);
+
+                // The page's export, then its import, as its two buttons make them.
+                var template = typeof(NewProjectWizard).Assembly.GetType("Galvinia.Client.Main.ProjectSetupControls.DataImportTemplateAvailableCatalogParts");
+                var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+                template.GetMethod("SaveCustomEntries").Invoke(Activator.CreateInstance(template, path, store.ComponentFieldTypes, cfg.SelectableCatalogParts), new object[] { cfg.AvailableComponents.ToList() });
+                var result = template.GetMethod("LoadCustomEntries").Invoke(Activator.CreateInstance(template, path, store.ComponentFieldTypes, store.DefaultSelectableCatalogParts.ToList().Concat(cfg.SelectableCatalogParts)), null);
+                var read = (System.Collections.Generic.List<AvailableComponent>)result.GetType().GetProperty("ImportedData").GetValue(result);
+                Assert.Equal(cfg.AvailableComponents.Select(c => c.SelectableCatalogPartID), read.Select(c => c.SelectableCatalogPartID));
+            }
+        }
+
+        [Fact]
+        public void EachCustomComponentAddKeepsItsOwnEntry()
+        {
+            using (var wizard = new NewProjectWizard(NewAgent("custom")))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                object Get(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+                wizard.Show();
+                ((CheckBox)Get(wizard, "cb_UseAdvanceConfig")).Checked = true;
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                control.SelectedPage = (BaseWizardPage)Get(wizard, "m_wpProjectCustomComponent");
+                var page = Get(wizard, "c_CustomComponentSelection");
+                var catalogNumber = (DevExpress.XtraEditors.BaseEdit)Get(page, "m_txtCatalogNumber");
+                foreach (var number in new[] { "CC-1", "CC-2" })
+                {
+                    page.GetType().GetMethod("m_sbAdd_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                    catalogNumber.EditValue = number;
+                    catalogNumber.DataBindings[0].WriteValue();
+                }
+                var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                Assert.Equal(new[] { "CC-1", "CC-2" }, project.ProjectConfiguration.SelectableCatalogParts.Select(p => p.CatalogNumber));
             }
         }
 
