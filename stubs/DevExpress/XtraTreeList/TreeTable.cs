@@ -224,8 +224,10 @@ namespace DevExpress.XtraTreeList
                 if (e.Button == MouseButtons.Left && hit.HitInfoType == HitInfoType.NodeCheckBox) { tree.ToggleCheck(node); return; }
                 if (tree.OptionsSelection.MultiSelect && (ModifierKeys & Keys.Control) != 0) node.Selected = !node.Selected;
                 else if (e.Button == MouseButtons.Left || !node.Selected) { foreach (var n in rows) if (n != node && n.Selected) n.SetSelected(false); node.SetSelected(true); }
+                var before = tree.focusedNode;
                 tree.SetFocusedNode(node);
-                if (tree.focusedNode != node) return;
+                // A right-click opens the clicked node's menu also where the focus moved on (the client moves it from a circuit to its first segment).
+                if (tree.focusedNode != node && (e.Button != MouseButtons.Right || tree.focusedNode == before)) return;
                 if (hit.Column != null && hit.Column.OptionsColumn.AllowFocus) tree.FocusedColumn = hit.Column;
                 Invalidate();
                 if (e.Button == MouseButtons.Right) { tree.ShowMenu(hit, tree.PointToClient(PointToScreen(e.Location))); return; }
