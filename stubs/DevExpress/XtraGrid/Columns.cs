@@ -98,7 +98,15 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex
         {
             get => visibleIndex;
-            set { value = Math.Max(-1, value); if (visibleIndex == value) return; visibleIndex = value; View?.OnColumnPositionChanged(this); }
+            set
+            {
+                value = Math.Max(-1, value);
+                if (visibleIndex == value) return;
+                // VisibleIndex is a place among the shown columns: those after a column that is hidden move one place up.
+                if (value < 0 && View != null) foreach (GridColumn c in View.Columns) if (c.visibleIndex > visibleIndex) c.visibleIndex--;
+                visibleIndex = value;
+                View?.OnColumnPositionChanged(this);
+            }
         }
 
         public bool Visible

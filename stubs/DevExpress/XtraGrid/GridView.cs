@@ -292,7 +292,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowCustomization()
         {
             if (CustomizationForm != null && !CustomizationForm.IsDisposed) { CustomizationForm.Activate(); return; }
-            var form = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Size = new Size(200, 250) };
+            var form = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Size = new Size(200, 250), AutoSize = true };
             var list = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
             void Fill()
             {
@@ -310,7 +310,23 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var p = GridControl.PointToScreen(new Point(GridControl.Width - form.Width, GridControl.Height - form.Height));
                 form.Location = p;
             }
-            if (owner != null && owner.Visible) form.Show(owner); else form.Show();
+            if (owner != null && owner.Visible)
+            {
+                // Inside the grid's form (a modal form's own windows take input under Mono, and the picker closes with the
+                // form), in the shown bottom right corner of the grid also once the caller or its content resizes it.
+                void Place()
+                {
+                    var corner = owner.PointToClient(GridControl.PointToScreen(new Point(GridControl.Width, GridControl.Height)));
+                    form.Location = new Point(Math.Min(corner.X, owner.ClientSize.Width) - form.Width, Math.Min(corner.Y, owner.ClientSize.Height) - form.Height);
+                }
+                form.TopLevel = false;
+                owner.Controls.Add(form);
+                Place();
+                form.SizeChanged += (s, e) => form.BeginInvoke((Action)Place);
+                form.Show();
+                form.BringToFront();
+            }
+            else form.Show();
         }
 
         public void HideCustomization()
