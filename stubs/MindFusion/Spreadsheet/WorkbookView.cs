@@ -1010,9 +1010,12 @@ namespace MindFusion.Spreadsheet
             editor.LostFocus += (s, e) => EndEdit(true);
             Controls.Add(editor);
             editor.Focus();
+            InplaceEditStarted?.Invoke(this, new InplaceEditEventArgs(cell, editor));
+            // A typed character starts the entry after the handlers have set up the editor.
+            if (typed != null)
+                editor.Text = typed;
             if (editor is TextBox box)
                 box.SelectionStart = box.Text.Length;
-            InplaceEditStarted?.Invoke(this, new InplaceEditEventArgs(cell, editor));
             if (dropDown && editor is ComboBox combo)
                 combo.DroppedDown = true;
             Invalidate();
@@ -1032,6 +1035,15 @@ namespace MindFusion.Spreadsheet
                         e.KeyCode == Keys.Enter ? Step(activeRow, 1, true) : activeRow, false);
                 e.Handled = e.SuppressKeyPress = true;
             }
+        }
+
+        /// <summary>Tab in the editor is a dialog key that would leave the view: it ends the edit as the editor's key handling does.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (editor == null || (keyData & Keys.KeyCode) != Keys.Tab)
+                return base.ProcessDialogKey(keyData);
+            EditorKeyDown(editor, new KeyEventArgs(keyData));
+            return true;
         }
 
         /// <summary>Ends in-place editing, storing the text when commit is set; false when the entry was refused.</summary>
