@@ -79,9 +79,9 @@ namespace Galvinia.Tests.ClientModel
             Assert.Equal(e_CircuitDesignStatus.DesignInvalidated, circuit.DesignStatusEnumValue);
         }
 
-        /// <summary>A series circuit of MIQ cable, tie-wired to 200 ft of the default carbon-steel pipe (metallic), at 120 V to
-        /// maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
-        Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context)
+        /// <summary>A series circuit of MIQ cable, tie-wired to the default carbon-steel pipe (metallic), by default 200 ft at
+        /// 120 V to maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
+        Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context, double voltage = 120, double length = 200, int temperature = 150, int breaker = 40)
         {
             var circuit = context.CreateCircuit();
             var connection = circuit.Connections.Single();
@@ -89,11 +89,11 @@ namespace Galvinia.Tests.ClientModel
             connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "MIQ_2S_300");
             connection.InstallationMethod = EnumAccessors.GetEntity(e_InstallationMethod.FixingTapeOrBanding, context.ReferenceDataStore);
             circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
-            circuit.Voltage = 120;
-            circuit.MaintenanceTemp = 150;
-            circuit.CircuitBreakerSize = 40;
+            circuit.Voltage = voltage;
+            circuit.MaintenanceTemp = temperature;
+            circuit.CircuitBreakerSize = breaker;
             var segment = connection.Segments.Single();
-            segment.PipeLength = 200;
+            segment.PipeLength = length;
             Assert.True(segment.PipeType.IsMetallic);
             Assert.True(context.ValidateCircuit(circuit));
             context.Physics.DesignCircuit(circuit);
@@ -113,6 +113,27 @@ namespace Galvinia.Tests.ClientModel
             Assert.All(heaters, h => Assert.True(h.Cable.CableFamily.IsMIQ && h.Length == 200));
             // The smallest cold lead (AWG) rated above the heater sets' currents.
             Assert.Equal(14, circuit.Connections.Single().ConnectionMIQSpecification.MIQColdLeadSize.Size);
+        }
+
+        /// <summary>An MIQ circuit at 240 V on 120 ft to maintain 100 °F on a 30 A breaker designs; saved, changed, designed again
+        /// and saved again (the second save deleted the first design's heaters while their segments still held them), it
+        /// reopens with the second design's heaters.</summary>
+        [Fact]
+        public void MIQCircuitRedesignedIsSavedAgainAndReopens()
+        {
+            var context = NewContext();
+            var circuit = DesignedMIQCircuit(context, 240, 120, 100, 30);
+            Assert.True(circuit.HasSuccessfulDesign, circuit.Segments.Single().DesignSegment.DesignError.EnumValue.ToString());
+            context.SaveChanges();
+
+            circuit = context.ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID);
+            circuit.MaintenanceTemp = 110;
+            context.Physics.DesignCircuit(circuit);
+            context.SaveChanges();
+
+            var reopened = NewContext(context.ProjectDataStore.Project.ProjectID).ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID);
+            Assert.True(reopened.HasSuccessfulDesign);
+            Assert.Equal(circuit.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id), reopened.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id));
         }
 
         /// <summary>The tree's Generate MIQ Fab Sheets on the designed circuit: a fabrication sheet per heater with the

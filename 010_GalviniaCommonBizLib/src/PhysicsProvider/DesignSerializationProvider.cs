@@ -425,9 +425,10 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			DesignSegment designSegment = segmentOutput.Segment.DesignSegment ?? new DesignSegment { Segment = segmentOutput.Segment };
 			segmentOutput.Segment.DesignSegment = designSegment;
 
-			// Old heater set links are cleared here because the heater sets are rebuilt after all
-			// segments are serialized.
+			// Old heater set and MIQ heater links are cleared here because the heater sets and
+			// their MIQ heaters are rebuilt after all segments are serialized.
 			designSegment.DesignSegmentHeaterSets.Clear();
+			designSegment.DesignSegmentMIQHeaters.Clear();
 
 			designSegment.DesignError = (DesignError)referenceDataStore.DesignErrors.Get((int)segmentOutput.ErrorNumber);
 
