@@ -243,6 +243,33 @@ namespace Galvinia.Tests.Client
             });
         }
 
+        /// <summary>"User Selects Heater Family" YES on the new (parallel) heater, then heater style Series: the family cell
+        /// offers the series family of the circuit's standards class instead of the parallel ones it offered before.</summary>
+        [Fact]
+        public void FamilyCellOffersTheFamiliesOfTheHeaterStyle()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var view = (WorkbookView)Field(sheet, "m_workbookView");
+                var worksheet = view.ActiveWorksheet;
+                var visibility = ProjectSpreadsheet.GetColumnVisibility().ToList();
+                try
+                {
+                    ProjectSpreadsheet.SetColumnVisibility(new[] { "Heater Style", "User Selects Heater Family (Y/N)", "Heater Family Selection" }.Select(t => new ColumnVisibility { Title = t, IsVisible = true }));
+                    Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                    Func<string, string, bool> enter = (title, text) => (bool)view.GetType().GetMethod("EnterData", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(view, new object[] { worksheet.Cells[Column(worksheet, title), 0], text, false });
+
+                    Assert.True(enter("User Selects Heater Family (Y/N)", "YES"));
+                    Assert.True(enter("Heater Style", "Series"));
+
+                    Assert.Equal("MIQ_2S_300", worksheet.Cells[Column(worksheet, "Heater Family Selection"), 0].Validation.First);
+                }
+                finally { ProjectSpreadsheet.SetColumnVisibility(visibility); }
+            });
+        }
+
         [Fact]
         public void DesignCircuitFromTheMenuDesignsIt()
         {

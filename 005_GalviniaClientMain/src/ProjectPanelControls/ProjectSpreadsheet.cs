@@ -528,6 +528,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                 case "PipeTraceRatio":
                     RefreshCell(connection.Segments.First(), "PipeTraceRatio");
                     break;
+                case "IsParallelHeater":
                 case "IsCableFamilyUserSelected":
                     RefreshCell(connection.Segments.First(), "CableFamily");
                     break;
