@@ -572,7 +572,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             Guid projectId = panel.ProjectID;
             Guid panelId = panel.PanelID;
 
-            var repoProjectPanels = _projectRepository.GetProjectPanels(projectId, 1);
+            var repoProjectPanels = _projectRepository.GetAllPanels(projectId);
             if (!repoProjectPanels.Any())
             {
                 throw new InvalidOperationException("Project { projectId } not found.");

@@ -34,10 +34,11 @@ namespace Galvinia.Tests.PanelBreaker
             => parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
 
         /// <summary>A saved project with circuits HT-1 and HT-2, designed when <paramref name="design"/> is set.</summary>
-        DomainObjectHeatTraceContext SavedProject(bool design)
+        DomainObjectHeatTraceContext SavedProject(bool design, string catalog = null)
         {
             // A database of its own: a second project's creation in one database fails here (a foreign key of the first's rows).
-            string catalog = "CompuTracePanels" + (design ? "Designed" : "Plain"), connectionString;
+            string connectionString;
+            catalog = catalog ?? "CompuTracePanels" + (design ? "Designed" : "Plain");
             Assert.True(fixture.Run(out var output, "/all", "/catalog:" + catalog) == 0, output);
             using (var c = fixture.Open(catalog)) connectionString = c.ConnectionString;
             var factory = new DataStoreFactory(connectionString);
@@ -134,6 +135,39 @@ namespace Galvinia.Tests.PanelBreaker
                     Assert.Equal(new[] { "PNL-A", "PNL-B" }, presenter.PanelTreeRecords.Where(r => r.GetType() == typeof(PanelTreeRecord)).Select(r => r.PanelName).OrderBy(n => n));
                     Assert.Equal(new[] { "PNL-A - Breaker 1", "PNL-A - Breaker 3" }, presenter.CircuitTreeRecords.OrderBy(c => c.CircuitName).Select(c => c.BreakerNumber));
                 }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary>Delete Panel on the second panel, with a circuit on one of its breakers: it leaves the tree and the database.</summary>
+        [Fact]
+        public void SecondPanelWithAnAssignedCircuitIsDeleted()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: true, "CompuTracePanelsDeleted");
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    foreach (var name in new[] { "PNL-A", "PNL-B" })
+                    {
+                        Enter(form, "tbPanelName", name);
+                        Enter(form, "tbNumberOfBreakers", "2");
+                        ((IButtonControl)Find(form, "btnAddPanel")).PerformClick();
+                        ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                    }
+                    var panelB = presenter.PanelTreeRecords.Single(r => r.GetType() == typeof(PanelTreeRecord) && r.PanelName == "PNL-B");
+                    presenter.AssignCircuitToBreaker(presenter.CircuitTreeRecords.First(), presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().First(b => b.PanelName == "PNL-B"));
+                    // As the row's right-click menu: the row takes the focus, then Delete Panel.
+                    presenter.ChangeSelectedPanel(panelB);
+                    presenter.Delete_Clicked((object)panelB);
+                    Assert.DoesNotContain(presenter.PanelTreeRecords, r => r.PanelName == "PNL-B");
+                }
+
+                using (var form = OpenForm(context, 2))
+                    Assert.Equal(new[] { "PNL-A" }, form.Presenter.PanelTreeRecords.Select(r => r.PanelName).Distinct());
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }

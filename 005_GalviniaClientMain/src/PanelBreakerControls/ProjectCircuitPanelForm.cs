@@ -329,9 +329,10 @@ namespace Galvinia.Client.Main.PanelBreakerControls
             {
                 bsrcBreaker.DataSource = SelectedBreaker;
             }
-            // Bus totals change with every assignment, so they are re-read even when no breaker
-            // record was found.
+            // Bus totals and the used and spare breaker counts change with every assignment, so
+            // they are re-read even when no breaker record was found.
             bsrcPanelBusTotals.ResetBindings(false);
+            bsrcPanel.ResetBindings(false);
 
             node.Selected = false;
             breakerNode.Selected = true;
@@ -554,13 +555,15 @@ namespace Galvinia.Client.Main.PanelBreakerControls
         }
 
         /// <summary>
-        /// Used for deleting panels and breakers and for unassigning circuits. All three bindings
-        /// are reset, because the panel tree, the bus totals and the circuit list can each change.
+        /// Used for deleting panels and breakers and for unassigning circuits. All four bindings
+        /// are reset, because the panel tree, the bus totals, the circuit list and the panel's
+        /// used and spare breaker counts can each change.
         /// </summary>
         protected virtual void CallDelete(object sender)
         {
             Presenter.Delete_Clicked(sender);
 
+            bsrcPanel.ResetBindings(false);
             bsrcPanelPresenter.ResetBindings(false);
             bsrcPanelBusTotals.ResetBindings(false);
             bsrcCircuitTreeRecord.ResetBindings(false);
