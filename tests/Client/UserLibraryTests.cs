@@ -30,10 +30,10 @@ namespace Galvinia.Tests.Client
         static Control Find(Control parent, string name)
             => parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
 
-        /// <summary>A new imperial project (the stored unit 1), opened as the main form opens it.</summary>
-        static DomainObjectHeatTraceContext OpenNewProject(IAgent agent, string name)
+        /// <summary>A new project, imperial unless another stored unit is named (12: all metric), opened as the main form opens it.</summary>
+        static DomainObjectHeatTraceContext OpenNewProject(IAgent agent, string name, int unitID = 1)
         {
-            var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = name, Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == 1), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+            var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = name, Unit = agent.ReferenceDataStore.Units.Single(u => u.UnitID == unitID), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
             agent.CreateProject(project);
             agent.LoadProject(project.ProjectID);
             var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
@@ -102,6 +102,33 @@ namespace Galvinia.Tests.Client
                     var grid = (CompuTraceGridControl)Find(form, "m_grid");
                     Assert.Contains(((System.Collections.IList)grid.DataSource).Cast<PipeType>(), p => p.Name == "Imported pipe" && p.UserDefined);
                 }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary>A metric project's import list: another metric project's fluid is offered, an imperial project's is not (its copy would not be listed here).</summary>
+        [Fact]
+        public void ImportListOffersOnlyEntriesInTheProjectsUnits()
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var userInformation = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-3", null);
+            var agent = new AgentFactory(null, userInformation).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                foreach (var (name, unitID) in new[] { ("WaterB", 1), ("BrineM", 12) })
+                {
+                    var context = OpenNewProject(agent, "Source " + name, unitID);
+                    var fluid = agent.DataStore.Project.GetAvailableProcessFluids(context.ReferenceDataStore).First().CopyUserDefinedEntity(agent.DataStore.Project, agent.CurrentUser, false, false);
+                    fluid.Name = name;
+                    fluid.ImportUDE(agent.DataStoreFactory, null);
+                }
+
+                OpenNewProject(agent, "Metric target", 12);
+                var offered = agent.GetNewProcessFluidListDataStore(null).ProcessFluids.Select(f => f.ReferenceName).ToList();
+                Assert.Contains("BrineM", offered);
+                Assert.DoesNotContain("WaterB", offered);
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }

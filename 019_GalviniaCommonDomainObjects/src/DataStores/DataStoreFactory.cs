@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects;
 using Galvinia.Common.DomainObjects.Interfaces;
@@ -226,11 +227,20 @@ namespace Galvinia.Common.DomainObjects.DataStores
             return dataStore;
         }
 
+        /// <summary>
+        /// The units whose values of the given categories are in the project's units: the other
+        /// projects' entries an import may copy into it, so the copy is listed and used there.
+        /// </summary>
+        private static int[] ImportUnitIDs(IProjectDataStore projectDataStore, e_ApplicableUnitCategories categories)
+        {
+            return projectDataStore.Project.Unit.GetEquivalentUnits(categories).Select(u => (int)u).ToArray();
+        }
+
         public IPipeTypeListDataStore GetNewPipeTypeListDataStore(Guid projectID, IProjectDataStore projectDataStore, IReferenceDataStore referenceDataStore, string connectionString = null)
         {
             connectionString = connectionString ?? DefaultConnectionString;
 
-            var pipeTypeListDataStore = new PipeTypeListDataStore(new ComputraceEntities(connectionString), projectID);
+            var pipeTypeListDataStore = new PipeTypeListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.PipeType));
 
             // Compares the stored list with the types the project can use.
             pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailablePipeTypes(referenceDataStore).ToList());
@@ -250,7 +260,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
             connectionString = connectionString ?? DefaultConnectionString;
 
 
-            var pipeTypeListDataStore = new HeatSinkListDataStore(new ComputraceEntities(connectionString), projectID);
+            var pipeTypeListDataStore = new HeatSinkListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.HeatSink));
 
             pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableHeatSinks(referenceDataStore).ToList());
 
@@ -267,7 +277,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         {
             connectionString = connectionString ?? DefaultConnectionString;
 
-            var pipeTypeListDataStore = new InsulationTypeListDataStore(new ComputraceEntities(connectionString), projectID);
+            var pipeTypeListDataStore = new InsulationTypeListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.InsulationType));
 
             pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableInsulationTypes(referenceDataStore).ToList());
 
@@ -283,7 +293,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         {
             connectionString = connectionString ?? DefaultConnectionString;
 
-            var pipeTypeListDataStore = new ProcessFluidListDataStore(new ComputraceEntities(connectionString), projectID);
+            var pipeTypeListDataStore = new ProcessFluidListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.ProcessFluid));
 
             pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableProcessFluids(referenceDataStore).ToList());
 

@@ -21,14 +21,14 @@ namespace Galvinia.Common.DomainObjects.DataStores
         }
 
         public HeatSinkListDataStore(EFDataAccess.Model.ComputraceEntities entities,
-            Guid projectID) : base()
+            Guid projectID, int[] unitIDs) : base()
         {
             AutoMapperConfig.Config(null);
             // Heat sinks of the current project and non-user-defined ones are left out; the filter
             // runs in the database and mapping runs in memory after ToList.
             _HeatSinks = entities.
                 HeatSinks.
-                Where(pt => pt.ProjectID != projectID && pt.UserDefined).
+                Where(pt => pt.ProjectID != projectID && pt.UserDefined && unitIDs.Contains(pt.UnitID)).
                 ToList().
                 Select(cf => AutoMapper.Mapper.Map<HeatSinkListItem>(cf)).
                 ToList();                                   

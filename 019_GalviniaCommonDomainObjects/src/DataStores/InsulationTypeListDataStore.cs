@@ -17,12 +17,12 @@ namespace Galvinia.Common.DomainObjects.DataStores
             _InsulationTypes = new List<InsulationTypeListItem>();
         }
 
-        public InsulationTypeListDataStore(ComputraceEntities entities, Guid projectID)
+        public InsulationTypeListDataStore(ComputraceEntities entities, Guid projectID, int[] unitIDs)
         {
             AutoMapperConfig.Config(null);
             // Only user-defined types from other projects are listed; the current project's own
             // types are excluded.
-            _InsulationTypes = entities.InsulationTypes.Where( pt => pt.ProjectID != projectID && pt.UserDefined)
+            _InsulationTypes = entities.InsulationTypes.Where( pt => pt.ProjectID != projectID && pt.UserDefined && unitIDs.Contains(pt.UnitID))
                 .ToList()
                 .Select(cf => Mapper.Map<InsulationTypeListItem>(cf)).ToList();
         }

@@ -23,13 +23,13 @@ namespace Galvinia.Common.DomainObjects.DataStores
             this._PipeTypes = new List<PipeTypeListItem>();
         }
 
-        public PipeTypeListDataStore(ComputraceEntities entities, Guid projectID)
+        public PipeTypeListDataStore(ComputraceEntities entities, Guid projectID, int[] unitIDs)
         {
             AutoMapperConfig.Config();
 
             // The filter runs in SQL and ToList comes before the mapping, so AutoMapper works on
             // loaded objects, not inside the query.
-            _PipeTypes = entities.PipeTypes.Where(pt => pt.ProjectID != projectID && pt.UserDefined)
+            _PipeTypes = entities.PipeTypes.Where(pt => pt.ProjectID != projectID && pt.UserDefined && unitIDs.Contains(pt.UnitID))
                 .ToList()
                 .Select(cf => AutoMapper.Mapper.Map<PipeTypeListItem>(cf))
                 .ToList();

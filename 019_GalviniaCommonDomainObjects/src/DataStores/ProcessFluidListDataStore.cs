@@ -22,13 +22,13 @@ namespace Galvinia.Common.DomainObjects.DataStores
             this._ProcessFluids = new List<ProcessFluidListItem>();
         }
 
-        public ProcessFluidListDataStore(ComputraceEntities entities, Guid projectID)
+        public ProcessFluidListDataStore(ComputraceEntities entities, Guid projectID, int[] unitIDs)
         {
             AutoMapperConfig.Config();
 
             // Filters in SQL, then loads the rows before mapping, so AutoMapper never runs inside
             // the query.
-            _ProcessFluids = entities.ProcessFluids.Where(pt => pt.ProjectID != projectID && pt.UserDefined)
+            _ProcessFluids = entities.ProcessFluids.Where(pt => pt.ProjectID != projectID && pt.UserDefined && unitIDs.Contains(pt.UnitID))
                 .ToList()
                 .Select(cf => AutoMapper.Mapper.Map<ProcessFluidListItem>(cf))
                 .ToList();
