@@ -525,8 +525,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
             projectId = updatedPanel.ProjectID;
 
-            // The second argument is a count passed through to the repository; 1 is used here.
-            List<Domain.ProjectCircuit.Panel.Panel> repoProjectPanels = _projectRepository.GetProjectPanels(projectId, 1).ToList();
+            List<Domain.ProjectCircuit.Panel.Panel> repoProjectPanels = _projectRepository.GetAllPanels(projectId).ToList();
             if (!repoProjectPanels.Any())
             {
                 throw new InvalidOperationException("Project { projectId } not found.");
@@ -572,7 +571,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             Guid projectId = panel.ProjectID;
             Guid panelId = panel.PanelID;
 
-            var repoProjectPanels = _projectRepository.GetProjectPanels(projectId, 1);
+            var repoProjectPanels = _projectRepository.GetAllPanels(projectId);
             if (!repoProjectPanels.Any())
             {
                 throw new InvalidOperationException("Project { projectId } not found.");

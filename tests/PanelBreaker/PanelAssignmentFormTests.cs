@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using Galvinia.Client.Main.Factories;
 using Galvinia.Client.Main.PanelBreakerControls;
 using Galvinia.Client.Model;
@@ -95,6 +96,13 @@ namespace Galvinia.Tests.PanelBreaker
             foreach (Binding binding in box.DataBindings) binding.WriteValue();
         }
 
+        /// <summary>A click on a panel's row in the panel tree.</summary>
+        static void FocusPanel(Control form, string name)
+        {
+            var panels = (TreeList)Find(form, "trlPanels");
+            panels.FocusedNode = panels.Nodes.Cast<TreeListNode>().Single(n => ((PanelTreeRecord)panels.GetDataRecordByNode(n)).PanelName == name);
+        }
+
         static string connectionStringOf(DomainObjectHeatTraceContext context) => context.Agent.ProjectDatabase.ConnectionString;
 
         [Fact]
@@ -139,6 +147,50 @@ namespace Galvinia.Tests.PanelBreaker
                     Assert.Equal(new[] { "PNL-A", "PNL-B" }, presenter.PanelTreeRecords.Where(r => r.GetType() == typeof(PanelTreeRecord)).Select(r => r.PanelName).OrderBy(n => n));
                     Assert.Equal(new[] { "PNL-A - Breaker 1", "PNL-A - Breaker 3" }, presenter.CircuitTreeRecords.OrderBy(c => c.CircuitName).Select(c => c.BreakerNumber));
                 }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary>The second panel: Save Panel keeps its main breaker size, and Delete Panel, with a circuit on one of its breakers, takes it
+        /// from the tree and the database.</summary>
+        [Fact]
+        public void SecondPanelIsSavedAndDeletedWithAnAssignedCircuit()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: true, "CompuTracePanelsDeleted");
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    foreach (var name in new[] { "PNL-A", "PNL-B" })
+                    {
+                        Enter(form, "tbPanelName", name);
+                        Enter(form, "tbNumberOfBreakers", "2");
+                        ((IButtonControl)Find(form, "btnAddPanel")).PerformClick();
+                        ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                    }
+                    FocusPanel(form, "PNL-B");
+                    Enter(form, "tbMainBreakerSize", "60");
+                    ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                }
+
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    FocusPanel(form, "PNL-B");
+                    Assert.Equal("60", Find(form, "tbMainBreakerSize").Text);
+                    var panelB = presenter.PanelTreeRecords.Single(r => r.GetType() == typeof(PanelTreeRecord) && r.PanelName == "PNL-B");
+                    presenter.AssignCircuitToBreaker(presenter.CircuitTreeRecords.First(), presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().First(b => b.PanelName == "PNL-B"));
+                    // As the row's right-click menu: the row takes the focus, then Delete Panel.
+                    presenter.ChangeSelectedPanel(panelB);
+                    presenter.Delete_Clicked((object)panelB);
+                    Assert.DoesNotContain(presenter.PanelTreeRecords, r => r.PanelName == "PNL-B");
+                }
+
+                using (var form = OpenForm(context, 2))
+                    Assert.Equal(new[] { "PNL-A" }, form.Presenter.PanelTreeRecords.Select(r => r.PanelName).Distinct());
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
