@@ -1,13 +1,18 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Galvinia.Client.Main;
+using Galvinia.Client.Main.CircuitPanelControls;
 using Galvinia.Client.Model;
 using Galvinia.Collaboration.Client;
+using Galvinia.Common.Base;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Galvinia.Common.BizLib.PhysicsProvider;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
+using Galvinia.Tests.ClientModel;
 using Galvinia.Tests.Database;
 using Xunit;
 
@@ -54,6 +59,33 @@ namespace Galvinia.Tests.Client
                 }
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary>The circuit panel's power kit control of a designed circuit takes its tags: enabled, its tag row shown in a Tag column.</summary>
+        [Fact]
+        public void DesignedCircuitsPowerKitShowsItsTagForEntry()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            DomainObjectHeatTraceContext context;
+            try { context = DesignedProjectReportTests.DesignedProject(connectionString); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            var tag = context.Connection.ConnectionComponent.ConnectionComponentTags.Single(t => t.ComponentType.ID == (int)e_ComponentType.PowerConnection);
+            var designed = context.Circuit;
+            context.CreateCircuit();
+
+            using (var form = new MainDesignForm(context))
+            {
+                // Opened on a circuit not designed, then the designed one chosen, as in the circuit tree.
+                form.Show();
+                context.ChangeActiveCircuit(designed.CircuitID);
+                var power = form.Controls.GetChildrenOfType<ComponentCatalogPartControl>().Single(c => c.ComponentType == e_ComponentType.PowerConnection);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(ComponentCatalogPartControl).GetField("m_gvTags", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(power);
+
+                Assert.True(power.Enabled);
+                Assert.Same(tag, view.GetRow(0));
+                Assert.Equal(new[] { "TagNumber", "Tag" }, view.VisibleColumns.Select(c => c.FieldName));
+            }
         }
     }
 }

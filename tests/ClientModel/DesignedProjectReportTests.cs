@@ -32,7 +32,7 @@ namespace Galvinia.Tests.ClientModel
         }
 
         /// <summary>Project RP-35 with circuits HT-101 and HT-102 of two BSX-traced segments each, designed and their bills of materials saved.</summary>
-        DomainObjectHeatTraceContext DesignedProject()
+        internal static DomainObjectHeatTraceContext DesignedProject(string connectionString)
         {
             var factory = new DataStoreFactory(connectionString);
             // Each test a user of its own: a second agent of one user doesn't create projects (foreign key).
@@ -71,7 +71,7 @@ namespace Galvinia.Tests.ClientModel
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
-                var context = DesignedProject();
+                var context = DesignedProject(connectionString);
                 var project = context.ProjectDataStore.Project;
                 double cable = project.Circuits.SelectMany(c => c.Segments).Sum(s => s.DesignSegment.TotalCable);
                 string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -99,7 +99,7 @@ namespace Galvinia.Tests.ClientModel
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             DomainObjectHeatTraceContext context;
-            try { context = DesignedProject(); }
+            try { context = DesignedProject(connectionString); }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
             var project = context.ProjectDataStore.Project;
             var component = project.Circuits.First().Connections.Single().ConnectionComponent;

@@ -259,7 +259,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
 			m_bindComponentCatalogPartControl.DataSource = this;
 			// Re-reads PanelEnabled, which drives this control's Enabled binding.
-			m_bindComponentCatalogPartControl.ResetCurrentItem();
+			m_bindComponentCatalogPartControl.ResetBindings( false );
 
 			if( bEnableControl )
 			{
