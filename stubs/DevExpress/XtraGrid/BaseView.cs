@@ -852,7 +852,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.Handled) return;
             if (e.KeyCode == Keys.Escape) { HideEditor(); e.Handled = true; FocusDisplay(); }
-            else if (e.KeyCode == Keys.Enter && !(sender is MemoEdit)) { CloseEditor(); e.Handled = true; FocusDisplay(); }
+            else if (e.KeyCode == Keys.Enter && !(sender is MemoEdit)) { e.Handled = true; if (CloseEditorCore(true)) FocusDisplay(); }
             else OnEditorKey(e);
         }
 

@@ -649,6 +649,7 @@ namespace DevExpress.XtraGrid
             protected override bool ProcessDialogKey(Keys keyData)
             {
                 var key = keyData & Keys.KeyCode;
+                if (key == Keys.Enter && display.view.IsEditing) return false; // the open editor's own key: it posts and closes the editor
                 if ((key == Keys.Tab && display.ShownColumns.Count > 0) || key == Keys.Enter || key == Keys.Escape)
                     if (display.OnKeyDown(new KeyEventArgs(keyData))) return true;
                 return base.ProcessDialogKey(keyData);
