@@ -736,7 +736,7 @@ namespace Galvinia.Client.Model
             {
                 foreach (Circuit circuit in importedCircuits)
                 {
-                    RegisterCircuit(circuit);
+                    AddCircuit(circuit, false);
                 }
             }
             finally

@@ -285,6 +285,31 @@ namespace Galvinia.Tests.Client
             });
         }
 
+        /// <summary>File > Import From Line List with the spreadsheet shown: the imported circuits get their rows at once,
+        /// and one designs (Ctrl+D) before a save.</summary>
+        [Fact]
+        public void LineListImportShowsItsCircuitsAsRowsAndOneDesignsBeforeASave()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var worksheet = ((WorkbookView)Field(sheet, "m_workbookView")).ActiveWorksheet;
+                var import = new Galvinia.Client.Main.Dialogs.ImportLineListForm(context, () => { });
+                import.LineListFilename = Galvinia.Tests.BizLib.LineListImporterTests.WriteLineList(
+                    new object[] { "Circuit Name", "Segment Name", "Pipe Length", "Maintenance Temp" },
+                    new object[] { "HT-1", "S1", 30, 40 },
+                    new object[] { "HT-2", "S1", 50, 40 });
+                Call(import, "m_btnImportLineList_Click", null, EventArgs.Empty);
+                while (((System.ComponentModel.BackgroundWorker)Field(import, "m_bwLoadingProcess")).IsBusy) Application.DoEvents();
+
+                Assert.Equal(new[] { "HT-1", "HT-2" }, new[] { 0, 1 }.Select(r => (worksheet.Rows[r].Tag as Segment)?.Circuit.CircuitName));
+                var circuit = ((Segment)worksheet.Rows[0].Tag).Circuit;
+                circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+                Assert.True(form.DesignCircuit(circuit));
+                Assert.True(circuit.HasSuccessfulDesign);
+            });
+        }
+
         /// <summary>Calculate Power Point on a 3000-long circuit whose design fails: answered Yes, the circuit is split into
         /// parts that design, each with its bill of materials, linked to it, and the spreadsheet shows them as rows.</summary>
         [Fact]
