@@ -113,6 +113,28 @@ namespace Galvinia.Tests.ClientModel
             Assert.True(texts.FindIndex(t => t.StartsWith("HT-102")) < texts.IndexOf("EL-7"));
         }
 
+        /// <summary>The circuit line list puts each value under its header: the load's breaker size under the circuits'
+        /// breaker size, and no row holds a value right of Remarks / Warnings (the circuits' design result was repeated
+        /// across the remarks cells).</summary>
+        [Fact]
+        public void CircuitLineListPutsEachValueUnderItsHeader()
+        {
+            var store = BizLibFixture.NewStore();
+            var project = DesignedProject(store);
+            var load = CloneProvider.CreateNewLoadForProject(project, null);
+            load.Name = "EL-7";
+            load.CircuitBreakerSize = 30;
+
+            using (var package = new ExcelPackage(new FileInfo(new CircuitHeatTraceLineListReport(project).Render(NewFile()))))
+            {
+                var cells = package.Workbook.Worksheets.Single().Cells;
+                ExcelCellAddress Cell(string text) => cells.Single(c => c.Text == text).Start;
+                Assert.Equal(Cell("Property Circuit Circuit Breaker Size").Column, Cell("30").Column);
+                var remarks = Cell("REMARKS / WARNINGS");
+                Assert.DoesNotContain(cells, c => c.Start.Row > remarks.Row && c.Start.Column > remarks.Column && c.Text != "");
+            }
+        }
+
         [Fact]
         public void CircuitSegmentReportHoldsItsCircuitsValues()
         {

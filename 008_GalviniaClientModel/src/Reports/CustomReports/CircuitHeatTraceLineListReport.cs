@@ -207,15 +207,15 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 },
                 new PropertyDescription()
                 {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.CircuitID.ToString(),
+                    Object = null,
+                    ObjectType = typeof (Circuit),
+                    PropertyName = StandardDerivedProperties.ForCircuits.CircuitPIDDrawings
                 },
                 new PropertyDescription()
                 {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.Type.ToString(),
+                    Object = null,
+                    ObjectType = typeof (Circuit),
+                    PropertyName = StandardDerivedProperties.ForCircuits.CircuitReferenceDrawings
                 },
                 new PropertyDescription()
                 {
@@ -261,15 +261,15 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 },
                 new PropertyDescription()
                 {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.LoadProtectionType.ToString(),
+                    Object = null,
+                    ObjectType = typeof (Circuit),
+                    PropertyName =  Circuit.CustomPropertyMembers.CircuitDesignNotes.ToString(),
                 },
                 new PropertyDescription()
                 {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.BreakerSize.ToString(),
+                    Object = null,
+                    ObjectType = typeof (Circuit),
+                    PropertyName =  Circuit.PropertyMembers.Notes.ToString(),
                 },
                 new PropertyDescription()
                 {
@@ -285,27 +285,27 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 },
                 new PropertyDescription()
                 {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.TemperatureControlType.ToString(),
-                },
-                new PropertyDescription()
-                {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.BreakerPoles.ToString(),
-                },
-                new PropertyDescription()
-                {
-                    Object = load,
-                    ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.LoadProtectionType.ToString(),
+                    Object = null,
+                    ObjectType = typeof (Circuit),
+                    PropertyName = StandardDerivedProperties.ForCircuits.CircuitOperatingCurrent
                 },
                 new PropertyDescription()
                 {
                     Object = null,
                     ObjectType = typeof (Circuit),
-                    PropertyName = StandardDerivedProperties.ForCircuits.TemperatureControlType
+                    PropertyName = StandardDerivedProperties.ForCircuits.CircuitMaximumCurrent
+                },
+                new PropertyDescription()
+                {
+                    Object = null,
+                    ObjectType = typeof (Circuit),
+                    PropertyName = StandardDerivedProperties.ForCircuits.CircuitOperatingLoad
+                },
+                new PropertyDescription()
+                {
+                    Object = load,
+                    ObjectType = typeof (ExternalLoadCircuit),
+                    PropertyName =  ExternalLoadCircuit.PropertyMembers.TemperatureControlType.ToString(),
                 },
                 new PropertyDescription()
                 {
@@ -315,15 +315,15 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 },
                 new PropertyDescription()
                 {
-                    Object = null,
-                    ObjectType = typeof (Circuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.VoltageType.ToString(),
+                    Object = load,
+                    ObjectType = typeof (ExternalLoadCircuit),
+                    PropertyName =  ExternalLoadCircuit.PropertyMembers.BreakerSize.ToString(),
                 },
                 new PropertyDescription()
                 {
                     Object = load,
                     ObjectType = typeof (ExternalLoadCircuit),
-                    PropertyName =  ExternalLoadCircuit.PropertyMembers.LoadCategory.ToString(),
+                    PropertyName =  ExternalLoadCircuit.PropertyMembers.BreakerPoles.ToString(),
                 },
                 new PropertyDescription()
                 {

@@ -370,7 +370,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections
             }
             else
             {
-                remarksWarningsColumnsCells.Value = cellValues[index];
+                activeWorksheet.Cells[iDisplayRow, iCurrentPosition].Value = cellValues[index];
             }
             remarksWarningsColumnsCells.StyleName = GetStyleName(row, index);
             iCurrentPosition += RemarksWarningsColumnWidth;
