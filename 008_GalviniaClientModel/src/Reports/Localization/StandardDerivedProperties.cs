@@ -208,14 +208,10 @@ namespace Galvinia.Client.Model.Reports.Localization
             new DerivedProperty<ExternalLoadCircuit, string>(ForExternalLoads.T_Class, op => op.TClass == null ? null : op.Project.Unit.TemperatureMetric ? op.TClass.DisplayValueC : op.TClass.DisplayValueF),
             // the circuit line list's load row: a name the load holds no field for gives an empty value
             new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.LoadID.ToString(), op => op.Name),
-            new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.CircuitID.ToString(), op => op.ProjectHeaterNumber),
             new DerivedProperty<ExternalLoadCircuit, int?>(ExternalLoadCircuit.PropertyMembers.BreakerSize.ToString(), op => op.CircuitBreakerSize),
-            new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.Type.ToString(), op => null),
-            new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.LoadProtectionType.ToString(), op => null),
             new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.VoltageType.ToString(), op => null),
             new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.TemperatureControlType.ToString(), op => null),
             new DerivedProperty<ExternalLoadCircuit, int?>(ExternalLoadCircuit.PropertyMembers.BreakerPoles.ToString(), op => null),
-            new DerivedProperty<ExternalLoadCircuit, string>(ExternalLoadCircuit.PropertyMembers.LoadCategory.ToString(), op => null),
 
 
             // Circuit derived properties
