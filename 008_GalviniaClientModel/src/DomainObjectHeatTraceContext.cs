@@ -470,8 +470,10 @@ namespace Galvinia.Client.Model
                 };
 
                 // Runs before a circuit is selected or the project is registered, so invalidation
-                // changes raise no circuit property events yet.
+                // changes raise no circuit property events yet; the designs left complete then get
+                // the valid component lists their panels show, as a design gives them.
                 InvalidateDesignsWithModifiedUserDefinedEntities();
+                InitializeComponentDefaults();
 
                 SelectArbitraryCircuit();
                 RegisterProject();

@@ -136,6 +136,20 @@ namespace Galvinia.Tests.ClientModel
             Assert.Equal(circuit.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id), reopened.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id));
         }
 
+        /// <summary>A designed MIQ circuit saved and its project opened again: the context's initialization gives its
+        /// connection the valid component lists the components pane's kits and MIQ cold lead need, as its design did.</summary>
+        [Fact]
+        public void ReopenedDesignedCircuitHasItsValidComponents()
+        {
+            var context = NewContext();
+            var circuit = DesignedMIQCircuit(context, 240, 120, 100, 30);
+            context.SaveChanges();
+
+            var reopened = NewContext(context.ProjectDataStore.Project.ProjectID).ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID);
+
+            Assert.True(reopened.Connections.Single().DesignConnection.HasValidComponentsInitialized);
+        }
+
         /// <summary>The tree's Generate MIQ Fab Sheets on the designed circuit: a fabrication sheet per heater with the
         /// project, circuit, heater length and voltage.</summary>
         [Fact]

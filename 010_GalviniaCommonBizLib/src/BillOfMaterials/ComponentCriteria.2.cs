@@ -46,27 +46,32 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                                    IsParallelConfiguration, CableSelectCableID, eCompatibilityType);
 
             // The compatible components do not depend on the circuit temperatures or currents, so
-            // they are kept per key; the catalog part criteria are applied on every call.
-            if (!cachedList.TryGetValue(key, out var compatibleParts))
+            // they are kept per key; the catalog part criteria are applied on every call. The cache is
+            // shared by the circuits a project's opening initializes on pool threads, hence the lock.
+            List<ComponentCatalogPart> compatibleParts;
+            lock (cachedList)
             {
-                var entryIDs = new HashSet<int>(referenceDataStore.Compatibilities
-                    .Where(c => c.CableFamilyID == CableFamilyID
-                                && c.ElectricalStandardsAgencyID == ElectricalStandardsAgencyID
-                                && Equals(c.ElectricalStandardsDivisionOrZoneSetID, ElectricalStandardsDivisionOrZoneSetID)
-                                && (eCompatibilityType == e_CompatibilityType.None || c.CompatibilityTypeID == (int)eCompatibilityType))
-                    .Select(c => c.CompatibilityEntryID));
+                if (!cachedList.TryGetValue(key, out compatibleParts))
+                {
+                    var entryIDs = new HashSet<int>(referenceDataStore.Compatibilities
+                        .Where(c => c.CableFamilyID == CableFamilyID
+                                    && c.ElectricalStandardsAgencyID == ElectricalStandardsAgencyID
+                                    && Equals(c.ElectricalStandardsDivisionOrZoneSetID, ElectricalStandardsDivisionOrZoneSetID)
+                                    && (eCompatibilityType == e_CompatibilityType.None || c.CompatibilityTypeID == (int)eCompatibilityType))
+                        .Select(c => c.CompatibilityEntryID));
 
-                // A part tied to particular cables is only compatible with those cables.
-                compatibleParts = referenceDataStore.ComponentCatalogParts
-                    .Where(ccp => ccp.Component != null
-                                  && ccp.CatalogPart != null
-                                  && entryIDs.Contains(ccp.Component.CompatibilityEntryID)
-                                  && ccp.Component.IsParallelConfiguration == IsParallelConfiguration
-                                  && (!ccp.CatalogPart.CompatibilityCableSelectEntries.Any()
-                                      || ccp.CatalogPart.CompatibilityCableSelectEntries.Any(e => e.CableID == CableSelectCableID)))
-                    .ToList();
+                    // A part tied to particular cables is only compatible with those cables.
+                    compatibleParts = referenceDataStore.ComponentCatalogParts
+                        .Where(ccp => ccp.Component != null
+                                      && ccp.CatalogPart != null
+                                      && entryIDs.Contains(ccp.Component.CompatibilityEntryID)
+                                      && ccp.Component.IsParallelConfiguration == IsParallelConfiguration
+                                      && (!ccp.CatalogPart.CompatibilityCableSelectEntries.Any()
+                                          || ccp.CatalogPart.CompatibilityCableSelectEntries.Any(e => e.CableID == CableSelectCableID)))
+                        .ToList();
 
-                cachedList[key] = compatibleParts;
+                    cachedList[key] = compatibleParts;
+                }
             }
 
             var isMatch = catalogPartPredicate.Compile();

@@ -45,13 +45,18 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                                                                 out e_ErrorNumber errorCode)
         {
             var key = Tuple.Create((int?)electronicController.CatalogPartLocalControlGroupID, CableFamilyID, ElectricalStandardsAgencyID, ElectricalStandardsDivisionOrZoneSetID);
-            if (!cachedList.TryGetValue(key, out var sensors))
+            // The cache is shared by the circuits a project's opening initializes on pool threads.
+            List<CatalogPartSensor> sensors;
+            lock (cachedList)
             {
-                var sensorIDs = new HashSet<int>(referenceDataStore.CatalogPartSensorCompatibilities
-                                                                   .Where(cpsc => cpsc.CatalogPartLocalControlGroupID == electronicController.CatalogPartLocalControlGroupID)
-                                                                   .Select(cpsc => cpsc.CatalogPartSensorID));
-                sensors = referenceDataStore.CatalogPartSensors.Where(s => s.CatalogPart != null && sensorIDs.Contains(s.CatalogPartID)).ToList();
-                cachedList[key] = sensors;
+                if (!cachedList.TryGetValue(key, out sensors))
+                {
+                    var sensorIDs = new HashSet<int>(referenceDataStore.CatalogPartSensorCompatibilities
+                                                                       .Where(cpsc => cpsc.CatalogPartLocalControlGroupID == electronicController.CatalogPartLocalControlGroupID)
+                                                                       .Select(cpsc => cpsc.CatalogPartSensorID));
+                    sensors = referenceDataStore.CatalogPartSensors.Where(s => s.CatalogPart != null && sensorIDs.Contains(s.CatalogPartID)).ToList();
+                    cachedList[key] = sensors;
+                }
             }
 
             var selectableParts = ProjectConfiguration.SelectableCatalogParts.Union(referenceDataStore.DefaultSelectableCatalogParts);
@@ -64,18 +69,22 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                                                                                  out e_ErrorNumber errorCode)
         {
             var key = Tuple.Create((int?)null, CableFamilyID, ElectricalStandardsAgencyID, ElectricalStandardsDivisionOrZoneSetID);
-            if (!cachedList.TryGetValue(key, out var sensors))
+            List<CatalogPartSensor> sensors;
+            lock (cachedList)
             {
-                var entryIDs = new HashSet<int>(referenceDataStore.Compatibilities
-                    .Where(c => c.CompatibilityTypeID == (int)e_CompatibilityType.Sensor
-                                && c.CableFamilyID == CableFamilyID
-                                && c.ElectricalStandardsAgencyID == ElectricalStandardsAgencyID
-                                && Equals(c.ElectricalStandardsDivisionOrZoneSetID, ElectricalStandardsDivisionOrZoneSetID))
-                    .Select(c => c.CompatibilityEntryID));
-                sensors = referenceDataStore.CatalogPartSensors
-                                            .Where(s => s.CatalogPart != null && s.CatalogPart.CompatibilityEntryID != null && entryIDs.Contains(s.CatalogPart.CompatibilityEntryID.Value))
-                                            .ToList();
-                cachedList[key] = sensors;
+                if (!cachedList.TryGetValue(key, out sensors))
+                {
+                    var entryIDs = new HashSet<int>(referenceDataStore.Compatibilities
+                        .Where(c => c.CompatibilityTypeID == (int)e_CompatibilityType.Sensor
+                                    && c.CableFamilyID == CableFamilyID
+                                    && c.ElectricalStandardsAgencyID == ElectricalStandardsAgencyID
+                                    && Equals(c.ElectricalStandardsDivisionOrZoneSetID, ElectricalStandardsDivisionOrZoneSetID))
+                        .Select(c => c.CompatibilityEntryID));
+                    sensors = referenceDataStore.CatalogPartSensors
+                                                .Where(s => s.CatalogPart != null && s.CatalogPart.CompatibilityEntryID != null && entryIDs.Contains(s.CatalogPart.CompatibilityEntryID.Value))
+                                                .ToList();
+                    cachedList[key] = sensors;
+                }
             }
 
             return ToSelectableSensors(sensors, catalogPartPredicate, projectDataStore.AllSelectableCatalogParts, out errorCode);
