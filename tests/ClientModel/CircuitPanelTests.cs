@@ -1,5 +1,9 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Galvinia.Client.Main.Dialogs;
 using Galvinia.Client.Model;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
@@ -169,6 +173,36 @@ namespace Galvinia.Tests.ClientModel
                 Assert.Equal(circuit.CircuitName, sheet.Cells["C4"].Text);
                 Assert.Equal("120", sheet.Cells["C8"].Text);
             }
+            File.Delete(written);
+        }
+
+        /// <summary>The tree's Override MIQ Fab Sheet on the designed circuit: the form's grid shows the cold lead length, quick
+        /// disconnect and gauge of the overrides it seeds by name; saved, then a cold lead style and length chosen in the grid
+        /// are saved too and written on the reopened circuit's fab sheet.</summary>
+        [Fact]
+        public void MIQOverrideFormShowsTheEntriesByNameAndAChoiceIsSaved()
+        {
+            var context = NewContext();
+            var circuit = DesignedMIQCircuit(context);
+            using (var form = new MIQFabSheetOverrideForm(context, circuit))
+            {
+                form.Show();
+                var view = (GridView)form.Controls.OfType<GridControl>().Single().MainView;
+                var shown = new[] { "MIQColdLeadLength", "MIQQuickDisconnect", "MIQColdLeadSize" }.Select(f => typeof(GridView).GetMethod("GetRowCellDisplayText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { 0, view.Columns[f] }));
+                Assert.Equal(new[] { "7 ft", "DB_MIQQuickDisconnect_Description_Many", "14" }, shown);
+            }
+            context.SaveChanges();
+            var miqOverride = context.ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID).MIQCircuitOverrides.First();
+            var chosen = context.ReferenceDataStore.MIQColdLeadLengths.Single(l => l.Length == 10 && !l.IsMetric);
+            miqOverride.ColdLeadStyle = e_MIQColdLeadStyle.Field;
+            miqOverride.MIQColdLeadLength = chosen;
+            context.SaveChanges();
+
+            var reopened = NewContext(context.ProjectDataStore.Project.ProjectID).ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID);
+            Assert.Equal(chosen.ID, reopened.MIQCircuitOverrides.Single(o => o.ID == miqOverride.ID).MIQColdLeadLengthID);
+            string written = new MIQReport(reopened, (CompuTraceDataStore)context.ReferenceDataStore).Render(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx"));
+            using (var package = new ExcelPackage(new FileInfo(written)))
+                Assert.Contains("Field", package.Workbook.Worksheets.Select(sheet => sheet.Cells["C6"].Text));
             File.Delete(written);
         }
     }

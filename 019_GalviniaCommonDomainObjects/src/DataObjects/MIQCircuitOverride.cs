@@ -179,6 +179,9 @@ private global::System.Nullable<System.Int32> _miqQuickDisconnectID = null; publ
 	
 	public virtual void SendPropertyChanged(string propertyName)
 	{
+		// Marks the override changed, as the base class's SendPropertyChanged (hidden here) does, so
+		// the project save writes the change.
+		IsSelfDirty = true;
 		if ((this.PropertyChanged != null) && this.PropertyChangeEventsEnabled)
 		{
 			this.PropertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));

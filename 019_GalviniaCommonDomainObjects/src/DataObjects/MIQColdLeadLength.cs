@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Galvinia.Common.Base;
+using Galvinia.Common.Base.Units;
 using Galvinia.Common.DomainObjects.DataModels.Reference;
 using Galvinia.Common.DomainObjects.Interfaces;
 
@@ -164,6 +165,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         public override int GetHashCode()
         {
             return Length.GetHashCode() ^ IsMetric.GetHashCode() ^ IsStandardOption.GetHashCode();
+        }
+
+        /// <summary>
+        /// The length in its own unit, e.g. "7 ft", as a list of lengths (the MIQ override form's) shows it.
+        /// </summary>
+        public override string ToString()
+        {
+            return $"{Length:0.##} {UnitUtilities.GetUnitSymbol(UnitType.Length, IsMetric ? UnitSystem.Metric : UnitSystem.Imperial)}";
         }
 
         #region Common Methods

@@ -145,6 +145,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
+        /// The gauge (AWG), as a list of sizes (the MIQ override form's) shows it.
+        /// </summary>
+        public override string ToString()
+        {
+            return Size.ToString();
+        }
+
+        /// <summary>
         /// Ampacity of copper conductors by AWG size (NEC Table 310.16, 90 degC column, which MI cable
         /// uses); sizes not listed carry no current.
         /// </summary>

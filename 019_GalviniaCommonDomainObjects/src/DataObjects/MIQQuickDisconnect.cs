@@ -149,6 +149,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             get { return MIQQuickDisconnectID; }
         }
 
+        /// <summary>
+        /// The description, as a list of quick disconnects (the MIQ override form's) shows it.
+        /// </summary>
+        public override string ToString()
+        {
+            return QuickDisconnectionDescription;
+        }
+
         #region Common Methods
         public enum PropertyMembers
         {
