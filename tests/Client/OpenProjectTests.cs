@@ -87,5 +87,32 @@ namespace Galvinia.Tests.Client
                 Assert.Equal(new[] { "TagNumber", "Tag" }, view.VisibleColumns.Select(c => c.FieldName));
             }
         }
+
+        /// <summary>Ticking a designed circuit's power kit Override makes its kit list available, to choose another kit.</summary>
+        [Fact]
+        public void PowerKitOverrideMakesTheKitListAvailable()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            DomainObjectHeatTraceContext context;
+            try { context = DesignedProjectReportTests.DesignedProject(connectionString); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            var designed = context.Circuit;
+            context.CreateCircuit();
+
+            using (var form = new MainDesignForm(context))
+            {
+                form.Show();
+                context.ChangeActiveCircuit(designed.CircuitID);
+                var power = form.Controls.GetChildrenOfType<ComponentCatalogPartControl>().Single(c => c.ComponentType == e_ComponentType.PowerConnection);
+                Control Field(string name) => (Control)typeof(ComponentCatalogPartControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(power);
+                Assert.False(Field("m_lueCatalogPartKit").Enabled);
+
+                ((DevExpress.XtraEditors.BaseEdit)Field("m_chkOverride")).EditValue = true;
+
+                Assert.True(context.Connection.ConnectionComponent.IsPowerKitOverridden);
+                Assert.True(Field("m_lueCatalogPartKit").Enabled);
+            }
+        }
     }
 }

@@ -211,6 +211,9 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			// changes how many tag rows are visible.
 			if( eProperty == m_ePropertyMember )
 				m_gridTags.RefreshDataSource();
+			// Mono's CurrencyManager passes no property change of the current item to the IsAvailable binding.
+			if( eProperty == m_eIsOverriddenPropertyMember )
+				m_lueCatalogPartKit.IsAvailable = m_IsOverridden;
 		}
 
 		private void m_lueCatalogPartKit_EditValueChanged( object sender, EventArgs e )
