@@ -156,8 +156,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			CatalogPartLocalControl = dataStore.DefaultSelectableCatalogParts.SingleOrDefault(x => x.SelectableCatalogPartID == cc.CatalogPartLocalControlID);		    
 			CatalogPartSensor = dataStore.DefaultSelectableCatalogParts.SingleOrDefault(x => x.SelectableCatalogPartID == cc.CatalogPartSensorID);
 			ComponentControlTypeSelection = dataStore.ComponentControlTypeSelections.SingleOrDefault(x => x.ComponentControlTypeSelectionID == cc.ComponentControlTypeSelectionID);
-			// The tags are mapped with their back reference set, but the mapped list is discarded,
-			// so ConnectionComponentTags stays empty after import.
+			// The mapped list itself is discarded: setting each tag's back reference adds it to
+			// ConnectionComponentTags.
 			ConnectionComponentTags = new List<ConnectionComponentTag>();
             cc.ConnectionComponentTags_ConnectionComponentID.Select(x => new ConnectionComponentTag(x, dataStore) { ConnectionComponent = this }).ToList();
 		    // Events are turned back on only here. Setting a property later runs its handlers
