@@ -50,9 +50,15 @@ namespace Galvinia.Client.Main.ProjectPanelControls
         #endregion Events
 
 
+        /// <summary>
+        /// A save gives the context a new data store (a server project's save replaces its
+        /// objects), so the rows are filled again from its circuits.
+        /// </summary>
         protected override void Rebind()
         {
-
+            for (var rows = NextEmptyRow(); rows > 0; rows--)
+                m_workbookView.ActiveWorksheet.Rows.Remove(0);
+            PopulateExistingCircuits();
         }
 
         #region Circuit Row Methods
