@@ -151,10 +151,10 @@ namespace Galvinia.Tests.PanelBreaker
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
-        /// <summary>The second panel: Save Panel keeps its main breaker size, and Delete Panel, with a circuit on one of its breakers, takes it
-        /// from the tree and the database.</summary>
+        /// <summary>The second panel: Save Panel keeps its main breaker size, and Delete Panel, with a circuit on each of its breakers, takes it
+        /// from the tree and the database, and both circuits show unassigned at once.</summary>
         [Fact]
-        public void SecondPanelIsSavedAndDeletedWithAnAssignedCircuit()
+        public void SecondPanelIsSavedAndDeletedWithAssignedCircuits()
         {
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -182,15 +182,21 @@ namespace Galvinia.Tests.PanelBreaker
                     FocusPanel(form, "PNL-B");
                     Assert.Equal("60", Find(form, "tbMainBreakerSize").Text);
                     var panelB = presenter.PanelTreeRecords.Single(r => r.GetType() == typeof(PanelTreeRecord) && r.PanelName == "PNL-B");
-                    presenter.AssignCircuitToBreaker(presenter.CircuitTreeRecords.First(), presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().First(b => b.PanelName == "PNL-B"));
+                    var breakersB = presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().Where(b => b.PanelName == "PNL-B").ToList();
+                    presenter.AssignCircuitToBreaker(presenter.CircuitTreeRecords[0], breakersB[0]);
+                    presenter.AssignCircuitToBreaker(presenter.CircuitTreeRecords[1], breakersB[1]);
                     // As the row's right-click menu: the row takes the focus, then Delete Panel.
                     presenter.ChangeSelectedPanel(panelB);
                     presenter.Delete_Clicked((object)panelB);
                     Assert.DoesNotContain(presenter.PanelTreeRecords, r => r.PanelName == "PNL-B");
+                    Assert.All(presenter.CircuitTreeRecords, c => Assert.True(string.IsNullOrEmpty(c.BreakerNumber), c.BreakerNumber));
                 }
 
                 using (var form = OpenForm(context, 2))
+                {
                     Assert.Equal(new[] { "PNL-A" }, form.Presenter.PanelTreeRecords.Select(r => r.PanelName).Distinct());
+                    Assert.All(form.Presenter.CircuitTreeRecords, c => Assert.True(string.IsNullOrEmpty(c.BreakerNumber), c.BreakerNumber));
+                }
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }

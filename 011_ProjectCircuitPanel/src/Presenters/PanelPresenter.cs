@@ -587,12 +587,14 @@ namespace ProjectCircuitPanel.Presenters
         }
 
         /// <summary>
-        /// The model refuses a delete by throwing InvalidOperationException. Its message is shown
-        /// on the row and no local state changes. Only after a successful model delete are the
-        /// assignments, the list entry and FormPanel updated.
+        /// The panel's assignments are unassigned first (the model's delete removes the panel's
+        /// rows, after which none would be found), so its circuits show unassigned. The model
+        /// refuses a delete by throwing InvalidOperationException. Its message is shown on the
+        /// row. Only after a successful model delete are the list entry and FormPanel updated.
         /// </summary>
         public virtual void Delete_Clicked(IPanelTreeRecord panelTreeNode)
         {
+            this.DeleteAllAssignedBreakersFromPanel(panelTreeNode);
             try
             {
                 Model.Delete(GetModelPanel());
@@ -607,7 +609,6 @@ namespace ProjectCircuitPanel.Presenters
                 throw;
             }
 
-            this.DeleteAllAssignedBreakersFromPanel(panelTreeNode);
             var pnl = this.Panels.FirstOrDefault(item => string.Compare(panelTreeNode.PanelID, item.PanelID.ToString(), StringComparison.CurrentCulture) == 0);
             this.Panels.Remove(pnl);
             // Falling back to the first remaining panel, or a blank one, keeps FormPanel non-null
@@ -810,7 +811,7 @@ namespace ProjectCircuitPanel.Presenters
         protected void DeleteAllAssignedBreakersFromPanel(IPanelTreeRecord panelTreeNode)
         {
             foreach (var assignedBreaker in this.PanelTreeRecords.OfType<IAssignedCircuitTreeRecord>()
-                                            .Where(pnl => pnl.PanelID == panelTreeNode.PanelID))
+                                            .Where(pnl => pnl.PanelID == panelTreeNode.PanelID).ToList())
             {
                 Delete_Clicked(assignedBreaker);
             }
