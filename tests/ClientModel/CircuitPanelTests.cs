@@ -155,7 +155,7 @@ namespace Galvinia.Tests.ClientModel
         }
 
         /// <summary>The tree's Generate MIQ Fab Sheets on the designed circuit: a fabrication sheet per heater with the
-        /// project, circuit, heater length and voltage.</summary>
+        /// project, circuit, heater length, voltage and cold lead length.</summary>
         [Fact]
         public void MIQFabSheetsOfADesignedCircuitHoldItsHeaters()
         {
@@ -172,6 +172,7 @@ namespace Galvinia.Tests.ClientModel
                 Assert.Equal("Context project", sheet.Cells["C3"].Text);
                 Assert.Equal(circuit.CircuitName, sheet.Cells["C4"].Text);
                 Assert.Equal("120", sheet.Cells["C8"].Text);
+                Assert.Equal("7.0", sheet.Cells["C11"].Text);
             }
             File.Delete(written);
         }

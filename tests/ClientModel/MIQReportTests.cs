@@ -36,6 +36,7 @@ namespace Galvinia.Tests.ClientModel
             var store = BizLibFixture.NewStore();
             var project = BizLibFixture.NewProject(store);
             project.ProjectName = "MI Plant";
+            project.ElectricalStandardsAgency = referenceStore.ElectricalStandardsAgencies.Single(a => a.EnumValue == e_ElectricalStandardsAgency.NEC_Divisions);
             var circuit = BizLibFixture.NewCircuit(store, project, null);
             circuit.CircuitName = "MI-201";
             circuit.DesignCircuit = new DesignCircuit { DesignStatus = new DesignStatus { DesignStatusID = (int)e_CircuitDesignStatus.DesignSuccessful }, DesignError = new DesignError() };
@@ -48,11 +49,11 @@ namespace Galvinia.Tests.ClientModel
             var set = new DesignHeaterSet { DesignHeaterSetID = Guid.NewGuid(), DesignConnection = connection.DesignConnection, HeaterSetName = "A", Length = 42.5, OperatingWatts = 1200, OperatingCurrent = 5.0, MaximumCurrent = 6.3 };
             new DesignSegmentHeaterSet { DesignSegmentHeaterSetID = Guid.NewGuid(), DesignHeaterSet = set, DesignSegment = segment.DesignSegment };
             connection.DesignConnection.DesignHeaterSets.Add(set);
-            var heater = new DesignMIQHeater { DesignMIQHeaterID = Guid.NewGuid(), DesignHeaterSet = set, Length = 42.5, Cable = new Cable { CatalogNumber = "MI-2H", MaxVAC = 600, CableFamily = new CableFamily() } };
+            var heater = new DesignMIQHeater { DesignMIQHeaterID = Guid.NewGuid(), DesignHeaterSet = set, Length = 42.5, Cable = new Cable { CatalogNumber = "MI-2H", MaxVAC = 600, OhmsPerFootAt68F = 0.125, CableFamily = new CableFamily() } };
             segment.DesignSegment.SelectedCable = heater.Cable;
             if (overridden)
             {
-                circuit.MIQCircuitOverrides.Add(new MIQCircuitOverride { Circuit = circuit, SegmentLength = 38, MIQColdLeadType = "Straight" });
+                circuit.MIQCircuitOverrides.Add(new MIQCircuitOverride { Circuit = circuit, SegmentLength = 38, MIQColdLeadType = "Straight", MIQColdLeadLength = new MIQColdLeadLength() });
             }
             heater.DesignSegmentMIQHeaters.Add(new DesignSegmentMIQHeater { DesignSegmentMIQHeaterID = Guid.NewGuid(), DesignSegment = segment.DesignSegment, DesignMIQHeater = heater });
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");

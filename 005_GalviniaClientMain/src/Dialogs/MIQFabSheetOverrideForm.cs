@@ -103,24 +103,6 @@ namespace Galvinia.Client.Main.Dialogs
             }
         }
 
-        private void btnOverride_Click(object sender, EventArgs e)
-        {
-            // Setting DialogResult to None cancels the OK result assigned to this button in the
-            // designer, so the dialog stays open.
-            if (!ValidateOverrides())
-            {
-                DialogResult = DialogResult.None;
-                Messages.Show(Messages.MIQOverrideLengthMustMatch);
-            }
-            else
-            {
-                // A valid close through this button reaches FormClosing as well, so the bill of
-                // materials is generated a second time there.
-                HeatTraceContext.GenerateBillOfMaterialOnComponentRefresh
-                    (HeatTraceContext.ReferenceDataStore, HeatTraceContext.ProjectDataStore, Circuit, HeatTraceContext.CurrentUser);
-            }
-        }
-
         private bool ValidateOverrides()
         {
             var totalLength = Circuit.DesignMIQHeaters.Sum(heater => heater.Length);
@@ -152,12 +134,14 @@ namespace Galvinia.Client.Main.Dialogs
         }
 
         /// <summary>
-        /// The Reset button is assigned DialogResult.Cancel, yet closing still runs the FormClosing
-        /// check. The dialog closes only if the reset overrides pass validation.
+        /// Removes the overrides, so the fab sheets show the design's heaters again, and closes
+        /// the dialog: DialogResult is set after the reset because Mono runs FormClosing as soon as
+        /// it is set.
         /// </summary>
         private void btnReset_Click(object sender, EventArgs e)
         {
             Circuit.ResetMIQOverrides();
+            DialogResult = DialogResult.Cancel;
         }
 
         private void ctgcOverrideMIQHeaterSegments_EmbeddedNavigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e)
@@ -226,13 +210,13 @@ namespace Galvinia.Client.Main.Dialogs
         }
 
         /// <summary>
-        /// Closing the dialog by any route runs the same check as the Override button, and the bill
-        /// of materials is regenerated only when it passes. e.Cancel keeps the dialog open while
-        /// the overrides are invalid.
+        /// Closing the dialog by any route (the Override button is its OK button) checks the
+        /// overrides, unless Reset removed them, and the bill of materials is regenerated only when
+        /// they pass. e.Cancel keeps the dialog open while the overrides are invalid.
         /// </summary>
         private void MIQFabSheetOverrideForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!ValidateOverrides())
+            if (Circuit.MIQCircuitOverrides.Any() && !ValidateOverrides())
             {
                 DialogResult = DialogResult.None;
                 Messages.Show(Messages.MIQOverrideLengthMustMatch);
@@ -296,12 +280,10 @@ namespace Galvinia.Client.Main.Dialogs
             btnOverride.DialogResult = System.Windows.Forms.DialogResult.OK;
             btnOverride.Name = "btnOverride";
             btnOverride.UseVisualStyleBackColor = true;
-            btnOverride.Click += new System.EventHandler(btnOverride_Click);
             // 
             // btnReset
             // 
             resources.ApplyResources(btnReset, "btnReset");
-            btnReset.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             btnReset.Name = "btnReset";
             btnReset.UseVisualStyleBackColor = true;
             btnReset.Click += new System.EventHandler(btnReset_Click);
