@@ -190,7 +190,7 @@ namespace Galvinia.Tests.ClientModel
                 form.Show();
                 var view = (GridView)form.Controls.OfType<GridControl>().Single().MainView;
                 var shown = new[] { "MIQColdLeadLength", "MIQQuickDisconnect", "MIQColdLeadSize" }.Select(f => typeof(GridView).GetMethod("GetRowCellDisplayText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { 0, view.Columns[f] }));
-                Assert.Equal(new[] { "7 ft", "DB_MIQQuickDisconnect_Description_Many", "14" }, shown);
+                Assert.Equal(new[] { "7 ft", "MIQ Quick Disconnect Description Many", "14" }, shown);
             }
             context.SaveChanges();
             var miqOverride = context.ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID).MIQCircuitOverrides.First();

@@ -78,7 +78,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             get
             {
-                return _QuickDisconnectionDescription;
+                return _QuickDisconnectionDescription == null ? null : Galvinia.Common.Resources.ExternalMessages.ResourceManager.GetString(_QuickDisconnectionDescription) ?? _QuickDisconnectionDescription;
             }
             set
             {

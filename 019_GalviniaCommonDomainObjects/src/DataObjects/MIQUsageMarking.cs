@@ -75,7 +75,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             get
             {
-                return _UsageMarkingDescription;
+                return _UsageMarkingDescription == null ? null : Galvinia.Common.Resources.ExternalMessages.ResourceManager.GetString(_UsageMarkingDescription) ?? _UsageMarkingDescription;
             }
             set
             {
