@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
         public bool AutoSizeInLayoutControl { get; set; }
-        /// <summary>Whether the user changed the value since it was last validated.</summary>
+        /// <summary>Whether the user typed or changed the value since it was last validated.</summary>
         [Browsable(false)]
         public bool IsModified { get; set; }
 
@@ -242,11 +242,13 @@ namespace DevExpress.XtraEditors
         /// <summary>Turns what the user entered into the value (derived editors trim, convert, ...).</summary>
         protected virtual object ExtractParsedValue(ConvertEditValueEventArgs e) => properties.ParseValue(e.Value);
 
-        /// <summary>Takes the hosted control's text as the new value.</summary>
+        /// <summary>Takes the hosted control's text as the new value; typed text marks the editor modified, also
+        /// when it parses to the value held.</summary>
         protected virtual void ParseInnerText(string text)
         {
             var value = ConvertToValueType(ExtractParsedValue(new ConvertEditValueEventArgs(text)));
             parsingText = true;
+            IsModified = true;
             try { ChangeValue(value, true); }
             finally { parsingText = false; }
         }

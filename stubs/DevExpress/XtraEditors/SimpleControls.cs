@@ -204,7 +204,18 @@ namespace DevExpress.XtraEditors
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        public ListBoxControl() { IntegralHeight = false; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public ListBoxControl()
+        {
+            IntegralHeight = false; Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            // .NET's Binding takes SelectedValue back only after the selection changed; Mono's takes it at each
+            // validation, and an unselected list's null would reach the member as DBNull. Without a selection the
+            // binding writes back the member's own value.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Element is Binding b && e.Action == CollectionChangeAction.Add && b.PropertyName == "SelectedValue")
+                    b.Parse += (o, a) => { if (SelectedIndex < 0) a.Value = TypeDescriptor.GetProperties(b.BindingManagerBase.Current).Find(b.BindingMemberInfo.BindingField, true)?.GetValue(b.BindingManagerBase.Current); };
+            };
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;

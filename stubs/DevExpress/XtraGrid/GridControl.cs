@@ -69,10 +69,20 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>The record navigator under a grid: its buttons act on the focused view.</summary>
+    /// <summary>The record navigator under a grid: its buttons act on the focused view, which a click gives the
+    /// keyboard; Append starts the typing in the new row's first cell.</summary>
     public class GridControlNavigator : NavigatorBase
     {
-        internal GridControlNavigator(GridControl grid) { NavigatableControl = grid; Dock = DockStyle.Bottom; Visible = false; }
+        internal GridControlNavigator(GridControl grid)
+        {
+            NavigatableControl = grid; Dock = DockStyle.Bottom; Visible = false;
+            ButtonClick += (s, e) =>
+            {
+                if (!(grid.FocusedView is ColumnView view)) return;
+                view.FocusDisplay();
+                if (e.Button.ButtonType == NavigatorButtonType.Append) view.FocusedColumn = view.VisibleColumns.FirstOrDefault(c => c.OptionsColumn.AllowFocus);
+            };
+        }
         /// <summary>The grid the navigator works on.</summary>
         public GridControl NavigatableControl { get; }
 
