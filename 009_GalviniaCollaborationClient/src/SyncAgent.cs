@@ -207,6 +207,8 @@ namespace Galvinia.Collaboration.Client
 					else if (hasLocalOwners && !hasServerOwners)
 					{
 						target = GetProjectFromLocal(projectID, project, projectSummaryFromLocal);
+						// Marks the local owners as in step before they are uploaded, as the merge does its local winners.
+						target.Owners.ForEach(o => o.ServerRevision = o.ClientRevision);
 					}
 					else if (!hasLocalOwners && hasServerOwners)
 					{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Galvinia.Common.Base.Metadata;
 using Galvinia.Common.Base.Metadata.MetadataItems;
 using Xunit;
@@ -37,6 +38,49 @@ namespace Galvinia.Tests.Collaboration
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The first installation makes a project with two circuits and saves it once; a second installation opens
+        /// it, claims Circuit 1, edits it and saves; the first opens the project again (the selector's open:
+        /// SyncAgent.SaveProject of the list item); gives the circuits the first then holds as "name owner
+        /// temperature" and the count of the server's circuits.
+        /// </summary>
+        public string[] CreatorReopensAfterSecondUserChangedACircuit(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var second = new UserInformation(Guid.NewGuid(), "bob", "BobB", "S-1-5-21-1001", Path.GetTempPath(), Path.GetTempPath());
+            try
+            {
+                // The new-project wizard saves the project to the sync database only; its first save syncs it.
+                var agent = Agent();
+                var project = new Galvinia.Common.DomainObjects.DataObjects.Project(agent.ReferenceDataStore, agent.CurrentUser)
+                    { ProjectName = name, ProjectNumber = "O-1", Unit = agent.ReferenceDataStore.Units.First(), DateEntered = DateTime.Today };
+                Check(agent.SaveNewProject(project));
+                agent.LoadProject(project.ProjectID);
+                AddCircuit(agent.DataStore.Project, agent);
+                AddCircuit(agent.DataStore.Project, agent);
+                Sync(() => agent.SaveProject(agent.DataStore.Project));
+
+                var other = OpenInOtherInstallation(second, "CompuTraceSyncReopen", project.ProjectID);
+                var circuit = other.ProjectDataStore.Project.Circuits.Single(c => c.CircuitName == "Circuit 1");
+                other.ClaimEntity(circuit);
+                circuit.MaintenanceTemp = 77;
+                Sync(() => other.SaveProject(other.ProjectDataStore.Project));
+
+                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = project.ProjectID }));
+                agent.LoadNewProjectDataStore(project.ProjectID, string.Empty);
+                agent.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var summary);
+                return agent.ProjectDataStore.Project.Circuits.Select(c => c.CircuitName + " " + c.CircuitOwner.User.DisplayName + " " + c.MaintenanceTemp).OrderBy(n => n)
+                    .Concat(new[] { summary.CircuitCollaborationSummaries.Count().ToString() }).ToArray();
+            }
+            finally
+            {
+                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
     }
 
     /// <summary>Claims against a service of their own (the scenarios of one service see each other's users and projects).</summary>
@@ -51,6 +95,17 @@ namespace Galvinia.Tests.Collaboration
             var result = scenario.ClaimBySecondUser("Compressor station");
 
             Assert.Equal(new[] { "Second", "Success Second" }, result);
+        }
+
+        [Fact]
+        public void CreatorReopeningAProjectAnotherInstallationChangedKeepsTwoCircuits()
+        {
+            var result = scenario.CreatorReopensAfterSecondUserChangedACircuit("Osprey Line");
+
+            Assert.Equal(3, result.Length);
+            Assert.StartsWith("Circuit 1 BobB 77", result[0]);
+            Assert.StartsWith("Circuit 2 ", result[1]);
+            Assert.Equal("2", result[2]);
         }
     }
 }
