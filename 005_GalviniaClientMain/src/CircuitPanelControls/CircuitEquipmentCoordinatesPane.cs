@@ -127,10 +127,10 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                         else if (e.Button.ButtonType == NavigatorButtonType.EndEdit)
                         {
                             int columnCount = grid.FocusedView.VisibleColumns.Count - 1;
-                            int originalIndex = grid.FocusedView.FocusedColumn.AbsoluteIndex;
+                            int originalIndex = grid.FocusedView.FocusedColumn.VisibleIndex;
                             // Moving focus to another column and straight back makes the grid post
                             // the value still held in the open cell editor before the row is
-                            // committed. With seven visible columns, columnCount is 6, so a
+                            // committed. With six visible columns, columnCount is 5, so a
                             // focused index of 2 moves to 3 and then back to 2.
                             int newIndex = (originalIndex + 1) % columnCount;
                             grid.FocusedView.FocusedColumn = grid.FocusedView.VisibleColumns[newIndex];

@@ -257,8 +257,13 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 	        LoadProcessFluids();
 	        // Setting the data source to null before reassigning it makes the list box re-read the
 	        // fluids; assigning the same binding source again would leave the old items showing.
+	        // The selection the reset leaves is no user's choice: the flag keeps it from the
+	        // circuit, and the list then selects the circuit's product again.
+	        RebindingInProgress = true;
 	        m_lbProductList.DataSource = null;
 	        m_lbProductList.DataSource = m_bindProcessFluid;
+	        m_lbProductList.DataBindings["SelectedValue"].ReadValue();
+	        RebindingInProgress = false;
         }
 
 

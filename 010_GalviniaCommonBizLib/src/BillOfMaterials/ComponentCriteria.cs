@@ -17,9 +17,10 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
     {
         /// <summary>
         /// Shared across all instances and never cleared in this class; the key pairs three
-        /// integers, a flag, an optional integer and a compatibility type.
+        /// integers, a flag, an optional integer and a compatibility type. Made by the static
+        /// initializer, so the threads that lock on it all get this one dictionary.
         /// </summary>
-        private static Dictionary<Tuple<int, int, int?, bool, int?, e_CompatibilityType>, List<ComponentCatalogPart>> _cachedList = null;
+        private static Dictionary<Tuple<int, int, int?, bool, int?, e_CompatibilityType>, List<ComponentCatalogPart>> _cachedList = new Dictionary<Tuple<int, int, int?, bool, int?, e_CompatibilityType>, List<ComponentCatalogPart>>();
 
         public Boolean IsParallelConfiguration { get; set; }
 
@@ -110,8 +111,6 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         {
             get
             {
-                // Lazy creation is not locked, so two threads hitting this at once may each build
-                // a dictionary and one is lost.
                 if (_cachedList == null)
                     cachedList = new Dictionary<Tuple<int, int, int?, bool, int?, e_CompatibilityType>, List<ComponentCatalogPart>>();
                 return _cachedList;

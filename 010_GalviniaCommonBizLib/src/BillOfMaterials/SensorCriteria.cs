@@ -16,9 +16,10 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
     {
         /// <summary>
         /// Cache of sensor lists shared by every instance, keyed by a tuple of two nullable and two
-        /// plain ints; it is static, so entries persist for the process lifetime.
+        /// plain ints; it is static, so entries persist for the process lifetime. Made by the static
+        /// initializer, so the threads that lock on it all get this one dictionary.
         /// </summary>
-        private static Dictionary<Tuple<int?, int, int, int?>, List<CatalogPartSensor>> _cachedList;
+        private static Dictionary<Tuple<int?, int, int, int?>, List<CatalogPartSensor>> _cachedList = new Dictionary<Tuple<int?, int, int, int?>, List<CatalogPartSensor>>();
         public ProjectConfiguration ProjectConfiguration { get; set; }
         public bool IsParallelConfiguration { get; set; }
         #region CTORS
@@ -73,8 +74,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         }
 
         /// <summary>
-        /// Created lazily on first read. Nothing here locks, so concurrent first access could build
-        /// two dictionaries.
+        /// The dictionary the static initializer made.
         /// </summary>
         static Dictionary<Tuple<int?, int, int, int?>, List<CatalogPartSensor>> cachedList
         {
