@@ -34,7 +34,7 @@ namespace Galvinia.Tests.Client
             using (var c = fixture.Open("CompuTraceSpreadsheet")) connectionString = c.ConnectionString;
         }
 
-        internal static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 
         /// <summary>Runs the test on a new project open in the main design form, as the selector opens it.</summary>
@@ -64,7 +64,7 @@ namespace Galvinia.Tests.Client
         }
 
         /// <summary>The spreadsheet, shown by the toolbar's toggle as a user shows it.</summary>
-        internal static ProjectSpreadsheet Sheet(MainDesignForm form)
+        static ProjectSpreadsheet Sheet(MainDesignForm form)
         {
             ((BarButtonItem)Field(form, "m_btnToggleExcelView")).PerformClick();
             Application.DoEvents();
@@ -72,7 +72,7 @@ namespace Galvinia.Tests.Client
         }
 
         /// <summary>A right click on a cell (the view selects it first), then a context-menu item.</summary>
-        internal static void Menu(ProjectSpreadsheet sheet, int column, int row, string item)
+        static void Menu(ProjectSpreadsheet sheet, int column, int row, string item)
         {
             var view = (WorkbookView)Field(sheet, "m_workbookView");
             view.Selection.Set(column, row, column, row);
@@ -84,7 +84,7 @@ namespace Galvinia.Tests.Client
             menu.Close();
         }
 
-        internal static int Column(Worksheet worksheet, string title) => worksheet.Columns.TakeWhile(c => c.Tag != null).First(c => c.Title.Replace(Environment.NewLine, " ") == title).Index;
+        static int Column(Worksheet worksheet, string title) => worksheet.Columns.TakeWhile(c => c.Tag != null).First(c => c.Title.Replace(Environment.NewLine, " ") == title).Index;
 
         [Fact]
         public void ToolbarTogglesTheSpreadsheetAndTheGridResizerTheSplitter()

@@ -35,7 +35,7 @@ namespace Galvinia.Tests.ClientModel
             var context = NewContext(unit: unit);
             var circuit = context.CreateCircuit();
 
-            var fluids = CircuitProperties.Default.GetDataSourceList<ProcessFluid>(circuit, context.ReferenceDataStore.ProcessFluids).ToList();
+            var fluids = CircuitProperties.Default.GetDataSourceList<ProcessFluid>(circuit, context.ReferenceDataStore.ProcessFluids).Where(f => !f.UserDefined).ToList();
 
             Assert.Equal(5, fluids.Count);
             Assert.Equal((double?)waterMaxTemp, fluids.Single(f => f.ProcessFluidName.EndsWith("Water")).MaxTemp);

@@ -26,7 +26,6 @@ namespace Galvinia.Tests.Collaboration
 <configuration>
   <configSections>
     <section name=""nlog"" type=""NLog.Config.ConfigSectionHandler, NLog"" />
-    <section name=""PhysicsProviderManager"" type=""Galvinia.Common.Base.Utils.PlugInSectionHandler, Galvinia.Common.Base"" />
   </configSections>
   <connectionStrings>
     <add name=""CompuTraceConnectionString"" connectionString=""Data Source=127.0.0.1,{0};Initial Catalog={{1}};User Id=sa;Password=sa;"" />
@@ -55,9 +54,6 @@ namespace Galvinia.Tests.Collaboration
       </basicHttpBinding>
     </bindings>
   </system.serviceModel>
-  <PhysicsProviderManager>
-    <Computrace60 type=""Galvinia.Common.PhysicsProvider.EntrancePhysicsProvider, Galvinia.Common.PhysicsProvider"" />
-  </PhysicsProviderManager>
   <nlog xmlns=""http://www.nlog-project.org/schemas/NLog.xsd"">
     <targets><target type=""Memory"" name=""memory"" /></targets>
     <rules><logger name=""*"" minlevel=""Info"" writeTo=""memory"" /></rules>
