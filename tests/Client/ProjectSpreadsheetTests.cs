@@ -154,6 +154,33 @@ namespace Galvinia.Tests.Client
             });
         }
 
+        /// <summary>A save that gives the context a new data store (as a server project's sync does: the agent's store
+        /// holds the project loaded again) leaves the rows on the saved project's objects, so an entry reaches them.</summary>
+        [Fact]
+        public void RowsFollowTheDataStoreASaveGivesTheContext()
+        {
+            WithOpenProject((form, context, newAgent) =>
+            {
+                var sheet = Sheet(form);
+                var view = (WorkbookView)Field(sheet, "m_workbookView");
+                var worksheet = view.ActiveWorksheet;
+                Menu(sheet, 1, 0, "addCircuitContextMenuItem");
+                Menu(sheet, 1, 1, "addCircuitContextMenuItem");
+                sharedAgent.SaveProject(context.ProjectDataStore.Project);
+                sharedAgent.LoadProject(context.ProjectDataStore.Project.ProjectID);
+
+                context.SaveChanges();
+
+                var circuits = context.ProjectDataStore.Project.ActiveCircuits().ToList();
+                Assert.Equal(circuits.Select(c => c.Segments.Single()), new[] { 0, 1 }.Select(r => worksheet.Rows[r].Tag));
+                Assert.Null(worksheet.Rows[2].Tag);
+                view.GetType().GetMethod("EnterData", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view, new object[] { worksheet.Cells[Column(worksheet, "Voltage"), 0], "208", false });
+                Assert.Equal(208, ((Segment)worksheet.Rows[0].Tag).Circuit.Voltage);
+                Assert.Contains(circuits, c => c.Voltage == 208);
+            });
+        }
+
         [Fact]
         public void CellEntriesReachTheCircuitAndSegmentAreSavedAndReadOnlyCellsRefuse()
         {
