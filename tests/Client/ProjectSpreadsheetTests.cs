@@ -326,8 +326,19 @@ namespace Galvinia.Tests.Client
                     new object[] { "Circuit Name", "Segment Name", "Pipe Length", "Maintenance Temp" },
                     new object[] { "HT-1", "S1", 30, 40 },
                     new object[] { "HT-2", "S1", 50, 40 });
-                Call(import, "m_btnImportLineList_Click", null, EventArgs.Empty);
-                while (((System.ComponentModel.BackgroundWorker)Field(import, "m_bwLoadingProcess")).IsBusy) Application.DoEvents();
+                // Mono posts every WinForms context's callbacks to the thread that made the first one, which need not be
+                // this test's: the worker's progress and completion go to a context this loop runs (a control made
+                // meanwhile would install a WinForms one).
+                var posted = new PostedCallbacks();
+                var previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(posted);
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                try
+                {
+                    Call(import, "m_btnImportLineList_Click", null, EventArgs.Empty);
+                    while (((System.ComponentModel.BackgroundWorker)Field(import, "m_bwLoadingProcess")).IsBusy) { Application.DoEvents(); posted.Run(); }
+                }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; SynchronizationContext.SetSynchronizationContext(previous); }
 
                 Assert.Equal(new[] { "HT-1", "HT-2" }, new[] { 0, 1 }.Select(r => (worksheet.Rows[r].Tag as Segment)?.Circuit.CircuitName));
                 var circuit = ((Segment)worksheet.Rows[0].Tag).Circuit;
@@ -364,6 +375,14 @@ namespace Galvinia.Tests.Client
                 Assert.Equal(3000, parts.Sum(p => p.Segments.Single().PipeLength));
                 Assert.Equal(parts.OrderBy(p => p.CircuitName), Enumerable.Range(1, parts.Count).Select(r => (worksheet.Rows[r].Tag as Segment)?.Circuit).OrderBy(p => p?.CircuitName));
             });
+        }
+
+        /// <summary>Keeps the callbacks posted to it till the test runs them on its own thread.</summary>
+        sealed class PostedCallbacks : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> callbacks = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(SendOrPostCallback d, object state) => callbacks.Enqueue(() => d(state));
+            public void Run() { while (callbacks.TryDequeue(out var callback)) callback(); }
         }
 
         /// <summary>The confirmation is answered Yes.</summary>

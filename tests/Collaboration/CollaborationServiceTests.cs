@@ -18,7 +18,9 @@ namespace Galvinia.Tests.Collaboration
     /// <summary>
     /// Runs the stand-in SQL server, the collaboration service on a loopback address and a client
     /// in an application domain of their own, whose configuration names the stand-in's port, the
-    /// CollaborationBinding and the database tool's settings.
+    /// CollaborationBinding and the database tool's settings. The binding waits up to ten minutes for an answer:
+    /// the service's first call in each fixture builds its data model, which took over the default minute on a
+    /// two-core CI machine.
     /// </summary>
     public class CollaborationFixture : IDisposable
     {
@@ -48,7 +50,7 @@ namespace Galvinia.Tests.Collaboration
   <system.serviceModel>
     <bindings>
       <basicHttpBinding>
-        <binding name=""CollaborationBinding"" maxReceivedMessageSize=""2147483647"">
+        <binding name=""CollaborationBinding"" maxReceivedMessageSize=""2147483647"" sendTimeout=""00:10:00"">
           <readerQuotas maxDepth=""256"" maxStringContentLength=""2147483647"" maxArrayLength=""2147483647"" />
         </binding>
       </basicHttpBinding>
