@@ -63,6 +63,8 @@ namespace Galvinia.Client.Model
         {
             // The caller owns the returned bitmap and is responsible for disposing it.
             Bitmap img = new Bitmap(width, height);
+            // Mono gives a new bitmap no resolution (0 dpi), and the report's picture is sized by it: the screen's 96 dpi, as .NET gives.
+            img.SetResolution(96, 96);
             dataChartControl.DrawToBitmap(img, new Rectangle(0, 0, width, height));
             return img;
         }
