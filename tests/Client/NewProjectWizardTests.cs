@@ -134,6 +134,35 @@ namespace Galvinia.Tests.Client
             }
         }
 
+        /// <summary>Advanced ticked, Next past the tag page without its Defaults, Finish: the project's circuit designs (Ctrl+D).</summary>
+        [Fact]
+        public void ProjectWhoseTagPageWasBoundWithoutDefaultsDesignsACircuit()
+        {
+            var agent = NewAgent("nodefaults");
+            Project project;
+            using (var wizard = new NewProjectWizard(agent))
+            {
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                T Field<T>(string name) => (T)typeof(NewProjectWizard).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                wizard.Show();
+                Field<CheckBox>("cb_UseAdvanceConfig").Checked = true;
+                control.SelectedPage = Field<BaseWizardPage>("m_wpAdvancedConfiguration");
+                control.SetNextPage();
+                project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                project.ProjectName = "Plant Echo";
+                project.ProjectNumber = "E-500";
+            }
+            Assert.True(agent.SaveNewProject(project).IsSuccessful);
+            agent.LoadProject(project.ProjectID);
+            var context = new Galvinia.Client.Model.DomainObjectHeatTraceContext(agent, project.ProjectID, new Galvinia.Common.BizLib.PhysicsProvider.PhysicsContext(agent.DataStore, agent.DataStore));
+            context.Initialize();
+            var circuit = context.CreateCircuit();
+            circuit.AnalysisType = Galvinia.Common.DomainObjects.DataHelpers.EnumAccessors.GetEntity(Galvinia.Common.Base.e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            Assert.True(context.ValidateCircuit(circuit));
+            context.Physics.DesignCircuit(circuit);
+            Assert.True(circuit.HasSuccessfulDesign);
+        }
+
         [Fact]
         public void AvailableComponentsPageListsThePartsAndAddsTheChosenOneToTheProject()
         {

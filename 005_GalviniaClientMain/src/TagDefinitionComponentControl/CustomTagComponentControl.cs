@@ -71,7 +71,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
                 : Project.ProjectConfiguration.ProjectDefaultTagNames.FirstOrDefault(pdtn => pdtn.DefaultTagFieldID == (int)DefaultTagField);
             if (Project != null && ProjectDefaultTagName == null)
             {
-                ProjectDefaultTagName = new ProjectDefaultTagName { ProjectDefaultTagNameID = Guid.NewGuid(), ProjectID = Project.ProjectID, DefaultTagFieldID = (int)DefaultTagField };
+                ProjectDefaultTagName = new ProjectDefaultTagName { ProjectDefaultTagNameID = Guid.NewGuid(), ProjectID = Project.ProjectID, DefaultTagFieldID = (int)DefaultTagField, DefaultTagFormat = string.Empty };
                 Project.ProjectConfiguration.ProjectDefaultTagNames.Add(ProjectDefaultTagName);
             }
             // A format set from elsewhere (the Defaults button) shows at once.
