@@ -26,9 +26,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         public int MIQRating => BaseCable.MaxVAC;
 
         /// <summary>
-        /// Cold resistance: the cable's ohms per foot at 68 °F over the heater's length.
+        /// Cold resistance: the cable's ohms per foot of one conductor at 68 °F, times its family's
+        /// number of conductors, over the heater's length.
         /// </summary>
-        public double MIQHeaterResistance => (BaseCable.OhmsPerFootAt68F ?? 0) * LengthImperial;
+        public double MIQHeaterResistance => (BaseCable.OhmsPerFootAt68F ?? 0) * BaseCable.CableFamily.NumberOfConductors * LengthImperial;
 
         /// <summary>
         /// The heater's share of the circuit's heater voltage, in proportion to its resistance in
