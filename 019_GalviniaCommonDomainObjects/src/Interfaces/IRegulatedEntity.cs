@@ -14,8 +14,8 @@ namespace Galvinia.Common.DomainObjects.Interfaces
         ElectricalStandardsDivisionOrZone,
         ElectricalStandardsGroup,
         TClass,
-            ElectricalStandardsClassID = 6,
-            ElectricalStandardsDivisionOrZoneID = 7,
+            ElectricalStandardsClassID = ElectricalStandardsClass,
+            ElectricalStandardsDivisionOrZoneID = ElectricalStandardsDivisionOrZone,
             MarketPlacementRegionsHash = 8,
         }
 
