@@ -182,6 +182,10 @@ namespace Galvinia.Common.PhysicsProvider
                     case e_ElectricalStandardsAgency.CSA:
                     case e_ElectricalStandardsAgency.UL:
                     case e_ElectricalStandardsAgency.Other:
+                    case e_ElectricalStandardsAgency.NEC_Divisions:
+                    case e_ElectricalStandardsAgency.NEC_Zones:
+                    case e_ElectricalStandardsAgency.CEC_Divisions:
+                    case e_ElectricalStandardsAgency.CEC_Zones:
                         dWindSpeedImperial = 0;
                         dVoltage *= 1.1;
                         // Threshold is 86 but the fallback is 104, so a maximum ambient between 86
@@ -238,6 +242,10 @@ namespace Galvinia.Common.PhysicsProvider
                     case e_ElectricalStandardsAgency.CSA:
                     case e_ElectricalStandardsAgency.UL:
                     case e_ElectricalStandardsAgency.Other:
+                    case e_ElectricalStandardsAgency.NEC_Divisions:
+                    case e_ElectricalStandardsAgency.NEC_Zones:
+                    case e_ElectricalStandardsAgency.CEC_Divisions:
+                    case e_ElectricalStandardsAgency.CEC_Zones:
                         dWindSpeedImperial = 0;
                         dVoltage *= 1.1;
                         if (oSegment.Connection.MaxAmbientTempImperial > 86) //if ambient temp is above 86 degrees, set min ambient temp to ambient temp
