@@ -4551,6 +4551,15 @@ FROM [dbo].[CableFamilyCertification] f CROSS JOIN [dbo].[ElectricalStandardsCla
 ORDER BY f.[CableFamilyCertificationID], c.[ElectricalStandardsClassID]
 GO
 
+/* Each division or zone of a class, with each group of that class (a class without groups: none); the filters match
+   division or zone and group exactly, the rows above serve a class chosen alone (Ordinary). */
+INSERT INTO [dbo].[CableFamilyCertificationCompatibility] ([CableFamilyCertificationID], [ElectricalStandardsClassID], [ElectricalStandardsDivisionOrZoneID], [ElectricalStandardsGroupID])
+SELECT f.[CableFamilyCertificationID], d.[ElectricalStandardsClassID], d.[ElectricalStandardsDivisionOrZoneID], g.[ElectricalStandardsGroupID]
+FROM [dbo].[CableFamilyCertification] f CROSS JOIN [dbo].[ElectricalStandardsDivisionOrZone] d
+LEFT JOIN [dbo].[ElectricalStandardsGroup] g ON g.[ElectricalStandardsClassID] = d.[ElectricalStandardsClassID]
+ORDER BY f.[CableFamilyCertificationID], d.[ElectricalStandardsDivisionOrZoneID], g.[ElectricalStandardsGroupID]
+GO
+
 INSERT INTO [dbo].[CablePartTClassCompatibility] ([CablePartID], [TClassCompatibilityID])
 SELECT p.[CablePartID], tc.[TClassCompatibilityID]
 FROM [dbo].[CablePart] p JOIN [dbo].[Cable] c ON c.[CableID] = p.[CableID]
@@ -4568,6 +4577,16 @@ WHERE (e.[CompatibilityEntryID] <= 4 AND f.[IsParallel] = 1) OR (e.[Compatibilit
 ORDER BY f.[CableFamilyID], a.[ElectricalStandardsAgencyID], e.[CompatibilityEntryID]
 GO
 
+/* The same entries for each division or zone set of the agency's classes: the kit, control and sensor criteria match the
+   circuit's set exactly, the rows above serve a circuit without one. */
+INSERT INTO [dbo].[Compatibility] ([CompatibilityTypeID], [TemperatureControlTypeID], [CableFamilyID], [CompatibilityEntryID], [IsDefault], [ElectricalStandardsAgencyID], [ElectricalStandardsDivisionOrZoneSetID])
+SELECT DISTINCT e.[CompatibilityEntryID], NULL, f.[CableFamilyID], e.[CompatibilityEntryID], 1, c.[ElectricalStandardsAgencyID], d.[ElectricalStandardsDivisionOrZoneSetID]
+FROM [dbo].[CompatibilityEntry] e CROSS JOIN [dbo].[CableFamily] f CROSS JOIN [dbo].[ElectricalStandardsDivisionOrZone] d
+JOIN [dbo].[ElectricalStandardsClass] c ON c.[ElectricalStandardsClassID] = d.[ElectricalStandardsClassID]
+WHERE (e.[CompatibilityEntryID] <= 4 AND f.[IsParallel] = 1) OR (e.[CompatibilityEntryID] IN (5, 6) AND f.[IsParallel] = 0) OR e.[CompatibilityEntryID] >= 7
+ORDER BY f.[CableFamilyID], c.[ElectricalStandardsAgencyID], d.[ElectricalStandardsDivisionOrZoneSetID], e.[CompatibilityEntryID]
+GO
+
 INSERT INTO [dbo].[CatalogPartCableFamilyCompatibility] ([CatalogPartID], [CableFamilyID])
 SELECT p.[CatalogPartID], f.[CableFamilyID]
 FROM [dbo].[CatalogPart] p CROSS JOIN [dbo].[CableFamily] f
@@ -4580,4 +4599,12 @@ SELECT p.[CatalogPartID], c.[ElectricalStandardsClassID], NULL, NULL
 FROM [dbo].[CatalogPart] p CROSS JOIN [dbo].[ElectricalStandardsClass] c
 WHERE p.[CatalogPartTypeID] >= 110
 ORDER BY p.[CatalogPartID], c.[ElectricalStandardsClassID]
+GO
+
+INSERT INTO [dbo].[CatalogPartCertificationCompatibility] ([CatalogPartID], [ElectricalStandardsClassID], [ElectricalStandardsDivisionOrZoneID], [ElectricalStandardsGroupID])
+SELECT p.[CatalogPartID], d.[ElectricalStandardsClassID], d.[ElectricalStandardsDivisionOrZoneID], g.[ElectricalStandardsGroupID]
+FROM [dbo].[CatalogPart] p CROSS JOIN [dbo].[ElectricalStandardsDivisionOrZone] d
+LEFT JOIN [dbo].[ElectricalStandardsGroup] g ON g.[ElectricalStandardsClassID] = d.[ElectricalStandardsClassID]
+WHERE p.[CatalogPartTypeID] >= 110
+ORDER BY p.[CatalogPartID], d.[ElectricalStandardsDivisionOrZoneID], g.[ElectricalStandardsGroupID]
 GO

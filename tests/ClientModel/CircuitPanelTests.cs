@@ -83,6 +83,25 @@ namespace Galvinia.Tests.ClientModel
             Assert.Equal(e_CircuitDesignStatus.DesignInvalidated, circuit.DesignStatusEnumValue);
         }
 
+        /// <summary>A maintenance circuit set on the circuit panel to NEC Class I Division 2 and a group its list offers, the heater
+        /// family left to the design: the design finds a family certified there and designs.</summary>
+        [Fact]
+        public void ClassIDivision2CircuitGetsACompatibleFamilyAndDesigns()
+        {
+            var context = NewContext(agency: e_ElectricalStandardsAgency.NEC_Divisions);
+            var circuit = context.CreateCircuit();
+            circuit.AnalysisType = EnumAccessors.GetEntity(e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+            circuit.ElectricalStandardsClass = EnumAccessors.GetEntity(e_ElectricalStandardsClass.NEC_Divisions_ClassI, context.ReferenceDataStore);
+            circuit.ElectricalStandardsDivisionOrZone = circuit.ElectricalStandardsClass.ElectricalStandardsDivisionOrZones.Single(d => d.IsDivisionOrZone2);
+            circuit.ElectricalStandardsGroup = CircuitProperties.Default.GetDataSourceList<ElectricalStandardsGroup>(circuit, context.ReferenceDataStore.ElectricalStandardsGroups).Last();
+            Assert.True(context.ValidateCircuit(circuit));
+
+            context.Physics.DesignCircuit(circuit);
+
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit?.DesignError?.EnumValue.ToString());
+            Assert.NotNull(circuit.Connections.Single().DesignConnection.SelectedCableFamily);
+        }
+
         /// <summary>A series circuit of MIQ cable, tie-wired to the default carbon-steel pipe (metallic), by default 200 ft at
         /// 120 V to maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
         Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context, double voltage = 120, double length = 200, int temperature = 150, int breaker = 40)

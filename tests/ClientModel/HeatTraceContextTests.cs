@@ -32,7 +32,7 @@ namespace Galvinia.Tests.ClientModel
         readonly UserInformation user = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
 
         /// <summary>A project made and loaded as the wizard and the selector do, and its initialized context.</summary>
-        protected DomainObjectHeatTraceContext NewContext(Guid? reopen = null, e_Unit? unit = null)
+        protected DomainObjectHeatTraceContext NewContext(Guid? reopen = null, e_Unit? unit = null, e_ElectricalStandardsAgency? agency = null)
         {
             var factory = new DataStoreFactory(connectionString);
             // The client preloads the application store; the stand-in cannot run that preload's agency query, and the agent needs only its units.
@@ -43,6 +43,7 @@ namespace Galvinia.Tests.ClientModel
             if (reopen == null)
             try { project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = "Context project", ProjectNumber = "P-2", Unit = unit == null ? agent.CurrentUser.DefaultUnit : agent.DataStore.Units.Single(u => u.UnitID == (int)unit), DateEntered = DateTime.Today, LastModified = DateTime.UtcNow }; }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
+            if (agency != null) project.ElectricalStandardsAgency = agency.Value.GetEntity(agent.DataStore);
             if (project != null) agent.CreateProject(project);
             Guid projectID = reopen ?? project.ProjectID;
             agent.LoadProject(projectID);
