@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Galvinia.TraceNetSync.Panel;
 using IPAddressEditor;
@@ -32,6 +33,15 @@ namespace Galvinia.Tests.TraceNetSync
         public T Field<T>(string name) => (T)typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Main);
 
         public bool Changed => Field<bool>("isFormChanged");
+
+        /// <summary>Shown without its start-up handlers (loaded already; the test host's arguments are no package).</summary>
+        public void Show()
+        {
+            foreach (var (name, handler) in new[] { ("Load", "Main_Load"), ("Shown", "Form1_Shown") })
+                typeof(Form).GetEvent(name).RemoveEventHandler(Main, Delegate.CreateDelegate(typeof(EventHandler), Main,
+                    typeof(Main).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)));
+            Main.Show();
+        }
 
         public void Dispose() => Main.Dispose();
     }
@@ -73,11 +83,7 @@ namespace Galvinia.Tests.TraceNetSync
         public void TypedCharacterOnTheSheetIsCellInputNotTheNewCommand()
         {
             var view = panel.Field<WorkbookView>("workbookView1");
-            // Shown without its start-up handlers (loaded already; the test host's arguments are no package).
-            foreach (var (name, handler) in new[] { ("Load", "Main_Load"), ("Shown", "Form1_Shown") })
-                typeof(Form).GetEvent(name).RemoveEventHandler(panel.Main, Delegate.CreateDelegate(typeof(EventHandler), panel.Main,
-                    typeof(Main).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)));
-            panel.Main.Show();
+            panel.Show();
             try
             {
                 panel.Call("setFormChangeStatus", false);
@@ -161,6 +167,36 @@ namespace Galvinia.Tests.TraceNetSync
             Assert.True(edit.DoValidate());
             Assert.Equal(string.Empty, errors.GetError(edit));
             Assert.Equal("192.168.1.30", ((ControllerSettings)panel.Call("GetControllerSettings")).IPAddress);
+        }
+
+        [Fact]
+        public void CorrectedGatewayIsTakenAndTabMovesOnToThePanelName()
+        {
+            var gateway = panel.Field<IPAddressEdit>("gatewayIPEdit");
+            Control inner = gateway.Controls[0];
+            // The program has no handler: Mono would close the window on a thrown exception (and ask to save).
+            Exception thrown = null;
+            ThreadExceptionEventHandler record = (s, e) => thrown = e.Exception;
+            Application.ThreadException += record;
+            panel.Call("updateView", "networkingViewToolStripButton");
+            panel.Show();
+            try
+            {
+                foreach (string typed in new[] { "172.16.0.1.9", "172.16.0.254" })
+                {
+                    inner.Focus();
+                    inner.Text = typed;
+                    Message tab = Message.Create(inner.Handle, 0x0100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                    inner.PreProcessMessage(ref tab);
+                    Application.DoEvents();
+                }
+
+                Assert.Null(thrown);
+                Assert.True(panel.Field<UnitTextEdit>("panelNameUnitTextEdit").ContainsFocus);
+                Assert.Equal(string.Empty, panel.Field<ErrorProvider>("errorProviderMainForm").GetError(gateway));
+                Assert.Equal("172.16.0.254", ((ControllerSettings)panel.Call("GetControllerSettings")).GatewayIP);
+            }
+            finally { Application.ThreadException -= record; panel.Main.Hide(); panel.Call("updateView", "designerViewToolStripButton"); }
         }
 
         [Fact]

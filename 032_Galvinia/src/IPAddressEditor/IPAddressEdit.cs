@@ -52,6 +52,11 @@ namespace IPAddressEditor
     /// </summary>
     public class IPAddressEdit : ButtonEdit
     {
+        /// <summary>The editor validates itself when its text box loses the focus (OnEditorLeave), so the focus
+        /// change doesn't validate it again: a refusal there held the focus, which Mono's WinForms left as the
+        /// active control of the UserControl it moved to, and the next Tab or click threw.</summary>
+        public IPAddressEdit() { CausesValidation = false; }
+
         public override string EditorTypeName => "IPAddressEdit";
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
