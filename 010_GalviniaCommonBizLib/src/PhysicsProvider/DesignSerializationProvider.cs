@@ -195,10 +195,10 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
 			SelectableCatalogPart eDefaultComponent = designConnection.DefaultLocalControlMechanical ?? designConnection.DefaultLocalControlElectronic;
 			e_CatalogPartControlType eDefaultControlType = 0;
-			e_ComponentControlTypeSelection eDefaultControlTypeSelection = 0;
+			e_ComponentControlTypeSelection eDefaultControlTypeSelection = e_ComponentControlTypeSelection.AllSystemDefaults;
 
 			// The connection-level default selection takes precedence over the project default.
-			// When neither is set, the selection stays 0.
+			// When neither is set, the selection stays AllSystemDefaults: the system's default local control.
 			if (cxnComp.Connection.DefaultComponent != null && cxnComp.Connection.DefaultComponent.ComponentControlTypeSelection != null)
 			{
 				eDefaultControlTypeSelection = cxnComp.Connection.DefaultComponent.ComponentControlTypeSelection.EnumValue;
@@ -209,7 +209,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			}
 
 			// The Electronic, Mechanical and NA cases fall through to AllSystemDefaults by goto.
-			// Any other value, including an unset 0 that matches no case, throws.
+			// Any other value throws.
 			switch (eDefaultControlTypeSelection)
 			{
 				case e_ComponentControlTypeSelection.AllElectronic:
