@@ -562,7 +562,7 @@ namespace Galvinia.Common.Base
         Mechanical = MechanicalThermostat,
         AllMechanical = MechanicalThermostat,
         Excluded = ExcludeControllers,
-        NA = Undefined,
+        NA = ExcludeControllers,
         AllSystemDefaults = 4,
         ControllerSelection = 5,
         ElectronicMechanical = 6,

@@ -143,6 +143,22 @@ namespace Galvinia.Tests.ClientModel
             Assert.All(circuit.Segments, s => Assert.True(s.DesignSegment.HeatLoss > 0));
         }
 
+        /// <summary>The wizard's Component Defaults page with its third choice, Exclude Controllers (seed selection 3).</summary>
+        [Fact]
+        public void CircuitOfAProjectExcludingControllersDesignsWithoutLocalControl()
+        {
+            var context = NewContext();
+            var project = context.ProjectDataStore.Project;
+            project.AddDefaultComponent(context.ReferenceDataStore);
+            project.ProjectDefaultComponent.DefaultComponent.ComponentControlTypeSelection = context.ReferenceDataStore.ComponentControlTypeSelections.Single(s => s.ComponentControlTypeSelectionID == 3);
+            var circuit = ThreeSegmentCircuit(context);
+
+            Design(context, circuit);
+
+            Assert.True(circuit.HasSuccessfulDesign, circuit.DesignCircuit.DesignError.EnumValue.ToString());
+            Assert.Null(circuit.FirstConnection.ConnectionComponent.CatalogPartLocalControl);
+        }
+
         [Fact]
         public void RefusedInputGivesDesignErrorsAndNoBillOfMaterials()
         {
