@@ -1073,6 +1073,9 @@ namespace Galvinia.Client.Model
                 // The store is reassigned in every outcome, success or failure, so later lookups
                 // and RegisterProject always run against the agent's current store.
                 ProjectDataStore = Agent.DataStore;//Must happen even if exception.
+                // A server project's sync gives a store loaded again: its designed circuits get the
+                // valid component lists their panels show, as on open.
+                InitializeComponentDefaults();
                 //attempt to set the selected entity back to what it previously was (such as on save as)
                 if (selectedSegmentID != null)
                 {

@@ -18,7 +18,7 @@ namespace Galvinia.Tests.Collaboration
     /// <summary>
     /// Runs the stand-in SQL server, the collaboration service on a loopback address and a client
     /// in an application domain of their own, whose configuration names the stand-in's port, the
-    /// CollaborationBinding and the database tool's settings. The binding waits up to ten minutes for an answer:
+    /// CollaborationBinding, the database tool's settings and the physics provider. The binding waits up to ten minutes for an answer:
     /// the service's first call in each fixture builds its data model, which took over the default minute on a
     /// two-core CI machine.
     /// </summary>
@@ -28,6 +28,7 @@ namespace Galvinia.Tests.Collaboration
 <configuration>
   <configSections>
     <section name=""nlog"" type=""NLog.Config.ConfigSectionHandler, NLog"" />
+    <section name=""PhysicsProviderManager"" type=""Galvinia.Common.Base.Utils.PlugInSectionHandler, Galvinia.Common.Base"" />
   </configSections>
   <connectionStrings>
     <add name=""CompuTraceConnectionString"" connectionString=""Data Source=127.0.0.1,{0};Initial Catalog={{1}};User Id=sa;Password=sa;"" />
@@ -46,7 +47,11 @@ namespace Galvinia.Tests.Collaboration
     <add key=""Update"" value=""CompuTraceUpdate.xml"" />
     <add key=""Update2"" value=""CompuTraceUpdate2.xml"" />
     <add key=""Update3"" value=""CompuTraceUpdate3.xml"" />
+    <add key=""PhysicsProviderType"" value=""Computrace60"" />
   </appSettings>
+  <PhysicsProviderManager>
+    <Computrace60 type=""Galvinia.Common.PhysicsProvider.EntrancePhysicsProvider, Galvinia.Common.PhysicsProvider"" />
+  </PhysicsProviderManager>
   <system.serviceModel>
     <bindings>
       <basicHttpBinding>
@@ -417,6 +422,34 @@ namespace Galvinia.Tests.Collaboration
 
         public string LatestVersion() => Galvinia.Server.Tools.Common.DatabaseUtils.GetLatestUpdateEntryVersion()?.ToString();
 
+        /// <summary>
+        /// The main form's File Save of a server project (DomainObjectHeatTraceContext.SaveChanges: the sync agent's save,
+        /// after which the context takes the agent's store, loaded again) with a designed circuit selected; gives the
+        /// selected connection's power kit and whether the kit list its design gives the circuit panel holds it.
+        /// </summary>
+        public string[] PowerKitOfTheSelectedConnectionAfterSave(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var agent = Agent();
+                var project = CreateServerProject(agent, name, "K-1");
+                var context = new Galvinia.Client.Model.DomainObjectHeatTraceContext(agent, project.ProjectID, new Galvinia.Common.BizLib.PhysicsProvider.PhysicsContext(agent.DataStore, agent.DataStore));
+                context.Initialize();
+                var circuit = context.CreateCircuit();
+                circuit.AnalysisType = Galvinia.Common.DomainObjects.DataHelpers.EnumAccessors.GetEntity(Galvinia.Common.Base.e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+                context.Physics.DesignCircuit(circuit);
+
+                Sync(() => context.SaveChanges());
+
+                var kits = context.Connection.DesignConnection.GetValidComponentsOfType(Galvinia.Common.Base.e_ComponentType.PowerConnection);
+                var kit = context.Connection.ConnectionComponent.PowerComponentCatalogPart;
+                return new[] { kit.CatalogPart.CatalogNumber, (kits?.Any(k => k.SelectableCatalogPart.Equals(kit)) ?? false).ToString() };
+            }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+        }
+
     }
 
     /// <summary>The stand-in SQL server, the server's database and the collaboration service on its address.</summary>
@@ -499,6 +532,12 @@ namespace Galvinia.Tests.Collaboration
 
             Assert.Equal(new[] { "Circuit 1 Jane Doe", "Circuit 2 Jane Doe" }, result.Take(2).OrderBy(n => n));
             Assert.Equal(new[] { "Jane Doe", "Jane Doe" }, result.Skip(2));
+        }
+
+        [Fact]
+        public void ServerProjectSaveLeavesTheSelectedDesignedConnectionItsKitList()
+        {
+            Assert.Equal(new[] { "JB-K-1", "True" }, scenario.PowerKitOfTheSelectedConnectionAfterSave("Kiln line"));
         }
 
         [Fact]
