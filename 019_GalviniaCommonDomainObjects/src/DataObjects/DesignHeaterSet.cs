@@ -58,7 +58,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         public DesignHeaterSet() { }
 
         /// <summary>
-        /// Builds the heater set for an imported file; dataStore is not read.
+        /// Builds the heater set for an imported file, with its MIQ heaters; dataStore gives the
+        /// heaters their cables.
         /// </summary>
         public DesignHeaterSet(Galvinia.Common.ImportExportObjects.Models.DesignHeaterSet dhs, IReferenceDataStore dataStore)
         {
@@ -71,6 +72,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             _MaximumCurrent = dhs.MaximumCurrent;
             _CurrentBOW = dhs.CurrentBOW;
             _CurrentTOW = dhs.CurrentTOW;
+
+            if (dhs.DesignMIQHeaters != null)
+            {
+                _DesignMIQHeaters = dhs.DesignMIQHeaters.Select(x => new DesignMIQHeater(x, dataStore)).ToList();
+                _DesignMIQHeaters.ForEach(x => x.SetDesignHeaterSet(this));
+            }
         }
 
         internal void SetDesignConnection(DesignConnection designConnection)

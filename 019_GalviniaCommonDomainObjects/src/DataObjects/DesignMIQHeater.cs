@@ -4,6 +4,7 @@ using System.Linq;
 using Galvinia.Common.Base;
 using Galvinia.Common.DomainObjects.Attributes;
 using Galvinia.Common.DomainObjects.DataModels.Project;
+using Galvinia.Common.DomainObjects.DataStores;
 using Galvinia.Common.DomainObjects.Interfaces;
 
 namespace Galvinia.Common.DomainObjects.DataObjects
@@ -49,6 +50,21 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         public DesignMIQHeater() { }
+
+        /// <summary>
+        /// Builds the heater for an imported file; its cable is looked up across all cable
+        /// families. The heater set is attached by the heater set that builds it.
+        /// </summary>
+        public DesignMIQHeater(Galvinia.Common.ImportExportObjects.Models.DesignMIQHeater dmh, IReferenceDataStore dataStore)
+        {
+            _DesignMIQHeaterID = dmh.DesignMIQHeaterID;
+            _designHeaterSetID = dmh.DesignHeaterSetID;
+            _cableID = dmh.CableID;
+            _Length = dmh.Length;
+            _TagNumber = dmh.TagNumber;
+            _HeaterOrder = dmh.HeaterOrder;
+            _Cable = dataStore.CableFamilies.SelectMany(c => c.Cables).FirstOrDefault(c => c.CableID == dmh.CableID);
+        }
 
         internal void SetDesignHeaterSet(DesignHeaterSet designHeaterSet)
         {
