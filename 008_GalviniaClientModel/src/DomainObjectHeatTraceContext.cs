@@ -554,10 +554,12 @@ namespace Galvinia.Client.Model
                 foreach (Connection connection in circuit.Connections)
                 {
                     // The SettingDefaults flag brackets the defaulting call so the component can
-                    // tell these writes apart from user edits.
+                    // tell these writes apart from user edits; a component it found clean stays clean.
+                    bool wasSelfDirty = connection.ConnectionComponent.IsSelfDirty;
                     connection.ConnectionComponent.SettingDefaults = true;
                     ConnectionComponentsProvider.InitializeAllConnectionComponentDefaults(ReferenceDataStore, ProjectDataStore, connection.DesignConnection);
                     connection.ConnectionComponent.SettingDefaults = false;
+                    if (!wasSelfDirty) { connection.ConnectionComponent.MarkClean(); }
                 }
                 circuit.IsInitialized = true;
             }

@@ -234,6 +234,21 @@ namespace Galvinia.Tests.ClientModel
             Assert.True(context.SaveChanges().IsSuccessful);
         }
 
+        /// <summary>File Save of a local project with a circuit designed in the session, then File Exit: nothing is left unsaved.</summary>
+        [Fact]
+        public void ProjectWithACircuitDesignedInTheSessionHasNoUnsavedChangesAfterItsSave()
+        {
+            var context = NewContext();
+            var circuit = ThreeSegmentCircuit(context);
+            Design(context, circuit);
+
+            Assert.True(context.SaveChanges().IsSuccessful);
+
+            Assert.False(context.HasUnsavedChanges);
+            circuit.Segments.First().PipeLength += 5;
+            Assert.True(context.HasUnsavedChanges);
+        }
+
         /// <summary>Copy circuit, make template circuit, and a new circuit from the template (the tree's template list).</summary>
         [Fact]
         public void CircuitIsCopiedMadeATemplateAndATemplateMakesACircuit()
