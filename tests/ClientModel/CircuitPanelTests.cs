@@ -1,16 +1,23 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Galvinia.Client.Main.Dialogs;
 using Galvinia.Client.Model;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Common.Base;
+using Galvinia.Common.Base.Metadata;
+using Galvinia.Common.Base.Metadata.MetadataItems;
+using Galvinia.Common.Base.Utils;
+using Galvinia.Common.BizLib.Integration;
+using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Common.BizLib.EntityProperties.Definitions;
 using Galvinia.Common.DomainObjects.DataHelpers;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
+using ProjectContainer = Galvinia.Common.ImportExportObjects.Models.ProjectContainer;
 using Galvinia.Tests.Database;
 using OfficeOpenXml;
 using Xunit;
@@ -157,6 +164,41 @@ namespace Galvinia.Tests.ClientModel
             var reopened = NewContext(context.ProjectDataStore.Project.ProjectID).ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID);
             Assert.True(reopened.HasSuccessfulDesign);
             Assert.Equal(circuit.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id), reopened.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id));
+        }
+
+        /// <summary>File > Export of a project with a designed MIQ circuit split by a splice (a heater per segment), the project
+        /// deleted in the selector, then Import File (ImportXmlAndOpenProject): the imported project has the circuit's MIQ
+        /// heaters, each on its own segment.</summary>
+        [Fact]
+        public void ExportedDesignedMIQCircuitImportsWithItsHeatersOnTheirSegments()
+        {
+            var context = NewContext();
+            context.ProjectDataStore.Project.ProjectName = "MIQ export";
+            var circuit = DesignedMIQCircuit(context, 208, 120, 100, 30);
+            var connection = circuit.Connections.Single();
+            connection.TransformSingleSegment(CircuitSelection.CreateFromSelectedNodesAndSegments(new Node[0], connection.Segments.ToArray()), OperationType.InsertSplice, context.ReferenceDataStore);
+            foreach (var segment in connection.Segments) segment.PipeLength = 60;
+            context.Physics.DesignCircuit(circuit);
+            Assert.Equal(2, circuit.DesignMIQHeaters.Count());
+            Assert.True(context.SaveChanges().IsSuccessful);
+            string[] Links(Circuit c) => c.DesignMIQHeaters.SelectMany(h => h.DesignSegmentMIQHeaters.Select(l => h.ID + " " + l.DesignSegment.SegmentID)).OrderBy(l => l).ToArray();
+            string[] exported = Links(context.ProjectDataStore.Project.Circuits.Single(c => c.ID == circuit.ID));
+            var store = (CompuTraceDataStore)context.ProjectDataStore;
+            string file = Path.GetTempFileName();
+            XmlExporter.ExportObjectToXmlFile(new XMLImporter(store).ExportToProjectContainer(store.GetPanelsByProjectID(store.Project.ProjectID)), file);
+            var agent = context.Agent;
+            agent.DeleteProject(agent.ReferenceDataStore.ProjectList.Single(p => p.ProjectID == store.Project.ProjectID));
+            var xml = new XmlDocument();
+            xml.Load(file);
+            File.Delete(file);
+
+            // The client's user (/user, else the Windows account), as UserProvider hands it to the import.
+            UserProvider.Instance.CreateUserFromArguments(user);
+            IProjectDataStore imported;
+            try { imported = (IProjectDataStore)agent.DataStore.ImportToDataStore(new ProjectContainer(agent.DataStore, agent.CurrentUser.UserID, true), xml); }
+            finally { UserProvider.Instance.CreateUserFromArguments((UserInformation)null); }
+
+            Assert.Equal(exported, Links(imported.Project.Circuits.Single(c => c.ID == circuit.ID)));
         }
 
         /// <summary>A designed MIQ circuit saved and its project opened again: the context's initialization gives its

@@ -29,7 +29,7 @@ namespace Galvinia.Tests.ClientModel
         }
 
         // The class's tests share its database: each test is a user of its own.
-        readonly UserInformation user = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
+        protected readonly UserInformation user = new UserInformation(Guid.NewGuid(), "designer", "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
 
         /// <summary>A project made and loaded as the wizard and the selector do, and its initialized context.</summary>
         protected DomainObjectHeatTraceContext NewContext(Guid? reopen = null, e_Unit? unit = null, e_ElectricalStandardsAgency? agency = null)
