@@ -450,6 +450,46 @@ namespace Galvinia.Tests.Collaboration
             finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
+        /// <summary>
+        /// The main form's File Save of a server project with a designed MIQ circuit (240 V, 120 ft, 100 °F, 30 A), then its
+        /// open in a second installation; gives the saved heaters' IDs and the IDs of the opened circuit's heaters with segment links.
+        /// </summary>
+        public string[] MIQHeatersOpenedByASecondInstallation(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var other = new UserInformation(Guid.NewGuid(), "rroe", "Rita Roe", "S-1-5-21-78", Path.GetTempPath(), Path.GetTempPath());
+            try
+            {
+                var agent = Agent();
+                var project = CreateServerProject(agent, name, "Q-1");
+                var context = new Galvinia.Client.Model.DomainObjectHeatTraceContext(agent, project.ProjectID, new Galvinia.Common.BizLib.PhysicsProvider.PhysicsContext(agent.DataStore, agent.DataStore));
+                context.Initialize();
+                var circuit = context.CreateCircuit();
+                var connection = circuit.Connections.Single();
+                connection.IsParallelHeater = false;
+                connection.CableFamily = context.ReferenceDataStore.CableFamilies.Single(f => f.CableFamilyName == "MIQ_2S_300");
+                connection.InstallationMethod = Galvinia.Common.DomainObjects.DataHelpers.EnumAccessors.GetEntity(Galvinia.Common.Base.e_InstallationMethod.FixingTapeOrBanding, context.ReferenceDataStore);
+                circuit.AnalysisType = Galvinia.Common.DomainObjects.DataHelpers.EnumAccessors.GetEntity(Galvinia.Common.Base.e_AnalysisType.TemperatureMaintenance, context.ReferenceDataStore);
+                circuit.Voltage = 240;
+                circuit.MaintenanceTemp = 100;
+                circuit.CircuitBreakerSize = 30;
+                connection.Segments.Single().PipeLength = 120;
+                context.Physics.DesignCircuit(circuit);
+
+                Sync(() => context.SaveChanges());
+
+                var opened = OpenInOtherInstallation(other, "CompuTraceSyncMIQ", project.ProjectID).ProjectDataStore.Project.Circuits.Single();
+                return new[] { string.Join(" ", circuit.DesignMIQHeaters.Select(h => h.ID).OrderBy(id => id)),
+                    string.Join(" ", opened.DesignMIQHeaters.Where(h => h.DesignSegmentMIQHeaters.Any()).Select(h => h.ID).OrderBy(id => id)) };
+            }
+            finally
+            {
+                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
     }
 
     /// <summary>The stand-in SQL server, the server's database and the collaboration service on its address.</summary>
@@ -538,6 +578,15 @@ namespace Galvinia.Tests.Collaboration
         public void ServerProjectSaveLeavesTheSelectedDesignedConnectionItsKitList()
         {
             Assert.Equal(new[] { "JB-K-1", "True" }, scenario.PowerKitOfTheSelectedConnectionAfterSave("Kiln line"));
+        }
+
+        [Fact]
+        public void ServerProjectWithADesignedMIQCircuitSavesAndASecondInstallationOpensItsHeaters()
+        {
+            var heaters = scenario.MIQHeatersOpenedByASecondInstallation("Flare header");
+
+            Assert.NotEmpty(heaters[0]);
+            Assert.Equal(heaters[0], heaters[1]);
         }
 
         [Fact]

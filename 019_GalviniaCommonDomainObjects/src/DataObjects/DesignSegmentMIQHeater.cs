@@ -173,12 +173,13 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         public DesignSegmentMIQHeater() { }
 
         /// <summary>
-        /// Only the link ID is taken from the imported record; both parent IDs stay Guid.Empty and
-        /// dataStore is not read.
+        /// The link ID and its heater's ID are taken from the imported record; the segment ID stays
+        /// Guid.Empty and dataStore is not read.
         /// </summary>
         public DesignSegmentMIQHeater(Galvinia.Common.ImportExportObjects.Models.DesignSegmentMIQHeater dsmiqh, IReferenceDataStore dataStore)
         {            
             _DesignSegmentMIQHeaterID = dsmiqh.DesignSegmentMIQHeaterID; 
+            _DesignMIQHeaterID = dsmiqh.DesignMIQHeaterID;
         }
 
         /// <summary>

@@ -145,13 +145,12 @@ namespace Galvinia.Common.DomainObjects.DataStores
                     {
                         // Every heater set on a connection receives the segment heater sets of all
                         // that connection's design segments, not only the ones that belong to it.
-                        // Each MIQ heater is likewise given every segment MIQ heater, and the
-                        // back-references are set to the last heater visited.
+                        // Each MIQ heater is given the segment MIQ heaters that name it.
                         dhs.DesignSegmentHeaterSets = projConnection.DesignConnection.DesignSegments.SelectMany(ds => ds.DesignSegmentHeaterSets).ToList();
                         dhs.DesignMIQHeaters.ForEach(dmh =>
                         {
                             dmh.DesignHeaterSet = dhs;
-                            dmh.DesignSegmentMIQHeaters = projConnection.DesignConnection.DesignSegments.SelectMany(ds => ds.DesignSegmentMIQHeaters).ToList();
+                            dmh.DesignSegmentMIQHeaters = projConnection.DesignConnection.DesignSegments.SelectMany(ds => ds.DesignSegmentMIQHeaters).Where(dsmh => dsmh.DesignMIQHeaterID == dmh.DesignMIQHeaterID).ToList();
                             dmh.DesignSegmentMIQHeaters.ForEach(dsmh => {
                                 dsmh.DesignMIQHeater = dmh;
                             });
