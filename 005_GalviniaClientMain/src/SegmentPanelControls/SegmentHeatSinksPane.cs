@@ -97,6 +97,9 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 		public SegmentHeatSinksPane()
 		{
 			InitializeComponent();
+			// Mono's binding writes the box back on every validation, changed or not: an empty box
+			// over a segment without a comment leaves it without one.
+			m_tbSegmentComment.DataBindings["Text"].Parse += (sender, e) => { if (string.Empty.Equals(e.Value) && m_Segment?.SegmentComment == null) e.Value = null; };
 		}
 
 		#region Form Events
