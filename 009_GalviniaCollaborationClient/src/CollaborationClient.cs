@@ -2,8 +2,12 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.Threading;
 
 using Galvinia.Collaboration.Common;
 using Galvinia.Collaboration.Common.Data;
@@ -129,13 +133,49 @@ namespace Galvinia.Collaboration.Client
         {
             _client = new Lazy<ICollaborationServiceChannel>(() =>
             {
-                return _channelFactory.CreateChannel();
+                return (ICollaborationServiceChannel)new ContextFreeChannel(_channelFactory.CreateChannel()).GetTransparentProxy();
             });
 
             IsOnline = true;
             // The setter already does this when the state changes. Repeating it here also clears
             // the timestamp when the client was already online.
             _offlineDetectedTime = DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// Calls the channel without the caller's SynchronizationContext. A call waits for its
+        /// reply, and Mono's HttpWebRequest continues some of its awaits on the context that was
+        /// current when it started them (its request stream can be ready at once, so it starts them
+        /// on the calling thread): from the UI thread, the reply would wait in the UI thread's
+        /// queue behind the call that waits for it, until the binding's send timeout.
+        /// </summary>
+        private class ContextFreeChannel : RealProxy
+        {
+            private readonly ICollaborationServiceChannel _channel;
+
+            public ContextFreeChannel(ICollaborationServiceChannel channel) : base(typeof(ICollaborationServiceChannel))
+            {
+                _channel = channel;
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(null);
+                try
+                {
+                    return new ReturnMessage(call.MethodBase.Invoke(_channel, call.Args), null, 0, call.LogicalCallContext, call);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    return new ReturnMessage(ex.InnerException, call);
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(context);
+                }
+            }
         }
 
         ~CollaborationClient()
