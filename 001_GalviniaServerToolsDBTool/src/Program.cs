@@ -96,7 +96,10 @@ namespace Galvinia.Server.Tools.DBTool
                     case e_ActionType.eCreate:
                         {
                             iResult = Create(oParameters);
-                            UpdateMetaData(oParameters);
+                            if (iResult == 0 || iResult == 2)
+                            {
+                                UpdateMetaData(oParameters);
+                            }
                             break;
                         }   // End of case e_ActionType.eCreate:
                     case e_ActionType.eCreateUpgrade:
@@ -124,7 +127,10 @@ namespace Galvinia.Server.Tools.DBTool
                                 Console.ReadKey();
                             }
 
-                            UpdateMetaData(oParameters);
+                            if (iResult == 0)
+                            {
+                                UpdateMetaData(oParameters);
+                            }
                             break;
                         }   // End of case e_ActionType.eCreateUpgrade:
                     case e_ActionType.eVersion:
