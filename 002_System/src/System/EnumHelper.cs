@@ -151,7 +151,7 @@ namespace System
                 return defaultValue;
             }
 
-            return EnumHelper.ToEnum<T>(value);
+            return (value is string ? EnumHelper.ParseEnum<T>((string)value) : EnumHelper.ToEnum<T>(value));
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace System
                 throw new ArgumentOutOfRangeException("value", value, StringHelper.Format(CultureInfo.InvariantCulture, "Value '{0}' is not defined by enumeration {1}.", value, typeof(T)));
             }
 
-            return EnumHelper.ToEnum<T>(value);
+            return (value is string ? EnumHelper.ParseEnum<T>((string)value) : EnumHelper.ToEnum<T>(value));
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace System
         public static T? TryToEnumIfDefined<T>(object value) where T : struct, Enum {
             // This returns null instead of throwing for an undefined value. A value of the wrong
             // type still throws from IsDefined.
-            return (EnumHelper.IsDefined<T>(value) ? new T?(EnumHelper.ToEnum<T>(value)) : default(T?));
+            return (EnumHelper.IsDefined<T>(value) ? new T?(value is string ? EnumHelper.ParseEnum<T>((string)value) : EnumHelper.ToEnum<T>(value)) : default(T?));
         }
 
         /// <summary>
