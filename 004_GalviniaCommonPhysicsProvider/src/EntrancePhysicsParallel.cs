@@ -953,6 +953,7 @@ namespace Galvinia.Common.PhysicsProvider
                     if (!fVoltageConverged)
                     {
                         fConvergenceComplete = false;
+                        Int32 iCheckedDepth = iDroppedDepth;
                         fVoltageConverged = CheckForVoltageConvergenceWithDepth(oSegmentCalculations, oHeaterSetSegment, iDroppedDepth, out iFinalDepth);
 
                         // restart one level above the first unconverged depth
@@ -963,7 +964,7 @@ namespace Galvinia.Common.PhysicsProvider
                         {
                             // When only the deeper levels were rechecked, convergence is not
                             // accepted until a full check from depth 0 also passes.
-                            if (iDroppedDepth > 0)
+                            if (iCheckedDepth > 0)
                             {
                                 fVoltageConverged = false;
                                 iCurDepth = iDroppedDepth = 0;
@@ -1613,7 +1614,7 @@ namespace Galvinia.Common.PhysicsProvider
 
             // The Heat Loss that we calculate must be compared to Q applied rather than to the power out of the cable. 
             // This is because the HeatLoss (m) in the BTW equation includes the derating factor while Q Out doesn't.
-            double dHLoss = dHeatloss / (dQApplied * oAggregateCalcs[oSensedSegment].TraceRatioPerHeaterSet);
+            double dHLoss = dHeatloss / (dQApplied * (bRunawayCalculation ? 1 : oAggregateCalcs[oSensedSegment].TraceRatioPerHeaterSet));
 
             TracePhysicsHelper.TraceParallel(String.Format(
                 System.Globalization.CultureInfo.InvariantCulture, "{0} performing {1} calculation, starting temp: {2}, sensed Q3: {3}, sensed QOut: {4}, target ratio: {5}",
