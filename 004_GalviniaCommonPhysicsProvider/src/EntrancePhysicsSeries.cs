@@ -1098,7 +1098,7 @@ namespace Galvinia.Common.PhysicsProvider
 							var dProdOpVoltage = oTempSensingSegmentCalculations.OperatingVoltage;
 							double dProdInsA, dProdCondA, dProdCondR;             // go ahead and get initial cond, ins resistances so later don't have to recalculate this
                             CableUtils.CalculateAdjustmentsForHazardousOrEquilibriumStates(oTempSensingSegment, true, false, ref dProdOpVoltage, out dProdInsA, out dProdCondA, out dProdCondR);
-							double dProdInsulationHeatLoss = Heatloss.CalculateInsulationHeatLoss(oTempSensingSegment, calcs.PipeTraceRatio, 1, m_oCircuit.ControlLimitedSetpointImperial.Value, dProdCondA, dProdInsA, new SeriesCableCalculations(calcs.CableFamily));
+							double dProdInsulationHeatLoss = Heatloss.CalculateInsulationHeatLoss(oTempSensingSegment, oTempSensingSegmentCalculations.PipeTraceRatio, 1, m_oCircuit.ControlLimitedSetpointImperial.Value, dProdCondA, dProdInsA, new SeriesCableCalculations(oTempSensingSegmentCalculations.CableFamily));
 							seriesCable.CalculateSeriesCableOutput(oTempSensingSegmentCalculations, dProdOpVoltage, dProdInsulationHeatLoss, m_oCircuit.ControlLimitedSetpointImperial.Value, true, false, false);
 							// this direct non-pipe-sensing power output segment is considered operating "at" the control-limited setpoint over the temp sensing with the watts that temp power NEEDS to deliver, as above, but we also only want to deliver the amount we need to -- since it is colder than the temp sensing one, we have to divide the deliv by two
 							double dAllowancedPower = dProdInsulationHeatLoss / (seriesCable.CableOutputTopOfWindowImperial * oTempSensingSegmentCalculations.PipeTraceRatio);
@@ -1184,7 +1184,7 @@ namespace Galvinia.Common.PhysicsProvider
 							var dProdOpVoltage = oTempSensingSegmentCalculations.OperatingVoltage;
 							double dProdInsA, dProdCondA, dProdCondR;             // go ahead and get initial cond, ins resistances so later don't have to recalculate this
                             CableUtils.CalculateAdjustmentsForHazardousOrEquilibriumStates(oTempSensingSegment, true, false, ref dProdOpVoltage, out dProdInsA, out dProdCondA, out dProdCondR);
-							double dProdInsulationHeatLoss = Heatloss.CalculateInsulationHeatLoss(oTempSensingSegment, calcs.PipeTraceRatio, 1, m_oCircuit.ControlLimitedSetpointImperial.Value, dProdCondA, dProdInsA, new SeriesCableCalculations(calcs.CableFamily));
+							double dProdInsulationHeatLoss = Heatloss.CalculateInsulationHeatLoss(oTempSensingSegment, oTempSensingSegmentCalculations.PipeTraceRatio, 1, m_oCircuit.ControlLimitedSetpointImperial.Value, dProdCondA, dProdInsA, new SeriesCableCalculations(oTempSensingSegmentCalculations.CableFamily));
 							seriesCable.CalculateSeriesCableOutput(oTempSensingSegmentCalculations, dProdOpVoltage, dProdInsulationHeatLoss, m_oCircuit.ControlLimitedSetpointImperial.Value, true, false, false);
 							// this direct non-pipe-sensing power output segment is considered operating "at" the control-limited setpoint over the temp sensing with the watts that temp power NEEDS to deliver, as above, but we also only want to deliver the amount we need to -- since it is colder than the temp sensing one, we have to divide the deliv by two
 							double dAllowancedPower = dProdInsulationHeatLoss / (seriesCable.CableOutputTopOfWindowImperial * oTempSensingSegmentCalculations.PipeTraceRatio);
