@@ -327,7 +327,7 @@ namespace Galvinia.Common.PhysicsProvider
                 }
                 else //the flange being in inches but the insulation in mm, use the metric 
                 {
-                    dFlangeDiameter = oHeatSinkPipeProperty.FlangeDiameterImperial.Value;
+                    dFlangeDiameter = oHeatSinkPipeProperty.FlangeDiameterImperial.Value.ConvertImperialToProperUnitOfMeasure(eInsulationUnit);
                 }
             }
             else //they are the same unit.
