@@ -100,6 +100,7 @@ namespace Galvinia.Common.PhysicsProvider
             dEndTemp = oSegment.Circuit.HeatUpFinalTempImperial;
             double dTem1 = dStartTemp;
             double dTem2 = dStartTemp + 1;
+            bool bRemainderStepped = false;
 
             //added material object assignment
             lstTimeTempPoints.Add(new HeatUpCoolDownPoint
@@ -217,11 +218,17 @@ namespace Galvinia.Common.PhysicsProvider
                 // after a transition shortened the previous one.
                 dTem2++;
                 dTem1 = dTem2 - 1;
+                // A fractional remainder is stepped once more in the loop, so a melting or boiling
+                // point inside it is found. Example: start 32, end 40.5 ends with a step 40 to 40.5.
+                if (!bRemainderStepped && dTem1 < dEndTemp && dTem2 > dEndTemp)
+                {
+                    dTem2 = dEndTemp;
+                    bRemainderStepped = true;
+                }
             } while (dTem2 <= dEndTemp);
 
-            // Covers a fractional remainder. Example: start 32, end 40.5 ends the loop with dTem2
-            // at 41, so a final step 40 to 40.5 is added.
-            if (dTem2 - 1 != dEndTemp)
+            // Covers an end below start plus one, which the first step has passed.
+            if (dTem2 - 1 != dEndTemp && !bRemainderStepped)
             {
 
                 //needs to trap for a case of 33-34 instead of 33-33.xx
@@ -297,6 +304,7 @@ namespace Galvinia.Common.PhysicsProvider
             dEndTemp = oSegment.Circuit.HeatUpFinalTempImperial;
             double dTem1 = dStartTemp;
             double dTem2 = dStartTemp + 1;
+            bool bRemainderStepped = false;
 
             // HeatUpCoolDownPoint start condition
             lstHeatUpPoints.Add(new HeatUpCoolDownPoint
@@ -426,11 +434,17 @@ namespace Galvinia.Common.PhysicsProvider
                 // shortened transition step.
                 dTem2++;
                 dTem1 = dTem2 - 1;
+                // A fractional remainder is stepped once more, as in the parallel form.
+                if (!bRemainderStepped && dTem1 < dEndTemp && dTem2 > dEndTemp)
+                {
+                    dTem2 = dEndTemp;
+                    bRemainderStepped = true;
+                }
 
             } while (dTem2 <= dEndTemp);
 
             // Check that the temperature end point in this segment loop was equal to the circuits end point
-            if (dTem2 - 1 != dEndTemp)
+            if (dTem2 - 1 != dEndTemp && !bRemainderStepped)
             {
 
                 // Needs to trap for a case of 33 to 34 instead of 33.00001 à 33.99999 (i.e. == circuit end point)
