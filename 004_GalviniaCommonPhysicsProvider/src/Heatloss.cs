@@ -380,11 +380,11 @@ namespace Galvinia.Common.PhysicsProvider
             // Conductive resistance due to contact of cable with pipe.
             double dHeatLossDueToContactWithPipeInW_Ft;
             // Size FIVE drops the contact resistance between cable and pipe. All other sizes add
-            // 1/(π·D·2.5), using the inner layer's outer diameter in feet.
+            // 1/(π·D·2.5), using the inner layer's inner diameter in feet.
             if (eInsulationSize == e_InsulationSize.FIVE)
                 dHeatLossDueToContactWithPipeInW_Ft = 0d;
             else
-                dHeatLossDueToContactWithPipeInW_Ft = 1d / (Math.PI * dPipeTouchingOutsideDiameterInFeet * 2.5);
+                dHeatLossDueToContactWithPipeInW_Ft = 1d / (Math.PI * (dPipeTouchingInsideDiameterInInches / 12d) * 2.5);
 
             #endregion
 
@@ -614,8 +614,7 @@ namespace Galvinia.Common.PhysicsProvider
 
 			// Pipe diameters 
 			double dPipeTouchingOutsideDiameterInFeet = dPipeTouchingOutsideDiameterInInches / 12.0d;
-            // The contact resistance here uses the inside diameter. The two layer path uses the
-            // outside diameter.
+            // The contact resistance here uses the inside diameter, as does the two layer path.
             double dPipeTouchingInsideDiameterInFeet = dPipeTouchingInsideDiameterInInches / 12.0d;
 
 			// Conductive resistance due to contact of cable with pipe.

@@ -34,5 +34,18 @@ namespace Galvinia.Tests.Physics
 
             Assert.InRange(dHeatLoss, dExpected * 0.99, dExpected * 1.01);
         }
+
+        [Fact]
+        public void TwoLayersOfOneInsulationLoseAsMuchAsOneLayer()
+        {
+            // The same 1 in. of insulation as above, laid as two 1/2 in. layers.
+            var insulation = new InsulationType { Unit = new Unit() };
+            insulation.InsulationKValues_InsulationTypeID.Add(new InsulationKValue { KValueTemp = 100, ThermalConductivity = 0.30 });
+            int iInnerLoops, iOuterLoops;
+            double dOneLayer = Heatloss.CalculateHeatLoss(e_InsulationSize.LineSized, insulation, 4.375, 2.375, null, 0, 0, 150, 0, 0, 0.9, out iInnerLoops, out iOuterLoops);
+            double dTwoLayers = Heatloss.CalculateHeatLoss(e_InsulationSize.LineSized, insulation, 3.375, 2.375, insulation, 4.375, 3.375, 150, 0, 0, 0.9, out iInnerLoops, out iOuterLoops);
+
+            Assert.InRange(dTwoLayers, dOneLayer * 0.98, dOneLayer * 1.02);
+        }
     }
 }
