@@ -317,10 +317,14 @@ namespace Galvinia.Common.PhysicsProvider
               else if (iCableNum == 8)
                   QCableMax_temp = 17;
               else
+                {
                   QCableMax_temp = qcable[iCableNum + 1];
+                  QCableOut_temp = QCableMax_temp;
+                }
             }
 
-          if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT)
+          if ((iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT) ||
+              ((iCableNum != 3) && (iCableNum != 7) && (iCableNum != 8)))
             {
               // Cubic in temperature whose coefficients are quadratics in rated watts, so one fit
               // covers every size.

@@ -123,6 +123,16 @@ namespace Galvinia.Tests.Physics
         }
 
         [Fact]
+        public void RsxMaximumOutputFollowsTheNextRating()
+        {
+            // The 5 W/ft cable's maximum is the 8 W/ft rating, so it exceeds its rated output.
+            var cable = new Cable(new CableModel { CableNumber = 1 });
+            double dOut = new Parrsx().CalculateQout(50, null, cable, 240, ParcableConstants.HEATER_OUTPUT);
+            double dMax = new Parrsx().CalculateQout(50, null, cable, 240, 1);
+            Assert.True(dMax > dOut, dMax + " W/ft is not above " + dOut + " W/ft");
+        }
+
+        [Fact]
         public void TheCalculationDetailListenerTakesThePhysicsTrace()
         {
             var detail = new System.Text.StringBuilder();
