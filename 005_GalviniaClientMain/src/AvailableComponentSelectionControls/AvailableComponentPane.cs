@@ -150,6 +150,7 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
                     if (!importDataResult.Successful)
                     {
                         MessageBox.Show(importDataResult.Exceptions.Select(s => s.Message).Aggregate((i, j) => { return i + "\n" + j; }), "Error Importing");
+                        return;
                     }
 
                     // The current selection is replaced by the imported rows rather than merged
