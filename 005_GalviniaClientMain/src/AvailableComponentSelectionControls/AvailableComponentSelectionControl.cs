@@ -254,6 +254,13 @@ namespace Galvinia.Client.Main.AvailableComponentSelectionControls
                 this.Project.ProjectConfiguration.AvailableComponents.Remove(component);
             }
 
+            // Renumber the remaining entries so their ordinals run 0..n-1 again.
+            List<AvailableComponent> remaining = this.Project.ProjectConfiguration.GetAvailableComponents(this.IsParallel, this.ComponentFieldType).OrderBy(ac => ac.Ordinal).ToList();
+            for (int j = 0; j < remaining.Count; j++)
+            {
+                remaining[j].Ordinal = j;
+            }
+
             // Now rebind both data sources
             this.Rebind();
         }
