@@ -295,8 +295,8 @@ namespace Galvinia.Client.Main.CircuitManager
         }
 
         /// <summary>
-        /// The tree's own drag permission is kept for connection nodes; only non-connection nodes
-        /// are checked, and CanMove always returns false for them.
+        /// The tree's own drag permission is kept for connection nodes, which must also pass the
+        /// move check; CanMove always returns false for non-connection nodes.
         /// </summary>
         private void m_treeCircuitManager_BeforeDragNode(object sender, BeforeDragNodeEventArgs e)
         {
@@ -306,6 +306,10 @@ namespace Galvinia.Client.Main.CircuitManager
             if (movingRecord.RecordType != CircuitTreeRecordType.Connection)
             {
                 e.CanDrag = CanMove(movingRecord);
+            }
+            else
+            {
+                e.CanDrag = e.CanDrag && CanMove(movingRecord);
             }
         }
 
