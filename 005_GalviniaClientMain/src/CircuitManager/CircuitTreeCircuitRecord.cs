@@ -83,8 +83,8 @@ namespace Galvinia.Client.Main.CircuitManager
         {
             get 
             {
-                // Unlike OwnerName, this and OwnerUserSID read CircuitOwner without a null check.
-                return Entity.CircuitOwner.User.UserID;
+                // Like OwnerName, this and OwnerUserSID return null when CircuitOwner is null.
+                return Entity.CircuitOwner == null ? (Guid?)null : Entity.CircuitOwner.User.UserID;
             }
         }
 
@@ -92,7 +92,7 @@ namespace Galvinia.Client.Main.CircuitManager
         {
             get 
             {
-                return Entity.CircuitOwner.User.WindowsUserSecurityIdentifier;
+                return Entity.CircuitOwner == null ? null : Entity.CircuitOwner.User.WindowsUserSecurityIdentifier;
             }
         }
 
