@@ -80,8 +80,9 @@ namespace Galvinia.Client.Main.CircuitManager
         {
             get 
             {
-                return Entity.Circuit.CircuitOwnerUser.WindowsUserSecurityIdentifier == ProjectContext.Agent.CurrentUser.WindowsUserSecurityIdentifier 
-                       || Entity.Circuit.CircuitOwnerUser.UserID == Guid.Empty;
+                if (Entity.Circuit == null) return false;
+                return Entity.Circuit.CircuitOwnerUser?.WindowsUserSecurityIdentifier == ProjectContext.Agent.CurrentUser.WindowsUserSecurityIdentifier 
+                       || Entity.Circuit.CircuitOwnerUser?.UserID == Guid.Empty;
             }
         }
 
@@ -90,7 +91,7 @@ namespace Galvinia.Client.Main.CircuitManager
         {
             get
             {
-                // Yellow marks a segment with no circuit. IsCurrentUserOwner has no such check.
+                // Yellow marks a segment with no circuit. IsCurrentUserOwner treats such a segment as not owned.
                 if (Entity.Circuit == null) return Color.Yellow;
                 if (Entity.Circuit.CircuitOwner != null  && Entity.Circuit.CircuitOwner.IsConflict == true) return Color.Red;
                 return Color.Black;
