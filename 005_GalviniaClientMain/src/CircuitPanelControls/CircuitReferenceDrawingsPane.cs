@@ -143,9 +143,9 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                         crd.Circuit = ModelContext.Circuit;
                         e.Handled = true;
                         Rebind();
-                        // After Rebind the new drawing is expected in the last row. It is focused
-                        // and marked modified so that row validation runs on it.
-                        gridControl.FocusedView.FocusedRowHandle = gridControl.FocusedView.RowCount - 1;
+                        // After Rebind the new drawing's row is looked up. It is focused and
+                        // marked modified so that row validation runs on it.
+                        gridControl.FocusedView.FocusedRowHandle = m_gvReferenceDrawings.FindRow(m_bindEditableCircuitReferenceDrawing.List.OfType<EditableCircuitReferenceDrawing>().FirstOrDefault(r => r.Entity == crd));
                         gridControl.FocusedView.SelectRow(gridControl.FocusedView.FocusedRowHandle);
                         gridControl.FocusedView.FocusedColumn = gridControl.FocusedView.VisibleColumns[0];
                         gridControl.FocusedView.SetFocusedRowModified();
@@ -256,7 +256,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
             // validate new row e.RowHandle
             e.Valid = this.ValidateRow(gridView, e.RowHandle);
             EditableCircuitReferenceDrawing editable = e.Row as EditableCircuitReferenceDrawing;
-            e.Valid = this.ValidateRow(gridView, editable);
+            e.Valid &= this.ValidateRow(gridView, editable);
 
         }
         public bool ValidateRow(CompuTraceGridView view, EditableCircuitReferenceDrawing row)
@@ -416,7 +416,8 @@ namespace Galvinia.Client.Main.CircuitPanelControls
                 Guid.TryParse(m_lueCircuitReferenceLkist.EditValue.ToString(), out selectedCRD);
 
                 var crd = ProjectDataStore.Project.ProjectConfiguration.CircuitReferenceDrawings.FirstOrDefault(d => d.ID == selectedCRD);
-                int handle = m_gvReferenceDrawings.FindRow(crd);
+                var existingRow = m_bindEditableCircuitReferenceDrawing.List.OfType<EditableCircuitReferenceDrawing>().FirstOrDefault(r => crd != null && r.Number == crd.Number);
+                int handle = m_gvReferenceDrawings.FindRow(existingRow);
 
                 EditableCircuitReferenceDrawing existingEditable = m_gvReferenceDrawings.GetRow(handle) as EditableCircuitReferenceDrawing;
                 // A drawing already shown in the grid is not added a second time.
