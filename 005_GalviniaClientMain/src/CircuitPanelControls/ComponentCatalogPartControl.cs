@@ -373,9 +373,8 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 			if( cc != null )
 				numberOfTags = GetNumberOfTags( cc );
 
-			// Get the ConnectionComponentTag at the current row handle
-			var handle = m_gvTags.GetRowHandle( e.ListSourceRow );
-			var tag = m_gvTags.GetRow( handle ) as ConnectionComponentTag;
+			// Get the ConnectionComponentTag at the current list source row
+			var tag = ( m_gvTags.DataSource as System.Collections.IList )?[ e.ListSourceRow ] as ConnectionComponentTag;
 
 			// Determine whether the tag should be visible
 			if( tag != null && tag.ComponentType.ID == (int)ComponentType )
