@@ -80,8 +80,7 @@ namespace Galvinia.Client.Main
         {
             try
             {
-                // Any third argument other than remote or local does nothing, so no form is shown
-                // and the message loop has nothing to run.
+                // Any third argument other than remote or local falls back to the selector.
                 if (string.Equals(args[2], "remote", StringComparison.OrdinalIgnoreCase))
                 {
                     // REMOTE
@@ -135,6 +134,10 @@ namespace Galvinia.Client.Main
                         this.CreateMainDesignForm(newProjectGuid.Value);
                     }
                 }
+                else
+                {
+                    this.ShowProjectSelector();
+                }
             }
             catch (Exception ex)
             {
@@ -145,9 +148,14 @@ namespace Galvinia.Client.Main
 
         private void LoadProject(string[] args)
         {
-            // A malformed Guid throws here, outside the try block, so it escapes the constructor
-            // instead of falling back to the selector.
-            Guid projectGuid = new Guid(args[1].ToLower());
+            // A malformed Guid falls back to the selector.
+            Guid projectGuid;
+            if (!Guid.TryParse(args[1].ToLower(), out projectGuid))
+            {
+                Logging.LogWarning(string.Format("invalid project id:{0}", args[1]));
+                this.ShowProjectSelector();
+                return;
+            }
             try
             {
                 if (args.Length > 2 && string.Equals(args[2], "remote", StringComparison.OrdinalIgnoreCase))
@@ -249,10 +257,14 @@ namespace Galvinia.Client.Main
 
                 var projectContext = new ProjectContainer(this.ActiveAgent.DataStore, this.ActiveAgent.CurrentUser.UserID, true);
                 var project = this.ActiveAgent.DataStore.ImportToDataStore(projectContext, xmlDoc) as IProjectDataStore;
-                // If the import yields no project, nothing further is shown.
+                // If the import yields no project, the selector is shown again.
                 if (project != null && project.Project != null)
                 {
                     this.CreateMainDesignForm(project.Project.ProjectID);
+                }
+                else
+                {
+                    this.ShowProjectSelector();
                 }
             }
         }
@@ -413,8 +425,7 @@ namespace Galvinia.Client.Main
                     return;
                 }
                 var exitPath = GetExeName(selectedProject.DatabaseSchemaVersion);
-                // If no matching install exists, nothing is opened and the method returns without
-                // showing the selector or ending the thread.
+                // If no matching install exists, nothing is opened and the selector is shown again.
                 if(File.Exists(exitPath))
                 {
                     Messages.Show(Messages.LaunchingDifferentVersion);
@@ -424,6 +435,8 @@ namespace Galvinia.Client.Main
                     Application.Exit();
                     return;
                 }
+
+                this.ShowProjectSelector();
 
                 /*** END UPGRADE PROCESS ***/
             }
