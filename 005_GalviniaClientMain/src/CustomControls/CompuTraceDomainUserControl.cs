@@ -95,7 +95,7 @@ namespace Galvinia.Client.Main.CustomControls
                 var editors = Controls.GetChildrenOfType<IValidatedEditor>();
                 editors.ForEach(vc => { bIsValid &= vc.ValidateData(); });
             }
-            return IsValid;
+            return bIsValid && IsValid;
         }
 
         public virtual void SetupByAgentType(Galvinia.Collaboration.Client.e_AgentType agentType)
