@@ -112,6 +112,8 @@ namespace Galvinia.Client.Main.CustomControls
                     gridView.AddNewRow();
                 }
             }
+
+            base.OnKeyUp(e);
         }
 
         #region Validation
