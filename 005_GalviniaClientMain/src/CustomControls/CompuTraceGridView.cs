@@ -257,9 +257,9 @@ namespace Galvinia.Client.Main.CustomControls
             this.ClearColumnErrors();
             var bIsValid = true;
 
-            // The entity comes from the single selected row, not from rowHandle; with no or
-            // several rows selected the row counts as valid.
-            var selectedRow = this.SelectedItem as IEditableDetailEntity;
+            // The entity comes from the row at rowHandle; a row without an editable entity
+            // counts as valid.
+            var selectedRow = this.GetRow(rowHandle) as IEditableDetailEntity;
             if (selectedRow == null)
                 return bIsValid;
 
