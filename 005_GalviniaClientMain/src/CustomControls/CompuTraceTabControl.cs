@@ -151,9 +151,8 @@ namespace Galvinia.Client.Main.CustomControls
 
         public void SetIsAvailable(bool bIsAvailable)
         {
-            // The cast in the foreach throws if any page is not a CompuTraceTabPage, unlike
-            // ValidatePages which filters by type.
-            foreach (CompuTraceTabPage ctPage in TabPages)
+            // Only pages of type CompuTraceTabPage are updated, as in ValidatePages.
+            foreach (CompuTraceTabPage ctPage in TabPages.OfType<CompuTraceTabPage>())
             {
                 var validatedEditors = ctPage.Controls.GetChildrenOfType<IValidatedEditor>().ToList();
                 foreach (var editor in validatedEditors)
@@ -167,7 +166,7 @@ namespace Galvinia.Client.Main.CustomControls
 
         public void SetIsOwnerActive(bool bIsOwnerActive)
         {
-            foreach (CompuTraceTabPage ctPage in TabPages)
+            foreach (CompuTraceTabPage ctPage in TabPages.OfType<CompuTraceTabPage>())
             {
                 var validatedEditors = ctPage.Controls.GetChildrenOfType<IValidatedEditor>().ToList();
                 foreach (var editor in validatedEditors)
