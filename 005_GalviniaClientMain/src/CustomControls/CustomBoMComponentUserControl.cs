@@ -171,11 +171,11 @@ namespace Galvinia.Client.Main.CustomControls
                         // Aggregate without a seed needs at least one exception; every message is
                         // joined onto its own line in a single box.
                         MessageBox.Show(results.Exceptions.Select(s => s.Message).Aggregate((i, j) => $"{i}\n{j}"), "Error Importing");
+                        return;
                     }
 
-                    // The list is cleared and refilled even when the load reported errors, so a
-                    // failed import replaces the existing entries with whatever ImportedData
-                    // holds, possibly nothing.
+                    // The list is cleared and refilled only when the load succeeded, so a
+                    // successful import replaces the existing entries with ImportedData.
                     Project.ProjectConfiguration.CustomBomEntries.Clear();
                     results.ImportedData.ForEach(Project.ProjectConfiguration.CustomBomEntries.Add);
 
