@@ -197,6 +197,7 @@ namespace Galvinia.Client.Main.CustomControls
             // The part goes into the project before the rebind so the list, which is read back
             // from the project configuration, includes it.
             Project.ProjectConfiguration.SelectableCatalogParts.Add(newSelectedPart);
+            m_lbcCustomComponents.Enabled = true;
             SelectableCatalogPart = newSelectedPart;
 
             RebindAllSelectedCatalogs();
@@ -273,16 +274,19 @@ namespace Galvinia.Client.Main.CustomControls
                         // Aggregate throws on an empty sequence, so this relies on a failed result
                         // carrying at least one exception.
                         MessageBox.Show(result.Exceptions.Select(s => s.Message).Aggregate((i, j) => i + "\n" + j), "Error Importing");
+                        return;
                     }
 
-                    // The import replaces every existing entry even when the reader reported
-                    // errors, so a partly failed import keeps only the rows that did load.
+                    // The import replaces every existing entry only when the reader reported no
+                    // errors; the list, disabled while empty, is enabled for the imported entries.
                     Project.ProjectConfiguration.SelectableCatalogParts.Clear();
                     result.ImportedData.ForEach(data => { data.Project = Project; Project.ProjectConfiguration.SelectableCatalogParts.Add(data); });
+                    m_lbcCustomComponents.Enabled = Project.ProjectConfiguration.SelectableCatalogParts.Count != 0;
 
-                    // Rebind alone does not run UpdateValidation, so the Next button keeps its
-                    // earlier state after an import.
+                    // Rebind alone does not run UpdateValidation, so it is run here to refresh
+                    // the Next button state after an import.
                     Rebind();
+                    UpdateValidation();
                 }
             }
         }
