@@ -37,13 +37,17 @@ namespace Galvinia.Client.Main.CustomControls
 
         protected override void Rebind()
         {
-            // With no default component the binding source keeps its previous data source and only
-            // the radio items are refreshed.
+            // With no default component the binding source is reset to the component type, so it
+            // shows no data, and the radio items are refreshed.
             DefaultComponent dc = Project.ProjectDefaultComponent?.DefaultComponent;
 
             if (dc != null)
             {
                 m_bindDefaultComponents.DataSource = dc;
+            }
+            else
+            {
+                m_bindDefaultComponents.DataSource = typeof(DefaultComponent);
             }
 
             ReferenceDataStore.ComponentControlTypeSelections.BindRadioGroupItems(m_rgLocalContolTypeSelection);
