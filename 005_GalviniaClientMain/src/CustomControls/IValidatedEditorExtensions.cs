@@ -96,7 +96,7 @@ namespace Galvinia.Client.Main.CustomControls
                 ValidationResult result = editor.CustomValidator();
                 // SetError returns true when an error is shown, so the result is negated to mean
                 // "data is valid".
-                return !parent.ErrorProvider.SetError( editor.Editor, result );
+                return parent.ErrorProvider == null || !parent.ErrorProvider.SetError( editor.Editor, result );
             }
 
             bUpdateModel = true;
@@ -158,8 +158,18 @@ namespace Galvinia.Client.Main.CustomControls
             Binding binding = editor.Editor.DataBindings["EditValue"];
             if ( binding != null )
             {
-                // Assumes the binding source is a BindingSource; any other source throws here.
-                string typeName = (binding.DataSource as BindingSource).GetListName( null );
+                // Falls back to the error provider's source when the binding is not a BindingSource.
+                BindingSource bindingSource = binding.DataSource as BindingSource;
+                if ( bindingSource == null )
+                {
+                    IValidatingControl parent = editor.GetParentControl();
+                    bindingSource = parent != null && parent.ErrorProvider != null ? parent.ErrorProvider.DataSource as BindingSource : null;
+                }
+                if ( bindingSource == null )
+                {
+                    return null;
+                }
+                string typeName = bindingSource.GetListName( null );
                 string propertyName = binding.BindingMemberInfo.BindingField;
 
                 // Properties are looked up by the list type name plus the bound field name.
