@@ -127,7 +127,7 @@ namespace Galvinia.Client.Main.CustomControls
         private void m_spMoveDown_Click(object sender, EventArgs e)
         {
             // Moving down needs a row below; the last row does nothing.
-            if (m_lstSelectedColumns.SelectedIndex + 1 < SelectedColumns.Count)
+            if (m_lstSelectedColumns.SelectedIndex >= 0 && m_lstSelectedColumns.SelectedIndex + 1 < SelectedColumns.Count)
             {
                GridColumn column = m_lstSelectedColumns.SelectedItem as GridColumn;
 
