@@ -56,6 +56,7 @@ namespace Galvinia.Client.Main.Dialogs
                 this.m_lueHeatSinkType.Properties.ReadOnly = value; ;
                 this.m_rgHeatSinkCableCalculation.Properties.ReadOnly = value;
                 this.m_rgHeatSinkCableCalculation.Properties.Enabled = !value;
+                this.m_chkPromoted.Properties.ReadOnly = value;
                 this.m_chkPromoted.Properties.Enabled = !value;
             }
         }
