@@ -165,10 +165,13 @@ namespace Galvinia.Client.Main.Dialogs
                 }
             }
             
-            // Runs on every close attempt, including one the user vetoes by answering No while the
-            // import is still running. The delegate set by the parameterless constructor path is
-            // never assigned, so that path reaches here with a null action.
-            this.OnClosingEvent();
+            // Runs only when the close goes ahead, not when the user vetoes it by answering No while
+            // the import is still running. The delegate set by the parameterless constructor path is
+            // never assigned, so that path reaches here with a null action, which is skipped.
+            if (!e.Cancel)
+            {
+                this.OnClosingEvent?.Invoke();
+            }
         }
 
         private void m_bwLoadingProcess_DoWork(object sender, DoWorkEventArgs e)
