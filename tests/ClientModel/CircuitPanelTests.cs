@@ -267,5 +267,23 @@ namespace Galvinia.Tests.ClientModel
                 Assert.Contains("Field", package.Workbook.Worksheets.Select(sheet => sheet.Cells["C6"].Text));
             File.Delete(written);
         }
+
+        /// <summary>The override form's navigator Remove on the focused override removes that override only.</summary>
+        [Fact]
+        public void MIQOverrideFormRemoveDeletesOnlyTheFocusedOverride()
+        {
+            var context = NewContext();
+            var circuit = DesignedMIQCircuit(context);
+            circuit.MIQCircuitOverrides.Add(new MIQCircuitOverride { MIQCircuitOverrideID = System.Guid.NewGuid(), SegmentLength = 100, Circuit = circuit });
+            circuit.MIQCircuitOverrides.Add(new MIQCircuitOverride { MIQCircuitOverrideID = System.Guid.NewGuid(), SegmentLength = 100, Circuit = circuit });
+            using (var form = new MIQFabSheetOverrideForm(context, circuit))
+            {
+                form.Show();
+                var grid = form.Controls.OfType<GridControl>().Single();
+                grid.EmbeddedNavigator.PerformClick(grid.EmbeddedNavigator.Buttons.Remove);
+
+                Assert.Single(circuit.MIQCircuitOverrides);
+            }
+        }
     }
 }

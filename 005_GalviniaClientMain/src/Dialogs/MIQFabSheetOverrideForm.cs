@@ -162,6 +162,7 @@ namespace Galvinia.Client.Main.Dialogs
                         {
                             RemoveOverride(currentRow);
                             RefreshDataSource();
+                            e.Handled = true;
                         }
                     }
             }
