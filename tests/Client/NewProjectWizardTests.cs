@@ -93,6 +93,29 @@ namespace Galvinia.Tests.Client
             }
         }
 
+        /// <summary>Import ticked with a file, Next, Back, unticked, Next, Finish: no line list is imported.</summary>
+        [Fact]
+        public void LineListUntickedAfterGoingBackMakesNoCircuitsAtFinish()
+        {
+            var path = Galvinia.Tests.BizLib.LineListImporterTests.WriteLineList(new object[] { "Circuit Name", "Segment Name", "Pipe Length" }, new object[] { "HT-401", "S1", 40 });
+            using (var wizard = new NewProjectWizard(NewAgent("untick")))
+            {
+                T Field<T>(string name) => (T)typeof(NewProjectWizard).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                var control = wizard.Controls.OfType<WizardControl>().Single();
+                wizard.Show();
+                var box = Field<DevExpress.XtraEditors.CheckEdit>("m_chkDisplayImportLineList");
+                box.Checked = true;
+                Field<DevExpress.XtraEditors.ButtonEdit>("m_filepickerLineList").EditValue = path;
+                control.SetNextPage();
+                control.SelectedPage = control.Pages.First();
+                box.Checked = false;
+                control.SetNextPage();
+                typeof(NewProjectWizard).GetMethod("m_wcNewProject_FinishClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(wizard, new object[] { control, new System.ComponentModel.CancelEventArgs() });
+                var project = (Project)typeof(NewProjectWizard).GetProperty("Project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+                Assert.Empty(project.Circuits);
+            }
+        }
+
         [Fact]
         public void AdvancedPagesFollowTheBoxAndTheSetting()
         {

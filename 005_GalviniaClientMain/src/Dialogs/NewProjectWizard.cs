@@ -380,6 +380,10 @@ namespace Galvinia.Client.Main.Dialogs
             {
                 m_LineListImporter = new LineListImporter(m_strLineListFilename);
             }
+            else
+            {
+                m_LineListImporter = null;
+            }
         }
 
         private void m_wcNewProject_FinishClick(object sender, CancelEventArgs e)
