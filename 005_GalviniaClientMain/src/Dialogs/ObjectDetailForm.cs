@@ -175,6 +175,7 @@ namespace Galvinia.Client.Main.Dialogs
 			{
 				Messages.Show(Messages.UnknownException);
 				Logging.LogException(s);
+				return;
 			}
 
 			DialogResult = DialogResult.OK;
