@@ -140,8 +140,8 @@ namespace Galvinia.Client.Main.Dialogs
                             conString = m_txtDBConnection.Text;
                         else
                         {
-                            if (m_txtDBConnection.Text.IsNullOrEmpty()) return;
                             conString = System.Configuration.ConfigurationManager.ConnectionStrings["DefaultRemoteDatabasConnectionString"].ConnectionString;
+                            if (conString.IsNullOrEmpty()) return;
                         }
 
                         // The prompt appears only for an invalid string. OK continues with that
