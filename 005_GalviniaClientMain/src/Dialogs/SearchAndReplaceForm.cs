@@ -143,10 +143,11 @@ namespace Galvinia.Client.Main.Dialogs
             }
 
             // At Project level the ticks are ignored for circuits, and every active non-template
-            // circuit is searched. All other entity types still come only from ticked records.
+            // circuit is searched, limited to owned circuits when the property requires ownership.
+            // All other entity types still come only from ticked records.
             var circuitsToSearch =
                 m_SearchLocation == SearchLocation.Project ? 
-                DomainProjectContext.ProjectDataStore.Project.ActiveCircuits().Where(c => !c.IsTemplate)  // Don't Search Templates if Search Location is Project.
+                DomainProjectContext.ProjectDataStore.Project.ActiveCircuits().Where(c => !c.IsTemplate && (!ReplaceableProperties.RequiresOwnershipToReplace(propertyToReplace) || IsCurrentUserOwner(c)))  // Don't Search Templates if Search Location is Project.
                 : GetCircuitsToSearch(checkedRecordIDs);
             var connectionsToSearch = GetConnectionsToSearch(checkedRecordIDs);
             var segmentsToSearch = GetSegmentsToSearch(checkedRecordIDs);
