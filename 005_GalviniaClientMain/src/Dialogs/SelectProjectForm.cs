@@ -1131,7 +1131,7 @@ namespace Galvinia.Client.Main.Dialogs
             m_bindServerProjects.ResetBindings(false);
 
             UpdateServerProjectButtonStatus();
-            Text = GetConnectionHeaderInfo(ActiveAgent.DataStoreFactory.DefaultConnectionString);
+            Text = GetConnectionHeaderInfo(ActiveAgent?.DataStoreFactory?.DefaultConnectionString);
         }
 
         private void InitializeServerConnectionList(IServerConnection selectedServerConnection = null)
