@@ -617,7 +617,7 @@ namespace Galvinia.Client.Main.ExportSettingsControls
 
                         //Control band, only used for ambient maintenance, seems to accept one dergree below limit (but can change)
                         if (e_TemperatureControl.WirelessMaintenance == circuit.TemperatureControlType.EnumValue)
-                            tcCircuit.Control_Band = minAmbientTemp.ToString();
+                            tcCircuit.Control_Band = (maintenanceTemp - minAmbientTemp).ToString();
                         else
                             tcCircuit.Control_Band = unitSystem == UnitSystem.Imperial ? "5" : "3";
 
