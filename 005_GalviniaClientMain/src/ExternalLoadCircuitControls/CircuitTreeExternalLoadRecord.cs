@@ -247,7 +247,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
         {
             get
             {
-                return Entity.ExternalLoadCircuitOwner.User.UserID;
+                return Entity.ExternalLoadCircuitOwner == null ? (Guid?)null : Entity.ExternalLoadCircuitOwner.User.UserID;
             }
         }
 
@@ -255,7 +255,7 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
         {
             get
             {
-                return Entity.ExternalLoadCircuitOwner.User.WindowsUserSecurityIdentifier;
+                return Entity.ExternalLoadCircuitOwner == null ? null : Entity.ExternalLoadCircuitOwner.User.WindowsUserSecurityIdentifier;
             }
         }
 
