@@ -444,7 +444,7 @@ namespace Galvinia.Client.Main
 
         private void m_btnDesignAllCircuits_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DesignCircuits(DomainHeatTraceContext.ProjectDataStore.Project.ActiveCircuits());
+            DesignCircuits(DomainHeatTraceContext.ProjectDataStore.Project.ActiveCircuits().Where(c => !c.IsTemplate));
         }
 
         private void m_btnDesignChangedCircuits_ItemClick(object sender, ItemClickEventArgs e)
