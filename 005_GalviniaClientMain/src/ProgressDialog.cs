@@ -33,11 +33,13 @@ namespace Galvinia.Client.Main
         }
 
         /// <summary>
-        /// Runs on the UI thread once DoWork ends, even when the task threw; e.Error is not read
-        /// here.
+        /// Runs on the UI thread once DoWork ends, even when the task threw; a thrown error is
+        /// reported through DialogResult.Abort.
         /// </summary>
         private void _bwLoadingProgress_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                DialogResult = DialogResult.Abort;
             Close();
         }
 
