@@ -453,6 +453,8 @@ namespace Galvinia.Client.Main.ProjectPanelControls
             var segment = circuitRow.Tag as Segment;
 
             var columnMeta = worksheet.Columns[columnId].Tag as CompuTraceEntityColumnMetadata;
+            if (columnMeta == null)
+                return;
 
             // A cell without a segment is handled only when its row is empty and the typed value
             // is not blank; otherwise the edit is ignored.
@@ -464,8 +466,8 @@ namespace Galvinia.Client.Main.ProjectPanelControls
 
 
                     // Typing in a segment column splices a new segment after the nearest segment
-                    // row above, and the edit then applies to that new segment. This assumes some
-                    // row above holds a segment.
+                    // row above, and the edit then applies to that new segment. This needs some
+                    // row above to hold a segment; otherwise the edit is ignored.
                     if (columnMeta.GetGrouping() == ColumnGroup.Segment)
                     {
                         //  Need to pull out the prceeding segment and insert a new one after it
@@ -482,8 +484,13 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                         }
 
 
+                        if (newSegment == null)
+                            return;
+
                         AddSegmentInsertSplice(newSegment);
                         var index = newSegment.Connection.Segments.IndexOf(newSegment);
+                        if (index < 0 || index + 1 >= newSegment.Connection.Segments.Count)
+                            return;
                         segment = newSegment.Connection.Segments[index + 1];
                     }
                     else
@@ -559,6 +566,8 @@ namespace Galvinia.Client.Main.ProjectPanelControls
         {
             var segment = e.Cell.Worksheet.Rows[e.Cell.Row].Tag as Segment;
             var meta = e.Cell.Worksheet.Columns[e.Cell.Column].Tag as CompuTraceEntityColumnMetadata;
+            if (meta == null)
+                return;
             var propName = meta.PropertyName;
 
             // Cancels the edit of a cell that is not editable for its segment. Rows without a
