@@ -558,7 +558,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                 ValueSelector = segment => segment.Connection.IsChannelAboveCenterline == true ? "ABOVE" : "BELOW",
                 ParseValue = (segment, value, store) => value.Equals("ABOVE"),
                 GetDropdownOptions = (segment, store) => new List<string> {"ABOVE", "BELOW"},
-                IsEditable = (segment, column) => segment.Connection.InstallationMethod.EnumValue == e_InstallationMethod.IS_ChannelTah
+                IsEditable = (segment, column) => segment.Connection.InstallationMethod?.EnumValue == e_InstallationMethod.IS_ChannelTah
             },
             new CircuitColumnMetadata
             {
