@@ -449,7 +449,7 @@ namespace Galvinia.Client.Main.ProjectPanelControls
                 circuitRows.Remove(rowIndexToDelete);
             }
 
-            if (emptyRowsWithTagNull > 0 && circuitRowsToDelete.Count() < ModelContext.Connection.Segments.Count())
+            if (emptyRowsWithTagNull > 0 && circuitRowsToDelete.Count() < circuit.Segments.Count())
             {
                 circuitRows.Remove(rowIndexToDelete);
             }
