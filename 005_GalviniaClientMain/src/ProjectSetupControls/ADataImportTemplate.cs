@@ -139,8 +139,8 @@ namespace Galvinia.Client.Main.ProjectSetupControls
             {
                MessageBox.Show(ExternalMessages.UI_Message_InvalidFileFormat_Text, ExternalMessages.UI_Message_InvalidFileFormat_Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // After the message box, null is returned, and the caller's loop then fails on
-            // workSheet.Dimension.
+            // After the message box, null is returned, and the caller records it as an invalid
+            // file format.
             return null;
         }
 
@@ -169,6 +169,8 @@ namespace Galvinia.Client.Main.ProjectSetupControls
             {
                 OpenFile();
                 workSheet = LoadWorksheet();
+                if (workSheet == null)
+                    throw new FileFormatException();
 
 
             }
