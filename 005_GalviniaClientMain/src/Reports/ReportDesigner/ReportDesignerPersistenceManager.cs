@@ -142,7 +142,7 @@ namespace Galvinia.Client.Main.Reports.ReportDesigner
         private List<HeaderPiece> ParseHeader(string sHeader)
         {
             List<HeaderPiece> headerPieceList = new List<HeaderPiece>();
-            string[] sHeaderPieces = sHeader.Split(',');
+            string[] sHeaderPieces = sHeader.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string sHeaderPiece in sHeaderPieces)
             {
                 headerPieceList.Add(ParseHeaderPiece(sHeaderPiece));
