@@ -363,7 +363,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 
             var userDefinedHeatSinks = ProjectContext.ProjectDataStore.Project
                 .GetAvailableHeatSinksOfType(ReferenceDataStore, HeatSinkType)
-                .Where(ude => ude.ProjectID.HasValue || ude.ProjectID == project.ProjectID);
+                .Where(ude => !ude.ProjectID.HasValue || ude.ProjectID == project.ProjectID);
 
             var availableHeatSinks = userDefinedHeatSinks.ToList();
 
