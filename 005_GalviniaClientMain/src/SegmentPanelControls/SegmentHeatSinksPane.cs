@@ -405,7 +405,7 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 					if(e.Column == colQuantity && editableSHS.SpecifySpacing == true)
 						e.Appearance.ForeColor = System.Drawing.Color.Gray;
 
-					if((e.Column == colSupportSpacing || e.Column == colSpecifySpacing) && editableSHS.HeatSinkType.EnumValue != e_HeatSinkType.Flat)
+					if((e.Column == colSupportSpacing || e.Column == colSpecifySpacing) && editableSHS.HeatSinkType != null && editableSHS.HeatSinkType.EnumValue != e_HeatSinkType.Flat)
 					{
 						e.Appearance.BackColor = System.Drawing.Color.LightGray;
 					}
