@@ -55,11 +55,14 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 		/// </summary>
 		protected override void Rebind()
 		{
-			// With no segment, design segment or time to temperature, this returns early, so the
-			// previous chart, value and Enabled state stay on screen.
+			// With no segment, design segment or time to temperature, this clears the chart and
+			// value, disables the pane and returns early.
 			if(this.ModelContext.Segment == null || this.ModelContext.Segment.DesignSegment == null ||
 			   this.ModelContext.Segment.DesignSegment.MaxTimeToTemp == null)
 			{
+				this.Enabled = false;
+				this.m_utecMaxTimeToTemp.Editor.EditValue = null;
+				this.m_heatUpCoolDownGraph.Image = null;
 				return;
 			}
 
