@@ -329,10 +329,11 @@ namespace Galvinia.Client.Main.SegmentPanelControls
 
         /// <summary>
         /// Reads the circuit's analysis type. A double-layer analysis forces the segment to 2
-        /// layers before the UI is updated. Requires ModelContext.Segment to be non-null.
+        /// layers before the UI is updated. Does nothing while ModelContext.Segment is null.
         /// </summary>
         private void SetInsulationLayerVisibility()
         {
+            if (ModelContext.Segment == null) return;
             bool bIsDoubleLayerInsulationAnalysisType = ModelContext.Circuit?.AnalysisType?.IsDoubleLayerInsulation ?? false;
             if (bIsDoubleLayerInsulationAnalysisType)
             {
