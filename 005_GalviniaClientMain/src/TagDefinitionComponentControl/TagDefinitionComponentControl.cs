@@ -97,6 +97,10 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
             TagTemplateLabel newLabel = null;
             e_TagLayer layer;
             int order = 0;
+            if (m_xtDefaultComponents.Controls.OfType<TagTemplateLabel>().Any())
+            {
+                return;
+            }
             foreach (var label in ReferenceDataStore.TagTemplateLabels)
             {
                 order = label.DisplayOrdinal ?? label.LabelNumber;
@@ -159,6 +163,7 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
             m_partAmbientThermostat.ProjectDefaultTagName.DefaultTagFormat = "[Prefix]-[Circuit Reference]-[Serial - 1 digit]";
             m_partAmbientRTD.ProjectDefaultTagName.DefaultTagFormat = "[Prefix]-[Circuit Reference]-[Serial - 1 digit]";
             m_partAmbientJB.ProjectDefaultTagName.DefaultTagFormat = "[Prefix]-[Circuit Reference]-[Serial - 1 digit]";
+            Rebind();
         }
 
         private void m_btnImport_Click(object sender, EventArgs e)
@@ -178,14 +183,14 @@ namespace Galvinia.Client.Main.TagDefinitionComponentControl
                     {
                         // All import exception messages are shown together, one per line.
                         MessageBox.Show(importResult.Exceptions.Select(s => s.Message).Aggregate((i, j) => i + "\n" + j), "Error Importing");
+                        return;
                     }
 
-                    // This runs even when the import reported errors, so any partial data is still
-                    // applied. A format with no matching DefaultTagFieldID in the imported data is
-                    // set to null.
+                    // A format with no matching DefaultTagFieldID in the imported data is set to null.
                     Project.ProjectConfiguration.ProjectDefaultTagNames.ForEach(
                         pdtn => pdtn.DefaultTagFormat = importResult.ImportedData.FirstOrDefault(id => id.DefaultTagFieldID == pdtn.DefaultTagFieldID)?.DefaultTagFormat
                         );
+                    Rebind();
                 }
             }
         }
