@@ -250,7 +250,7 @@ namespace CompuTrace.Repository
         {
             return ProjectContext.Circuits.Where(c => c.ProjectID == projectGuid && !c.IsTemplate)
                 .Include(c => c.Connections.Select(cn => cn.DesignConnection.DesignHeaterSets))
-                .Skip(pageIndex * pageSize).Take(pageSize);
+                .OrderBy(c => c.CircuitID).Skip(pageIndex * pageSize).Take(pageSize);
         }
 
         public virtual IEnumerable<Circuit> GetProjectCircuits(Guid projectGuid)
@@ -279,7 +279,7 @@ namespace CompuTrace.Repository
             using (context)
             {
                 projects = context.Projects
-                    .Include(p => p.Circuits.Where(c => !c.IsTemplate))
+                    .Include(p => p.Circuits)
                     .Include(p => p.Circuits.Select(c=>c.DesignCircuit))
                     .Include(p => p.Circuits.Select(c => c.DesignCircuit).Select(dc => dc.DesignCircuitBreakers))
                     .Include(p => p.Circuits.Select(c => c.Connections))
