@@ -28,7 +28,7 @@ namespace Galvinia.Client.Model
         public ClientException(string sMessage, bool displayable, Exception innerException) : base(sMessage, innerException) { Displayable = displayable; }
         public ClientException(string sMessage) : this(sMessage, true) { }
         public ClientException(string sMessage, Exception innerException) : this(sMessage, true, innerException) { }
-        protected ClientException(SerializationInfo oSinfo, StreamingContext oContext) : base(oSinfo, oContext) { }
+        protected ClientException(SerializationInfo oSinfo, StreamingContext oContext) : base(oSinfo, oContext) { Displayable = oSinfo.GetBoolean(cs_Displayable); }
 
         [SecurityCritical]
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
