@@ -75,14 +75,14 @@ namespace Galvinia.Client.Model
 
                 if (_Circuit != null)
                 {
-                    _Circuit.BOMGenerated -= ActiveCircuitBOMGenerated;
+                    _Circuit.BOMGenerated -= OnActiveCircuitBOMGenerated;
                 }
 
                 _Circuit = value;
 
                 if (value != null)
                 {
-                    value.BOMGenerated += ActiveCircuitBOMGenerated;
+                    value.BOMGenerated += OnActiveCircuitBOMGenerated;
                 }
 
                 RaiseEntityChanged(CompuTraceEntityType.Circuit, newCircuitID);
@@ -1376,6 +1376,7 @@ namespace Galvinia.Client.Model
             try
             {
                 LockEvents();
+                UnregisterProject();
                 string visitraceFilesSaveLocation = MetadataItemsFactory.GetMetadataItems().GetUserInformation().VisiTraceFileDefaultSaveLocation;
                 VisiTraceImportHandler viTraceHandler = new VisiTraceImportHandler(ReferenceDataStore, visitraceFilesSaveLocation);
 
