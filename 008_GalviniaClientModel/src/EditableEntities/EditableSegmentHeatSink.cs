@@ -89,8 +89,7 @@ namespace Galvinia.Client.Model.EditableEntities
                 }
                 return m_editHeatSinkType;
             }
-            // Choosing a type clears the calculation, which in turn clears HeatSink and
-            // HeatSinkPipeProperty.
+            // Choosing a type clears the calculation, HeatSink and HeatSinkPipeProperty.
             set
             {
                 if (!m_bIsEditing) return;
@@ -100,6 +99,7 @@ namespace Galvinia.Client.Model.EditableEntities
                 {
                     HeatSinkCableCalculation = null;
                     HeatSink = null;
+                    HeatSinkPipeProperty = null;
                 }
             }
         }
