@@ -92,6 +92,27 @@ namespace Galvinia.Tests.ClientModel
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary>Under a comma-decimal culture (de-DE) the Axapta CSV export writes the cable quantity with a point, in its own column.</summary>
+        [Fact]
+        public void AxaptaExportWritesTheQuantityWithAPointUnderAGermanCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = DesignedProject(connectionString);
+                double cable = context.ProjectDataStore.Project.Circuits.SelectMany(c => c.Segments).Sum(s => s.DesignSegment.TotalCable);
+                string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+
+                Assert.True(new AxaptaFileExport(file, "RP-35", context, context.ProjectDataStore).ExportFileCSV());
+
+                Assert.Contains("RP-35,P00406," + Math.Round(cable, 1).ToString(CultureInfo.InvariantCulture), File.ReadAllLines(file));
+                File.Delete(file);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         /// <summary>The circuit tag report lists the power, splice and end kits the design chose, each with its tags.</summary>
         [Fact]
         public void TagReportListsTheDesignedKitsAndTheirTags()

@@ -36,8 +36,8 @@ namespace Galvinia.Client.Model.Reports.CustomReports
 
         public bool ExportFileXML()
         {
-            // The invariant culture stops culture-specific formatting in the writer itself;
-            // Quantity.ToString below still uses the current culture.
+            // The invariant culture stops culture-specific formatting in the writer itself, and
+            // Quantity is written in the invariant culture as in the CSV export.
             StringWriter sw = new StringWriter(CultureInfo.InvariantCulture);
             var XTW = new XmlTextWriter(sw);
 
@@ -65,7 +65,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 XTW.WritePropertyTag("TransactionType", "Item");
                 XTW.WritePropertyTag("ProjectCategory", "");
                 XTW.WritePropertyTag("ItemNo", line.PartNumber);
-                XTW.WritePropertyTag("Quantity", line.Quantity.ToString());
+                XTW.WritePropertyTag("Quantity", Convert.ToString(line.Quantity, CultureInfo.InvariantCulture));
                 XTW.WritePropertyTag("Cost", "");
                 XTW.WritePropertyTag("Sales", "");
                 XTW.WriteEndElement();
@@ -117,7 +117,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
         {
             Output.Append(QuoteNumber).Append(",");
             Output.Append(line.PartNumber).Append(",");
-            Output.Append(line.Quantity);
+            Output.Append(Convert.ToString(line.Quantity, CultureInfo.InvariantCulture));
             Output.AppendLine();
         }
 
