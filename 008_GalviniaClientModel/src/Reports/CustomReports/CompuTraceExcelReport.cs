@@ -277,14 +277,15 @@ namespace Galvinia.Client.Model.Reports.CustomReports
             CustomColors(newWorkbook);
             RenderReportSections(newWorkbook);
 
-            // These print settings fit every sheet to one page wide with no height limit;
+            // These print settings fit every sheet to one page wide when FitToPageWidth is set,
+            // with the height limited to one page only for FitTo1PageWidthBy1Tall;
             // SetPageSetup runs earlier, so the top and bottom margins here replace the ones it
             // set.
             newWorkbook.Worksheets.ForEach(ws =>
             {
-                ws.PrinterSettings.FitToPage = true;
+                ws.PrinterSettings.FitToPage = FitToPageWidth;
                 ws.PrinterSettings.FitToWidth = 1;
-                ws.PrinterSettings.FitToHeight = 0;
+                ws.PrinterSettings.FitToHeight = FitTo1PageWidthBy1Tall ? 1 : 0;
                 ws.PrinterSettings.BottomMargin = .5M;
                 ws.PrinterSettings.TopMargin = .5M;
             });
