@@ -143,15 +143,15 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                     {
                         // String values are copied into row 2 of the temp sheet, so AutoFit
                         // measures them in that column.
-                        unMergedWorkSheet.Cells[2, cell.Columns].Value = cell.Value; // -> copy cell value to temp worksheet.
+                        unMergedWorkSheet.Cells[2, cell.Start.Column].Value = cell.Value; // -> copy cell value to temp worksheet.
                     }
 
 
-                    unMergedWorkSheet.Column(cell.Columns).AutoFit(); // autofit cell value in column in temp worksheet.
-                    var width = reductionFactor * unMergedWorkSheet.Column(cell.Columns).Width; // width of autofitted cell value reduced by some percent.
+                    unMergedWorkSheet.Column(cell.Start.Column).AutoFit(); // autofit cell value in column in temp worksheet.
+                    var width = reductionFactor * unMergedWorkSheet.Column(cell.Start.Column).Width; // width of autofitted cell value reduced by some percent.
 
-                    if (width > activeWorksheet.Column(cell.Columns).Width) // if width of autofitted cell is greater then width in source worksheet
-                        activeWorksheet.DefaultColWidth = width; // set source worksheet width to new, smaller width.
+                    if (width > activeWorksheet.Column(cell.Start.Column).Width) // if width of autofitted cell is greater then width in source worksheet
+                        activeWorksheet.Column(cell.Start.Column).Width = width; // set source worksheet width to new, smaller width.
                 }
             }
         }
