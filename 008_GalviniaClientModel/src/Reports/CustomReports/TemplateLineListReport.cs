@@ -335,9 +335,9 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 if (oCircuit.Connections.All(c => c.DesignConnection != null) && oCircuit.Connections.Select(c => c.DesignConnection).All(dc => dc.DesignHeaterSets != null))
                 {
                     // Only circuits with full design data, where at least one connection has
-                    // exactly one heater set, take the per-heater-set layout. All other circuits
+                    // more than one heater set, take the per-heater-set layout. All other circuits
                     // fall through to the circuit layout below.
-                    if (oCircuit.Connections.Any(c => c.DesignConnection.DesignHeaterSets.Count() == 1))
+                    if (oCircuit.Connections.Any(c => c.DesignConnection.DesignHeaterSets.Count() > 1))
                     {
                         foreach (Connection oSysCon in oCircuit.Connections.OrderBy(cxn => cxn.ConnectionOrder))
                         {
@@ -465,7 +465,7 @@ namespace Galvinia.Client.Model.Reports.CustomReports
                 oSheet.Cells[iCurRow, ReportLineListConstants.COL_AREA_CLASS].Value = oCircuit.ElectricalStandardsClass.ClassName;
             }
 
-            if (oCircuit.ElectricalStandardsClass != null && oCircuit.ElectricalStandardsClass.ElectricalStandardsDivisionOrZones.Count > 0)
+            if (oCircuit.ElectricalStandardsClass != null && oCircuit.ElectricalStandardsClass.ElectricalStandardsDivisionOrZones.Count > 0 && oCircuit.ElectricalStandardsDivisionOrZone != null)
             {
                 oSheet.Cells[iCurRow, ReportLineListConstants.COL_DIVISION_OR_ZONE].Value = oCircuit.ElectricalStandardsDivisionOrZone.DivisionOrZoneName;
             }
