@@ -125,9 +125,9 @@ namespace Galvinia.Client.Model.Reports.Localization.PropertyLists
                     RenamedPropertyInfo rpProperty = LocalizedPropertyInformation.GetProperty(
                     pdProperty.ObjectType, pdProperty.PropertyName, StandardDerivedProperties.DerivedReportProperties);
 
-                    // Unlike GetPropertyDisplayName, this dereferences rpProperty without a null
-                    // check, so an unknown property name throws here.
-                    usSpecification = usSpecification ?? rpProperty.UnitSpecification;
+                    // Like GetPropertyDisplayName, an unknown property name is tolerated here and
+                    // leaves the value null.
+                    usSpecification = usSpecification ?? (rpProperty != null ? rpProperty.UnitSpecification : null);
                     if (usSpecification != null)
                     {
                         // Writes the unit system into the shared UnitSpecification, so anything
@@ -135,7 +135,7 @@ namespace Galvinia.Client.Model.Reports.Localization.PropertyLists
                         usSpecification.UnitSystem = unit.GetUnitSystem(usSpecification.UnitProjectPreference);
                     }
 
-                    value = rpProperty.GetValue(pdProperty.Object);
+                    value = rpProperty != null ? rpProperty.GetValue(pdProperty.Object) : null;
                 }
 
                 if (value != null)
@@ -193,7 +193,7 @@ namespace Galvinia.Client.Model.Reports.Localization.PropertyLists
                 {
                     RenamedPropertyInfo rpProperty = LocalizedPropertyInformation.GetProperty(
                         pdProperty.ObjectType, pdProperty.PropertyName, StandardDerivedProperties.DerivedReportProperties);
-                    usSpecification = rpProperty.UnitSpecification;
+                    usSpecification = rpProperty != null ? rpProperty.UnitSpecification : null;
                 }
 
                 if (usSpecification != null)
