@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Galvinia.Client.Model.Reports;
 using Galvinia.Client.Model.Reports.CustomReports;
+using Galvinia.Client.Model.Reports.Localization;
 using Galvinia.Common.Base;
 using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -98,6 +99,24 @@ namespace Galvinia.Tests.ClientModel
 
             Assert.True(texts.Any(t => t.StartsWith("HT-101")) && texts.Any(t => t.StartsWith("HT-102")), report);
             Assert.DoesNotContain(texts, t => t.StartsWith("failed: "));
+        }
+
+        /// <summary>The report generator with a breaker number column on a project holding a circuit not designed yet: the
+        /// report is written, the new circuit's row among them.</summary>
+        [Fact]
+        public void ReportGeneratorWithABreakerNumberColumnListsAnUndesignedCircuit()
+        {
+            var store = BizLibFixture.NewStore();
+            var project = DesignedProject(store);
+            BizLibFixture.NewCircuit(store, project, null).CircuitName = "HT-103";
+
+            var texts = Texts(new CustomGridReport(project, new List<CustomGridReport.CustomReportColumn>
+            {
+                new CustomGridReport.CustomReportColumn { Name = Circuit.PropertyMembers.CircuitName.ToString(), ObjectType = typeof(Circuit) },
+                new CustomGridReport.CustomReportColumn { Name = StandardDerivedProperties.ForCircuits.CircuitBreakerNumber, ObjectType = typeof(Circuit) },
+            }).Render(NewFile()));
+
+            Assert.Contains("HT-103", texts);
         }
 
         /// <summary>The circuit line list of a project with an external load (Ctrl+E, New Circuit): the load's row follows the circuits'.</summary>
