@@ -90,7 +90,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections
                 }
                 // iStartRow has already moved past the section here, so this marks the section's
                 // last row.
-                activeWorksheet.Row(iStartRow + rowsInSection).PageBreak = true;
+                activeWorksheet.Row(iStartRow).PageBreak = true;
             }
 
             OnAfterRender?.Invoke();
