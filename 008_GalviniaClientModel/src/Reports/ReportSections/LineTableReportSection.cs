@@ -35,9 +35,8 @@ namespace Galvinia.Client.Model.Reports.ReportSections
         /// </summary>
         public int? RemarksWarningsColumn;
         /// <summary>
-        /// The merged remarks range covers Width + 1 worksheet columns, but the cursor only
-        /// advances by Width. With the default of 1, the remarks merge spans two columns and the
-        /// cursor moves one, so the next cell lands on the merge's second column.
+        /// The merged remarks range covers Width worksheet columns, and the cursor advances by
+        /// Width, so the next cell lands on the first column after the merge.
         /// </summary>
         public int RemarksWarningsColumnWidth = 1;
         public int? ItemNumberColumn;
@@ -313,9 +312,8 @@ namespace Galvinia.Client.Model.Reports.ReportSections
             }
             if (row.IsHeaderRow)
             {
-                // Row() is applied to iDisplayRow - 1, the row above the rendered one, both here
-                // and for Height.
-                ExcelStyle rowStyle = activeWorksheet.Row(iDisplayRow - 1).Style;
+                // Row() is applied to iDisplayRow, the rendered row, both here and for Height.
+                ExcelStyle rowStyle = activeWorksheet.Row(iDisplayRow).Style;
                 rowStyle.WrapText = UseMultilineHeader;
                 rowStyle.HorizontalAlignment = ExcelHorizontalAlignment.Center;
                 rowStyle.VerticalAlignment = ExcelVerticalAlignment.Top;
@@ -323,7 +321,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections
 
             if (row.Height.HasValue)
             {
-                activeWorksheet.Row(iDisplayRow - 1).Height = row.Height.Value;
+                activeWorksheet.Row(iDisplayRow).Height = row.Height.Value;
             }
             if (row.MergedCells != null)
             {
@@ -362,7 +360,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections
         private void HandleRemarksAndWarningsColumn(ExcelWorksheet activeWorksheet, int iDisplayRow, LineTableRow row,
             List<string> cellValues, ref int iCurrentPosition, int index)
         {
-            var remarksWarningsColumnsCells = activeWorksheet.Cells[iDisplayRow, iCurrentPosition, iDisplayRow, iCurrentPosition + RemarksWarningsColumnWidth];
+            var remarksWarningsColumnsCells = activeWorksheet.Cells[iDisplayRow, iCurrentPosition, iDisplayRow, iCurrentPosition + RemarksWarningsColumnWidth - 1];
             remarksWarningsColumnsCells.Merge = true;
             if (row.IsHeaderRow)
             {
