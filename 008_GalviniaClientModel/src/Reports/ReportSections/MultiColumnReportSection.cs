@@ -224,9 +224,9 @@ namespace Galvinia.Client.Model.Reports.ReportSections
             // it in B.
             activeWorksheet.Cells[iDisplayRow, iColumnStartLocation + iCellWidth, iDisplayRow, iColumnStartLocation + (iCellWidth * 2) - 1].Value =
                 sPropertyValue;
-            // The unit range starts one column after the value; e.g. a start of 1 and a width of 2
-            // puts the value in C:D and the unit in D:E, writing over part of the value range.
-            activeWorksheet.Cells[iDisplayRow, iColumnStartLocation + iCellWidth + 1, iDisplayRow, iColumnStartLocation + (iCellWidth * 2)].Value =
+            // The unit goes in the column just after the value range; e.g. a start of 1 and a width
+            // of 2 puts the value in C:D and the unit in E.
+            activeWorksheet.Cells[iDisplayRow, iColumnStartLocation + (iCellWidth * 2), iDisplayRow, iColumnStartLocation + (iCellWidth * 2)].Value =
                 sPropertyUnit;
         }
 
