@@ -198,7 +198,11 @@ namespace Galvinia.Collaboration.Client
         {
             if (disposing)
             {
-                Client.Close();
+                var client = Client;
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
                 _channelFactory.Close();
             }
         }
