@@ -476,7 +476,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 // method. Every other segment still gets entries with zero quantity.
                 if (oCalculation.Segment.Connection.IsMIQCableFamilySelected && oCalculation.Segment.Connection.InstallationMethod.EnumValue == e_InstallationMethod.AlONEPass)
                 {
-                    double cableRadius = oCalculation.SelectedCable.CableArea / Math.PI;
+                    double cableRadius = SystemExtensions.ConvertInchesToFeet(2 * Math.Sqrt(oCalculation.SelectedCable.CableArea / Math.PI));
                     int feetPerGallon;
                     // The size thresholds are compared in feet, because both limits were converted
                     // from inches.
@@ -944,7 +944,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                         int numberOfEndTerminations = ConnectionComponentsProvider.DetermineNumberOfEndTerminations(segment, oConnection.ConnectionComponent.EndComponentCatalogPart.EndComponent, out endTerminationKits);
                         // This catalog number books a box set per segment with end terminations in
                         // place of the end component.
-                        if (numberOfEndTerminations > 0 && oConnection.ConnectionComponent.PowerComponentCatalogPart.CatalogNumber == "MIQ-PJBRP-TB4")
+                        if (numberOfEndTerminations > 0 && oConnection.ConnectionComponent.PowerComponentCatalogPart?.CatalogNumber == "MIQ-PJBRP-TB4")
                         {
                             AddPJBRP_BoxAndBrackets(segment.DesignSegment, 1);
                         }
