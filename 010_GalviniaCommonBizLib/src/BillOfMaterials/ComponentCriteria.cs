@@ -62,7 +62,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 cableFamily,
                 (int)Math.Ceiling(cxnOutput.SegmentOutputDesigns.Max(s => s.Value.Calculations.MaxPipeTemp)),
                 true,
-                cxnOutput.GetHeaterSetOutputDesigns().Max(hsod => (int)(hsod.CurrentTOW ?? hsod.MaximumCurrent))
+                cxnOutput.GetHeaterSetOutputDesigns().Max(hsod => (int)Math.Ceiling(hsod.CurrentTOW ?? hsod.MaximumCurrent))
             )
         {
             IsParallelConfiguration = cxnOutput.Connection.IsParallelHeater;
