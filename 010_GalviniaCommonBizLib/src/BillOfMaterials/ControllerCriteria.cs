@@ -92,7 +92,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 , cableFamily
                 , (int)Math.Ceiling(cxnOutput.SegmentOutputDesigns.Max(s => s.Value.Calculations.MaxPipeTemp))
                 , true // hardcode "true" here because customer wants to order parts based on what was designed with, not based on whether a j-box is necessary.
-                , cxnOutput.GetHeaterSetOutputDesigns().Max(hsod => (int)(hsod.CurrentTOW ?? hsod.MaximumCurrent)))
+                , (int)Math.Ceiling(cxnOutput.GetHeaterSetOutputDesigns().Max(hsod => hsod.CurrentTOW ?? hsod.MaximumCurrent)))
         {
             TemperatureControlTypeID = cxnOutput.Connection.Circuit.TemperatureControlType.ID;
             ProjectConfiguration = cxnOutput.Connection.Circuit.Project.ProjectConfiguration;
