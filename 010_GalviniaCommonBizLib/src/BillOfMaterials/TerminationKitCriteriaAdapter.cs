@@ -34,6 +34,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
         {
             terminationKitCriteria = adaptee;
             DesignConnection = designConnection;
+            availableComponentsForEndSeal = new List<AvailableComponent>();
         }
 
         public TerminationKitCriteriaAdapter(TerminationKitCriteria adaptee, IReferenceDataStore referenceDataStore, DesignConnection designConnection)
