@@ -230,12 +230,14 @@ namespace Galvinia.Common.BizLib.Collaboration
                 {
                     // We don't update InsulationTypeName - don't want to mess with existing inserts/non-committed updates - just update the local var
                     if (bObjectExists != true)
+                    {
+                        insulationType = insulationType ?? xmlInsulationType;
                         insulationType.InsulationTypeName = sNameToUse;
+                    }
                 }
 
                 // On a non-overwrite resolution for an item that is not in the store,
-                // insulationType is still null here. The name assignment above then dereferences
-                // it.
+                // insulationType falls back to the imported object, which carries the chosen name.
                 arrInsulationTypes.Add(insulationType);
             }
 
@@ -365,7 +367,10 @@ namespace Galvinia.Common.BizLib.Collaboration
                 {
                     // We don't update PipeTypeName - don't want to mess with existing inserts/non-committed updates - just update the local var
                     if (bObjectExists != true)
+                    {
+                        pipeType = pipeType ?? xmlPipeType;
                         pipeType.PipeTypeName = sNameToUse;
+                    }
                 }
 
                 // Every input item adds one entry, so PipeTypes ends up with the same count as
@@ -500,7 +505,10 @@ namespace Galvinia.Common.BizLib.Collaboration
                 {
                     // We don't update ProcessFluidName - don't want to mess with existing inserts/non-committed updates - just update the local var
                     if (bObjectExists != true)
+                    {
+                        processFluid = processFluid ?? xmlProcessFluid;
                         processFluid.ProcessFluidName = sNameToUse;
+                    }
                 }
             }
 
