@@ -559,12 +559,12 @@ namespace Galvinia.Common.BizLib.Collaboration
                                 ComponentType = xmlTag.ComponentType,
                                 Tag = xmlTag.Tag,
                                 TagNumber = xmlTag.TagNumber,
-                                ConnectionComponent = xmlTag.ConnectionComponent
+                                ConnectionComponent = dbConnectionComponent
                             };
 
+                            // Setting ConnectionComponent above already adds the tag to
+                            // dbConnectionComponent.ConnectionComponentTags.
                             dbProjectChanged = true;
-
-                            dbConnectionComponent.ConnectionComponentTags.Add(dbTag);
                         }
                     }
                 }
