@@ -30,7 +30,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                 {
                     // Matching is by heat sink ID. SingleOrDefault throws if the import holds two
                     // rows for the same heat sink.
-                    if (xmlDesignSegmentHeatSinks.SingleOrDefault(dshs => dshs.SegmentHeatSink.ID == dbDesignSegmentHeatSink.SegmentHeatSink.ID) == null)
+                    if (xmlDesignSegmentHeatSinks == null || xmlDesignSegmentHeatSinks.SingleOrDefault(dshs => dshs.SegmentHeatSink.ID == dbDesignSegmentHeatSink.SegmentHeatSink.ID) == null)
                     {
                         // One missing heat sink clears design results for the whole circuit it
                         // belongs to, not just that row.
@@ -44,12 +44,12 @@ namespace Galvinia.Common.BizLib.Collaboration
             {
                 // The query is lazy, so it is re-evaluated for every imported row and sees the
                 // project's current state each time.
-                IEnumerable<DesignSegmentHeatSink> collection =
-                    project.Circuits.SelectMany(c => c.Connections).SelectMany(co => co.Segments).SelectMany(s => s.SegmentHeatSinks).Select(shs => shs.DesignSegmentHeatSink);
+                IEnumerable<DesignSegmentHeatSink> collection = project == null ? Enumerable.Empty<DesignSegmentHeatSink>() :
+                    project.Circuits.SelectMany(c => c.Connections).SelectMany(co => co.Segments).SelectMany(s => s.SegmentHeatSinks).Select(shs => shs.DesignSegmentHeatSink).Where(dshs => dshs != null);
                 foreach (var xmlDesignSegmentHeatSink in xmlDesignSegmentHeatSinks)
                 {
                     // A null project reaches this point when no stored project matches, and the
-                    // enumeration above then throws.
+                    // collection above is then empty.
                     var dbDesignSegmentHeatSink = collection.SingleOrDefault(dshs => dshs.SegmentHeatSink.ID == xmlDesignSegmentHeatSink.SegmentHeatSink.ID);
 
                     // This is recorded before the copy, because a new row only has its
@@ -117,7 +117,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                 foreach (var dbDesignSegment in dbDesignSegments)
                 {
                     // One missing segment clears design results for its whole circuit.
-                    if (xmlDesignSegments.Where(c => c.Segment.ID == dbDesignSegment.Segment.ID).SingleOrDefault() == null)
+                    if (xmlDesignSegments == null || xmlDesignSegments.Where(c => c.Segment.ID == dbDesignSegment.Segment.ID).SingleOrDefault() == null)
                     {
                         PurgeDesignResults(dbDesignSegment.Segment.Connection.Circuit);
                     }
@@ -182,9 +182,9 @@ namespace Galvinia.Common.BizLib.Collaboration
                             dbDesignSegmentFormatArgument.DesignSegment = dbDesignSegment;
                             dbDesignSegmentFormatArgument.FormatPosition = xmlDesignSegmentFormatArgument.FormatPosition;
                             dbDesignSegmentFormatArgument.FormatArgument = xmlDesignSegmentFormatArgument.FormatArgument;
-                            // The new row's DesignSegmentFormatArgumentID is not assigned here, so
-                            // every new row shares the same default value. After the first add,
-                            // any further new rows with that value are not added.
+                            dbDesignSegmentFormatArgument.DesignSegmentFormatArgumentID = xmlDesignSegmentFormatArgument.DesignSegmentFormatArgumentID;
+                            // The ID is copied before the duplicate check, so a re-imported
+                            // argument that is already on the segment is not added again.
                             if (!dbDesignSegment.DesignSegmentFormatArguments.Any(c => c.DesignSegmentFormatArgumentID == dbDesignSegmentFormatArgument.DesignSegmentFormatArgumentID))
                             {
                                 dbDesignSegment.DesignSegmentFormatArguments.Add(dbDesignSegmentFormatArgument);
@@ -211,7 +211,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                             }
 
                             // copy values
-                            var reference = project.Circuits.SelectMany(c => this.DesignConnections)
+                            var reference = (project != null ? project.Circuits.SelectMany(c => this.DesignConnections) : this.DesignConnections)
                                 .SelectMany(dc => dc.DesignHeaterSets).Distinct().Where(dhs => dhs.ID == xmlDesignSegmentHeaterSet.DesignHeaterSet.ID).SingleOrDefault();
 
 
@@ -248,9 +248,9 @@ namespace Galvinia.Common.BizLib.Collaboration
                             // copy values
                             dbDesignSegmentMIQHeater.DesignMIQHeater = xmlDesignSegmentMIQHeater.DesignMIQHeater;
                             dbDesignSegmentMIQHeater.DesignSegmentMIQHeaterID = xmlDesignSegmentMIQHeater.DesignSegmentMIQHeaterID;
-                            // This takes the imported row's DesignSegment reference, unlike the
-                            // format arguments and heater sets, which point at dbDesignSegment.
-                            dbDesignSegmentMIQHeater.DesignSegment = xmlDesignSegmentMIQHeater.DesignSegment;
+                            // This points at dbDesignSegment, like the format arguments and
+                            // heater sets.
+                            dbDesignSegmentMIQHeater.DesignSegment = dbDesignSegment;
                             if (dbDesignSegment.DesignSegmentMIQHeaters.Where(c => c.DesignSegmentMIQHeaterID == dbDesignSegmentMIQHeater.DesignSegmentMIQHeaterID).SingleOrDefault() == null)
                             {
                                 dbDesignSegment.DesignSegmentMIQHeaters.Add(dbDesignSegmentMIQHeater);
