@@ -22,7 +22,7 @@ namespace Galvinia.Common.BizLib.Collaboration {
           // A stored design connection whose connection ID is missing from the import has its
           // circuit's design results purged. Results computed for a layout that no longer matches
           // would otherwise remain.
-          var xmlDesignConnection = xmlDesignConnections.Where(c => c.Connection.ID == dbDesignConnection.Connection.ID).SingleOrDefault();
+          var xmlDesignConnection = xmlDesignConnections == null ? null : xmlDesignConnections.Where(c => c.Connection.ID == dbDesignConnection.Connection.ID).SingleOrDefault();
           if (xmlDesignConnection == null) {
             this.PurgeDesignResults(dbDesignConnection.Connection.Circuit);
           }
@@ -157,7 +157,7 @@ namespace Galvinia.Common.BizLib.Collaboration {
 
         // Stored design circuits absent from the import lose their design results.
         foreach (var dbDesignCircuit in dbDesignCircuits) {
-          var xmlDesignCircuit = (from c in xmlDesignCircuits where c.ID == dbDesignCircuit.ID select c).SingleOrDefault();
+          var xmlDesignCircuit = xmlDesignCircuits == null ? null : (from c in xmlDesignCircuits where c.ID == dbDesignCircuit.ID select c).SingleOrDefault();
           if (xmlDesignCircuit == null) {
             this.PurgeDesignResults(dbDesignCircuit.Circuit);
           }
