@@ -124,10 +124,14 @@ namespace Galvinia.Common.BizLib.Collaboration
                 else if (isUpdatingDB == false)
                 {
                     //only Insert if name doesn't exist to DB
+                    if (dbLoad == null)
+                    {
+                        continue;
+                    }
                     dbLoad.Name = newName;
                 }
-                // When the user declines an insert, dbLoad is null at this point and the name
-                // assignment above throws; the add is skipped only for existing loads.
+                // When the user declines an insert of a load not stored yet, that load is skipped;
+                // the add is skipped only for existing loads.
                 if (isUpdatingDB == false)
                 {
                     dbProject.ExternalLoadCircuits.Add(dbLoad); //only add if it doesn't exist in db
@@ -137,8 +141,8 @@ namespace Galvinia.Common.BizLib.Collaboration
             }
         }
         /// <summary>
-        /// Unlike loads, the project is looked up here by ID; the deletes and name list are skipped
-        /// when it is not found, yet the loop below still reads dbProject.Panels.
+        /// Unlike loads, the project is looked up here by ID; the deletes, name list and panel
+        /// import are skipped when it is not found.
         /// </summary>
         private void ImportPanels(Guid projectID, IEnumerable<Panel> xmlPanels, QueryUserForConflict pUserInteractionCallback)
         {
@@ -163,6 +167,11 @@ namespace Galvinia.Common.BizLib.Collaboration
                 existNames = dbProject.Panels.Select(c => c.PanelName).ToList();
             }
  
+            if (dbProject == null)
+            {
+                return;
+            }
+
             //second, add or update panels in the db that exist in the XML
             foreach (var xmlPanel in xmlPanels)
             {
@@ -238,6 +247,10 @@ namespace Galvinia.Common.BizLib.Collaboration
                 else if (isUpdatingDB == false)
                 {
                     //only Insert if name doesn't exist to DB
+                    if (dbPanel == null)
+                    {
+                        continue;
+                    }
                     dbPanel.Name = newName;
                 }
 
