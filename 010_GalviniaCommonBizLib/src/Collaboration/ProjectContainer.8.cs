@@ -63,7 +63,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                 foreach (ExternalLoadCircuitBreaker xmlELBreaker in xmlBreaker.ExternalLoadCircuitBreakers)
                 {
                     ExternalLoadCircuitBreaker dbELBreaker =
-                        dbELBreakers.SingleOrDefault(e => e.ID == xmlELBreaker.ExternalLoadCircuit.ID);
+                        dbELBreakers.SingleOrDefault(e => e.ExternalLoadCircuit.ID == xmlELBreaker.ExternalLoadCircuit.ID);
 
                     // ExternalLoadCircuitBreaker exists, update or leave it
                     if (dbELBreaker != null)
@@ -169,7 +169,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                     foreach (Connection connection in dbCircuit.Connections)
                     {
                         // only change heat trace
-                        if (vsxCableFamilies.Contains(connection.CableFamily.ID))
+                        if (connection.CableFamily != null && vsxCableFamilies.Contains(connection.CableFamily.ID))
                         {
                             // remember the existing cable number for the segment so it can be used to reset the segment after the cable family is changed
                             var segmentCables = new Dictionary<Guid, int?>();
