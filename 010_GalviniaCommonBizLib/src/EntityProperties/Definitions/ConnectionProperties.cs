@@ -288,7 +288,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                                                                         var message = string.Empty;
                                                                         // Any segment on a non-metallic pipe requires a
                                                                         // family rated for non-metallic pipe.
-                                                                        if (cxn.Segments.Any(s => s.PipeType.IsMetallic == false) && !cxn.CableFamily.IsValidForNonMetallicPipe)
+                                                                        if (cxn.Segments.Any(s => s.PipeType?.IsMetallic == false) && !cxn.CableFamily.IsValidForNonMetallicPipe)
                                                                         {
                                                                             valid = false;
                                                                             message = ExternalMessages.UI_Validation_Connection_CableFamily_NotValidForNonMetallicPipe;
