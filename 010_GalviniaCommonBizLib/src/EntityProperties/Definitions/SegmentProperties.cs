@@ -43,6 +43,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 			var result = from pt in (from circuit in project.ActiveCircuits()
 									 from cxn in circuit.Connections
 									 from s in cxn.Segments
+									 where s.PipeType != null
 									 select s.PipeType).Distinct()
 						 from ps in pt.PipeSizes_Supported
 						 orderby ps.PipeType.PipeTypeName, ps.NominalDiameter
