@@ -232,9 +232,12 @@ namespace Galvinia.Common.BizLib.EntityProperties
                         context.GetTable<TListEntity>()).SingleOrDefault(
                     listEntity => listValue(listEntity).Equals(val));
                 bool result = selected != null;
-                // The field is set even when no candidate matched, so a failed lookup clears the
-                // reference to null while still returning false.
-                this.EntityPropertyInfo.SetValue(entity, selected);
+                // The field is set only when a candidate matched, so a failed lookup keeps the
+                // existing reference while returning false.
+                if (result)
+                {
+                    this.EntityPropertyInfo.SetValue(entity, selected);
+                }
                 return result;
             };
         }
