@@ -158,7 +158,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
                 foreach (CircuitEquipmentCoordinate eqpCoord in circuit.CircuitEquipmentCoordinates)
                 {
                     // A coordinate with no coordinate type returns the shared Invalid result
-                    // without its own map, so the child added below may carry another call's map.
+                    // together with its own map of failed properties.
                     var eqpCoordResult = eqpCoord.Validate(dataStore);
 
                     if (!eqpCoordResult.IsValid)
@@ -275,7 +275,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
             if (equipmentCoordinate.CircuitEquipmentCoordinatesType == null)
             {
                 // Equipment coordinates are invalid without a coordinate type.
-                return ValidationResult.Invalid;
+                finalResult = ValidationResult.Invalid;
             }
 
             // Update the Property Validations object.
