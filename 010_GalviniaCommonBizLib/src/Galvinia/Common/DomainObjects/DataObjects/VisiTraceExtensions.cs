@@ -28,7 +28,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
 		internal static Segment DefaultSegment(this Segment segment)
 		{
-			if (segment.Connection == null)
+			if (segment.Connection == null || segment.Connection.Circuit == null)
 				return segment;
 			return segment.Connection.Circuit.DefaultCircuit().FirstSegment;
 		}
