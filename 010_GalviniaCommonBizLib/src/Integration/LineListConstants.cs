@@ -202,9 +202,9 @@ namespace Galvinia.Common.BizLib.Integration
                                                                                    COL_TRACE_RATIO_PER_HEATER_SET              = i;
                 if (workString.Contains("heat")  && workString.Contains("style"))  COL_HEATER_STYLE                              = i;
                 if (workString.Contains("user") && workString.Contains("select")  && workString.Contains("fam")) COL_USER_SELECTS_HEATER_FAMILY   = i;
-                // "User Selects Heater Family" also contains "heat" and "fam", so it sets
-                // COL_HEATER_FAMILY as well as the user flag above.
-                if (workString.Contains("heat")  && workString.Contains("fam"))    COL_HEATER_FAMILY                             = i;
+                // "User Selects Heater Family" also contains "heat" and "fam", so "user" is
+                // excluded to keep it out of COL_HEATER_FAMILY.
+                if (workString.Contains("heat")  && workString.Contains("fam") && !workString.Contains("user")) COL_HEATER_FAMILY = i;
 
                 if (workString.Contains("same")  && workString.Contains("heat")    && workString.Contains("all")   && workString.Contains("seg"))
                     COL_USE_SAME_HEATER_ALL_SEGMENTS = i;
@@ -234,7 +234,7 @@ namespace Galvinia.Common.BizLib.Integration
                     COL_HEAT_UP_COOL_DOWN_PRODUCT_TYPE = i;
 
                 // "mat" lets "Pipe Material" count as the pipe type.
-                if (workString.Contains("pipe") && (workString.Contains("type") || workString.Contains("mat")))
+                if (workString.Contains("pipe") && (workString.Contains("type") || workString.Contains("mat")) && !workString.Contains("insul"))
                     COL_PIPE_TYPE = i;
 
                 if (workString.Contains("pipe") && workString.Contains("size"))
@@ -254,7 +254,7 @@ namespace Galvinia.Common.BizLib.Integration
                 // Inner and outer layers are told apart only by "inner"/"pipetouch" versus
                 // "outer"/"nonpipetouch". A plain "Insulation Type" header sets neither of them,
                 // only COL_INSULATION_TYPE if that is matched elsewhere.
-                if (workString.Contains("insul") && workString.Contains("type"))
+                if (workString.Contains("insul") && workString.Contains("type") && !workString.Contains("nonpipe"))
                     if (workString.Contains("inner") ||
                         workString.Contains("pipetouch") ||
                         workString.Contains("pipe-touch"))
@@ -262,9 +262,9 @@ namespace Galvinia.Common.BizLib.Integration
 
                 // "thick" or "dimen" alone is enough here, with no inner/outer qualifier. A single
                 // "Insulation Thickness" header therefore sets both the inner and the outer
-                // thickness to the same column. An "Outer Insulation Thickness" header also lands
-                // in the inner field.
-                if (workString.Contains("insul"))
+                // thickness to the same column. Outer and non-pipe-touch wording is excluded, so an
+                // "Outer Insulation Thickness" header does not land in the inner field.
+                if (workString.Contains("insul") && !workString.Contains("outer") && !workString.Contains("nonpipe"))
                     if (workString.Contains("thick") ||
                         workString.Contains("dimen") ||
                         (workString.Contains("thk") && (
@@ -273,17 +273,17 @@ namespace Galvinia.Common.BizLib.Integration
                          workString.Contains("pipe-touch"))))
                         COL_INSULATION_INNER_LAYER_THICKNESS = i;
 
-                // "nonpipetouch" also contains "pipetouch", so such a header sets the inner type
-                // as well.
+                // "nonpipetouch" also contains "pipetouch", so the inner type test above excludes
+                // "nonpipe".
                 if (workString.Contains("insul") && workString.Contains("type"))
                     if (workString.Contains("outer") ||
                         workString.Contains("nonpipetouch") ||
                         workString.Contains("nonpipe-touch"))
                         COL_INSULATION_OUTER_LAYER_TYPE = i;
 
-                // Like the inner test, "thick" or "dimen" alone qualifies. The layer words only
-                // matter for the "thk" abbreviation.
-                if (workString.Contains("insul"))
+                // Like the inner test, "thick" or "dimen" alone qualifies. Inner wording is
+                // excluded, and the other layer words only matter for the "thk" abbreviation.
+                if (workString.Contains("insul") && !workString.Contains("inner"))
                     if (workString.Contains("thick") ||
                         workString.Contains("dimen") ||
                         (workString.Contains("thk") && (
