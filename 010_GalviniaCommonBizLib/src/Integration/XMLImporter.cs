@@ -85,9 +85,9 @@ namespace Galvinia.Common.BizLib.Integration
             if (_ds_ProjectList.ProjectList.Select(ep => ep.ProjectID).Contains(_project.ProjectID) ||
                 _ds_ProjectList.ProjectList.Select(ep => ep.ProjectName).Contains(_project.ProjectName))
             {
-                // This starts as null. With no conflict handler, Rename is chosen without setting
-                // a name, so the cloned project's name becomes null.
-                String sNameToUseForImport = null;
+                // This starts as a name not yet in the project list. With no conflict handler, Rename
+                // is chosen and the cloned project takes that generated name.
+                String sNameToUseForImport = GenerateNewName(_project.ProjectName, _ds_ProjectList.ProjectList.Select(hs => hs.ProjectName).ToList());
                 UI::e_ConflictResolutionType e_Resolution =
                     HandleUserInteractionForImport(this._ImportConflictHandler,
                                                    typeof(Dd::Project),
