@@ -666,13 +666,16 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
             Calculations calc = (Calculations)Deserialize(Serialize(this), this.GetType());
 
             calc.CableFamily = this.CableFamily;
-            calc.Cable = this.Cable;
+            calc.m_Cable = this.m_Cable;
+            calc.m_iCableNumber = this.m_iCableNumber;
             calc.m_ErrorNumber = m_ErrorNumber;
             calc.m_arrErrorFormatArguments = this.m_arrErrorFormatArguments;
             calc.Segment = this.Segment;
             calc.ChosenPipeTouchingInsulationDimension = this.ChosenPipeTouchingInsulationDimension;
             calc.ChosenNonPipeTouchingInsulationDimension = this.ChosenNonPipeTouchingInsulationDimension;
             calc.HeatSinkOutputDesignList = HeatSinkOutputDesignList;
+            calc.HeatUpPoints = this.HeatUpPoints;
+            calc.CoolDownPoints = this.CoolDownPoints;
 
             return calc;
         }
