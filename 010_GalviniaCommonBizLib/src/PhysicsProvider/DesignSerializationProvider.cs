@@ -164,11 +164,11 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
       public static bool IsSpliceKitApplicable(IReferenceDataStore referenceDataStore, ConnectionOutputDesign cxnOutput)
 		{
-			// This overload compares against all design segments in the project, not just this
-			// connection's. First throws when the output has no segment designs.
+			// This overload compares against this connection's segment designs only. First throws
+			// when the output has no segment designs.
 			Cable firstDesignSegmentCable = cxnOutput.SegmentOutputDesigns.Values.First().Calculations.Cable;
 
-			if (!cxnOutput.Connection.Circuit.Project.DesignSegments.Any(ds => ds.SelectedCable != firstDesignSegmentCable))
+			if (!cxnOutput.SegmentOutputDesigns.Values.Any(sod => sod.Calculations.Cable != firstDesignSegmentCable))
 			{
 				return cxnOutput.Connection.Nodes.Any(node => node.NodeType.IsSpliceKitApplicableWithoutLoops);
 			}
