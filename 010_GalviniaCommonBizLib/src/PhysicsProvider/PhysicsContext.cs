@@ -140,9 +140,9 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 ///             select the controller last or second to last beginning from now on.
                 if (cxnOutput.Connection.CableFamily != null && 
                     !cxnOutput.Connection.CableFamily.IsMIQ && 
-                    (cptConnection.IsEndSealKitApplicable && !lstEndComponent().Any()) ||
+                    ((cptConnection.IsEndSealKitApplicable && !lstEndComponent().Any()) ||
                     (cptConnection.IsSpliceKitApplicable &&!lstSpliceComponent().Any()) ||
-                    (cptConnection.IsTeeKitApplicable && !lstTeeComponent().Any()))
+                    (cptConnection.IsTeeKitApplicable && !lstTeeComponent().Any())))
                 {
                     if (cxnOutput != null && !cxnOutput.ErrorOccurred)
                     {
@@ -192,7 +192,8 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 
                 e_ErrorNumber eSensorResult = e_ErrorNumber.Success;
 
-                if (bElectronicSensorRequired)
+                // Skipped when an error is recorded already, so that error code is kept.
+                if (bElectronicSensorRequired && !cxnOutput.ErrorOccurred)
                 {
                     // Only the combined electronic controllers are checked for sensors, and each
                     // result overwrites the previous one, so the last controller's result is what
