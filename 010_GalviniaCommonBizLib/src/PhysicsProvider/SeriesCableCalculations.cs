@@ -18,7 +18,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         /// <summary>
         /// The actual conductor resistance that was determined to meet the design's requirements.
         /// </summary>
-        public double ActualConductorResistance => SystemExtensions.ConvertImperialToProperUnitOfMeasure(ActualConductorResistanceImperial, MetersOrFeetUnit);
+        public double ActualConductorResistance => ActualConductorResistanceImperial / SystemExtensions.ConvertImperialToProperUnitOfMeasure(1, MetersOrFeetUnit);
 
         /// <summary>
         /// Nominal power output from the closest matching cable (Watts/meter, Watts/foot).
