@@ -310,7 +310,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                     var nextCalcs = this[nextSegment];
                     // A heater is closed when the walk ends, the cable changes, or the shared node
                     // has type ID 3; the following segments start a new heater.
-                    if (nextCalcs == null || cable.CableID != nextCalcs.Cable.CableID || (commonNode != null && commonNode.NodeType.ID == 3))
+                    if (nextCalcs == null || nextCalcs.Cable == null || cable.CableID != nextCalcs.Cable.CableID || (commonNode != null && commonNode.NodeType.ID == 3))
                     {
                         var heater = new SeriesHeater
                         {
