@@ -126,8 +126,13 @@ namespace Galvinia.Common.BizLib.PowerPoints
             }
             var segment = circuit.Segments.SingleOrDefault();
             // Each part except the last gets the length rounded up, and the last part takes what
-            // is left. For example, a length of 10 split 3 ways gives parts of 4, 4 and 2.
+            // is left. For example, a length of 10 split 3 ways gives parts of 4, 4 and 2. If the
+            // rounded-up parts would leave nothing for the last part, the length is divided evenly.
             var newLength = Math.Ceiling(segment.PipeLength / number);
+            if ((number - 1) * newLength >= segment.PipeLength)
+            {
+                newLength = segment.PipeLength / (double)number;
+            }
             return circuit.SplitSegment(currentUser, number, newLength, segment);
         }
 
@@ -168,12 +173,7 @@ namespace Galvinia.Common.BizLib.PowerPoints
                 if (segment.MiscAllowance != null)
                 {
                     newSegment.MiscAllowance = segment.MiscAllowance / number;
-                    // The allowance is divided evenly. Parts whose index is below the rounded
-                    // allowance modulo the part count get one more.
-                    if (i < (int)Math.Round(segment.MiscAllowance.Value) % number)
-                    {
-                        newSegment.MiscAllowance = newSegment.MiscAllowance + 1;
-                    }
+                    // The allowance is divided evenly, so the parts add up to the original.
                 }
                 // The project reference is set from the source circuit on each clone.
                 newCircuit.Project = circuit.Project;
