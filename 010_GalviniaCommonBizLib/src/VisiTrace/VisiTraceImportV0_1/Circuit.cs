@@ -69,13 +69,14 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
 				circuit.CircuitConfiguration = circuit.DefaultCircuit().CircuitConfiguration;
 				circuit.Voltage = circuit.DefaultCircuit().Voltage;
 				circuit.CircuitBreakerType = circuit.DefaultCircuit().CircuitBreakerType;
-				circuit.TemperatureControlType = circuit.DefaultCircuit().TemperatureControlType;
+				if (!this.TemperatureControlTypeSpecified)
+					circuit.TemperatureControlType = circuit.DefaultCircuit().TemperatureControlType;
 				circuit.OperatingTemp = circuit.DefaultCircuit().OperatingTemp;
 				if (!this.MaintTempSpecified)
 					circuit.MaintenanceTemp = circuit.DefaultCircuit().MaintenanceTemp;
-				foreach (CircuitEquipmentCoordinates cec in this.CircuitEquipmentCoordinates)
+				foreach (CircuitEquipmentCoordinates cec in this.CircuitEquipmentCoordinates ?? new CircuitEquipmentCoordinates[0])
 					ret.Add(cec.Convert(project, circuit, referenceDataStore));
-				foreach (CircuitReferenceDrawing crd in this.CircuitReferenceDrawing)
+				foreach (CircuitReferenceDrawing crd in this.CircuitReferenceDrawing ?? new CircuitReferenceDrawing[0])
 					ret.Add(crd.Convert(project, circuit, referenceDataStore));
 				foreach (var con in this.Connection)
 				{
