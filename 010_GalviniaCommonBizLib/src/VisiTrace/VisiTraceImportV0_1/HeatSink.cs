@@ -1,6 +1,7 @@
 namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
 {
     using System;
+    using System.Globalization;
     using System.Linq;
     using System.Xml.Serialization;
     using DomainObjects.DataObjects;
@@ -50,7 +51,7 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
                 tvcone.Add(VisiTraceExceptionFactory.VisiTraceException(e_VisiTraceException.InvalidPipeSize, null, null, new System.Collections.Generic.List<string>() { segment.SegmentName }));
                 return tvcone;
             } 
-            if (!double.TryParse(PipeSize,out pipeSize)) pipeSize = segment.PipeSize.NominalDiameter;
+            if (!double.TryParse(PipeSize, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out pipeSize)) pipeSize = segment.PipeSize.NominalDiameter;
 
             var best = heatSinks.OrderBy(hspp => Math.Abs(hspp.PipeSize - pipeSize)).FirstOrDefault();
 
@@ -62,7 +63,7 @@ namespace Galvinia.Common.BizLib.VisiTrace.VisiTraceImportV0_1
                     newEntity.SpecifySpacing = false;
                     break;
                 case ItemChoiceType.SupportSpacing:
-                    newEntity.SupportSpacing = double.Parse(Item);
+                    newEntity.SupportSpacing = double.Parse(Item, CultureInfo.InvariantCulture);
                     newEntity.SpecifySpacing = true;
                     break;
                 default:
