@@ -79,7 +79,7 @@ namespace ProjectCircuitPanel.Presenter
 				// one already derived, wins over the name; a name without the pattern leaves it
 				// null.
 				if ((_spaceNumber == null) && rgx.IsMatch(this.Name))
-					_spaceNumber = int.Parse(rgx.Replace(this.Name, "$1").Trim());
+					_spaceNumber = int.Parse(rgx.Match(this.Name).Groups[1].Value);
 
 				return _spaceNumber; 
 			}
