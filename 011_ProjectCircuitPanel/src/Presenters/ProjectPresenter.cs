@@ -38,8 +38,10 @@ namespace ProjectCircuitPanel.Presenters {
 
             try {
                 // With no selected project ID, the first listed project is loaded. Projects is
-                // null here unless a subclass fills it first, so this usually falls through to
-                // loading Guid.Empty.
+                // loaded from the model here unless a subclass fills it first.
+                if (model.SelectedProjectID == null && this.Projects == null) {
+                    this.LoadProjects();
+                }
                 if (model.SelectedProjectID == null && this.Projects != null && this.Projects.Any()) {
                     this.Load(this.Projects.First().ProjectID);
                 }
@@ -162,9 +164,14 @@ namespace ProjectCircuitPanel.Presenters {
                     this.Projects = new List<IProject>();
                 }
 
-                // The loaded project is added even if Projects already holds it, so the list can
-                // contain duplicates.
-                this.Projects.Add(this._selectedProject);
+                // The loaded project replaces an entry with the same ID, or is added if none exists.
+                var existing = this.Projects.FirstOrDefault(i => i != null && i.ProjectID == projectId);
+                if (existing != null) {
+                    this.Projects[this.Projects.IndexOf(existing)] = this._selectedProject;
+                }
+                else {
+                    this.Projects.Add(this._selectedProject);
+                }
 
                 // For an empty ID the first entry in the list is chosen, which may differ from the
                 // project just loaded.
