@@ -94,7 +94,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             {
                 _loads = value;
 
-                _loads.ToList().ForEach(l =>
+                _loads?.ToList().ForEach(l =>
                 {
                     if (l is ICircuitParameters lp)
                     {
@@ -142,7 +142,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
         }
 
         /// <summary>
-        /// Has no effect without a breaker. With no circuit loads, the current BreakerNumber is
+        /// Has no effect without a breaker. With no circuit loads matching loadItemID, the current BreakerNumber is
         /// kept. Otherwise the label uses the panel of the first row matching loadItemID plus all
         /// matching breaker numbers, e.g. "P1: 3, 5".
         /// </summary>
@@ -152,7 +152,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             {
                 var ret = BreakerNumber;
 
-                if (circuitLoads != null && circuitLoads.Any())
+                if (circuitLoads != null && circuitLoads.Any(i => (i.LoadItemID == loadItemID)))
                 {
                     var firstCktLoad = circuitLoads.First();
                     var loadData = circuitLoads.Where(i => (i.LoadItemID == loadItemID));
