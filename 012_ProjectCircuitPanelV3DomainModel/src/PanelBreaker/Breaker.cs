@@ -54,7 +54,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             if (phaseTypes != null && phaseTypes.Count > 0)
             {
                 var type = phaseTypes.FirstOrDefault(ph => ph.BreakerPhaseTypeID == breakerData.BreakerPhaseTypeID);
-                this.Phase = new Phase { BreakerPhaseTypeID = type.BreakerPhaseTypeID, BreakerPhaseTypeName = type.BreakerPhaseTypeName };
+                if (type != null) { this.Phase = new Phase { BreakerPhaseTypeID = type.BreakerPhaseTypeID, BreakerPhaseTypeName = type.BreakerPhaseTypeName }; }
             }
             Id = breakerData.BreakerID.ToString();
             Name = breakerData.BreakerNumber;
