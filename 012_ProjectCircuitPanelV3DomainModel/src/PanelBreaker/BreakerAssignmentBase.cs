@@ -29,6 +29,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
         /// Every assignment constructor that takes a breaker points this at the assignment itself.
         /// The breaker header reads names through it.
         /// </summary>
+        [JsonIgnore]
         public virtual IBreakerAssignment BreakerAssignment { get; set; }
 
         public virtual ICircuitParameters CircuitParameters { get; set; }
