@@ -18,7 +18,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
         public BreakerLoadAssignment(ProjectCircuitPanel.V3.DataModel.ICircuitLoad circuitLoad)
         {
             var circuit = circuitLoad;
-            this.BreakerID = this.BreakerID.GetValueOrDefault(Guid.Empty);
+            this.BreakerID = circuitLoad.BreakerID.GetValueOrDefault(Guid.Empty);
             this.ID = circuitLoad.BreakerLoadID.GetValueOrDefault(Guid.Empty);
             this.LoadItemID = circuit.LoadItemID;
             this.Load = this;
