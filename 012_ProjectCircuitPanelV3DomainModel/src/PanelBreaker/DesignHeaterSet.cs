@@ -43,6 +43,8 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             // The window amps replace null with 0. CurrentTOW and CurrentBOW keep the null.
             this.TopOfWindowAmps = this.CurrentTOW ?? 0;
             this.BottomOfWindowAmps = this.CurrentBOW ?? 0;
+            ((IDesignHeaterSet)this).CurrentBOW = this.CurrentBOW ?? 0;
+            ((IDesignHeaterSet)this).CurrentTOW = this.CurrentTOW ?? 0;
             this.AllHeaterSetsOnSingleBreaker = cl.IsAllHeaterSetsOnSingleBreaker;
             this.MaxAmps = cl.MaxAmps ?? 0;
             this.Voltage = cl.Volts ?? 0;
