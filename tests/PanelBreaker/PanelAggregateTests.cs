@@ -96,6 +96,13 @@ namespace Galvinia.Tests.PanelBreaker
         }
 
         [Fact]
+        public void BreakerIsAddedToAPanelMadeWithoutBreakers()
+        {
+            var empty = new DomainPanel(new List<PanelControllerType>(), new List<BreakerPhaseType>(), 0) { PanelID = Guid.NewGuid(), ProjectID = _projectId, PanelName = "P2" };
+            Assert.Equal(1, _aggregate.AddBreaker(empty).SpaceNumber);
+        }
+
+        [Fact]
         public void PhaseBalanceOverThreeBreakers()
         {
             // Both spaces of a panel row share a phase, so spaces 1, 3 and 5 are phases A, B and C.

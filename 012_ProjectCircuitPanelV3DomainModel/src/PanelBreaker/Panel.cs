@@ -396,9 +396,9 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
                 throw new System.InvalidOperationException(string.Format(@"Breaker name '{0}' already exists for Panel ID {1}", breakerName,
                     this.PanelID));
 
-            // Max throws on an empty sequence, so this needs at least one generated row space; the
-            // parameterless and two-list constructors generate none.
-            var vr = PanelVerticalRows.SelectMany(spc => spc.Rows).Max(r => r.SpaceNumber);
+            // Highest generated row space, or zero when the parameterless and two-list
+            // constructors have generated none.
+            var vr = PanelVerticalRows.SelectMany(spc => spc.Rows).Select(r => r.SpaceNumber).DefaultIfEmpty().Max();
 
             // Extends the layout so the new space has a row to sit in before its phase is looked
             // up.
@@ -520,7 +520,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
 
             // Continues numbering after the highest existing space; with spaces 1 to 6 and one
             // breaker, this adds spaces 8 and 10, since vrIndex also grows inside the loop.
-            var vrIndex = PanelVerticalRows.SelectMany(pvr => pvr.Rows).Max(rspc => rspc.SpaceNumber);
+            var vrIndex = PanelVerticalRows.SelectMany(pvr => pvr.Rows).Select(rspc => rspc.SpaceNumber).DefaultIfEmpty().Max();
             // New row index follows the count of the first vertical row, so all vertical rows are
             // expected to hold the same number of spaces.
             var k = PanelVerticalRows[0].Rows.Count + 1;
