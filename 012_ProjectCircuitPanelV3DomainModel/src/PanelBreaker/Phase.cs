@@ -76,7 +76,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
         /// </summary>
         public override string ToString()
         {
-            if (!string.IsNullOrEmpty(this.Code)) return this.Code.Replace(Default_NamingPrefix, "");
+            if (!string.IsNullOrEmpty(this.BreakerPhaseTypeName) && !string.IsNullOrEmpty(this.Code)) return this.Code.Replace(Default_NamingPrefix, "");
             return string.Empty;
         }
 
