@@ -28,12 +28,18 @@ namespace Galvinia.Collaboration.Common.DataTransfer
 
         public static object Except(System.Type elementType, object queryable1, object queryable2)
         {
-            return DtoUtility.InvokeHelper("Except", new[] { elementType }, new[] { queryable1, queryable2 });
+            return typeof(Enumerable).GetMethods()
+                .First(method => method.Name.Equals("Except") && method.GetParameters().Length == 2)
+                .MakeGenericMethod(elementType)
+                .Invoke(null, new[] { queryable1, queryable2 });
         }
         
         public static object Intersect(System.Type elementType, object queryable1, object queryable2)
         {
-            return DtoUtility.InvokeHelper("Intersect", new[] { elementType }, new[] { queryable1, queryable2 });
+            return typeof(Enumerable).GetMethods()
+                .First(method => method.Name.Equals("Intersect") && method.GetParameters().Length == 2)
+                .MakeGenericMethod(elementType)
+                .Invoke(null, new[] { queryable1, queryable2 });
         }
 
         /// <summary>
