@@ -50,6 +50,7 @@ namespace Galvinia.Common.Base.FileAccess
         {
             projectName = GetWindowsSafePathName(projectName);
             fileName = GetWindowsSafePathName(fileName);
+            circuitName = string.IsNullOrEmpty(circuitName) ? circuitName : GetWindowsSafePathName(circuitName);
 
             // Creates every missing folder in the chain before the path is returned, so the caller
             // can write the file at once; the file itself is not created.
