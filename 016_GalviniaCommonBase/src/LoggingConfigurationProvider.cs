@@ -93,6 +93,7 @@ namespace Galvinia.Common.Base
         /// <param name="logTableName">Name of the logging table.</param>
         /// <param name="nLogTargetName">Name of the NLog target.</param>
         protected LoggingConfigurationProvider(string logTableName, string nLogTargetName)
+            : this()
         {
             DefaultTargetName = nLogTargetName;
             DefaultLoggingTableName = logTableName;
