@@ -144,9 +144,10 @@ namespace Galvinia.Common.Base.Metadata
         /// <returns></returns>
         public IEnumerable<IServerConnection> GetServerConnections()
         {
-            // If no entry matches the running version this is null, and the query below then
-            // throws on enumeration rather than returning an empty sequence.
+            // If no entry matches the running version this is null, and an empty sequence is
+            // returned.
             ICompuTraceVersion version = m_listCompuTraceVersions.FirstOrDefault(ctv => ctv.VersionNumbers == "6.1.21.14");
+            if (version == null) return Enumerable.Empty<IServerConnection>();
 
             // Connections match on collaboration compatibility revision, not on exact version, so
             // servers from other builds with the same revision are included.
