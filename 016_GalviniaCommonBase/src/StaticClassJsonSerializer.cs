@@ -5,6 +5,7 @@ using System.Collections;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Galvinia.Common.Base
 {
@@ -110,22 +111,31 @@ namespace Galvinia.Common.Base
         /// <returns></returns>
         private static string GetJSONField(string name, object value)
         {
-            // A null field or property value throws here.
-            if (value.GetType().IsPrimitive || excludedTypes.Contains(value.GetType()))
+            // A null field or property value is written as null.
+            if (value == null)
+            {
+                return FormatField(name, "null");
+            }
+            if (value.GetType().IsPrimitive || value is Enum || excludedTypes.Contains(value.GetType()))
             {
                 if (value.GetType() == typeof(string) || value.GetType() == typeof(String))
                 {
-                    // Quotes and backslashes inside the string are not escaped.
-                    return FormatField(name, '"' + (string)value + '"');
+                    // Quotes and backslashes inside the string are escaped.
+                    return FormatField(name, '"' + ((string)value).Replace("\\", "\\\\").Replace("\"", "\\\"") + '"');
                 }
 
-                return FormatField(name, value.ToString());
+                if (value.GetType().IsPrimitive || value is decimal)
+                {
+                    return FormatField(name, Convert.ToString(value, CultureInfo.InvariantCulture));
+                }
+
+                return FormatField(name, '"' + Convert.ToString(value, CultureInfo.InvariantCulture) + '"');
 
             }
 
             // Objects of any other type are walked field by field, so a reference cycle recurses
             // without end.
-            return FormatField(name, Serialize(value.GetType(), value));
+            return FormatField(name, Serialize(value.GetType(), value) + "}");
         }
 
         /// <summary>
