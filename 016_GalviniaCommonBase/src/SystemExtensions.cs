@@ -56,7 +56,7 @@ namespace Galvinia.Common.Base
         /// <returns>Returns true if the number is an odd number; false if not</returns>
         public static bool IsOdd(this int iNumber)
         {
-            return (iNumber % 2 == 1);
+            return (iNumber % 2 != 0);
         }
 
         /// <summary>
