@@ -9,8 +9,8 @@ namespace Galvinia.Common.Base.Utils
    public static class TypeArrayConverter
    {
       /// <summary>
-      /// ToString uses the current culture, so a double such as 1.5 may be written as "1,5", which
-      /// FromString then reads as two items.
+      /// ToString uses the invariant culture, so a double such as 1.5 is written as "1.5", which
+      /// FromString then reads back as one item.
       /// </summary>
       public static string ToString<T>(T[] Values)
       {
@@ -18,7 +18,7 @@ namespace Galvinia.Common.Base.Utils
 
          foreach (T value in Values)
          {
-            sValues += value.ToString() + ",";
+            sValues += Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) + ",";
          }
 
          if (sValues.Length > 0)
