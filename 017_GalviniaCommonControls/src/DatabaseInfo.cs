@@ -285,6 +285,9 @@ namespace Galvinia.Common.Controls
               if (SqlExc.Number == 4060) {
                 this.Exists = false;
               }
+              else if (SqlExc.Number != 18487 && SqlExc.Number != 18488) {
+                throw;
+              }
             }
           } //using (var databaseOnlyConnection = new SqlConnection(this.ConnectionParameters.CreateFreshConnectionString()))
 
