@@ -7,7 +7,7 @@ namespace Galvinia.Common.Controls.Utility
     {
         /// <summary>
         /// Number of wait-cursor calls still running, shared by all controls; nested calls go 1, 2,
-        /// back to 1, and only reaching 0 restores the cursors.
+        /// back to 1, and only reaching 0 clears the application wait cursor.
         /// </summary>
         private static int depth;
 
@@ -24,10 +24,10 @@ namespace Galvinia.Common.Controls.Utility
             {
                 // Done in finally so an action that throws still lowers the count.
                 depth--;
+                control.Cursor = Cursors.Default;
                 if (depth == 0)
                 {
                     Application.UseWaitCursor = false;
-                    control.Cursor = Cursors.Default;
                 }
             }
         }
@@ -44,10 +44,10 @@ namespace Galvinia.Common.Controls.Utility
             finally
             {
                 depth--;
+                control.Cursor = Cursors.Default;
                 if (depth == 0)
                 {
                     Application.UseWaitCursor = false;
-                    control.Cursor = Cursors.Default;
                 }
             }
         }
