@@ -82,7 +82,7 @@ namespace Galvinia.Common.DataAccess
         private const string mc_HUCDPoint = "DesignSegmentHeatUpCoolDownPoint";
         
 		/// <summary>
-		/// ReadXml replaces this with the version it reads, and WriteXml puts it in the header.
+		/// ReadXml replaces this with the version it reads. WriteXml always writes version 2.
 		/// </summary>
 		private int m_nObjectVersion = 2;
 
@@ -294,9 +294,9 @@ namespace Galvinia.Common.DataAccess
         {
             // The invariant culture keeps the key text the same on every machine.
             string xmlKeyId = Convert.ToString(DesignSegmentHeatUpCoolDownPointID, System.Globalization.CultureInfo.InvariantCulture);
-            BaseXmlSerializable.WriteXml(writer, xmlKeyId, m_nObjectVersion);
+            BaseXmlSerializable.WriteXml(writer, xmlKeyId, 2);
 
-            // The version-2 layout is always written, whatever version is in the header.
+            // The version-2 layout is always written, matching the version in the header.
             writer.WriteStartElement(mc_HUCDPoint);
             
             writer.WritePropertyMember<Guid>(PropertyMembers.DesignSegmentHeatUpCoolDownPointID, DesignSegmentHeatUpCoolDownPointID);
