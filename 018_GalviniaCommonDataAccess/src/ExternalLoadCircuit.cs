@@ -1224,6 +1224,7 @@ namespace Galvinia.Common.DataAccess
                     // on each side is set here because the key is held by the owner.
                     if (externalLoadCircuitOwner != null)
                     {
+                        externalLoadCircuitOwner.PropertyChanged -= ExternalLoadCircuitOwner_PropertyChanged;
                         _ExternalLoadCircuitOwner.Entity = null;
                         externalLoadCircuitOwner.ExternalLoadCircuit = null;
                     }
@@ -1934,13 +1935,16 @@ namespace Galvinia.Common.DataAccess
         }
 
         /// <summary>
-        /// Adds a handler on the current owner each time it runs. It runs after load, on owner
+        /// Keeps a single handler on the current owner each time it runs. It runs after load, on owner
         /// assignment, and on an owner UserID change.
         /// </summary>
         private void OnExternalLoadCircuitOwnerChanged()
         {
             if(ExternalLoadCircuitOwner != null)
+            {
+                ExternalLoadCircuitOwner.PropertyChanged -= ExternalLoadCircuitOwner_PropertyChanged;
                 ExternalLoadCircuitOwner.PropertyChanged += ExternalLoadCircuitOwner_PropertyChanged;
+            }
         }
 
         #endregion
