@@ -114,6 +114,7 @@ namespace Galvinia.Common.DataAccess
         protected GalviniaDataException(SerializationInfo oSinfo, StreamingContext oContext)
             : base(oSinfo, oContext)
         {
+            ExceptionType = (GalviniaDataExceptionType)oSinfo.GetValue(cs_ExceptionType, typeof(GalviniaDataExceptionType));
         }
         #endregion
         /// <summary>
