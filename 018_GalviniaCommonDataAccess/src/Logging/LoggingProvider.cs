@@ -19,7 +19,7 @@ namespace Galvinia.Common.DataAccess.Logging
       {
         LogEntryID = logEntryId,
         LogEntryTypeID = 4,
-        Message = exception.Message,
+        Message = exception.Message.Length > 1000 ? exception.Message.Substring( 0, 1000 ) : exception.Message,
         ExceptionStackTrace = exception.StackTrace,
         TraceOutput = strTraceOutput,
       };
