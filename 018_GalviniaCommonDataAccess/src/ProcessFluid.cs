@@ -788,6 +788,8 @@ namespace Galvinia.Common.DataAccess
             LastModified = GenericSerializer.FromStringToDateTime( reader.ReadElementString( PropertyMembers.LastModified ) );
 
             reader.ReadEndElement(); // Must be equal
+
+            OnLoaded();
         }
 
         public virtual void WriteXml( XmlWriter writer )
