@@ -89,8 +89,8 @@ namespace Galvinia.Common.DataAccess
 				// Every listed table class must declare a nested enum named PropertyMembers;
 				// Enum.GetValues throws on a null type, so a table without it cannot be listed.
 				var tPropertyMembersEnum = tParent.GetNestedType("PropertyMembers");
-				// The specs here are built with the default imperial system; GetUnit overwrites
-				// the system on each read, so the system chosen here never reaches a caller.
+				// The specs here are built with the default imperial system; GetUnit builds a new
+				// spec with the requested system on each read, so the system chosen here never reaches a caller.
 				var aEnumUnitSpecs = fGetUnitSpecs(tPropertyMembersEnum);
 
 				// Map unit specifications to result column enum member
@@ -561,12 +561,9 @@ namespace Galvinia.Common.DataAccess
 				// Attempt to resolve unit specification for the specified unit property
 				if (_UnitSpecs[eTableType].TryGetValue(property, out UnitSpec))
 				{
-					// The cached instance is changed and returned rather than copied when
-					// UnitSpecification is a class. A later call with another system then changes
-					// the object an earlier caller still holds, so callers should read the system
-					// right away.
-					UnitSpec.UnitSystem = unitSystem;
-					return UnitSpec;
+					// A new specification is built for each call with the requested system, so
+					// callers never share an instance that another call could change.
+					return TryGetUnitSpecification(property, unitSystem);
 				}
 
 				// Throw exception if unit property cannot be resolved
@@ -618,7 +615,7 @@ namespace Galvinia.Common.DataAccess
 			                                     (eUnitType == UnitType.Length ? ProjectPreferenceCategory.General : eUnitType.GetUnitTypeCategory());
 
 			// Create and return specification used by numeric string data type
-			return new UnitSpecification(eNumberTypeImperial, eNumberTypeMetric, eUnitType, eProjectPreferenceUnitCategory, eUnitScale);
+			return new UnitSpecification(eNumberTypeImperial, eNumberTypeMetric, eUnitType, eProjectPreferenceUnitCategory, eUnitScale) { UnitSystem = eUnitSystem };
 		}
 		#endregion
 	}
