@@ -50,7 +50,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                     // not replaced, so the destination collections are expected to start empty.
                     foreach (var format in src.DesignSegmentFormatArguments)
                     {
-                        var formatArg = Mapper.Map<DataObjects.DesignSegmentFormatArgument>(format);
+                        var formatArg = Mapper.Map<DataObjects.DesignSegmentFormatArgument>(format, opts => opts.Items[DesignSegmentFormatArgument.SegmentMappingKey] = true);
                         // Set the back-reference before adding, so the child refers to this
                         // segment object rather than to a separate mapped copy.
                         formatArg.DesignSegment = dest;

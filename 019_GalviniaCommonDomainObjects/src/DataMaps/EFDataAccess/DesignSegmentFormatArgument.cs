@@ -5,6 +5,8 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
 {
     public static class DesignSegmentFormatArgument
     {
+        internal const string SegmentMappingKey = "DesignSegmentFormatArgument.MappingSegment";
+
         public static void CreateMap(IMapperConfigurationExpression cfg)
         {
             cfg.CreateMap<EFModel.DesignSegmentFormatArgument, DomainObjects.DataObjects.DesignSegmentFormatArgument>()
@@ -12,6 +14,9 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                 .ForMember(dest => dest.FormatPosition, opt => opt.MapFrom(src => src.FormatPosition))
                 .ForMember(dest => dest.FormatArgument, opt => opt.MapFrom(src => src.FormatArgument))
                 .AfterMap((src, dest, context) => {
+                    // Arguments mapped by the DesignSegment map are linked to their segment by that map.
+                    if (context.Items.ContainsKey(SegmentMappingKey))
+                        return;
                     // Uses the static Mapper, not the context, so it needs Mapper initialised with
                     // a DesignSegment map; each call builds a fresh segment rather than reusing
                     // one.
