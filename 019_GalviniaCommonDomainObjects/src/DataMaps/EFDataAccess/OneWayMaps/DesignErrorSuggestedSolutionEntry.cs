@@ -25,7 +25,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess.OneWayMaps
                     opt => opt.MapFrom(src => src.DesignError)
                 )
                 .ForMember(dest => dest.DesignErrorSuggestedSolution,
-                    opt => opt.MapFrom(src => src.DesignErrorSuggestedSolution)
+                    opt => opt.Ignore()
                 )
                 .AfterMap((src, dest, context) =>
                 {
