@@ -58,7 +58,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             breaker.DesignCircuitBreakers_BreakerID.Select(dcb => new DesignCircuitBreaker
             {
                 BreakerID = breaker.BreakerID,
-                DesignCircuitBreakerID = dcb.DesignCircuitID,
+                DesignCircuitBreakerID = dcb.DesignCircuitBreakerID,
                 DesignCircuitID = dcb.DesignCircuitID,
                 DesignCircuit = designCircuits.FirstOrDefault(dc => dc.ID == dcb.DesignCircuitID)
             }).ToList().ForEach(dcb => { dcb.Breaker = this; });
