@@ -110,5 +110,18 @@ namespace Galvinia.Tests.DomainObjects
             Assert.Null(saved.CircuitReferenceDrawingTypeID);
             Assert.Equal("Isometric", saved.UserReferenceDrawingType);
         }
+
+        [Fact]
+        public void MaxMaintainTempFollowsTheCircuitUnitAndTheAmbientRule()
+        {
+            var circuit = new Circuit { Project = new Project { Unit = new Unit { TemperatureMetric = true } } };
+            var bsx = new CableFamily(new Galvinia.Common.DomainObjects.DataModels.Reference.CableFamilyModel { CableFamilyID = (int)Galvinia.Common.Base.e_CableFamily.BSX, MaxMaintainTempF = 150, MaxMaintainTempC = 65 });
+            Assert.Equal(65, bsx.GetMaxMaintainTemp(circuit, 240));
+
+            // A Div1 HTSX circuit under ambient sensing is held to the exposure column.
+            var htsx = new CableFamily(new Galvinia.Common.DomainObjects.DataModels.Reference.CableFamilyModel { CableFamilyID = (int)Galvinia.Common.Base.e_CableFamily.HTSX, MaxMaintainTempF = 300, MaxExposureTempF = 250 });
+            var ambient = new TemperatureControlType { TemperatureControlTypeID = (int)Galvinia.Common.Base.e_TemperatureControl.AmbientSensed };
+            Assert.Equal(250, htsx.MaxMaintainTemp(false, 240, true, ambient));
+        }
     }
 }

@@ -435,12 +435,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
-        /// isMetric is fixed to false, so the fallback is always the Fahrenheit column. A value
-        /// from the controller state comes in whatever unit the state uses.
+        /// isMetric follows the circuit's unit setting, so the fallback column matches the unit of
+        /// the controller state's values.
         /// </summary>
         public double GetMaxMaintainTemp(Circuit circuit, double voltage)
         {
-            bool isMetric = false;
+            bool isMetric = circuit.Unit.TemperatureMetric;
 
             double? temp = null;
 
@@ -627,9 +627,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
-        /// The isMaintTemp flag and ambient sensing each select the maintain column. Only a
-        /// non-ambient control with isMaintTemp false yields the exposure column. Every caller here
-        /// passes isMaintTemp true, so those callers always get the maintain column.
+        /// The maintain column is selected only when isMaintTemp is set and the control is not
+        /// ambient sensing. Otherwise the exposure column is returned. Every caller here passes
+        /// isMaintTemp true, so those callers get the exposure column only under ambient sensing.
         /// </summary>
         private double? GetMaxTemperatureForHtsxCableByTemperatureType(
             bool isMetric,
@@ -643,7 +643,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             if (IsHTSX)
             {
-                if (isMaintTemp | isAmbientSensing)
+                if (isMaintTemp && !isAmbientSensing)
                 {
                     temp = isMetric ? MaxMaintainTempC : MaxMaintainTempF;
                 }
