@@ -240,10 +240,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
                     this._CompatibilityEntryID = value;
 
-                    // The name sent here is the literal "CompatibilityEntry", which is neither
-                    // this property's name nor a PropertyMembers value. Listeners must match that
+                    // The name sent here is the literal "CompatibilityEntryID", this property's
+                    // name, which is not a PropertyMembers value. Listeners must match that
                     // exact string.
-                    this.SendPropertyChanged("CompatibilityEntry");
+                    this.SendPropertyChanged("CompatibilityEntryID");
                 }
             }
         }
