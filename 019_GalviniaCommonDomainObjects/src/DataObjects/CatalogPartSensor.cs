@@ -8,7 +8,7 @@ using Galvinia.Common.DomainObjects.Interfaces;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
 	/// <summary>
-	/// Sensor data for one catalog part, keyed by CatalogPartID. CatalogNumber, Description and ID
+	/// Sensor data for one catalog part, keyed by CatalogPartID. CatalogNumber and Description
 	/// read through CatalogPart, so they throw until the part is set.
 	/// </summary>
 	public class CatalogPartSensor : DataObjectsPropertyEvents<CatalogPartSensor>, IKeyEntity<int>, IKeyEntity
@@ -229,14 +229,13 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         #endregion Property Foreign Keys        
 
         /// <summary>
-        /// The key is the part's ID, which should equal CatalogPartID only if both are kept in
-        /// step.
+        /// The key is the stored CatalogPartID.
         /// </summary>
         public int ID
         {
             get
             {
-                return CatalogPart.ID;
+                return CatalogPartID;
             }
         }             
     }
