@@ -405,6 +405,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             this.CircuitReferenceDrawingID = drawing.CircuitReferenceDrawingID;
             this.Number = drawing.Number;
             this.Revision = drawing.Revision;
+            this.Received = drawing.Received;
             this.UserReferenceDrawingType = drawing.UserReferenceDrawingType;
             // FirstOrDefault takes the first match if IDs repeat; no match gives a null type.
             this.CircuitReferenceDrawingType = referenceDataStore.CircuitReferenceDrawingTypes.FirstOrDefault(crdt => crdt.CircuitReferenceDrawingTypeID == drawing.CircuitReferenceDrawingTypeID);
