@@ -40,8 +40,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
         public override int GetHashCode()
         {
-            // Throws when the name is null; keep this consistent with Equals if it changes.
-            return this.CircuitReferenceDrawingTypeID.GetHashCode() ^ this.ReferenceDrawingTypeName.GetHashCode();
+            // A null name hashes as zero; keep this consistent with Equals if it changes.
+            return this.CircuitReferenceDrawingTypeID.GetHashCode() ^ (this.ReferenceDrawingTypeName?.GetHashCode() ?? 0);
         }
         #endregion Constructors
         #region Model Constructors
