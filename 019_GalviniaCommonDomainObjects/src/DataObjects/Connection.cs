@@ -763,7 +763,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 {
                     adjacentSegments.Add(pPrevNode.LoopSegment);
                 }
-                pPrevNode = segment.PreviousSegment.NodeStart;
+                pPrevNode = pPrevNode.IncomingSegment.NodeStart;
             }
 
             // Add in the next segments until we find the next splice node.
