@@ -60,7 +60,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         /// <summary>
         /// Copies scalars and foreign keys only. Navigation properties stay null, and because
-        /// this() is not called, Segments and ConnectionComponent are also null here.
+        /// this() is not called, ConnectionComponent is also null here. Segments starts empty.
         /// </summary>
         public Connection(ConnectionModel other)
         {
@@ -86,6 +86,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             _UserSpecifiedTraceRatio = other.UserSpecifiedTraceRatio;
             _UseSameHeaterForAllSegments = other.UseSameHeaterForAllSegments;
             _Wind = other.Wind;
+            _Segments = new ObservableCollection<Segment>();
         }
 
         /// <summary>
