@@ -65,12 +65,15 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 				m_iUpdatingCount = 0;
 				m_bUpdating = false;
 				SettingDefaults = false;
-				// The disabled level is never reset to null here, so later batches compare against
-				// the first level that was stored.
-				if (!this.PropertyChangeEventsEnabled && m_iUpdatingCount <= m_iDisabledPropertyEventsLevel)
+			}
+			// The disabled level is reset to null once the update that disabled events is closed.
+			if (m_iUpdatingCount <= m_iDisabledPropertyEventsLevel)
+			{
+				if (!this.PropertyChangeEventsEnabled)
 				{
 					this.PropertyChangeEventsEnabled = true;
 				}
+				m_iDisabledPropertyEventsLevel = null;
 			}
 		}
 
