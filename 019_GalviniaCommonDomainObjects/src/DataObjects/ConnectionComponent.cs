@@ -649,14 +649,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		}
 
         /// <summary>
-        /// Throws NullReferenceException when the circuit is dual-zone and the control group is
-        /// null. Callers check only the catalog part for null, not its group.
+        /// Gives false when the circuit is dual-zone and the control group is null. Callers check
+        /// only the catalog part for null, not its group.
         /// </summary>
         public static bool ControlGroupNeedsTwoControllers(TemperatureControlType controlType, CatalogPartLocalControlGroup catalogPartLocalControlGroup)
 	    {
 	        if (controlType.EnumValue == e_TemperatureControl.DualZone)
 	        {
-                return new[] { "TA-2100", "TC-101a", "TC-201a", "TCM2" }.Contains(catalogPartLocalControlGroup.ControlGroupName);	           
+                return catalogPartLocalControlGroup != null && new[] { "TA-2100", "TC-101a", "TC-201a", "TCM2" }.Contains(catalogPartLocalControlGroup.ControlGroupName);	           
 	        }
 
 	        return false;
