@@ -447,15 +447,15 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             if (connectionDefaultLocalControlID == Connection.ConnectionComponent.CatalogPartLocalControlID)
             {
                 // Selection 2 checks the mechanical list and 1 the electronic list. FirstOrDefault
-                // on an empty list gives null, and the property access then throws. Any other
+                // on an empty list gives null, which compares as a null ID. Any other
                 // selection reports overridden.
                 if (Connection.ConnectionComponent.LocalControlTypeSelectionID == 2)
                 {
-                    return connectionDefaultLocalControlID != ValidLocalControlsMechanical.FirstOrDefault().SelectableCatalogPartID;
+                    return connectionDefaultLocalControlID != ValidLocalControlsMechanical.FirstOrDefault()?.SelectableCatalogPartID;
                 }
                 if (Connection.ConnectionComponent.LocalControlTypeSelectionID == 1)
                 {
-                    return connectionDefaultLocalControlID != ValidLocalControlsElectronic.FirstOrDefault().SelectableCatalogPartID;
+                    return connectionDefaultLocalControlID != ValidLocalControlsElectronic.FirstOrDefault()?.SelectableCatalogPartID;
                 }
                 return true;
             }
@@ -517,8 +517,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     return false;
                 }
                 SelectableCatalogPart calculatedDefaultSensor = GetCalculatedDefaultSensor(true);
-                // GetCalculatedDefaultSensor can return null, and then this dereference throws.
-                return sensorID != calculatedDefaultSensor.SelectableCatalogPartID;
+                // GetCalculatedDefaultSensor can return null, which compares as a null ID.
+                return sensorID != calculatedDefaultSensor?.SelectableCatalogPartID;
             }
             return false;
         }
