@@ -156,7 +156,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		{
 			get
 			{
-				return !DesignError.IsSuccess;
+				return DesignError == null || !DesignError.IsSuccess;
 			}
 		}
 
