@@ -187,9 +187,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         public Guid ID
         {
-            // Unlike the other records, the key comes from the parent and throws while no
-            // SegmentHeatSink is attached.
-            get { return SegmentHeatSink.ID; }
+            // Unlike the other records, the key comes from the parent and falls back to the stored
+            // ID while no SegmentHeatSink is attached.
+            get { return SegmentHeatSink?.ID ?? _segmentHeatSinkID; }
         }
     }
 }
