@@ -39,6 +39,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         public override ITemperatureControlState ChangeFrom(ITemperatureControlState tempControlState)
         {
+            MapFrom(tempControlState);
             if (Voltage >= RANGE_480V && String.Compare(_controller.Agency, "ATEX", true) == 0)
                 return _controller.HTSX480VATEXState.MapFrom(this);
 
