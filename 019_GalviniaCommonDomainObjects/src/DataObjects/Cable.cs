@@ -163,12 +163,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
-        /// IsMetric is always false in this method, so the coefficient branch always returns
-        /// Fahrenheit. The circuit is used only when falling back to the family.
+        /// IsMetric follows the circuit's unit setting, so the coefficient branch answers in the
+        /// same unit as the family fallback.
         /// </summary>
         public double GetMaxMaintainTemp( Circuit circuit, double inputVoltage )
         {
-            bool IsMetric = false;
+            bool IsMetric = circuit.Unit.TemperatureMetric;
             double dVoltage = inputVoltage;
             double result = 0.0;
 
