@@ -355,8 +355,8 @@ namespace Galvinia.Common.PhysicsProvider
             // Outside diameter of the outer layer
             double dNonPipeTouchingOutsideDiameterInFeet = dNonPipeTouchingOutsideDiameterInInches / 12d;
 
-            // Outside diameter of the inner layer
-            double dPipeTouchingOutsideDiameterInFeet = dPipeTouchingOutsideDiameterInInches / 12d;
+            // Inside diameter of the inner layer, where the cable touches the pipe
+            double dPipeTouchingInsideDiameterInFeet = dPipeTouchingInsideDiameterInInches / 12d;
 
             // The exposure temperature.
             double dExposureTemperature = (dMaintenanceTemperatureImperial - dAmbientTemperatureImperial);
@@ -384,7 +384,7 @@ namespace Galvinia.Common.PhysicsProvider
             if (eInsulationSize == e_InsulationSize.FIVE)
                 dHeatLossDueToContactWithPipeInW_Ft = 0d;
             else
-                dHeatLossDueToContactWithPipeInW_Ft = 1d / (Math.PI * (dPipeTouchingInsideDiameterInInches / 12d) * 2.5);
+                dHeatLossDueToContactWithPipeInW_Ft = 1d / (Math.PI * dPipeTouchingInsideDiameterInFeet * 2.5);
 
             #endregion
 

@@ -476,16 +476,16 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                 // method. Every other segment still gets entries with zero quantity.
                 if (oCalculation.Segment.Connection.IsMIQCableFamilySelected && oCalculation.Segment.Connection.InstallationMethod.EnumValue == e_InstallationMethod.AlONEPass)
                 {
-                    double cableRadius = SystemExtensions.ConvertInchesToFeet(2 * Math.Sqrt(oCalculation.SelectedCable.CableArea / Math.PI));
+                    double cableDiameter = SystemExtensions.ConvertInchesToFeet(2 * Math.Sqrt(oCalculation.SelectedCable.CableArea / Math.PI));
                     int feetPerGallon;
                     // The size thresholds are compared in feet, because both limits were converted
                     // from inches.
-                    if (cableRadius <= TFK1SS_MAXIMUM_CABLE_DIAMETER_FEET)
+                    if (cableDiameter <= TFK1SS_MAXIMUM_CABLE_DIAMETER_FEET)
                     {
                         TFK1SSQuantity += CalculateChannelQuality(oCalculation, TFK1SS_LENGTH_OF_A_STAINLESS_STEEL_CHANNEL_IN_FEET);
                         feetPerGallon = TFK1SS_FEET_PER_GALLON_OF_COMPOUND;
                     }
-                    else if (cableRadius >= TFK8SS_MINIMUM_CABLE_DIAMETER_FEET)
+                    else if (cableDiameter >= TFK8SS_MINIMUM_CABLE_DIAMETER_FEET)
                     {
                         TFK8SSQuantity += CalculateChannelQuality(oCalculation, TFK8SS_LENGTH_OF_A_STAINLESS_STEEL_CHANNEL_IN_FEET);
                         feetPerGallon = TFK8SS_FEET_PER_GALLON_OF_COMPOUND;
