@@ -21,7 +21,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             if (this.Voltage < RANGE_480V)
                 ApplyLimits();
             else
-                _controller.ChangeState(_controller.Htsx480VNECClassIDiv1State);
+                _controller.ChangeState(_controller.Htsx480VNECClassIDiv1State.MapFrom(this));
         }
 
         public override void ChangeClass(string name)
