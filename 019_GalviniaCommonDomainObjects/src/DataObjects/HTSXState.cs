@@ -104,7 +104,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     _controller.ChangeState(_controller.Htsx480VState.MapFrom(this));
             }
 
-            if (String.Compare(Class, "ClassI", true) == 0 &&
+            if (String.Compare(agency, "NEC", true) == 0 &&
+                 String.Compare(Class, "ClassI", true) == 0 &&
                  String.Compare(Division, "Division1", true) == 0 &&
                  Voltage < RANGE_480V)
             {
@@ -154,11 +155,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             this.CableType = cable;
 
-            // "n/a" resets the controller to the base state, but any value other than HTSX then
-            // replaces that with the invalid state.
+            // "n/a" resets the controller to the base state; any other value than HTSX
+            // goes to the invalid state.
             if (cable.ToLower().Equals("n/a"))
             {
                 _controller.ChangeState(_controller.HtsxState.MapFrom(this));
+                return;
             }
 
             if (!cable.ToUpper().Equals("HTSX"))
