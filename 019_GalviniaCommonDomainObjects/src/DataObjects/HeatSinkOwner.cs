@@ -53,7 +53,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         #endregion
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_HeatSinkID", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_heatSinkID", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         public Guid HeatSinkID
         {
 			get
@@ -64,7 +64,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_UserID", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_userID", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         public Guid UserID
         {
 			get
@@ -250,9 +250,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         public Guid ID
         {
-            // Throws if HeatSink has not been attached, unlike HeatSinkID, which falls back to the
-            // stored value.
-            get { return HeatSink.ID;}
+            // Like HeatSinkID, falls back to the stored value when HeatSink has not been
+            // attached.
+            get { return (HeatSink == null) ? _heatSinkID : HeatSink.ID;}
         }
 
         #endregion
