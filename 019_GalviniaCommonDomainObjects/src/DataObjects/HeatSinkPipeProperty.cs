@@ -686,10 +686,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 hsppDestination.EquivalentPipeLength = EquivalentPipeLengthImperial;
                 hsppDestination.FaceToFaceDimension = FaceToFaceDimensionImperial;
                 hsppDestination.StemDiameter = StemDiameterImperial;
-                // This uses ConvertToImperialInches with a fixed WPerM source unit, unlike
-                // FinThermalConductivityImperial, which reads the unit system from ParentEntity
-                // and calls ConvertToImperialFeet.
-                hsppDestination.FinThermalConductivity = FinThermalConductivity.ConvertToImperialInches(e_ThermalConductivityUnit.WPerM);
+                // This uses a fixed WPerM source unit, unlike FinThermalConductivityImperial,
+                // which reads the unit system from ParentEntity.
+                hsppDestination.FinThermalConductivity = FinThermalConductivity.ConvertToImperialFeet(e_ThermalConductivityUnit.WPerM);
                 hsppDestination.SupportLength = SupportLengthImperial;
                 hsppDestination.SupportThickness = SupportThicknessImperial;
                 hsppDestination.NotchLength = NotchLengthImperial;
@@ -739,7 +738,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             return activeProject.ActiveCircuits(false, null).SelectMany(circuit => circuit.Connections).
                 SelectMany(cxn => cxn.Segments, (cxn, segment) => new { cxn,segment }).
                 SelectMany(a => a.segment.SegmentHeatSinks, (a, shs) => new { a,shs }).
-                Where(a => a.shs.HeatSinkPipeProperty.ID == HeatSinkPipePropertyID).
+                Where(a => a.shs.HeatSinkPipeProperty != null && a.shs.HeatSinkPipeProperty.ID == HeatSinkPipePropertyID).
                 Select(a => a.shs).Any() || _IsReferenced;
 		}
 
