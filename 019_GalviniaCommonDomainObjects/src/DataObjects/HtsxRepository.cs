@@ -202,7 +202,7 @@ where a.ElectricalStandardsAgencyID = @AgencyID";
                 // Any classification type name that does not contain "Divisions" is treated as
                 // "Zones".
                 string areaClassification = areaClassificationInfo.ClassificationTypeName.Contains("Divisions") ? "Divisions" : "Zones";
-                string areaCategory = areaClassificationInfo.ClassName.Contains("ClassI") ? "Class" : "Ordinary";
+                string areaCategory = areaClassificationInfo.ClassName?.Contains("ClassI") == true ? "Class" : "Ordinary";
 
                 // The group code is worked out from the agency name before it is collapsed to
                 // "ATEX" below, so a CEC or NEC name that carries a suffix keeps its own code.
@@ -236,10 +236,10 @@ where a.ElectricalStandardsAgencyID = @AgencyID";
                 // narrows the cache to this circuit.
                 if (cableFamily.HtsxTemperatureLimits == null || !cableFamily.HtsxTemperatureLimits.Any())
                 {
-                    cableFamily.HtsxTemperatureLimits = GetLimits(agencyName, unitType, areaClassification);
+                    cableFamily.HtsxTemperatureLimits = GetLimits(agencyName, unitType, areaClassification) ?? Enumerable.Empty<HtsxTemperatureControl>();
                     cableFamily.CircuitHtsxTemperatureLimits = cableFamily.HtsxTemperatureLimits.Where(c => c.ElectricalStandardsAgencyID == agencyId && c.AreaClassificationTypeName == areaClassification);
                 }
-                else if (cableFamily?.CircuitHtsxTemperatureLimits == null || cableFamily.CircuitHtsxTemperatureLimits.Any())
+                else
                 {
                     cableFamily.CircuitHtsxTemperatureLimits = cableFamily.HtsxTemperatureLimits.Where(c => c.ElectricalStandardsAgencyID == agencyId && c.AreaClassificationTypeName == areaClassification);
                 }
