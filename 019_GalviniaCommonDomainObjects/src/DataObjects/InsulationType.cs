@@ -594,10 +594,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             // Rows are sample points and columns are powers of temperature, so column j holds T^j.
             // For the two PI types the width is fixed at PI_POLY_ORDER, giving a sixth-order fit
-            // regardless of table size; otherwise the width is one less than the point count, so 4
-            // points give columns T^0, T^1, T^2.
+            // regardless of table size; otherwise the width equals the point count, so 4
+            // points give columns T^0, T^1, T^2, T^3.
             var xMat = new double[sortedKValueData.Count(),
-                                   identityCoefficients ? PI_POLY_ORDER : kValueData.Count() - 1];
+                                   identityCoefficients ? PI_POLY_ORDER : kValueData.Count()];
 
             for (int i = 0; i < xMat.GetLength(0); i++)
             {
