@@ -278,8 +278,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         public Guid ID
         {
-            // Throws if no Panel is attached, for example on an owner built only from a model.
-            get => Panel.ID;
+            // Falls back to the panel ID copied from the model when no Panel is attached.
+            get => Panel?.ID ?? _panelID;
         }
 
         /// <summary>
