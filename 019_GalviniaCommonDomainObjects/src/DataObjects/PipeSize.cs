@@ -229,7 +229,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             // forces a true result even when no segment matches.
             return activeProject.ActiveCircuits().SelectMany(circuit => circuit.Connections, (circuit, cxn)
                 => new { circuit, cxn }).SelectMany(a => a.cxn.Segments, (a, segment)
-                => new { a, segment }).Where(a => a.segment.PipeSize.ID == this.PipeSizeID).Select(a => a.segment).Any()
+                => new { a, segment }).Where(a => a.segment.PipeSize?.ID == this.PipeSizeID).Select(a => a.segment).Any()
                 || this._IsReferenced;
         }
 
