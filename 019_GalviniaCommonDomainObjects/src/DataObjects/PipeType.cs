@@ -205,14 +205,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         public bool IsReferenced(Project project)
         {
-            // Only active circuits count. A segment with a null PipeType throws here, unlike the
+            // Only active circuits count. A segment with a null PipeType does not match, as with the
             // null-conditional check in CopyUserDefinedEntity.
-            return project.ActiveCircuits().SelectMany(c => c.Connections).SelectMany(cxn => cxn.Segments).Any(s => s.PipeType.ID == Key);
+            return project.ActiveCircuits().SelectMany(c => c.Connections).SelectMany(cxn => cxn.Segments).Any(s => s.PipeType?.ID == Key);
         }
 
         public bool IsReferenced(Circuit circuit)
         {
-            return circuit.Connections.SelectMany(cxn => cxn.Segments).Any(s => s.PipeType.ID == Key);
+            return circuit.Connections.SelectMany(cxn => cxn.Segments).Any(s => s.PipeType?.ID == Key);
         }
         #endregion IOwnedEntity
 
