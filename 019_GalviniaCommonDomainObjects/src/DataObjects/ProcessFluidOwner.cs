@@ -280,8 +280,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         public Guid ID
         {
-            // Throws when no fluid is attached. The owner has no key of its own.
-            get { return ProcessFluid.ID; }
+            // Falls back to the loaded fluid key when no fluid is attached. The owner has no key of its own.
+            get { return ProcessFluid?.ID ?? _processFluidID; }
         }
 
 		/// <summary>
