@@ -128,7 +128,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 			IEnumerable<Circuit> circuits = this.ActiveCircuits(bIncludeDeleted);
 
 			if (user != null) {
-				circuits = circuits.Where(c => c.CircuitOwner.User == user);
+				circuits = circuits.Where(c => c.CircuitOwner != null && c.CircuitOwner.User == user);
 			}
 
 			return circuits.OrderBy(c => c.CircuitOrder).FirstOrDefault();
