@@ -1951,8 +1951,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// <param name="boMEntry">BOM Entry</param>
         public void CancelEditBoM(Galvinia.Common.DomainObjects.Interfaces.IBoMEntry boMEntry)
         {
+            // Only an entry added since the last load or save is dropped on cancel; a stored
+            // entry stays.
             var bomToCancel = boMEntry as BillOfMaterialsSpecialEntry;
-            if (bomToCancel.Segment == null)
+            if (bomToCancel.Segment != null && bomToCancel.IsNew)
             {
                 RemoveBoM(boMEntry);
             }
