@@ -212,9 +212,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         this._UserSettingDefaultPaperType = null;
                     }
                     this._UserSettingDefaultPaperType = value;
-                    // The notice name here is the field name with a leading underscore, unlike the
-                    // other properties. Listeners must match this exact string.
-                    SendPropertyChanged("_UserSettingDefaultPaperType");
+                    // The notice name here is the enum key, like the other properties.
+                    // Listeners must match this exact string.
+                    SendPropertyChanged(PropertyMembers.UserSettingDefaultPaperType.ToString());
                 }
             }
         }
