@@ -439,7 +439,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                                ?? new List<int>();
                 var eDivs = CurrentAgency?.ElectricalStandardsClasses.SelectMany(esc => esc.ElectricalStandardsDivisionOrZones).Select(div => div.ElectricalStandardsDivisionOrZoneID).ToList() 
                             ?? new List<int>();
-                var eGroups = CurrentAgency?.ElectricalStandardsClasses.SelectMany(esc => esc.ElectricalStandardsDivisionOrZones).Select(div => div.ElectricalStandardsDivisionOrZoneID).ToList() 
+                var eGroups = CurrentAgency?.ElectricalStandardsClasses.SelectMany(esc => esc.ElectricalStandardsGroups).Select(grp => grp.ElectricalStandardsGroupID).ToList() 
                               ?? new List<int>();
                 // An entry passes if its class ID is one of the current agency's classes, or it
                 // has no division or zone ID, or its division or zone ID belongs to one of those
