@@ -199,7 +199,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         {
                             BreakerID = e.ExternalLoadCircuitBreaker.BreakerID,
                             ExternalLoadCircuitID = e.ExternalLoadCircuitID,
-                            ExternalLoadCircuitBreakerID = e.ExternalLoadCircuitID
+                            ExternalLoadCircuitBreakerID = e.ExternalLoadCircuitBreaker.ExternalLoadCircuitBreakerID
                         } : null
                 }).ToList();
             }
@@ -830,7 +830,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         // Adding here relies on the model constructing DesignSegmentMIQHeaters,
                         // because this collection is not assigned before the add.
                         designSegment.DesignSegmentMIQHeaters.AddRange(ds.DesignSegmentMIQHeaters.Select(x => new ImportExportObjects.Models.DesignSegmentMIQHeater {
-                            DesignSegmentMIQHeaterID = x.DesignMIQHeater == null ? x.DesignMIQHeaterID : x.DesignMIQHeater.DesignMIQHeaterID,
+                            DesignSegmentMIQHeaterID = x.DesignSegmentMIQHeaterID,
                             DesignSegmentID = x.DesignSegment.Segment == null ? Guid.Empty : x.DesignSegment.Segment.SegmentID,
                             DesignMIQHeaterID = x.DesignMIQHeaterID
                         }));
