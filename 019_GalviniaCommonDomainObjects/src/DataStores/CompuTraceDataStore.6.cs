@@ -334,11 +334,11 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
             // The four save calls run only after every conflict prompt has been answered, in the
             // order heat sinks, insulation types, pipe types, process fluids. Each one is handed
-            // the full list built from the container for its kind.
-            SaveHeatSinkUDEs(importedHeatSinks, referenceDataStore, dataStoreFactory);
-            SaveInsulationTypeUDEs(importedInsulationTypes, referenceDataStore, dataStoreFactory);
-            SavePipeTypeUDEs(importedPipeTypes, referenceDataStore, dataStoreFactory);
-            SaveProcessFluidUDEs(importedProcessFluids, referenceDataStore, dataStoreFactory);
+            // the items of its kind that were kept in the returned list.
+            SaveHeatSinkUDEs(importedList.OfType<HeatSink>().ToList(), referenceDataStore, dataStoreFactory);
+            SaveInsulationTypeUDEs(importedList.OfType<InsulationType>().ToList(), referenceDataStore, dataStoreFactory);
+            SavePipeTypeUDEs(importedList.OfType<PipeType>().ToList(), referenceDataStore, dataStoreFactory);
+            SaveProcessFluidUDEs(importedList.OfType<ProcessFluid>().ToList(), referenceDataStore, dataStoreFactory);
 
             return importedList;
         }
