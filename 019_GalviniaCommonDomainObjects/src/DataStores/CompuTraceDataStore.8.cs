@@ -200,7 +200,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
                         {
                             BreakerID = e.ExternalLoadCircuitBreaker.BreakerID,
                             ExternalLoadCircuitID = e.ExternalLoadCircuitID,
-                            ExternalLoadCircuitBreakerID = e.ExternalLoadCircuitID
+                            ExternalLoadCircuitBreakerID = e.ExternalLoadCircuitBreaker.ExternalLoadCircuitBreakerID
                         }
                         : null
                 }).ToList();
