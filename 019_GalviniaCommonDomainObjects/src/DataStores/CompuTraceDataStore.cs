@@ -372,11 +372,11 @@ namespace Galvinia.Common.DomainObjects.DataStores
         {
             // Get the username for the current user and request the correct user setting
             string strCurrentUser = Environment.UserName;
-            UserSetting newUserSetting = new UserSetting();
+            UserSetting newUserSetting = UserSettings.FirstOrDefault(us => us.Username == strCurrentUser) ?? new UserSetting();
             var Factory = new DataStoreFactory(connectionString, e_CompuTraceDataContextType.Client);
 
-            // The store is requested with the ID of a newly constructed UserSetting rather than an
-            // ID found for the current user.
+            // The store is requested with the ID of the current user's saved UserSetting, or of a
+            // newly constructed UserSetting when the user has none yet.
             IUserSettingsDataStore userSettingsDataStore = Factory.GetNewUserSettingsDataStore(newUserSetting.UserSettingsID);
 
             // If that user has no settings, create some default UserSettings
@@ -387,10 +387,10 @@ namespace Galvinia.Common.DomainObjects.DataStores
                 // Adding to the local list after the save keeps later calls in this instance from
                 // creating defaults a second time.
                 UserSettings.Add(userSettingsDataStore.UserSetting);
+                newUserSetting = userSettingsDataStore.UserSetting;
             }
-            // Assigned even when the user already had settings, so the cached value always comes
-            // from userSettingsDataStore and not from the matching UserSettings entry.
-            _UserSetting = userSettingsDataStore.UserSetting;
+            // The user's saved settings are cached, or the defaults just saved for a new user.
+            _UserSetting = newUserSetting;
         }
 
 
