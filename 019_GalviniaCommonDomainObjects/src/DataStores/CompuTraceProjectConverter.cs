@@ -55,7 +55,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
             var ef_Connection_ConnectionComponentTag = DomainToData<EF.ConnectionComponentTag, ConnectionComponentTag>(projectGraphLookup).ToDictionary(o => o.ConnectionComponentTagID); 
 
-            var ef_Connection_ConnectionDefaultComponent = DomainToData<EF.ConnectionDefaultComponent, ConnectionDefaultComponent>(projectGraphLookup).ToDictionary(o => o.DefaultComponentID);
+            var ef_Connection_ConnectionDefaultComponent = DomainToData<EF.ConnectionDefaultComponent, ConnectionDefaultComponent>(projectGraphLookup).ToDictionary(o => o.ConnectionID);
 
             // Keyed by ConnectionID, so each connection has at most one MIQ specification.
             var ef_Connection_ConnectionMIQSpecification = DomainToData<EF.ConnectionMIQSpecification, ConnectionMIQSpecification>(projectGraphLookup).ToDictionary(o => o.ConnectionID); 
