@@ -25,7 +25,6 @@ namespace Galvinia.Common.DomainObjects.DataStores
             if (_projectOwner != null) result.Add(_projectOwner);
             if (_projectDefaultComponent != null) result.Add(_projectDefaultComponent);
             _availableComponents?.Values.ForEach(result.Add);
-            _availableComponents?.Values.ForEach(result.Add);
             _billOfMaterialsCustomEntries?.Values.ForEach(result.Add);
             _billOfMaterialsEntries?.Values.ForEach(result.Add);
             _billOfMaterialsExternalLoadEntries?.Values.ForEach(result.Add);
