@@ -83,7 +83,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
 			_referenceDataStore.MIQQuickDisconnectDictionary.Values.ForEach(o =>
 			{
 				o.ConnectionMIQSpecifications_MIQQuickDisconnectID.Clear();
-				o.MIQCircuitOverrides_MIQQuickDisconnectID.Clear();
+				o.DefaultMIQSpecifications_MIQQuickDisconnectID.Clear();
 				o.MIQCircuitOverrides_MIQQuickDisconnectID.Clear();
 			});
 			_referenceDataStore.NodeTypeDictionary.Values.ForEach(o => o.Nodes_NodeTypeID.Clear());
