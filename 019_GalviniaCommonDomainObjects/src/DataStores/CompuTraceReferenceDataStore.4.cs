@@ -338,8 +338,8 @@ FROM Project p
             using (var connection = new SqlConnection(ConnectionString))
             using (var data = connection.QueryMultiple(sql))
             {
-                // A mapper that throws is only written to the console. Later mappers still run,
-                // and the failed target keeps its previous value.
+                // A mapper that throws is written to the console and rethrown, so the load stops
+                // and the caller sees the error.
                 foreach (DataQuery query in dataQueries)
                 {
                     try
@@ -349,6 +349,7 @@ FROM Project p
                     catch (Exception exception)
                     {
                         Console.WriteLine(exception);
+                        throw;
                     }
                 }
             }
