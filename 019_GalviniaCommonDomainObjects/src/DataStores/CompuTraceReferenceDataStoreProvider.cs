@@ -9,19 +9,24 @@ namespace Galvinia.Common.DomainObjects.DataStores
     public class CompuTraceReferenceDataStoreProvider : ICompuTraceReferenceDataStoreProvider
     {
         /// <summary>
-        /// Static and unlocked, so all providers share this cache; keys must match exactly, and
+        /// Static and guarded by a lock, so all providers share this cache; keys must match exactly, and
         /// differently written strings for one database each get their own store.
         /// </summary>
         private static readonly Dictionary<string, CompuTraceReferenceDataStore> _dataStores = new Dictionary<string, CompuTraceReferenceDataStore>();
 
+        private static readonly object _dataStoresLock = new object();
+
         public CompuTraceReferenceDataStore GetReferenceDataStore(string connectionString)
         {
-            if (!_dataStores.ContainsKey(connectionString))
+            lock (_dataStoresLock)
             {
-                _dataStores.Add(connectionString, new CompuTraceReferenceDataStore(connectionString));
-            }
+                if (!_dataStores.ContainsKey(connectionString))
+                {
+                    _dataStores.Add(connectionString, new CompuTraceReferenceDataStore(connectionString));
+                }
 
-            return _dataStores[connectionString];
+                return _dataStores[connectionString];
+            }
         }
     }
 }
