@@ -84,8 +84,9 @@ namespace Galvinia.Common.DomainObjects.DataStores
         public DataStoreFactory(string defaultConnectionString, e_CompuTraceDataContextType contextType = e_CompuTraceDataContextType.Client)
         {
             // Collapses doubled backslashes, e.g. "server\\\\instance" becomes "server\\instance".
-            // A null argument throws here. The context type argument is not stored.
+            // A null argument throws here. The context type argument is stored for every store built.
             DefaultConnectionString = defaultConnectionString.Replace(@"\\", @"\");
+            CompuTraceDataContextType = contextType;
         }
         public string DefaultConnectionString { get; }
 
