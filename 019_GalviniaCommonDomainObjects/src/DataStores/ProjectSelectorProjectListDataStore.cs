@@ -58,7 +58,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
             string strDatabaseSchemaVersion = entities.LocalConfigurations.FirstOrDefault(lc => lc.configuration_name == "DatabaseSchemaVersion").configuration_value;
 
             //If the project has already been added to the datastore, just return
-            if (_ProjectList.Any(pli => pli.DatabaseName == strDatabaseName) && _ProjectList.Any(pli => pli.DatabaseSchemaVersion == strDatabaseSchemaVersion))
+            if (_ProjectList.Any(pli => pli.DatabaseName == strDatabaseName && pli.DatabaseSchemaVersion == strDatabaseSchemaVersion))
                 return;
 
             // ToList loads the rows before mapping, so AutoMapper runs in memory rather than
