@@ -74,8 +74,8 @@ namespace Galvinia.Common.DomainObjects.UnitOfWork
                 deletedObjects = projectDataStore.GetObjectsFromPreviousSave().Where(o => !o.IsNew && !currentInstanceIds.Contains(o.InstanceID)).ToList();
             }
 
-            // If nothing new or changed, then we are done
-            if (!newObjects.Any() && !dirtyObjects.Any())
+            // If nothing new, changed or deleted, then we are done
+            if (!newObjects.Any() && !dirtyObjects.Any() && !deletedObjects.Any())
             {
                 return;
             }
