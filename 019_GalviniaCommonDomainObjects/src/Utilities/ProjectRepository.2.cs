@@ -256,15 +256,17 @@ namespace Galvinia.Common.DomainObjects.Utilities
                         StatusInserter = new InsertProjectCircuitStatusItems(ctx, CircuitStatusLookup);
                         if (domainProject.ProjectOwner.User == null)
                         {
-                            // The new owner is set on the domain object only; the AddUserIfNew
-                            // calls run just in the else branch.
+                            // The new owner is set on the domain object and, when already
+                            // persisted, queued as changed so the update is saved.
                             domainProject.ProjectOwner.User = currentUser;
+                            IDataObjectsPropertyEvents ownerObject = projectObjects.FirstOrDefault(o => ReferenceEquals(o, domainProject.ProjectOwner));
+                            if (ownerObject != null && !ownerObject.IsNew && !changedObjects.Contains(ownerObject))
+                            {
+                                changedObjects.Add(ownerObject);
+                            }
                         }
-                        else
-                        {
-                            AddUserIfNew(domainProject.ProjectOwner.User, ctx);
-                            AddUserIfNew(currentUser, ctx);
-                        }
+                        AddUserIfNew(domainProject.ProjectOwner.User, ctx);
+                        AddUserIfNew(currentUser, ctx);
 
                         if (deletedObjects.Any())
                         {
