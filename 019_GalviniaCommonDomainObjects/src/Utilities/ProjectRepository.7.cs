@@ -135,15 +135,15 @@ namespace Galvinia.Common.DomainObjects.Utilities
 
                 // Duplicate check is by InstanceID, so a second call for the same object within
                 // one batch does not queue it twice.
-                if (pendingProjectCircuitStatuses.Where(s => s.InstanceID == obj.InstanceID).Any() == false)
+                if (pendingProjectCircuitStatuses.Where(s => s.ItemInstanceId == obj.InstanceID).Any() == false)
                 {
                     pendingProjectCircuitStatuses.Add(model.CircuitStatus);
                 }
             }
             else
             {
-                // A soft-deleted record is queued here unconditionally and may be queued again by
-                // the InstanceID check below, so the pending list can hold it twice.
+                // A soft-deleted record is queued here unconditionally; the InstanceID check below
+                // then finds it, so it is not queued twice.
                 if (status.DeletedByUserID != null)
                 {
                     pendingProjectCircuitStatuses.Add(status);
@@ -157,7 +157,7 @@ namespace Galvinia.Common.DomainObjects.Utilities
                 status.UpdatedBy = windowsSID;
                 status.UpdatedOn = DateTime.UtcNow;
 
-                if (pendingProjectCircuitStatuses.Where(s => s.InstanceID == obj.InstanceID).Any() == false)
+                if (pendingProjectCircuitStatuses.Where(s => s.ItemInstanceId == obj.InstanceID).Any() == false)
                 {
                     pendingProjectCircuitStatuses.Add(status);
                 }
@@ -211,7 +211,7 @@ namespace Galvinia.Common.DomainObjects.Utilities
                         TemporaryName = obj.GetType().Name
                     };
 
-                    if (pendingProjectCircuitStatuses.Any(s => s.InstanceID == obj.InstanceID) == false)
+                    if (pendingProjectCircuitStatuses.Any(s => s.ItemInstanceId == obj.InstanceID) == false)
                     {
                         pendingProjectCircuitStatuses.Add(model.CircuitStatus);
                     }
@@ -234,7 +234,7 @@ namespace Galvinia.Common.DomainObjects.Utilities
                 status.UpdatedBy = windowsSID;
                 status.UpdatedOn = DateTime.UtcNow;
 
-                if (pendingProjectCircuitStatuses.Any(s => s.InstanceID == obj.InstanceID) == false)
+                if (pendingProjectCircuitStatuses.Any(s => s.ItemInstanceId == obj.InstanceID) == false)
                 {
                     pendingProjectCircuitStatuses.Add(status);
                 }
@@ -376,8 +376,13 @@ namespace Galvinia.Common.DomainObjects.Utilities
                     {
                         // Every object under typeName finds the same status here, because the
                         // match uses circuitInstanceId rather than the object. If no pending
-                        // status matches, status is null and the next line throws.
+                        // status matches, a warning is logged and the object is skipped.
                         ProjectCircuitStatus status = ProjectRepository.PendingProjectCircuitStatuses.FirstOrDefault(s => s.ItemInstanceId == circuitInstanceId);
+                        if (status == null)
+                        {
+                            Logging.LogWarning("Circuit status information not found for " + typeName + ". Cannot update status.");
+                            return;
+                        }
                         // Only the audit and state fields are copied to the tracked entity; saving
                         // is left to the caller.
                         EFDataAccess.Model.ProjectCircuitStatus circuitStatus = this._computraceEntities.ProjectCircuitStatuses.FirstOrDefault(s => s.ID == status.ProjectCircuitStatusID);
