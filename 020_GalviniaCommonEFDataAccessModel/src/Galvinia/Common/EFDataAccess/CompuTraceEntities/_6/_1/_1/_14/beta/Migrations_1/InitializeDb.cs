@@ -20,7 +20,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._1._14.beta.Migr
                         UserId = c.Guid(nullable: false),
                         AccessTokenValue = c.Guid(nullable: false),
                         IssuedDate = c.DateTime(precision: 7, storeType: "datetime2"),
-                        ExpireDate = c.Binary(maxLength: 128),
+                        ExpireDate = c.DateTime(precision: 7, storeType: "datetime2"),
                         ClientId = c.Guid(),
                         Used = c.Boolean(),
                     })
