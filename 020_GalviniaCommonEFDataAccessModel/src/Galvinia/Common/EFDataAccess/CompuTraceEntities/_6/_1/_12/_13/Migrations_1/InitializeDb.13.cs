@@ -658,8 +658,8 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         }
         
         /// <summary>
-        /// Down removes only the columns that Up adds at its end, in the reverse order of adding
-        /// them. Every table that Up creates is left in place by this method.
+        /// Down removes the columns that Up adds at its end, in the reverse order of adding
+        /// them. It then drops every table that Up creates, in the reverse order of creation.
         /// </summary>
         void Down13()
         {
@@ -699,6 +699,37 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
             DropColumn("dbo.VT_Z_Measurement_Point_Contained_Element", "ConnectLine1");
             DropColumn("dbo.VT_Z_Measurement_Point_Contained_Element", "Position1");
             DropColumn("dbo.VT_Z_Measurement_Point_Contained_Element", "Type1");
+            DropTable("dbo.VT_Z_Measurement_Point_Contained_Element");
+            DropTable("dbo.VT_Z_Channel_Contained_Element");
+            DropTable("dbo.T_ZhCN__Dictionary");
+            DropTable("dbo.T_Z_Zone");
+            DropTable("dbo.T_Z_Zone_Leader");
+            DropTable("dbo.T_Z_Measurement_h");
+            DropTable("dbo.T_Z_Measurement_Point_h1");
+            DropTable("dbo.T_Z_Measurement_Point_h");
+            DropTable("dbo.T_Z_Measurement_Point_Accidents");
+            DropTable("dbo.T_Z_Measurement");
+            DropTable("dbo.T_Z_Measurement_Point");
+            DropTable("dbo.T_Z_Junction_Box");
+            DropTable("dbo.T_Z_Channel");
+            DropTable("dbo.T_UserAdmin");
+            DropTable("dbo.T_Tower");
+            DropTable("dbo.T_SystemVersion");
+            DropTable("dbo.T_Sys_Private_Param_Job");
+            DropTable("dbo.T_SM_Channel_h");
+            DropTable("dbo.T_PKI_Agent");
+            DropTable("dbo.T_Period");
+            DropTable("dbo.T_Parameter");
+            DropTable("dbo.T_History_Z_Measurement_Point_Accidents_Summary");
+            DropTable("dbo.T_Heart_Beat");
+            DropTable("dbo.T_Gateway");
+            DropTable("dbo.T_GW_Element_Property");
+            DropTable("dbo.T_GW_Element");
+            DropTable("dbo.T_GW_Connector");
+            DropTable("dbo.T_GW_Connector_Group");
+            DropTable("dbo.T_Exception");
+            DropTable("dbo.T_Edge");
+            DropTable("dbo.T_ChannelPointDangerSignalHistory");
         }
     }
 }
