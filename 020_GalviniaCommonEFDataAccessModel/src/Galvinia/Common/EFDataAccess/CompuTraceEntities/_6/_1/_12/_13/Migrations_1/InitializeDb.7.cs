@@ -17,7 +17,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
                         UserId = c.Guid(nullable: false),
                         AccessTokenValue = c.Guid(),
                         IssuedDate = c.DateTime(),
-                        ExpireDate = c.Binary(maxLength: 128, fixedLength: true),
+                        ExpireDate = c.DateTime(),
                         ClientId = c.Guid(),
                         Used = c.Boolean(),
                     })
