@@ -49,23 +49,23 @@ namespace Galvinia.Common.EFDataAccess.Model
         public double PanelLoadSlope { get; set; }
 
         /// <summary>
-        /// The byte arrays are mapped to text columns capped at 8000. Writing more than that fails
+        /// The byte arrays are mapped to varbinary columns capped at 8000. Writing more than that fails
         /// validation.
         /// </summary>
         [MaxLength(8000)]
-        [Column(TypeName = "text")]
+        [Column(TypeName = "varbinary")]
         public byte[] SingleCircuitHeatLossData { get; set; }
 
         [MaxLength(8000)]
-        [Column(TypeName = "text")]
+        [Column(TypeName = "varbinary")]
         public byte[] MultiCircuitHeatLossData { get; set; }
 
         [MaxLength(8000)]
-        [Column(TypeName = "text")]
+        [Column(TypeName = "varbinary")]
         public byte[] PowerOutputData { get; set; }
 
         [MaxLength(8000)]
-        [Column(TypeName = "text")]
+        [Column(TypeName = "varbinary")]
         public byte[] PanelLoadData { get; set; }
 
         public DateTime LastModified { get; set; }
