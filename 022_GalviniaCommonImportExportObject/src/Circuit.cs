@@ -378,10 +378,12 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             GenericSerializer.Serialize(Connections, writer);
 
-            // Written unconditionally, while ReadXml reads it only from version 4. A circuit
-            // imported from an older file re-exports with the old version number plus this extra
-            // element.
-            writer.WritePropertyMember(PropertyMembers.IsTemplate, IsTemplate);
+            // Written only from version 4, matching the gate in ReadXml. A circuit imported from
+            // an older file re-exports with the old version number and without this element.
+            if (m_nObjectVersion >= 4)
+            {
+                writer.WritePropertyMember(PropertyMembers.IsTemplate, IsTemplate);
+            }
 
             writer.WriteEndElement();
         }
