@@ -152,15 +152,15 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
 
         /// <summary>
-        /// Version written into the header; ReadXml overwrites it with the file's version, so an
-        /// object read from an older file is written back with that older number but the newest
-        /// layout.
+        /// Version of the layout being read; ReadXml overwrites it with the file's version. The
+        /// header always carries the newest version, matching the layout WriteXml writes.
         /// </summary>
-        private int m_nObjectVersion = 5;
+        private const int mc_nCurrentObjectVersion = 5;
+        private int m_nObjectVersion = mc_nCurrentObjectVersion;
         public override void WriteXml(System.Xml.XmlWriter writer)
         {
             string sObjectID = Convert.ToString(ConnectionID, System.Globalization.CultureInfo.InvariantCulture);
-            BaseXmlSerializable.WriteXml(writer, sObjectID, m_nObjectVersion);
+            BaseXmlSerializable.WriteXml(writer, sObjectID, mc_nCurrentObjectVersion);
             writer.WriteStartElement(mc_Connection);
             writer.WriteElementString("CircuitID", CircuitID.ToString());
             writer.WritePropertyMember(PropertyMembers.ConnectionName, this.ConnectionName);
