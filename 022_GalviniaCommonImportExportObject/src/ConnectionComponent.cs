@@ -16,7 +16,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
     public class ConnectionComponent : CtXmlBase
     {
         /// <summary>
-        /// Version written on export and replaced by the version read on import; version 2 adds
+        /// Version written on export; import raises it to the version read if that is higher; version 2 adds
         /// UseCustomProvidedComponents and ComponentControlTypeSelection.
         /// </summary>
         private int m_nObjectVersion = 2;
@@ -130,7 +130,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             var inputId = string.Empty;
             var inputVersion = 0;
             BaseXmlSerializable.ReadXml(reader, out inputId, out inputVersion);
-            m_nObjectVersion = inputVersion;
+            m_nObjectVersion = Math.Max(inputVersion, m_nObjectVersion);
 
             // The component's identifier in the stream is its ConnectionID, so it reads back as
             // both ConnectionID and the base id; a value that is not a Guid throws here.
