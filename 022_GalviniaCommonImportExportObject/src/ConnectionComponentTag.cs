@@ -69,6 +69,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             ComponentTypeID = GenericSerializer.FromStringToNullableInt(reader.ReadElementString("ComponentTypeID"));
 
             reader.ReadEndElement();
+            reader.ReadEndElement();
         }
 
         public override void WriteXml(XmlWriter writer)
