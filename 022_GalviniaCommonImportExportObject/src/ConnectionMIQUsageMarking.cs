@@ -70,6 +70,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             ConnectionID = new Guid(reader.ReadElementString("ConnectionID"));
 
             reader.ReadEndElement();
+            reader.ReadEndElement();
         }
 
         public override void WriteXml(XmlWriter writer)
