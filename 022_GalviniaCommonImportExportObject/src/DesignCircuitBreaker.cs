@@ -77,17 +77,16 @@ namespace Galvinia.Common.ImportExportObjects.Models
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.ReadXml(reader, out sPrimaryKey, out nObjectVersion);
             m_nObjectVersion = nObjectVersion;
             
-            // The header key goes into BreakerID first, but the BreakerID element a few lines down
-            // overwrites it.
-            BreakerID = new Guid(sPrimaryKey);
+            // The header key holds the link's own ID, so it goes into DesignCircuitBreakerID.
+            DesignCircuitBreakerID = new Guid(sPrimaryKey);
 
             SetBaseFields(sPrimaryKey, nObjectVersion);
 
             reader.ReadStartElement(c_Breaker);
             DesignCircuitID = new Guid(reader.ReadElementString("DesignCircuitID"));
             BreakerID = new Guid(reader.ReadElementString("BreakerID"));
-            // Version 1 files have no DesignCircuitBreakerID element, so the ID stays all-zero for
-            // them.
+            // Version 1 files have no DesignCircuitBreakerID element, so the ID comes from the header
+            // key for them.
             if (m_nObjectVersion >= 2)
             {
                 DesignCircuitBreakerID = new Guid(reader.ReadElementString("DesignCircuitBreakerID"));
@@ -101,7 +100,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
         /// <param name="writer"/>
         public override void WriteXml(XmlWriter writer)
         { 
-            // Unlike ReadXml, the header key written here is DesignCircuitBreakerID, not
+            // As in ReadXml, the header key written here is DesignCircuitBreakerID, not
             // BreakerID.
             string sPrimaryKey = Convert.ToString(this.DesignCircuitBreakerID, System.Globalization.CultureInfo.InvariantCulture);
 
