@@ -74,16 +74,15 @@ namespace Galvinia.Common.ImportExportObjects.Models
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.ReadXml(reader, out sPrimaryKey, out nObjectVersion);
             m_nObjectVersion = nObjectVersion;
             
-            // The header key goes into BreakerID first, but the BreakerID element read below
-            // overwrites it.
-            BreakerID = new Guid(sPrimaryKey);
+            // The header key is this link's own ID; version 2 files also carry it in the body.
+            DesignHeaterSetBreakerID = new Guid(sPrimaryKey);
 
             SetBaseFields(sPrimaryKey, nObjectVersion);
             
             reader.ReadStartElement(c_Breaker);
             DesignHeaterSetID = new Guid(reader.ReadElementString("DesignHeaterSetID"));
             BreakerID = new Guid(reader.ReadElementString("BreakerID"));
-            // Version 1 files lack this element, so the ID stays all-zero for them.
+            // Version 1 files lack this element, so the ID comes from the header key for them.
             if (m_nObjectVersion >= 2)
             {
                 DesignHeaterSetBreakerID = new Guid(reader.ReadElementString("DesignHeaterSetBreakerID"));
@@ -97,8 +96,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
         /// <param name="writer"/>
         public override void WriteXml(XmlWriter writer)
         {
-            // The header key written is DesignHeaterSetBreakerID, not the BreakerID the reader
-            // assigns it to.
+            // The header key written is DesignHeaterSetBreakerID, which the reader restores it to.
             string sPrimaryKey = Convert.ToString(DesignHeaterSetBreakerID, System.Globalization.CultureInfo.InvariantCulture);
 
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml(writer, sPrimaryKey, m_nObjectVersion);
