@@ -115,8 +115,11 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // another machine.
             writer.WritePropertyMember(PropertyMembers.Length, Length.ToString(System.Globalization.CultureInfo.InvariantCulture));
             writer.WritePropertyMember(PropertyMembers.TagNumber, TagNumber);
-            // HeaterOrder is always written, regardless of the version in the header.
-            writer.WritePropertyMember(PropertyMembers.HeaterOrder, HeaterOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            // HeaterOrder is written only when the version in the header includes it.
+            if (m_nObjectVersion >= 2)
+            {
+                writer.WritePropertyMember(PropertyMembers.HeaterOrder, HeaterOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            }
             writer.WriteEndElement();
         }
 
