@@ -249,9 +249,10 @@ namespace Galvinia.Common.ImportExportObjects.Models
             writer.WritePropertyMember<double>(PropertyMembers.PumpAllowance, PumpAllowance);
             writer.WritePropertyMember<double>(PropertyMembers.MiscellaneousAllowance, MiscellaneousAllowance);
             writer.WritePropertyMember<double>(PropertyMembers.TerminationAllowance, TerminationAllowance);
-            // Written for every version, so an export stamped version 1 still contains this
-            // element, which a version 1 read would not expect.
-            writer.WritePropertyMember<double>(PropertyMembers.ConstructionAllowance, ConstructionAllowance);
+            // Written only for version 2 and later, matching what ReadXml expects for the
+            // stamped version.
+            if (m_nObjectVersion >= 2)
+                writer.WritePropertyMember<double>(PropertyMembers.ConstructionAllowance, ConstructionAllowance);
             writer.WritePropertyMember<double>(PropertyMembers.AdditionalPowerAllowance, AdditionalPowerAllowance);
             // A null id is written as an empty element.
             writer.WriteElementString("SelectedCableID", SelectedCableID.ToString());
