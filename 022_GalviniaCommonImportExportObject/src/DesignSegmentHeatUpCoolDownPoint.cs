@@ -152,10 +152,9 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // Invariant culture keeps the id text identical whatever the machine's locale.
             string endID = System.Convert.ToString(DesignSegmentHeatUpCoolDownPointID, System.Globalization.CultureInfo.InvariantCulture);
 
-            // Writes whatever version was last read (default 2), so a point loaded from version 0
-            // or 1 data is written back with that lower version, while its body always uses the
-            // version 2 layout.
-            BaseXmlSerializable.WriteXml(writer, endID, m_nObjectVersion);
+            // Writes whatever version was last read (default 2), but never below 2, since the
+            // body always uses the version 2 layout.
+            BaseXmlSerializable.WriteXml(writer, endID, Math.Max(m_nObjectVersion, 2));
             writer.WriteStartElement(mc_HUCDPoint);
             writer.WritePropertyMember<Guid>(PropertyMembers.DesignSegmentHeatUpCoolDownPointID, DesignSegmentHeatUpCoolDownPointID);
             writer.WriteElementString("DesignSegmentID", DesignSegmentID.ToString());
