@@ -262,7 +262,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 				// make sure EntitySets are initialized
 				c.CircuitReferenceDrawings = c.CircuitReferenceDrawings ?? new System.Data.Linq.EntitySet<CircuitReferenceDrawing>();
 				c.CircuitEquipmentCoordinates = c.CircuitEquipmentCoordinates ?? new System.Data.Linq.EntitySet<CircuitEquipmentCoordinate>();
-				c.Connections.SelectMany(cn => cn.Segments).ToList().ForEach(s =>
+				c.Connections?.SelectMany(cn => cn.Segments).ToList().ForEach(s =>
 				{
 					s.SegmentHeatSinks = s.SegmentHeatSinks ?? new System.Data.Linq.EntitySet<SegmentHeatSink>();
 					s.BillOfMaterialsEntries = s.BillOfMaterialsEntries ??
@@ -274,10 +274,13 @@ namespace Galvinia.Common.ImportExportObjects.Models
 				// The first connection gets a component, a tag set and a default component. The
 				// processor can then read them without null checks.
 				c.Connections = c.Connections ?? new System.Data.Linq.EntitySet<Connection>();
-				c.Connections.FirstOrDefault().ConnectionComponent = c.Connections.FirstOrDefault().ConnectionComponent ?? new ConnectionComponent();
-				var ccTags = c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID ?? new System.Data.Linq.EntitySet<ConnectionComponentTag>();
-				c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID = ccTags;
-				c.Connections.FirstOrDefault().ConnectionDefaultComponent = c.Connections.FirstOrDefault().ConnectionDefaultComponent ?? new DefaultComponent();
+				if (c.Connections.Any())
+				{
+					c.Connections.FirstOrDefault().ConnectionComponent = c.Connections.FirstOrDefault().ConnectionComponent ?? new ConnectionComponent();
+					var ccTags = c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID ?? new System.Data.Linq.EntitySet<ConnectionComponentTag>();
+					c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID = ccTags;
+					c.Connections.FirstOrDefault().ConnectionDefaultComponent = c.Connections.FirstOrDefault().ConnectionDefaultComponent ?? new DefaultComponent();
+				}
 			});
 
 			DesignConnections?.ForEach(dc =>
@@ -345,7 +348,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 				// make sure EntitySets are initialized
 				c.CircuitReferenceDrawings = c.CircuitReferenceDrawings ?? new System.Data.Linq.EntitySet<CircuitReferenceDrawing>();
 				c.CircuitEquipmentCoordinates = c.CircuitEquipmentCoordinates ?? new System.Data.Linq.EntitySet<CircuitEquipmentCoordinate>();
-				c.Connections.SelectMany(cn => cn.Segments).ToList().ForEach(s =>
+				c.Connections?.SelectMany(cn => cn.Segments).ToList().ForEach(s =>
 				{
 					s.SegmentHeatSinks = s.SegmentHeatSinks ?? new System.Data.Linq.EntitySet<SegmentHeatSink>();
 					s.BillOfMaterialsEntries = s.BillOfMaterialsEntries ??
@@ -355,10 +358,13 @@ namespace Galvinia.Common.ImportExportObjects.Models
 				});
 
 				c.Connections = c.Connections ?? new System.Data.Linq.EntitySet<Connection>();
-				c.Connections.FirstOrDefault().ConnectionComponent = c.Connections.FirstOrDefault().ConnectionComponent ?? new ConnectionComponent();
-				var ccTags = c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID ?? new System.Data.Linq.EntitySet<ConnectionComponentTag>();
-				c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID = ccTags;
-                c.Connections.FirstOrDefault().ConnectionDefaultComponent = c.Connections.FirstOrDefault().ConnectionDefaultComponent ?? new DefaultComponent();
+				if (c.Connections.Any())
+				{
+					c.Connections.FirstOrDefault().ConnectionComponent = c.Connections.FirstOrDefault().ConnectionComponent ?? new ConnectionComponent();
+					var ccTags = c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID ?? new System.Data.Linq.EntitySet<ConnectionComponentTag>();
+					c.Connections.FirstOrDefault().ConnectionComponent.ConnectionComponentTags_ConnectionComponentID = ccTags;
+					c.Connections.FirstOrDefault().ConnectionDefaultComponent = c.Connections.FirstOrDefault().ConnectionDefaultComponent ?? new DefaultComponent();
+				}
             });
 
 			// Heater sets and their MIQ heaters are defaulted for every design connection,
