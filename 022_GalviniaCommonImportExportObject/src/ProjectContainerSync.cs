@@ -57,10 +57,11 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             var connections = circuit.Entity?.Connections;
 
-            // Design circuits are matched on circuit.ID, the source-side key. The lookup is lazy,
-            // so it is enumerated again when it is re-keyed and again when it is added to this
+            // Design circuits are matched on the original circuit ID, the source-side key
+            // (circuit.ID is the owner's, which a new circuit has already changed). The matches
+            // are collected into a list, so the same objects are re-keyed and added to this
             // container.
-            var drs = source.Container?.DesignCircuits.Where(c => c.CircuitID == circuit.ID);
+            var drs = source.Container?.DesignCircuits.Where(c => c.CircuitID == originalCircuitID).ToList();
 
             var segments = circuit.Entity?.Connections?.SelectMany(c => c.Segments);
 
@@ -99,7 +100,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // must be kept.
             foreach (var connection in connections)
             {
-                var dcxn = source.Container?.DesignConnections.Where(dc => dc.ConnectionID == connection.ConnectionID);
+                var dcxn = source.Container?.DesignConnections.Where(dc => dc.ConnectionID == connection.ConnectionID).ToList();
 
                 if (dcxn != null)
                 {
@@ -108,8 +109,8 @@ namespace Galvinia.Common.ImportExportObjects.Models
                         dcxn.ToList().ForEach(dcxn =>
                         {
                             // Re-keying happens on the source's own design connection objects. The
-                            // lazy query is then enumerated again by AddRange, so it re-filters on
-                            // the original ID.
+                            // matches were collected into a list first, so AddRange adds these same
+                            // objects.
                             dcxn.ConnectionID = newConnectionIDs[dcxn.ConnectionID];
                         });
                     }
@@ -122,10 +123,10 @@ namespace Galvinia.Common.ImportExportObjects.Models
             {
                 {
                     //Design Segment
-                    var ds = source.Container?.DesignSegments?.Where(ds => ds.SegmentID == segment.SegmentID);
+                    var ds = source.Container?.DesignSegments?.Where(ds => ds.SegmentID == segment.SegmentID).ToList();
 
                     // Design Segment Heat Up/Cool Down Points
-                    var dshus = source.Container?.DesignSegmentHeatUpCoolDownPoints.Where(dshu => dshu.DesignSegmentID == segment.SegmentID);
+                    var dshus = source.Container?.DesignSegmentHeatUpCoolDownPoints.Where(dshu => dshu.DesignSegmentID == segment.SegmentID).ToList();
 
                     //Design Segment Heat Sink
                     var segmentHeatSinkIDs = segment.SegmentHeatSinks.Select(shs => shs.SegmentHeatSinkID);
@@ -134,7 +135,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
                     // not new. It is only used when isNew is true.
                     var newSHSIDs = segmentHeatSinkIDs.ToDictionary(shs => shs, shs => Guid.NewGuid());
 
-                    var dshes = source.Container?.DesignSegmentHeatSinks.Where(dshu => segmentHeatSinkIDs.Contains(dshu.SegmentHeatSinkID));
+                    var dshes = source.Container?.DesignSegmentHeatSinks.Where(dshu => segmentHeatSinkIDs.Contains(dshu.SegmentHeatSinkID)).ToList();
 
                     //Need to pick up the Nodes
                     var nodeStart = source.Container?.Nodes?.FirstOrDefault(n => n.NodeID == segment.NodeStartID);
