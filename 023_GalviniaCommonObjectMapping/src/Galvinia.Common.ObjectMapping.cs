@@ -720,7 +720,7 @@ namespace Galvinia.Common.ObjectMapping
         /// <summary>
         /// Adds item to the first generic property of the parent whose single type argument has
         /// item's type name. Otherwise it sets a single property named after that type. If neither
-        /// exists, childPropInfo is null and the else branch throws.
+        /// exists, nothing is added.
         /// </summary>
         protected void AddParentChildProperty<TTarget>(TTarget item)
         {
@@ -739,7 +739,7 @@ namespace Galvinia.Common.ObjectMapping
             }
             else
             {
-                if (childPropInfo.GetValue(OriginalParentEntity) is IList childPropInfoValue)
+                if (childPropInfo?.GetValue(OriginalParentEntity) is IList childPropInfoValue)
                 {
                     childPropInfoValue.Add(item);
                 }
@@ -1146,7 +1146,7 @@ namespace Galvinia.Common.ObjectMapping
                         // The placeholder entry is added before mapping, so recursion finds it.
                         // When the constructor fallback runs, the entry still holds the
                         // parameterless instance, not the constructed one.
-                        objectRepo.Add(ID, target);
+                        objectRepo[ID] = target;
                     string methName         = GetOperationName(source, tTargetType);
                     MethodInfo methodInfo   = tTargetType.GetMethod(methName, new Type[] { tSourceType });
                     if(methodInfo != null)
@@ -1974,14 +1974,18 @@ namespace Galvinia.Common.ObjectMapping
         /// <summary>
         /// Rewrites every Guid member holding an original key to its copy key, then recurses into
         /// generic list properties whose element type has ToCopy. A Guid? property holding null
-        /// makes the unboxing cast throw.
+        /// is skipped.
         /// </summary>
         public virtual void ToCopy(Dictionary<Guid, Guid> copyIds)
         {
             IEnumerable<PropertyInfo> idProps = this.GetType().GetProperties().Where(p => p.PropertyType == typeof(Guid) || p.PropertyType == typeof(Guid?) );
             foreach (PropertyInfo idProp in idProps)
             {
-                Guid propID     = (Guid)idProp.GetValue(this);
+                object propValue = idProp.GetValue(this);
+                if (propValue == null) {
+                    continue;
+                }
+                Guid propID     = (Guid)propValue;
                 Guid lookUpID   = propID;
                 if (copyIds.TryGetValue(lookUpID, out Guid newIDvalue))
                 {
