@@ -157,9 +157,45 @@ namespace Galvinia.CompuTrace.API.DTO
         {
 
 
-            // Only the validation result and the certification compatibilities are set on the
-            // target below. The scalar fields keep the domain type's defaults.
-            Galvinia.Common.DomainObjects.DataObjects.CableFamily target = new Galvinia.Common.DomainObjects.DataObjects.CableFamily();
+            // The scalar fields go through the domain type's model constructor (the family flags
+            // and limits derived from them follow); the validation result and the certification
+            // compatibilities are set on the target below.
+            Galvinia.Common.DomainObjects.DataObjects.CableFamily target = new Galvinia.Common.DomainObjects.DataObjects.CableFamily(new Galvinia.Common.DomainObjects.DataModels.Reference.CableFamilyModel
+            {
+                CableFamilyID = CableFamilyID,
+                CableFamilyName = CableFamilyName,
+                Description = Description,
+                IsParallel = IsParallel,
+                NumberOfConductors = NumberOfConductors,
+                Zoned = Zoned,
+                MaxMaintainTempF = MaxMaintainTempF,
+                MaxMaintainTempC = MaxMaintainTempC,
+                MaxExposureTempF = MaxExposureTempF,
+                MaxExposureTempC = MaxExposureTempC,
+                MaxIntermittentOffTempF = MaxIntermittentOffTempF,
+                MaxIntermittentOffTempC = MaxIntermittentOffTempC,
+                MaxIntermittentOnTempF = MaxIntermittentOnTempF,
+                MaxIntermittentOnTempC = MaxIntermittentOnTempC,
+                MaxWattDensityPerFoot = MaxWattDensityPerFoot,
+                ConductorCoefficient1 = ConductorCoefficient1,
+                ConductorCoefficient2 = ConductorCoefficient2,
+                ConductorCoefficient3 = ConductorCoefficient3,
+                BusWireOhmsPerFootAt68F = BusWireOhmsPerFootAt68F,
+                BusWireAlphaCoefficient = BusWireAlphaCoefficient,
+                StandardChannelHeight = StandardChannelHeight,
+                SpiralChannelHeight = SpiralChannelHeight,
+                IsUSPartNumber = IsUSPartNumber,
+                CatalogFormatArg0 = CatalogFormatArg0,
+                HasOptionFOJ = HasOptionFOJ,
+                SupportsOrganicsExposure = SupportsOrganicsExposure,
+                MetallicPipeChannelDeratingFactor = MetallicPipeChannelDeratingFactor,
+                NonMetallicPipeChannelDeratingFactor = NonMetallicPipeChannelDeratingFactor,
+                IsValidForNonMetallicPipe = IsValidForNonMetallicPipe,
+                DescriptionShort = DescriptionShort,
+                MetallicPipeChannelDeratingFactorTop = MetallicPipeChannelDeratingFactorTop,
+                Deprecated = Deprecated,
+                NextOrdinalID = NextOrdinalID
+            });
 
             // The target is registered before its children are added, so the repository already
             // holds it while the list is built.
