@@ -23,8 +23,10 @@ namespace Galvinia.CompuTrace.API.DTO
 
             CopyTypeIDValue(source);
             InstanceID = source.InstanceID;
-            // The source is already known to be non-null here. The target list is not created in
-            // this method, so it must exist before Copy is called if the items are to land in it.
+            // The source is already known to be non-null here. The target list is created in
+            // this method when it does not exist yet, so the items always land in it.
+            if (CableFamilyCertificationCompatibilities == null)
+                CableFamilyCertificationCompatibilities = new List<CableFamilyCertificationCompatibility>();
             AddToList<Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertificationCompatibility, CableFamilyCertificationCompatibility>(source?.CableFamilyCertificationCompatibilities, CableFamilyCertificationCompatibilities);
             CableFamilyCertificationID = source.CableFamilyCertificationID;
             CatalogNumberFormat = source.CatalogNumberFormat;
@@ -49,6 +51,8 @@ namespace Galvinia.CompuTrace.API.DTO
 
             AddTypeIDValue(source);
             InstanceID = source.InstanceID;
+            if (CableFamilyCertificationCompatibilities == null)
+                CableFamilyCertificationCompatibilities = new List<CableFamilyCertificationCompatibility>();
             AddToList<Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertificationCompatibility, CableFamilyCertificationCompatibility>(source?.CableFamilyCertificationCompatibilities, CableFamilyCertificationCompatibilities);
 
             CableFamilyCertificationID = source.CableFamilyCertificationID;
