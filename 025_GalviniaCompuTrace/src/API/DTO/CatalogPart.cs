@@ -284,6 +284,8 @@ namespace Galvinia.CompuTrace.API.DTO
             target.Description = this.Description;
             target.DescriptionShort = this.DescriptionShort;
             target.IsActive = this.IsActive;
+            target.IncludedBandSize = this.IncludedBandSize;
+            target.RequiredBandCount = this.RequiredBandCount;
             target.IsPowerOutputDependent = this.IsPowerOutputDependent;
             target.LowAmbientLimitTempC = this.LowAmbientLimitTempC;
             target.LowAmbientLimitTempF = this.LowAmbientLimitTempF;
