@@ -55,12 +55,13 @@ namespace Galvinia.CompuTrace.API.DTO
         }
 
         /// <summary>
-        /// The ConnectionID, DefaultMIQSpecificationID and InstanceID values are not assigned on
-        /// the data object built here; only the nested objects and the validation result are set.
+        /// The ConnectionID and DefaultMIQSpecificationID values (through the data object's model
+        /// constructor), the nested objects and the validation result are assigned on the data
+        /// object built here; its InstanceID is its own.
         /// </summary>
         public Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification Map()
         {
-            var target = new Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification();
+            var target = new Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification(new Galvinia.Common.DomainObjects.DataModels.Project.ConnectionDefaultMIQSpecificationModel { ConnectionID = this.ConnectionID, DefaultMIQSpecificationID = this.DefaultMIQSpecificationID });
             // The data object is registered before its children are mapped, so that mapping the
             // child Connection can find this target again.
             AddTargetToInstanceRepository<ConnectionDefaultMIQSpecification, Galvinia.Common.DomainObjects.DataObjects.ConnectionDefaultMIQSpecification>(target);
