@@ -109,13 +109,19 @@ namespace Galvinia.CompuTrace.API.DTO
     #region Mapping API.DTO -> DomainObject
 
     /// <summary>
-    /// Builds a new domain object. Only CircuitOperatingLoad, LastDesigned and TraceOutput are set
-    /// among the scalars; the currents, heater length, safety factor, error fields, IDs and
-    /// CircuitBreaker are not assigned here.
+    /// Builds a new domain object. Only CircuitOperatingLoad, LastDesigned, TraceOutput and the key
+    /// IDs (through the domain object's model constructor) are set among the scalars; the
+    /// currents, heater length, safety factor, error fields and CircuitBreaker are not assigned here.
     /// </summary>
     public Galvinia.Common.DomainObjects.DataObjects.DesignCircuit Map()
     {
-      Galvinia.Common.DomainObjects.DataObjects.DesignCircuit domainObject = new Galvinia.Common.DomainObjects.DataObjects.DesignCircuit();
+      Galvinia.Common.DomainObjects.DataObjects.DesignCircuit domainObject = new Galvinia.Common.DomainObjects.DataObjects.DesignCircuit(new Galvinia.Common.DomainObjects.DataModels.Project.DesignCircuitModel
+      {
+        CircuitID = this.CircuitID,
+        DesignErrorID = this.DesignErrorID,
+        DesignExceptionLogEntryID = this.DesignExceptionLogEntryID,
+        DesignStatusID = this.DesignStatusID
+      });
 
 
       #region Primitive data types
