@@ -15,7 +15,7 @@ namespace Galvinia.CompuTrace.API.DTO
     public class DesignHeaterSet : DomainKeyEntity, IDesignHeaterSet
     {
         /// <summary>
-        /// A null source gives null. The two heater lists are replaced with new empty lists before
+        /// A null source gives null. The three child lists are replaced with new empty lists before
         /// filling, so calling Copy again does not add duplicate entries.
         /// </summary>
         public DesignHeaterSet Copy(Galvinia.Common.DomainObjects.DataObjects.DesignHeaterSet source)
@@ -26,6 +26,7 @@ namespace Galvinia.CompuTrace.API.DTO
             CopyTypeIDValue(source);
             DesignMIQHeaters = new List<DesignMIQHeater>();
             DesignSegmentHeaterSets = new List<DesignSegmentHeaterSet>();
+            DesignSegments = new List<DesignSegment>();
             DesignConnectionID = source.DesignConnectionID;
             DesignHeaterSetID = source.DesignHeaterSetID;
             HeaterSetName = source.HeaterSetName;
@@ -45,8 +46,7 @@ namespace Galvinia.CompuTrace.API.DTO
             DesignConnection = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.DesignConnection, DesignConnection>(source.DesignConnection);
             CircuitStatus = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
             // The null-conditional operator here is redundant, since source was checked above.
-            // DesignSegments is not reset to a new list like the other two, so whatever list it
-            // already holds is passed to AddToList unchanged.
+            // DesignSegments is reset to a new list like the other two before it is filled.
             AddToList(source?.DesignMIQHeaters, DesignMIQHeaters );
             AddToList(source?.DesignSegmentHeaterSets, DesignSegmentHeaterSets );
             AddToList(source?.DesignSegments, DesignSegments );
@@ -68,6 +68,7 @@ namespace Galvinia.CompuTrace.API.DTO
             AddTypeIDValue(source);
             DesignMIQHeaters = new List<DesignMIQHeater>();
             DesignSegmentHeaterSets = new List<DesignSegmentHeaterSet>();
+            DesignSegments = new List<DesignSegment>();
             DesignConnectionID = source.DesignConnectionID;
             DesignHeaterSetID = source.DesignHeaterSetID;
             HeaterSetName = source.HeaterSetName;
