@@ -28,9 +28,10 @@ namespace Galvinia.CompuTrace.API.DTO
             CopyTypeIDValue(source);
 
             // The segment-heater list is replaced on every call, so entries from an earlier fill
-            // are dropped before the source's entries are added. DesignSegments is not reset here,
-            // so it keeps whatever it held before this call.
+            // are dropped before the source's entries are added. DesignSegments is replaced the
+            // same way.
             DesignSegmentMIQHeaters = new List<DesignSegmentMIQHeater>();
+            DesignSegments = new List<DesignSegment>();
 
             CableID = source.CableID;
             DesignHeaterSetID = source.DesignHeaterSetID;
@@ -91,6 +92,7 @@ namespace Galvinia.CompuTrace.API.DTO
             AddTypeIDValue(source);
 
             DesignSegmentMIQHeaters = new List<DesignSegmentMIQHeater>();
+            DesignSegments = new List<DesignSegment>();
 
             CableID = source.CableID;
             DesignHeaterSetID = source.DesignHeaterSetID;
