@@ -54,12 +54,12 @@ namespace Galvinia.CompuTrace.API.DTO
         }
 
         /// <summary>
-        /// SegmentHeatSinkID is not written to the domain item here; the nested SegmentHeatSink is
-        /// mapped instead.
+        /// SegmentHeatSinkID is written to the domain item here (through its model constructor), and
+        /// the nested SegmentHeatSink is mapped when present.
         /// </summary>
         public Galvinia.Common.DomainObjects.DataObjects.DesignSegmentHeatSink Map()
         {
-            var item = new Galvinia.Common.DomainObjects.DataObjects.DesignSegmentHeatSink();
+            var item = new Galvinia.Common.DomainObjects.DataObjects.DesignSegmentHeatSink(new Galvinia.Common.DomainObjects.DataModels.Project.DesignSegmentHeatSinkModel { SegmentHeatSinkID = SegmentHeatSinkID });
             item.AllocationPerHeatSink = AllocationPerHeatSink;
             item.HeatLossPerHeatSink = HeatLossPerHeatSink;
             // Registered before the nested CircuitStatus and SegmentHeatSink are mapped, so those
