@@ -186,8 +186,9 @@ namespace Galvinia.CompuTrace.API.DTO
 
             AddToList(source?.BillOfMaterialsExternalLoadEntries, BillOfMaterialsExternalLoadEntries);
             AddToList(source?.OwnedBoMs, OwnedBoMs);
-            // ValidOwners is not reset before this call, so the entries go into whatever list the
-            // property already holds.
+            // ValidOwners is replaced before this call, so entries from an earlier call never mix
+            // with the new ones.
+            ValidOwners = new List<IBoMOwner>();
             AddToList(source?.ValidOwners, ValidOwners);
 
             return this;
@@ -206,6 +207,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.AutoignitionTemp = AutoignitionTemp;
             target.CircuitBreakerSize = CircuitBreakerSize;
             target.CustomerReferenceDrawing = CustomerReferenceDrawing;
+            target.DesignExposureTemp = DesignExposureTemp;
             target.DrawingNumber = DrawingNumber;
             target.DrawingRevision = DrawingRevision;
             target.DrawingSheet = DrawingSheet;
