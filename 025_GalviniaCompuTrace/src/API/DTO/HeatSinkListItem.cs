@@ -107,9 +107,9 @@ namespace Galvinia.CompuTrace.API.DTO
             AddTargetToInstanceRepository<HeatSinkListItem, Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.HeatSinkListItem>(retObj);
 
 			retObj.Owner = Owner;
-			// The project is looked up in the instance repository by this item's own ID, not taken
-			// from the DTO Project, so the mapped Project is whatever is registered under that ID.
-			retObj.Project = GetInstanceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem>(ID, false);
+			// The project is looked up in the instance repository by the DTO Project's ID; a null
+			// DTO Project leaves the mapped Project null.
+			retObj.Project = Project == null ? null : GetInstanceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem>(Project.ProjectID, false);
 
             return retObj;
         }
