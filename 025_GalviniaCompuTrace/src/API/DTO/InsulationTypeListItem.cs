@@ -59,7 +59,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
         /// <summary>
         /// Builds a domain list item; Owner passes through by reference while Project is resolved
-        /// from the instance repository instead of being mapped from this DTO's Project.
+        /// from the instance repository using the ID of this DTO's Project.
         /// </summary>
         public Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.InsulationTypeListItem Map()
         {
@@ -76,9 +76,9 @@ namespace Galvinia.CompuTrace.API.DTO
             target.ReferenceName = this.ReferenceName;
             AddTargetToInstanceRepository<InsulationTypeListItem, Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.InsulationTypeListItem>(target);
             target.Owner = this.Owner;
-            // The lookup key is this item's ID, not a project ID; the DTO's own Project property
-            // is ignored, and the false argument is passed to the repository lookup as given.
-            target.Project = GetInstanceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem>(ID, false);
+            // The lookup key is the ID of the DTO's own Project; a missing Project stays null,
+            // and the false argument is passed to the repository lookup as given.
+            target.Project = this.Project == null ? null : GetInstanceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem>(this.Project.ProjectID, false);
             return target;
         }
 
