@@ -71,8 +71,9 @@ namespace Galvinia.CompuTrace.API.DTO {
             this.Cable = this.CreateIfNotNull<Common.DomainObjects.DataObjects.Cable, Cable>(source.Cable);
             this.Connection = this.CreateIfNotNull<Common.DomainObjects.DataObjects.Connection, Connection>(source.Connection);
             // The source was already checked for null, so the null-conditional only guards the
-            // DesignSegments list itself; the target list DesignSegments is never created here, so
-            // it must already exist before this call.
+            // DesignSegments list itself; the target list DesignSegments is created here if it does
+            // not exist yet.
+            this.DesignSegments = this.DesignSegments ?? new List<DesignSegment>();
             this.AddToList<Common.DomainObjects.DataObjects.DesignSegment, DesignSegment>(source?.DesignSegments, DesignSegments);
             // return
             return this;
@@ -133,6 +134,7 @@ namespace Galvinia.CompuTrace.API.DTO {
             this.Connection = this.CreateIfNotNull<Common.DomainObjects.DataObjects.Connection, Connection>(source.Connection);
             // Segments are appended to the existing DesignSegments list, so mapping twice into one
             // instance adds them twice.
+            this.DesignSegments = this.DesignSegments ?? new List<DesignSegment>();
             this.AddToList<Common.DomainObjects.DataObjects.DesignSegment, DesignSegment>(source?.DesignSegments, DesignSegments);
             // return
             return this;
@@ -240,8 +242,8 @@ namespace Galvinia.CompuTrace.API.DTO {
         public e_MIQColdLeadStyle? ColdLeadStyle { get; set; }
         public Connection Connection { get; set; }
         /// <summary>
-        /// May be null if no source was ever mapped into this instance, because no mapping path
-        /// creates the list.
+        /// May be null if no source was ever mapped into this instance, because only Copy and
+        /// Map(source) create the list.
         /// </summary>
         public List<DesignSegment> DesignSegments { get; set; }
         public MIQColdLeadLength MIQColdLeadLength { get; set; }
