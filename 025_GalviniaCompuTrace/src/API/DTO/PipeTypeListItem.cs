@@ -85,9 +85,8 @@ namespace Galvinia.CompuTrace.API.DTO
 			// set, so they are assigned only after registration.
 			base.AddTargetToInstanceRepository<Galvinia.CompuTrace.API.DTO.PipeTypeListItem, Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.PipeTypeListItem>(result);
 				result.Owner    = this.Owner;
-                // Project is looked up in the repository by this entry's own ID rather than mapped
-                // from the Project DTO, so a project sent by the client is not used here.
-                result.Project = base.GetInstanceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem>(this.ID, false);
+                // Project is mapped from the Project DTO, or left null when none is set.
+                result.Project = this.Project == null ? null : this.Project.Map();
 			return result;
 		}
 
