@@ -62,13 +62,12 @@ namespace Galvinia.CompuTrace.API.DTO
         }
 
         /// <summary>
-        /// Reverse mapping; only the revision and hash fields are copied before the result is
-        /// registered, and PipeTypeID, UserID, ID, InstanceID and OwnedEntity are not set on the
-        /// result.
+        /// Reverse mapping; the PipeTypeID and UserID links, revision and hash fields are copied before
+        /// the result is registered. ID follows the PipeType, and InstanceID and OwnedEntity are not set.
         /// </summary>
         public Galvinia.Common.DomainObjects.DataObjects.PipeTypeOwner      Map()        
 		{
-			var result = new Galvinia.Common.DomainObjects.DataObjects.PipeTypeOwner();
+			var result = new Galvinia.Common.DomainObjects.DataObjects.PipeTypeOwner(new Galvinia.Common.DomainObjects.DataModels.Reference.PipeTypeOwnerModel { PipeTypeID = this.PipeTypeID, UserID = this.UserID });
 				result.ClientRevision    = this.ClientRevision;
 				result.HashValue    = this.HashValue;
 				result.ServerRevision    = this.ServerRevision;
