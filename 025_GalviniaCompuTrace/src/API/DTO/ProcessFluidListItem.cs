@@ -80,9 +80,8 @@ namespace Galvinia.CompuTrace.API.DTO
 			// The result is registered before Owner and Project are assigned.
 			base.AddTargetToInstanceRepository<Galvinia.CompuTrace.API.DTO.ProcessFluidListItem, Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProcessFluidListItem>(result);
 				result.Owner    = this.Owner;
-                // Project comes from the repository keyed by this entry's ID, not from the Project
-                // DTO.
-                result.Project = base.GetInstanceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem>(this.ID, false);
+                // Project is mapped back from the Project DTO, or null when there is none.
+                result.Project = this.Project == null ? null : this.Project.Map();
 			return result;
 		}
 
