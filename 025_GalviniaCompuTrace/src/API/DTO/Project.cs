@@ -349,6 +349,7 @@ namespace Galvinia.CompuTrace.API.DTO
             project.DateEntered = DateEntered;
             project.DefaultConstructionAllowance = DefaultConstructionAllowance;
             project.DefaultTerminationAllowance = DefaultTerminationAllowance;
+            project.Designer = Designer;
             project.ForCustomer = ForCustomer;
             project.ForLocation = ForLocation;
             project.HeatSinkAllocationPerPass = HeatSinkAllocationPerPass;
