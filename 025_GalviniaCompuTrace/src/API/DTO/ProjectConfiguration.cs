@@ -77,11 +77,12 @@ namespace Galvinia.CompuTrace.API.DTO
         }
 
         /// <summary>
-        /// ProjectID itself is not set on the result.
+        /// ProjectID is copied onto the result.
         /// </summary>
         public Common.DomainObjects.DataObjects.ProjectConfiguration Map()
         {
             var result = new Common.DomainObjects.DataObjects.ProjectConfiguration();
+            result.ProjectID = ProjectID;
             // The result is registered first so that children mapped from the lists below can look
             // it up.
             AddTargetToInstanceRepository<ProjectConfiguration, Common.DomainObjects.DataObjects.ProjectConfiguration>(result);
