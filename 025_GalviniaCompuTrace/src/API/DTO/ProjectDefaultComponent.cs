@@ -44,9 +44,9 @@ namespace Galvinia.CompuTrace.API.DTO
 
         public Dom.ProjectDefaultComponent Map()
         {
-            var result = new Dom.ProjectDefaultComponent();
+            var result = new Dom.ProjectDefaultComponent(new Galvinia.Common.DomainObjects.DataModels.Project.ProjectDefaultComponentModel { ProjectID = this.ProjectID });
             result.DefaultComponentID = this.DefaultComponentID;
-            // Register only after DefaultComponentID is set. ProjectID and InstanceID are not
+            // Register only after ProjectID and DefaultComponentID are set. InstanceID is not
             // written to the result.
             AddTargetToInstanceRepository<ProjectDefaultComponent, Dom.ProjectDefaultComponent>(result);
 
