@@ -32,9 +32,18 @@ namespace Galvinia.CompuTrace.API.DTO
             // Copy uses CopyTypeIDValue, while Map(source) uses AddTypeIDValue for the same step.
             base.CopyTypeIDValue(source);
 
-            // Only ArrayPosition and InstanceID come from the source here; the cable limits and
-            // channel heights below keep their current values.
+            // ArrayPosition, InstanceID, the cable limits and channel heights come from the source.
             ArrayPosition = source.ArrayPosition;
+            cable_num_start = source.cable_num_start;
+            cable_num_end = source.cable_num_end;
+            actual_channel_height = source.actual_channel_height;
+            spiral_channel_height = source.spiral_channel_height;
+            hazardous_temp_limit = source.hazardous_temp_limit;
+            cable_cover = source.cable_cover;
+            max_conductor_temp = source.max_conductor_temp;
+            max_sheath_temp = source.max_sheath_temp;
+            op_amps_limit = source.op_amps_limit;
+            startup_amps_limit = source.startup_amps_limit;
             InstanceID = source.InstanceID;
             return this;
         }
@@ -51,16 +60,36 @@ namespace Galvinia.CompuTrace.API.DTO
             base.AddTypeIDValue(source);
 
             ArrayPosition = source.ArrayPosition;
+            cable_num_start = source.cable_num_start;
+            cable_num_end = source.cable_num_end;
+            actual_channel_height = source.actual_channel_height;
+            spiral_channel_height = source.spiral_channel_height;
+            hazardous_temp_limit = source.hazardous_temp_limit;
+            cable_cover = source.cable_cover;
+            max_conductor_temp = source.max_conductor_temp;
+            max_sheath_temp = source.max_sheath_temp;
+            op_amps_limit = source.op_amps_limit;
+            startup_amps_limit = source.startup_amps_limit;
             InstanceID = source.InstanceID;
             return this;
         }
         public  Galvinia.Common.DomainObjects.DataObjects.STATICDATA_SeriesCableCategory_CT Map()
         {
-                // A new data object is created on every call, and only ArrayPosition is set in the
-                // initializer.
+                // A new data object is created on every call, and ArrayPosition and the cable
+                // category fields are set in the initializer.
                 Galvinia.Common.DomainObjects.DataObjects.STATICDATA_SeriesCableCategory_CT target = (new Galvinia.Common.DomainObjects.DataObjects.STATICDATA_SeriesCableCategory_CT()
                 {
                     ArrayPosition = this.ArrayPosition,
+                    cable_num_start = this.cable_num_start,
+                    cable_num_end = this.cable_num_end,
+                    actual_channel_height = this.actual_channel_height,
+                    spiral_channel_height = this.spiral_channel_height,
+                    hazardous_temp_limit = this.hazardous_temp_limit,
+                    cable_cover = this.cable_cover,
+                    max_conductor_temp = this.max_conductor_temp,
+                    max_sheath_temp = this.max_sheath_temp,
+                    op_amps_limit = this.op_amps_limit,
+                    startup_amps_limit = this.startup_amps_limit,
                 });
 
             // Registration happens before the validation result is attached to the target.
@@ -74,8 +103,7 @@ namespace Galvinia.CompuTrace.API.DTO
         public  int ArrayPosition { get; set; }
 
         /// <summary>
-        /// Neither Copy nor either Map assigns these fields, so they reach the data object only
-        /// through other code.
+        /// Copy and both Map methods assign these fields.
         /// </summary>
         public  int cable_num_start { get; set; }
         public  int cable_num_end { get; set; }
