@@ -76,13 +76,13 @@ namespace Galvinia.CompuTrace.API.DTO
 		
 
 		/// <summary>
-		/// Builds a domain UserSetting. Only Username, UserSettingsID and VisiTraceDefaultFilename
-		/// are set directly. The default IDs are not copied back, so the target gets them only
-		/// through the mapped nested objects.
+		/// Builds a domain UserSetting. Username, UserSettingsID and VisiTraceDefaultFilename
+		/// are set directly. The default IDs are passed through the model constructor; a mapped
+		/// nested object takes precedence over its ID.
 		/// </summary>
 		public Galvinia.Common.DomainObjects.DataObjects.UserSetting Map()
 		{
-			var target = new Galvinia.Common.DomainObjects.DataObjects.UserSetting();
+			var target = new Galvinia.Common.DomainObjects.DataObjects.UserSetting(new Galvinia.Common.DomainObjects.DataModels.Reference.UserSettingsModel { DefaultElectricalStandardsAgencyId = this.DefaultElectricalStandardsAgencyId, DefaultUnitID = this.DefaultUnitID, UserSettingDefaultPaperTypeID = this.UserSettingDefaultPaperTypeID });
 			target.Username = this.Username;
 			target.UserSettingsID = this.UserSettingsID;
 			target.VisiTraceDefaultFilename = this.VisiTraceDefaultFilename;
