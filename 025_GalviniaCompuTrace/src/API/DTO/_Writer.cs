@@ -67,13 +67,13 @@ namespace Galvinia.CompuTrace.API.DTO
         }
 
         /// <summary>
-        /// Builds a fresh domain record from this transfer object. Only the revision fields, the
-        /// hash and the navigation objects are written back. The keys and the other copied fields
-        /// are not set here.
+        /// Builds a fresh domain record from this transfer object. Only the HeatSinkID and UserID
+        /// keys, the revision fields, the hash and the navigation objects are written back. The
+        /// other copied fields are not set here.
         /// </summary>
         public Galvinia.Common.DomainObjects.DataObjects.HeatSinkOwner Map()
         {
-            var _Object = new Galvinia.Common.DomainObjects.DataObjects.HeatSinkOwner();
+            var _Object = new Galvinia.Common.DomainObjects.DataObjects.HeatSinkOwner(new Galvinia.Common.DomainObjects.DataModels.Reference.HeatSinkOwnerModel { HeatSinkID = HeatSinkID, UserID = UserID });
             _Object.ClientRevision = ClientRevision;
             _Object.HashValue = HashValue;
             _Object.ServerRevision = ServerRevision;
@@ -268,11 +268,11 @@ namespace Galvinia.CompuTrace.API.DTO
 
         /// <summary>
         /// Builds a new domain record from the base values only. The Imperial and Metric variants,
-        /// HeatSinkID and the tracking flags are not written back by this method.
+        /// and the tracking flags are not written back by this method.
         /// </summary>
         public Galvinia.Common.DomainObjects.DataObjects.HeatSinkPipeProperty Map()
         {
-            var _Object = new Galvinia.Common.DomainObjects.DataObjects.HeatSinkPipeProperty()
+            var _Object = new Galvinia.Common.DomainObjects.DataObjects.HeatSinkPipeProperty(new Galvinia.Common.DomainObjects.DataModels.Reference.HeatSinkPipePropertyModel { HeatSinkID = HeatSinkID })
             {
                 Deprecated = Deprecated,
                 EquivalentPipeLength = EquivalentPipeLength,
