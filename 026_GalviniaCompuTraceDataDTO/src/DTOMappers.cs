@@ -281,11 +281,12 @@ namespace Galvinia.CompuTrace.Data.DTO
 				return;
 
 			this.AddTypeIDValue(source);
-			// Unlike the other references here, Project and DefaultMIQSpecification are
-			// dereferenced without a null check, so a source with either reference null throws
-			// NullReferenceException instead of leaving the ID unset.
-			this.ProjectID = source.Project.ProjectID;
-			this.DefaultMIQSpecificationID = source.DefaultMIQSpecification.DefaultMIQSpecificationID;
+			// Like the other references here, Project and DefaultMIQSpecification are checked
+			// for null, so a source with either reference null leaves that ID unset.
+			if (source.Project != null)
+				this.ProjectID = source.Project.ProjectID;
+			if (source.DefaultMIQSpecification != null)
+				this.DefaultMIQSpecificationID = source.DefaultMIQSpecification.DefaultMIQSpecificationID;
             this.IsDirty = source.IsDirty;
             this.IsSelfDirty = source.IsSelfDirty;
             this.IsDeleted = source.IsDeleted;
