@@ -63,10 +63,9 @@ namespace Galvinia.CompuTrace.Data.DTO
             DrawingDataImported = source.DrawingDataImported;
             PipeTypeID = source.PipeTypeID;
             SegmentComment = source.SegmentComment;
-            // ConstructionAllowance must have a value here: reading .Value on an empty nullable
-            // throws InvalidOperationException, and this line is the only one in the constructor
-            // not guarded against null.
-            ConstructionAllowance = (double)source.ConstructionAllowance.Value;
+            // The column is not nullable, so an unset ConstructionAllowance is stored as 0, as the
+            // project's own save stores it.
+            ConstructionAllowance = source.ConstructionAllowance ?? 0;
             IsDirty = source.IsDirty;
             IsSelfDirty = source.IsSelfDirty;
             IsDeleted = source.IsDeleted;
