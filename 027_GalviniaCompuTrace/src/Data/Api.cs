@@ -152,24 +152,23 @@ namespace Galvinia.CompuTrace.Data
             connection.CircuitID = circuitId; // new circuit id
 
             // generate new configuration
-            AddDefaultComponentCommand defaultComponentCommand = null;
+            var defaultComponentCommands = new List<AddDefaultComponentCommand>();
 
             //because connection default component is assigned to many connection
             //there is no insert for connection comp (to default component )
             foreach (var connectionDefaultComponent in connection.ConnectionDefaultComponents)
             {
-                // Each default component gets a new id, but only the command for the last one
-                // survives the loop, so only that one is inserted.
+                // Each default component gets a new id and its own insert command.
                 var newDefaultComponentId = Guid.NewGuid();
                 connectionDefaultComponent.ConnectionID = newConnectionId;
                 connectionDefaultComponent.DefaultComponentID = newDefaultComponentId;
 
 
-                defaultComponentCommand = new AddDefaultComponentCommand(new DefaultComponent()
+                defaultComponentCommands.Add(new AddDefaultComponentCommand(new DefaultComponent()
                 {
                     DefaultComponentID = newDefaultComponentId
 
-                });
+                }));
             }
 
 
@@ -234,8 +233,7 @@ namespace Galvinia.CompuTrace.Data
                             segmentCommands.ForEach(c => c.Add(cn, transaction));
 
                             //attach commands together
-                            if (defaultComponentCommand != null)
-                                defaultComponentCommand.Add(cn, transaction);
+                            defaultComponentCommands.ForEach(c => c.Add(cn, transaction));
 
                             // The circuit is written after the segment and node inserts but in the
                             // same transaction, so ordering only matters inside the uncommitted
@@ -297,7 +295,7 @@ SELECT
 		JOIN Segment s ON v.SegmentID = s.SegmentID
 		JOIN PipeSize ps ON s.PipeSizeID = ps.PipeSizeID
         JOIN (
-            SELECT ps.PipeTypeID FROM vw_ProjectSegment v 
+            SELECT DISTINCT ps.PipeTypeID FROM vw_ProjectSegment v 
                 JOIN Circuit c ON v.CircuitID = c.CircuitID
                 JOIN Segment s ON v.SegmentID = s.SegmentID
                 JOIN PipeSize ps ON s.PipeSizeID = ps.PipeSizeID
