@@ -31,7 +31,7 @@ namespace Galvinia.CompuTrace.Data.DTO
                 return;
             }
 
-            // InsulationTypeOwnerID is not copied and stays Guid.Empty.
+            this.InsulationTypeOwnerID = (source as InsulationTypeOwner)?.InsulationTypeOwnerID ?? Guid.Empty;
             this.InsulationTypeID = source.InsulationTypeID;
             this.UserID = source.UserID;
             this.ServerRevision = source.ServerRevision;
