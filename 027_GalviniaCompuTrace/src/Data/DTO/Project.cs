@@ -85,6 +85,7 @@ namespace Galvinia.CompuTrace.Data.DTO
             ProjectDefaultTagNames = AddToList(source?.ProjectDefaultTagNames, ProjectDefaultTagNames);
             ProjectOwners = AddToList(source?.ProjectOwners, ProjectOwners);
             PipeTypes = AddToList(source?.PipeTypes, PipeTypes);
+            SegmentProjectPipeTypes = AddToList((source as Project)?.SegmentProjectPipeTypes, SegmentProjectPipeTypes);
             SelectableCatalogParts = AddToList(source?.SelectableCatalogParts, SelectableCatalogParts);
 
         }
