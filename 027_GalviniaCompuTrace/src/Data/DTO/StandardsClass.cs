@@ -16,8 +16,9 @@ namespace Galvinia.CompuTrace.Data.DTO
             // A null source leaves ID as Guid.Empty and all strings null.
             if (source == null)
                 return;
-            // StandardsClassID is not copied, only ID, so the copy has a new key that starts as
+            // StandardsClassID is copied from a StandardsClass source; otherwise it starts as
             // Guid.Empty.
+            StandardsClassID = (source as StandardsClass)?.StandardsClassID ?? Guid.Empty;
             ID = source.ID;
             Class = source.Class;
             ClassTypeID = source.ClassTypeID;
