@@ -108,9 +108,8 @@ namespace Galvinia.CompuTrace.Data
                 circuit = new ReadCircuitCommand(tmp, "WHERE ProjectID = @ProjectID AND CircuitOrder = (SELECT MAX(CircuitOrder) FROM Circuit WHERE ProjectID = @ProjectID)").Load(cn)?.ToList()?.FirstOrDefault();
             }
 
-            // Throws NullReferenceException when the project has no circuits, because circuit is
-            // then null.
-            return circuit.CircuitOrder;
+            // Returns 0 when the project has no circuits, because circuit is then null.
+            return circuit?.CircuitOrder ?? 0;
         }
 
         /// <summary>
@@ -130,8 +129,12 @@ namespace Galvinia.CompuTrace.Data
 
                 // Return first Circuit When the Project Default is NOT Found (Circuits Do not have Defaults)
                 var projectCommand = new ReadProjectCommand(projectTmp, "WHERE ProjectName = @ProjectName");
-                // A missing project leaves this null, and the next statement then throws.
+                // A missing project leaves this null, and null is then returned.
                 var project = projectCommand.Load(cn)?.FirstOrDefault();
+                if (project == null)
+                {
+                    return null;
+                }
 
                 var circuitTmp = new Circuit
                 {
@@ -231,8 +234,8 @@ namespace Galvinia.CompuTrace.Data
         {
             List<AddNodeCommand> orderedAddNodeCommands = new List<AddNodeCommand>();
 
-            // Throws when no drawing segment has an empty ParentID.
-            string segmentName = drawingSegments.FirstOrDefault(s => s.ParentID == Guid.Empty).SegmentName;
+            // Null when no drawing segment has an empty ParentID.
+            string segmentName = drawingSegments.FirstOrDefault(s => s.ParentID == Guid.Empty)?.SegmentName;
             int index = 1; // Start at 1 not 0
 
             double step = 20;
