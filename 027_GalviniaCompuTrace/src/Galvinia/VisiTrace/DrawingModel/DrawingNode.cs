@@ -145,10 +145,10 @@ namespace Galvinia.VisiTrace.DrawingModel
     public IDrawingSegment Segment { get; set; }
 
     /// <summary>
-    /// The getter always returns this node itself, and the setter assigns only to its parameter, so
-    /// no assignment to Out changes what it returns.
+    /// The getter returns the node last assigned, or this node itself while none has been assigned.
     /// </summary>
-    public IDrawingNode Out { get => this; set => value = this; }
+    private IDrawingNode _out;
+    public IDrawingNode Out { get => _out ?? this; set => _out = value; }
     public IList<IDrawingNode> Nodes { get; set; }
     public IDrawingNode In { get; set; }
     private List<SegmentDiagramNode> _p3dNodes;
