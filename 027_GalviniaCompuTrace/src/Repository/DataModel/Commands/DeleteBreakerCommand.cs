@@ -35,8 +35,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		}
 
 		/// <summary>
-		/// With a phase type or a panel as the source, _instance becomes a cast to IBreaker. Delete
-		/// then throws InvalidCastException unless that object also implements IBreaker.
+		/// With a phase type or a panel as the source, _instance is null unless that object also
+		/// implements IBreaker, and Delete then skips the cascade and runs only the breaker DELETE.
 		/// </summary>
 		public DeleteBreakerCommand(IBreakerPhaseType parent
 		                            , string criteria) 
@@ -70,7 +70,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			get
 			{
-				return (IBreaker)_source;
+				return _source as IBreaker;
 			}
 		}
 
@@ -118,16 +118,19 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// Children are deleted before the breaker so that no link row is left pointing at a
 			// breaker that no longer exists. All of them share the caller's transaction, so a
 			// failure part way through can be rolled back together.
-			_instance.DesignCircuitBreakers.ForEach(i => new DeleteDesignCircuitBreakerCommand((IDesignCircuitBreaker)i
-			                                               , DesignCircuitBreakerCriteria).Delete(connection, dbTransaction));
+			if (_instance != null)
+			{
+				_instance.DesignCircuitBreakers.ForEach(i => new DeleteDesignCircuitBreakerCommand((IDesignCircuitBreaker)i
+				                                               , DesignCircuitBreakerCriteria).Delete(connection, dbTransaction));
 
-			_instance.DesignHeaterSetBreakers.ForEach(i => new DeleteDesignHeaterSetBreakerCommand((IDesignHeaterSetBreaker)i
-			                                               , DesignHeaterSetBreakerCriteria).Delete(connection, dbTransaction));
+				_instance.DesignHeaterSetBreakers.ForEach(i => new DeleteDesignHeaterSetBreakerCommand((IDesignHeaterSetBreaker)i
+				                                               , DesignHeaterSetBreakerCriteria).Delete(connection, dbTransaction));
 
-			// One child command runs per collection item. Each of its DELETEs matches every row
-			// the criteria selects, so a breaker with N links issues N overlapping deletes.
-			_instance.ExternalLoadCircuitBreakers.ForEach(i => new DeleteExternalLoadCircuitBreakerCommand((IExternalLoadCircuitBreaker)i
-			                                               , ExternalLoadCircuitBreakerCriteria).Delete(connection, dbTransaction));
+				// One child command runs per collection item. Each of its DELETEs matches every row
+				// the criteria selects, so a breaker with N links issues N overlapping deletes.
+				_instance.ExternalLoadCircuitBreakers.ForEach(i => new DeleteExternalLoadCircuitBreakerCommand((IExternalLoadCircuitBreaker)i
+				                                               , ExternalLoadCircuitBreakerCriteria).Delete(connection, dbTransaction));
+			}
 
 			// The parent DELETE runs last, only after all three child collections have been
 			// processed.
