@@ -170,7 +170,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         #region DeleteCircuitCommand(...)
 
-        public DeleteCircuitCommand(ITemperatureControlType source)
+        public DeleteCircuitCommand(ICircuit source)
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
