@@ -36,8 +36,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		}
 
 		/// <summary>
-		/// For constructors whose source is not an IConnectionComponent, the cast in _instance
-		/// makes Delete throw InvalidCastException when it reaches the tag cascade.
+		/// For constructors whose source is not an IConnectionComponent, _instance is null
+		/// and Delete skips the tag cascade.
 		/// </summary>
 		public DeleteConnectionComponentCommand(IComponentControlTypeSelection parent
 		                            , string criteria) 
@@ -93,7 +93,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			get
 			{
-				return (IConnectionComponent)_source;
+				return _source as IConnectionComponent;
 			}
 		}
 
@@ -120,8 +120,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			// Tags are removed first so that none is left referring to a deleted component. Each
 			// tag issues its own DELETE inside the caller's transaction.
-			_instance.ConnectionComponentTags.ForEach(i => new DeleteConnectionComponentTagCommand((IConnectionComponentTag)i
-			                                               , ConnectionComponentTagCriteria).Delete(connection, dbTransaction));
+			if (_instance != null)
+				_instance.ConnectionComponentTags.ForEach(i => new DeleteConnectionComponentTagCommand((IConnectionComponentTag)i
+				                                               , ConnectionComponentTagCriteria).Delete(connection, dbTransaction));
 
 			// The component rows are deleted only after every tag command has finished.
 			this.Execute(connection, dbTransaction);
