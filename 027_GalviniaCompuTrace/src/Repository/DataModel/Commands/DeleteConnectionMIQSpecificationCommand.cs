@@ -129,8 +129,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
 		private Data.DTO.Interface.IConnectionMIQSpecification _instance
 		{
-		  // Delete relies on this cast. A source of any other interface type makes Delete throw
-		  // InvalidCastException.
+		  // A source of any other interface type makes this getter throw InvalidCastException,
+		  // so Delete reads it only when the source is a specification.
 		  get { return (Data.DTO.Interface.IConnectionMIQSpecification)_source; }
 		}
 
@@ -162,7 +162,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// child rows still point at the specification when it is removed. If one child fails,
 			// the exception stops the loop before the parent delete runs. A null
 			// ConnectionMIQUsageMarkings collection throws NullReferenceException here.
-			_instance.ConnectionMIQUsageMarkings.ForEach(i => new DeleteConnectionMIQUsageMarkingCommand((Data.DTO.Interface.IConnectionMIQUsageMarking)i, ConnectionMIQUsageMarkingCriteria).Delete(connection, dbTransaction));
+			if (_source is Data.DTO.Interface.IConnectionMIQSpecification)
+				_instance.ConnectionMIQUsageMarkings.ForEach(i => new DeleteConnectionMIQUsageMarkingCommand((Data.DTO.Interface.IConnectionMIQUsageMarking)i, ConnectionMIQUsageMarkingCriteria).Delete(connection, dbTransaction));
 
 			// The parent rows are deleted only after every child delete has returned.
 			Execute(connection, dbTransaction);
