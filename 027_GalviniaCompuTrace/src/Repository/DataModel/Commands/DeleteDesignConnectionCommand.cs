@@ -117,9 +117,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
 		private Data.DTO.Interface.IDesignConnection _instance
 		{
-		  // Delete needs this cast to reach DesignHeaterSets. A source of a parent type makes it
-		  // throw InvalidCastException.
-		  get { return (Data.DTO.Interface.IDesignConnection)_source; }
+		  // Delete needs this to reach DesignHeaterSets. A source of a parent type yields null.
+		  get { return _source as Data.DTO.Interface.IDesignConnection; }
 		}
 
 		/// <summary>
@@ -149,7 +148,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// transaction, so none still reference the connection when it is deleted. An exception
 			// from any child stops the loop and skips the parent delete. A null DesignHeaterSets
 			// collection throws NullReferenceException.
-			_instance.DesignHeaterSets.ForEach(i => new DeleteDesignHeaterSetCommand((Data.DTO.Interface.IDesignHeaterSet)i, DesignHeaterSetCriteria).Delete(connection, dbTransaction));
+			if (_instance != null)
+				_instance.DesignHeaterSets.ForEach(i => new DeleteDesignHeaterSetCommand((Data.DTO.Interface.IDesignHeaterSet)i, DesignHeaterSetCriteria).Delete(connection, dbTransaction));
 
 			// Runs only after every child delete has completed.
 			Execute(connection, dbTransaction);
