@@ -123,7 +123,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			{
 				return this._wherePipeSize;
 			}
-			// Changes only the stored text; Delete never reads the pipe size criteria.
+			// Changes the criteria Delete uses for the pipe size rows.
 			set
 			{
 				this._wherePipeSize = value;
@@ -139,7 +139,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			{
 				return this._wherePipeTypeOwner;
 			}
-			// Changes only the stored text; Delete never reads the owner criteria.
+			// Changes the criteria Delete uses for the owner rows.
 			set
 			{
 				this._wherePipeTypeOwner = value;
@@ -155,7 +155,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			{
 				return this._whereSegment;
 			}
-			// Changes only the stored text; Delete never reads the segment criteria.
+			// Changes the criteria Delete uses for the segment rows.
 			set
 			{
 				this._whereSegment = value;
@@ -191,8 +191,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <param name="dbTransaction">The to be used in the data access.</param>
 		public virtual void Delete(SqlConnection connection, SqlTransaction dbTransaction)
 		{
-			// Only the PipeType rows are deleted here; none of the four child tables with their
-			// own criteria are touched first.
+			// Child rows are removed first through their own commands and criteria, segments
+			// before the pipe sizes they reference, then the PipeType rows.
+			_instance.Segments?.ForEach(i => new DeleteSegmentCommand((ISegment)i, SegmentCriteria).Delete(connection, dbTransaction));
+			_instance.PipeSizes?.ForEach(i => new DeletePipeSizeCommand((IPipeSize)i, PipeSizeCriteria).Delete(connection, dbTransaction));
+			_instance.PipeTypeOwners?.ForEach(i => new DeletePipeTypeOwnerCommand((IPipeTypeOwner)i, PipeTypeOwnerCriteria).Delete(connection, dbTransaction));
 			base.Execute(connection, dbTransaction);
 		}
 
