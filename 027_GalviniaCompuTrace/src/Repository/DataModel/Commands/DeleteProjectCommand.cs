@@ -206,9 +206,17 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// deletes nothing.
 			_instance.BillOfMaterialsCustomEntries.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteBillOfMaterialsCustomEntryCommand(i, BillOfMaterialsCustomEntryCriteria).Delete(connection, dbTransaction)); // [dbo].[BillOfMaterialsCustomEntry]
 			_instance.CircuitReferenceDrawings.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteCircuitReferenceDrawingCommand(i, CircuitReferenceDrawingCriteria).Delete(connection, dbTransaction)); // [dbo].[CircuitReferenceDrawing]
+			// Panels go first: their breakers remove the breaker links that still point at the
+			// circuits' design heater sets.
+			_instance.Panels.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeletePanelCommand(i, PanelCriteria).Delete(connection, dbTransaction)); // [dbo].[Panel]
+			// External load circuits and circuits are cleared before the heat sinks, pipe types
+			// and process fluids they may reference; reordering may hit foreign keys.
+			_instance.ExternalLoadCircuits.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteExternalLoadCircuitCommand(i, ExternalLoadCircuitCriteria).Delete(connection, dbTransaction)); // [dbo].[ExternalLoadCircuit]
+			// Circuits go after panels and before the other referenced children; the order follows
+			// the dependencies between these tables.
+			_instance.Circuits.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteCircuitCommand(i, CircuitCriteria).Delete(connection, dbTransaction)); // [dbo].[Circuit]
 			_instance.HeatSinks.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteHeatSinkCommand(i, HeatSinkCriteria).Delete(connection, dbTransaction)); // [dbo].[HeatSink]
 			_instance.InsulationTypes.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteInsulationTypeCommand(i, InsulationTypeCriteria).Delete(connection, dbTransaction)); // [dbo].[InsulationType]
-			_instance.Panels.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeletePanelCommand(i, PanelCriteria).Delete(connection, dbTransaction)); // [dbo].[Panel]
 			_instance.PipeTypes.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeletePipeTypeCommand(i, PipeTypeCriteria).Delete(connection, dbTransaction)); // [dbo].[PipeType]
 			_instance.ProcessFluids.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteProcessFluidCommand(i, ProcessFluidCriteria).Delete(connection, dbTransaction)); // [dbo].[ProcessFluid]
 			_instance.ProjectCatalogPartExtraRequirements.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteProjectCatalogPartExtraRequirementCommand(i, ProjectCatalogPartExtraRequirementCriteria).Delete(connection, dbTransaction)); // [dbo].[ProjectCatalogPartExtraRequirement]
@@ -217,12 +225,6 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_instance.ProjectDefaultTagNames.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteProjectDefaultTagNameCommand(i, ProjectDefaultTagNameCriteria).Delete(connection, dbTransaction)); // [dbo].[ProjectDefaultTagName]
 			_instance.ProjectOwners.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteProjectOwnerCommand(i, ProjectOwnerCriteria).Delete(connection, dbTransaction)); // [dbo].[ProjectOwner]
 			_instance.SelectableCatalogParts.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteSelectableCatalogPartCommand(i, SelectableCatalogPartCriteria).Delete(connection, dbTransaction)); // [dbo].[SelectableCatalogPart]
-			// External load circuits and circuits are cleared last among the children; reordering
-			// may hit foreign keys from rows deleted earlier.
-			_instance.ExternalLoadCircuits.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteExternalLoadCircuitCommand(i, ExternalLoadCircuitCriteria).Delete(connection, dbTransaction)); // [dbo].[ExternalLoadCircuit]
-			// Circuits go after panels and the other children; the order follows the dependencies
-			// between these tables.
-			_instance.Circuits.ForEach(i => new Galvinia.CompuTrace.Repository.DataModel.Commands.DeleteCircuitCommand(i, CircuitCriteria).Delete(connection, dbTransaction)); // [dbo].[Circuit]
 
 			// Run this delete command
 			Execute(connection, dbTransaction);
