@@ -42,8 +42,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
       }
 
       /// <summary>
-      /// This overload uses the fixed ProjectID plus DefaultComponentID filter, yet _instance later
-      /// casts the source to IProjectDefaultComponent.
+      /// This overload uses the fixed ProjectID plus DefaultComponentID filter; with a project as the
+      /// source, _instance is null and Delete skips the default components.
       /// </summary>
       public DeleteProjectDefaultComponentCommand(IProject source)
          : base(source)
@@ -54,7 +54,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
       /// <summary>
       /// Returns the source as its Interface
       /// </summary>
-      private IProjectDefaultComponent _instance => (IProjectDefaultComponent)_source;
+      private IProjectDefaultComponent _instance => _source as IProjectDefaultComponent;
 
       /// <summary>
       /// The link row is deleted before its default components so that nothing is still referencing
