@@ -19,7 +19,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [CircuitReference]
                 ";
         private readonly string whereSql = @"
-                WHERE [CircuitReference].[CircuitReferenceID] = @CircuitReferenceID
+                WHERE [CircuitReference].[CircuitID] = @CircuitID
                 ";
         
         
@@ -48,7 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadCircuitReferenceCommand(ICircuit source) : 
             base(source)
         {
-            // The default filter is on CircuitReferenceID, so @CircuitReferenceID has to be bound
+            // The default filter is on CircuitID, so @CircuitID has to be bound
             // from the source.
             _executeSql = selectSql + " " + whereSql;
         }        
