@@ -26,7 +26,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [Connection]
                 ";
         private readonly string whereSql = @"
-                WHERE [Connection].[ConnectionID] = @ConnectionID
+                WHERE [Connection].[CircuitID] = @CircuitID
                 ";
         
         
@@ -55,7 +55,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadConnectionCommand(ICircuit source) : 
             base(source)
         {
-            // The default filter is on ConnectionID, which must be bound from the source object.
+            // The default filter is on CircuitID, which must be bound from the source object.
             _executeSql = selectSql + " " + whereSql;
         }        
 
