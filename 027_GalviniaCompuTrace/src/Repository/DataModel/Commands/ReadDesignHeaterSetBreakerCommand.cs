@@ -12,7 +12,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
     {
         /// <summary>
         /// The breaker-side and heater-set-side constructors take explicit criteria; the default
-        /// filter only matches a link row ID.
+        /// filter matches the link rows of the source heater set.
         /// </summary>
         public ReadDesignHeaterSetBreakerCommand(Data.DTO.Interface.IBreaker parent, string criteria)
             : base(parent)
@@ -36,7 +36,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadDesignHeaterSetBreakerCommand(Data.DTO.Interface.IDesignHeaterSet source)
             : base(source)
         {
-            // This filter needs @DesignHeaterSetBreakerID to bind from the heater set source.
+            // This filter binds @DesignHeaterSetID from the heater set source.
             _executeSql = selectSql + " " + whereSql;
         }
         
@@ -46,7 +46,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [DesignHeaterSetBreaker].[DesignHeaterSetBreakerID] = @DesignHeaterSetBreakerID
+                WHERE [DesignHeaterSetBreaker].[DesignHeaterSetID] = @DesignHeaterSetID
                 ";
 
         private IDesignHeaterSetBreaker _instance
