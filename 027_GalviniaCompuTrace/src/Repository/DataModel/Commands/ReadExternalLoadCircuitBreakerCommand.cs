@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [ExternalLoadCircuitBreaker].[ExternalLoadCircuitBreakerID] = @ExternalLoadCircuitBreakerID
+                WHERE [ExternalLoadCircuitBreaker].[ExternalLoadCircuitID] = @ExternalLoadCircuitID
                 ";
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
         /// <summary>
-        /// The default filter matches on the link row key, not on the circuit or breaker key.
+        /// The default filter matches on the circuit key of the source circuit.
         /// </summary>
         public ReadExternalLoadCircuitBreakerCommand(IExternalLoadCircuit source)
             : base(source)
