@@ -17,7 +17,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [InsulationDimension].[InsulationDimensionID] = @InsulationDimensionID
+                WHERE [InsulationDimension].[InsulationTypeID] = @InsulationTypeID
                 ";
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadInsulationDimensionCommand(IInsulationType source)
             : base(source)
         {
-            // The default filter selects by dimension key and expects a @InsulationDimensionID
+            // The default filter selects by insulation type key and expects a @InsulationTypeID
             // parameter.
             _executeSql = selectSql + " " + whereSql;
         }
