@@ -17,7 +17,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [InsulationKValue].[InsulationKValueID] = @InsulationKValueID
+                WHERE [InsulationKValue].[InsulationTypeID] = @InsulationTypeID
                 ";
 
         public ReadInsulationKValueCommand(IInsulationType parent, string criteria)
@@ -34,7 +34,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadInsulationKValueCommand(IInsulationType source)
             : base(source)
         {
-            // The default filter matches on the k-value row key, not on the type key.
+            // The default filter matches on the insulation type key.
             _executeSql = selectSql + " " + whereSql;
         }
 
