@@ -19,7 +19,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [MIQCircuitOverride]
                 ";
         private readonly string whereSql = @"
-                WHERE [MIQCircuitOverride].[MIQCircuitOverrideID] = @MIQCircuitOverrideID
+                WHERE [MIQCircuitOverride].[CircuitID] = @CircuitID
                 ";
         
         
@@ -48,7 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadMIQCircuitOverrideCommand(ICircuit source) : 
             base(source)
         {
-            // The default filter keys on MIQCircuitOverrideID, not CircuitID.
+            // The default filter keys on CircuitID.
             _executeSql = selectSql + " " + whereSql;
         }        
 
