@@ -215,9 +215,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             returnList.ForEach(i => i.ProjectDefaultMIQSpecifications.AddRange(new ReadProjectDefaultMIQSpecificationCommand(i, ProjectDefaultMIQSpecificationCriteria).Load(connection)));
             returnList.ForEach(i => i.ProjectDefaultTagNames.AddRange(new ReadProjectDefaultTagNameCommand(i, ProjectDefaultTagNameCriteria).Load(connection)));
             returnList.ForEach(i => i.ProjectOwners.AddRange(new ReadProjectOwnerCommand(i, ProjectOwnerCriteria).Load(connection)));
-            // PipeTypes is filled by Get but has no matching line here, so after Load it holds
-            // only what the project already contained.
             returnList.ForEach(i => i.SelectableCatalogParts.AddRange(new ReadSelectableCatalogPartCommand(i, SelectableCatalogPartCriteria).Load(connection)));
+            returnList.ForEach(i => i.PipeTypes.AddRange(new ReadPipeTypeCommand(i, PipeTypeCriteria).Load(connection)));
 
             return returnList;
         }
