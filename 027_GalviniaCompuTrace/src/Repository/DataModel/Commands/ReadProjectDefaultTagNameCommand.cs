@@ -40,7 +40,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [ProjectDefaultTagName]
                 ";
         private readonly string whereSql = @"
-                WHERE [ProjectDefaultTagName].[ProjectDefaultTagNameID] = @ProjectDefaultTagNameID
+                WHERE [ProjectDefaultTagName].[ProjectID] = @ProjectID
                 ";
         #endregion
 
