@@ -41,9 +41,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel
       public void Execute(IDbConnection dbconnection)
       {
          // The using block disposes the transaction as soon as base.Execute returns, so the
-         // transaction is scoped to this single call.
-         using (_dbTransaction = connection?.BeginTransaction())
+         // transaction is scoped to this single call; it is committed when the delete succeeded.
+         if (dbconnection?.State == ConnectionState.Closed)
+            dbconnection.Open();
+         using (_dbTransaction = (SqlTransaction)dbconnection?.BeginTransaction())
+         {
             base.Execute(dbconnection, _dbTransaction);
+            _dbTransaction?.Commit();
+         }
       }
    }
 }
