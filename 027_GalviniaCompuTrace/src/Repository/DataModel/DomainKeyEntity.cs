@@ -249,7 +249,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			object repoVal = null;
 			// An existing entry for the id is kept, so the first registered instance stays
 			// canonical.
-			if (!repository.TryGetValue(idValue, out repoVal))
+			if (idValue != null && !repository.TryGetValue(idValue, out repoVal))
 			{
 				repository.Add(idValue, this);
 			}
@@ -479,7 +479,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			}
 
 			object repoVal = null;
-			if (!repository.TryGetValue(idValue, out repoVal))
+			if (idValue != null && !repository.TryGetValue(idValue, out repoVal))
 			{
 				repository.Add(idValue, src);
 			}
@@ -764,9 +764,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 
 			Object id = GetTypeIDValue(sourceType, targetType, source);
 			Object obj = null;
-			// A null id throws ArgumentNullException from Dictionary.TryGetValue, so source must
-			// yield a non-empty id here.
-			if (!repository.TryGetValue(id, out obj))
+			// A null id means an unsaved source; its target is built but not registered.
+			if (id == null || !repository.TryGetValue(id, out obj))
 			{
 				ConstructorInfo sourceConstructor = sourceType.GetConstructor(new Type[] { sourceType });
 				destination = targetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
@@ -774,7 +773,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 				AssignTypeIDProperty(targetType, destination, id);
 				// The new target is registered before Map runs, so cycles back to this source
 				// during mapping find this instance instead of recursing without end.
-				repository.Add(id, destination);
+				if (id != null)
+					repository.Add(id, destination);
 
 				MethodInfo map = targetType.GetMethod("Map", new Type[] { sourceType });
 				if (map != null)
@@ -801,7 +801,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 					// line throws a NullReferenceException.
 					destination = map.Invoke(source, new object[] { });
 
-					if (repository.TryGetValue(id, out obj))
+					if (id != null && repository.TryGetValue(id, out obj))
 					{
 						repository[id] = destination;
 					}
@@ -891,7 +891,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 					if (map != null)
 						map.Invoke(target, new object[] { source });
 					else
+					{
 						target = (TTarget)constructor.Invoke(new object[] { source });
+						repository[id] = target;
+					}
 				}
 				else
 				{
@@ -1112,19 +1115,22 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			}
 			if (idProp != null)
 			{
-				// Unlike GetTypeIDValue, the raw property value is used here, so Guid.Empty is a
-				// real key and a null value makes TryGetValue throw.
+				// The raw property value is used here; like GetTypeIDValue, an empty Guid counts
+				// as no id, and a target without an id is not cached.
 				object id = idProp.GetValue(source);
+				if (id is Guid guidId && guidId == Guid.Empty)
+					id = null;
 
 
 				object obj = null;
-				if (!repository.TryGetValue(id, out obj))
+				if (id == null || !repository.TryGetValue(id, out obj))
 				{
 					target = (TTarget)tTargetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
 					this.TurnOffChangeEventHandling(tTargetType, target);
 					// Placeholder is registered before Map() so recursive mapping reuses it;
 					// Map()'s result then replaces it, and events are switched off on both.
-					repository.Add(id, target);
+					if (id != null)
+						repository.Add(id, target);
 					MethodInfo map = tSourceType.GetMethod("Map", new Type[] { });
 					if (map == null)
 					{
@@ -1135,7 +1141,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 					{
 						target = (TTarget)map.Invoke(source, new object[] { });
 
-						if (repository.TryGetValue(id, out obj))
+						if (id != null && repository.TryGetValue(id, out obj))
 						{
 							this.TurnOffChangeEventHandling(tTargetType, target);
 							repository[id] = target;
@@ -1168,9 +1174,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 
 		}
 		/// <summary>
-		/// Like GetInstance, but always uses the source's parameterless Map and does not replace
-		/// the placeholder in the repository with its result, so later lookups return the empty
-		/// placeholder.
+		/// Like GetInstance, but always uses the source's parameterless Map and replaces the
+		/// placeholder in the repository with its result.
 		/// </summary>
 		protected object MapToInstance(Type sourceType, Type targetType, object source)
 		{
@@ -1186,13 +1191,18 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			Object id = GetTypeIDValue(sourceType, targetType, source);
 
 			Object obj = null;
-			if (!repository.TryGetValue(id, out obj))
+			if (id == null || !repository.TryGetValue(id, out obj))
 			{
 				destination = targetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
-				repository.Add(id, destination);
+				if (id != null)
+					repository.Add(id, destination);
 				MethodInfo map = sourceType.GetMethod("Map", new Type[] { });
 				if (map != null)
+				{
 					destination = map.Invoke(source, new object[] { });
+					if (id != null)
+						repository[id] = destination;
+				}
 				else
 					throw new System.InvalidOperationException("No Map() method found for " + sourceType.FullName);
 			}
