@@ -91,6 +91,11 @@ namespace Galvinia.Configuration.AssemblyAttributes
 					currentSetting.Value = settingValue.ToString();
 				}
 
+				if (currentConfiguration != null)
+				{
+					currentConfiguration.Save();
+				}
+
 				return true;
 			}
 			catch (ConfigurationException)
@@ -99,12 +104,6 @@ namespace Galvinia.Configuration.AssemblyAttributes
 			}
 			finally
 			{
-				// The save runs in finally, so it also runs when a ConfigurationException was
-				// caught and the method reports false.
-				if (currentConfiguration != null)
-				{
-					currentConfiguration.Save();
-				}
 				// The section is refreshed again after saving so the next read through
 				// ConfigurationManager.AppSettings sees the new value.
 				RefreshSection(AppSettingsSectionName);
