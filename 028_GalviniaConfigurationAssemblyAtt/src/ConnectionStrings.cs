@@ -29,9 +29,9 @@ namespace Galvinia.Configuration.AssemblyAttributes
 		private const string CollaborationServerInitialCatalogDefaultTemplate = "CompuTraceServer.{version}";
 
 		/// <summary>
-		/// The provider connection string is wrapped in &amp;quot; entities.
+		/// The provider connection string is wrapped in double quotes.
 		/// </summary>
-		public const string EntityFrameworkConnectionStringDefaultTemplate = "metadata=res://*/Model.CT6EFModel.csdl|res://*/Model.CT6EFModel.ssdl|res://*/Model.CT6EFModel.msl;provider=System.Data.SqlClient;provider connection string=&quot;{0}&quot;";
+		public const string EntityFrameworkConnectionStringDefaultTemplate = "metadata=res://*/Model.CT6EFModel.csdl|res://*/Model.CT6EFModel.ssdl|res://*/Model.CT6EFModel.msl;provider=System.Data.SqlClient;provider connection string=\"{0}\"";
 
 		/// <summary>
 		/// Computed once when the type is first used, from the per-user folder, e.g.
