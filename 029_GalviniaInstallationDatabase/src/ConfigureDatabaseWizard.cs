@@ -70,9 +70,11 @@ namespace Galvinia.Installation.Database
                     var parms = $" http add urlacl url=\"{firewallopen}\" user=\"network service\"";
                     Logging.LogInfo("Creating hole in firewall: netsh " + parms);
                     var procStartInfo = new ProcessStartInfo("netsh", parms) { RedirectStandardOutput = true, UseShellExecute = false, CreateNoWindow = true };
-                    // netsh is started without waiting for it to finish, so the restart below can
-                    // run before the URL reservation exists.
+                    // netsh is awaited before the restart below, so the URL reservation exists
+                    // when the service starts.
                     var proc = System.Diagnostics.Process.Start(procStartInfo);
+                    proc.StandardOutput.ReadToEnd();
+                    proc.WaitForExit();
                     // The service name carries the collaboration version suffix, so it has to
                     // match the name the service was installed under. RestartService reports its
                     // own failures in a message box rather than throwing them here.
