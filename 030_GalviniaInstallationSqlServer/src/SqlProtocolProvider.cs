@@ -133,17 +133,17 @@ namespace Galvinia.Installation.SqlServer
       _logger.Debug($"Loaded Script: {_updateScriptName}");
       // These checks only log whether the files exist; a missing script does not stop construction
       // and shows up only when the script runs.
-      _logger.Debug($"Checking path: {Path.Combine(scriptPath, scriptName)}...");
+      _logger.Debug($"Checking path: {Path.Combine(scriptPath, _scriptName)}...");
 
       if (Directory.Exists(scriptPath))
       {
-        if (File.Exists(Path.Combine(scriptPath, scriptName)))
+        if (File.Exists(Path.Combine(scriptPath, _scriptName)))
         {
-          _logger.Debug($"Path found: {Path.Combine(scriptPath, scriptName)}");
+          _logger.Debug($"Path found: {Path.Combine(scriptPath, _scriptName)}");
         }
         else
         {
-          _logger.Debug($"Path not found: {Path.Combine(scriptPath, scriptName)}");
+          _logger.Debug($"Path not found: {Path.Combine(scriptPath, _scriptName)}");
         }
 
       }
@@ -156,17 +156,17 @@ namespace Galvinia.Installation.SqlServer
         _logger.Debug($"Path not found: {scriptPath}");
       }
 
-      _logger.Debug($"Checking path: {Path.Combine(updateScriptPath, updateScriptName)}...");
+      _logger.Debug($"Checking path: {Path.Combine(updateScriptPath, _updateScriptName)}...");
 
       if (Directory.Exists(updateScriptPath))
       {
-        if (File.Exists(Path.Combine(updateScriptPath, updateScriptName)))
+        if (File.Exists(Path.Combine(updateScriptPath, _updateScriptName)))
         {
-          _logger.Debug($"Path found: {Path.Combine(updateScriptPath, updateScriptName)}");
+          _logger.Debug($"Path found: {Path.Combine(updateScriptPath, _updateScriptName)}");
         }
         else
         {
-          _logger.Debug($"Path not found: {Path.Combine(updateScriptPath, updateScriptName)}");
+          _logger.Debug($"Path not found: {Path.Combine(updateScriptPath, _updateScriptName)}");
         }
 
         _logger.Debug($"Path found: {updateScriptPath}");
@@ -311,14 +311,15 @@ namespace Galvinia.Installation.SqlServer
         p.StartInfo.CreateNoWindow = true;
         p.Start();
 
-        // Stdout is read to the end before stderr, so a script that fills the stderr pipe buffer
-        // first can block both processes.
+        // Stderr is read in the background while stdout is read, so neither pipe buffer can fill
+        // and block both processes.
+        var errorReader = p.StandardError.ReadToEndAsync();
         results = p.StandardOutput.ReadToEnd();
         _logger.Info($"[SqlProvider.{nameof(LoadPortsByPowershellScript)}] Script results: {results}");
         _message = $"{_message}{Environment.NewLine}{Environment.NewLine}{results}";
 
         // Overwrites Error on every run, so an empty stderr clears an earlier error.
-        _error = p.StandardError.ReadToEnd();
+        _error = errorReader.Result;
         if (!String.IsNullOrWhiteSpace(_error))
         {
           _logger.Warn($"[SqlProvider.{nameof(LoadPortsByPowershellScript)}] Script error: {_error}");
@@ -411,16 +412,21 @@ namespace Galvinia.Installation.SqlServer
         p.StartInfo.CreateNoWindow = true;
         p.Start();
 
+        var errorReader = p.StandardError.ReadToEndAsync();
         var results = p.StandardOutput.ReadToEnd();
         _logger.Info($"[SqlProvider.{nameof(UpdatePortsByPowershellScript)}] Script results: {results}");
         _message = $"{_message}{Environment.NewLine}{Environment.NewLine}{results}";
 
-        _error = p.StandardError.ReadToEnd();
+        _error = errorReader.Result;
         if (!String.IsNullOrWhiteSpace(_error))
         {
           _logger.Warn($"[SqlProvider.{nameof(UpdatePortsByPowershellScript)}] Script error: {_error}");
         }
         p.WaitForExit();
+        if (p.ExitCode != 0)
+        {
+          throw new ApplicationException($"Update script exited with code {p.ExitCode}: {_error}");
+        }
       }
       catch (Exception x)
       {
