@@ -555,7 +555,9 @@ END
                command.CommandText = query;
                command.Parameters.AddWithValue( "@Type", (object)type ?? DBNull.Value );
                // Any error, including a missing table, is reported as "not this type".
-               return command.ExecuteReader().HasRows;
+               using ( var reader = command.ExecuteReader() ) {
+                  return reader.HasRows;
+               }
             }
          }
          catch {
@@ -616,7 +618,7 @@ END
          foreach ( var name in GetUpdateFileNames( e_EnvironmentType.Local ) ) {
             // The first resource whose name ends with the configured name is used. A file with no
             // matching resource is skipped.
-            var manifestName = asm.GetManifestResourceNames().FirstOrDefault( n => n.EndsWith( name ) );
+            var manifestName = asm.GetManifestResourceNames().FirstOrDefault( n => name != null && n.EndsWith( name ) );
 
             if ( !manifestName.IsNullOrEmpty() ) {
                xd.Load( asm.GetManifestResourceStream( manifestName ) );
