@@ -68,11 +68,11 @@ namespace Galvinia.Server.Tools.Common
         /// </summary>
         public static List<string> GetGenericLocalDBConnectionExistingDatabaseNames()
         {
-            var conn = GetGenericLocalDBConnection();
-            SqlCommand selectDatabases = new SqlCommand(string.Format(
-                "SELECT name FROM sys.databases where name not in ({0})",
-                string.Join(",", MicrosoftReservedDatabaseNames.Select(s => string.Format("'{0}'", s)))), conn);
             var databaseNames = new List<string>();
+            using (var conn = GetGenericLocalDBConnection())
+            using (SqlCommand selectDatabases = new SqlCommand(string.Format(
+                "SELECT name FROM sys.databases where name not in ({0})",
+                string.Join(",", MicrosoftReservedDatabaseNames.Select(s => string.Format("'{0}'", s)))), conn))
             using (SqlDataReader reader = selectDatabases.ExecuteReader())
             {
                 if (reader.HasRows)
