@@ -261,8 +261,12 @@ namespace Galvinia.Server.Tools.Common
                     privateProjectDatabase = new ProjectDatabase(System.Guid.NewGuid(), this.Catalog,
                         connectionString, e_ProjectDatabaseType.CompuTrace);
 
-                // Port is used as the whole service address whenever it is given.
-                string wcfAddress = this.Port ?? DEFAULT_CONNECTION_URL;
+                // A plain port number is placed into the default address; any other given value is
+                // used as the whole service address.
+                int portNumber;
+                string wcfAddress = int.TryParse(this.Port, out portNumber)
+                    ? new UriBuilder(DEFAULT_CONNECTION_URL) { Port = portNumber }.Uri.ToString()
+                    : this.Port ?? DEFAULT_CONNECTION_URL;
 
                 //get installationobject from metadata db
                 IServerInstallation installation = metadataEditor.GetServerInstallations().FirstOrDefault();
