@@ -74,6 +74,12 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>The number of the range's first row.</summary>
+        public int Row => top;
+
+        /// <summary>The number of the range's first column.</summary>
+        public int Column => left;
+
         public Range Rows => new Range(sheet, top, left, bottom, right, Counting.Rows);
 
         public Range Columns => new Range(sheet, top, left, bottom, right, Counting.Columns);

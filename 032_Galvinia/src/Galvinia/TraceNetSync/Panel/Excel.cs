@@ -81,7 +81,7 @@ namespace Galvinia.TraceNetSync.Panel
         {
             if (worksheet.Cells[row, col].Value2 != null)
             {
-                return worksheet.Cells[row, col].Value2;
+                return worksheet.Cells[row, col].Value2.ToString();
             }
             else
             {
@@ -158,7 +158,8 @@ namespace Galvinia.TraceNetSync.Panel
 
         public String getRange(String reference)
         {
-            return worksheet.Range[reference].Value2;
+            object value = worksheet.Range[reference].Value2;
+            return value == null ? null : value.ToString();
         }
 
         /// <summary>
@@ -171,9 +172,9 @@ namespace Galvinia.TraceNetSync.Panel
         /// <returns></returns>
         public Dictionary<String, Range> getValueRanges(List<String> values)
         {
-            // The search area runs from A1 to the cell at (used row count, used column count).
-            var totalCols = worksheet.UsedRange.Columns.Count;
-            var totalRows = worksheet.UsedRange.Rows.Count;
+            // The search area runs from A1 to the last cell of the used range.
+            var totalCols = worksheet.UsedRange.Column + worksheet.UsedRange.Columns.Count - 1;
+            var totalRows = worksheet.UsedRange.Row + worksheet.UsedRange.Rows.Count - 1;
 
             Range resultRange = null;
 
