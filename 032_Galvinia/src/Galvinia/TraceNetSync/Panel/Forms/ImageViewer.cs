@@ -309,6 +309,7 @@ namespace Galvinia.TraceNetSync.Panel.Forms
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         {
             DataGridViewRow selected = dataGridView1.CurrentRow;
+            if (selected == null) return;
 
             // Down on the last row and Up on the first row wrap around. SuppressKeyPress stops the
             // grid from also moving the selection.
