@@ -387,6 +387,7 @@ namespace Galvinia.TraceNetSync.Panel
                 return;
             }
 
+            bool formFilling = false;
             try
             {
                 //Open the config file.
@@ -412,18 +413,21 @@ namespace Galvinia.TraceNetSync.Panel
                 }
 
                 // Fill views accordingly.
+                formFilling = true;
                 fillGenesisForm(meta, settings);
                 setApplicationTitle(configFile);
             }
             catch (Exception ex)
             {
-                // On any load failure the change flag is cleared and the defaults are reloaded.
-                // The form is not left half filled.
-                setFormChangeStatus(false);
+                // If the failure happens while the form is being filled, the change flag is
+                // cleared and the defaults are reloaded. The form is not left half filled.
+                if (formFilling)
+                    setFormChangeStatus(false);
                 MessageBox.Show(string.Format(Properties.Resources.cannotLoadPackageErrorMessage, Environment.NewLine,
                     Environment.NewLine, ex.Message),
                     Properties.Resources.applicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                loadDefaultSettings(true);
+                if (formFilling)
+                    loadDefaultSettings(true);
             }
         }
 
