@@ -156,7 +156,7 @@ namespace Galvinia.TraceNetSync.Panel
             // The template holds four circuit worksheets, and any not used are removed. Deletion
             // runs from the highest index down so that the lower indexes still to be deleted do
             // not shift.
-            for (int i = 4; i > totalExportWorksheets; i--)
+            for (int i = 4; i > Math.Max(totalExportWorksheets, 1); i--)
             {
                 excel.DeleteWorkwheet(i);
             }
