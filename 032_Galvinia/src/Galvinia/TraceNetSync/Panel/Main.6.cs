@@ -414,7 +414,7 @@ namespace Galvinia.TraceNetSync.Panel
                     int canSubAddress = Convert.ToInt32(sensorsWorksheet.Cells[sensorCANSubAddressColumn, r].Data);
                     RtdMode mode;
                     // An unknown mode text falls back to standard mode.
-                    if (!sensorModeMap.TryGetValue(sensorsWorksheet.Cells[sensorModeColumn, r].Data?.ToString(), out mode))
+                    if (!sensorModeMap.TryGetValue(sensorsWorksheet.Cells[sensorModeColumn, r].Data?.ToString() ?? string.Empty, out mode))
                     {
                         mode = RtdMode.inLine;
                     }
@@ -455,7 +455,7 @@ namespace Galvinia.TraceNetSync.Panel
                 // Names are compared without folder or extension, so "A.pdf" and "A.png" count as
                 // the same drawing. The check covers every circuit because all drawings are copied
                 // into one shared ISOs folder.
-                var isoExists = ISOs[circuitID].Any(p => Path.GetFileNameWithoutExtension(p) == Path.GetFileNameWithoutExtension(path));
+                var isoExists = ISOs[circuitID].Any(p => string.Equals(Regex.Replace(Path.GetFileNameWithoutExtension(p), @"\s", "_"), Regex.Replace(Path.GetFileNameWithoutExtension(path), @"\s", "_"), StringComparison.OrdinalIgnoreCase));
 
                 if (isoExists)
                 {
