@@ -70,6 +70,13 @@ namespace Galvinia.TraceNetSync.Panel
 
             if (dialogResult == DialogResult.OK)
             {
+                // This check runs before the directory and lists are cleared.
+                if (isProcessRunning)
+                {
+                    MessageBox.Show("A process is already running.");
+                    return;
+                }
+
                 // Existing package images and every circuit's list are cleared before the import.
                 // Everything the user kept in the dialog is imported again from its path.
                 CleanISOsDirectory();
@@ -87,13 +94,6 @@ namespace Galvinia.TraceNetSync.Panel
                 foreach (string image in images)
                 {
                     Console.WriteLine(image);
-                }
-
-                // This check runs after the directory and lists have already been cleared.
-                if (isProcessRunning)
-                {
-                    MessageBox.Show("A process is already running.");
-                    return;
                 }
 
                 ProgressModal progressDialog = new ProgressModal(false);
