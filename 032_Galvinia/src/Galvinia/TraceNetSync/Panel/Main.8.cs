@@ -865,8 +865,11 @@ namespace Galvinia.TraceNetSync.Panel
             }
             else if (!currentValidated && oldValueValidated)
             {
-                annotation = null;
-                success = true;
+                if (!ValidationRules.IsNumber(newValue))
+                    cell.Data = null;
+
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 1, 6, null);
+                success = false;
             }
             else if (currentValidated && oldValueValidated)
             {
