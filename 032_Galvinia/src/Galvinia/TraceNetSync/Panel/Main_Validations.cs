@@ -617,7 +617,7 @@ namespace Galvinia.TraceNetSync.Panel
 
 					// match sensor
 					IEnumerable<SensorConnection> sensorConnectionsSearch = sensorConnections.Values.Where(c =>
-						c.Type == type && c.CANAddress == address && c.CANSubAddress == subAddress);
+						string.Equals(c.Type, type, StringComparison.OrdinalIgnoreCase) && c.CANAddress == address && c.CANSubAddress == subAddress);
 					SensorConnection foundSensor = sensorConnectionsSearch.FirstOrDefault();
 
 					if (foundSensor != null)
