@@ -620,12 +620,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         {
             // Only active circuits are checked here, while the circuit overload checks whichever
             // circuit it is given.
-            return project.ActiveCircuits().SelectMany(c => c.Connections).SelectMany(cxn => cxn.Segments).SelectMany(s => s.SegmentHeatSinks).Any(shs => shs.HeatSinkPipeProperty.HeatSink.ID == Key);         
+            return project.ActiveCircuits().SelectMany(c => c.Connections).SelectMany(cxn => cxn.Segments).SelectMany(s => s.SegmentHeatSinks).Any(shs => shs.HeatSinkPipeProperty?.HeatSink.ID == Key);         
         }
 
         public bool IsReferenced(Circuit circuit)
         {
-            return circuit.Connections.SelectMany(cxn => cxn.Segments).SelectMany(s => s.SegmentHeatSinks).Any(shs => shs.HeatSinkPipeProperty.HeatSink.ID == Key);   
+            return circuit.Connections.SelectMany(cxn => cxn.Segments).SelectMany(s => s.SegmentHeatSinks).Any(shs => shs.HeatSinkPipeProperty?.HeatSink.ID == Key);   
         }
 
         public bool IsReferenced(IReferenceDataStore context)
