@@ -227,10 +227,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
 		/// <summary>
-		/// Unlike ExternalLoadCircuitID, this has no fallback and throws while ExternalLoadCircuit
+		/// Like ExternalLoadCircuitID, this falls back to the loaded ID while ExternalLoadCircuit
 		/// is null.
 		/// </summary>
-		public Guid ID => ExternalLoadCircuit.ID;
+		public Guid ID => ExternalLoadCircuit?.ID ?? _externalLoadCircuitID;
 
 		public IOwnedEntity OwnedEntity => ExternalLoadCircuit;
     }
