@@ -270,9 +270,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         public Guid ID
         {
-            // Throws if no InsulationType is attached, for example on an owner built only from a
-            // model.
-            get => InsulationType.ID;
+            // Falls back to the insulation type ID copied from the model when no InsulationType
+            // is attached.
+            get => InsulationType?.ID ?? _insulationTypeID;
         }
 
         /// <summary>
