@@ -125,9 +125,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         #endregion ImportExport
 
         /// <summary>
-        /// Throws when no PipeType is linked, unlike PipeTypeID, which falls back to the loaded ID.
+        /// Falls back to the loaded ID when no PipeType is linked, like PipeTypeID.
         /// </summary>
-        public Guid ID => PipeType.ID;
+        public Guid ID => PipeType?.ID ?? _pipeTypeID;
 
         public IOwnedEntity OwnedEntity => PipeType;
     }
