@@ -281,9 +281,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         #region Entity Interface Properties
 
         /// <summary>
-        /// Uses the project's ID, so reading ID throws when no Project is attached.
+        /// Uses the project's ID, or the stored one when no Project is attached, as ProjectID does.
         /// </summary>
-        public Guid ID { get { return Project.ID; } }
+        public Guid ID { get { return this.Project == null ? this._projectID : this.Project.ID; } }
 		
 		public IOwnedEntity OwnedEntity { get { return Project; } }
 
