@@ -47,5 +47,17 @@ namespace Galvinia.Tests.Physics
 
             Assert.InRange(dTwoLayers, dOneLayer * 0.98, dOneLayer * 1.02);
         }
+
+        [Fact]
+        public void ATwoPointKValueTableIsInterpolatedBetweenItsPoints()
+        {
+            // k = 0.30 at 100 °F and 0.34 at 200 °F: a quarter of the way, at 125 °F, k is 0.31
+            // BTU·in/(h·ft²·°F), returned per foot.
+            var insulation = new InsulationType { Unit = new Unit() };
+            insulation.InsulationKValues_InsulationTypeID.Add(new InsulationKValue { KValueTemp = 100, ThermalConductivity = 0.30 });
+            insulation.InsulationKValues_InsulationTypeID.Add(new InsulationKValue { KValueTemp = 200, ThermalConductivity = 0.34 });
+
+            Assert.Equal(0.31 / 12, insulation.ThermalConductivityForTemperature(125), 6);
+        }
     }
 }
