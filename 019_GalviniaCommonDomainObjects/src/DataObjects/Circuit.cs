@@ -2614,8 +2614,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
         public void CancelEditBoM(IBoMEntry boMEntry)
         {
-            // An entry that never got a segment is dropped on cancel.
-            if ((boMEntry as BillOfMaterialsSpecialEntry).Segment == null)
+            // An entry added since the last load or save is dropped on cancel; a stored entry
+            // stays.
+            if ((boMEntry as BillOfMaterialsSpecialEntry).IsNew)
             {
                 this.RemoveBoM(boMEntry);
             }
