@@ -694,8 +694,7 @@ WHERE
                     delegate
                     {
 
-                        // _connectionDefaultComponents is keyed by DefaultComponentID (1353), so
-                        // each group here holds at most one entry.
+                        // A default component shared by several connections gets all of them.
                         var connectionDefaultComponentDictionary = _connectionDefaultComponents.Values.ToLookup(o => o.DefaultComponentID);
 
                         foreach (DefaultComponent defaultComponent in _defaultComponents.Values)
@@ -1470,10 +1469,9 @@ WHERE
             _projectQueries.Add(new DataQuery(connectionDefaultComponentByProject,
                     delegate(SqlMapper.GridReader data)
                     {
-                        // Keyed by DefaultComponentID, so each default component is used by only
-                        // one connection here. The per-connection dictionary at 1482 also requires
-                        // one entry per connection; a repeat on either side throws.
-                        _connectionDefaultComponents = data.Read<DataModels.Project.ConnectionDefaultComponentModel>(true).Select(DataObjects.ConnectionDefaultComponent.CreateFromModel).ToDictionary(o => o.DefaultComponentID);
+                        // Keyed by ConnectionID, the table's key, so connections that share a
+                        // default component each keep their row.
+                        _connectionDefaultComponents = data.Read<DataModels.Project.ConnectionDefaultComponentModel>(true).Select(DataObjects.ConnectionDefaultComponent.CreateFromModel).ToDictionary(o => o.ConnectionID);
                     },
                     delegate
                     {
