@@ -53,7 +53,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
             // each of these tables.
             _connectionComponents = qrLookUp["ConnectionComponent"].Cast<ConnectionComponent>().ToDictionary(o => o.ConnectionID);
             _connectionComponentTags = qrLookUp["ConnectionComponentTag"].Cast<ConnectionComponentTag>().ToDictionary(o => o.ConnectionComponentTagID);
-            _connectionDefaultComponents = qrLookUp["ConnectionDefaultComponent"].Cast<ConnectionDefaultComponent>().ToDictionary(o => o.DefaultComponentID);
+            _connectionDefaultComponents = qrLookUp["ConnectionDefaultComponent"].Cast<ConnectionDefaultComponent>().ToDictionary(o => o.ConnectionID);
             _connectionMIQSpecifications = qrLookUp["ConnectionMIQSpecification"].Cast<ConnectionMIQSpecification>().ToDictionary(o => o.ConnectionID);
             _connectionMIQUsageMarkings = qrLookUp["ConnectionMIQUsageMarking"].Cast<ConnectionMIQUsageMarking>().ToDictionary(o => o.ConnectionMIQUsageMarkingID);
             _connections = qrLookUp["Connection"].Cast<Connection>().ToDictionary(o => o.ConnectionID);
