@@ -83,5 +83,36 @@ namespace Galvinia.Tests.Database
             Assert.Equal("tester", loaded.Project.ProjectOwner.User.Username);
             Assert.Equal(project.Unit.UnitID, loaded.Unit.UnitID);
         }
+
+        [Fact]
+        public void ProjectLoadKeepsTheUsersSavedSettings()
+        {
+            using (var c = f.Open("CompuTrace"))
+            {
+                c.Execute("DELETE FROM UserSettings WHERE Username = @u", new { u = Environment.UserName });
+                c.Execute("INSERT INTO UserSettings (Username, DefaultUnitID, VisiTraceDefaultFilename, DefaultElectricalStandardsAgencyId, UserSettingDefaultPaperTypeID) VALUES (@u, 1, @f, 3, 2)",
+                    new { u = Environment.UserName, f = "/plant/VisiTrace.xml" });
+            }
+            // A connection string of its own, so the reference data (the user settings among it) is read after the row.
+            var factory = new DataStoreFactory(connectionString.TrimEnd(';') + ";Application Name=UserSettings");
+            var dataStore = factory.GetNewCompuTraceDataStore();
+            var user = new User
+            {
+                UserID = Guid.NewGuid(), Username = "settings", DisplayName = "Settings", CreatedDate = DateTime.UtcNow, LastActivityDate = DateTime.UtcNow,
+                WindowsUserSecurityIdentifier = "S-1-5-21-2", DefaultUnit = dataStore.Units.Single(u => u.UnitID == 1), UserSettingsName = "settings"
+            };
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Project project;
+            try { project = new Project(dataStore, user) { ProjectName = "Settings project", ProjectNumber = "P-2", Unit = user.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow }; }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            dataStore.Create(project);
+
+            // The project's store holds the user's settings (the project details show their VisiTrace file).
+            var loaded = factory.GetNewCompuTraceDataStore(null, project.ProjectID);
+
+            Assert.Equal("/plant/VisiTrace.xml", loaded.UserSetting.VisiTraceDefaultFilename);
+            Assert.Equal("A4", loaded.UserSetting.UserSettingDefaultPaperType.UserSettingDefaultPaperTypeName);
+        }
     }
 }
