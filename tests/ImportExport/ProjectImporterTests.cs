@@ -167,5 +167,34 @@ namespace Galvinia.Tests.ImportExport
             Assert.Equal(circuit.CircuitName, read.CircuitName);
             Assert.Equal(circuit.AutoignitionTemp, read.AutoignitionTemp);
         }
+
+        // A circuit changed both here and on the server is kept twice by the sync: the local copy
+        // gets new IDs and takes its design results along under them.
+        [Fact]
+        public void ConflictingCircuitCopyKeepsItsDesignResultsUnderTheNewIDs()
+        {
+            ProjectContainer container = NewContainer();
+            Circuit circuit = container.Project.Circuits.Single();
+            Guid originalID = circuit.CircuitID;
+            Connection connection = circuit.Connections.Single();
+            container.DesignConnections.Add(new DesignConnection { ConnectionID = connection.ConnectionID });
+            container.DesignSegments.AddRange(connection.Segments.Select(s => new DesignSegment { SegmentID = s.SegmentID, HeatLoss = 12.5 }));
+            var source = new ProjectContainerSync { Container = container, Owners = new System.Collections.Generic.List<EntityOwner> { new EntityOwner { ID = originalID } } };
+            var target = new ProjectContainerSync
+            {
+                Container = new ProjectContainer { Project = new Project { Circuits = new EntitySet<Circuit>() } },
+                Owners = new System.Collections.Generic.List<EntityOwner>()
+            };
+            EntitySync<Circuit> local = source.GetCircuit(originalID);
+            local.Entity.IsConflict = true;
+
+            target.AddCircuit(local, source);
+
+            Circuit copy = target.Container.Project.Circuits.Single();
+            Assert.NotEqual(originalID, copy.CircuitID);
+            Assert.Equal(copy.CircuitID, Assert.Single(target.Container.DesignCircuits).CircuitID);
+            Assert.Equal(copy.Connections.Single().ConnectionID, Assert.Single(target.Container.DesignConnections).ConnectionID);
+            Assert.Equal(copy.Connections.Single().Segments.Select(s => s.SegmentID), target.Container.DesignSegments.Select(d => d.SegmentID));
+        }
     }
 }
