@@ -168,6 +168,21 @@ namespace Galvinia.Tests.ImportExport
             Assert.Equal(circuit.AutoignitionTemp, read.AutoignitionTemp);
         }
 
+        // Import File reads a project whose circuit has no connection yet.
+        [Fact]
+        public void CircuitWithoutConnectionsImports()
+        {
+            ProjectContainer container = NewContainer();
+            container.Project.Circuits.Single().Connections.Clear();
+            var document = new XmlDocument();
+            document.LoadXml(Write(container));
+
+            IProjectContainer imported = new ProjectContainer().ImportXml(document);
+
+            Assert.Equal("C-1", imported.Project.Circuits.Single().CircuitName);
+            Assert.Empty(imported.Project.Circuits.Single().Connections);
+        }
+
         // A circuit changed both here and on the server is kept twice by the sync: the local copy
         // gets new IDs and takes its design results along under them.
         [Fact]
