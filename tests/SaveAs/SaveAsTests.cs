@@ -70,5 +70,55 @@ namespace Galvinia.Tests.SaveAs
             Assert.NotEqual(segment.SegmentID, readSegment.SegmentID);
             Assert.Equal(readConnection.ConnectionID, readSegment.ConnectionID);
         }
+
+        [Fact]
+        public void ACopyKeepsASegmentWithoutConstructionAllowance()
+        {
+            var owner = new User { UserID = Guid.NewGuid() };
+            var me = new User { UserID = Guid.NewGuid() };
+            var unit = new Unit { UnitID = 1, GeneralMetric = true };
+            var project = new Project
+            {
+                PropertyChangeEventsEnabled = false, ProjectID = Guid.NewGuid(), ProjectName = "Plant", ProjectNumber = "12", Unit = unit,
+                ElectricalStandardsAgency = new ElectricalStandardsAgency { ElectricalStandardsAgencyID = 1, ElectricalStandardsClassificationType = new ElectricalStandardsClassificationType() },
+            };
+            project.ProjectOwner = new ProjectOwner { Project = project, User = owner };
+            var circuit = new Circuit
+            {
+                PropertyChangeEventsEnabled = false, CircuitID = Guid.NewGuid(), Name = "C1", Project = project,
+                CircuitConfiguration = new CircuitConfiguration { CircuitConfigurationID = 1 }, AnalysisType = new AnalysisType { AnalysisTypeID = 1 },
+                TemperatureControlType = new TemperatureControlType { TemperatureControlTypeID = 1 }, TClass = new TClass(),
+            };
+            project.Circuits.Add(circuit);
+            circuit.CircuitOwner.Circuit = circuit;
+            circuit.CircuitOwner.User = owner;
+            var cableFamily = new CableFamily();
+            new Cable { CableFamily = cableFamily };
+            var connection = new Connection
+            {
+                PropertyChangeEventsEnabled = false, ConnectionID = Guid.NewGuid(), Circuit = circuit,
+                ChemicalExposure = new ChemicalExposure { ChemicalExposureID = 1 }, CableFamily = cableFamily, InstallationMethod = new InstallationMethod(),
+                MaxIntermittentExposure = 100, StartUpAmbientTemp = -20, Wind = 10,
+            };
+            circuit.Connections.Add(connection);
+            var pipeType = new PipeType { PipeTypeName = "CS", Unit = unit };
+            var insulationType = new InsulationType { InsulationTypeName = "MF", Unit = unit };
+            new Segment
+            {
+                PropertyChangeEventsEnabled = false, SegmentID = Guid.NewGuid(), Connection = connection, PipeLength = 10, ConstructionAllowance = null,
+                PipeType = pipeType, PipeSize = new PipeSize { PipeType = pipeType }, WeatherBarrier = new WeatherBarrier(), InsulationSize = new InsulationSize(),
+                NodeStart = new Node { NodeID = Guid.NewGuid(), NodeType = new NodeType { NodeTypeID = (int)e_NodeType.Power } },
+                NodeEnd = new Node { NodeID = Guid.NewGuid(), NodeType = new NodeType { NodeTypeID = (int)e_NodeType.End } },
+                PipeTouchingInsulationType = insulationType, PipeTouchingInsulationDimension = new InsulationDimension { InsulationType = insulationType },
+            };
+
+            Galvinia.Common.ObjectMapping.DomainKeyEntity.ClearInstanceRepository();
+            var copy = new Dto.Project(new DomainReferenceRepository()).Copy(project, me);
+            var unitOfWork = new UnitOfWork("Server=unused");
+            var read = JsonConvert.DeserializeObject<Data.Project>(unitOfWork.GetProjectAsJson(unitOfWork.GetCopy(copy, "Plant copy", owner.UserID, me.UserID)));
+
+            var readSegment = Assert.Single(Assert.Single(Assert.Single(read.Circuits).Connections).Segments);
+            Assert.Equal(0, readSegment.ConstructionAllowance);
+        }
     }
 }
