@@ -4,8 +4,11 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
+using Dapper;
+using Galvinia.CompuTrace.Data;
 using Galvinia.CompuTrace.Data.DTO;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
+using Galvinia.Tests.Database;
 using Xunit;
 
 namespace Galvinia.Tests.CompuTraceRepository
@@ -78,6 +81,25 @@ namespace Galvinia.Tests.CompuTraceRepository
 
             Assert.EndsWith("WHERE StandardsClass.ID = @ID", cn.Last.CommandText);
             Assert.Equal(standardsClass.ID, cn.Last.Sent["ID"]);
+        }
+    }
+
+    /// <summary>The commands on the client database the tool creates on the stand-in SQL Server.</summary>
+    [Collection("Database")]
+    public class CommandDatabaseTests
+    {
+        readonly DatabaseFixture f;
+        public CommandDatabaseTests(DatabaseFixture fixture) { f = fixture; }
+
+        [Fact]
+        public void ACircuitImportedIntoAProjectWithoutCircuitsComesFirst()
+        {
+            string server;
+            using (var c = f.Open("CompuTrace"))
+                server = c.DataSource;
+            var repository = new VisiTraceRepository("Data Source=" + server + ";Initial Catalog=CompuTrace;User ID=sa;Password=sa;Connect Timeout=10");
+
+            Assert.Equal(0, repository.GetMaxCircuitOrder(Guid.NewGuid()));
         }
     }
 }
