@@ -101,5 +101,26 @@ namespace Galvinia.Tests.CompuTraceRepository
 
             Assert.Equal(0, repository.GetMaxCircuitOrder(Guid.NewGuid()));
         }
+
+        [Fact]
+        public void DeletingAPipeTypeDeletesItsPipeSizesFirst()
+        {
+            var pipeType = new PipeType
+            {
+                PipeTypeID = Guid.NewGuid(), PipeTypeName = "Copper", Description = "Copper", UserDefined = true, Density = 8960, SpecificHeat = 385,
+                MaxTemp = 200, ThermalConductivity = 400, LastModified = DateTime.Now, UnitID = 1,
+            };
+            pipeType.PipeSizes.Add(new PipeSize { PipeSizeID = Guid.NewGuid(), PipeTypeID = pipeType.PipeTypeID, NominalDiameter = 1, ActualInnerDiameter = 1.025, ActualOuterDiameter = 1.125 });
+            using (var c = f.Open("CompuTrace"))
+            using (var transaction = c.BeginTransaction())
+            {
+                new AddPipeTypeCommand(pipeType).Add(c, transaction);
+
+                new DeletePipeTypeCommand(pipeType, "WHERE [PipeType].[PipeTypeID] = @PipeTypeID").Delete(c, transaction);
+
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM PipeType WHERE PipeTypeID = @PipeTypeID", new { pipeType.PipeTypeID }, transaction));
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM PipeSize WHERE PipeTypeID = @PipeTypeID", new { pipeType.PipeTypeID }, transaction));
+            }
+        }
     }
 }
