@@ -122,5 +122,39 @@ namespace Galvinia.Tests.CompuTraceRepository
                 Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM PipeSize WHERE PipeTypeID = @PipeTypeID", new { pipeType.PipeTypeID }, transaction));
             }
         }
+
+        [Fact]
+        public void DeletingAProjectDeletesItsCircuitsBeforeTheProcessFluidsTheyUse()
+        {
+            using (var c = f.Open("CompuTrace"))
+            using (var transaction = c.BeginTransaction())
+            {
+                int First(string table) => c.ExecuteScalar<int>("SELECT MIN([" + table + "ID]) FROM [" + table + "]", null, transaction);
+                var project = new Project
+                {
+                    ProjectID = Guid.NewGuid(), ProjectName = "Plant", ProjectNumber = "P-1", LastModified = DateTime.Now, DateEntered = DateTime.Now, UnitID = 1,
+                    WarningLabelInterval = 10, MaxSpiralRatio = 1, CircumferentialFixingTapeID = First("CircumferentialFixingTape"), AluminumTapeID = First("AluminumTape"),
+                    ElectricalStandardsAgencyID = First("ElectricalStandardsAgency"), CultureID = First("Culture"),
+                };
+                var fluid = new ProcessFluid
+                {
+                    ProcessFluidID = Guid.NewGuid(), ProjectID = project.ProjectID, ProcessFluidName = "Water", Density = 1000, SpecificHeat = 4186, UserDefined = true,
+                    LastModified = DateTime.Now, UnitID = 1,
+                };
+                project.ProcessFluids.Add(fluid);
+                project.Circuits.Add(new Circuit
+                {
+                    CircuitID = Guid.NewGuid(), ProjectID = project.ProjectID, CircuitName = "C1", CircuitOrder = 1, AnalysisTypeID = First("AnalysisType"),
+                    CircuitConfigurationID = First("CircuitConfiguration"), Voltage = 120, CircuitBreakerSize = 20, CircuitBreakerTypeID = First("CircuitBreakerType"),
+                    TemperatureControlTypeID = First("TemperatureControlType"), MaintenanceTemp = 10, LastModified = DateTime.Now, ProcessFluidID = fluid.ProcessFluidID,
+                });
+                new AddProjectCommand(project).Add(c, transaction);
+
+                new DeleteProjectCommand(project, "WHERE [Project].[ProjectID] = @ProjectID").Delete(c, transaction);
+
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM Project WHERE ProjectID = @ProjectID", new { project.ProjectID }, transaction));
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM Circuit WHERE ProjectID = @ProjectID", new { project.ProjectID }, transaction));
+            }
+        }
     }
 }
