@@ -19,7 +19,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [CircuitEquipmentCoordinates]
                 ";
         private readonly string whereSql = @"
-                WHERE [CircuitEquipmentCoordinates].[CircuitEquipmentCoordinatesID] = @CircuitEquipmentCoordinatesID
+                WHERE [CircuitEquipmentCoordinates].[CircuitID] = @CircuitID
                 ";
         
         
@@ -48,8 +48,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadCircuitEquipmentCoordinatesCommand(ICircuit source) : 
             base(source)
         {
-            // The default filter is on the coordinates ID itself, not CircuitID. The parameter
-            // must be bound from the source given.
+            // The default filter is on CircuitID. The parameter must be bound from the source
+            // given.
             _executeSql = selectSql + " " + whereSql;
         }        
 
