@@ -21,7 +21,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
         
         private readonly string whereSql = @"
-                WHERE [BillOfMaterialsCustomEntry].[BillOfMaterialsCustomEntryID] = @BillOfMaterialsCustomEntryID
+                WHERE [BillOfMaterialsCustomEntry].[ProjectID] = @ProjectID
                 ";
         
         /// <summary>
