@@ -39,7 +39,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
         
         private readonly string whereSql = @"
-                WHERE [Circuit].[CircuitID] = @CircuitID
+                WHERE [Circuit].[ProjectID] = @ProjectID
                 ";
         
         /// <summary>
