@@ -21,7 +21,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
         
         private readonly string whereSql = @"
-                WHERE [CircuitReferenceDrawing].[CircuitReferenceDrawingID] = @CircuitReferenceDrawingID
+                WHERE [CircuitReferenceDrawing].[ProjectID] = @ProjectID
                 ";
         
         public ReadCircuitReferenceDrawingCommand(ICircuit parent, string criteria) : 
