@@ -66,7 +66,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [ExternalLoadCircuit]
                 ";
         private readonly string whereSql = @"
-                WHERE [ExternalLoadCircuit].[ExternalLoadCircuitID] = @ExternalLoadCircuitID
+                WHERE [ExternalLoadCircuit].[ProjectID] = @ProjectID
                 ";
         #endregion
 
