@@ -25,7 +25,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
         
         private readonly string whereSql = @"
-                WHERE [HeatSink].[HeatSinkID] = @HeatSinkID
+                WHERE [HeatSink].[ProjectID] = @ProjectID
                 ";
         
         /// <summary>
