@@ -72,7 +72,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [InsulationType]
                 ";
         private readonly string whereSql = @"
-                WHERE [InsulationType].[InsulationTypeID] = @InsulationTypeID
+                WHERE [InsulationType].[ProjectID] = @ProjectID
                 ";
         #endregion
 
