@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [Panel]
                 ";
         private readonly string whereSql = @"
-                WHERE [Panel].[PanelID] = @PanelID
+                WHERE [Panel].[ProjectID] = @ProjectID
                 ";
         #endregion
 
