@@ -26,7 +26,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadPipeTypeCommand(Data.DTO.Interface.IProject source)
             : base(source)
         {
-            // The key filter expects @PipeTypeID to bind from the project source passed to the
+            // The filter expects @ProjectID to bind from the project source passed to the
             // base.
             _executeSql = selectSql + " " + whereSql;
         }
@@ -37,7 +37,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 	    	    ";
 
         readonly string whereSql = @"
-				WHERE [PipeType].[PipeTypeID] = @PipeTypeID
+				WHERE [PipeType].[ProjectID] = @ProjectID
 	    	    ";
 
         private IPipeType _instance
