@@ -54,7 +54,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [ProcessFluid]
                 ";
         private readonly string whereSql = @"
-                WHERE [ProcessFluid].[ProcessFluidID] = @ProcessFluidID
+                WHERE [ProcessFluid].[ProjectID] = @ProjectID
                 ";
         #endregion
 
