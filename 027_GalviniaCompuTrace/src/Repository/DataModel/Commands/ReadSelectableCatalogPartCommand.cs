@@ -29,7 +29,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [SelectableCatalogPart]
                 ";
         private readonly string whereSql = @"
-                WHERE [SelectableCatalogPart].[SelectableCatalogPartID] = @SelectableCatalogPartID
+                WHERE [SelectableCatalogPart].[ProjectID] = @ProjectID
                 ";
         
         
@@ -56,7 +56,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadSelectableCatalogPartCommand(IProject source) : 
             base(source)
         {
-            // This constructor uses the fixed filter on SelectableCatalogPartID.
+            // This constructor uses the fixed filter on ProjectID.
             _executeSql = selectSql + " " + whereSql;
         }        
 
