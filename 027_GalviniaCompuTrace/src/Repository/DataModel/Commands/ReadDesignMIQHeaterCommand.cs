@@ -22,7 +22,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [DesignMIQHeater].[DesignMIQHeaterID] = @DesignMIQHeaterID
+                WHERE [DesignMIQHeater].[DesignHeaterSetID] = @DesignHeaterSetID
                 ";
 		
         /// <summary>
