@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [BillOfMaterialsExternalLoadEntry].[BillOfMaterialsExternalLoadEntryID] = @BillOfMaterialsExternalLoadEntryID
+                WHERE [BillOfMaterialsExternalLoadEntry].[ExternalLoadCircuitID] = @ExternalLoadCircuitID
                 ";
 
         public ReadBillOfMaterialsExternalLoadEntryCommand(IExternalLoadCircuit parent, string criteria)
@@ -38,8 +38,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadBillOfMaterialsExternalLoadEntryCommand(IExternalLoadCircuit source)
             : base(source)
         {
-            // Uses the built-in filter on the entry key, which expects a
-            // @BillOfMaterialsExternalLoadEntryID parameter.
+            // Uses the built-in filter on the circuit key, which expects a
+            // @ExternalLoadCircuitID parameter.
             _executeSql = selectSql + " " + whereSql;
         }
 
