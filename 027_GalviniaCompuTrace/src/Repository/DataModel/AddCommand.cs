@@ -131,11 +131,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 
     public void Execute(IDbConnection dbconnection)
     {
-      // With no connection set, the transaction is null and the statement runs without one; the
-      // using block disposes any transaction created.
-      using (_dbTransaction = connection?.BeginTransaction())
+      // The transaction is begun on the connection the statement runs on and committed when it
+      // succeeded; the using block disposes it.
+      if (dbconnection?.State == ConnectionState.Closed)
+        dbconnection.Open();
+      using (_dbTransaction = (SqlTransaction)dbconnection?.BeginTransaction())
       {
         base.Execute(dbconnection, _dbTransaction);
+        _dbTransaction?.Commit();
       }
     }
   }
