@@ -8,6 +8,7 @@ using Dapper;
 using Galvinia.CompuTrace.Data;
 using Galvinia.CompuTrace.Data.DTO;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
+using Galvinia.Tests.ClientModel;
 using Galvinia.Tests.Database;
 using Xunit;
 
@@ -155,6 +156,29 @@ namespace Galvinia.Tests.CompuTraceRepository
                 Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM Project WHERE ProjectID = @ProjectID", new { project.ProjectID }, transaction));
                 Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM Circuit WHERE ProjectID = @ProjectID", new { project.ProjectID }, transaction));
             }
+        }
+    }
+
+    /// <summary>The VisiTrace repository's project read (ReadProjectCommand.Load) of a project the client saved.</summary>
+    [Collection("Database")]
+    public class ReadProjectCommandTests : HeatTraceContextBase
+    {
+        public ReadProjectCommandTests(DatabaseFixture fixture) : base(fixture, "CompuTraceRepositoryRead") { }
+
+        [Fact]
+        public void ProjectReadByIDHasItsOwnPipeTypeWithItsSizes()
+        {
+            var context = NewContext();
+            var project = context.ProjectDataStore.Project;
+            var pipeType = project.GetAvailablePipeTypes(context.ReferenceDataStore).First().CopyUserDefinedEntity(project, context.Agent.CurrentUser, false, false);
+            pipeType.Name = "Own pipe";
+            pipeType.ImportUDE(context.Agent.DataStoreFactory, null);
+
+            var read = new VisiTraceRepository(context.Agent.ProjectDatabase.ConnectionString).GetProject(project.ProjectID);
+
+            var readPipeType = Assert.Single(read.PipeTypes);
+            Assert.Equal("Own pipe", readPipeType.PipeTypeName);
+            Assert.NotEmpty(readPipeType.PipeSizes);
         }
     }
 }
