@@ -220,6 +220,7 @@ namespace Galvinia.TraceNetSync.Panel
         {
             string configFilePath = response.Message;
 
+            bool formFilling = false;
             try 
             {
                 // The package is opened before the user is asked anything. An unreadable package
@@ -258,15 +259,20 @@ namespace Galvinia.TraceNetSync.Panel
                         return;
                     }
                 }
+                formFilling = true;
                 this.fillGenesisForm(metadata, settings);
                 this.setApplicationTitle(Properties.Resources.defaultFileName);
                 this.setFormChangeStatus(true);
             }
             catch (Exception ex)
             {
-                this.setFormChangeStatus(false);
+                // Only a failure while the form is being filled clears the change flag and
+                // reloads the defaults; a package that can't be opened leaves the current work.
+                if (formFilling)
+                    this.setFormChangeStatus(false);
                 MessageBox.Show(string.Format(Properties.Resources.cannotLoadCompuTracePackageErrorMessage, Environment.NewLine, Environment.NewLine, ex.Message), Properties.Resources.applicationTitle,  MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.loadDefaultSettings(true);
+                if (formFilling)
+                    this.loadDefaultSettings(true);
             }
         }
         private string getLastViewModeFromFile()
