@@ -211,5 +211,19 @@ namespace Galvinia.Tests.TraceNetSync
             maintainTemperature.Data = "65";
             Assert.Null(maintainTemperature.Annotation);
         }
+
+        [Fact]
+        public void CircuitSubAddressChangedOutsideItsRangeIsFlagged()
+        {
+            Cell subAddress = panel.Circuits.Cells[29, 0];
+            panel.Circuits.Cells[14, 0].Data = "Heater Enabled";
+            panel.Call("updateView", "hardwareViewToolStripButton");
+            try
+            {
+                subAddress.Data = "9";
+                Assert.NotNull(subAddress.Annotation);
+            }
+            finally { panel.Call("updateView", "designerViewToolStripButton"); }
+        }
     }
 }
