@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -224,6 +225,19 @@ namespace Galvinia.Tests.TraceNetSync
                 Assert.NotNull(subAddress.Annotation);
             }
             finally { panel.Call("updateView", "designerViewToolStripButton"); }
+        }
+
+        [Fact]
+        public void DrawingNamedAsAnotherCircuitsStoredDrawingIsRefused()
+        {
+            var isos = panel.Field<Dictionary<int, List<string>>>("ISOs");
+            int otherCircuit = Convert.ToInt32(panel.Circuits.Cells[0, 1].Data);
+            isos[otherCircuit].Add("ISOs/Pump_A.png");
+            try
+            {
+                Assert.True((bool)panel.Call("packageHasISO", Path.Combine(Path.GetTempPath(), "Pump A.pdf")));
+            }
+            finally { isos[otherCircuit].Clear(); }
         }
     }
 }
