@@ -239,5 +239,18 @@ namespace Galvinia.Tests.TraceNetSync
             }
             finally { isos[otherCircuit].Clear(); }
         }
+
+        [Fact]
+        public void ControlRTDTypedInLowerCaseIsAssigned()
+        {
+            panel.Circuits.Cells[14, 0].Data = "Heater Enabled";
+            panel.Call("addSensorButton_Click", null, EventArgs.Empty);
+            Worksheet sensors = panel.Field<Worksheet>("sensorsWorksheet");
+            object address = sensors.Cells[2, 0].Data, subAddress = sensors.Cells[3, 0].Data;
+
+            panel.Circuits.Cells[13, 0].Data = $"rtd({address},{subAddress})";
+
+            Assert.Equal($"RTD({address},{subAddress})", panel.Circuits.Cells[13, 0].Data);
+        }
     }
 }
