@@ -9,7 +9,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
 {
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        void Up5()
+        void UpBaseMapTables()
         {
             CreateTable(
                 "cBaseMap.ReferenceManual",
@@ -141,7 +141,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
             
         }
         
-        void Down5()
+        void DownBaseMapTables()
         {
             DropForeignKey("cBaseMap.SubstationRefMan", "SubstationID", "cBaseMap.Substation");
             DropForeignKey("cBaseMap.Organization", "ChangeBarConnectionGUID", "cBaseMap.ChangeBarConnection");

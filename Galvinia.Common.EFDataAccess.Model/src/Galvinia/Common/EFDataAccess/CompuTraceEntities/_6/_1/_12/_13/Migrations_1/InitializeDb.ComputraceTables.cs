@@ -16,7 +16,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// matters for constraints. Every name here must match exactly what Up created. A misspelt
         /// name makes the generated SQL fail at that step.
         /// </summary>
-        void Down2()
+        void DownComputraceTables()
         {
             // The Report schema lookups come first. Their foreign keys point only at other Report
             // tables, so they can be removed before any dbo table is touched.

@@ -7,7 +7,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        void Up9()
+        void UpCt660Tables()
         {
             CreateTable(
                 "ct_660.Adaptors",
@@ -437,7 +437,7 @@ VALUES('6dafe138-d8e8-437b-bd9d-a2bd00f50ae2', 'Sample Data Center', '', '100 Ex
             #endregion
         }
         
-        void Down9()
+        void DownCt660Tables()
         {
             DropForeignKey("ct_660.Cables", "Creator_guid", "ct_660.Users");
             DropForeignKey("ct_660.TypeCodes", "Creator_guid", "ct_660.Users");

@@ -13,7 +13,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// database, and duplicate Guids are not rejected. No table here depends on another, so the
         /// tables can be created in any order.
         /// </summary>
-        void Up13()
+        void UpMeasurementPointTables()
         {
             // The key is the pair ChannelId and PointId, so each row holds one channel and point
             // combination, and a second insert of the same pair fails. ChannelId is an identity
@@ -661,7 +661,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// Down removes the columns that Up adds at its end, in the reverse order of adding
         /// them. It then drops every table that Up creates, in the reverse order of creation.
         /// </summary>
-        void Down13()
+        void DownMeasurementPointTables()
         {
             // Each DropColumn needs its column to exist, so this method stops with an error if any
             // of these columns has already been removed.

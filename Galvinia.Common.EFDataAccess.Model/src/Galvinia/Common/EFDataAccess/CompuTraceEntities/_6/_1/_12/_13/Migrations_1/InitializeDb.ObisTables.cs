@@ -8,7 +8,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
 
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        void Up6()
+        void UpObisTables()
         {
             CreateTable(
                 "dbo.MOBIS_ASSEMBLY_DETAIL",

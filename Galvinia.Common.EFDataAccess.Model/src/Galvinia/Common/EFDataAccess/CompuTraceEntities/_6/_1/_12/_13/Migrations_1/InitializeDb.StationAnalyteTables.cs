@@ -10,7 +10,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// StationId, BoxTypeId or MethodId are not checked against the tables they name. Deleting
         /// a parent row leaves its link rows in place.
         /// </summary>
-        void Up10()
+        void UpStationAnalyteTables()
         {
             // Id has no database default, so every insert must supply the Guid. Strings without
             // unicode: false become nvarchar, so Name is nvarchar(150).
@@ -214,7 +214,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
         /// in these tables is lost. With no foreign keys, the table order is not forced by
         /// constraints.
         /// </summary>
-        void Down10()
+        void DownStationAnalyteTables()
         {
             // Each DropIndex names the same table and column as its CreateIndex in Up, so the
             // default index name it derives matches the one created there.

@@ -7,7 +7,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     
     public sealed partial class InitializeDb : DbMigration, IMigrationMetadata
     {
-        void Up7()
+        void UpUserAccountTables()
         {
             CreateTable(
                 "dbo.AccessToken",
@@ -185,7 +185,7 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
             
         }
         
-        void Down7()
+        void DownUserAccountTables()
         {
             DropForeignKey("dbo.AccessToken", "UserId", "dbo.User");
             DropForeignKey("dbo.UserGroupUser", "UserId", "dbo.User");

@@ -5,27 +5,27 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
     public sealed partial class InitializeDb : DbMigration
     {
         /// <summary>
-        /// The pieces InitializeDb.N.cs each hold part of the steps; Up runs them in file order and
+        /// The InitializeDb pieces each hold part of the steps; Up runs them in the order below and
         /// Down undoes them in reverse.
         /// </summary>
         public override void Up()
         {
-            Up5();
-            Up6();
-            Up7();
-            Up9();
-            Up10();
-            Up13();
+            UpBaseMapTables();
+            UpObisTables();
+            UpUserAccountTables();
+            UpCt660Tables();
+            UpStationAnalyteTables();
+            UpMeasurementPointTables();
         }
 
         public override void Down()
         {
-            Down13();
-            Down10();
-            Down9();
-            Down7();
-            Down5();
-            Down2();
+            DownMeasurementPointTables();
+            DownStationAnalyteTables();
+            DownCt660Tables();
+            DownUserAccountTables();
+            DownBaseMapTables();
+            DownComputraceTables();
         }
 
         /// <summary>
