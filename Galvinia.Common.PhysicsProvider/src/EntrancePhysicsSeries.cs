@@ -789,7 +789,7 @@ namespace Galvinia.Common.PhysicsProvider
 			bool bMoreThan200 = dAutoignitionTempProperUnits > 200;
             int iOffset = bMoreThan200 ? 10 : 5;
 
-			double dRemainingFinder = dAutoignitionTempProperUnits - iOffset; // offset depended on change detailed in TFS 3339
+			double dRemainingFinder = dAutoignitionTempProperUnits - iOffset;
 
 			bool bNonNullDivOrZone = m_oCircuit.ElectricalStandardsDivisionOrZone != null;
 			

@@ -397,7 +397,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       // This is the total kits per box over the PETK, SCTK and ET kit counts.
       var iNumKitsPerBox = component.PETK + component.SCTK + component.ET;
 
-      // See US8783 and US7518 -  AreKitsPerCablePass property may not yet be set to deal with legacy termination kits;
+      // AreKitsPerCablePass property may not yet be set to deal with legacy termination kits;
       var bIsAreKitsPerCablePassAcceptable = true;
       // When AreKitsPerCablePass is unset, a component with zero kits per box returns 0. Any other
       // kit total falls through to the warning and also returns 0.

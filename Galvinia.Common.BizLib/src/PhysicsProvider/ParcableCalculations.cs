@@ -13,63 +13,63 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         /// Cable output at the end of the segment
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculations "Step 1 - Step 5" on Calculations tab of the circuit in project manager.
+        /// Used to record calculations "Step 1 - Step 5" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double CableOutputEndImperial { get; set; }
         /// <summary>
         /// Bus Wire Resistance.
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 10" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 10" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double BusWireResistance { get; set; }
         /// <summary>
         /// Voltage at the end of the segment
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 10" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 10" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double VoltageEndOfSegment { get; set; }
         /// <summary>
         /// Input Voltage
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 13" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 13" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double InputVoltage { get; set; }
         /// <summary>
         /// Adjusted Voltage.
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Initial Voltage Input" entry on the part of the calculations tab that shows voltage values.
+        /// Used to record calculation "Initial Voltage Input" entry on the part of the calculations tab that shows voltage values.
         /// </remarks>
         public double AdjustedVoltage { get; set; }
         /// <summary>
         /// Voltage drop per set
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Voltage Drop" entry on the part of the calculations tab that shows voltage values.
+        /// Used to record calculation "Voltage Drop" entry on the part of the calculations tab that shows voltage values.
         /// </remarks>
         public double VoltageDrop { get; set; }
         /// <summary>
         /// BOW Operating amps
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 15 - BOW" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 15 - BOW" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double BOW_OperatingAmps { get; set; }
         /// <summary>
         /// TOW Operating amps
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 15 - TOW" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 15 - TOW" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double TOW_OperatingAmps { get; set; }
         /// <summary>
         /// Operating Amps
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 15" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 15" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double OperatingAmps
         {
@@ -98,42 +98,42 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         /// MaxAmps
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 16" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 16" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double MaxAmps { get; set; }
         /// <summary>
         /// Required Power Output for cable at the beginning of the trace segment
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 17 - BOW" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 17 - BOW" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double PowerMax => PowerMaxPerPass*TraceRatioPerHeaterSet;
         /// <summary>
         /// Required Power Output for cable at the beginning of the trace segment but for only 1 Pass
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 17 - BOW" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 17 - BOW" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double PowerMaxPerPass { get; set; }
         /// <summary>
         /// Required Power Output for cable at the end of the trace segment
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 17 - TOW" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 17 - TOW" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double PowerOut { get; set; }
         /// <summary>
         /// Required Power Output average
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 17" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 17" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double PowerAvg=> (PowerMax + PowerOut)*0.5;
         /// <summary>
         /// UVal of Cable
         /// </summary>
         /// <remarks>
-        /// US 5000 - Used to record calculation "Step 18" on Calculations tab of the circuit in project manager.
+        /// Used to record calculation "Step 18" on Calculations tab of the circuit in project manager.
         /// </remarks>
         public double UVal { get; set; }
         

@@ -222,7 +222,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 /// This method handles all method-level operations, including logging and setting
 /// method-level flags.
 /// 
-/// User Story 3791 - This method is also responsible for automatically processing
+/// This method is also responsible for automatically processing
 /// a serialized design for all circuits designed through it.
 /// </remarks>
         public void DesignCircuit(Circuit circuit)
@@ -250,7 +250,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
                 {
                     /// (2) Serialize the design
                     /// 
-                    /// User Story 3791 - Serialization now occurs after the validation of
+                    /// Serialization now occurs after the validation of
                     /// the required components.
                     DesignSerializationProvider.SerializeDesignCircuit(ReferenceDataStore, ProjectDataStore, cktOutput);
                 }
