@@ -269,8 +269,8 @@ namespace Galvinia.Common.BizLib.Collaboration
             if (xmlBreaker.DesignCircuitBreakers != null)
             {
                 //delete old links
-                var xx = dbBreaker.DesignCircuitBreakers;
-                foreach (var dbDCBreaker in xx.ToList())
+                var dbDCBreakers = dbBreaker.DesignCircuitBreakers;
+                foreach (var dbDCBreaker in dbDCBreakers.ToList())
                 {
                     var dbID = dbDCBreaker.DesignCircuit.ID;
                     // Links are matched by their design circuit's ID, not by the link's own ID.
@@ -291,7 +291,7 @@ namespace Galvinia.Common.BizLib.Collaboration
 
                     // Matching here also requires the breaker ID, so a link carried over from
                     // another breaker in the file counts as new.
-                    var dbDCBreaker = xx.SingleOrDefault(dcb => (dcb.DesignCircuit.ID == xmlDCBreaker.DesignCircuit.ID && dcb.Breaker.ID == xmlDCBreaker.Breaker.ID));
+                    var dbDCBreaker = dbDCBreakers.SingleOrDefault(dcb => (dcb.DesignCircuit.ID == xmlDCBreaker.DesignCircuit.ID && dcb.Breaker.ID == xmlDCBreaker.Breaker.ID));
                     if (dbDCBreaker != null)
                     {
                         //Update
