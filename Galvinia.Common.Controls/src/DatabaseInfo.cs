@@ -313,7 +313,7 @@ namespace Galvinia.Common.Controls
 
       if (eDatabaseType == CompuTraceDatabaseType.Global) {
         var metadataEditor = MetadataItemsFactory.GetServerMetadataEditor("Default", "http://localhost:8321/");
-        strConnectionString = ((IMetadataItems)metadataEditor).GetServerProjectDatabase().ConnectionString;
+        strConnectionString = metadataEditor.GetServerProjectDatabase().ConnectionString;
       }
       else {
         var metadataEditor = MetadataItemsFactory.GetMetadataItems();
@@ -349,11 +349,11 @@ namespace Galvinia.Common.Controls
         IProjectDatabase projectDatabase;
         if (eDatabaseType == CompuTraceDatabaseType.Global) {
           metadataEditor = MetadataItemsFactory.GetServerMetadataEditor("Default", "http://localhost:8321/");
-          projectDatabase = ((IMetadataItems)metadataEditor).GetServerProjectDatabase();
+          projectDatabase = metadataEditor.GetServerProjectDatabase();
         }
         else {
           metadataEditor = MetadataItemsFactory.GetMetadataEditor();
-          projectDatabase = ((IMetadataItems)metadataEditor).GetActiveProjectDatabase();
+          projectDatabase = metadataEditor.GetActiveProjectDatabase();
         }
 
         projectDatabase.ConnectionString = this.ConnectionParameters.ConnectionString;

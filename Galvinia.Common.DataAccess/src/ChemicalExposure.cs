@@ -140,7 +140,7 @@ namespace Galvinia.Common.DataAccess
         {
             // Indoor is passed as the fallback, so the ID is expected to equal an
             // e_ChemicalExposure value.
-            get { return (e_ChemicalExposure)EnumHelper.ToEnumOrDefault<e_ChemicalExposure>(this.ChemicalExposureID, e_ChemicalExposure.None); }
+            get { return EnumHelper.ToEnumOrDefault<e_ChemicalExposure>(this.ChemicalExposureID, e_ChemicalExposure.None); }
         }
 
         public enum PropertyMembers

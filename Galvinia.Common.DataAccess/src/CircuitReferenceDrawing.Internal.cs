@@ -38,7 +38,7 @@ namespace Galvinia.Common.DataAccess
 
 				// A User type stores only its name and clears the association, so no type row with
 				// the User ID is referenced.
-				if ((e_CircuitReferenceDrawingType)value.EnumValue == e_CircuitReferenceDrawingType.User)
+				if (value.EnumValue == e_CircuitReferenceDrawingType.User)
 				{
 					CircuitReferenceDrawingType = null;
 					UserReferenceDrawingType = value.ReferenceDrawingTypeName;

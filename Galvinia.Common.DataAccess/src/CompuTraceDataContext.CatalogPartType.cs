@@ -14,7 +14,7 @@ namespace Galvinia.Common.DataAccess
         /// </summary>
         public static CatalogPartType Get(this System.Data.Linq.Table<CatalogPartType> table, e_CatalogPartType catalogPartType)
         {
-            return (CatalogPartType)table.Get((Int32)catalogPartType);
+            return table.Get((Int32)catalogPartType);
         }
     }
 }

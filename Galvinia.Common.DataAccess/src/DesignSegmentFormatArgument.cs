@@ -63,9 +63,9 @@ namespace Galvinia.Common.DataAccess
             // Fields are read in the order WriteXml writes them. Setting DesignSegmentID throws
             // ForeignKeyReferenceAlreadyHasValueException when a DesignSegment is already loaded
             // or assigned and the ID differs.
-            DesignSegmentID = reader.ReadPropertyMember<Guid>((Enum)PropertyMembers.DesignSegmentID, DesignSegmentID);
-            FormatPosition = reader.ReadPropertyMember<int>((Enum)PropertyMembers.FormatPosition, FormatPosition);
-            FormatArgument = reader.ReadPropertyMember((Enum)PropertyMembers.FormatArgument, FormatArgument);
+            DesignSegmentID = reader.ReadPropertyMember<Guid>(PropertyMembers.DesignSegmentID, DesignSegmentID);
+            FormatPosition = reader.ReadPropertyMember<int>(PropertyMembers.FormatPosition, FormatPosition);
+            FormatArgument = reader.ReadPropertyMember(PropertyMembers.FormatArgument, FormatArgument);
             reader.ReadEndElement();
 
 
@@ -78,9 +78,9 @@ namespace Galvinia.Common.DataAccess
             BaseXmlSerializable.WriteXml(writer, sKey, m_nObjectVersion);
 
             writer.WriteStartElement(mc_DesignSegmentFormatArgument);
-            writer.WritePropertyMember((Enum)PropertyMembers.DesignSegmentID, DesignSegmentID);
-            writer.WritePropertyMember((Enum)PropertyMembers.FormatPosition, FormatPosition);
-            writer.WritePropertyMember((Enum)PropertyMembers.FormatArgument, FormatArgument);
+            writer.WritePropertyMember(PropertyMembers.DesignSegmentID, DesignSegmentID);
+            writer.WritePropertyMember(PropertyMembers.FormatPosition, FormatPosition);
+            writer.WritePropertyMember(PropertyMembers.FormatArgument, FormatArgument);
             writer.WriteEndElement();
         }
 

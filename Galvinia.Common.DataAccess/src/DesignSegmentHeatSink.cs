@@ -70,8 +70,8 @@ namespace Galvinia.Common.DataAccess
             reader.ReadStartElement(mc_DesignSegmentHeatSink);
             // Heat loss is nullable and goes through TryReadPropertyMember, while allocation is
             // required. Both are read in the order WriteXml writes them.
-            HeatLossPerHeatSink = reader.TryReadPropertyMember<double>((Enum)PropertyMembers.HeatLossPerHeatSink, HeatLossPerHeatSink);
-            AllocationPerHeatSink = reader.ReadPropertyMember<double>((Enum)PropertyMembers.AllocationPerHeatSink, AllocationPerHeatSink);
+            HeatLossPerHeatSink = reader.TryReadPropertyMember<double>(PropertyMembers.HeatLossPerHeatSink, HeatLossPerHeatSink);
+            AllocationPerHeatSink = reader.ReadPropertyMember<double>(PropertyMembers.AllocationPerHeatSink, AllocationPerHeatSink);
             reader.ReadEndElement();
 
 
@@ -85,8 +85,8 @@ namespace Galvinia.Common.DataAccess
             Galvinia.Common.DataAccess.Serialization.BaseXmlSerializable.WriteXml(writer, sKey, m_nObjectVersion);
 
             writer.WriteStartElement(mc_DesignSegmentHeatSink);
-            writer.WritePropertyMember((Enum)PropertyMembers.HeatLossPerHeatSink, HeatLossPerHeatSink);
-            writer.WritePropertyMember((Enum)PropertyMembers.AllocationPerHeatSink, AllocationPerHeatSink);
+            writer.WritePropertyMember(PropertyMembers.HeatLossPerHeatSink, HeatLossPerHeatSink);
+            writer.WritePropertyMember(PropertyMembers.AllocationPerHeatSink, AllocationPerHeatSink);
             writer.WriteEndElement();
         }
 

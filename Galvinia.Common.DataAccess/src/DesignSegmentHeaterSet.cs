@@ -294,8 +294,8 @@ namespace Galvinia.Common.DataAccess
             reader.ReadStartElement(mc_DesignSegmentHeaterSet);
             // The heater set is read first and the segment second, as WriteXml writes them. Each
             // setter throws if its reference is already loaded or assigned with a different ID.
-            DesignHeaterSetID = reader.ReadPropertyMember<Guid>((Enum)PropertyMembers.DesignHeaterSetID, DesignHeaterSetID);
-            DesignSegmentID = reader.ReadPropertyMember<Guid>((Enum)PropertyMembers.DesignSegmentID, DesignSegmentID);
+            DesignHeaterSetID = reader.ReadPropertyMember<Guid>(PropertyMembers.DesignHeaterSetID, DesignHeaterSetID);
+            DesignSegmentID = reader.ReadPropertyMember<Guid>(PropertyMembers.DesignSegmentID, DesignSegmentID);
             reader.ReadEndElement();
 
 
@@ -311,8 +311,8 @@ namespace Galvinia.Common.DataAccess
             writer.WriteStartElement(mc_DesignSegmentHeaterSet);
             // Guid.ToString() gives the "D" form: 32 hex digits in 8-4-4-4-12 groups joined by
             // hyphens, the same under any culture.
-            writer.WriteElementString((Enum)PropertyMembers.DesignHeaterSetID, DesignHeaterSetID.ToString());
-            writer.WriteElementString((Enum)PropertyMembers.DesignSegmentID, DesignSegmentID.ToString());
+            writer.WriteElementString(PropertyMembers.DesignHeaterSetID, DesignHeaterSetID.ToString());
+            writer.WriteElementString(PropertyMembers.DesignSegmentID, DesignSegmentID.ToString());
             writer.WriteEndElement();
         }
 

@@ -435,7 +435,7 @@ namespace Galvinia.Common.DataAccess
                 // The ID is cast straight to the enum, so this is meaningful only where table IDs
                 // match the enum's numeric values. A new entity keeps the default ID 0, unless one
                 // is assigned, until the insert writes back the generated key.
-                return EnumHelper.ToEnum<e_ElectricalStandardsClass>((int)this.ElectricalStandardsClassID);
+                return EnumHelper.ToEnum<e_ElectricalStandardsClass>(this.ElectricalStandardsClassID);
             }
         }
 
@@ -490,7 +490,7 @@ namespace Galvinia.Common.DataAccess
         {
             get
             {
-                return EnumHelper.ToEnum<e_ElectricalStandardsClassificationType>((int)this.ElectricalStandardsClassificationTypeID);
+                return EnumHelper.ToEnum<e_ElectricalStandardsClassificationType>(this.ElectricalStandardsClassificationTypeID);
             }
         }
 

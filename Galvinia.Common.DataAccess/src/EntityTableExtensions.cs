@@ -108,7 +108,7 @@ namespace Galvinia.Common.DataAccess
         public static ProjectPreferenceCategory? GetProjectPreferenceCategoryForPropertyMember(this Enum ePropertyMember)
         {
             ProjectPreferenceCategory eCategory;
-            return s_PropertyMemberCategories.TryGetValue(ePropertyMember, out eCategory) ? eCategory : (ProjectPreferenceCategory?)null;
+            return s_PropertyMemberCategories.TryGetValue(ePropertyMember, out eCategory) ? eCategory : null;
         }
 
         private static readonly Dictionary<Enum, ProjectPreferenceCategory> s_PropertyMemberCategories = new Dictionary<Enum, ProjectPreferenceCategory>

@@ -276,8 +276,8 @@ namespace Galvinia.Common.DataAccess
             bool bToImperial = HeatSink.Unit.GeneralMetric;
             e_MetersOrFeetUnit eLengthUnit = HeatSink.Unit.GetMetersOrFeetUnitEnum();
             e_MillimetersOrInchesUnit eDimensionUnit = HeatSink.Unit.GetMillimetersOrInchesEnum();
-            Func<double?, double?> fLength = d => d.HasValue ? (bToImperial ? d.Value.ConvertToImperial(eLengthUnit) : d.Value.ConvertToMetric(eLengthUnit)) : (double?)null;
-            Func<double?, double?> fDimension = d => d.HasValue ? (bToImperial ? d.Value.ConvertToImperial(eDimensionUnit) : d.Value.ConvertToMetric(eDimensionUnit)) : (double?)null;
+            Func<double?, double?> fLength = d => d.HasValue ? (bToImperial ? d.Value.ConvertToImperial(eLengthUnit) : d.Value.ConvertToMetric(eLengthUnit)) : null;
+            Func<double?, double?> fDimension = d => d.HasValue ? (bToImperial ? d.Value.ConvertToImperial(eDimensionUnit) : d.Value.ConvertToMetric(eDimensionUnit)) : null;
 
             hsppDestination.HeaterLength = fLength(HeaterLength);
             hsppDestination.EquivalentPipeLength = fLength(EquivalentPipeLength);
@@ -290,7 +290,7 @@ namespace Galvinia.Common.DataAccess
             hsppDestination.NotchDepth = fDimension(NotchDepth);
             hsppDestination.FinThermalConductivity = FinThermalConductivity.HasValue
                 ? (bToImperial ? FinThermalConductivity.Value.ConvertToImperialInches(e_ThermalConductivityUnit.MetricMeters) : FinThermalConductivity.Value.ConvertToMetricMeters(e_ThermalConductivityUnit.ImperialFeet))
-                : (double?)null;
+                : null;
         }
         #endregion
     }

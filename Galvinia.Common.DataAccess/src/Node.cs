@@ -45,7 +45,7 @@ namespace Galvinia.Common.DataAccess
         /// This returns the connection shared by all segments. It is null when the node has no
         /// segments or its segments belong to different connections.
         /// </summary>
-        public ICircuitEntity PrimaryParent { get { return this.Connection as ICircuitEntity; } }
+        public ICircuitEntity PrimaryParent { get { return this.Connection; } }
 
         public Boolean PropertyChangeEventsEnabled { get; set; }
         public event PropertyChangingEventHandler PropertyChanging;

@@ -357,7 +357,7 @@ namespace Galvinia.Common.DataAccess
         public bool SpecifySpacing
         {
             get { return this.SupportSpacing != null; }
-            set { this.SupportSpacing = (value) ? 0 : (double?) null; }
+            set { this.SupportSpacing = (value) ? 0 : null; }
         }
 	
         #endregion

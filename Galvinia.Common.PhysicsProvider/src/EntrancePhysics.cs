@@ -160,7 +160,7 @@ namespace Galvinia.Common.PhysicsProvider
             }
 
             // Grab part for max temps
-            var pTape = (CatalogPart)DataStoreFactory.DefaultReferenceDataStore.CatalogParts.Get((int)eTapeType);
+            var pTape = DataStoreFactory.DefaultReferenceDataStore.CatalogParts.Get((int)eTapeType);
             
             // Validate tape limits as declared by the part
             if (!seg.IsTapeValid(oCalcs.OperatingCableTemp, oCalcs.OperatingCableTempHigh, pTape))

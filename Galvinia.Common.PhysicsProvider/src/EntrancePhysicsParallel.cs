@@ -652,7 +652,7 @@ namespace Galvinia.Common.PhysicsProvider
                                 if (hss.SegmentCalcs.Keys.Contains(oTemp))
                                 {
                                     ParcableCalculations calculation = hss.SegmentCalcs[oTemp];
-                                    ParcableCalculations oTempCalcs = calculation as ParcableCalculations;
+                                    ParcableCalculations oTempCalcs = calculation;
                                     oTempCalcs.NumberOfHeaterSets++;
                                     HeatLossValues heatloss = Heatloss.CalculateDesignHeatLoss(
                                         calculation.Segment,
@@ -1472,7 +1472,7 @@ namespace Galvinia.Common.PhysicsProvider
                 oSegCalcs.HasTemperatureValues = oCalcs.HasTemperatureValues;
                 oSegCalcs.NumberOfHeaterSets = oCalcs.NumberOfHeaterSets;
                 oSegCalcs.TerminationAllowanceImperial = oTempSegment.CalculateTerminationAllowancePerHeaterSetImperial() * oSegCalcs.NumberOfHeaterSets;
-                oSegCalcs.ConstructionAllowanceImperial = oTempSegment.CalculateConstructionAllowancePerHeaterSetImperial((float)oSegCalcs.TraceRatioPerHeaterSet) * oSegCalcs.NumberOfHeaterSets;
+                oSegCalcs.ConstructionAllowanceImperial = oTempSegment.CalculateConstructionAllowancePerHeaterSetImperial(oSegCalcs.TraceRatioPerHeaterSet) * oSegCalcs.NumberOfHeaterSets;
                 oSegCalcs.CircuitLengthImperial = oCalcs.CircuitLengthImperial;
                 oSegCalcs.AdditionalPowerAllowanceImperial = segCalcs.Sum(sc => sc.AdditionalPowerAllowanceImperial);
                 oSegCalcs.TotalCableImperial = segCalcs.Sum(sc => sc.TotalCableImperial);

@@ -30,7 +30,7 @@ namespace Galvinia.Common.PhysicsProvider
             if (oSegmentHeatSink == null || oSegmentHeatSink.HeatSinkPipeProperty == null)
                 throw new ArgumentNullException("oSegmentHeatSink", "oSegmentHeatSink.HeatSinkPipeProperty cannot be null.");
 
-            var eHeatSinkType = (e_HeatSinkType)oSegmentHeatSink.HeatSinkPipeProperty.HeatSink.HeatSinkType.EnumValue;
+            var eHeatSinkType = oSegmentHeatSink.HeatSinkPipeProperty.HeatSink.HeatSinkType.EnumValue;
             var eCalculationType = (e_HeatSinkCableCalculation)oSegmentHeatSink.HeatSinkPipeProperty.HeatSink.HeatSinkCableCalculation.ID;
             bool bMetricPipe = oSegmentHeatSink.Segment.Circuit.Project.Unit.PipeMetric;
             double dNominalPipeSize = oSegmentHeatSink.Segment.PipeSize.NominalDiameter;

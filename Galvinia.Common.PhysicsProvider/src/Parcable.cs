@@ -788,7 +788,7 @@ namespace Galvinia.Common.PhysicsProvider
             dTotalCableLength = (oSegment.PipeLengthImperial * dSpiralRatio * oCalcs.TraceRatioPerHeaterSet) +
                 oCalcs.EquipmentAllowancePerHeaterSetImperial + oCalcs.AdditionalPowerAllowanceImperial +
                 oSegment.CalculateTerminationAllowancePerHeaterSetImperial() +
-                oSegment.CalculateConstructionAllowancePerHeaterSetImperial((float)oCalcs.TraceRatioPerHeaterSet) +
+                oSegment.CalculateConstructionAllowancePerHeaterSetImperial(oCalcs.TraceRatioPerHeaterSet) +
                 oSegment.ExtraAllowanceImperial / oCalcs.NumberOfHeaterSets;
             // The number of ladder steps is the cable length times the watts-per-circuit
             // multiplier, rounded down. Santas_a is the length of one step. For example, a

@@ -183,7 +183,7 @@ namespace Galvinia.Common.PhysicsProvider
                                 oCalcs.EquipmentAllowancePerHeaterSetImperial + 
                                 oCalcs.AdditionalPowerAllowanceImperial + 
                                 oSegment.CalculateTerminationAllowancePerHeaterSetImperial() + 
-                                oSegment.CalculateConstructionAllowancePerHeaterSetImperial((float)oCalcs.TraceRatioPerHeaterSet) + 
+                                oSegment.CalculateConstructionAllowancePerHeaterSetImperial(oCalcs.TraceRatioPerHeaterSet) + 
                                 (oSegment.ExtraAllowanceImperial / oCalcs.NumberOfHeaterSets);
 
           // CalculateQout sets m_temp_watts_per_circuit_mult to 1, so each ladder step is one unit

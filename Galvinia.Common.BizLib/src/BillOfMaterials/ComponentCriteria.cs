@@ -72,7 +72,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             CableSelectCableID =
                 cxnOutput.SegmentOutputDesigns.AllValuesMatch(sod => sod.Value.Calculations.Cable.CableID)
                     ? cxnOutput.SegmentOutputDesigns.First().Value.Calculations.Cable.CableID
-                    : (int?)null;
+                    : null;
         }
 
         public IList<SelectableCatalogPart> GetValidComponents(IReferenceDataStore referenceDataStore,

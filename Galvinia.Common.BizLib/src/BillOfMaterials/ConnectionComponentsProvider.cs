@@ -61,7 +61,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
 
     public static void UpdateCustomProvidedComponents(IReferenceDataStore referenceDataStore, ConnectionComponent connectionComponent) {
       //Remove any existing custom
-      IBoMOwner oBoMOwner = (IBoMOwner) connectionComponent.Connection.FirstSegment;
+      IBoMOwner oBoMOwner = connectionComponent.Connection.FirstSegment;
 
       // Any earlier custom-connector entry is removed first, so that repeated calls never leave
       // duplicates. Every owned entry must be a BillOfMaterialsSpecialEntry, or the cast throws.
@@ -152,7 +152,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       // Boxes are the outgoing cable connections divided by connections per box, rounded up. For
       // example, 5 connections with 2 per box give 3 boxes. With no sharing, each box takes
       // exactly one connection.
-      var iNumComponenentssOut = (int) Math.Ceiling((double) iTotalCableConnectionsOut / (double) iCableConnectionsPerBox);
+      var iNumComponenentssOut = (int) Math.Ceiling((double) iTotalCableConnectionsOut / iCableConnectionsPerBox);
       var iKitQuantity = DetermineKitQuantityForComponent(oConnection, component, iTotalCableConnectionsOut, iNumComponenentssOut);
       iTotalKitQuantity = iKitQuantity + iControllerSpecificKitQuantity;
       return iNumComponenentssOut;
@@ -174,7 +174,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
         }
 
         var iIncomingHeaterSetCount = node.IncomingSegment.DesignSegment.NumberOfHeaterSets;
-        iNumBoxes += (int) Math.Ceiling((double) iIncomingHeaterSetCount / (double) iCableConnectionsPerBox);
+        iNumBoxes += (int) Math.Ceiling((double) iIncomingHeaterSetCount / iCableConnectionsPerBox);
         iTotalCableConnections += iIncomingHeaterSetCount;
       }
 
@@ -184,7 +184,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
         // Even-ratio starts get end seals at the power node, except for single-conductor cable. A
         // null cable is not single-conductor, so it still counts.
         if (oStartSegment.SelectedCable?.CableFamily.NumberOfConductors != 1) {
-          iNumBoxes += oConnection.PowerNode.OutgoingSegments.Sum(s => (int) Math.Ceiling((double) s.DesignSegment.NumberOfHeaterSets / (double) iCableConnectionsPerBox));
+          iNumBoxes += oConnection.PowerNode.OutgoingSegments.Sum(s => (int) Math.Ceiling((double) s.DesignSegment.NumberOfHeaterSets / iCableConnectionsPerBox));
           iTotalCableConnections += oConnection.PowerNode.OutgoingSegments.Sum(s => s.DesignSegment.NumberOfHeaterSets);
         }
       }
@@ -194,7 +194,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
         var iOutT = node.OutgoingSegments.Max(s => s.DesignSegment.NumberOfHeaterSets);
         var iIn = node.IncomingSegment.DesignSegment.NumberOfHeaterSets;
         var iDiffBetweenInAndOutT = iIn - iOutT;
-        iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / (double) iCableConnectionsPerBox);
+        iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / iCableConnectionsPerBox);
         iTotalCableConnections += iDiffBetweenInAndOutT;
       }
 
@@ -211,19 +211,19 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
       var oDesignSegment = oSegment.DesignSegment;
 
       if (oSegment.NodeEnd.NodeType.ID == (int) e_NodeType.End && oDesignSegment.TraceRatioPerHeaterSet.IsOdd()) {
-        iNumBoxes += (int) Math.Ceiling((double) oDesignSegment.NumberOfHeaterSets / (double) iCableConnectionsPerBox);
+        iNumBoxes += (int) Math.Ceiling((double) oDesignSegment.NumberOfHeaterSets / iCableConnectionsPerBox);
         iTotalCableConnections += oDesignSegment.NumberOfHeaterSets;
       }
 
       if (oSegment.NodeStart.NodeID == oConnection.PowerNode.NodeID && oDesignSegment.TraceRatioPerHeaterSet.IsEven() && oDesignSegment.SelectedCable?.CableFamily.NumberOfConductors != 1) {
-        iNumBoxes += (int) Math.Ceiling((double) oDesignSegment.NumberOfHeaterSets / (double) iCableConnectionsPerBox);
+        iNumBoxes += (int) Math.Ceiling((double) oDesignSegment.NumberOfHeaterSets / iCableConnectionsPerBox);
         iTotalCableConnections += oDesignSegment.NumberOfHeaterSets;
       }
 
       var node = oSegment.NodeEnd;
       if ((node.NodeType.ID == (int) e_NodeType.TSplice || node.NodeType.ID == (int) e_NodeType.TeeNegative) && (node.OutgoingSegments.First().DesignSegment.PipeTraceRatio + node.OutgoingSegments.Last().DesignSegment.PipeTraceRatio < oDesignSegment.PipeTraceRatio)) {
         var iDiffBetweenInAndOutT = oDesignSegment.NumberOfHeaterSets - node.OutgoingSegments.Max(s => s.DesignSegment.NumberOfHeaterSets);
-        iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / (double) iCableConnectionsPerBox);
+        iNumBoxes += (int) Math.Ceiling((double) iDiffBetweenInAndOutT / iCableConnectionsPerBox);
         iTotalCableConnections += iDiffBetweenInAndOutT;
       }
 
@@ -308,7 +308,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
         // Powered from Either Pos. Odd or Neg. Even - need to value of even cond * 2
         iNumSpliceBoxes = iTotalHeaterSetsSpliced * 2;
         iTotalNumberOfCableConnectionsToHandle += iNumSpliceBoxes;
-        iNumSpliceBoxes = (int) Math.Ceiling((double) iNumSpliceBoxes / (double) iCableConnectionsPerBox);
+        iNumSpliceBoxes = (int) Math.Ceiling((double) iNumSpliceBoxes / iCableConnectionsPerBox);
       }
 
       return iNumSpliceBoxes;
@@ -341,7 +341,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials {
 
       iTotalNumberOfCableConnectionsToHandle += iNumSpliceBoxes;
       // All loop connections are added to the running total before they are rounded up into boxes.
-      return (int) Math.Ceiling((double) iNumSpliceBoxes / (double) iCableConnectionsPerBox);
+      return (int) Math.Ceiling((double) iNumSpliceBoxes / iCableConnectionsPerBox);
     }
 
     internal static int DetermineNumberOfTees(Connection oConnection, IEnumerable<DesignSegment> oCalcs, Component component, out int iKitQuantity) {

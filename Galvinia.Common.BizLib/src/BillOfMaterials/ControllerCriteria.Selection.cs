@@ -74,7 +74,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                             && (c.TemperatureControlTypeID == 0 || c.TemperatureControlTypeID == TemperatureControlTypeID))
                 .ToList()
                 .Join(referenceDataStore.CatalogPartLocalControls.ToList(),
-                      c => (int?)c.CompatibilityEntryID,
+                      c => c.CompatibilityEntryID,
                       lc => lc.CatalogPartLocalControlGroup.CompatibilityEntryID,
                       (c, lc) => new { c, lc })
                 .Where(pair => (eControlType == e_CatalogPartControlType.Local
@@ -130,7 +130,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                              .Select(pair => pair.lc)
                              .Distinct()
                              .Select(lc => available.FirstOrDefault(ac => ac.SelectableCatalogPart.CatalogPart.ID == lc.CatalogPart.ID)?.SelectableCatalogPart
-                                           ?? lc.CatalogPart.DefaultSelectableCatalogPart(referenceDataStore, (ComponentField)null))
+                                           ?? lc.CatalogPart.DefaultSelectableCatalogPart(referenceDataStore, null))
                              .ToList();
         }
     }

@@ -179,7 +179,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
 
             // Distinct removes parts that are reached through more than one compatibility entry
             // with the same agency.
-            return filteredLocalControls.Distinct().Select(lc => lc.CatalogPart.DefaultSelectableCatalogPart(referenceDataStore, (ComponentField)null)).ToList();
+            return filteredLocalControls.Distinct().Select(lc => lc.CatalogPart.DefaultSelectableCatalogPart(referenceDataStore, null)).ToList();
         }
 
         /// <summary>

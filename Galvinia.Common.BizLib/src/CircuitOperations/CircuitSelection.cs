@@ -35,7 +35,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         {
             get
             {
-                return (SingleNode != null) ? (e_NodeType?)SingleNode.NodeType.EnumValue : null;
+                return (SingleNode != null) ? SingleNode.NodeType.EnumValue : null;
             }
         }
 
@@ -49,7 +49,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
         {
             get
             {
-                return (AdjacentNode != null) ? (e_NodeType?)AdjacentNode.NodeType.EnumValue : null;
+                return (AdjacentNode != null) ? AdjacentNode.NodeType.EnumValue : null;
             }
         }
 

@@ -30,9 +30,9 @@ namespace Galvinia.Common.BizLib.EntityValidation
             return new ValidationResult(false, string.Format(
                 CultureInfo.CurrentCulture,
                 Res::ExternalMessages.UI_Validation_Connection_Segments_Count_MaxNumberOfSegments_FORMAT3,
-                (object) connection.ConnectionName,
-                (object) connection.CircuitName,
-                (object) MAX_NUMBER_OF_SEGMENTS), true);
+                connection.ConnectionName,
+                connection.CircuitName,
+                MAX_NUMBER_OF_SEGMENTS), true);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Galvinia.Common.BizLib.EntityValidation
                 }
 
                 // Validate Child Entities
-                var CircuitsToValidate = from circuits in project.ActiveCircuits(false, userSID) where ((DataObjectsPropertyEvents<Circuit>)circuits).IsDirty && !circuits.IsDesigned select circuits;
+                var CircuitsToValidate = from circuits in project.ActiveCircuits(false, userSID) where circuits.IsDirty && !circuits.IsDesigned select circuits;
                 // A circuit that passes adds nothing to the tree; only a failing circuit's map
                 // becomes a child.
                 foreach (var circuit in CircuitsToValidate)

@@ -394,7 +394,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
         public Double? OperatingCableTempHigh
         { get {
             return OperatingCableTempHighImperial.HasValue ?
-                 OperatingCableTempHighImperial.Value.ConvertImperialToProperUnitOfMeasure(TemperatureUnits) : (Double?)null;
+                 OperatingCableTempHighImperial.Value.ConvertImperialToProperUnitOfMeasure(TemperatureUnits) : null;
         } }
 
         public Double MaxPipeTempImperial { get; set; }
@@ -413,7 +413,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
             get
             {
                 return OperatingPipeTempHighImperial.HasValue ?
-                     OperatingPipeTempHighImperial.Value.ConvertImperialToProperUnitOfMeasure(TemperatureUnits) : (Double?)null;
+                     OperatingPipeTempHighImperial.Value.ConvertImperialToProperUnitOfMeasure(TemperatureUnits) : null;
             }
         }
 

@@ -40,10 +40,10 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 				}
 			}
 
-			designCircuit.DesignError = (DesignError)referenceDataStore.DesignErrors.Get((int)circuitOutput.ErrorCode);
+			designCircuit.DesignError = referenceDataStore.DesignErrors.Get((int)circuitOutput.ErrorCode);
 			// LastDesigned is set only on success; when an error occurred it is cleared to null.
-			designCircuit.LastDesigned = !designCircuit.ErrorOccurred ? DateTime.UtcNow : (DateTime?)null;
-			designCircuit.DesignStatus = (DesignStatus)referenceDataStore.DesignStatuses.AsQueryable().Get((int)circuitOutput.DesignStatus);
+			designCircuit.LastDesigned = !designCircuit.ErrorOccurred ? DateTime.UtcNow : null;
+			designCircuit.DesignStatus = referenceDataStore.DesignStatuses.AsQueryable().Get((int)circuitOutput.DesignStatus);
 			// This runs after every connection has been serialized, so it sees the components that
 			// were just reassigned.
 			designCircuit.Circuit.OnFirstControllerChanged();
@@ -55,7 +55,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 		{
 			DesignConnection designConnection = cxnOutput.Connection.DesignConnection ?? new DesignConnection { Connection = cxnOutput.Connection };
 
-			designConnection.DesignError = (DesignError)referenceDataStore.DesignErrors.Get((int)cxnOutput.ErrorCode);
+			designConnection.DesignError = referenceDataStore.DesignErrors.Get((int)cxnOutput.ErrorCode);
 			designConnection.MaximumCurrent = cxnOutput.MaximumCurrent;
 			designConnection.NumberOfPasses = cxnOutput.NumberOfPasses;
 			designConnection.OperatingCurrent = cxnOutput.OperatingCurrent;
@@ -430,7 +430,7 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
 			designSegment.DesignSegmentHeaterSets.Clear();
 			designSegment.DesignSegmentMIQHeaters.Clear();
 
-			designSegment.DesignError = (DesignError)referenceDataStore.DesignErrors.Get((int)segmentOutput.ErrorNumber);
+			designSegment.DesignError = referenceDataStore.DesignErrors.Get((int)segmentOutput.ErrorNumber);
 
 			var designSegmentFormatArguments = SerializeDesignSegmentFormatArguments(designSegment, segmentOutput);
 			designSegment.DesignSegmentFormatArguments.Clear();

@@ -105,11 +105,11 @@ namespace Galvinia.Common.BizLib.PhysicsProvider
             hso.Length = segmentCalcs.Sum(c => c.TotalCable);
             hso.OperatingCurrent = segmentCalcs.Sum(c => c.OperatingAmps);
             hso.MaximumCurrent = segmentCalcs.Sum(c => c.MaxAmps);
-            hso.CurrentBOW = (double)segmentCalcs.Sum(c => c.BOW_OperatingAmps);
-            hso.CurrentTOW = (double)segmentCalcs.Sum(c => c.TOW_OperatingAmps);
+            hso.CurrentBOW = segmentCalcs.Sum(c => c.BOW_OperatingAmps);
+            hso.CurrentTOW = segmentCalcs.Sum(c => c.TOW_OperatingAmps);
             // Watts are taken as current times input voltage per segment, e.g. 2 A at 240 V plus 1
             // A at 120 V gives 600 W.
-            hso.OperatingWatts = (double)segmentCalcs.Sum(c => c.OperatingAmps *c.InputVoltage);
+            hso.OperatingWatts = segmentCalcs.Sum(c => c.OperatingAmps *c.InputVoltage);
 
             return hso;
         }

@@ -131,7 +131,7 @@ namespace Galvinia.Common.BizLib.PowerPoints
             var newLength = Math.Ceiling(segment.PipeLength / number);
             if ((number - 1) * newLength >= segment.PipeLength)
             {
-                newLength = segment.PipeLength / (double)number;
+                newLength = segment.PipeLength / number;
             }
             return circuit.SplitSegment(currentUser, number, newLength, segment);
         }

@@ -209,10 +209,10 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
                         ComparisonRangeType.BetweenInclusive,
 
                         (decimal)0.16,
-                        (decimal)8010,
+                        8010,
 
                         (decimal)0.01,
-                        (decimal)500
+                        500
 
                     )
 
@@ -232,11 +232,11 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 
                         ComparisonRangeType.BetweenInclusive,
 
-                        (decimal)42,
-                        (decimal)8373,
+                        42,
+                        8373,
 
                         (decimal)0.01,
-                        (decimal)2
+                        2
 
                     )
 

@@ -39,7 +39,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
             // Without a division or zone there is nothing to match groups against, so the list is
             // empty; that also leaves the group's conditional-required validator unsatisfiable and
             // therefore not required.
-            if ((object)circuit.ElectricalStandardsDivisionOrZone == null)
+            if (circuit.ElectricalStandardsDivisionOrZone == null)
                 return Enumerable.Empty<ElectricalStandardsGroup>();
 
             // A group is offered only if some cable family compatibility lists this item's
