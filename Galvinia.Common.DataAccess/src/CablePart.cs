@@ -337,9 +337,7 @@ namespace Galvinia.Common.DataAccess
             // gives "HC-10-B". Invariant culture keeps numbers the same on every machine. A format
             // index above 2 throws FormatException, and a missing certification, cable or family
             // throws NullReferenceException.
-            string catalogNumber = string.Format(CultureInfo.InvariantCulture, this.CableFamilyCertification.CatalogNumberFormat, this.Cable.CableFamily.CatalogFormatArg0, this.Cable.CatalogFormatArg1, this.Cable.CatalogFormatArg2);
-
-            return catalogNumber;
+            return string.Format(CultureInfo.InvariantCulture, this.CableFamilyCertification.CatalogNumberFormat, this.Cable.CableFamily.CatalogFormatArg0, this.Cable.CatalogFormatArg1, this.Cable.CatalogFormatArg2);
           }
         }
 

@@ -164,9 +164,7 @@ namespace Galvinia.Common.DataAccess
         public static Culture GetDefault(CompuTraceDataContext context)
         {
             var id = LanguageSettings.FallbackCulture.GetNeutralCulture().LCID;
-            var result = context.Cultures.Get(id);
-
-            return result;
+            return context.Cultures.Get(id);
         }
 
         /// <summary>

@@ -1474,8 +1474,7 @@ namespace Galvinia.Common.DataAccess
                 {
                     // An owner whose IsConflict is null counts as not in conflict, and so does a
                     // circuit with no owner.
-                    bool isConflict = ExternalLoadCircuitOwner.IsConflict ?? false;
-                    return isConflict;
+                    return ExternalLoadCircuitOwner.IsConflict ?? false;
                 }
                 return false;
             }

@@ -35,8 +35,7 @@ namespace Galvinia.Common.DataAccess
             // type object.
             var value = Expression.Constant(key);
             Expression compare = Expression.Equal(getName, value);
-            var lambda = Expression.Lambda<Func<TEntity, bool>>(compare, param);
-            return lambda;
+            return Expression.Lambda<Func<TEntity, bool>>(compare, param);
         }
 
         /// <summary>
@@ -80,8 +79,7 @@ namespace Galvinia.Common.DataAccess
             // LINQ to SQL can translate it.
             var value = Expression.Constant(key, typeof(TKey));
             Expression compare = Expression.Equal(getName, value);
-            var lambda = Expression.Lambda<Func<TEntity, bool>>(compare, param);
-            return lambda;
+            return Expression.Lambda<Func<TEntity, bool>>(compare, param);
         }
 
         /// <summary>

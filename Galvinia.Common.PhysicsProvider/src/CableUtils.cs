@@ -24,9 +24,7 @@ namespace Galvinia.Common.PhysicsProvider
         {
             double dWallResistance = oSegment.PipeSize.WallThicknessImperial / oSegment.PipeType.ThermalConductivityImperial;
 
-            double dHeatTransferCoefficient = 1d / (dWallResistance + 0.1);
-
-            return dHeatTransferCoefficient;
+            return 1d / (dWallResistance + 0.1);
         }
 
         internal static double CalculateHeatTransferCoefficientForFixedTapeOrBandingAndNonMetallicPipe(
@@ -34,9 +32,7 @@ namespace Galvinia.Common.PhysicsProvider
         {
             // Same shape as the aluminum tape case but with a fixed contact resistance of 1/3
             // instead of 0.1, so this coefficient is always lower for the same pipe.
-            double dHeatTransferCoefficient = 1d / ((1d / 3d) + (oSegment.PipeSize.WallThicknessImperial / oSegment.PipeType.ThermalConductivityImperial));
-
-            return dHeatTransferCoefficient;
+            return 1d / ((1d / 3d) + (oSegment.PipeSize.WallThicknessImperial / oSegment.PipeType.ThermalConductivityImperial));
         }
 
         /// <summary>

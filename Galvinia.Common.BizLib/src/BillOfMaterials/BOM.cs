@@ -697,8 +697,7 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
             var relevantSegments = oCalcs.Where(ds => ds.SelectedCable.CableFamily.IsMIQ && ds.Segment.Connection.ConnectionMIQSpecification != null)
                 .Where(ds => ds.Segment.Connection.ConnectionMIQSpecification.IsAttachmentMethodTieWire == bCalculateTieWire)
                 .Select(ds => ds.Segment);
-            double dTotalLengthRequired = relevantSegments.Sum(s => CalculateSegmentLengthOfMIQTieWireOrBandingRequired(s));
-            return dTotalLengthRequired;
+            return relevantSegments.Sum(s => CalculateSegmentLengthOfMIQTieWireOrBandingRequired(s));
         }
 
         private static double CalculateSegmentLengthOfMIQTieWireOrBandingRequired(Segment segment)

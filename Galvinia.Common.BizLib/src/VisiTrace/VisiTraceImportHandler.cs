@@ -125,9 +125,7 @@ namespace Galvinia.Common.BizLib.VisiTrace
 			using (TextReader textReader = new StreamReader(path))
 			{
 				XmlSerializer deserializer = new XmlSerializer(typeof(VisiTraceImportV0_1.Project));
-				VisiTraceImportV0_1.Project vtImpProj = (VisiTraceImportV0_1.Project)deserializer.Deserialize(textReader);
-
-				return vtImpProj;
+				return (VisiTraceImportV0_1.Project)deserializer.Deserialize(textReader);
 			}
 		}
 	}

@@ -25,9 +25,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 			}
 
 			// The ordering is deferred and runs when the caller enumerates the result.
-			var results = pipeType.PipeSizes_Supported.OrderBy(ps => ps.NominalDiameter);
-
-			return results;
+			return pipeType.PipeSizes_Supported.OrderBy(ps => ps.NominalDiameter);
 		}
 
 		public SearchableProperty<PipeSize> this[PipeSize.PropertyMembers propertyMember] => base[propertyMember.ToString()];

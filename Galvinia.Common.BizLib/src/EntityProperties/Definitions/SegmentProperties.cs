@@ -102,9 +102,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 			// Each grouped item is mapped back to the matching row of idTable by ID, so callers
 			// get the table's own objects. Single throws if idTable holds no row or more than one
 			// row with that ID.
-			var enumerable = idMin.Select(id => idTable.Single(x => x.InsulationDimensionID == id.InsulationDimensionID));
-
-			return enumerable;
+			return idMin.Select(id => idTable.Single(x => x.InsulationDimensionID == id.InsulationDimensionID));
 		}
 
 		private static IEnumerable<InsulationDimension> InsulationDimensionProjectDataSource(Project project, IReferenceDataStore referenceDataStore, IProjectDataStore projectDataStore)
