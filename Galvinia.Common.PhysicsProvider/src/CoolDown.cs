@@ -40,7 +40,7 @@ namespace Galvinia.Common.PhysicsProvider
 
             // Inner diameter is in inches, so dividing by 12 squared gives flow area in square
             // feet.
-            double fPipeAreaFootsSq = (3.14159 / 4) * ((fActualInnerDiameter * fActualInnerDiameter) / Math.Pow(12, 2));
+            double fPipeAreaFootsSq = (Defines.PI / 4) * ((fActualInnerDiameter * fActualInnerDiameter) / Math.Pow(12, 2));
             // Despite its name this is the pipe wall's heat capacity per foot, mass times specific
             // heat, so it is added directly to the fluid capacity below.
             double fPipeWeightLbmInFt = (Math.PI / 4) * ((fActualOuterDiameter * fActualOuterDiameter - fActualInnerDiameter * fActualInnerDiameter) / Math.Pow(12, 2)) 

@@ -1970,7 +1970,7 @@ namespace Galvinia.Common.PhysicsProvider
         {
             ParcableCalculations oCalcs = oHeaterSetSegment.SegmentCalcs[oSegment];
             oCalcs.PowerMaxPerPass = oParcable.CalculateQout(dHazEquilTemp, oSegment, oCalcs.Cable, oCalcs.AdjustedVoltage, UseQMax ? 1 : 0);
-            oCalcs.PowerMaxPerPass *= Parcable.CalculatePipeDeratingFactor(oCalcs.PowerMaxPerPass, 1, oSegment, cfSelected);
+            oCalcs.PowerMaxPerPass *= Parcable.CalculatePipeDeratingFactor(oCalcs.PowerMaxPerPass, Defines.HAZARDOUS, oSegment, cfSelected);
 
             return oCalcs.PowerMax;
         }

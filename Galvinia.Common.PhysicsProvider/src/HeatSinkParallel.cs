@@ -20,8 +20,8 @@ namespace Galvinia.Common.PhysicsProvider
         {
             //get the cost for the heat sink using the circuit specifications instead of just the auxillairy heat tracing cable specifications:
             var _Cable = Parcable.GetNewParCableForFamily(oCalcs.CableFamily.EnumValue);  //get the circuit cable not the auxillairy heat tracing cable
-            var cableCircuit = _Cable.CalculateQout(oCalcs.Segment.Circuit.MaintenanceTempImperial, oCalcs.Segment, oCalcs.Cable, dSegmentVoltage, 0);
-            cableCircuit *= Parcable.CalculatePipeDeratingFactor(cableCircuit, 0, oCalcs.Segment, oCalcs.CableFamily);
+            var cableCircuit = _Cable.CalculateQout(oCalcs.Segment.Circuit.MaintenanceTempImperial, oCalcs.Segment, oCalcs.Cable, dSegmentVoltage, ParcableConstants.HEATER_OUTPUT);
+            cableCircuit *= Parcable.CalculatePipeDeratingFactor(cableCircuit, Defines.NON_HAZARDOUS, oCalcs.Segment, oCalcs.CableFamily);
 
             Trace.Indent();
 

@@ -120,7 +120,7 @@ namespace Galvinia.Common.PhysicsProvider
 			double wtype = 0;
 
 			// Any nonzero flag selects field setting mode, which uses the next higher watt type.
-			if (out_or_max_flag == 0) // Factory setting mode
+			if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT) // Factory setting mode
 			{
 				wtype = wtype_array[cable_number];
 			}
@@ -188,7 +188,7 @@ namespace Galvinia.Common.PhysicsProvider
 			wattTypes[7] = 10.0;
 			// Factory mode uses one curve parameterised by watt type; the maximum-output branches
 			// below use a separate polynomial per cable pair and never read wattType.
-			if (out_or_max_flag == 0)
+			if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT)
 			{
 				wattType = wattTypes[cableNumber];
 			}
@@ -200,7 +200,7 @@ namespace Galvinia.Common.PhysicsProvider
 			{
 				wattType = wattTypes[cableNumber + 1];
 			}
-			if (out_or_max_flag == 0)
+			if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT)
 			{
 				qOut = (-2.6653911E-09 * Math.Pow(wattType, 2.0) + 3.8239529E-08 * wattType + 9.2691927E-08) * Math.Pow(dTempToUse, 3.0) + (3.580119E-07 * Math.Pow(wattType, 2.0) - 2.3586038E-06 * wattType - 1.0164916E-05) * Math.Pow(dTempToUse, 2.0) + (0.00011938178 * Math.Pow(wattType, 2.0) - 0.0096625563 * wattType - 0.0024119076) * dTempToUse + (-0.0065309707 * Math.Pow(wattType, 2.0) + 1.484245 * wattType + 0.1344186);
 			}
@@ -263,7 +263,7 @@ namespace Galvinia.Common.PhysicsProvider
 			}
 			else
 			{
-				dQCable = CalculateQout(dTempUsedInCalc, oSegment, oCable, dInputVoltage, 0);   // Input voltage used for Calc
+				dQCable = CalculateQout(dTempUsedInCalc, oSegment, oCable, dInputVoltage, ParcableConstants.HEATER_OUTPUT);   // Input voltage used for Calc
 			}
 
 			// Keeps the output before derating and aluminium tape, because the end-voltage branch
@@ -274,7 +274,7 @@ namespace Galvinia.Common.PhysicsProvider
 			if (eAmpsCalcFlag != e_AmpsCalcFlag.Starting)
 			{
 				// Adjust the Actual Q for the spiral ratio -already done for startup
-				dQCable *= Parcable.CalculatePipeDeratingFactor(dQCable, 0, oSegment, oCable.CableFamily);  // 0 = parallel
+				dQCable *= Parcable.CalculatePipeDeratingFactor(dQCable, Defines.NON_HAZARDOUS, oSegment, oCable.CableFamily);
 			}
 
 			// Tape on metal pipe raises output, so the temperature used for later U-value and
@@ -359,9 +359,9 @@ namespace Galvinia.Common.PhysicsProvider
 						}
 						// we need to calc the amb q at maint temp
 
-						double dAmpQForFBT = CalculateQout(oSegment.Circuit.MaintenanceTempImperial, oSegment, oCable, dVoltageForFBT, 0);
+						double dAmpQForFBT = CalculateQout(oSegment.Circuit.MaintenanceTempImperial, oSegment, oCable, dVoltageForFBT, ParcableConstants.HEATER_OUTPUT);
 
-						dAmpQForFBT *= Parcable.CalculatePipeDeratingFactor(dQCableInWindow, 0, oSegment, oCable.CableFamily);
+						dAmpQForFBT *= Parcable.CalculatePipeDeratingFactor(dQCableInWindow, Defines.NON_HAZARDOUS, oSegment, oCable.CableFamily);
 
 						if (oSegment.PipeType.IsMetallic && oSegment.Connection.InstallationMethod.IsAluminumTape)
 						{

@@ -749,7 +749,7 @@ namespace Galvinia.Common.PhysicsProvider
                 }
                 else
                 {
-                    lQout = this.CalculateQout(Temp, oSegment, oCable, dInputVoltage, 0);
+                    lQout = this.CalculateQout(Temp, oSegment, oCable, dInputVoltage, ParcableConstants.HEATER_OUTPUT);
                 }
 
                 // Derating is skipped for MAX, so startup amps are computed from the underated
@@ -1426,7 +1426,7 @@ namespace Galvinia.Common.PhysicsProvider
 
             TracePhysicsHelper.TraceParallel(string.Format(System.Globalization.CultureInfo.InvariantCulture,
                 "{0} using installation method: {1} doing {2} calculation, wall thickness (ft.): {3}, power: {4}, xbw: {5}, pipe thermal cond: {6}, xbk: {7}, derating factor: {8}",
-                new object[] { "Parcable.CalculatePlasticDeratingFactor:", eInstallationMethod, haz_flag == 0 ? "non-hazardous" : "hazardous", rThicknessOfPipeWallImperial, dCalculation, qXbw, oSegment.PipeType.ThermalConductivityImperial / 12, qXbk, eReturn }
+                new object[] { "Parcable.CalculatePlasticDeratingFactor:", eInstallationMethod, haz_flag == Defines.NON_HAZARDOUS ? "non-hazardous" : "hazardous", rThicknessOfPipeWallImperial, dCalculation, qXbw, oSegment.PipeType.ThermalConductivityImperial / 12, qXbk, eReturn }
                 ));
             Trace.Unindent();
             return eReturn;
@@ -2954,7 +2954,7 @@ namespace Galvinia.Common.PhysicsProvider
                 // 13 get the extra 10% and the power adjustment factor, and these are not derated.
                 if ((int)eCableFamily >= 8 && (int)eCableFamily <= 15)
                 {
-                    lCableMaxPower = oParcable.CalculateQout(dTemperature, oSegment, oCalcs.Cable, oSegment.Circuit.Voltage, 0) * oCalcs.SpiralRatio;
+                    lCableMaxPower = oParcable.CalculateQout(dTemperature, oSegment, oCalcs.Cable, oSegment.Circuit.Voltage, ParcableConstants.HEATER_OUTPUT) * oCalcs.SpiralRatio;
                     if ((int)eCableFamily >= 8 && (int)eCableFamily <= 13)
                     {
                         lCableMaxPower *= 1.1 * dPowerAdjustmentFactor;

@@ -378,7 +378,7 @@ namespace Galvinia.Common.PhysicsProvider
 
             // Flag 0 selects nominal kW; any other value selects the maximum rating scaled by
             // iCableNum mod 4, for example cable 6 gives 15*1.13 = 16.95.
-            if (iOutOrMaxFlag == 0)
+            if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT)
             {
                 dKwOut = dKwPerCircuit[iCableNum];
             }

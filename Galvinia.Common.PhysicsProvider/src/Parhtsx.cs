@@ -130,7 +130,7 @@ namespace Galvinia.Common.PhysicsProvider
             // Flag 0 takes the type's own base rate. Any other flag takes the rate of the next
             // type up, so type 0 gets 6 and type 3 gets 15. The top type of each group, 5, 11 or
             // 14, has no next rate and gets 23.5 instead.
-            if (iOutOrMaxFlag == 0)
+            if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT)
             {
                 dBaseTemp = cableRates[cableType];
             }
@@ -153,7 +153,7 @@ namespace Galvinia.Common.PhysicsProvider
                 // Type 4 or 5 with flag 1 reuses the normal-output fit, just with the raised base
                 // temperature. A flag of 1 with types 6-14 on a 120 V cable, or any flag above 1,
                 // matches neither branch and leaves the output at 0.
-                if (iOutOrMaxFlag == 0 || (iOutOrMaxFlag == 1 && (cableType == 4 || cableType == 5)))
+                if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT || (iOutOrMaxFlag == 1 && (cableType == 4 || cableType == 5)))
                 {
                     // Fit that is fifth-order in temperature and has coefficients of up to sixth
                     // order in base temperature. At dTempToUse = 0 only the last term remains, so
@@ -171,7 +171,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 // Flag 1 with type 10 or 11 reuses the normal-output fit. Types 12-14 with flag 1
                 // fall through every branch below and give 0.
-                if (iOutOrMaxFlag == 0 || (iOutOrMaxFlag == 1 && (cableType == 10 || cableType == 11)))
+                if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT || (iOutOrMaxFlag == 1 && (cableType == 10 || cableType == 11)))
                 {
                     dQout = (2.1580168E-19 * Math.Pow(dBaseTemp, 6.0) - 6.8375161E-17 * Math.Pow(dBaseTemp, 5.0) + 4.3720704E-15 * Math.Pow(dBaseTemp, 4.0) - 1.1071853E-13 * Math.Pow(dBaseTemp, 3.0) + 1.24687E-12 * Math.Pow(dBaseTemp, 2.0) - 5.9286297E-12 * dBaseTemp + 4.8875892E-12) * Math.Pow(dTempToUse, 5.0) + (1.487076E-16 * Math.Pow(dBaseTemp, 6.0) + 2.7285723E-14 * Math.Pow(dBaseTemp, 5.0) - 2.6725492E-12 * Math.Pow(dBaseTemp, 4.0) + 7.8737032E-11 * Math.Pow(dBaseTemp, 3.0) - 9.7087988E-10 * Math.Pow(dBaseTemp, 2.0) + 4.8672889E-09 * dBaseTemp - 4.0199981E-09) * Math.Pow(dTempToUse, 4.0) + (-1.734991E-13 * Math.Pow(dBaseTemp, 6.0) + 4.9777288E-12 * Math.Pow(dBaseTemp, 5.0) + 3.0758466E-10 * Math.Pow(dBaseTemp, 4.0) - 1.5283178E-08 * Math.Pow(dBaseTemp, 3.0) + 2.2834292E-07 * Math.Pow(dBaseTemp, 2.0) - 1.2459766E-06 * dBaseTemp + 9.0073376E-07) * Math.Pow(dTempToUse, 3.0) + (3.5741213E-11 * Math.Pow(dBaseTemp, 6.0) - 2.4627346E-09 * Math.Pow(dBaseTemp, 5.0) + 4.4997686E-08 * Math.Pow(dBaseTemp, 4.0) + 2.562317E-07 * Math.Pow(dBaseTemp, 3.0) - 1.3832295E-05 * Math.Pow(dBaseTemp, 2.0) + 9.8655486E-05 * dBaseTemp - 3.99485E-06) * Math.Pow(dTempToUse, 2.0) + (5.1249256E-08 * Math.Pow(dBaseTemp, 5.0) - 3.5365901E-06 * Math.Pow(dBaseTemp, 4.0) + 7.528273E-05 * Math.Pow(dBaseTemp, 3.0) - 0.00040285153 * Math.Pow(dBaseTemp, 2.0) - 0.0040622225 * dBaseTemp - 0.012945414) * dTempToUse + (-6.866253E-08 * Math.Pow(dBaseTemp, 6.0) + 2.822992E-06 * Math.Pow(dBaseTemp, 5.0) + 4.122425E-05 * Math.Pow(dBaseTemp, 4.0) - 0.002951823 * Math.Pow(dBaseTemp, 3.0) + 0.03185878 * Math.Pow(dBaseTemp, 2.0) + 1.083651 * dBaseTemp + 0.5682636);
                 }
@@ -192,7 +192,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 // Cables flagged as neither 120 V nor 240 V. Any non-zero flag here selects the
                 // maximum-output fit.
-                if (iOutOrMaxFlag == 0)
+                if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT)
                 {
                     dQout = (5.1508408864337895E-09*dBaseTemp - 1.945066024845426E-08)*Math.Pow(dTempToUse, 3) + (-5.653747994363452E-06*dBaseTemp + 1.1586709021405807E-05)*Math.Pow(dTempToUse, 2) + (-0.0013782353213589095*dBaseTemp - 0.012557312709558113)*Math.Pow(dTempToUse, 1) + (1.082402280859348*dBaseTemp + 0.5964675345056636);
                 }

@@ -69,7 +69,7 @@ namespace Galvinia.Common.PhysicsProvider
             cableRates[6] = 15.0;
             cableRates[7] = 20.0;
 
-            if (iOutOrMaxFlag == 0)
+            if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT)
             {
                 dBaseTemp = cableRates[cableType];
             }
@@ -101,7 +101,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 // Flag 1 with type 2 or 3 reuses the normal-output fit. Flag 1 with types 4-7 on a
                 // 120 V cable, or any flag above 1, leaves the output at 0.
-                if (iOutOrMaxFlag == 0 || (iOutOrMaxFlag == 1 && (cableType == 2 || cableType == 3)))
+                if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT || (iOutOrMaxFlag == 1 && (cableType == 2 || cableType == 3)))
                 {
                     dQout = (-2.03623785E-18 * Math.Pow(dBaseTemp, 6) + 1.70968315E-16 * Math.Pow(dBaseTemp, 5) - 5.39127458E-15 * Math.Pow(dBaseTemp, 4) + 7.73993042E-14 * Math.Pow(dBaseTemp, 3) - 4.27852768E-13 * Math.Pow(dBaseTemp, 2) - 4.17215745E-13 * dBaseTemp + 9.96577193E-13) * Math.Pow(dTempToUse, 5) + (1.67608821E-15 * Math.Pow(dBaseTemp, 6) - 1.40408933E-13 * Math.Pow(dBaseTemp, 5) + 4.39777942E-12 * Math.Pow(dBaseTemp, 4) - 6.2481678E-11 * Math.Pow(dBaseTemp, 3) + 3.46851253E-10 * Math.Pow(dBaseTemp, 2) + 1.57674269E-10 * dBaseTemp - 7.27529654E-10) * Math.Pow(dTempToUse, 4) + (-4.3391066E-13 * Math.Pow(dBaseTemp, 6) + 3.6694167E-11 * Math.Pow(dBaseTemp, 5) - 1.1593391E-09 * Math.Pow(dBaseTemp, 4) + 1.6673936E-08 * Math.Pow(dBaseTemp, 3) - 9.8162025E-08 * Math.Pow(dBaseTemp, 2) + 5.2590461E-08 * dBaseTemp + 1.4866546E-07) * Math.Pow(dTempToUse, 3) + (2.8710399E-11 * Math.Pow(dBaseTemp, 6) - 2.52075332E-09 * Math.Pow(dBaseTemp, 5) + 8.3064902E-08 * Math.Pow(dBaseTemp, 4) - 1.26575485E-06 * Math.Pow(dBaseTemp, 3) + 8.78427057E-06 * Math.Pow(dBaseTemp, 2) - 1.93885813E-05 * dBaseTemp - 4.16791828E-06) * Math.Pow(dTempToUse, 2) + (4.8671357E-08 * Math.Pow(dBaseTemp, 4) - 1.8714069E-06 * Math.Pow(dBaseTemp, 3) - 5.9007508E-06 * Math.Pow(dBaseTemp, 2) - 0.0022783778 * dBaseTemp - 0.0012420028) * dTempToUse + (1.13601093 * dBaseTemp);
                 }
@@ -114,7 +114,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
                 // Every non-120 V cable falls into this branch. Flag 1 with types 0-3 here matches
                 // nothing and gives 0.
-                if (iOutOrMaxFlag == 0 || (iOutOrMaxFlag == 1 && (cableType == 6 || cableType == 7)))
+                if (iOutOrMaxFlag == ParcableConstants.HEATER_OUTPUT || (iOutOrMaxFlag == 1 && (cableType == 6 || cableType == 7)))
                 {
                     dQout = (2.1580168E-19 * Math.Pow(dBaseTemp, 6.0) - 6.8375161E-17 * Math.Pow(dBaseTemp, 5.0) + 4.3720704E-15 * Math.Pow(dBaseTemp, 4.0) - 1.1071853E-13 * Math.Pow(dBaseTemp, 3.0) + 1.24687E-12 * Math.Pow(dBaseTemp, 2.0) - 5.9286297E-12 * dBaseTemp + 4.8875892E-12) * Math.Pow(dTempToUse, 5.0) + (1.487076E-16 * Math.Pow(dBaseTemp, 6.0) + 2.7285723E-14 * Math.Pow(dBaseTemp, 5.0) - 2.6725492E-12 * Math.Pow(dBaseTemp, 4.0) + 7.8737032E-11 * Math.Pow(dBaseTemp, 3.0) - 9.7087988E-10 * Math.Pow(dBaseTemp, 2.0) + 4.8672889E-09 * dBaseTemp - 4.0199981E-09) * Math.Pow(dTempToUse, 4.0) + (-1.734991E-13 * Math.Pow(dBaseTemp, 6.0) + 4.9777288E-12 * Math.Pow(dBaseTemp, 5.0) + 3.0758466E-10 * Math.Pow(dBaseTemp, 4.0) - 1.5283178E-08 * Math.Pow(dBaseTemp, 3.0) + 2.2834292E-07 * Math.Pow(dBaseTemp, 2.0) - 1.2459766E-06 * dBaseTemp + 9.0073376E-07) * Math.Pow(dTempToUse, 3.0) + (3.5741213E-11 * Math.Pow(dBaseTemp, 6.0) - 2.4627346E-09 * Math.Pow(dBaseTemp, 5.0) + 4.4997686E-08 * Math.Pow(dBaseTemp, 4.0) + 2.562317E-07 * Math.Pow(dBaseTemp, 3.0) - 1.3832295E-05 * Math.Pow(dBaseTemp, 2.0) + 9.8655486E-05 * dBaseTemp - 3.99485E-06) * Math.Pow(dTempToUse, 2.0) + (5.1249256E-08 * Math.Pow(dBaseTemp, 5.0) - 3.5365901E-06 * Math.Pow(dBaseTemp, 4.0) + 7.528273E-05 * Math.Pow(dBaseTemp, 3.0) - 0.00040285153 * Math.Pow(dBaseTemp, 2.0) - 0.0040622225 * dBaseTemp - 0.012945414) * dTempToUse + (-6.866253E-08 * Math.Pow(dBaseTemp, 6.0) + 2.822992E-06 * Math.Pow(dBaseTemp, 5.0) + 4.122425E-05 * Math.Pow(dBaseTemp, 4.0) - 0.002951823 * Math.Pow(dBaseTemp, 3.0) + 0.03185878 * Math.Pow(dBaseTemp, 2.0) + 1.083651 * dBaseTemp + 0.5682636);
                 }

@@ -244,7 +244,7 @@ namespace Galvinia.Common.PhysicsProvider
               // Output at the far end is worked out fresh at nominal voltage with the flag value
               // 0, and then corrected to the end voltage, so the supply-voltage correction is not
               // applied twice.
-              double dQCableBOW = CalculateQout(dTemperature, oSegment, oCable, iNominalVoltage, 0);
+              double dQCableBOW = CalculateQout(dTemperature, oSegment, oCable, iNominalVoltage, ParcableConstants.HEATER_OUTPUT);
               dQCableBOW *= CalculatePipeDeratingFactor(dQCableBOW, 0, oSegment, oCable.CableFamily);
               if ((oSegment.PipeType.IsMetallic) && (oSegment.Connection.InstallationMethod.IsAluminumTape))
                 {

@@ -306,7 +306,7 @@ internal double ManufactWindow(int VSX_application, int out_or_max_flag, double 
 switch(VSX_application)
 {
 case 1: //BNT
-if (out_or_max_flag == 0)
+if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT)
 {	
 return_value = power_at_50 * 1.05;
 }
@@ -316,7 +316,7 @@ return_value = power_at_50 + 5.0;
 }	
 break;
 case 2: //BNOS
-if (out_or_max_flag == 0)
+if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT)
 {	
 return_value = power_at_50 * 1.05;
 }
@@ -327,7 +327,7 @@ return_value = power_at_50 + 5.0;
 break;
 case 3: //OJ2BN
 case 4: //OJT
-if (out_or_max_flag == 0)
+if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT)
 {
 return_value = getoj2bn(power_at_50);
 }
@@ -337,7 +337,7 @@ return_value = getoj2bn(power_at_50 + 5.0);
 }
 break;
 case 5: //OJB
-if (out_or_max_flag == 0)
+if (out_or_max_flag == ParcableConstants.HEATER_OUTPUT)
 {	
 return_value = power_at_50;
 }
