@@ -1004,11 +1004,11 @@ namespace Galvinia.Common.PhysicsProvider
                 double dVoltEndCalc = oSegmentCalculations[oSegPrev].InputVoltage - GetVoltageDropThroughParcableSegment(oSegPrev, oHeaterSetSegment);
                 double dDeltaVoltage = Math.Abs(oSegmentCalculations[s].InputVoltage - dVoltEndCalc);
                 
-                if (dDeltaVoltage > 0.01)
+                if (dDeltaVoltage > Defines.PARALLEL_DESIGN_INPUT_VOLTAGE_CONVERGENCE)
                 {
                     TracePhysicsHelper.TraceParallel(String.Format(System.Globalization.CultureInfo.InvariantCulture,
                             "{0} voltage difference of {1} exceeds tolerance {2} for segment {3}...restarting loop at depth 0",
-                            "CheckForVoltageConvergenceWithDepth", dDeltaVoltage, 0.01, s.DebugString));
+                            "CheckForVoltageConvergenceWithDepth", dDeltaVoltage, Defines.PARALLEL_DESIGN_INPUT_VOLTAGE_CONVERGENCE, s.DebugString));
                     fNoConverge = false;
                     iSegmentDepth = s.SegmentDepthFromNearestPowerNode;
                     break;
