@@ -12,7 +12,7 @@ namespace Galvinia.Client.Main
     {
         /// <summary>
         /// Splits a circuit whose design fails into the fewest circuits (2 to 9) at power points
-        /// that design, as 010's CalcCircuitPowerPoints works it out; the parts stay in the project
+        /// that design, as Galvinia.Common.BizLib's CalcCircuitPowerPoints works it out; the parts stay in the project
         /// linked to the circuit, and the attempts that failed are deleted again.
         /// </summary>
         public void CalculatePowerPoints(Circuit circuit)
