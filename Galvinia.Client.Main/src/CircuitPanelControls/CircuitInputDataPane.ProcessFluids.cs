@@ -7,7 +7,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 {
     public partial class CircuitInputDataPane : DomainHeatTraceUserControl
     {
-        #region CR-0032
+        #region Process fluids
 
         private void LoadProcessFluids()
         {

@@ -711,7 +711,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
 
             bool isImperial = oProject.Unit.TemperatureUnitSystem == UnitSystem.Imperial;
 
-            #region US472 - Max. Cable temperature TClass option
+            #region Max. Cable temperature TClass option
             if (DisplayAsMaxTClass)
             {
                 double selectorMaxT = maxCableTemperature;
