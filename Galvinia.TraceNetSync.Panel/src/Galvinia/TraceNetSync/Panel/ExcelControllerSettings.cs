@@ -21,7 +21,7 @@ namespace Galvinia.TraceNetSync.Panel
             {
                 // The marker test runs on every assignment, not only while loading, so code that
                 // writes 1680000000 later also gets null back. Null assigned here stays null.
-                this._selfTestInterval = (value == 1680000000) ? null : value;
+                this._selfTestInterval = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -36,7 +36,7 @@ namespace Galvinia.TraceNetSync.Panel
             {
                 // For double? properties the int marker is compared as a double, so only exactly
                 // 1680000000.0 becomes null; a value like 1680000000.5 is stored unchanged.
-                this._maxCurrentWithHeaterOff = (value == 1680000000) ? null : value;
+                this._maxCurrentWithHeaterOff = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -49,7 +49,7 @@ namespace Galvinia.TraceNetSync.Panel
             }
             set
             {
-                this._groundFaultSamplesBeforeTrip = (value == 1680000000) ? null : value;
+                this._groundFaultSamplesBeforeTrip = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -62,7 +62,7 @@ namespace Galvinia.TraceNetSync.Panel
             }
             set
             {
-                this._startUpDelay = (value == 1680000000) ? null : value;
+                this._startUpDelay = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -75,7 +75,7 @@ namespace Galvinia.TraceNetSync.Panel
             }
             set
             {
-                this._highCurrentAlarmDelay = (value == 1680000000) ? null : value;
+                this._highCurrentAlarmDelay = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -88,7 +88,7 @@ namespace Galvinia.TraceNetSync.Panel
             }
             set
             {
-                this._temperatureAlarmDelay = (value == 1680000000) ? null : value;
+                this._temperatureAlarmDelay = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -107,7 +107,7 @@ namespace Galvinia.TraceNetSync.Panel
             }
             set
             {
-                this._wirelessRTDFaultTimeout = (value == 1680000000) ? null : value;
+                this._wirelessRTDFaultTimeout = (value == Constants.NoValuePlaceholder) ? null : value;
             }
         }
 
@@ -161,7 +161,7 @@ namespace Galvinia.TraceNetSync.Panel
                     // Null means the cell held the marker, not zero; code that compares limits
                     // must treat null separately, since a lifted comparison such as null < 5 is
                     // false.
-                    this._maintainTemperature = (value == 1680000000) ? null : value;
+                    this._maintainTemperature = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
             public string MinAmbientTemperature { get; set; }
@@ -175,7 +175,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._lowTemperatureAlarm = (value == 1680000000) ? null : value;
+                    this._lowTemperatureAlarm = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -188,7 +188,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._highTemperatureTrip = (value == 1680000000) ? null : value;
+                    this._highTemperatureTrip = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -201,7 +201,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._highTemperatureAlarm = (value == 1680000000) ? null : value;
+                    this._highTemperatureAlarm = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -214,7 +214,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._lowCurrentAlarm = (value == 1680000000) ? null : value;
+                    this._lowCurrentAlarm = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -227,7 +227,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._highCurrentAlarm = (value == 1680000000) ? null : value;
+                    this._highCurrentAlarm = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -240,7 +240,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._highCurrentTrip = (value == 1680000000) ? null : value;
+                    this._highCurrentTrip = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -253,7 +253,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._highGroundCurrentAlarm = (value == 1680000000) ? null : value;
+                    this._highGroundCurrentAlarm = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -266,7 +266,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._highGroundCurrentTrip = (value == 1680000000) ? null : value;
+                    this._highGroundCurrentTrip = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -287,7 +287,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._powerAtRtdFault = (value == 1680000000) ? null : value;
+                    this._powerAtRtdFault = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -300,7 +300,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._powerClamp = (value == 1680000000) ? null : value;
+                    this._powerClamp = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -313,7 +313,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._nominalVoltage = (value == 1680000000) ? null : value;
+                    this._nominalVoltage = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -333,7 +333,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._dCMAddress = (value == 1680000000) ? null : value;
+                    this._dCMAddress = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -346,7 +346,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._dCMSubAddress = (value == 1680000000) ? null : value;
+                    this._dCMSubAddress = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -363,7 +363,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._rTDCount = (value == 1680000000) ? null : value;
+                    this._rTDCount = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -394,7 +394,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._DTM = (value == 1680000000) ? null : value;
+                    this._DTM = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
 
@@ -408,7 +408,7 @@ namespace Galvinia.TraceNetSync.Panel
                 }
                 set
                 {
-                    this._RTD = (value == 1680000000) ? null : value;
+                    this._RTD = (value == Constants.NoValuePlaceholder) ? null : value;
                 }
             }
         }
