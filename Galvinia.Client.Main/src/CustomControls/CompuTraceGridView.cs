@@ -199,9 +199,7 @@ namespace Galvinia.Client.Main.CustomControls
         public bool ValidateRequiredCellValue(int rowHandle, GridColumn column)
         {
             var cellValue = GetRowCellValue(rowHandle, column);
-            var bIsValid = ValidateRequiredValue(cellValue, column);
-
-            return bIsValid;
+            return ValidateRequiredValue(cellValue, column);
         }
 
         public bool ValidateRequiredPositiveNumericCellValue(int rowHandle, GridColumn column)
@@ -211,9 +209,7 @@ namespace Galvinia.Client.Main.CustomControls
             if (!ValidateRequiredValue(cellValue, column))
                 return false;
 
-            var bIsValid = ValidatePositiveNumericValue(cellValue, column);
-
-            return bIsValid;
+            return ValidatePositiveNumericValue(cellValue, column);
         }
 
         public bool ValidateRequiredDecimalCellValue(int rowHandle, GridColumn column)
@@ -223,9 +219,7 @@ namespace Galvinia.Client.Main.CustomControls
             if (!ValidateRequiredValue(cellValue, column))
                 return false;
 
-            var bIsValid = ValidateRangeDecimalValue(cellValue, column);
-
-            return bIsValid;
+            return ValidateRangeDecimalValue(cellValue, column);
         }
         
         public bool ValidateUniqueColumnValue<T>(int rowHandle, GridColumn column) where T : IEquatable<T>

@@ -112,9 +112,7 @@ namespace Galvinia.Client.Main.Reports.ReportDesigner
             {
                 iTemplateIndex++;
             }
-            string sTemplateName = sBaseTemplateName + iTemplateIndex;
-
-            return sTemplateName;
+            return sBaseTemplateName + iTemplateIndex;
         }
 
         private ReportTemplate GetCurrentlySelectedReportTemplate(GridControl gcReportTemplateGrid)

@@ -939,9 +939,7 @@ namespace Galvinia.Client.Model.Reports.ReportSections.Templated
             // Keeps identifiers of four characters or fewer whole; longer ones become first three
             // plus last character, upper-cased. Example: "Circuit" gives "CIRC", "ab" gives "AB".
             // Throws on a null input.
-            string strOutput = (strInput.Length > 4 ? strInput.Substring(0, 3) + strInput.Substring(strInput.Length - 1, 1) : strInput).ToUpper();
-
-            return strOutput;
+            return (strInput.Length > 4 ? strInput.Substring(0, 3) + strInput.Substring(strInput.Length - 1, 1) : strInput).ToUpper();
 
         }
 

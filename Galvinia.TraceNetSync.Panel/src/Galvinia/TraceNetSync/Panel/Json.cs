@@ -8,8 +8,7 @@ namespace Galvinia.TraceNetSync.Panel
 		public static string SerializeToString(ControllerSettings controllerSettings)
 		{
 			// Indented output, unlike SerializeToFile, which writes the compact form.
-			string json = JsonConvert.SerializeObject(controllerSettings, Newtonsoft.Json.Formatting.Indented);
-			return json;
+			return JsonConvert.SerializeObject(controllerSettings, Newtonsoft.Json.Formatting.Indented);
 		}
 
 		public static void SerializeToFile<T>(T settings, string path)

@@ -661,18 +661,14 @@ namespace Galvinia.TraceNetSync.Panel
 
         private Metadata readMetadaFile(string metadataPath)
         {
-            var m = new Metadata();
             // The result may be null when the file holds no valid JSON object. openConfigFile
             // checks for that.
-            var metadata = Json.DeserializeFile<Metadata>(metadataPath);
-            return metadata;
+            return Json.DeserializeFile<Metadata>(metadataPath);
         }
 
         private ControllerSettings readConfigFile(string configSettingsPath)
         {
-            var c = new ControllerSettings();
-            var controllerSettings = Json.DeserializeFile<ControllerSettings>(configSettingsPath);
-            return controllerSettings;
+            return Json.DeserializeFile<ControllerSettings>(configSettingsPath);
         }
 
         private string showSaveDialog(string filter, string defaultFileName, string defaultExt)
