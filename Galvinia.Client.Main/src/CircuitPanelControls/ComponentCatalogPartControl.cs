@@ -257,7 +257,7 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 				ModelContext.Connection.DesignConnection != null;
 
 			var eComponentType =
-				(ComponentType)ReferenceDataStore.ComponentTypes.Get( (int)ComponentType );
+				ReferenceDataStore.ComponentTypes.Get( (int)ComponentType );
 			m_bindComponentType.DataSource = eComponentType;
 
 			m_bindComponentCatalogPartControl.DataSource = this;

@@ -163,8 +163,8 @@ namespace Galvinia.Client.Main.Dialogs
             {
                 HeatSinkID = Guid.NewGuid(),
                 UserDefined = true,
-                HeatSinkCableCalculation = (HeatSinkCableCalculation)ReferenceDataStore.HeatSinkCableCalculations.Get(1),
-                HeatSinkType = (HeatSinkType)ReferenceDataStore.HeatSinkTypes.Get(2),
+                HeatSinkCableCalculation = ReferenceDataStore.HeatSinkCableCalculations.Get(1),
+                HeatSinkType = ReferenceDataStore.HeatSinkTypes.Get(2),
                 Unit = DomainProjectContext.ProjectDataStore.Project.Unit,
                 ProjectID = DomainProjectContext.ProjectDataStore.Project.ProjectID                
             };

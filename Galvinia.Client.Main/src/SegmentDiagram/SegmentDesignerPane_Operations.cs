@@ -230,7 +230,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
                     break;
             }
 
-            SizeF scaledUnitOffset = (SizeF)unitOffset.Scale(120);
+            SizeF scaledUnitOffset = unitOffset.Scale(120);
 
             return PointF.Add(sourceNodeLocation, scaledUnitOffset);
         }

@@ -515,7 +515,7 @@ namespace Galvinia.TraceNetSync.Panel
                     circuitsWorksheet.Cells[tripOnHighGroundCurrentColumn, row].Data = Galvinia.TraceNetSync.Panel.Properties.Resources.trueTripOnHighGroundCurrentItem;
                     circuitsWorksheet.Cells[IOMForceOnColumn, row].Data = Galvinia.TraceNetSync.Panel.Properties.Resources.falseIOMForceOnItem;
                     circuitsWorksheet.Cells[IOMLoadShedColumn, row].Data = Galvinia.TraceNetSync.Panel.Properties.Resources.falseIOMLoadShedItem;
-                    circuitsWorksheet.Cells[ISOsColumn, row].Data = (int)0;
+                    circuitsWorksheet.Cells[ISOsColumn, row].Data = 0;
 
                     endInit();
                     suspendOnCellChangedEventHandler(true);

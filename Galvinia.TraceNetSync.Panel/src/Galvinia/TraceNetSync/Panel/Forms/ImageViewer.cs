@@ -202,7 +202,7 @@ namespace Galvinia.TraceNetSync.Panel.Forms
             // With no image shown, the fit zoom is 100.
             if (pictureEdit1.Image == null) return 100;
 
-            DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo view = ((DevExpress.XtraEditors.PictureEdit)pictureEdit1).GetViewInfo() as DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo;
+            DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo view = pictureEdit1.GetViewInfo() as DevExpress.XtraEditors.ViewInfo.PictureEditViewInfo;
 
             // An image smaller than the client area is shown at 100% rather than enlarged.
             if ((view.ClientRect.Width > pictureEdit1.Image.Width) && (view.ClientRect.Height > pictureEdit1.Image.Height))
