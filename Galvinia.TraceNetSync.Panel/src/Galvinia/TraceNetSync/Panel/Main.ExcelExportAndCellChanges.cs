@@ -506,7 +506,7 @@ namespace Galvinia.TraceNetSync.Panel
         /// </summary>
         private int getLastActiveRow(Worksheet worksheet)
         {
-            int row = -1;
+            int row = InactiveRow;
 
             switch (worksheet.Name)
             {
@@ -542,7 +542,7 @@ namespace Galvinia.TraceNetSync.Panel
 
         private int getLastActiveColumn(Worksheet worksheet)
         {
-            int column = -1;
+            int column = InactiveColumn;
 
             switch (worksheet.Name)
             {

@@ -371,7 +371,7 @@ namespace Galvinia.TraceNetSync.Panel
             Worksheet worksheet = workbookView1.ActiveWorksheet;
 
             // -1 means no cell has been remembered for this sheet.
-            if (getLastActiveRow(worksheet) != -1)
+            if (getLastActiveRow(worksheet) != Constants.InactiveRow)
             {
                 Cell cell = worksheet.Cells[getLastActiveColumn(worksheet), getLastActiveRow(worksheet)];
                 workbookView1.ActiveCell = cell;

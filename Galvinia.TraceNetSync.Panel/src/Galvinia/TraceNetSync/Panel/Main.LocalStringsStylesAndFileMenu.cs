@@ -61,9 +61,9 @@ namespace Galvinia.TraceNetSync.Panel
                 addSensorButton.Text = Properties.Resources.addSensorButton;
                 removeSensorButton.Text = Properties.Resources.removeSensorButton;
 
-                circuitsWorksheet.DefaultRowHeight = 22;
-                devicesWorksheet.DefaultRowHeight = 22;
-                sensorsWorksheet.DefaultRowHeight = 22;
+                circuitsWorksheet.DefaultRowHeight = Constants.DefaultRowHeight;
+                devicesWorksheet.DefaultRowHeight = Constants.DefaultRowHeight;
+                sensorsWorksheet.DefaultRowHeight = Constants.DefaultRowHeight;
 
                 // The styles are reset over every configured column and the full maximum row
                 // range, not just the filled rows. Rows added later then already carry the centred

@@ -23,9 +23,9 @@ namespace Galvinia.TraceNetSync.Panel
         /// <summary>
         /// A value of -1 means no row has been recorded yet for that sheet.
         /// </summary>
-        private int circuitsWorksheetLastActiveRow = -1;
-        private int devicesWorksheetLastActiveRow = -1;
-        private int sensorsWorksheetLastActiveRow = -1;
+        private int circuitsWorksheetLastActiveRow = Constants.InactiveRow;
+        private int devicesWorksheetLastActiveRow = Constants.InactiveRow;
+        private int sensorsWorksheetLastActiveRow = Constants.InactiveRow;
 
         private string lastActiveWorksheet = "Circuits";
 
