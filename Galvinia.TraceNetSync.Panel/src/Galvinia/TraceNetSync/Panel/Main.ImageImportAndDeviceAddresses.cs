@@ -585,19 +585,19 @@ namespace Galvinia.TraceNetSync.Panel
             switch (deviceType)
             {
                 case "DH3":
-                    deviceMinAddress = 101;
+                    deviceMinAddress = Constants.DH3CANAddressMin;
                     break;
                 case "DCM":
-                    deviceMinAddress = 1;
+                    deviceMinAddress = Constants.DCMCANAddressMin;
                     break;
                 case "IOM":
-                    deviceMinAddress = 81;
+                    deviceMinAddress = Constants.IOMCANAddressMin;
                     break;
                 case "DTM":
-                    deviceMinAddress = 21;
+                    deviceMinAddress = Constants.DTMCANAddressMin;
                     break;
                 case "HMI":
-                    deviceMinAddress = 1;
+                    deviceMinAddress = Constants.HMICANAddressMin;
                     break;
                 default:
                     break;
@@ -613,19 +613,19 @@ namespace Galvinia.TraceNetSync.Panel
             switch (deviceType)
             {
                 case "DH3":
-                    deviceMaxAddress = 105;
+                    deviceMaxAddress = Constants.DH3CANAddressMax;
                     break;
                 case "DCM":
-                    deviceMaxAddress = 20;
+                    deviceMaxAddress = Constants.DCMCANAddressMax;
                     break;
                 case "IOM":
-                    deviceMaxAddress = 99;
+                    deviceMaxAddress = Constants.IOMCANAddressMax;
                     break;
                 case "DTM":
-                    deviceMaxAddress = 80;
+                    deviceMaxAddress = Constants.DTMCANAddressMax;
                     break;
                 case "HMI":
-                    deviceMaxAddress = 99;
+                    deviceMaxAddress = Constants.HMICANAddressMax;
                     break;
                 default:
                     break;
@@ -641,10 +641,10 @@ namespace Galvinia.TraceNetSync.Panel
             switch (sensorType)
             {
                 case "RTD":
-                    sensorMinID = 1001;
+                    sensorMinID = Constants.RTDIDMin;
                     break;
                 case "OWRTD":
-                    sensorMinID = 1001;
+                    sensorMinID = Constants.OWRTDIDMin;
                     break;
                 default:
                     break;
@@ -660,10 +660,10 @@ namespace Galvinia.TraceNetSync.Panel
             switch (sensorType)
             {
                 case "RTD":
-                    sensorMaxID = 1615;
+                    sensorMaxID = Constants.RTDIDMax;
                     break;
                 case "OWRTD":
-                    sensorMaxID = 1615;
+                    sensorMaxID = Constants.OWRTDIDMax;
                     break;
                 default:
                     break;
@@ -679,19 +679,19 @@ namespace Galvinia.TraceNetSync.Panel
             switch (deviceType)
             {
                 case "DCM":
-                    deviceMinID = 10;
+                    deviceMinID = Constants.DCMIDMin;
                     break;
                 case "DH3":
-                    deviceMinID = 5;
+                    deviceMinID = Constants.DH3IDMin;
                     break;
                 case "DTM":
-                    deviceMinID = 50;
+                    deviceMinID = Constants.DTMIDMin;
                     break;
                 case "IOM":
-                    deviceMinID = 30;
+                    deviceMinID = Constants.IOMIDMin;
                     break;
                 case "HMI":
-                    deviceMinID = 1;
+                    deviceMinID = Constants.HMIIDMin;
                     break;
                 default:
                     break;
@@ -707,19 +707,19 @@ namespace Galvinia.TraceNetSync.Panel
             switch (deviceType)
             {
                 case "DCM":
-                    deviceMaxID = 29;
+                    deviceMaxID = Constants.DCMIDMax;
                     break;
                 case "DH3":
-                    deviceMaxID = 9;
+                    deviceMaxID = Constants.DH3IDMax;
                     break;
                 case "DTM":
-                    deviceMaxID = 99;
+                    deviceMaxID = Constants.DTMIDMax;
                     break;
                 case "IOM":
-                    deviceMaxID = 49;
+                    deviceMaxID = Constants.IOMIDMax;
                     break;
                 case "HMI":
-                    deviceMaxID = 4;
+                    deviceMaxID = Constants.HMIIDMax;
                     break;
                 default:
                     break;
@@ -750,7 +750,7 @@ namespace Galvinia.TraceNetSync.Panel
 
             // 101..220 is 120 IDs, the same as the row cap above, so an ID is free whenever the
             // cap is not reached.
-            return getFirstAvailableValue(circuitIDs, 101, 220);
+            return getFirstAvailableValue(circuitIDs, Constants.CircuitIDMin, Constants.CircuitIDMax);
         }
 
         private int? getFirstAvailableSensorID()
@@ -765,7 +765,7 @@ namespace Galvinia.TraceNetSync.Panel
             List<int> sensorIDs = getSensorIDs();
 
             // 1001..1615 is 615 IDs, the same as the sensor cap.
-            return getFirstAvailableValue(sensorIDs, 1001, 1615);
+            return getFirstAvailableValue(sensorIDs, Constants.SensorIDMin, Constants.SensorIDMax);
         }
 
         private int getFirstAvailableValue(List<int> usedValues, int minValue, int maxValue)

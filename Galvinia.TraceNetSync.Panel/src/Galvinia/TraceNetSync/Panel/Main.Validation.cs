@@ -84,9 +84,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return -200;
+                    return Constants.HighTemperatureAlarmInDegreesCMin;
                 else
-                    return -325;
+                    return Constants.HighTemperatureAlarmInDegreesFMin;
             }
         }
 
@@ -95,9 +95,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return 650;
+                    return Constants.HighTemperatureAlarmInDegreesCMax;
                 else
-                    return 1200;
+                    return Constants.HighTemperatureAlarmInDegreesFMax;
             }
         }
 
@@ -106,9 +106,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return -200;
+                    return Constants.HighTemperatureTripInDegreesCMin;
                 else
-                    return -325;
+                    return Constants.HighTemperatureTripInDegreesFMin;
             }
         }
 
@@ -117,9 +117,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return 650;
+                    return Constants.HighTemperatureTripInDegreesCMax;
                 else
-                    return 1200;
+                    return Constants.HighTemperatureTripInDegreesFMax;
             }
         }
 
@@ -128,9 +128,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return -200;
+                    return Constants.LowTemperatureAlarmInDegreesCMin;
                 else
-                    return -325;
+                    return Constants.LowTemperatureAlarmInDegreesFMin;
             }
         }
 
@@ -139,9 +139,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return 650;
+                    return Constants.LowTemperatureAlarmInDegreesCMax;
                 else
-                    return 1200;
+                    return Constants.LowTemperatureAlarmInDegreesFMax;
             }
         }
 
@@ -150,9 +150,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return -200;
+                    return Constants.MaintainTemperatureInDegreesCMin;
                 else
-                    return -325;
+                    return Constants.MaintainTemperatureInDegreesFMin;
             }
         }
 
@@ -161,9 +161,9 @@ namespace Galvinia.TraceNetSync.Panel
             get
             {
                 if (getTemperatureUnit() == "°C")
-                    return 650;
+                    return Constants.MaintainTemperatureInDegreesCMax;
                 else
-                    return 1200;
+                    return Constants.MaintainTemperatureInDegreesFMax;
             }
         }
         #endregion
@@ -266,7 +266,7 @@ namespace Galvinia.TraceNetSync.Panel
 
         private void panelNameUnitTextBox_Validating(object sender, EventArgs e)
         {
-            textLengthBetweenControlValidation(panelNameUnitTextEdit, 1, 50, panelNameLabel.Text);
+            textLengthBetweenControlValidation(panelNameUnitTextEdit, Constants.PanelNameMinLength, Constants.PanelNameMaxLength, panelNameLabel.Text);
         }
 
         /// <summary>
@@ -274,9 +274,9 @@ namespace Galvinia.TraceNetSync.Panel
         /// </summary>
         private void selfTestIntervalUnitTextBox_Validating(object sender, EventArgs e)
         {
-            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, selfTestIntervalLabel.Text, 0, 168, Properties.Resources.hoursValidationMessage);
+            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, selfTestIntervalLabel.Text, Constants.SelfTestIntervalMin, Constants.SelfTestIntervalMax, Properties.Resources.hoursValidationMessage);
 
-            if (!ValidationRules.Between(selfTestIntervalUnitTextEdit.Text, 0, 168))
+            if (!ValidationRules.Between(selfTestIntervalUnitTextEdit.Text, Constants.SelfTestIntervalMin, Constants.SelfTestIntervalMax))
                 selfTestIntervalUnitTextEdit.SetError(errorMessage);
             else
                 selfTestIntervalUnitTextEdit.SetError(string.Empty);
@@ -288,9 +288,9 @@ namespace Galvinia.TraceNetSync.Panel
         private void maxCurrentWithHeaterOffUnitTextBox_Validating(object sender, EventArgs e)
         {
             string text = maxCurrentWithHeaterOffUnitTextEdit.Text;
-            string errorMessage = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, maxCurrentWithHeaterOffLabel.Text, 0.5, 5d, "A");
+            string errorMessage = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, maxCurrentWithHeaterOffLabel.Text, Constants.MaxCurrentWithHeaterOffMin, Constants.MaxCurrentWithHeaterOffMax, "A");
 
-            if (!ValidationRules.Between(text, 0.5, 5d))
+            if (!ValidationRules.Between(text, Constants.MaxCurrentWithHeaterOffMin, Constants.MaxCurrentWithHeaterOffMax))
                 maxCurrentWithHeaterOffUnitTextEdit.SetError(errorMessage);
             else
                 maxCurrentWithHeaterOffUnitTextEdit.SetError(string.Empty);
@@ -301,9 +301,9 @@ namespace Galvinia.TraceNetSync.Panel
         /// </summary>
         private void groundFaultSamplesBeforeTripUnitTextBox_Validating(object sender, EventArgs e)
         {
-            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, groundFaultSamplesBeforeTripLabel.Text, 0, 2500, null);
+            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, groundFaultSamplesBeforeTripLabel.Text, Constants.GroundFaultSamplesBeforeTripMin, Constants.GroundFaultSamplesBeforeTripMax, null);
 
-            if (!ValidationRules.Between(groundFaultSamplesBeforeTripUnitTextEdit.Text, 0, 2500))
+            if (!ValidationRules.Between(groundFaultSamplesBeforeTripUnitTextEdit.Text, Constants.GroundFaultSamplesBeforeTripMin, Constants.GroundFaultSamplesBeforeTripMax))
                 groundFaultSamplesBeforeTripUnitTextEdit.SetError(errorMessage);
             else
                 groundFaultSamplesBeforeTripUnitTextEdit.SetError(string.Empty);
@@ -311,9 +311,9 @@ namespace Galvinia.TraceNetSync.Panel
 
         private void startupDelayUnitTextBox_Validating(object sender, EventArgs e)
         {
-            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, startupDelayLabel.Text, 0, 30, Properties.Resources.minutesValidationMessage);
+            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, startupDelayLabel.Text, Constants.StartupDelayMin, Constants.StartupDelayMax, Properties.Resources.minutesValidationMessage);
 
-            if (!ValidationRules.Between(startupDelayUnitTextEdit.Text, 0, 30))
+            if (!ValidationRules.Between(startupDelayUnitTextEdit.Text, Constants.StartupDelayMin, Constants.StartupDelayMax))
                 startupDelayUnitTextEdit.SetError(errorMessage);
             else
                 startupDelayUnitTextEdit.SetError(string.Empty);
@@ -324,9 +324,9 @@ namespace Galvinia.TraceNetSync.Panel
         /// </summary>
         private void wirelessRTDFaultTimeoutUnitTextBox_Validating(object sender, EventArgs e)
         {
-            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, wirelessRTDFaultTimeoutLabel.Text, 180, 900, Properties.Resources.secondsValidationMessage);
+            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, wirelessRTDFaultTimeoutLabel.Text, Constants.WirelessRTDFaultTimeoutMin, Constants.WirelessRTDFaultTimeoutMax, Properties.Resources.secondsValidationMessage);
 
-            if (!ValidationRules.Between(wirelessRTDFaultTimeoutUnitTextEdit.Text, 180, 900))
+            if (!ValidationRules.Between(wirelessRTDFaultTimeoutUnitTextEdit.Text, Constants.WirelessRTDFaultTimeoutMin, Constants.WirelessRTDFaultTimeoutMax))
                 wirelessRTDFaultTimeoutUnitTextEdit.SetError(errorMessage);
             else
                 wirelessRTDFaultTimeoutUnitTextEdit.SetError(string.Empty);
@@ -337,9 +337,9 @@ namespace Galvinia.TraceNetSync.Panel
         /// </summary>
         private void highCurrentAlarmDelayUnitTextBox_Validating(object sender, EventArgs e)
         {
-            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, highCurrentAlarmDelayLabel.Text, 0, 7, Properties.Resources.minutesValidationMessage);
+            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, highCurrentAlarmDelayLabel.Text, Constants.HighCurrentAlarmDelayMin, Constants.HighCurrentAlarmDelayMax, Properties.Resources.minutesValidationMessage);
 
-            if (!ValidationRules.Between(highCurrentAlarmDelayUnitTextEdit.Text, 0, 7))
+            if (!ValidationRules.Between(highCurrentAlarmDelayUnitTextEdit.Text, Constants.HighCurrentAlarmDelayMin, Constants.HighCurrentAlarmDelayMax))
                 highCurrentAlarmDelayUnitTextEdit.SetError(errorMessage);
             else
                 highCurrentAlarmDelayUnitTextEdit.SetError(string.Empty);
@@ -347,9 +347,9 @@ namespace Galvinia.TraceNetSync.Panel
 
         private void tempAlarmDelayUnitTextBox_Validating(object sender, EventArgs e)
         {
-            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, tempAlarmDelayLabel.Text, 0, 30, Properties.Resources.minutesValidationMessage);
+            string errorMessage = string.Format(Properties.Resources.integerBetweenValidationErrorMessage, tempAlarmDelayLabel.Text, Constants.TempAlarmDelayMin, Constants.TempAlarmDelayMax, Properties.Resources.minutesValidationMessage);
 
-            if (!ValidationRules.Between(tempAlarmDelayUnitTextEdit.Text, 0, 30))
+            if (!ValidationRules.Between(tempAlarmDelayUnitTextEdit.Text, Constants.TempAlarmDelayMin, Constants.TempAlarmDelayMax))
                 tempAlarmDelayUnitTextEdit.SetError(errorMessage);
             else
                 tempAlarmDelayUnitTextEdit.SetError(string.Empty);
@@ -394,7 +394,7 @@ namespace Galvinia.TraceNetSync.Panel
             // Header text may span several lines; the line breaks are replaced with spaces so the
             // title fits on one line in the message.
             string title = Properties.Resources.circuitIDSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
-            if (!ValidationRules.Between(newData, 101, 220))
+            if (!ValidationRules.Between(newData, Constants.CircuitIDMin, Constants.CircuitIDMax))
             {
                 // Non-numeric text is cleared from the cell. An out-of-range number is kept so the
                 // user can see and edit it; both cases are still reported as errors.
@@ -403,7 +403,7 @@ namespace Galvinia.TraceNetSync.Panel
                     cell.Data = null;
                 }
 
-                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, 101, 220, null);
+                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, Constants.CircuitIDMin, Constants.CircuitIDMax, null);
                 result = false;
             }
 
@@ -422,7 +422,7 @@ namespace Galvinia.TraceNetSync.Panel
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
 
             string title = Properties.Resources.circuitNameSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
-            string validationResult = textLengthBetweenSpreadsheetValidation(cell, newData, 1, 50, title);
+            string validationResult = textLengthBetweenSpreadsheetValidation(cell, newData, Constants.CircuitNameMinLength, Constants.CircuitNameMaxLength, title);
 
             return setCellAnnotation(cell, validationResult);
         }
@@ -527,7 +527,7 @@ namespace Galvinia.TraceNetSync.Panel
         {
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
             string title = Properties.Resources.areaSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
-            string validationResult = textLengthBetweenSpreadsheetValidation(cell, newData, 0, 50, title);
+            string validationResult = textLengthBetweenSpreadsheetValidation(cell, newData, Constants.AreaMinLength, Constants.AreaMaxLength, title);
 
             return setCellAnnotation(cell, validationResult);
         }
@@ -590,7 +590,7 @@ namespace Galvinia.TraceNetSync.Panel
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
             string title = Properties.Resources.lowCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
 
-            bool lowCurrentAlarmValueOkToCheck = ValidationRules.Between(newData, 0d, 100d);
+            bool lowCurrentAlarmValueOkToCheck = ValidationRules.Between(newData, Constants.LowCurrentAlarmMin, Constants.LowCurrentAlarmMax);
 
             Cell cellHighCurrentAlarm = worksheet.Cells[highCurrentAlarmColumn, cell.Row];
             string oldHCA = ((cellHighCurrentAlarm.Data == null) ? (null) : (cellHighCurrentAlarm.Data.ToString()));
@@ -598,7 +598,7 @@ namespace Galvinia.TraceNetSync.Panel
             string titleHCA = Properties.Resources.highCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
             // The comparison is used only when the high alarm cell itself holds a value from 0 to
             // 100. Otherwise the low alarm is judged on its own range alone.
-            bool highCurrentAlarmValueOkToCompare = ValidationRules.Between(oldHCA, 0d, 100d);
+            bool highCurrentAlarmValueOkToCompare = ValidationRules.Between(oldHCA, Constants.HighCurrentAlarmMin, Constants.HighCurrentAlarmMax);
             bool lowCurrentAlarmValueOk = ValidationRules.LessThan(newData, highCurrentAlarmValue);
 
             // Non-numeric text is cleared. An out-of-range number is kept and marked.
@@ -609,7 +609,7 @@ namespace Galvinia.TraceNetSync.Panel
                     cell.Data = null;
                 }
                 
-                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, 0d, 100d, Constants.ampsUnit);
+                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, Constants.LowCurrentAlarmMin, Constants.LowCurrentAlarmMax, Constants.ampsUnit);
                 result = false;
             }
             else if(!highCurrentAlarmValueOkToCompare)
@@ -654,20 +654,20 @@ namespace Galvinia.TraceNetSync.Panel
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
             string title = Properties.Resources.highCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
 
-            bool highCurrentAlarmValueOkToCheck = ValidationRules.Between(newData, 0d, 100d);
+            bool highCurrentAlarmValueOkToCheck = ValidationRules.Between(newData, Constants.HighCurrentAlarmMin, Constants.HighCurrentAlarmMax);
 
             Cell cellLowCurrentAlarm = worksheet.Cells[lowCurrentAlarmColumn, cell.Row];
             string oldLCA = ((cellLowCurrentAlarm.Data == null) ? (null) : (cellLowCurrentAlarm.Data.ToString()));
             string lowCurrentAlarmValue = oldLCA;
             string titleLCA = Properties.Resources.lowCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " "); 
-            bool lowCurrentAlarmValueOkToCompare = ValidationRules.Between(oldLCA, 0d, 100d);
+            bool lowCurrentAlarmValueOkToCompare = ValidationRules.Between(oldLCA, Constants.LowCurrentAlarmMin, Constants.LowCurrentAlarmMax);
             bool highCurrentAlarmValueOk = ValidationRules.GreaterThan(newData, lowCurrentAlarmValue);
 
             Cell cellHighCurrentTrip = worksheet.Cells[highCurrentTripColumn, cell.Row];
             string oldHCT = ((cellHighCurrentTrip.Data == null) ? (null) : (cellHighCurrentTrip.Data.ToString()));
             string highCurrentTripValue = oldHCT;
             string titleHCT = Properties.Resources.highCurrentTripSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
-            bool highCurrentTripValueOkToCompare = ValidationRules.Between(oldHCT, 0d, 100d);
+            bool highCurrentTripValueOkToCompare = ValidationRules.Between(oldHCT, Constants.HighCurrentTripMin, Constants.HighCurrentTripMax);
             bool highCurrentTripValueOk = ValidationRules.LessThanEqual(newData, highCurrentTripValue);
 
 
@@ -682,7 +682,7 @@ namespace Galvinia.TraceNetSync.Panel
                     cell.Data = null;
                 }
 
-                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, 0d, 100d, Constants.ampsUnit);
+                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, Constants.HighCurrentAlarmMin, Constants.HighCurrentAlarmMax, Constants.ampsUnit);
                 result = false;
             }
             else if(!lowCurrentAlarmValueOkToCompare && !highCurrentTripValueOkToCompare)
@@ -761,13 +761,13 @@ namespace Galvinia.TraceNetSync.Panel
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
             string title = Properties.Resources.highCurrentTripSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
 
-            bool highCurrentTripValueOkToCheck = ValidationRules.Between(newData, 0d, 100d);
+            bool highCurrentTripValueOkToCheck = ValidationRules.Between(newData, Constants.HighCurrentTripMin, Constants.HighCurrentTripMax);
 
             Cell cellHighCurrentAlarm = worksheet.Cells[highCurrentAlarmColumn, cell.Row];
             string oldHCA = ((cellHighCurrentAlarm.Data == null) ? (null) : (cellHighCurrentAlarm.Data.ToString()));
             string highCurrentAlarmValue = oldHCA;
             string titleHCA = Properties.Resources.highCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
-            bool highCurrentAlarmValueOkToCompare = ValidationRules.Between(oldHCA, 0d, 100d);
+            bool highCurrentAlarmValueOkToCompare = ValidationRules.Between(oldHCA, Constants.HighCurrentAlarmMin, Constants.HighCurrentAlarmMax);
             bool highCurrentTripValueOk = ValidationRules.GreaterThanEqual(newData, highCurrentAlarmValue);
 
             // Non-numeric text is cleared. An out-of-range number is kept and marked.
@@ -778,7 +778,7 @@ namespace Galvinia.TraceNetSync.Panel
                     cell.Data = null;
                 }
 
-                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, 0d, 100d, Constants.ampsUnit);
+                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, Constants.HighCurrentTripMin, Constants.HighCurrentTripMax, Constants.ampsUnit);
                 result = false;
             }
             else if(!highCurrentAlarmValueOkToCompare)
@@ -822,7 +822,7 @@ namespace Galvinia.TraceNetSync.Panel
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
             string title = Properties.Resources.highGroundCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
 
-            bool highGroundCurrentAlarmValueOkToCheck = ValidationRules.Between(newData, 20d, 255d);
+            bool highGroundCurrentAlarmValueOkToCheck = ValidationRules.Between(newData, Constants.HighGroundCurrentAlarmMin, Constants.HighGroundCurrentAlarmMax);
 
             Cell cellHighCurrentTrip = worksheet.Cells[highGroundCurrentTripColumn, cell.Row];
             string oldHCT = ((cellHighCurrentTrip.Data == null) ? (null) : (cellHighCurrentTrip.Data.ToString()));
@@ -830,7 +830,7 @@ namespace Galvinia.TraceNetSync.Panel
             string titleHCT = Properties.Resources.highGroundCurrentTripSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
             // An out-of-range or empty trip is not compared, so the alarm is judged on its own
             // range alone.
-            bool highGroundCurrentTripValueOkToCompare = ValidationRules.Between(oldHCT, 20d, 255d);
+            bool highGroundCurrentTripValueOkToCompare = ValidationRules.Between(oldHCT, Constants.HighGroundCurrentTripMin, Constants.HighGroundCurrentTripMax);
             bool highGroundCurrentAlarmValueOk = ValidationRules.LessThanEqual(newData, highCurrentTripValue);
 
             if (!highGroundCurrentAlarmValueOkToCheck)
@@ -840,7 +840,7 @@ namespace Galvinia.TraceNetSync.Panel
                     cell.Data = null;
                 }
 
-                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, 20d, 255d, Constants.mAUnit);
+                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, Constants.HighGroundCurrentAlarmMin, Constants.HighGroundCurrentAlarmMax, Constants.mAUnit);
                 result = false;
             }
             else if(!highGroundCurrentTripValueOkToCompare)
@@ -882,13 +882,13 @@ namespace Galvinia.TraceNetSync.Panel
             string newData = ((cell.Data == null) ? (null) : (cell.Data.ToString()));
             string title = Properties.Resources.highGroundCurrentTripSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
 
-            bool highGroundCurrentTripValueOkToCheck = ValidationRules.Between(newData, 20d, 255d);
+            bool highGroundCurrentTripValueOkToCheck = ValidationRules.Between(newData, Constants.HighGroundCurrentTripMin, Constants.HighGroundCurrentTripMax);
 
             Cell cellHighCurrentAlarm = worksheet.Cells[highGroundCurrentAlarmColumn, cell.Row];
             string oldHCA = ((cellHighCurrentAlarm.Data == null) ? (null) : (cellHighCurrentAlarm.Data.ToString()));
             string highCurrentAlarmValue = oldHCA;
             string titleHCA = Properties.Resources.highGroundCurrentAlarmSpreadsheetHeader.Replace(System.Environment.NewLine, " ");
-            bool highGroundCurrentAlarmValueOkToCompare = ValidationRules.Between(oldHCA, 20d, 255d);
+            bool highGroundCurrentAlarmValueOkToCompare = ValidationRules.Between(oldHCA, Constants.HighGroundCurrentAlarmMin, Constants.HighGroundCurrentAlarmMax);
             bool highGroundCurrentTripValueOk = ValidationRules.GreaterThanEqual(newData, highCurrentAlarmValue);
 
             // Non-numeric text is cleared. An out-of-range number is kept and marked.
@@ -899,7 +899,7 @@ namespace Galvinia.TraceNetSync.Panel
                     cell.Data = null;
                 }
 
-                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, 20d, 255d, Constants.mAUnit);
+                validationResult = string.Format(Properties.Resources.numberBetweenValidationErrorMessage, title, Constants.HighGroundCurrentTripMin, Constants.HighGroundCurrentTripMax, Constants.mAUnit);
                 result = false;
             }
             else if (!highGroundCurrentAlarmValueOkToCompare)

@@ -475,14 +475,14 @@ namespace Galvinia.TraceNetSync.Panel
             String newValue = cell.Data?.ToString();
             String currentTitle = Resources.nominalVoltageSpreadsheetHeader.Replace(Environment.NewLine, " ");
             // Nominal voltage is accepted from 0 to 600, and the note shows the unit V.
-            bool currentValidated = ValidationRules.Between(newValue, 0, 600);
+            bool currentValidated = ValidationRules.Between(newValue, Constants.NominalVoltageMin, Constants.NominalVoltageMax);
 
             if (!currentValidated)
             {
                 if (!ValidationRules.IsNumber(newValue))
                     cell.Data = null;
 
-                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 0, 600, "V");
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, Constants.NominalVoltageMin, Constants.NominalVoltageMax, "V");
                 success = false;
             }
 
@@ -502,7 +502,7 @@ namespace Galvinia.TraceNetSync.Panel
 
             String newValue = cell.Data?.ToString();
             String currentTitle = Resources.powerAtRTDFaultSpreadsheetHeader.Replace(Environment.NewLine, " ");
-            bool currentValidated = ValidationRules.Between(newValue, 0, 100);
+            bool currentValidated = ValidationRules.Between(newValue, Constants.PowerAtRTDFaultMin, Constants.PowerAtRTDFaultMax);
 
             if (!currentValidated)
             {
@@ -511,7 +511,7 @@ namespace Galvinia.TraceNetSync.Panel
 
                 // The bounds are passed as doubles so the message formats them the same way for
                 // both percentage columns.
-                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 0d, 100d, "%");
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, Constants.PowerAtRTDFaultMin, Constants.PowerAtRTDFaultMax, "%");
                 success = false;
             }
 
@@ -531,14 +531,14 @@ namespace Galvinia.TraceNetSync.Panel
 
             String newValue = cell.Data?.ToString();
             String currentTitle = Resources.powerClampSpreadsheetHeader.Replace(Environment.NewLine, " ");
-            bool currentValidated = ValidationRules.Between(newValue, 0, 100);
+            bool currentValidated = ValidationRules.Between(newValue, Constants.PowerClampMin, Constants.PowerClampMax);
 
             if (!currentValidated)
             {
                 if (!ValidationRules.IsNumber(newValue))
                     cell.Data = null;
 
-                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 0d, 100d, "%");
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, Constants.PowerClampMin, Constants.PowerClampMax, "%");
                 success = false;
             }
 
@@ -555,7 +555,7 @@ namespace Galvinia.TraceNetSync.Panel
             var currentTitle = Resources.processTagSpreadsheetHeader.Replace(Environment.NewLine, " ");
             // Only the text length is limited, from 0 to 50 characters, so an empty tag passes.
             // The result of setting the note is returned directly.
-            string annotation = textLengthBetweenSpreadsheetValidation(cell, newValue, 0, 50, currentTitle);
+            string annotation = textLengthBetweenSpreadsheetValidation(cell, newValue, Constants.ProcessTagMinLength, Constants.ProcessTagMaxLength, currentTitle);
             return setCellAnnotation(cell, annotation);
         }
 
@@ -805,19 +805,19 @@ namespace Galvinia.TraceNetSync.Panel
             String newValue = cell.Data?.ToString();
             String currentTitle = Resources.circuitCANAddressSpreadsheetHeader.Replace(Environment.NewLine, " ");
             // Circuit CAN addresses range from 1 to 99, and sub addresses from 1 to 6.
-            bool currentValidated = ValidationRules.Between(newValue, 1, 99);
+            bool currentValidated = ValidationRules.Between(newValue, Constants.CircuitCANAddressMin, Constants.CircuitCANAddressMax);
 
             // Get the circuit CAN sub address is set for this current cell's row
             int subAddressColumn = getCANSubAddressColumn(cell.Worksheet);
             var subAddressCell = cell.Worksheet.Cells[subAddressColumn, cell.Row];
-            bool subAddressCellValidated = ValidationRules.Between(subAddressCell.Data?.ToString(), 1, 6);
+            bool subAddressCellValidated = ValidationRules.Between(subAddressCell.Data?.ToString(), Constants.CircuitCANSubAddressMin, Constants.CircuitCANSubAddressMax);
 
             if (!currentValidated)
             {
                 if (!ValidationRules.IsNumber(newValue))
                     cell.Data = null;
 
-                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 1, 99, null);
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, Constants.CircuitCANAddressMin, Constants.CircuitCANAddressMax, null);
                 success = false;
             }
 
@@ -843,14 +843,14 @@ namespace Galvinia.TraceNetSync.Panel
             String newValue = cell.Data?.ToString();
             String oldValue = oldData;
             String currentTitle = Resources.circuitCANSubAddressSpreadsheetHeader.Replace(Environment.NewLine, " ");
-            bool currentValidated = ValidationRules.Between(newValue, 1, 6);
-            bool oldValueValidated = ValidationRules.Between(oldValue, 1, 6);
+            bool currentValidated = ValidationRules.Between(newValue, Constants.CircuitCANSubAddressMin, Constants.CircuitCANSubAddressMax);
+            bool oldValueValidated = ValidationRules.Between(oldValue, Constants.CircuitCANSubAddressMin, Constants.CircuitCANSubAddressMax);
 
             int circuitCANAddressColumn = getCANAddressColumn(cell.Worksheet);
             string circuitCANAddressValue = cell.Worksheet.Cells[circuitCANAddressColumn, cell.Row].Data?.ToString();
 
             // Address must be confirmed before sub address
-            if (!ValidationRules.Between(circuitCANAddressValue, 1, 99))
+            if (!ValidationRules.Between(circuitCANAddressValue, Constants.CircuitCANAddressMin, Constants.CircuitCANAddressMax))
             {
                 annotation = Resources.setCircuitCANAddressErrorMessage;
                 success = false;
@@ -860,7 +860,7 @@ namespace Galvinia.TraceNetSync.Panel
                 if (!ValidationRules.IsNumber(newValue))
                     cell.Data = null;
 
-                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 1, 6, null);
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, Constants.CircuitCANSubAddressMin, Constants.CircuitCANSubAddressMax, null);
                 success = false;
             }
             else if (!currentValidated && oldValueValidated)
@@ -868,7 +868,7 @@ namespace Galvinia.TraceNetSync.Panel
                 if (!ValidationRules.IsNumber(newValue))
                     cell.Data = null;
 
-                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, 1, 6, null);
+                annotation = String.Format(Resources.numberBetweenValidationErrorMessage, currentTitle, Constants.CircuitCANSubAddressMin, Constants.CircuitCANSubAddressMax, null);
                 success = false;
             }
             else if (currentValidated && oldValueValidated)
@@ -980,7 +980,7 @@ namespace Galvinia.TraceNetSync.Panel
         private bool isDeviceCANAddressAvailable(int address, int addressRow)
         {
             // Anything outside 1 to 99 is reported as unavailable before the scan of other rows.
-            if (!ValidationRules.Between(address.ToString(), 1, 99))
+            if (!ValidationRules.Between(address.ToString(), Constants.DeviceCANAddressMin, Constants.DeviceCANAddressMax))
             {
                 return false;
             }

@@ -87,24 +87,24 @@ namespace Galvinia.TraceNetSync.Panel
 				// Each device type has its own address block. DTM (21–80) and DH3 (101–105) match
 				// the RTD and OWRTD address ranges checked on the Sensors sheet.
 				case "DCM":
-					firstAddress = 1;
-					lastAddress = 20;
+					firstAddress = DCMCANAddressMin;
+					lastAddress = DCMCANAddressMax;
 					break;
 				case "DH3":
-					firstAddress = 101;
-					lastAddress = 105;
+					firstAddress = DH3CANAddressMin;
+					lastAddress = DH3CANAddressMax;
 					break;
 				case "DTM":
-					firstAddress = 21;
-					lastAddress = 80;
+					firstAddress = DTMCANAddressMin;
+					lastAddress = DTMCANAddressMax;
 					break;
 				case "HMI":
-					firstAddress = 1;
-					lastAddress = 99;
+					firstAddress = HMICANAddressMin;
+					lastAddress = HMICANAddressMax;
 					break;
 				case "IOM":
-					firstAddress = 81;
-					lastAddress = 99;
+					firstAddress = IOMCANAddressMin;
+					lastAddress = IOMCANAddressMax;
 					break;
 				// An unknown or empty type leaves the range at 0..0 and is reported below as a
 				// device-type error rather than an address error.
@@ -120,9 +120,9 @@ namespace Galvinia.TraceNetSync.Panel
 			// Two checks are made: the range for this type, and the overall 1..99 range. Together
 			// they decide whether to restore the old value, flag it, or renumber.
 			bool isNewDataValid = ValidationRules.Between(newData, firstAddress, lastAddress, true, true);
-			bool isNewDataInRange = ValidationRules.Between(newData, 1, 99, true, true);
+			bool isNewDataInRange = ValidationRules.Between(newData, DeviceCANAddressMin, DeviceCANAddressMax, true, true);
 			bool isOldDataValid = ValidationRules.Between(oldAnnotation, firstAddress, lastAddress, true, true);
-			bool isOldDataInRange = ValidationRules.Between(oldAnnotation, 1, 99, true, true);
+			bool isOldDataInRange = ValidationRules.Between(oldAnnotation, DeviceCANAddressMin, DeviceCANAddressMax, true, true);
 
 			// A missing type is checked first, so no address logic runs until the row has a type
 			// from the list.
@@ -315,14 +315,14 @@ namespace Galvinia.TraceNetSync.Panel
 				case "RTD":
 					firstAddress = 21;
 					lastAddress = 80;
-					firstSubAddress = 1;
-					lastSubAddress = 6;
+					firstSubAddress = RTDCANSubAddressMin;
+					lastSubAddress = RTDCANSubAddressMax;
 					break;
 				case "OWRTD":
 					firstAddress = 101;
 					lastAddress = 105;
-					firstSubAddress = 1;
-					lastSubAddress = 63;
+					firstSubAddress = OWRTDCANSubAddressMin;
+					lastSubAddress = OWRTDCANSubAddressMax;
 					break;
 				default:
 					sensorType = null;
@@ -393,14 +393,14 @@ namespace Galvinia.TraceNetSync.Panel
 				case "RTD":
 					firstAddress = 21;
 					lastAddress = 80;
-					firstSubAddress = 1;
-					lastSubAddress = 6;
+					firstSubAddress = RTDCANSubAddressMin;
+					lastSubAddress = RTDCANSubAddressMax;
 					break;
 				case "OWRTD":
 					firstAddress = 101;
 					lastAddress = 105;
-					firstSubAddress = 1;
-					lastSubAddress = 63;
+					firstSubAddress = OWRTDCANSubAddressMin;
+					lastSubAddress = OWRTDCANSubAddressMax;
 					break;
 				default:
 					sensorType = null;
