@@ -289,20 +289,20 @@ namespace Galvinia.Client.Main.ExternalLoadCircuitControls
             // For menus that are not node menus, such as the column header menu, the expand,
             // collapse and tree list entries are hidden. Each lookup can return null when the menu
             // lacks that item.
-            DXMenuItem temp1 = ((DXPopupMenu)e.Menu).GetItemByStringId(GridStringId.MenuGroupExpand);
-            if (temp1 != null)
+            DXMenuItem expandMenuItem = ((DXPopupMenu)e.Menu).GetItemByStringId(GridStringId.MenuGroupExpand);
+            if (expandMenuItem != null)
             {
-               temp1.Visible = false;
+               expandMenuItem.Visible = false;
             }
-            DXMenuItem temp2 = ((DXPopupMenu)e.Menu).GetItemByStringId(GridStringId.MenuGroupCollapse);
-            if (temp2 != null)
+            DXMenuItem collapseMenuItem = ((DXPopupMenu)e.Menu).GetItemByStringId(GridStringId.MenuGroupCollapse);
+            if (collapseMenuItem != null)
             {
-               temp2.Visible = false;
+               collapseMenuItem.Visible = false;
             }
-            DXMenuItem temp3 = ((DXPopupMenu)e.Menu).GetItemByStringId(GridStringId.TreeListMenu);
-            if (temp3 != null)
+            DXMenuItem treeListMenuItem = ((DXPopupMenu)e.Menu).GetItemByStringId(GridStringId.TreeListMenu);
+            if (treeListMenuItem != null)
             {
-               temp3.Visible = false;
+               treeListMenuItem.Visible = false;
             }
          }
       }
