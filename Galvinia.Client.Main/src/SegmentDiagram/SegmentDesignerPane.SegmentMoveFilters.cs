@@ -18,7 +18,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
 		/// <summary>
 		/// Accepts a segment unless its end node is a circuit end or a loop.
 		/// </summary>
-		private static Func<Segment, bool> nodeEndIsNotNodeTypeEndOrTSplice = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.End && s.NodeEnd.NodeType.EnumValue != e_NodeType.Loop;
+		private static Func<Segment, bool> nodeEndIsNotNodeTypeEndOrLoop = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.End && s.NodeEnd.NodeType.EnumValue != e_NodeType.Loop;
 		private static Func<Segment, bool> nodeEndIsNotNodeTypeEnd = s => s.NodeEnd.NodeType.EnumValue != e_NodeType.End;
 		private static Func<Segment, bool> nodeEndIsNodeTypeEnd = s => s.NodeEnd.NodeType.EnumValue == e_NodeType.End;
 		private static Func<Segment, bool> nodeEndIsNodeTypeSplice = s => s.NodeEnd.NodeType.EnumValue == e_NodeType.Splice;
@@ -43,7 +43,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
 		/// A T-splice can go after a destination that is not the selected segment's parent and does
 		/// not end at a circuit end or loop.
 		/// </summary>
-		private static Func<Segment, Func<Segment, bool>> canMoveSegmentTSpliceAfter = (selectedSeg) => (destSeg) => nodeEndIsNotNodeTypeEndOrTSplice(destSeg) && excludeSegmentParent(selectedSeg)(destSeg);
+		private static Func<Segment, Func<Segment, bool>> canMoveSegmentTSpliceAfter = (selectedSeg) => (destSeg) => nodeEndIsNotNodeTypeEndOrLoop(destSeg) && excludeSegmentParent(selectedSeg)(destSeg);
 		/// <summary>
 		/// A loop can go only after a segment that starts at a splice and is not the selected
 		/// segment's parent.
