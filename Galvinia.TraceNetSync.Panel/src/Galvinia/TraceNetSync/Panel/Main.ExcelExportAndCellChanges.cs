@@ -48,7 +48,7 @@ namespace Galvinia.TraceNetSync.Panel
             Stopwatch timer = new Stopwatch();
             timer.Start();
 
-            var Time = excel.getValueRanges(excelVariables);
+            var valueRanges = excel.getValueRanges(excelVariables);
 
             timer.Stop();
             timer.Reset();
@@ -57,7 +57,7 @@ namespace Galvinia.TraceNetSync.Panel
 
             cursorWait();
             
-            var elapsedTime = Time.ToArray();
+            var valueRangeArray = valueRanges.ToArray();
             #endregion
             
             #region Main
