@@ -218,7 +218,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
             if (node.NodeType.EnumValue == e_NodeType.LoopEndPoint)
             {
                 segmentDiagramNode.Shape = m_shapeLoopEndPoint;
-                segmentDiagramNode.Resize(20, 20);
+                segmentDiagramNode.Resize(LOOP_ENDPOINT_SIZE, LOOP_ENDPOINT_SIZE);
             }
             else
             {

@@ -61,7 +61,7 @@ namespace Galvinia.Client.Main.SegmentDiagram
         /// </summary>
         private MindFusion.Drawing.Pen CreateSegmentPen(Color color, Boolean bActive)
         {
-            return new MindFusion.Drawing.Pen(color, 4)
+            return new MindFusion.Drawing.Pen(color, SEGMENT_LINE_WIDTH)
             {
                 DashStyle = bActive ? m_dashStyleActive : m_dashStyleInactive
             };

@@ -102,8 +102,8 @@ namespace Galvinia.Client.Main.SegmentDiagram
                 var contentBounds = m_SegmentDiagram.GetContentBounds(false, true);
                 // For example, bounds whose left is -35 and top is 10 give an offset of (55, 10),
                 // which puts the content's top-left corner at (20, 20).
-                SizeF diagramOffset = new SizeF(20 - contentBounds.Left,
-                    20 - contentBounds.Top);
+                SizeF diagramOffset = new SizeF(MARGIN - contentBounds.Left,
+                    MARGIN - contentBounds.Top);
 
                 m_SegmentDiagram.Nodes.OfType<SegmentDiagramNode>().ForEach(sdn =>
                 {
