@@ -479,14 +479,13 @@ namespace Galvinia.Client.Main.ExportSettingsControls
                     settings.mappings.devices.Add(DCMID, new GenesisSettings.Connection(dcmAddress));
 
 
-                    for (int j = 0; j < 6; j++)
+                    for (int j = 0; j < CircuitsPerDcm; j++)
                     {
                         // Circuit j on DCM n gets ID 101 + (n-1)*6 + j and port j+1. Circuit index
-                        // 7 lands on DCM 2, port 2, with ID 108. This uses the literal 6, which
-                        // must stay equal to CircuitsPerDcm.
-                        int circuitID = CircuitIdOffset + (dcmAddress - 1) * 6 + j;
+                        // 7 lands on DCM 2, port 2, with ID 108.
+                        int circuitID = CircuitIdOffset + (dcmAddress - 1) * CircuitsPerDcm + j;
                         int newCircuitPort = j + 1;
-                        settings.circuits[(dcmAddress - 1) * 6 + j].ID = circuitID;
+                        settings.circuits[(dcmAddress - 1) * CircuitsPerDcm + j].ID = circuitID;
                         settings.mappings.circuits.Add(
                             circuitID,
                            new GenesisSettings.ConnectionAll(dcmAddress, newCircuitPort)
@@ -514,7 +513,7 @@ namespace Galvinia.Client.Main.ExportSettingsControls
                 genesis.devices.Add(new GenesisSettings.Device(_currentDtmID, "DTM"));
                 genesis.mappings.devices.Add(_currentDtmID, new GenesisSettings.Connection(_currentDtmAddress));
                 _sensorQueue.Clear();
-                for (int j = 0; j < 6; j++)
+                for (int j = 0; j < SensorsPerDtm; j++)
                 {
                     _currentSensorID++;
                     var sensor = _currentSensorID;
