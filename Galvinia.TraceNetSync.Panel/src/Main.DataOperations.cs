@@ -62,7 +62,7 @@ namespace Galvinia.TraceNetSync.Panel {
 		private bool addRTDs() {
 			cursorWait();
 			int index = -1;
-			int rowCount = 6;
+			int rowCount = Constants.NumberOfSensorsPerDTM;
 			int row = getRowCount(sensorsWorksheet);
 			int dcmRowCount = getRowCount(devicesWorksheet);
 			

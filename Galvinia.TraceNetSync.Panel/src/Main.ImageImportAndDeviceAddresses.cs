@@ -871,7 +871,7 @@ namespace Galvinia.TraceNetSync.Panel
             int newRow = -1;
             int circuitRows = getRowCount(circuitsWorksheet);
             int maximumNumberOfRows = getMaxRows(circuitsWorksheet);
-            int numberOfRowsToAdd = 6;
+            int numberOfRowsToAdd = Constants.NumberOfCircuitsPerDCM;
 
             if (circuitRows >= maximumNumberOfRows)
             {
