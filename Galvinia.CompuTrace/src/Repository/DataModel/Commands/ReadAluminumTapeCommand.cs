@@ -57,8 +57,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<AluminumTape> Get(SqlConnection connection)
         {
             // ToList runs the query once. An unknown ID gives an empty list.
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -68,8 +67,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <returns>List of AluminumTapes</returns>
         public virtual IEnumerable<AluminumTape> Load(SqlConnection connection)
         {
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -52,9 +52,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<BillOfMaterialsExternalLoadEntry> Get(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -62,9 +60,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<BillOfMaterialsExternalLoadEntry> Load(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

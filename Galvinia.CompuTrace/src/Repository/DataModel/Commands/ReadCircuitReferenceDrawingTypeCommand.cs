@@ -57,8 +57,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<CircuitReferenceDrawingType> Get(SqlConnection connection)
         {
             // ToList runs the query once. An unknown ID gives an empty list, not null.
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -68,8 +67,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <returns>List of CircuitReferenceDrawingTypes</returns>
         public virtual IEnumerable<CircuitReferenceDrawingType> Load(SqlConnection connection)
         {
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -72,8 +72,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<ComponentField> Get(SqlConnection connection)
         {
             // ToList runs the query once. An unknown ID gives an empty list.
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -83,8 +82,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <returns>List of ComponentFields</returns>
         public virtual IEnumerable<ComponentField> Load(SqlConnection connection)
         {
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
     }
 }

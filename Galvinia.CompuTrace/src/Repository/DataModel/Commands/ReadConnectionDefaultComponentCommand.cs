@@ -60,9 +60,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<Data.DTO.ConnectionDefaultComponent> Get(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>

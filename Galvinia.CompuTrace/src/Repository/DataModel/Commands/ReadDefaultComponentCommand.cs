@@ -98,8 +98,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<DefaultComponent> Get(SqlConnection connection)
         {
             // ToList runs the query once. No match gives an empty list.
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -109,8 +108,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <returns>List of DefaultComponents</returns>
         public virtual IEnumerable<DefaultComponent> Load(SqlConnection connection)
         {
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -58,16 +58,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Data.DTO.DefaultMIQSpecification> Get(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<Data.DTO.DefaultMIQSpecification> Load(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
     }
 }

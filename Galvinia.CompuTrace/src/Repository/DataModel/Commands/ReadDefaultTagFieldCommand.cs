@@ -50,16 +50,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Data.DTO.DefaultTagField> Get(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<Data.DTO.DefaultTagField> Load(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -77,16 +77,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Data.DTO.ElectricalStandardsAgency> Get(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<Data.DTO.ElectricalStandardsAgency> Load(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -65,9 +65,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<ExternalLoadCircuitBreaker> Get(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -75,9 +73,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ExternalLoadCircuitBreaker> Load(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

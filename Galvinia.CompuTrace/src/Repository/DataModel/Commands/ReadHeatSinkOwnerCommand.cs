@@ -48,16 +48,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<HeatSinkOwner> Get(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<HeatSinkOwner> Load(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

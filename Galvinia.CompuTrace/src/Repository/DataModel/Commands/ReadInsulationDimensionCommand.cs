@@ -58,9 +58,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         
         public virtual IEnumerable<InsulationDimension> Get(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -68,9 +66,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<InsulationDimension> Load(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

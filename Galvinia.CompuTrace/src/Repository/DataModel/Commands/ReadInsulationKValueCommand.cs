@@ -47,9 +47,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<InsulationKValue> Get(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -57,9 +55,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<InsulationKValue> Load(System.Data.SqlClient.SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

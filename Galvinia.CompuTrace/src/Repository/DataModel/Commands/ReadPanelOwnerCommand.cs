@@ -57,8 +57,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // ToList materializes the rows so the query runs only once. An empty table or no match
             // gives an empty list, not null.
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -68,8 +67,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <returns>List of PanelOwners</returns>
         public virtual IEnumerable<PanelOwner> Load(SqlConnection connection)
         {
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
     }
 }

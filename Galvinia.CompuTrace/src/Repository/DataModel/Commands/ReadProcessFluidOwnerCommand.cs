@@ -56,8 +56,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<ProcessFluidOwner> Get(SqlConnection connection)
         {
             // ToList runs the query once. No match gives an empty list, not null.
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -67,8 +66,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <returns>List of ProcessFluidOwners</returns>
         public virtual IEnumerable<ProcessFluidOwner> Load(SqlConnection connection)
         {
-            var results = base.Get(connection).ToList();
-            return results;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -68,8 +68,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ProjectCatalogPartExtraRequirement> Get(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -77,8 +76,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ProjectCatalogPartExtraRequirement> Load(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

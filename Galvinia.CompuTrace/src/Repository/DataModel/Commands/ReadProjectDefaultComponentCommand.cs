@@ -65,14 +65,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ProjectDefaultComponent> Get(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<ProjectDefaultComponent> Load(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

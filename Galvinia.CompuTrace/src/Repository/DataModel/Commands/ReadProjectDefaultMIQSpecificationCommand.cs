@@ -52,14 +52,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ProjectDefaultMIQSpecification> Get(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<ProjectDefaultMIQSpecification> Load(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

@@ -50,14 +50,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ProjectDefaultTagName> Get(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<ProjectDefaultTagName> Load(SqlConnection connection)
         {
-            var result = base.Get(connection).ToList();
-            return result;
+            return base.Get(connection).ToList();
         }
         #endregion
     }

@@ -67,16 +67,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Data.DTO.TClass> Get(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
 
         public virtual IEnumerable<Data.DTO.TClass> Load(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-
-            return fooBar;
+            return base.Get(connection).ToList();
         }
     }
 }
