@@ -190,15 +190,15 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // Materialised first so the child queries do not overlap an open reader on the same
             // connection.
-            List<Circuit> _item = base.Get(connection).ToList();
-            _item.ForEach(i => i.CircuitEquipmentCoordinatesList.AddRange(new ReadCircuitEquipmentCoordinatesCommand(i, this.CircuitEquipmentCoordinatesCriteria).Get(connection)));
-            _item.ForEach(i => i.CircuitOwners.AddRange(new ReadCircuitOwnerCommand(i, this.CircuitOwnerCriteria).Get(connection)));
-            _item.ForEach(i => i.CircuitReferences.AddRange(new ReadCircuitReferenceCommand(i, this.CircuitReferenceCriteria).Get(connection)));
-            _item.ForEach(i => i.CircuitReferenceDrawings.AddRange(new ReadCircuitReferenceDrawingCommand(i, this.CircuitReferenceDrawingCriteria).Get(connection)));
-            _item.ForEach(i => i.Connections.AddRange(new ReadConnectionCommand(i, this.ConnectionCriteria).Get(connection)));
-            _item.ForEach(i => i.DesignCircuits.AddRange(new ReadDesignCircuitCommand(i, this.DesignCircuitCriteria).Get(connection)));
-            _item.ForEach(i => i.MIQCircuitOverrides.AddRange(new ReadMIQCircuitOverrideCommand(i, this.MIQCircuitOverrideCriteria).Get(connection)));
-            return _item;
+            List<Circuit> circuits = base.Get(connection).ToList();
+            circuits.ForEach(i => i.CircuitEquipmentCoordinatesList.AddRange(new ReadCircuitEquipmentCoordinatesCommand(i, this.CircuitEquipmentCoordinatesCriteria).Get(connection)));
+            circuits.ForEach(i => i.CircuitOwners.AddRange(new ReadCircuitOwnerCommand(i, this.CircuitOwnerCriteria).Get(connection)));
+            circuits.ForEach(i => i.CircuitReferences.AddRange(new ReadCircuitReferenceCommand(i, this.CircuitReferenceCriteria).Get(connection)));
+            circuits.ForEach(i => i.CircuitReferenceDrawings.AddRange(new ReadCircuitReferenceDrawingCommand(i, this.CircuitReferenceDrawingCriteria).Get(connection)));
+            circuits.ForEach(i => i.Connections.AddRange(new ReadConnectionCommand(i, this.ConnectionCriteria).Get(connection)));
+            circuits.ForEach(i => i.DesignCircuits.AddRange(new ReadDesignCircuitCommand(i, this.DesignCircuitCriteria).Get(connection)));
+            circuits.ForEach(i => i.MIQCircuitOverrides.AddRange(new ReadMIQCircuitOverrideCommand(i, this.MIQCircuitOverrideCriteria).Get(connection)));
+            return circuits;
         }
         
         /// <summary>
@@ -207,18 +207,18 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Circuit> Load(SqlConnection connection)
         {
-            List<Circuit> _item = base.Get(connection).ToList();
+            List<Circuit> circuits = base.Get(connection).ToList();
             // The owner query therefore runs twice, once for this single value and again for the
             // CircuitOwners list below; with no owner row the value is null.
-            _item.ForEach(i => i.CircuitOwner = (new ReadCircuitOwnerCommand(i, this.CircuitOwnerCriteria).Load(connection)?.FirstOrDefault()));
-            _item.ForEach(i => i.CircuitEquipmentCoordinatesList.AddRange(new ReadCircuitEquipmentCoordinatesCommand(i, this.CircuitEquipmentCoordinatesCriteria).Load(connection)));
-            _item.ForEach(i => i.CircuitOwners.AddRange(new ReadCircuitOwnerCommand(i, this.CircuitOwnerCriteria).Load(connection)));
-            _item.ForEach(i => i.CircuitReferences.AddRange(new ReadCircuitReferenceCommand(i, this.CircuitReferenceCriteria).Load(connection)));
-            _item.ForEach(i => i.CircuitReferenceDrawings.AddRange(new ReadCircuitReferenceDrawingCommand(i, this.CircuitReferenceDrawingCriteria).Load(connection)));
-            _item.ForEach(i => i.Connections.AddRange(new ReadConnectionCommand(i, this.ConnectionCriteria).Load(connection)));
-            _item.ForEach(i => i.DesignCircuits.AddRange(new ReadDesignCircuitCommand(i, this.DesignCircuitCriteria).Load(connection)));
-            _item.ForEach(i => i.MIQCircuitOverrides.AddRange(new ReadMIQCircuitOverrideCommand(i, this.MIQCircuitOverrideCriteria).Load(connection)));
-            return _item;
+            circuits.ForEach(i => i.CircuitOwner = (new ReadCircuitOwnerCommand(i, this.CircuitOwnerCriteria).Load(connection)?.FirstOrDefault()));
+            circuits.ForEach(i => i.CircuitEquipmentCoordinatesList.AddRange(new ReadCircuitEquipmentCoordinatesCommand(i, this.CircuitEquipmentCoordinatesCriteria).Load(connection)));
+            circuits.ForEach(i => i.CircuitOwners.AddRange(new ReadCircuitOwnerCommand(i, this.CircuitOwnerCriteria).Load(connection)));
+            circuits.ForEach(i => i.CircuitReferences.AddRange(new ReadCircuitReferenceCommand(i, this.CircuitReferenceCriteria).Load(connection)));
+            circuits.ForEach(i => i.CircuitReferenceDrawings.AddRange(new ReadCircuitReferenceDrawingCommand(i, this.CircuitReferenceDrawingCriteria).Load(connection)));
+            circuits.ForEach(i => i.Connections.AddRange(new ReadConnectionCommand(i, this.ConnectionCriteria).Load(connection)));
+            circuits.ForEach(i => i.DesignCircuits.AddRange(new ReadDesignCircuitCommand(i, this.DesignCircuitCriteria).Load(connection)));
+            circuits.ForEach(i => i.MIQCircuitOverrides.AddRange(new ReadMIQCircuitOverrideCommand(i, this.MIQCircuitOverrideCriteria).Load(connection)));
+            return circuits;
         }
     }
 }

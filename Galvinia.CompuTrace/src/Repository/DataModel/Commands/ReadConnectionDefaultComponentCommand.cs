@@ -68,8 +68,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Data.DTO.ConnectionDefaultComponent> Load(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
-            fooBar.ForEach(i =>
+            var connectionDefaultComponents = base.Get(connection).ToList();
+            connectionDefaultComponents.ForEach(i =>
             {
                 var defaultComponents = new ReadDefaultComponentCommand((Data.DTO.Interface.IConnectionDefaultComponent)i).Load(connection);
                 // Only the first matching component is kept; with no match, DefaultComponent is
@@ -77,7 +77,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 i.DefaultComponent = (defaultComponents != null ? defaultComponents.FirstOrDefault() : null);
             });
 
-            return fooBar;
+            return connectionDefaultComponents;
         }
     }
 }

@@ -90,10 +90,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<HeatSink> Get(SqlConnection connection)
         {
-            List<HeatSink> _item = base.Get(connection).ToList();
-            _item.ForEach(i => i.HeatSinkOwners.AddRange(new ReadHeatSinkOwnerCommand(i, this.HeatSinkOwnerCriteria).Get(connection)));
-            _item.ForEach(i => i.HeatSinkPipeProperties.AddRange(new ReadHeatSinkPipePropertyCommand(i, this.HeatSinkPipePropertyCriteria).Get(connection)));
-            return _item;
+            List<HeatSink> heatSinks = base.Get(connection).ToList();
+            heatSinks.ForEach(i => i.HeatSinkOwners.AddRange(new ReadHeatSinkOwnerCommand(i, this.HeatSinkOwnerCriteria).Get(connection)));
+            heatSinks.ForEach(i => i.HeatSinkPipeProperties.AddRange(new ReadHeatSinkPipePropertyCommand(i, this.HeatSinkPipePropertyCriteria).Get(connection)));
+            return heatSinks;
         }
         
         /// <summary>
@@ -102,10 +102,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<HeatSink> Load(SqlConnection connection)
         {
-            List<HeatSink> _item = base.Get(connection).ToList();
-            _item.ForEach(i => i.HeatSinkOwners.AddRange(new ReadHeatSinkOwnerCommand(i, this.HeatSinkOwnerCriteria).Load(connection)));
-            _item.ForEach(i => i.HeatSinkPipeProperties.AddRange(new ReadHeatSinkPipePropertyCommand(i, this.HeatSinkPipePropertyCriteria).Load(connection)));
-            return _item;
+            List<HeatSink> heatSinks = base.Get(connection).ToList();
+            heatSinks.ForEach(i => i.HeatSinkOwners.AddRange(new ReadHeatSinkOwnerCommand(i, this.HeatSinkOwnerCriteria).Load(connection)));
+            heatSinks.ForEach(i => i.HeatSinkPipeProperties.AddRange(new ReadHeatSinkPipePropertyCommand(i, this.HeatSinkPipePropertyCriteria).Load(connection)));
+            return heatSinks;
         }
     }
 }

@@ -82,22 +82,22 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<Data.DTO.PipeType> Get(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
+            var pipeTypes = base.Get(connection).ToList();
             // One child query runs per pipe type, so N pipe types cost 1 + 2N round trips.
-            fooBar.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand((IPipeType)i, PipeSizeCriteria).Get(connection)));
-            fooBar.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand((IPipeType)i, PipeTypeOwnerCriteria).Get(connection)));
+            pipeTypes.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand((IPipeType)i, PipeSizeCriteria).Get(connection)));
+            pipeTypes.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand((IPipeType)i, PipeTypeOwnerCriteria).Get(connection)));
 
-            return fooBar;
+            return pipeTypes;
         }
 
         public virtual IEnumerable<Data.DTO.PipeType> Load(SqlConnection connection)
         {
-            var fooBar = base.Get(connection).ToList();
+            var pipeTypes = base.Get(connection).ToList();
             // Load recurses through the children's Load rather than Get, unlike Get above.
-            fooBar.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand((IPipeType)i, PipeSizeCriteria).Load(connection)));
-            fooBar.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand((IPipeType)i, PipeTypeOwnerCriteria).Load(connection)));
+            pipeTypes.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand((IPipeType)i, PipeSizeCriteria).Load(connection)));
+            pipeTypes.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand((IPipeType)i, PipeTypeOwnerCriteria).Load(connection)));
 
-            return fooBar;
+            return pipeTypes;
         }
     }
 }
