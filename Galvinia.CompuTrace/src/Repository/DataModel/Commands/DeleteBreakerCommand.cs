@@ -120,15 +120,15 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// failure part way through can be rolled back together.
 			if (_instance != null)
 			{
-				_instance.DesignCircuitBreakers.ForEach(i => new DeleteDesignCircuitBreakerCommand((IDesignCircuitBreaker)i
+				_instance.DesignCircuitBreakers.ForEach(i => new DeleteDesignCircuitBreakerCommand(i
 				                                               , DesignCircuitBreakerCriteria).Delete(connection, dbTransaction));
 
-				_instance.DesignHeaterSetBreakers.ForEach(i => new DeleteDesignHeaterSetBreakerCommand((IDesignHeaterSetBreaker)i
+				_instance.DesignHeaterSetBreakers.ForEach(i => new DeleteDesignHeaterSetBreakerCommand(i
 				                                               , DesignHeaterSetBreakerCriteria).Delete(connection, dbTransaction));
 
 				// One child command runs per collection item. Each of its DELETEs matches every row
 				// the criteria selects, so a breaker with N links issues N overlapping deletes.
-				_instance.ExternalLoadCircuitBreakers.ForEach(i => new DeleteExternalLoadCircuitBreakerCommand((IExternalLoadCircuitBreaker)i
+				_instance.ExternalLoadCircuitBreakers.ForEach(i => new DeleteExternalLoadCircuitBreakerCommand(i
 				                                               , ExternalLoadCircuitBreakerCriteria).Delete(connection, dbTransaction));
 			}
 

@@ -264,24 +264,24 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
          	// Children are removed first so that no dependent rows still point at the Connection
          	// when it is deleted. An empty collection simply does nothing.
          	_instance.ConnectionComponents.ForEach(delegate(ConnectionComponent i) {
-					new DeleteConnectionComponentCommand((IConnectionComponent) i, this.ConnectionComponentCriteria).Delete(connection, dbTransaction);
+					new DeleteConnectionComponentCommand(i, this.ConnectionComponentCriteria).Delete(connection, dbTransaction);
 				});
          	_instance.ConnectionDefaultComponents.ForEach(delegate(ConnectionDefaultComponent i) {
-					new DeleteConnectionDefaultComponentCommand((IConnectionDefaultComponent) i, this.ConnectionDefaultComponentCriteria).Delete(connection, dbTransaction);
+					new DeleteConnectionDefaultComponentCommand(i, this.ConnectionDefaultComponentCriteria).Delete(connection, dbTransaction);
 				});
          	_instance.ConnectionDefaultMIQSpecifications.ForEach(delegate(ConnectionDefaultMIQSpecification i) {
-					new DeleteConnectionDefaultMIQSpecificationCommand((IConnectionDefaultMIQSpecification) i, this.ConnectionDefaultMIQSpecificationCriteria).Delete(connection, dbTransaction);
+					new DeleteConnectionDefaultMIQSpecificationCommand(i, this.ConnectionDefaultMIQSpecificationCriteria).Delete(connection, dbTransaction);
 				});
          	_instance.ConnectionMIQSpecifications.ForEach(delegate(ConnectionMIQSpecification i) {
-					new DeleteConnectionMIQSpecificationCommand((IConnectionMIQSpecification) i, this.ConnectionMIQSpecificationCriteria).Delete(connection, dbTransaction);
+					new DeleteConnectionMIQSpecificationCommand(i, this.ConnectionMIQSpecificationCriteria).Delete(connection, dbTransaction);
 				});
          	// Each child delete is a new command on the same connection and transaction, so
          	// rolling back the transaction undoes every step.
          	_instance.DesignConnections.ForEach(delegate(DesignConnection i) {
-					new DeleteDesignConnectionCommand((IDesignConnection) i, this.DesignConnectionCriteria).Delete(connection, dbTransaction);
+					new DeleteDesignConnectionCommand(i, this.DesignConnectionCriteria).Delete(connection, dbTransaction);
 				});
          	_instance.Segments.ForEach(delegate(Segment i) {
-					new DeleteSegmentCommand((ISegment) i, this.SegmentCriteria).Delete(connection, dbTransaction);
+					new DeleteSegmentCommand(i, this.SegmentCriteria).Delete(connection, dbTransaction);
 				});
 
 			// This runs only after every child delete has succeeded. If any child throws, the

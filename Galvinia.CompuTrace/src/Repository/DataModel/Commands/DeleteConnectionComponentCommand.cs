@@ -121,7 +121,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// Tags are removed first so that none is left referring to a deleted component. Each
 			// tag issues its own DELETE inside the caller's transaction.
 			if (_instance != null)
-				_instance.ConnectionComponentTags.ForEach(i => new DeleteConnectionComponentTagCommand((IConnectionComponentTag)i
+				_instance.ConnectionComponentTags.ForEach(i => new DeleteConnectionComponentTagCommand(i
 				                                               , ConnectionComponentTagCriteria).Delete(connection, dbTransaction));
 
 			// The component rows are deleted only after every tag command has finished.

@@ -163,7 +163,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// the exception stops the loop before the parent delete runs. A null
 			// ConnectionMIQUsageMarkings collection throws NullReferenceException here.
 			if (_source is Data.DTO.Interface.IConnectionMIQSpecification)
-				_instance.ConnectionMIQUsageMarkings.ForEach(i => new DeleteConnectionMIQUsageMarkingCommand((Data.DTO.Interface.IConnectionMIQUsageMarking)i, ConnectionMIQUsageMarkingCriteria).Delete(connection, dbTransaction));
+				_instance.ConnectionMIQUsageMarkings.ForEach(i => new DeleteConnectionMIQUsageMarkingCommand(i, ConnectionMIQUsageMarkingCriteria).Delete(connection, dbTransaction));
 
 			// The parent rows are deleted only after every child delete has returned.
 			Execute(connection, dbTransaction);

@@ -148,7 +148,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
          	// Breakers are deleted before their DesignCircuit so no breaker row is left
          	// referencing it. Every delete shares the caller's transaction.
          	_instance.DesignCircuitBreakers.ForEach(delegate(DesignCircuitBreaker i) {
-					new DeleteDesignCircuitBreakerCommand((IDesignCircuitBreaker) i, this.DesignCircuitBreakerCriteria).Delete(connection, dbTransaction);
+					new DeleteDesignCircuitBreakerCommand(i, this.DesignCircuitBreakerCriteria).Delete(connection, dbTransaction);
 				});
 
 			// This runs only after all breakers are deleted. An exception from a breaker delete

@@ -149,7 +149,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// from any child stops the loop and skips the parent delete. A null DesignHeaterSets
 			// collection throws NullReferenceException.
 			if (_instance != null)
-				_instance.DesignHeaterSets.ForEach(i => new DeleteDesignHeaterSetCommand((Data.DTO.Interface.IDesignHeaterSet)i, DesignHeaterSetCriteria).Delete(connection, dbTransaction));
+				_instance.DesignHeaterSets.ForEach(i => new DeleteDesignHeaterSetCommand(i, DesignHeaterSetCriteria).Delete(connection, dbTransaction));
 
 			// Runs only after every child delete has completed.
 			Execute(connection, dbTransaction);

@@ -82,7 +82,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// skips straight to the parent delete.
 			_instance.DesignSegmentMIQHeaters.ForEach(i =>
 			{
-				new DeleteDesignSegmentMIQHeaterCommand((IDesignSegmentMIQHeater)i, DesignSegmentMIQHeaterCriteria).Delete(connection, dbTransaction);
+				new DeleteDesignSegmentMIQHeaterCommand(i, DesignSegmentMIQHeaterCriteria).Delete(connection, dbTransaction);
 			});
 
 			base.Execute(connection, dbTransaction);

@@ -197,14 +197,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// The four child collections are cleared one after another, in this order, each item
 			// through its own command in the caller's transaction. All children are gone before
 			// the segment row is deleted.
-			_instance.DesignSegmentFormatArguments.ForEach(i => new DeleteDesignSegmentFormatArgumentCommand((Data.DTO.Interface.IDesignSegmentFormatArgument)i, DesignSegmentFormatArgumentCriteria).Delete(connection, dbTransaction));
+			_instance.DesignSegmentFormatArguments.ForEach(i => new DeleteDesignSegmentFormatArgumentCommand(i, DesignSegmentFormatArgumentCriteria).Delete(connection, dbTransaction));
 			// If a delete in any collection throws, the later collections and the parent delete
 			// are skipped, so the caller should roll back.
-			_instance.DesignSegmentHeaterSets.ForEach(i => new DeleteDesignSegmentHeaterSetCommand((Data.DTO.Interface.IDesignSegmentHeaterSet)i, DesignSegmentHeaterSetCriteria).Delete(connection, dbTransaction));
-			_instance.DesignSegmentHeatUpCoolDownPoints.ForEach(i => new DeleteDesignSegmentHeatUpCoolDownPointCommand((Data.DTO.Interface.IDesignSegmentHeatUpCoolDownPoint)i, DesignSegmentHeatUpCoolDownPointCriteria).Delete(connection, dbTransaction));
+			_instance.DesignSegmentHeaterSets.ForEach(i => new DeleteDesignSegmentHeaterSetCommand(i, DesignSegmentHeaterSetCriteria).Delete(connection, dbTransaction));
+			_instance.DesignSegmentHeatUpCoolDownPoints.ForEach(i => new DeleteDesignSegmentHeatUpCoolDownPointCommand(i, DesignSegmentHeatUpCoolDownPointCriteria).Delete(connection, dbTransaction));
 			// A null collection at any of these four steps throws NullReferenceException and stops
 			// the sequence there.
-			_instance.DesignSegmentMIQHeaters.ForEach(i => new DeleteDesignSegmentMIQHeaterCommand((Data.DTO.Interface.IDesignSegmentMIQHeater)i, DesignSegmentMIQHeaterCriteria).Delete(connection, dbTransaction));
+			_instance.DesignSegmentMIQHeaters.ForEach(i => new DeleteDesignSegmentMIQHeaterCommand(i, DesignSegmentMIQHeaterCriteria).Delete(connection, dbTransaction));
 
 			// The segment itself is deleted last, once no child rows remain to reference it.
 			Execute(connection, dbTransaction);

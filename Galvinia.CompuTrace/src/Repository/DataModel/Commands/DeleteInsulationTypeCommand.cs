@@ -135,21 +135,21 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			_instance.InsulationDimensions.ForEach(
 				i => new DeleteInsulationDimensionCommand(
-				(IInsulationDimension) i,InsulationDimensionCriteria).Delete(connection,dbTransaction));
+				i,InsulationDimensionCriteria).Delete(connection,dbTransaction));
 			
 			_instance.InsulationKValues.ForEach(
 				i => new DeleteInsulationKValueCommand(
-				(IInsulationKValue) i,InsulationKValueCriteria).Delete(connection,dbTransaction));
+				i,InsulationKValueCriteria).Delete(connection,dbTransaction));
 			
 			_instance.InsulationTypeOwners.ForEach(
 				i => new DeleteInsulationTypeOwnerCommand(
-				(IInsulationTypeOwner) i,InsulationTypeOwnerCriteria).Delete(connection,dbTransaction));
+				i,InsulationTypeOwnerCriteria).Delete(connection,dbTransaction));
 			
 			// Each segment is deleted through DeleteSegmentCommand, so that command also removes
 			// the segment's own dependents.
 			_instance.Segments.ForEach(
 				i => new DeleteSegmentCommand(
-				(ISegment) i,SegmentCriteria).Delete(connection,dbTransaction));
+				i,SegmentCriteria).Delete(connection,dbTransaction));
 			
 			// If any child delete throws, this DELETE never runs, and the caller's transaction
 			// decides what is rolled back.

@@ -96,11 +96,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			_instance.Breakers.ForEach(
 				i => new DeleteBreakerCommand(
-				(IBreaker) i,BreakerCriteria).Delete(connection,dbTransaction));
+				i,BreakerCriteria).Delete(connection,dbTransaction));
 			
 			_instance.PanelOwners.ForEach(
 				i => new DeletePanelOwnerCommand(
-				(IPanelOwner) i,PanelOwnerCriteria).Delete(connection,dbTransaction));
+				i,PanelOwnerCriteria).Delete(connection,dbTransaction));
 			
 			// Runs on the same connection and transaction as the child deletes, so all of them
 			// commit or roll back together.

@@ -193,9 +193,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			// Child rows are removed first through their own commands and criteria, segments
 			// before the pipe sizes they reference, then the PipeType rows.
-			_instance.Segments?.ForEach(i => new DeleteSegmentCommand((ISegment)i, SegmentCriteria).Delete(connection, dbTransaction));
-			_instance.PipeSizes?.ForEach(i => new DeletePipeSizeCommand((IPipeSize)i, PipeSizeCriteria).Delete(connection, dbTransaction));
-			_instance.PipeTypeOwners?.ForEach(i => new DeletePipeTypeOwnerCommand((IPipeTypeOwner)i, PipeTypeOwnerCriteria).Delete(connection, dbTransaction));
+			_instance.Segments?.ForEach(i => new DeleteSegmentCommand(i, SegmentCriteria).Delete(connection, dbTransaction));
+			_instance.PipeSizes?.ForEach(i => new DeletePipeSizeCommand(i, PipeSizeCriteria).Delete(connection, dbTransaction));
+			_instance.PipeTypeOwners?.ForEach(i => new DeletePipeTypeOwnerCommand(i, PipeTypeOwnerCriteria).Delete(connection, dbTransaction));
 			base.Execute(connection, dbTransaction);
 		}
 

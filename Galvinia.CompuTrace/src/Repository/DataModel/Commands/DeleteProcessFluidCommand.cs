@@ -99,11 +99,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// are handled by that command.
 			_instance.Circuits.ForEach(
 				i => new DeleteCircuitCommand(
-				(ICircuit) i,CircuitCriteria).Delete(connection,dbTransaction));
+				i,CircuitCriteria).Delete(connection,dbTransaction));
 			
 			_instance.ProcessFluidOwners.ForEach(
 				i => new DeleteProcessFluidOwnerCommand(
-				(IProcessFluidOwner) i,ProcessFluidOwnerCriteria).Delete(connection,dbTransaction));
+				i,ProcessFluidOwnerCriteria).Delete(connection,dbTransaction));
 			
 			Execute(connection,dbTransaction);
 		}

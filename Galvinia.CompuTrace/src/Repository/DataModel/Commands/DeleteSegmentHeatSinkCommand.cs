@@ -131,7 +131,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			// transaction, so none still reference the heat sink when it is removed. A failing
 			// child stops the loop before the parent delete runs. A null DesignSegmentHeatSinks
 			// collection throws NullReferenceException.
-			_instance.DesignSegmentHeatSinks.ForEach(i => new DeleteDesignSegmentHeatSinkCommand((Data.DTO.Interface.IDesignSegmentHeatSink)i, DesignSegmentHeatSinkCriteria).Delete(connection, dbTransaction));
+			_instance.DesignSegmentHeatSinks.ForEach(i => new DeleteDesignSegmentHeatSinkCommand(i, DesignSegmentHeatSinkCriteria).Delete(connection, dbTransaction));
 
 			// Runs only after all child deletes have returned.
 			Execute(connection, dbTransaction);

@@ -145,21 +145,21 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		{
 			_instance.AvailableComponents.ForEach(
 				i => new DeleteAvailableComponentCommand(
-				(IAvailableComponent) i,AvailableComponentCriteria).Delete(connection,dbTransaction));
+				i,AvailableComponentCriteria).Delete(connection,dbTransaction));
 			
 			_instance.ConnectionComponents.ForEach(
 				i => new DeleteConnectionComponentCommand(
-				(IConnectionComponent) i,ConnectionComponentCriteria).Delete(connection,dbTransaction));
+				i,ConnectionComponentCriteria).Delete(connection,dbTransaction));
 			
 			_instance.DefaultComponents.ForEach(
 				i => new DeleteDefaultComponentCommand(
-				(IDefaultComponent) i,DefaultComponentCriteria).Delete(connection,dbTransaction));
+				i,DefaultComponentCriteria).Delete(connection,dbTransaction));
 			
 			// Each requirement is deleted through its own command with this criteria, inside the
 			// same transaction.
 			_instance.ProjectCatalogPartExtraRequirements.ForEach(
 				i => new DeleteProjectCatalogPartExtraRequirementCommand(
-				(IProjectCatalogPartExtraRequirement) i,ProjectCatalogPartExtraRequirementCriteria).Delete(connection,dbTransaction));
+				i,ProjectCatalogPartExtraRequirementCriteria).Delete(connection,dbTransaction));
 			
 			// The part's own DELETE runs last; an exception in any child delete means this line is
 			// not reached.

@@ -145,29 +145,29 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             // The children are filled one collection at a time in a fixed order. Each AddRange
             // appends, so repeat calls on the same objects duplicate children.
             Connection.ForEach(i => i.ConnectionComponents.AddRange(
-                new ReadConnectionComponentCommand((IConnection)i, ConnectionComponentCriteria).Get(connection)));
+                new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Get(connection)));
             
 
             Connection.ForEach(i => i.ConnectionDefaultComponents.AddRange(
-                new ReadConnectionDefaultComponentCommand((IConnection)i, ConnectionDefaultComponentCriteria).Get(connection)));
+                new ReadConnectionDefaultComponentCommand(i, ConnectionDefaultComponentCriteria).Get(connection)));
             
 
             Connection.ForEach(i => i.ConnectionDefaultMIQSpecifications.AddRange(
-                new ReadConnectionDefaultMIQSpecificationCommand((IConnection)i, ConnectionDefaultMIQSpecificationCriteria).Get(connection)));
+                new ReadConnectionDefaultMIQSpecificationCommand(i, ConnectionDefaultMIQSpecificationCriteria).Get(connection)));
             
 
             Connection.ForEach(i => i.ConnectionMIQSpecifications.AddRange(
-                new ReadConnectionMIQSpecificationCommand((IConnection)i, ConnectionMIQSpecificationCriteria).Get(connection)));
+                new ReadConnectionMIQSpecificationCommand(i, ConnectionMIQSpecificationCriteria).Get(connection)));
             
 
             Connection.ForEach(i => i.DesignConnections.AddRange(
-                new ReadDesignConnectionCommand((IConnection)i, DesignConnectionCriteria).Get(connection)));
+                new ReadDesignConnectionCommand(i, DesignConnectionCriteria).Get(connection)));
             
 
             // Segments are read last. Get on the segment command returns only the segment rows,
             // unlike Load.
             Connection.ForEach(i => i.Segments.AddRange(
-                new ReadSegmentCommand((IConnection)i, SegmentCriteria).Get(connection)));
+                new ReadSegmentCommand(i, SegmentCriteria).Get(connection)));
             
             return Connection;
         }
@@ -184,28 +184,28 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 base.Get(connection).ToList();
             
             Connection.ForEach(i => i.ConnectionComponents.AddRange(
-                new ReadConnectionComponentCommand((IConnection)i, ConnectionComponentCriteria).Load(connection)));
+                new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Load(connection)));
             
 
             Connection.ForEach(i => i.ConnectionDefaultComponents.AddRange(
-                new ReadConnectionDefaultComponentCommand((IConnection)i, ConnectionDefaultComponentCriteria).Load(connection)));
+                new ReadConnectionDefaultComponentCommand(i, ConnectionDefaultComponentCriteria).Load(connection)));
             
 
             Connection.ForEach(i => i.ConnectionDefaultMIQSpecifications.AddRange(
-                new ReadConnectionDefaultMIQSpecificationCommand((IConnection)i, ConnectionDefaultMIQSpecificationCriteria).Load(connection)));
+                new ReadConnectionDefaultMIQSpecificationCommand(i, ConnectionDefaultMIQSpecificationCriteria).Load(connection)));
             
 
             Connection.ForEach(i => i.ConnectionMIQSpecifications.AddRange(
-                new ReadConnectionMIQSpecificationCommand((IConnection)i, ConnectionMIQSpecificationCriteria).Load(connection)));
+                new ReadConnectionMIQSpecificationCommand(i, ConnectionMIQSpecificationCriteria).Load(connection)));
             
 
             Connection.ForEach(i => i.DesignConnections.AddRange(
-                new ReadDesignConnectionCommand((IConnection)i, DesignConnectionCriteria).Load(connection)));
+                new ReadDesignConnectionCommand(i, DesignConnectionCriteria).Load(connection)));
             
 
             // Each segment's own children load here, adding more queries for each segment.
             Connection.ForEach(i => i.Segments.AddRange(
-                new ReadSegmentCommand((IConnection)i, SegmentCriteria).Load(connection)));
+                new ReadSegmentCommand(i, SegmentCriteria).Load(connection)));
             
             return Connection;
         }

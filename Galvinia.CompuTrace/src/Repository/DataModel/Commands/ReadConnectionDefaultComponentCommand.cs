@@ -71,7 +71,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             var connectionDefaultComponents = base.Get(connection).ToList();
             connectionDefaultComponents.ForEach(i =>
             {
-                var defaultComponents = new ReadDefaultComponentCommand((Data.DTO.Interface.IConnectionDefaultComponent)i).Load(connection);
+                var defaultComponents = new ReadDefaultComponentCommand(i).Load(connection);
                 // Only the first matching component is kept; with no match, DefaultComponent is
                 // set to null.
                 i.DefaultComponent = (defaultComponents != null ? defaultComponents.FirstOrDefault() : null);

@@ -84,7 +84,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             
             // AddRange appends, so re-reading into the same objects would duplicate breakers.
             DesignCircuit.ForEach(i => i.DesignCircuitBreakers.AddRange(
-                new ReadDesignCircuitBreakerCommand((IDesignCircuit)i, DesignCircuitBreakerCriteria).Get(connection)));
+                new ReadDesignCircuitBreakerCommand(i, DesignCircuitBreakerCriteria).Get(connection)));
             
             return DesignCircuit;
         }
@@ -100,7 +100,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             
             // This cascades Load to the breakers, so their descendants are read too.
             DesignCircuit.ForEach(i => i.DesignCircuitBreakers.AddRange(
-                new ReadDesignCircuitBreakerCommand((IDesignCircuit)i, DesignCircuitBreakerCriteria).Load(connection)));
+                new ReadDesignCircuitBreakerCommand(i, DesignCircuitBreakerCriteria).Load(connection)));
             
             return DesignCircuit;
         }

@@ -67,11 +67,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             var items = base.Get(connection).ToList();
 
             // Load all children
-            items.ForEach(i => { i.DesignSegmentHeaterSets.AddRange(new ReadDesignSegmentHeaterSetCommand((IDesignHeaterSet)i, DesignSegmentHeaterSetCriteria).Load(connection)); });
+            items.ForEach(i => { i.DesignSegmentHeaterSets.AddRange(new ReadDesignSegmentHeaterSetCommand(i, DesignSegmentHeaterSetCriteria).Load(connection)); });
             // Each child command is built from the item just read, so @DesignHeaterSetID binds to
             // that item's key and not to this command's source.
-            items.ForEach(i => { i.DesignHeaterSetBreakers.AddRange(new ReadDesignHeaterSetBreakerCommand((IDesignHeaterSet)i, DesignHeaterSetBreakerCriteria).Load(connection)); });
-            items.ForEach(i => { i.DesignMIQHeaters.AddRange(new ReadDesignMIQHeaterCommand((IDesignHeaterSet)i, DesignMIQHeaterCriteria).Load(connection)); });
+            items.ForEach(i => { i.DesignHeaterSetBreakers.AddRange(new ReadDesignHeaterSetBreakerCommand(i, DesignHeaterSetBreakerCriteria).Load(connection)); });
+            items.ForEach(i => { i.DesignMIQHeaters.AddRange(new ReadDesignMIQHeaterCommand(i, DesignMIQHeaterCriteria).Load(connection)); });
 
             return items;
         }

@@ -70,7 +70,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             rtn.ForEach(i => {
                 // Issues one query per heater on the same connection, so N heaters cost N + 1
                 // round trips; AddRange appends to whatever the collection already holds.
-                i.DesignSegmentMIQHeaters.AddRange(new ReadDesignSegmentMIQHeaterCommand(i as IDesignMIQHeater, DesignSegmentMIQHeaterCriteria).Get(connection));
+                i.DesignSegmentMIQHeaters.AddRange(new ReadDesignSegmentMIQHeaterCommand(i, DesignSegmentMIQHeaterCriteria).Get(connection));
             });
             return rtn;
         }
@@ -82,7 +82,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             List<DesignMIQHeater> rtn = base.Get(connection).ToList();
             rtn.ForEach(i => {
-                i.DesignSegmentMIQHeaters.AddRange(new ReadDesignSegmentMIQHeaterCommand(i as IDesignMIQHeater, DesignSegmentMIQHeaterCriteria).Load(connection));
+                i.DesignSegmentMIQHeaters.AddRange(new ReadDesignSegmentMIQHeaterCommand(i, DesignSegmentMIQHeaterCriteria).Load(connection));
             });
             return rtn;
         }

@@ -84,8 +84,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             var pipeTypes = base.Get(connection).ToList();
             // One child query runs per pipe type, so N pipe types cost 1 + 2N round trips.
-            pipeTypes.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand((IPipeType)i, PipeSizeCriteria).Get(connection)));
-            pipeTypes.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand((IPipeType)i, PipeTypeOwnerCriteria).Get(connection)));
+            pipeTypes.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand(i, PipeSizeCriteria).Get(connection)));
+            pipeTypes.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand(i, PipeTypeOwnerCriteria).Get(connection)));
 
             return pipeTypes;
         }
@@ -94,8 +94,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             var pipeTypes = base.Get(connection).ToList();
             // Load recurses through the children's Load rather than Get, unlike Get above.
-            pipeTypes.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand((IPipeType)i, PipeSizeCriteria).Load(connection)));
-            pipeTypes.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand((IPipeType)i, PipeTypeOwnerCriteria).Load(connection)));
+            pipeTypes.ForEach(i => i.PipeSizes.AddRange(new ReadPipeSizeCommand(i, PipeSizeCriteria).Load(connection)));
+            pipeTypes.ForEach(i => i.PipeTypeOwners.AddRange(new ReadPipeTypeOwnerCommand(i, PipeTypeOwnerCriteria).Load(connection)));
 
             return pipeTypes;
         }

@@ -124,19 +124,19 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             // Children are appended with AddRange. Calling Get twice on the same objects would add
             // duplicate entries.
             SelectableCatalogPart.ForEach(i => i.AvailableComponents.AddRange(
-                new ReadAvailableComponentCommand((ISelectableCatalogPart)i, AvailableComponentCriteria).Get(connection)));
+                new ReadAvailableComponentCommand(i, AvailableComponentCriteria).Get(connection)));
             
 
             SelectableCatalogPart.ForEach(i => i.ConnectionComponents.AddRange(
-                new ReadConnectionComponentCommand((ISelectableCatalogPart)i, ConnectionComponentCriteria).Get(connection)));
+                new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Get(connection)));
             
 
             SelectableCatalogPart.ForEach(i => i.DefaultComponents.AddRange(
-                new ReadDefaultComponentCommand((ISelectableCatalogPart)i, DefaultComponentCriteria).Get(connection)));
+                new ReadDefaultComponentCommand(i, DefaultComponentCriteria).Get(connection)));
             
 
             SelectableCatalogPart.ForEach(i => i.ProjectCatalogPartExtraRequirements.AddRange(
-                new ReadProjectCatalogPartExtraRequirementCommand((ISelectableCatalogPart)i, ProjectCatalogPartExtraRequirementCriteria).Get(connection)));
+                new ReadProjectCatalogPartExtraRequirementCommand(i, ProjectCatalogPartExtraRequirementCriteria).Get(connection)));
             
             return SelectableCatalogPart;
         }
@@ -153,19 +153,19 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 base.Get(connection).ToList();
             
             SelectableCatalogPart.ForEach(i => i.AvailableComponents.AddRange(
-                new ReadAvailableComponentCommand((ISelectableCatalogPart)i, AvailableComponentCriteria).Load(connection)));
+                new ReadAvailableComponentCommand(i, AvailableComponentCriteria).Load(connection)));
             
 
             SelectableCatalogPart.ForEach(i => i.ConnectionComponents.AddRange(
-                new ReadConnectionComponentCommand((ISelectableCatalogPart)i, ConnectionComponentCriteria).Load(connection)));
+                new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Load(connection)));
             
 
             SelectableCatalogPart.ForEach(i => i.DefaultComponents.AddRange(
-                new ReadDefaultComponentCommand((ISelectableCatalogPart)i, DefaultComponentCriteria).Load(connection)));
+                new ReadDefaultComponentCommand(i, DefaultComponentCriteria).Load(connection)));
             
 
             SelectableCatalogPart.ForEach(i => i.ProjectCatalogPartExtraRequirements.AddRange(
-                new ReadProjectCatalogPartExtraRequirementCommand((ISelectableCatalogPart)i, ProjectCatalogPartExtraRequirementCriteria).Load(connection)));
+                new ReadProjectCatalogPartExtraRequirementCommand(i, ProjectCatalogPartExtraRequirementCriteria).Load(connection)));
             
             return SelectableCatalogPart;
         }
