@@ -159,7 +159,7 @@ namespace Galvinia.CompuTrace.API.DTO
             // The family is fetched from the reference repository by ID, boxed as object, rather
             // than created anew. A missing ID gives whatever the repository returns for an unknown
             // key.
-            dataObject.CableFamily = GetReferenceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.CableFamily>((object)this.CableFamilyID);		
+            dataObject.CableFamily = GetReferenceRepositoryObject<Galvinia.Common.DomainObjects.DataObjects.CableFamily>(this.CableFamilyID);		
             // The lists filled here come from Copy or Map(source) as empty, so they hold items
             // only if a caller set them on this transfer object.
             AddToList<CableCoefficient, Galvinia.Common.DomainObjects.DataObjects.CableCoefficient>(this.CableCoefficients, dataObject?.CableCoefficients);

@@ -32,9 +32,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.MaximumCurrent = source.MaximumCurrent;
             this.ElectricalCircuitName = source.ElectricalCircuitName;
             this.ID = source.ID;
-            // InstanceID is read through the DataObjectsPropertyEvents base type, so source must
-            // derive from it or this cast throws at run time.
-            this.InstanceID = ((DdoNs.DataObjectsPropertyEvents<DdoNs.DesignCircuitBreaker>)source).InstanceID;
+            this.InstanceID = source.InstanceID;
             this.DesignCircuit = CreateIfNotNull<DdoNs.DesignCircuit, DesignCircuit>(source.DesignCircuit);
             this.Breaker = CreateIfNotNull<DdoNs.Breaker, Breaker>(source.Breaker);
             this.CircuitStatus = CreateIfNotNull<DdoNs.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
@@ -61,7 +59,7 @@ namespace Galvinia.CompuTrace.API.DTO
             MaximumCurrent = source.MaximumCurrent;
             ElectricalCircuitName = source.ElectricalCircuitName;
             ID = source.ID;
-            InstanceID = ((DdoNs.DataObjectsPropertyEvents<DdoNs.DesignCircuitBreaker>)source).InstanceID;
+            InstanceID = source.InstanceID;
             DesignCircuit = CreateIfNotNull<DdoNs.DesignCircuit, DesignCircuit>(source.DesignCircuit);
             Breaker = CreateIfNotNull<DdoNs.Breaker, Breaker>(source.Breaker);
             CircuitStatus = CreateIfNotNull<DdoNs.ProjectCircuitStatus, ProjectCircuitStatus>(source.CircuitStatus);
@@ -87,7 +85,7 @@ namespace Galvinia.CompuTrace.API.DTO
             target.Breaker = MapIfNotNull<Breaker, DdoNs.Breaker>(this.Breaker);
             target.CircuitStatus = MapIfNotNull<ProjectCircuitStatus, DdoNs.ProjectCircuitStatus>(this.CircuitStatus);
             target.DesignCircuit = MapIfNotNull<DesignCircuit, DdoNs.DesignCircuit>(this.DesignCircuit);
-            ((DdoNs.DataObjectsPropertyEvents<DdoNs.DesignCircuitBreaker>)target).LastValidationResult = this.LastValidationResult;
+            target.LastValidationResult = this.LastValidationResult;
             return target;
         }
 

@@ -26,9 +26,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.DesignControllerSelectionResultID = source.DesignControllerSelectionResultID;
             this.ResultDescription = source.ResultDescription;
             this.ID = source.ID;
-            // As in the other DTOs, source must derive from DataObjectsPropertyEvents or this cast
-            // throws.
-            this.InstanceID = ((DdoNs.DataObjectsPropertyEvents<DdoNs.DesignControllerSelectionResult>)source).InstanceID;
+            this.InstanceID = source.InstanceID;
             return this;
         }
 
@@ -44,7 +42,7 @@ namespace Galvinia.CompuTrace.API.DTO
             DesignControllerSelectionResultID = source.DesignControllerSelectionResultID;
             ResultDescription = source.ResultDescription;
             ID = source.ID;
-            InstanceID = ((DdoNs.DataObjectsPropertyEvents<DdoNs.DesignControllerSelectionResult>)source).InstanceID;
+            InstanceID = source.InstanceID;
             return this;
         }
 
@@ -61,7 +59,7 @@ namespace Galvinia.CompuTrace.API.DTO
             // The target is registered after its two fields are set, so whatever is stored in the
             // repository already has its key.
             AddTargetToInstanceRepository<DesignControllerSelectionResult, DdoNs.DesignControllerSelectionResult>(target);
-            ((DdoNs.DataObjectsPropertyEvents<DdoNs.DesignControllerSelectionResult>)target).LastValidationResult = this.LastValidationResult;
+            target.LastValidationResult = this.LastValidationResult;
             return target;
         }
 

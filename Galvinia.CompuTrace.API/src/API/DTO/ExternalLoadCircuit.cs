@@ -84,10 +84,7 @@ namespace Galvinia.CompuTrace.API.DTO
             Key = source.Key;
             CanSetAutoignitionTemperature = source.CanSetAutoignitionTemperature;
             IsHazardous = source.IsHazardous;
-            // The cast is needed to reach InstanceID on the generic base type. It throws
-            // InvalidCastException if the source does not derive from DataObjectsPropertyEvents of
-            // ExternalLoadCircuit.
-            InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuit>)source).InstanceID;
+            InstanceID = source.InstanceID;
             // Each related object becomes a new transfer object, or stays null when the source has
             // none.
             ExternalLoadCircuitOwner = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuitOwner, ExternalLoadCircuitOwner>(source.ExternalLoadCircuitOwner);
@@ -173,7 +170,7 @@ namespace Galvinia.CompuTrace.API.DTO
             Key = source.Key;
             CanSetAutoignitionTemperature = source.CanSetAutoignitionTemperature;
             IsHazardous = source.IsHazardous;
-            InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuit>)source).InstanceID;
+            InstanceID = source.InstanceID;
             ExternalLoadCircuitOwner = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuitOwner, ExternalLoadCircuitOwner>(source.ExternalLoadCircuitOwner);
             ElectricalStandardsClass = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ElectricalStandardsClass, ElectricalStandardsClass>(source.ElectricalStandardsClass);
             ElectricalStandardsDivisionOrZone = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ElectricalStandardsDivisionOrZone, ElectricalStandardsDivisionOrZone>(source.ElectricalStandardsDivisionOrZone);

@@ -28,9 +28,7 @@ namespace Galvinia.CompuTrace.API.DTO
             MaximumCurrent = source.MaximumCurrent;
             ElectricalCircuitName = source.ElectricalCircuitName;
             ID = source.ID;
-            // The cast throws if the source does not derive from DataObjectsPropertyEvents of
-            // ExternalLoadCircuitBreaker.
-            InstanceID = ((DataObjects.DataObjectsPropertyEvents<DataObjects.ExternalLoadCircuitBreaker>)source).InstanceID;
+            InstanceID = source.InstanceID;
             // This creates a circuit transfer object, which in turn creates its own
             // ExternalLoadCircuitBreaker. Whether that recursion stops depends on CreateIfNotNull.
             ExternalLoadCircuit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuit, ExternalLoadCircuit>(source.ExternalLoadCircuit);
@@ -54,7 +52,7 @@ namespace Galvinia.CompuTrace.API.DTO
             MaximumCurrent = source.MaximumCurrent;
             ElectricalCircuitName = source.ElectricalCircuitName;
             ID = source.ID;
-            InstanceID = ((DataObjects.DataObjectsPropertyEvents<DataObjects.ExternalLoadCircuitBreaker>)source).InstanceID;
+            InstanceID = source.InstanceID;
             ExternalLoadCircuit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuit, ExternalLoadCircuit>(source.ExternalLoadCircuit);
             Breaker = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Breaker, Breaker>(source.Breaker);
 
@@ -78,7 +76,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
             target.Breaker = MapIfNotNull<Breaker, Galvinia.Common.DomainObjects.DataObjects.Breaker>(Breaker);
             target.ExternalLoadCircuit = MapIfNotNull<ExternalLoadCircuit, Galvinia.Common.DomainObjects.DataObjects.ExternalLoadCircuit>(ExternalLoadCircuit);
-            ((DataObjects.DataObjectsPropertyEvents<DataObjects.ExternalLoadCircuitBreaker>)target).LastValidationResult = LastValidationResult;
+            target.LastValidationResult = LastValidationResult;
 
             return target;
         }

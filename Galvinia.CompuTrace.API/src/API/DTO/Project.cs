@@ -69,10 +69,7 @@ namespace Galvinia.CompuTrace.API.DTO
             HasDesignedCircuits = source.HasDesignedCircuits;
             HeatSinkAllocationPerPass = source.HeatSinkAllocationPerPass;
             ID = source.ID;
-            // The cast reads InstanceID from the event-raising base type. A source that does not
-            // derive from DataObjectsPropertyEvents<Project> makes this line throw
-            // InvalidCastException rather than leave InstanceID empty.
-            InstanceID = ((DataObjectsPropertyEvents<Common.DomainObjects.DataObjects.Project>)source).InstanceID;
+            InstanceID = source.InstanceID;
             IsCEC = source.IsCEC;
             JobNumber = source.JobNumber;
             Key = source.Key;
@@ -181,7 +178,7 @@ namespace Galvinia.CompuTrace.API.DTO
             HasDesignedCircuits = source.HasDesignedCircuits;
             HeatSinkAllocationPerPass = source.HeatSinkAllocationPerPass;
             ID = source.ID;
-            InstanceID = ((DataObjectsPropertyEvents<Common.DomainObjects.DataObjects.Project>)source).InstanceID;
+            InstanceID = source.InstanceID;
             IsCEC = source.IsCEC;
             JobNumber = source.JobNumber;
             Key = source.Key;
@@ -272,7 +269,7 @@ namespace Galvinia.CompuTrace.API.DTO
             HasDesignedCircuits = source.HasDesignedCircuits;
             HeatSinkAllocationPerPass = source.HeatSinkAllocationPerPass;
             ID = source.ID;
-            InstanceID = ((DataObjectsPropertyEvents<Common.DomainObjects.DataObjects.Project>)source).InstanceID;
+            InstanceID = source.InstanceID;
             IsCEC = source.IsCEC;
             JobNumber = source.JobNumber;
             Key = source.Key;

@@ -40,10 +40,8 @@ namespace Galvinia.CompuTrace.API.DTO
             this.PipeAndInsulationUnits = source.PipeAndInsulationUnits;
             this.InsulationUnitEnum = source.InsulationUnitEnum;
             this.UnitCategories = source.UnitCategories;
-            // The source is cast to DataObjectsPropertyEvents<Unit> to read its InstanceID. If the
-            // source is not that type, the cast throws InvalidCastException. This line sets
-            // InstanceID again after the ID call at the top, so this value is the one that stays.
-            this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.Unit>)source).InstanceID;
+            // This line sets InstanceID again after the ID call at the top, so this value is the one that stays.
+            this.InstanceID = source.InstanceID;
             return this;
         }
 			
@@ -81,7 +79,7 @@ namespace Galvinia.CompuTrace.API.DTO
 			this.PipeAndInsulationUnits = source.PipeAndInsulationUnits;
 			this.InsulationUnitEnum = source.InsulationUnitEnum;
 			this.UnitCategories = source.UnitCategories;
-			this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.Unit>)source).InstanceID;
+			this.InstanceID = source.InstanceID;
 			return this;
 		}
 		

@@ -31,9 +31,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.UserSettingsID = source.UserSettingsID;
             this.VisiTraceDefaultFilename = source.VisiTraceDefaultFilename;
             this.UserSettingsName = source.UserSettingsName;
-            // The cast to DataObjectsPropertyEvents<User> throws InvalidCastException if the
-            // source is another type.
-            this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.User>)source).InstanceID;
+            this.InstanceID = source.InstanceID;
 
             // The nested agency and unit are built as new DTOs only when present on the source. A
             // null source reference leaves the DTO property null.
@@ -70,7 +68,7 @@ namespace Galvinia.CompuTrace.API.DTO
 			this.UserSettingsID = source.UserSettingsID;
 			this.VisiTraceDefaultFilename = source.VisiTraceDefaultFilename;
 			this.UserSettingsName = source.UserSettingsName;
-			this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.User>)source).InstanceID;
+			this.InstanceID = source.InstanceID;
 
 			this.ElectricalStandardsAgency = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ElectricalStandardsAgency, Galvinia.CompuTrace.API.DTO.ElectricalStandardsAgency>(source.ElectricalStandardsAgency);
 			this.DefaultUnit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Unit, Galvinia.CompuTrace.API.DTO.Unit>(source.DefaultUnit);

@@ -28,9 +28,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.UserSettingsID = source.UserSettingsID;
             this.Username = source.Username;
             this.VisiTraceDefaultFilename = source.VisiTraceDefaultFilename;
-            // The cast to DataObjectsPropertyEvents<UserSetting> throws InvalidCastException if
-            // the source is another type.
-            this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.UserSetting>)source).InstanceID;
+            this.InstanceID = source.InstanceID;
 
             // Each nested DTO is created only when the source holds one. This copies the ID fields
             // above independently, so an ID may be set while its object is null.
@@ -65,7 +63,7 @@ namespace Galvinia.CompuTrace.API.DTO
 			this.UserSettingsID = source.UserSettingsID;
 			this.Username = source.Username;
 			this.VisiTraceDefaultFilename = source.VisiTraceDefaultFilename;
-			this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.UserSetting>)source).InstanceID;
+			this.InstanceID = source.InstanceID;
 
 			this.DefaultElectricalStandardsAgency = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.ElectricalStandardsAgency, Galvinia.CompuTrace.API.DTO.ElectricalStandardsAgency>(source.DefaultElectricalStandardsAgency);
 			this.DefaultUnit = CreateIfNotNull<Galvinia.Common.DomainObjects.DataObjects.Unit, Galvinia.CompuTrace.API.DTO.Unit>(source.DefaultUnit);

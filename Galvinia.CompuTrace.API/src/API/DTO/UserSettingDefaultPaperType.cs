@@ -24,9 +24,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.CopyTypeIDValue(source);
             this.UserSettingDefaultPaperTypeID = source.UserSettingDefaultPaperTypeID;
             this.UserSettingDefaultPaperTypeName = source.UserSettingDefaultPaperTypeName;
-            // The cast to DataObjectsPropertyEvents<UserSettingDefaultPaperType> throws
-            // InvalidCastException if the source is another type.
-            this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.UserSettingDefaultPaperType>)source).InstanceID;
+            this.InstanceID = source.InstanceID;
 
 
 
@@ -51,7 +49,7 @@ namespace Galvinia.CompuTrace.API.DTO
 			this.AddTypeIDValue(source);
 			this.UserSettingDefaultPaperTypeID = source.UserSettingDefaultPaperTypeID;
 			this.UserSettingDefaultPaperTypeName = source.UserSettingDefaultPaperTypeName;
-			this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.UserSettingDefaultPaperType>)source).InstanceID;
+			this.InstanceID = source.InstanceID;
 
 			return this;
 		}

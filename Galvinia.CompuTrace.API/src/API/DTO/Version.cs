@@ -30,9 +30,7 @@ namespace Galvinia.CompuTrace.API.DTO
             this.Description = source.Description;
             this.ReleaseDate = source.ReleaseDate;
             this.InstallDate = source.InstallDate;
-            // The cast to DataObjectsPropertyEvents<Version> throws InvalidCastException if the
-            // source is another type.
-            this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.Version>)source).InstanceID;
+            this.InstanceID = source.InstanceID;
 
 
 
@@ -63,7 +61,7 @@ namespace Galvinia.CompuTrace.API.DTO
 			this.Description = source.Description;
 			this.ReleaseDate = source.ReleaseDate;
 			this.InstallDate = source.InstallDate;
-			this.InstanceID = ((Galvinia.Common.DomainObjects.DataObjects.DataObjectsPropertyEvents<Galvinia.Common.DomainObjects.DataObjects.Version>)source).InstanceID;
+			this.InstanceID = source.InstanceID;
 
 			return this;
 		}
