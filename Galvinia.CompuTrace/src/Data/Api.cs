@@ -60,14 +60,12 @@ namespace Galvinia.CompuTrace.Data
             // Throws on a null project, so an unknown id surfaces as a NullReferenceException
             // rather than an empty view.
             var project = ctRepo.GetProject(projectId);
-            var projectDataView = new VisiTraceProjectDataView()
+            return new VisiTraceProjectDataView()
             {
                 ProjectID = projectId,
                 ProjectName = project.ProjectName,
                 ProjectNumber = project.ProjectNumber,
             };
-
-            return projectDataView;
         }
         /// <summary>
         /// Gets the project circuit view based on project name
@@ -79,7 +77,7 @@ namespace Galvinia.CompuTrace.Data
             // Every circuit must have a CircuitOwner with a User here, unlike the Guid overload
             // which tolerates missing owners.
             var project = ctRepo.GetProjectByName(projectName);
-            var projectDataView = new VisiTraceCircuitDataView(project.Circuits.Select(c => new CircuitDataView()
+            return new VisiTraceCircuitDataView(project.Circuits.Select(c => new CircuitDataView()
             {
                 CircuitID = c.CircuitID,
                 CircuitName = c.CircuitName,
@@ -93,13 +91,11 @@ namespace Galvinia.CompuTrace.Data
                 ProjectName = project.ProjectName,
                 ProjectNumber = project.ProjectNumber,
             };
-
-            return projectDataView;
         }
         public virtual VisiTraceCircuitDataView GetCircuitDataView(Guid projectId)
         {
             var project = ctRepo.GetProject(projectId);
-            var projectDataView = new VisiTraceCircuitDataView(project.Circuits.Select(c => new CircuitDataView()
+            return new VisiTraceCircuitDataView(project.Circuits.Select(c => new CircuitDataView()
             {
                 CircuitID = c.CircuitID,
                 CircuitName = c.CircuitName,
@@ -113,8 +109,6 @@ namespace Galvinia.CompuTrace.Data
                 ProjectName = project.ProjectName,
                 ProjectNumber = project.ProjectNumber,
             };
-            
-            return projectDataView;
         }
         /// <summary>
         /// Rewrites ids and flags on the incoming circuit so it can be inserted as a fresh copy,

@@ -63,10 +63,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<CircuitEquipmentCoordinates> Get(SqlConnection connection)
         {
-            List<CircuitEquipmentCoordinates> CircuitEquipmentCoordinates =
-                base.Get(connection).ToList();
-            
-            return CircuitEquipmentCoordinates;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -76,10 +73,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<CircuitEquipmentCoordinates> Load(SqlConnection connection)
         {
             // This has the same body as Get, because there are no children to load.
-            List<CircuitEquipmentCoordinates> CircuitEquipmentCoordinates =
-                base.Get(connection).ToList();
-            
-            return CircuitEquipmentCoordinates;
+            return base.Get(connection).ToList();
         }
     }
 }

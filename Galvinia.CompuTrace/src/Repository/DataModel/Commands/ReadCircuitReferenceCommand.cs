@@ -63,10 +63,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<CircuitReference> Get(SqlConnection connection)
         {
-            List<CircuitReference> CircuitReference =
-                base.Get(connection).ToList();
-            
-            return CircuitReference;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -76,10 +73,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<CircuitReference> Load(SqlConnection connection)
         {
             // Load equals Get here, because nothing further is loaded.
-            List<CircuitReference> CircuitReference =
-                base.Get(connection).ToList();
-            
-            return CircuitReference;
+            return base.Get(connection).ToList();
         }
     }
 }

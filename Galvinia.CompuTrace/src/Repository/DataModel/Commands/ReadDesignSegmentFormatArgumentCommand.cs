@@ -43,9 +43,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<DesignSegmentFormatArgument> Load(SqlConnection connection)
         {
-            var items = base.Get(connection)
-                .ToList();
-            return items;
+            return base.Get(connection).ToList();
         }
     }
 }

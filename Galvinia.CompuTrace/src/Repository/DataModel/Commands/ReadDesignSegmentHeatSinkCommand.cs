@@ -47,9 +47,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<DesignSegmentHeatSink> Load(SqlConnection connection)
         {
-            var items = base.Get(connection)
-                .ToList();
-            return items;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -45,9 +45,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<DesignSegmentHeatUpCoolDownPoint> Load(SqlConnection connection)
         {
-            var items = base.Get(connection)
-                .ToList();
-            return items;
+            return base.Get(connection).ToList();
         }
     }
 }

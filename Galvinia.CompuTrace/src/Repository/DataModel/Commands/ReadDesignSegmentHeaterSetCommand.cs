@@ -48,9 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         public virtual IEnumerable<DesignSegmentHeaterSet> Load(SqlConnection connection)
         {
-            var items = base.Get(connection)
-                .ToList();
-            return items;
+            return base.Get(connection).ToList();
         }
     }
 }

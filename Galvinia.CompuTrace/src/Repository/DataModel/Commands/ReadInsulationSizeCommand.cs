@@ -45,9 +45,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<InsulationSize> Load(SqlConnection connection)
         {
-            var items = base.Get(connection)
-                .ToList();
-            return items;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -62,10 +62,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<MIQCircuitOverride> Get(SqlConnection connection)
         {
-            List<MIQCircuitOverride> MIQCircuitOverride =
-                base.Get(connection).ToList();
-            
-            return MIQCircuitOverride;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -75,10 +72,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<MIQCircuitOverride> Load(SqlConnection connection)
         {
             // This is the same as Get, because nothing else is loaded for overrides.
-            List<MIQCircuitOverride> MIQCircuitOverride =
-                base.Get(connection).ToList();
-            
-            return MIQCircuitOverride;
+            return base.Get(connection).ToList();
         }
     }
 }

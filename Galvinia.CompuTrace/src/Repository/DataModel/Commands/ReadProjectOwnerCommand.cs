@@ -64,10 +64,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<ProjectOwner> Get(SqlConnection connection)
         {
-            List<ProjectOwner> ProjectOwner =
-                base.Get(connection).ToList();
-            
-            return ProjectOwner;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -77,10 +74,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<ProjectOwner> Load(SqlConnection connection)
         {
             // This is the same as Get, because ProjectOwner has no child records to load.
-            List<ProjectOwner> ProjectOwner =
-                base.Get(connection).ToList();
-            
-            return ProjectOwner;
+            return base.Get(connection).ToList();
         }
     }
 }

@@ -81,10 +81,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// </summary>
         public virtual IEnumerable<SegmentProjectPipeType> Get(SqlConnection connection)
         {
-            List<SegmentProjectPipeType> SegmentProjectPipeType =
-                base.Get(connection).ToList();
-            
-            return SegmentProjectPipeType;
+            return base.Get(connection).ToList();
         }
 
         /// <summary>
@@ -94,10 +91,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public virtual IEnumerable<SegmentProjectPipeType> Load(SqlConnection connection)
         {
             // Load and Get run the same query, because there are no children to cascade into.
-            List<SegmentProjectPipeType> SegmentProjectPipeType =
-                base.Get(connection).ToList();
-            
-            return SegmentProjectPipeType;
+            return base.Get(connection).ToList();
         }
     }
 }
