@@ -139,37 +139,37 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // The list is materialised first, so each child query runs after the connection rows
             // are fully read.
-            List<Connection> Connection =
+            List<Connection> connections =
                 base.Get(connection).ToList();
             
             // The children are filled one collection at a time in a fixed order. Each AddRange
             // appends, so repeat calls on the same objects duplicate children.
-            Connection.ForEach(i => i.ConnectionComponents.AddRange(
+            connections.ForEach(i => i.ConnectionComponents.AddRange(
                 new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Get(connection)));
             
 
-            Connection.ForEach(i => i.ConnectionDefaultComponents.AddRange(
+            connections.ForEach(i => i.ConnectionDefaultComponents.AddRange(
                 new ReadConnectionDefaultComponentCommand(i, ConnectionDefaultComponentCriteria).Get(connection)));
             
 
-            Connection.ForEach(i => i.ConnectionDefaultMIQSpecifications.AddRange(
+            connections.ForEach(i => i.ConnectionDefaultMIQSpecifications.AddRange(
                 new ReadConnectionDefaultMIQSpecificationCommand(i, ConnectionDefaultMIQSpecificationCriteria).Get(connection)));
             
 
-            Connection.ForEach(i => i.ConnectionMIQSpecifications.AddRange(
+            connections.ForEach(i => i.ConnectionMIQSpecifications.AddRange(
                 new ReadConnectionMIQSpecificationCommand(i, ConnectionMIQSpecificationCriteria).Get(connection)));
             
 
-            Connection.ForEach(i => i.DesignConnections.AddRange(
+            connections.ForEach(i => i.DesignConnections.AddRange(
                 new ReadDesignConnectionCommand(i, DesignConnectionCriteria).Get(connection)));
             
 
             // Segments are read last. Get on the segment command returns only the segment rows,
             // unlike Load.
-            Connection.ForEach(i => i.Segments.AddRange(
+            connections.ForEach(i => i.Segments.AddRange(
                 new ReadSegmentCommand(i, SegmentCriteria).Get(connection)));
             
-            return Connection;
+            return connections;
         }
 
         /// <summary>
@@ -180,34 +180,34 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // Load mirrors Get but calls Load on every child, so the whole tree under each
             // connection is read.
-            List<Connection> Connection =
+            List<Connection> connections =
                 base.Get(connection).ToList();
             
-            Connection.ForEach(i => i.ConnectionComponents.AddRange(
+            connections.ForEach(i => i.ConnectionComponents.AddRange(
                 new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Load(connection)));
             
 
-            Connection.ForEach(i => i.ConnectionDefaultComponents.AddRange(
+            connections.ForEach(i => i.ConnectionDefaultComponents.AddRange(
                 new ReadConnectionDefaultComponentCommand(i, ConnectionDefaultComponentCriteria).Load(connection)));
             
 
-            Connection.ForEach(i => i.ConnectionDefaultMIQSpecifications.AddRange(
+            connections.ForEach(i => i.ConnectionDefaultMIQSpecifications.AddRange(
                 new ReadConnectionDefaultMIQSpecificationCommand(i, ConnectionDefaultMIQSpecificationCriteria).Load(connection)));
             
 
-            Connection.ForEach(i => i.ConnectionMIQSpecifications.AddRange(
+            connections.ForEach(i => i.ConnectionMIQSpecifications.AddRange(
                 new ReadConnectionMIQSpecificationCommand(i, ConnectionMIQSpecificationCriteria).Load(connection)));
             
 
-            Connection.ForEach(i => i.DesignConnections.AddRange(
+            connections.ForEach(i => i.DesignConnections.AddRange(
                 new ReadDesignConnectionCommand(i, DesignConnectionCriteria).Load(connection)));
             
 
             // Each segment's own children load here, adding more queries for each segment.
-            Connection.ForEach(i => i.Segments.AddRange(
+            connections.ForEach(i => i.Segments.AddRange(
                 new ReadSegmentCommand(i, SegmentCriteria).Load(connection)));
             
-            return Connection;
+            return connections;
         }
     }
 }

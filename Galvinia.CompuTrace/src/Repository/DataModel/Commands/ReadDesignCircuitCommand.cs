@@ -79,14 +79,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // The list is materialised before the per-row child queries, so the first reader is
             // finished before the same connection is reused.
-            List<DesignCircuit> DesignCircuit =
+            List<DesignCircuit> designCircuits =
                 base.Get(connection).ToList();
             
             // AddRange appends, so re-reading into the same objects would duplicate breakers.
-            DesignCircuit.ForEach(i => i.DesignCircuitBreakers.AddRange(
+            designCircuits.ForEach(i => i.DesignCircuitBreakers.AddRange(
                 new ReadDesignCircuitBreakerCommand(i, DesignCircuitBreakerCriteria).Get(connection)));
             
-            return DesignCircuit;
+            return designCircuits;
         }
 
         /// <summary>
@@ -95,14 +95,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         /// <param name="connection">The database connection.</param>
         public virtual IEnumerable<DesignCircuit> Load(SqlConnection connection)
         {
-            List<DesignCircuit> DesignCircuit =
+            List<DesignCircuit> designCircuits =
                 base.Get(connection).ToList();
             
             // This cascades Load to the breakers, so their descendants are read too.
-            DesignCircuit.ForEach(i => i.DesignCircuitBreakers.AddRange(
+            designCircuits.ForEach(i => i.DesignCircuitBreakers.AddRange(
                 new ReadDesignCircuitBreakerCommand(i, DesignCircuitBreakerCriteria).Load(connection)));
             
-            return DesignCircuit;
+            return designCircuits;
         }
     }
 }

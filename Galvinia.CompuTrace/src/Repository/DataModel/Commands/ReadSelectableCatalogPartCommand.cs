@@ -118,27 +118,27 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // The list is materialised first, so the child queries below run after the parent
             // reader has finished on the shared connection.
-            List<SelectableCatalogPart> SelectableCatalogPart =
+            List<SelectableCatalogPart> selectableCatalogParts =
                 base.Get(connection).ToList();
             
             // Children are appended with AddRange. Calling Get twice on the same objects would add
             // duplicate entries.
-            SelectableCatalogPart.ForEach(i => i.AvailableComponents.AddRange(
+            selectableCatalogParts.ForEach(i => i.AvailableComponents.AddRange(
                 new ReadAvailableComponentCommand(i, AvailableComponentCriteria).Get(connection)));
             
 
-            SelectableCatalogPart.ForEach(i => i.ConnectionComponents.AddRange(
+            selectableCatalogParts.ForEach(i => i.ConnectionComponents.AddRange(
                 new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Get(connection)));
             
 
-            SelectableCatalogPart.ForEach(i => i.DefaultComponents.AddRange(
+            selectableCatalogParts.ForEach(i => i.DefaultComponents.AddRange(
                 new ReadDefaultComponentCommand(i, DefaultComponentCriteria).Get(connection)));
             
 
-            SelectableCatalogPart.ForEach(i => i.ProjectCatalogPartExtraRequirements.AddRange(
+            selectableCatalogParts.ForEach(i => i.ProjectCatalogPartExtraRequirements.AddRange(
                 new ReadProjectCatalogPartExtraRequirementCommand(i, ProjectCatalogPartExtraRequirementCriteria).Get(connection)));
             
-            return SelectableCatalogPart;
+            return selectableCatalogParts;
         }
 
         /// <summary>
@@ -149,25 +149,25 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         {
             // Load differs from Get only in calling Load on the children, so their own descendants
             // are loaded as well.
-            List<SelectableCatalogPart> SelectableCatalogPart =
+            List<SelectableCatalogPart> selectableCatalogParts =
                 base.Get(connection).ToList();
             
-            SelectableCatalogPart.ForEach(i => i.AvailableComponents.AddRange(
+            selectableCatalogParts.ForEach(i => i.AvailableComponents.AddRange(
                 new ReadAvailableComponentCommand(i, AvailableComponentCriteria).Load(connection)));
             
 
-            SelectableCatalogPart.ForEach(i => i.ConnectionComponents.AddRange(
+            selectableCatalogParts.ForEach(i => i.ConnectionComponents.AddRange(
                 new ReadConnectionComponentCommand(i, ConnectionComponentCriteria).Load(connection)));
             
 
-            SelectableCatalogPart.ForEach(i => i.DefaultComponents.AddRange(
+            selectableCatalogParts.ForEach(i => i.DefaultComponents.AddRange(
                 new ReadDefaultComponentCommand(i, DefaultComponentCriteria).Load(connection)));
             
 
-            SelectableCatalogPart.ForEach(i => i.ProjectCatalogPartExtraRequirements.AddRange(
+            selectableCatalogParts.ForEach(i => i.ProjectCatalogPartExtraRequirements.AddRange(
                 new ReadProjectCatalogPartExtraRequirementCommand(i, ProjectCatalogPartExtraRequirementCriteria).Load(connection)));
             
-            return SelectableCatalogPart;
+            return selectableCatalogParts;
         }
     }
 }
