@@ -48,9 +48,6 @@ namespace Galvinia.CompuTrace.API.Infrastructure
                 cnString = _connectionString;
             }
 
-            var projOwnerId = projectOwnerUserId;
-            var userId = currentUserId;
-
             // This uses the one-argument constructor, so cnString is taken as a connection string,
             // not a config key.
             var repo = new DataRepository(cnString);
@@ -60,9 +57,9 @@ namespace Galvinia.CompuTrace.API.Infrastructure
             // The owner-to-user mapping is added only when the owner differs from the current
             // user. When they are the same, ToCopy is skipped and the project is returned exactly
             // as mapped.
-            if (!projOwnerId.Equals(userId))
+            if (!projectOwnerUserId.Equals(currentUserId))
             {
-                DomainKeyEntity.CopiedIDs.Add(projOwnerId, userId);
+                DomainKeyEntity.CopiedIDs.Add(projectOwnerUserId, currentUserId);
             }
 
             dataProject = repo.MapApiDtoToData(copy);
