@@ -121,8 +121,7 @@ namespace Galvinia.CompuTrace.Data
             var newConnectionId = Guid.NewGuid();
 
             // New circuits go to the end of the project order, e.g. a highest order of 4 gives 5.
-            var maxCircuitOrder = ctRepo.GetMaxCircuitOrder(newCircuit.ProjectID) + 1;
-            newCircuit.CircuitOrder = maxCircuitOrder;
+            newCircuit.CircuitOrder = ctRepo.GetMaxCircuitOrder(newCircuit.ProjectID) + 1;
             //templates should not be inserted with the IsTemplate flag.
             newCircuit.IsTemplate = false;
             newCircuit.LastModified = DateTime.Now;
