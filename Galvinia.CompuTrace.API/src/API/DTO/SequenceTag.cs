@@ -27,8 +27,7 @@ namespace Galvinia.CompuTrace.API.DTO
 			ID = source.ID;
 			
 			// Sequencer stays null when the source has none.
-			var my_Sequencer = CreateIfNotNull<ISequencer, Sequencer>(source.Sequencer);
-			this.Sequencer = my_Sequencer;
+			this.Sequencer = CreateIfNotNull<ISequencer, Sequencer>(source.Sequencer);
 			
 			return this;
 		}
@@ -43,8 +42,7 @@ namespace Galvinia.CompuTrace.API.DTO
 
             // The sequencer is mapped back only when set; a null Sequencer leaves the target's
             // null.
-            var my_Sequencer = MapIfNotNull<Galvinia.CompuTrace.Domain.Interface.ISequencer, ISequencer>(Sequencer);
-			target.Sequencer = my_Sequencer;
+			target.Sequencer = MapIfNotNull<Galvinia.CompuTrace.Domain.Interface.ISequencer, ISequencer>(Sequencer);
 			
 			return target;
 		}
