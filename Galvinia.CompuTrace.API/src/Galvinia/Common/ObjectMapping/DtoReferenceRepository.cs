@@ -348,14 +348,14 @@ namespace Galvinia.Common.ObjectMapping
             if (keyedMemberValue == null)
             {
                 // Falls back to [Key] fields only when no property was found on the source type.
-                var dataTransferObjectKeyInfo2 = dataTransferObjectType
+                var dataTransferObjectKeyField = dataTransferObjectType
                     .GetFields()
                     .FirstOrDefault(p =>
                         p.GetCustomAttributes().FirstOrDefault(a => a is KeyAttribute) != null);
 
-                if (dataTransferObjectKeyInfo2 != null)
+                if (dataTransferObjectKeyField != null)
                 {
-                    keyedMemberName = dataTransferObjectKeyInfo2.Name;
+                    keyedMemberName = dataTransferObjectKeyField.Name;
                     keyedMemberValue = sourceType.GetField(keyedMemberName);
                 }
             }
