@@ -27,7 +27,7 @@ namespace Galvinia.Collaboration.Server
     /// Updates and deletes of an entity need the revision the server holds
     /// (SupercededVersionFault) and a summary owned by the calling user (OwnershipFault); each
     /// accepted change gets a new server revision owned by the caller. Full projects travel as
-    /// 022's project containers with their owners, as the client's sync agent exchanges them.
+    /// Galvinia.Common.ImportExportObjects' project containers with their owners, as the client's sync agent exchanges them.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
     public class CollaborationService : ICollaborationService
