@@ -258,7 +258,7 @@ namespace Galvinia.Collaboration.Client
         /// </summary>
         public virtual IPipeTypeListDataStore GetNewPipeTypeListDataStore(Guid? projectID = null)
         {
-            var id = projectID ?? ((IProjectDataStore)ProjectDataStore)?.Project?.ProjectID;
+            var id = projectID ?? ProjectDataStore?.Project?.ProjectID;
             if (id == null)
                 throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 
@@ -267,7 +267,7 @@ namespace Galvinia.Collaboration.Client
 
         public virtual IHeatSinkListDataStore GetNewHeatSinkListDataStore(Guid? projectID = null)
         {
-            var id = projectID ?? ((IProjectDataStore)ProjectDataStore)?.Project?.ProjectID;
+            var id = projectID ?? ProjectDataStore?.Project?.ProjectID;
             if (id == null)
                 throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 
@@ -276,7 +276,7 @@ namespace Galvinia.Collaboration.Client
 
         public virtual IInsulationTypeListDataStore GetNewInsulationTypeListDataStore(Guid? projectID = null)
         {
-            var id = projectID ?? ((IProjectDataStore)ProjectDataStore)?.Project?.ProjectID;
+            var id = projectID ?? ProjectDataStore?.Project?.ProjectID;
             if (id == null)
                 throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 
@@ -285,7 +285,7 @@ namespace Galvinia.Collaboration.Client
 
         public virtual IProcessFluidListDataStore GetNewProcessFluidListDataStore(Guid? projectID = null)
         {
-            var id = projectID ?? ((IProjectDataStore)ProjectDataStore)?.Project?.ProjectID;
+            var id = projectID ?? ProjectDataStore?.Project?.ProjectID;
             if (id == null)
                 throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 
@@ -304,25 +304,25 @@ namespace Galvinia.Collaboration.Client
             var pfl = ude as ProcessFluidListItem;
             if (pt != null)
             {
-                var udeDS = DataStoreFactory.GetNewPipeTypeDataStore(((AUDEListItem)pt).ID);
+                var udeDS = DataStoreFactory.GetNewPipeTypeDataStore(pt.ID);
                 ImportUDE(udeDS.ActiveEntity, ude.ProjectChildEntity);
             }
 
             if (hs != null)
             {
-                var udeDS = DataStoreFactory.GetNewHeatSinkDataStore(((AUDEListItem)hs).ID);
+                var udeDS = DataStoreFactory.GetNewHeatSinkDataStore(hs.ID);
                 ImportUDE(udeDS.ActiveEntity, ude.ProjectChildEntity);
             }
 
             if (ita != null)
             {
-                var udeDS = DataStoreFactory.GetNewInsulationTypeDataStore(((AUDEListItem)ita).ID);
+                var udeDS = DataStoreFactory.GetNewInsulationTypeDataStore(ita.ID);
                 ImportUDE(udeDS.ActiveEntity, ude.ProjectChildEntity);
             }
 
             if (pfl != null)
             {
-                var udeDS = DataStoreFactory.GetNewProcessFluidDataStore(((AUDEListItem)pfl).ID);
+                var udeDS = DataStoreFactory.GetNewProcessFluidDataStore(pfl.ID);
                 ImportUDE(udeDS.ActiveEntity, ude.ProjectChildEntity);
             }
         }

@@ -254,8 +254,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
                 Projects = projects.ToList<IProject>();
             }
 
-            var result = Projects.FirstOrDefault();
-            return result;
+            return Projects.FirstOrDefault();
         }
 
         public virtual IList<IProject> GetProjects()
@@ -293,8 +292,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
         {
             var mapCfg = GetMapper();
             IEnumerable<IUser> ieResult = ProjectRepository.Users.GetAll().Select(usr => { return mapCfg.Map<DomainModel.Interface.IUser>(usr); });
-            var result = ieResult.ToList<IUser>();
-            return result;
+            return ieResult.ToList<IUser>();
         }
 
         /// <summary>
@@ -432,7 +430,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             var owner = users?.FirstOrDefault(u => u.WindowsUserSecurityIdentifier == newPanel.PanelOwnerUserSID);
             if (owner != null)
             {
-                ((IUIPanel)newPanel).OwnerName = owner.DisplayName;
+                newPanel.OwnerName = owner.DisplayName;
             }
 
             // Breakers are created on the new panel before Panel_Added, whose handler stores them
@@ -446,7 +444,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
                 MainBreakerSize = newPanel.MainBreakerSize,
                 PanelControllerTypeID = newPanel.PanelControllerTypeID,
                 PanelOwnerUserSID = newPanel.PanelOwnerUserSID,
-                OwnerName = ((IUIPanel)newPanel).OwnerName
+                OwnerName = newPanel.OwnerName
             };
 
             CreateBreakers(dataPanel, newPanel.NumberOfBreakers);
@@ -709,7 +707,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             {
                 ChangePanelOwner(panel, newOwner);
                 panel.PanelOwnerUserSID = newOwner.WindowsUserSecurityIdentifier;
-                ((IUIPanel)panel).OwnerName = newOwner.DisplayName;
+                panel.OwnerName = newOwner.DisplayName;
             }
         }
 
@@ -741,7 +739,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
                 repoPanel.PanelOwner.User = repoOwner;
                 // A claim takes a new client revision, as the agent's ClaimEntity, so a sync sends it.
                 repoPanel.PanelOwner.ClientRevision = System.Guid.NewGuid();
-                ((IUIPanel)panel).OwnerName = repoOwner.DisplayName;
+                panel.OwnerName = repoOwner.DisplayName;
                 panel.PanelOwnerUserSID = repoOwner.WindowsUserSecurityIdentifier;
                 try
                 {

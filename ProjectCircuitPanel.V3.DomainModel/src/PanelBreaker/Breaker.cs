@@ -165,10 +165,10 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             this.AssignedBreakerSize = assignment.BreakerSize;
             // The assignment itself is stored rather than the load passed in. It implements ILoad,
             // so the sums and the header read the assignment's copied values.
-            BreakerCircuitLoad.Add((ILoad)assignment);            
+            BreakerCircuitLoad.Add(assignment);            
             // Rebuilt from every stored assignment on each add, e.g. two loads named A and B give
             // "A,B".
-            Header = string.Join(",", BreakerCircuitLoad.Select(l => ((ILoad)l.BreakerAssignment).Name));
+            Header = string.Join(",", BreakerCircuitLoad.Select(l => l.BreakerAssignment.Name));
             this.NumberOfPoles = assignment.NumberOfPoles;
             return assignment;
         }

@@ -20,34 +20,33 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
         public DesignHeaterSet(DataModel.ICircuitLoad circuitLoad) : base(circuitLoad)
         {
 
-            DataModel.ICircuitLoad cl = circuitLoad;
             // DesignHeaterSetID and ID hold the same LoadItemID.
-            this.DesignHeaterSetID = cl.LoadItemID;
-            this.ID = cl.LoadItemID;
-            this.HeaterSetName = cl.LoadName;
-            this.Name = cl.LoadName;
+            this.DesignHeaterSetID = circuitLoad.LoadItemID;
+            this.ID = circuitLoad.LoadItemID;
+            this.HeaterSetName = circuitLoad.LoadName;
+            this.Name = circuitLoad.LoadName;
             // Combines circuit and load names, for example "C1" and "HS2" give "C1: HS2".
-            this.CircuitName = cl.CircuitName + ": " + cl.LoadName;
-            this.CurrentBOW = cl.CurrentBOW;
-            this.CurrentTOW = cl.CurrentTOW;
-            this.OperatingWatts = cl.OperatingWatts ?? 0;
-            this.OperatingCurrent = cl.OperatingAmps ?? 0;
+            this.CircuitName = circuitLoad.CircuitName + ": " + circuitLoad.LoadName;
+            this.CurrentBOW = circuitLoad.CurrentBOW;
+            this.CurrentTOW = circuitLoad.CurrentTOW;
+            this.OperatingWatts = circuitLoad.OperatingWatts ?? 0;
+            this.OperatingCurrent = circuitLoad.OperatingAmps ?? 0;
             // MaximumCurrent and MaxAmps both come from MaxAmps, and null becomes 0 for each.
-            this.MaximumCurrent = cl.MaxAmps ?? 0;
-            this.ConnectionID = cl.ConnectionID;
-            this.BreakerID = cl.BreakerID;
+            this.MaximumCurrent = circuitLoad.MaxAmps ?? 0;
+            this.ConnectionID = circuitLoad.ConnectionID;
+            this.BreakerID = circuitLoad.BreakerID;
             // With no connection, DesignConnectionID is Guid.Empty, while ConnectionID stays null.
             this.DesignConnectionID = this.ConnectionID ?? Guid.Empty;
-            this.CurrentBOW = cl.CurrentBOW;
-            this.CurrentTOW = cl.CurrentTOW;
+            this.CurrentBOW = circuitLoad.CurrentBOW;
+            this.CurrentTOW = circuitLoad.CurrentTOW;
             // The window amps replace null with 0. CurrentTOW and CurrentBOW keep the null.
             this.TopOfWindowAmps = this.CurrentTOW ?? 0;
             this.BottomOfWindowAmps = this.CurrentBOW ?? 0;
             ((IDesignHeaterSet)this).CurrentBOW = this.CurrentBOW ?? 0;
             ((IDesignHeaterSet)this).CurrentTOW = this.CurrentTOW ?? 0;
-            this.AllHeaterSetsOnSingleBreaker = cl.IsAllHeaterSetsOnSingleBreaker;
-            this.MaxAmps = cl.MaxAmps ?? 0;
-            this.Voltage = cl.Volts ?? 0;
+            this.AllHeaterSetsOnSingleBreaker = circuitLoad.IsAllHeaterSetsOnSingleBreaker;
+            this.MaxAmps = circuitLoad.MaxAmps ?? 0;
+            this.Voltage = circuitLoad.Volts ?? 0;
             if (this.BreakerID != null)
             {
                 // Heater sets use "Panel: Breaker", unlike the " - " used by circuits.

@@ -81,7 +81,7 @@ namespace ProjectCircuitPanel.Presenter
 			this.HeaterSetName = heaterSet.Name;
 			this.MaxAmps = this.Format(circuit.StartupAmps, 1);
 			// Truncated to int for printing; 480.6 becomes 480.
-			this.Volts = (int) ((ICircuit) circuit).Voltage;
+			this.Volts = (int) circuit.Voltage;
 			this.Voltage = circuit.Voltage;
 
 			this.CircuitBreakerSize = circuit.BreakerSize;

@@ -58,8 +58,7 @@ namespace ProjectCircuitPanel.Presenter {
             this.ProjectID             = panel.ProjectID.ToString();
             this.PanelID               = panel.PanelID.ToString();
             this.PanelName             = panel.PanelName;
-            // Throws InvalidCastException if the panel does not also implement IUIPanel.
-            this.OwnerName             = ((IUIPanel) panel).OwnerName;
+            this.OwnerName             = panel.OwnerName;
             // Ownership is an exact, case-sensitive match of the login name without its domain
             // against OwnerName; "CORP\jdoe" matches "jdoe" but not "JDoe".
             this.IsCurrentUserOwner    = String.Compare(this.GetUserDisplayName(), this.OwnerName) == 0;

@@ -300,7 +300,7 @@ namespace ProjectCircuitPanel.Presenters
 
         public virtual string TransformerSizeText
         {
-            get { return ((IUIPanel)FormPanel).TransformerKVA.ToString(); }
+            get { return FormPanel.TransformerKVA.ToString(); }
 
             // Validation is gated on TransformerSize, where null counts as 0, so a null or zero
             // size skips it.
@@ -309,7 +309,7 @@ namespace ProjectCircuitPanel.Presenters
                 var text = GetNumericText(value);
                 double temp = 0;
                 Double.TryParse(text, out temp);
-                ((IUIPanel)FormPanel).TransformerKVA = temp;
+                FormPanel.TransformerKVA = temp;
 
                 if (FormPanel != null)
                 {
