@@ -49,11 +49,11 @@ namespace ProjectCircuitPanel.Presenter
 				this.PanelName = panel.PanelName;
 				this.CircuitName = load.Name;
 				this.SpaceNumber = this.SpaceNumber;
-				this.OpAmps = this.Format(load.OperatingAmps, 1);
+				this.OpAmps = this.Format(load.OperatingAmps, DECIMAL_PRECISION_AMPERAGE);
 				// Watts keep two decimals here, while the multi-assignment constructor rounds them
 				// to one.
-				this.OpLoad = this.Format(load.OperatingWatts, 2);
-				this.MaxAmps = this.Format(load.MaxAmps, 1);
+				this.OpLoad = this.Format(load.OperatingWatts, DECIMAL_PRECISION_DEFAULT);
+				this.MaxAmps = this.Format(load.MaxAmps, DECIMAL_PRECISION_AMPERAGE);
 				this.BreakerSize = load.BreakerSize;
 				// Phase comes from the breaker here but from the assignment in the
 				// multi-assignment constructor; _breaker is still null at this point, so this
@@ -100,9 +100,9 @@ namespace ProjectCircuitPanel.Presenter
 				this.PanelName = panel.PanelName;
 				this.CircuitName = load.Name;
 				this.SpaceNumber = this.SpaceNumber;
-				this.OpAmps = this.Format(item.OperatingAmps, 1);
+				this.OpAmps = this.Format(item.OperatingAmps, DECIMAL_PRECISION_AMPERAGE);
 				this.OpLoad = this.Format(item.OperatingWatts, 1);
-				this.MaxAmps = this.Format(item.MaxAmps, 1);
+				this.MaxAmps = this.Format(item.MaxAmps, DECIMAL_PRECISION_AMPERAGE);
 				this.BreakerSize = item.BreakerSize;
 				this.Phase = item.Phase;				
 				this.NumberOfPoles = item.NumberOfPoles;				

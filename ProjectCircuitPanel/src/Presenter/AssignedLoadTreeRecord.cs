@@ -46,9 +46,9 @@ namespace ProjectCircuitPanel.Presenter
 				this.PanelName = panel.PanelName;
 				this.CircuitName = load.Name;
 				this.SpaceNumber = this.SpaceNumber;
-				this.OpAmps = this.Format(item.OperatingAmps, 1);
-				this.OpLoad = this.Format(item.OperatingWatts, 2);
-				this.MaxAmps = this.Format(item.MaxAmps, 1);
+				this.OpAmps = this.Format(item.OperatingAmps, DECIMAL_PRECISION_AMPERAGE);
+				this.OpLoad = this.Format(item.OperatingWatts, DECIMAL_PRECISION_DEFAULT);
+				this.MaxAmps = this.Format(item.MaxAmps, DECIMAL_PRECISION_AMPERAGE);
 				this.BreakerSize = item.BreakerSize;
 				this.Phase = item.Phase;				
 				this.NumberOfPoles = item.NumberOfPoles;				

@@ -30,14 +30,14 @@ namespace ProjectCircuitPanel.Presenter
             this.ProjectID = project.ProjectID.ToString();
 			this.CircuitID = circuit.CircuitID.ToString();
 			this.CircuitName = circuit.CircuitName;
-			this.MaxAmps = this.Format(circuit.MaxAmps, 1);
+			this.MaxAmps = this.Format(circuit.MaxAmps, DECIMAL_PRECISION_AMPERAGE);
 			this.Voltage = circuit.Voltage;
 			// Truncates toward zero, so 239.9 volts prints as 239.
 			this.Volts = (int)circuit.Voltage; // Cast needed due to 'int' and double parameters in Report Viewer
 			this.CircuitBreakerSize = circuit.BreakerSize;
             this.BreakerSize = circuit.BreakerSize;
 			this.CircuitBreakerRating = circuit.BreakerSize; // This is to adjust for the Report Generation
-			this.OpAmps = this.Format(circuit.OperatingAmps, 1);
+			this.OpAmps = this.Format(circuit.OperatingAmps, DECIMAL_PRECISION_AMPERAGE);
 			this.OpLoad = circuit.OperatingLoad;
 			this.MaintTemp = circuit.MaintenanceTemperature;
 			this.DesignRef = circuit.CircuitName;
@@ -68,11 +68,11 @@ namespace ProjectCircuitPanel.Presenter
 			this.CircuitName = circuit.CircuitName;
 			// Max amps shows startup amps here, replacing the circuit max amps set by the chained
 			// constructor.
-			this.MaxAmps = this.Format(circuit.StartupAmps, 1);
+			this.MaxAmps = this.Format(circuit.StartupAmps, DECIMAL_PRECISION_AMPERAGE);
 			this.CircuitBreakerSize = circuit.BreakerSize;
 			this.BreakerSize = circuit.BreakerSize;
 			this.CircuitBreakerRating = circuit.BreakerSize; // This is to adjust for the Report Generation
-			this.OpAmps = this.Format(circuit.OperatingAmps, 1);			
+			this.OpAmps = this.Format(circuit.OperatingAmps, DECIMAL_PRECISION_AMPERAGE);			
 			this.DesignRef = circuit.CircuitName;
 			this.BreakerNumber = circuit.BreakerNumber;
 		}

@@ -42,11 +42,11 @@ namespace ProjectCircuitPanel.Presenter
 			this.DesignConnectionID = heaterSet.ConnectionID.HasValue ? heaterSet.ConnectionID.Value : Guid.Empty;
 			this.DesignHeaterSetID = heaterSet.ID;
 			this.HeaterSetName = heaterSet.Name;
-			this.MaxAmps = this.Format(circuit.StartupAmps, 1);
+			this.MaxAmps = this.Format(circuit.StartupAmps, DECIMAL_PRECISION_AMPERAGE);
 			this.CircuitBreakerSize = circuit.BreakerSize;
 			this.BreakerSize = circuit.BreakerSize;
 			this.CircuitBreakerRating = circuit.BreakerSize; // This is to adjust for the Report Generation
-			this.OpAmps = this.Format(heaterSet.OperatingAmps, 1 );
+			this.OpAmps = this.Format(heaterSet.OperatingAmps, DECIMAL_PRECISION_AMPERAGE);
 			this.DesignRef = heaterSet.Name;
 			this.BreakerNumber = heaterSet.BreakerNumber;
 		}
@@ -79,7 +79,7 @@ namespace ProjectCircuitPanel.Presenter
 			this.DesignConnectionID = heaterSet.ConnectionID.HasValue ? heaterSet.ConnectionID.Value : Guid.Empty;
 			this.DesignHeaterSetID = heaterSet.ID;
 			this.HeaterSetName = heaterSet.Name;
-			this.MaxAmps = this.Format(circuit.StartupAmps, 1);
+			this.MaxAmps = this.Format(circuit.StartupAmps, DECIMAL_PRECISION_AMPERAGE);
 			// Truncated to int for printing; 480.6 becomes 480.
 			this.Volts = (int) circuit.Voltage;
 			this.Voltage = circuit.Voltage;
