@@ -378,21 +378,18 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
 
         public virtual IBreaker AddBreaker()
         {
-            var panel = this;
-            if (panel.Breakers == null) panel.Breakers = new List<IBreaker>();
-
-            var bmax = panel.Breakers;
+            if (Breakers == null) Breakers = new List<IBreaker>();
 
             // The next space follows the highest space number in use, so gaps left by deletions
             // are never refilled.
-            var breakerIndex = bmax == null || bmax.Count == 0 ? 1 : bmax.Max(b => b.SpaceNumber) + 1;
+            var breakerIndex = Breakers == null || Breakers.Count == 0 ? 1 : Breakers.Max(b => b.SpaceNumber) + 1;
 
             // Create the new breaker name.
             var breakerName = string.Format(Default_BreakerNameFormatPattern, breakerIndex);
 
             // Names derive from the space number, so a clash means a breaker was renamed to this
             // pattern or shares the number.
-            if (panel.Breakers.FirstOrDefault(b => b.BreakerName == breakerName) != null)
+            if (Breakers.FirstOrDefault(b => b.BreakerName == breakerName) != null)
                 throw new System.InvalidOperationException(string.Format(@"Breaker name '{0}' already exists for Panel ID {1}", breakerName,
                     this.PanelID));
 
@@ -410,7 +407,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
 
             var breaker = new Breaker
             {
-                PanelID = panel.PanelID,
+                PanelID = this.PanelID,
                 BreakerName = breakerName,
                 Name = breakerName,
                 SpaceNumber = breakerIndex,
