@@ -110,12 +110,12 @@ namespace Galvinia.Collaboration.Client
             ClientInstallation = clientInstallation;
             ServerConnection = serverConnection;
 
-            var wsBinding = new BasicHttpBinding("CollaborationBinding");
+            var httpBinding = new BasicHttpBinding("CollaborationBinding");
             var endpoint = new EndpointAddress(ServerConnection.WCFServiceAddress);
             // Mono's HttpWebRequest takes again a kept-alive connection that Mono's HttpListener (the
             // service's host on Mono) has closed, and waits on it until the send timeout: each call
             // has a connection of its own.
-            var binding = new CustomBinding(wsBinding);
+            var binding = new CustomBinding(httpBinding);
             binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
             System.Net.ServicePointManager.FindServicePoint(endpoint.Uri).Expect100Continue = false;
 

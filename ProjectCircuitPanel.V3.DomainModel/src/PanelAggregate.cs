@@ -1501,20 +1501,20 @@ namespace ProjectCircuitPanel.V3.DomainModel
         protected virtual void RemoveBreakerAssignmentByBreakerID(Guid breakerId)
         {
 
-            var circuit = _projectRepository.DesignHeaterSetBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
-            if (circuit != null)
+            var designHeaterSetBreaker = _projectRepository.DesignHeaterSetBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
+            if (designHeaterSetBreaker != null)
             {
-                _projectRepository.DesignHeaterSetBreakers.Remove(circuit);
+                _projectRepository.DesignHeaterSetBreakers.Remove(designHeaterSetBreaker);
             }
-            var circuit2 = _projectRepository.DesignCircuitBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
-            if (circuit2 != null)
+            var designCircuitBreaker = _projectRepository.DesignCircuitBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
+            if (designCircuitBreaker != null)
             {
-                _projectRepository.DesignCircuitBreakers.Remove(circuit2);
+                _projectRepository.DesignCircuitBreakers.Remove(designCircuitBreaker);
             }
-            var circuit3 = _projectRepository.ExternalLoadCircuitBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
-            if (circuit3 != null)
+            var externalLoadCircuitBreaker = _projectRepository.ExternalLoadCircuitBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
+            if (externalLoadCircuitBreaker != null)
             {
-                _projectRepository.ExternalLoadCircuitBreakers.Remove(circuit3);
+                _projectRepository.ExternalLoadCircuitBreakers.Remove(externalLoadCircuitBreaker);
             }
 
         }
