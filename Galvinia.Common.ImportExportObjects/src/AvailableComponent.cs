@@ -18,7 +18,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
     {
         public AvailableComponent() { }
 
-        private const string mc_ProjectConfiguration = "availablecomponent";
+        private const string mc_AvailableComponent = "availablecomponent";
         /// <summary>
         /// Overwritten by ReadXml from the header so that a rewrite keeps the version that was
         /// read.
@@ -66,7 +66,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             AvailableComponentID = new Guid(IdAsString);
             SetBaseFields(IdAsString, ObjectVersion);
 
-            reader.ReadStartElement(mc_ProjectConfiguration);
+            reader.ReadStartElement(mc_AvailableComponent);
 
             // set all properties
             AvailableComponentID = reader.ReadPropertyMember<Guid>(PropertyMembers.AvailableComponentID, AvailableComponentID);
@@ -89,7 +89,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             string IdAsString = Convert.ToString(AvailableComponentID, CultureInfo.InvariantCulture);
             writer.WriteXml(IdAsString, m_nObjectVersion);
 
-            writer.WriteStartElement(mc_ProjectConfiguration);
+            writer.WriteStartElement(mc_AvailableComponent);
 
             // write all properties
             writer.WriteElementString(PropertyMembers.AvailableComponentID.ToString(), AvailableComponentID.ToString());

@@ -27,7 +27,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
         #region Private Constants
 
-        private const string c_Breaker = "designcircuitbreaker";
+        private const string c_DesignCircuitBreaker = "designcircuitbreaker";
 
         /// <summary>
         /// Default 2 means new exports include DesignCircuitBreakerID; files read at version 1 keep
@@ -82,7 +82,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             SetBaseFields(sPrimaryKey, nObjectVersion);
 
-            reader.ReadStartElement(c_Breaker);
+            reader.ReadStartElement(c_DesignCircuitBreaker);
             DesignCircuitID = new Guid(reader.ReadElementString("DesignCircuitID"));
             BreakerID = new Guid(reader.ReadElementString("BreakerID"));
             // Version 1 files have no DesignCircuitBreakerID element, so the ID comes from the header
@@ -106,7 +106,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml(writer, sPrimaryKey, m_nObjectVersion);
 
-            writer.WriteStartElement(c_Breaker);
+            writer.WriteStartElement(c_DesignCircuitBreaker);
             writer.WriteElementString("DesignCircuitID", DesignCircuitID.ToString());
             writer.WriteElementString("BreakerID", BreakerID.ToString());
             if (m_nObjectVersion >= 2)

@@ -26,7 +26,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
         #region Private Constants
 
-        private const string c_Breaker = "designheatersetbreaker";
+        private const string c_DesignHeaterSetBreaker = "designheatersetbreaker";
 
         /// <summary>
         /// Default 2 means new exports include DesignHeaterSetBreakerID; a version-1 import keeps
@@ -79,7 +79,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             SetBaseFields(sPrimaryKey, nObjectVersion);
             
-            reader.ReadStartElement(c_Breaker);
+            reader.ReadStartElement(c_DesignHeaterSetBreaker);
             DesignHeaterSetID = new Guid(reader.ReadElementString("DesignHeaterSetID"));
             BreakerID = new Guid(reader.ReadElementString("BreakerID"));
             // Version 1 files lack this element, so the ID comes from the header key for them.
@@ -101,7 +101,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml(writer, sPrimaryKey, m_nObjectVersion);
 
-            writer.WriteStartElement(c_Breaker);
+            writer.WriteStartElement(c_DesignHeaterSetBreaker);
             writer.WriteElementString("DesignHeaterSetID", DesignHeaterSetID.ToString());
             writer.WriteElementString("BreakerID", BreakerID.ToString());
             if (m_nObjectVersion >= 2)

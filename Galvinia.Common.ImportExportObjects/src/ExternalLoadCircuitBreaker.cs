@@ -15,7 +15,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
     {
         #region Members and Properties
 
-        private const string c_Breaker = "externalloadcircuitbreaker";
+        private const string c_ExternalLoadCircuitBreaker = "externalloadcircuitbreaker";
 
         private const String ExternalLoadCircuitIDTagName = "ExternalLoadCircuitID";
         private const String BreakerIDTagName = "BreakerID";
@@ -53,7 +53,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             String sId = Convert.ToString(ExternalLoadCircuitBreakerID, System.Globalization.CultureInfo.InvariantCulture);
             BaseXmlSerializable.WriteXml(writer, sId, m_nObjectVersion);
 
-            writer.WriteStartElement(c_Breaker);
+            writer.WriteStartElement(c_ExternalLoadCircuitBreaker);
 
             writer.WriteElementString("ExternalLoadCircuitBreakerID", ExternalLoadCircuitBreakerID.ToString());
             writer.WriteElementString(ExternalLoadCircuitIDTagName, ExternalLoadCircuitID.ToString());
@@ -87,7 +87,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             SetBaseFields(strId, nVersion);
 
-            reader.ReadStartElement(c_Breaker);
+            reader.ReadStartElement(c_ExternalLoadCircuitBreaker);
 
             // All three IDs are required. A missing element or a non-Guid value throws and stops
             // the read.

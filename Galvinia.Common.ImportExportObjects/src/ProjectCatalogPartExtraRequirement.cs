@@ -21,7 +21,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
         /// Element name wrapping the class members; ReadStartElement requires exactly this name
         /// after the id header.
         /// </summary>
-        const string mc_ProjectConfiguration = "projectcatalogpartextrarequirement";
+        const string mc_ProjectCatalogPartExtraRequirement = "projectcatalogpartextrarequirement";
 
         #endregion
 
@@ -106,7 +106,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             SetBaseFields( sId, nVer );
 
             // Move to next element
-            reader.ReadStartElement( mc_ProjectConfiguration );
+            reader.ReadStartElement( mc_ProjectCatalogPartExtraRequirement );
                         
             // Class Members
             this.Numerator = XmlSerializationExtensions.ReadPropertyMember<int>( reader, PropertyMembers.Numerator, this.Numerator );
@@ -132,7 +132,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // The id/version header must come before the member element for ReadXml to parse it.
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml( writer, sId, this.m_nObjectVersion );
             
-            writer.WriteStartElement( mc_ProjectConfiguration );
+            writer.WriteStartElement( mc_ProjectCatalogPartExtraRequirement );
 
             // Write Members
             writer.WriteElementString( PropertyMembers.Numerator.ToString(), this.Numerator.ToString() );

@@ -22,7 +22,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
         /// Name of the element that wraps the class members, written after the id/version header
         /// and required by ReadStartElement on read.
         /// </summary>
-        const string mc_ProjectConfiguration = "selectablecatalogpart";
+        const string mc_SelectableCatalogPart = "selectablecatalogpart";
 
         #endregion
 
@@ -114,7 +114,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             SetBaseFields( sId, nVer );
 
             // Move to next element
-            reader.ReadStartElement( mc_ProjectConfiguration );
+            reader.ReadStartElement( mc_SelectableCatalogPart );
                         
             // Class Members
             this.CatalogNumber = XmlSerializationExtensions.ReadPropertyMember( reader, PropertyMembers.CatalogNumber, this.CatalogNumber );
@@ -147,7 +147,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             // first.
             Galvinia.Common.Base.Serialization.Hidden.BaseXmlSerializable.WriteXml( writer, sId, this.m_nObjectVersion );
             
-            writer.WriteStartElement( mc_ProjectConfiguration );
+            writer.WriteStartElement( mc_SelectableCatalogPart );
 
             // Write Members
             writer.WriteElementString( PropertyMembers.CatalogNumber.ToString(), this.CatalogNumber );
