@@ -179,9 +179,7 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             var maximumPhaseLoadGroup = phaseGroupValues.Max();
             // Percent spread between the lightest and heaviest phase: buses of 900, 1000 and 1200
             // W give 100 - 900/1200*100 = 25. All buses at zero give 0/0, which is NaN.
-            var phaseLoadingDifferentialCalculation = 100 - (minimumPhaseLoadGroup) / maximumPhaseLoadGroup * 100;
-
-            return phaseLoadingDifferentialCalculation;
+            return 100 - (minimumPhaseLoadGroup) / maximumPhaseLoadGroup * 100;
         }
 
         #region Bus Load Strings

@@ -225,15 +225,11 @@ namespace ProjectCircuitPanel.Presenter {
         public virtual double CalculatePanelBreakerSize(IPanelTreeRecord panelTreeNode) {
             // Only rows implementing IAssignedCircuitTreeRecord are counted, and the PanelID match
             // is an ordinal string comparison. No match sums to 0, which any non-null size covers.
-            var load = this.PanelTreeRecords.OfType<IAssignedCircuitTreeRecord>().Where(pnl => pnl.PanelID == panelTreeNode.PanelID).Sum(bkr => bkr.OpLoad);
-
-            return load;
+            return this.PanelTreeRecords.OfType<IAssignedCircuitTreeRecord>().Where(pnl => pnl.PanelID == panelTreeNode.PanelID).Sum(bkr => bkr.OpLoad);
         }
 
         public virtual double CalculatePanelBreakerAmps(IPanelTreeRecord panelTreeNode) {
-            var load = this.PanelTreeRecords.OfType<IAssignedCircuitTreeRecord>().Where(pnl => pnl.PanelID == panelTreeNode.PanelID).Sum(bkr => bkr.OpAmps);
-
-            return load;
+            return this.PanelTreeRecords.OfType<IAssignedCircuitTreeRecord>().Where(pnl => pnl.PanelID == panelTreeNode.PanelID).Sum(bkr => bkr.OpAmps);
         }
     }
 

@@ -127,13 +127,10 @@ namespace CompuTrace.Repository
         {
             // The query is deferred and runs against ProjectContext when enumerated, so that
             // context must still be alive then.
-            IEnumerable<DesignCircuitBreaker> designCircuitBreakers =
+            return
                 ProjectContext.Projects.Where(p => p.ProjectID == projectGuid)
                     .Select(p => p.Circuits.Select(c => c.DesignCircuit))
                     .SelectMany(dc => dc.SelectMany(dcb => dcb.DesignCircuitBreakers));
-
-
-            return designCircuitBreakers;
         }
 
         public virtual IEnumerable<DesignHeaterSetBreaker> GetDesignHeaterSetBreakers(Guid projectGuid)
@@ -141,28 +138,22 @@ namespace CompuTrace.Repository
 
             // Each call opens a new context, and the query is deferred until the caller enumerates
             // it.
-            IEnumerable<DesignHeaterSetBreaker> heaterSetBreakers =
+            return
                 GetContext().Projects.Where(p => p.ProjectID == projectGuid)
                     .Select(
                         p => p.Circuits.SelectMany(c => c.Connections)
                             .Select(cn => cn.DesignConnection))
                     .Select(dcn => dcn.SelectMany(dhs => dhs.DesignHeaterSets))
                     .SelectMany(dhs => dhs.SelectMany(dhsb => dhsb.DesignHeaterSetBreakers));
-
-
-            return heaterSetBreakers;
         }
 
         public virtual IEnumerable<ExternalLoadCircuitBreaker> GetExternalLoadCircuitBreakers(Guid projectGuid)
         {
             // Also runs on a new context per call and is deferred until enumeration.
-            IEnumerable<ExternalLoadCircuitBreaker> externalLoadCircuitBreakers =
+            return
                 GetContext().Projects.Where(p => p.ProjectID == projectGuid)
                     .Include(p => p.ExternalLoadCircuits.Select(v => v.ExternalLoadCircuitBreakers.Select(e => e.ExternalLoadCircuit)))
                     .SelectMany(l => l.ExternalLoadCircuits.SelectMany(l2 => l2.ExternalLoadCircuitBreakers));
-
-
-            return externalLoadCircuitBreakers;
         }
 
         public override IEnumerable<Project> GetAll()
