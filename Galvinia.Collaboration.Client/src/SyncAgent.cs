@@ -35,7 +35,7 @@ namespace Galvinia.Collaboration.Client
 		[System.Diagnostics.DebuggerDisplay("{m_DebuggerDisplay,nq}")]
 		private class SyncItem
 		{
-			private string m_DebuggerDisplay => string.Format("SyncItem: {0} Name = {1}, SyncAction = {2}", (object)Entity.GetTypeName(), (object)Entity.Name, (object)SyncAction);
+			private string m_DebuggerDisplay => string.Format("SyncItem: {0} Name = {1}, SyncAction = {2}", Entity.GetTypeName(), Entity.Name, SyncAction);
 
 			public IOwnedEntity Entity { get; set; }
 
@@ -102,7 +102,7 @@ namespace Galvinia.Collaboration.Client
 			{
 				collaborationSummaries = ReferenceDataStore.Projects.AsEnumerable().Select((Project p) => p.ProjectOwner.ToCollaborationSummary<ProjectCollaborationSummary>());
 			}
-			IEnumerable<ProjectCollaborationSummary> right = ((!includeActiveOnly) ? DataStore.GetAllProjectSummaries() : DataStore.GetActiveProjectSummaries(true)).AsEnumerable().Select(delegate(ProjectCollaborationSummaryModel p)
+			IEnumerable<ProjectCollaborationSummary> localSummaries = ((!includeActiveOnly) ? DataStore.GetAllProjectSummaries() : DataStore.GetActiveProjectSummaries(true)).AsEnumerable().Select(delegate(ProjectCollaborationSummaryModel p)
 			{
 				ProjectCollaborationSummary projectCollaborationSummary = new ProjectCollaborationSummary();
 				projectCollaborationSummary.ID = p.ID;
@@ -116,7 +116,7 @@ namespace Galvinia.Collaboration.Client
 				projectCollaborationSummary.Owners = p.Owners;
 				return projectCollaborationSummary;
 			});
-			IEnumerable<ProjectCollaborationSummary> mergedSummaries = (from p in collaborationSummaries.Union(right).ToLookup((ProjectCollaborationSummary p) => p.ID)
+			IEnumerable<ProjectCollaborationSummary> mergedSummaries = (from p in collaborationSummaries.Union(localSummaries).ToLookup((ProjectCollaborationSummary p) => p.ID)
 				select p.First());
 			collaborationSummaries = mergedSummaries;
 			// Projects exposed by this agent are placeholder rows with a fixed sync user as owner,
@@ -290,33 +290,33 @@ namespace Galvinia.Collaboration.Client
 		/// </summary>
 		private ProjectContainerSync GetProjectFromLocal(Guid id, Project project, ProjectCollaborationSummary local)
 		{
-			List<EntityOwner> list = new List<EntityOwner>();
+			List<EntityOwner> owners = new List<EntityOwner>();
 			Project panelsProject = null;
 			if (project == null)
 			{
 				DataStore.LoadProject(id);
-				list.AddRange(DataStore.Project.GetEntityOwners());
+				owners.AddRange(DataStore.Project.GetEntityOwners());
 			}
 			else
 			{
 				// The panel form saves panels and their owners to the database apart from the loaded project,
 				// so the panels are read from there, as for the main form's XML export, and their owners come
 				// from the local summary below.
-				list.AddRange(project.GetEntityOwners().Where((EntityOwner o) => !project.Panels.Any((Panel p) => p.PanelID == o.ID)));
+				owners.AddRange(project.GetEntityOwners().Where((EntityOwner o) => !project.Panels.Any((Panel p) => p.PanelID == o.ID)));
 				panelsProject = DataStore.GetPanelsByProjectID(id);
 			}
 			XMLImporter importer = new XMLImporter(DataStore, null);
 			IProjectContainer projectContainer = importer.ExportToProjectContainer(panelsProject);
 			if (local != null)
 			{
-				list.AddRange(from o0 in local.Owners
-					where !list.Any((EntityOwner o1) => o1.ID == o0.ID)
+				owners.AddRange(from o0 in local.Owners
+					where !owners.Any((EntityOwner o1) => o1.ID == o0.ID)
 					select o0);
 			}
 			return new ProjectContainerSync
 			{
 				Container = projectContainer,
-				Owners = list
+				Owners = owners
 			};
 		}
 
@@ -681,12 +681,12 @@ namespace Galvinia.Collaboration.Client
 			CollaborationResponse collaborationResponse = CollaborationClient.GetUserDefinedEntities(out userDefinedEntityCollaborationWrappers);
 			if (collaborationResponse.IsSuccess)
 			{
-				IEnumerable<UserDefinedEntityCollaborationWrapper> source = from u in userDefinedEntityCollaborationWrappers
+				IEnumerable<UserDefinedEntityCollaborationWrapper> serverOnlyWrappers = from u in userDefinedEntityCollaborationWrappers
 					where serverUserDefinedEntityIDs.Contains(u.UserDefinedEntityCollaborationSummary.ID)
 					select u;
-				if (source.Any())
+				if (serverOnlyWrappers.Any())
 				{
-					foreach (UserDefinedEntityCollaborationWrapper item in source)
+					foreach (UserDefinedEntityCollaborationWrapper item in serverOnlyWrappers)
 					{
 						Logging.GetLogger(e_LoggingCategory.SyncAgent).Info("Saving new UDE from server, type {0} ID {1}", item.UserDefinedEntity.GetTypeName(), item.UserDefinedEntityCollaborationSummary.ID);
 						CollaborationClient.ApplyUserDefinedEntity(item, DataStore);
@@ -943,11 +943,11 @@ namespace Galvinia.Collaboration.Client
 			{
 				throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 			}
-			IEnumerable<PipeTypeListItem> source;
+			IEnumerable<PipeTypeListItem> listItems;
 			if (CollaborationClient.GetPipeTypeListItemCollaborationSummaries(out IEnumerable<UserDefinedEntityListItemCollaborationSummary> pipeTypeListItemCollaborationSummaries, ProjectDataStore?.Project?.Unit.UnitID).IsSuccess)
 			{
-				source = pipeTypeListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToPipeTypeListItem(ReferenceDataStore));
-				return DataStoreFactory.GetNewPipeTypeListDataStore(source, ProjectDataStore, ReferenceDataStore);
+				listItems = pipeTypeListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToPipeTypeListItem(ReferenceDataStore));
+				return DataStoreFactory.GetNewPipeTypeListDataStore(listItems, ProjectDataStore, ReferenceDataStore);
 			}
 			List<PipeTypeListItem> emptyItems = new List<PipeTypeListItem>();
 			return DataStoreFactory.GetNewPipeTypeListDataStore(emptyItems, ProjectDataStore, ReferenceDataStore);
@@ -960,11 +960,11 @@ namespace Galvinia.Collaboration.Client
 			{
 				throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 			}
-			IEnumerable<HeatSinkListItem> source;
+			IEnumerable<HeatSinkListItem> listItems;
 			if (CollaborationClient.GetHeatSinkListItemCollaborationSummaries(out IEnumerable<UserDefinedEntityListItemCollaborationSummary> heatSinkListItemCollaborationSummaries, ProjectDataStore?.Project?.Unit.UnitID).IsSuccess)
 			{
-				source = heatSinkListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToHeatSinkListItem(ReferenceDataStore));
-				return DataStoreFactory.GetNewHeatSinkListDataStore(source, ProjectDataStore, ReferenceDataStore);
+				listItems = heatSinkListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToHeatSinkListItem(ReferenceDataStore));
+				return DataStoreFactory.GetNewHeatSinkListDataStore(listItems, ProjectDataStore, ReferenceDataStore);
 			}
 			List<HeatSinkListItem> emptyItems = new List<HeatSinkListItem>();
 			return DataStoreFactory.GetNewHeatSinkListDataStore(emptyItems, ProjectDataStore, ReferenceDataStore);
@@ -977,11 +977,11 @@ namespace Galvinia.Collaboration.Client
 			{
 				throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 			}
-			IEnumerable<InsulationTypeListItem> source;
+			IEnumerable<InsulationTypeListItem> listItems;
 			if (CollaborationClient.GetInsulationTypeListItemCollaborationSummaries(out IEnumerable<UserDefinedEntityListItemCollaborationSummary> insulationTypeListItemCollaborationSummaries, ProjectDataStore?.Project?.Unit.UnitID).IsSuccess)
 			{
-				source = insulationTypeListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToInsulationTypeListItem(ReferenceDataStore));
-				return DataStoreFactory.GetNewInsulationTypeListDataStore(source, ProjectDataStore, ReferenceDataStore);
+				listItems = insulationTypeListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToInsulationTypeListItem(ReferenceDataStore));
+				return DataStoreFactory.GetNewInsulationTypeListDataStore(listItems, ProjectDataStore, ReferenceDataStore);
 			}
 			List<InsulationTypeListItem> emptyItems = new List<InsulationTypeListItem>();
 			return DataStoreFactory.GetNewInsulationTypeListDataStore(emptyItems, ProjectDataStore, ReferenceDataStore);
@@ -994,11 +994,11 @@ namespace Galvinia.Collaboration.Client
 			{
 				throw new Exception("Attempt to load pipetypelistdatastore with unloaded project");
 			}
-			IEnumerable<ProcessFluidListItem> source;
+			IEnumerable<ProcessFluidListItem> listItems;
 			if (CollaborationClient.GetProcessFluidListItemCollaborationSummaries(out IEnumerable<UserDefinedEntityListItemCollaborationSummary> processFluidListItemCollaborationSummaries, ProjectDataStore?.Project?.Unit.UnitID).IsSuccess)
 			{
-				source = processFluidListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToProcessFluidListItem(ReferenceDataStore));
-				return DataStoreFactory.GetNewProcessFluidListDataStore(source, ProjectDataStore, ReferenceDataStore);
+				listItems = processFluidListItemCollaborationSummaries.Select((UserDefinedEntityListItemCollaborationSummary summary) => summary.ToProcessFluidListItem(ReferenceDataStore));
+				return DataStoreFactory.GetNewProcessFluidListDataStore(listItems, ProjectDataStore, ReferenceDataStore);
 			}
 			List<ProcessFluidListItem> emptyItems = new List<ProcessFluidListItem>();
 			return DataStoreFactory.GetNewProcessFluidListDataStore(emptyItems, ProjectDataStore, ReferenceDataStore);
@@ -1666,7 +1666,7 @@ namespace Galvinia.Collaboration.Client
 		private AgentActionResult ProcessResponse(e_CollaborationResponseCode responseCode, IOwnedEntity entity = null)
 		{
 			UpdateOnlineStatus(responseCode);
-			return new AgentActionResult(responseCode, (string)null);
+			return new AgentActionResult(responseCode, null);
 		}
 
 		private void UpdateOnlineStatus(e_CollaborationResponseCode responseCode)
