@@ -137,7 +137,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             if (m_nObjectVersion < 2)
             {
                 // could have children
-                List<DesignSegment> olds = GenericSerializer.DeserializeEntitySet<DesignSegment>(reader, (List<DesignSegment>)null);
+                GenericSerializer.DeserializeEntitySet<DesignSegment>(reader, (List<DesignSegment>)null);
             }
 
             // Only version 2 and later opened a wrapper element, so only they close one.
