@@ -154,8 +154,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
         public PanelAggregate(DataModel.IPanelViewRepository panelViewRepository)
         {
             _panelViewRepository = panelViewRepository;
-            CompuTrace.Repository.ProjectFactory _prf = new CompuTrace.Repository.ProjectFactory();
-            _projectRepository = _prf.Create(_panelViewRepository.ConnectionString);
+            _projectRepository = new CompuTrace.Repository.ProjectFactory().Create(_panelViewRepository.ConnectionString);
         }
 
         public PanelAggregate(DataModel.IPanelViewRepository panelViewRepository, DataModel.IPanelCircuitRepository panelCircuitRepository)
