@@ -175,8 +175,6 @@ namespace Galvinia.Common.ImportExportObjects.Models
 		/// </summary>
 		public override void WriteXml(XmlWriter writer)
 		{
-			// get current date time
-			var sDate = UseInvariantDate ? GenericSerializer.FromDateTimeToString(DateTime.UtcNow) : String.Empty;
 			// initial opening tag
 			writer.WriteStartElement(mc_ProjectContainer, "");
 			// User-defined lists come first so the project and design results follow the materials

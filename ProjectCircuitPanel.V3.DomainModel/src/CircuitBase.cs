@@ -154,7 +154,6 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
                 if (circuitLoads != null && circuitLoads.Any(i => (i.LoadItemID == loadItemID)))
                 {
-                    var firstCktLoad = circuitLoads.First();
                     var loadData = circuitLoads.Where(i => (i.LoadItemID == loadItemID));
                     ret = loadData.First().PanelName + ": " + string.Join(", ", loadData.Select(ld => ld.BreakerNumber));
                 }

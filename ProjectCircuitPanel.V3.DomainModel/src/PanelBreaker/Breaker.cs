@@ -262,7 +262,6 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
         {
             if (this._breakerLoadChecker == null)
                 this._breakerLoadChecker = new Domain.ProjectCircuit.Panel.CircuitBreakerLoadValidator();
-            var validationArgs = new Dictionary<string, double>();
 
             double operatingAmpsLimit = cableOperatingAmps ?? 0,
                    startupAmpsLimit = cableStartupAmps ?? 0;
@@ -317,7 +316,6 @@ namespace ProjectCircuitPanel.V3.DomainModel.PanelBreaker
             {
                 return new BreakerLoadValidationResult();
             }
-            var validatorResult = new BreakerLoadValidationResult();
             var errorNumber = this.Validate(
                   validationParameters.CableNumber,
                   validationParameters.CableOperatingAmps,
