@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms suite: members 032 (TraceNet Sync) calls that the other files lack.
+// Stand-in for the DevExpress WinForms suite: members Galvinia.TraceNetSync.Panel calls that the other files lack.
 using System.ComponentModel;
 
 namespace DevExpress.XtraEditors.DXErrorProvider

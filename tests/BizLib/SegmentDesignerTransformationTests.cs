@@ -9,7 +9,7 @@ using Xunit;
 namespace Galvinia.Tests.BizLib
 {
     /// <summary>
-    /// The segment designer's menu items (005 SegmentDesignerPane) through the 010 transformations
+    /// The segment designer's menu items (Galvinia.Client.Main's SegmentDesignerPane) through the Galvinia.Common.BizLib transformations
     /// they call, with the operation and segment option each item passes, on the circuit
     /// Power -S1- Splice -S2- Continuation -S3- End. Assertions compare names and references, not
     /// domain objects, whose printing on a failure would walk their whole graph.

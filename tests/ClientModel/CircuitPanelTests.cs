@@ -110,7 +110,7 @@ namespace Galvinia.Tests.ClientModel
         }
 
         /// <summary>A series circuit of MIQ cable, tie-wired to the default carbon-steel pipe (metallic), by default 200 ft at
-        /// 120 V to maintain 150 °F, designed (Ctrl+D) through 010's physics context.</summary>
+        /// 120 V to maintain 150 °F, designed (Ctrl+D) through Galvinia.Common.BizLib's physics context.</summary>
         Circuit DesignedMIQCircuit(DomainObjectHeatTraceContext context, double voltage = 120, double length = 200, int temperature = 150, int breaker = 40)
         {
             var circuit = context.CreateCircuit();

@@ -360,7 +360,7 @@ namespace Galvinia.Tests.Collaboration
         }
 
         /// <summary>
-        /// The service's console start (015 Program.UpdateDatabase) with the server database one update entry
+        /// The service's console start (Galvinia.Collaboration.Service.WindowsServiceHost's Program.UpdateDatabase) with the server database one update entry
         /// behind; gives the version the database holds after it.
         /// </summary>
         public string ConsoleStartWithDatabaseOneEntryBehind()

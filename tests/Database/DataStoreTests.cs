@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Galvinia.Tests.Database
 {
-    /// <summary>019's checks and data stores over the database the tool created.</summary>
+    /// <summary>Galvinia.Common.DomainObjects' checks and data stores over the database the tool created.</summary>
     [Collection("Database")]
     public class DataStoreTests
     {

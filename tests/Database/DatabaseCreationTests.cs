@@ -200,7 +200,7 @@ namespace Galvinia.Tests.Database
             Assert.Equal("14", f.Setting("CompuTraceOld", "CollaborationCompatibilityRevision"));
         }
 
-        /// <summary>The entity model of 020 compiled without a database, so it can be laid over the created one.</summary>
+        /// <summary>The entity model of Galvinia.Common.EFDataAccess.Model compiled without a database, so it can be laid over the created one.</summary>
         private sealed class ModelProbe : ComputraceEntities
         {
             public static readonly Type[] EntityTypes = typeof(ComputraceEntities).GetProperties()
