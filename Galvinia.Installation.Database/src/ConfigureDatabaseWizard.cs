@@ -483,8 +483,7 @@ namespace Galvinia.Installation.Database
             string[] strLogArgvs = strArgvs.Select(s => s != null && (s.StartsWith("/password:", StringComparison.Ordinal) || s.StartsWith("/installpassword:", StringComparison.Ordinal)) ? s.Substring(0, s.IndexOf(':') + 1) + "****" : s).ToArray();
             Logging.LogInfo(String.Format(CultureInfo.InvariantCulture, "Parameters: {0}", string.Join(", ", strLogArgvs)));
 
-            int nRetVal = Galvinia.Server.Tools.DBTool.Program.Main(strArgvs);
-            return nRetVal;
+            return Galvinia.Server.Tools.DBTool.Program.Main(strArgvs);
         }
         #endregion
     }

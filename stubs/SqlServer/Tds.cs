@@ -177,8 +177,7 @@ namespace SqlServerStandIn
                     bool pos = ReadByte() == 1;
                     var m = new int[4];
                     for (int i = 0; i < (len - 1) / 4; i++) m[i] = ReadInt32();
-                    var d = new decimal(m[0], m[1], m[2], !pos, t.Scale);
-                    return d;
+                    return new decimal(m[0], m[1], m[2], !pos, t.Scale);
                 case "float": case "real": return len == 4 ? ReadSingle() : ReadDouble();
                 case "money": return len == 4 ? ReadInt32() / 10000m : (((long)ReadInt32() << 32) | ReadUInt32()) / 10000m;
                 case "smallmoney": return ReadInt32() / 10000m;

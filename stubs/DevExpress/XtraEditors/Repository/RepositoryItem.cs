@@ -114,8 +114,7 @@ namespace DevExpress.XtraEditors.Repository
         public virtual BaseEditViewInfo CreateViewInfo()
         {
             var info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
-            var vi = info?.ViewInfoType != null ? (BaseEditViewInfo)Activator.CreateInstance(info.ViewInfoType, this) : new BaseEditViewInfo(this);
-            return vi;
+            return info?.ViewInfoType != null ? (BaseEditViewInfo)Activator.CreateInstance(info.ViewInfoType, this) : new BaseEditViewInfo(this);
         }
 
         public virtual BaseEditPainter CreatePainter() => EditorRegistrationInfo.Default.Editors[EditorTypeName]?.Painter ?? new BaseEditPainter();
