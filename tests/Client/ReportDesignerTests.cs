@@ -39,7 +39,7 @@ namespace Galvinia.Tests.Client
 
         static void Click(ReportDesigner designer, string button) => Field<Button>(designer, button).PerformClick();
 
-        static void Bar(ReportDesigner designer, string handler) => typeof(ReportDesigner).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { null, null });
+        static void ClickBarItem(ReportDesigner designer, string handler) => typeof(ReportDesigner).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { null, null });
 
         /// <summary>
         /// A column added and moved to the front is kept in a new template, which brings it back after the grid is
@@ -83,7 +83,7 @@ namespace Galvinia.Tests.Client
                     typeof(ReportDesigner).GetMethod("m_gvReportTemplates_ValidateRow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { Field<GridView>(designer, "m_gvReportTemplates"), twin });
                     Assert.False(twin.Valid);
                     Assert.StartsWith("Report Template name '" + saved.TemplateName + "' is already in use.", twin.ErrorText);
-                    Bar(designer, "barReset_ItemClick");
+                    ClickBarItem(designer, "barReset_ItemClick");
                     Assert.False(ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].Visible);
                     Click(designer, "m_btnLoadTemplate");
                     Assert.Equal(0, ReportGridEventManager.m_ReportGridView.Columns["ProjectNumber"].VisibleIndex);
@@ -101,7 +101,7 @@ namespace Galvinia.Tests.Client
                     Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
                     string path = Environment.GetEnvironmentVariable("PATH");
                     Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-                    try { Bar(designer, "barExport_ItemClick"); }
+                    try { ClickBarItem(designer, "barExport_ItemClick"); }
                     finally
                     {
                         Environment.SetEnvironmentVariable("PATH", path);
