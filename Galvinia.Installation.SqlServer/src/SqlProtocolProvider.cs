@@ -254,7 +254,7 @@ namespace Galvinia.Installation.SqlServer
 
           // The script result is not read; success is judged only by the absence of an exception,
           // and stderr text ends up in Error.
-          var result = this.UpdatePortsByPowershellScript(sqlInstanceName, tcpPortNumber, _updateScriptName, _updateScriptPath);
+          this.UpdatePortsByPowershellScript(sqlInstanceName, tcpPortNumber, _updateScriptName, _updateScriptPath);
 
         }
         return this;

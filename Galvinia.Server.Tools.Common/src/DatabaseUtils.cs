@@ -139,8 +139,7 @@ namespace Galvinia.Server.Tools.Common {
 
          // Default the catalog depending on the type of installation
          if ( oParameters.Catalog.IsNullOrEmpty() ) {
-            UInt16 uType_Database = oParameters.RunForServer ? (UInt16)CompuTraceDatabaseType.Global : (UInt16)CompuTraceDatabaseType.Local;
-            oParameters.Catalog = ConnectionStrings.GetDefaultInitialCatalog( (CompuTraceDatabaseType)uType_Database );
+            oParameters.Catalog = ConnectionStrings.GetDefaultInitialCatalog( oParameters.RunForServer ? CompuTraceDatabaseType.Global : CompuTraceDatabaseType.Local );
          }
 
          // Add the catalog to the connection string
@@ -610,7 +609,6 @@ END
       public static IEnumerable<XmlDocument> GetUpdateXml( Assembly resourceAssembly ) {
          // One XmlDocument is reloaded for each file. Each yielded document must be fully used
          // before the enumeration moves on, because the next Load replaces its contents.
-         var asm = resourceAssembly;
          var xd = new XmlDocument();
 
          // Resource names always come from the Local keys, whatever environment is being upgraded,
@@ -618,10 +616,10 @@ END
          foreach ( var name in GetUpdateFileNames( e_EnvironmentType.Local ) ) {
             // The first resource whose name ends with the configured name is used. A file with no
             // matching resource is skipped.
-            var manifestName = asm.GetManifestResourceNames().FirstOrDefault( n => name != null && n.EndsWith( name ) );
+            var manifestName = resourceAssembly.GetManifestResourceNames().FirstOrDefault( n => name != null && n.EndsWith( name ) );
 
             if ( !manifestName.IsNullOrEmpty() ) {
-               xd.Load( asm.GetManifestResourceStream( manifestName ) );
+               xd.Load( resourceAssembly.GetManifestResourceStream( manifestName ) );
                yield return xd;
             }
          }

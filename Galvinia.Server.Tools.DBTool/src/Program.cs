@@ -317,7 +317,7 @@ namespace Galvinia.Server.Tools.DBTool
                 }   // End of if (oParameters.CreatingSyncDatabase)
 
                 Galvinia.Common.Base.Metadata.IMetadataEditor oMetaData = Galvinia.Common.Base.Metadata.MetadataItemsFactory.GetMetadataEditor();
-                IProjectDatabase oProjectInfo = ((Galvinia.Common.Base.Metadata.IMetadataItems)oMetaData).GetActiveProjectDatabase();
+                IProjectDatabase oProjectInfo = oMetaData.GetActiveProjectDatabase();
                 // The stored connection string is built with different flags from the one used to
                 // create the database.
                 oProjectInfo.ConnectionString = DatabaseUtils.GetConnectionString(oParameters, true, false);
