@@ -22,10 +22,10 @@ namespace SqlServerStandIn
             if (!(u.SecondTableReference is QueryDerivedTable d) || d.Alias == null || d.Columns.Count > 0) throw Unsupported(u);
             var condition = rewritten.GetValue(u, _ => new StrongBox<BooleanExpression>(Decorrelate(u, d)));
             TableRef(u.FirstTableReference);
-            A(u.UnqualifiedJoinType == UnqualifiedJoinType.CrossApply ? " JOIN " : " LEFT JOIN ");
+            Append(u.UnqualifiedJoinType == UnqualifiedJoinType.CrossApply ? " JOIN " : " LEFT JOIN ");
             TableRef(d);
-            A(" ON ");
-            if (condition.Value == null) A("1"); else Bool(condition.Value);
+            Append(" ON ");
+            if (condition.Value == null) Append("1"); else Bool(condition.Value);
         }
 
         /// <summary>Takes the correlated conditions out of the derived table's members; gives the ON condition.</summary>

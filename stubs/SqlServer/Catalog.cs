@@ -29,7 +29,7 @@ namespace SqlServerStandIn
             string sc = schema?.ToLowerInvariant(), n = name.ToLowerInvariant();
             bool legacy = n.StartsWith("sys") && (sc == null || sc == "dbo" || sc == "sys");
             if (sc != "sys" && sc != "information_schema" && !legacy) return null;
-            string dbName = db ?? s.Database, schemaName = s.SchemaName(dbName), m = Gen.Q(schemaName) + ".sqlite_master m";
+            string dbName = db ?? s.Database, schemaName = s.SchemaName(dbName), m = Gen.Quote(schemaName) + ".sqlite_master m";
             if (sc == "information_schema")
             {
                 if (n == "tables" || n == "views")
@@ -64,7 +64,7 @@ namespace SqlServerStandIn
                     return "SELECT 1 AS schema_id, 'dbo' AS name UNION ALL SELECT DISTINCT 5, " + SchemaOf("m.name") + " FROM " + m + " WHERE instr(m.name, '.') > 0 AND " + UserObjects;
             }
             if (n == "indexes" || n == "sysindexes")
-                return "SELECT substr(m.name, length(m.tbl_name) + 2) AS name, (SELECT t.rowid FROM " + Gen.Q(schemaName) + ".sqlite_master t WHERE t.name = m.tbl_name) AS object_id, " +
+                return "SELECT substr(m.name, length(m.tbl_name) + 2) AS name, (SELECT t.rowid FROM " + Gen.Quote(schemaName) + ".sqlite_master t WHERE t.name = m.tbl_name) AS object_id, " +
                        "m.rowid AS index_id, 0 AS is_primary_key FROM " + m + " WHERE m.type = 'index' AND m.sql IS NOT NULL";
             if (Empty.Contains(n))
                 return "SELECT NULL AS name, NULL AS object_id, NULL AS parent_object_id, NULL AS loginname, NULL AS principal_id, NULL AS uid, NULL AS sid, " +

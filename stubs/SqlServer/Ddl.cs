@@ -20,17 +20,17 @@ namespace SqlServerStandIn
         }
 
         static string ColName(ColumnReferenceExpression c) => c.MultiPartIdentifier.Identifiers.Last().Value;
-        static string Named(ConstraintDefinition c) => c.ConstraintIdentifier != null ? "CONSTRAINT " + Q(c.ConstraintIdentifier.Value) + " " : "";
-        static string Columns(IEnumerable<Identifier> ids) => string.Join(", ", ids.Select(i => Q(i.Value)));
+        static string Named(ConstraintDefinition c) => c.ConstraintIdentifier != null ? "CONSTRAINT " + Quote(c.ConstraintIdentifier.Value) + " " : "";
+        static string Columns(IEnumerable<Identifier> ids) => string.Join(", ", ids.Select(i => Quote(i.Value)));
         static string Columns(IEnumerable<ColumnWithSortOrder> cs) =>
-            string.Join(", ", cs.Select(c => Q(ColName(c.Column)) + (c.SortOrder == SortOrder.Descending ? " DESC" : "")));
+            string.Join(", ", cs.Select(c => Quote(ColName(c.Column)) + (c.SortOrder == SortOrder.Descending ? " DESC" : "")));
 
         static string Action(DeleteUpdateAction a) =>
             a == DeleteUpdateAction.Cascade ? "CASCADE" : a == DeleteUpdateAction.SetNull ? "SET NULL" : a == DeleteUpdateAction.SetDefault ? "SET DEFAULT" : null;
 
         static string References(ForeignKeyConstraintDefinition fk)
         {
-            var r = " REFERENCES " + Q(LocalName(fk.ReferenceTableName));
+            var r = " REFERENCES " + Quote(LocalName(fk.ReferenceTableName));
             if (fk.ReferencedTableColumns.Count > 0) r += " (" + Columns(fk.ReferencedTableColumns) + ")";
             if (Action(fk.DeleteAction) != null) r += " ON DELETE " + Action(fk.DeleteAction);
             if (Action(fk.UpdateAction) != null) r += " ON UPDATE " + Action(fk.UpdateAction);
@@ -53,7 +53,7 @@ namespace SqlServerStandIn
 
         public string ColumnDef(ColumnDefinition c, bool rowid, TableDefinition table)
         {
-            var r = Q(c.ColumnIdentifier.Value) + " ";
+            var r = Quote(c.ColumnIdentifier.Value) + " ";
             if (c.ComputedColumnExpression != null) return r + "GENERATED ALWAYS AS (" + Inline(g => g.Expr(c.ComputedColumnExpression)) + ") VIRTUAL";
             if (rowid) return r + "INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL";
             var t = SqlType.From(c.DataType);
@@ -98,11 +98,11 @@ namespace SqlServerStandIn
         public string CreateIndex(string name, SchemaObjectName table, bool unique, IEnumerable<ColumnWithSortOrder> cols, BooleanExpression filter)
         {
             return "CREATE " + (unique ? "UNIQUE " : "") + "INDEX " + s.Schema(table.DatabaseIdentifier?.Value ?? s.Database) + "." +
-                   Q(LocalName(table) + "." + name) + " ON " + Q(LocalName(table)) + " (" + Columns(cols) + ")" +
+                   Quote(LocalName(table) + "." + name) + " ON " + Quote(LocalName(table)) + " (" + Columns(cols) + ")" +
                    (filter != null ? " WHERE " + Inline(g => g.Bool(filter)) : "");
         }
 
         public string DropIndex(string name, SchemaObjectName table) =>
-            "DROP INDEX IF EXISTS " + s.Schema(table.DatabaseIdentifier?.Value ?? s.Database) + "." + Q(LocalName(table) + "." + name);
+            "DROP INDEX IF EXISTS " + s.Schema(table.DatabaseIdentifier?.Value ?? s.Database) + "." + Quote(LocalName(table) + "." + name);
     }
 }

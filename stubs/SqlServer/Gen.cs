@@ -27,11 +27,11 @@ namespace SqlServerStandIn
         Scope current;
         readonly Dictionary<string, Dictionary<string, string>> columnTypes = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
         public string Text => sb.ToString();
-        public Gen A(string t) { sb.Append(t); return this; }
+        public Gen Append(string t) { sb.Append(t); return this; }
         // Backquotes: unlike "x", SQLite never reads `x` as a string when no such column exists.
-        public static string Q(string id) => "`" + id.Replace("`", "``") + "`";
+        public static string Quote(string id) => "`" + id.Replace("`", "``") + "`";
         static string Str(string v) => "'" + v.Replace("'", "''") + "'";
-        void Param(object v) { A("?"); Args.Add(v ?? DBNull.Value); }
+        void Param(object v) { Append("?"); Args.Add(v ?? DBNull.Value); }
         static SqlError Unsupported(TSqlFragment f) =>
             new SqlError(40000, "The SQL Server stand-in does not support " + f.GetType().Name + " (line " + f.StartLine + ").");
         static bool Is(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
@@ -43,13 +43,13 @@ namespace SqlServerStandIn
             if (st.Into != null) throw Unsupported(st.Into);
             if (st.WithCtesAndXmlNamespaces != null)
             {
-                A("WITH ");
+                Append("WITH ");
                 var ctes = st.WithCtesAndXmlNamespaces.CommonTableExpressions;
                 for (int i = 0; i < ctes.Count; i++)
                 {
-                    A(i > 0 ? ", " : "").A(Q(ctes[i].ExpressionName.Value));
-                    if (ctes[i].Columns.Count > 0) A("(").A(string.Join(", ", ctes[i].Columns.Select(c => Q(c.Value)))).A(")");
-                    A(" AS ("); Query(ctes[i].QueryExpression); A(") ");
+                    Append(i > 0 ? ", " : "").Append(Quote(ctes[i].ExpressionName.Value));
+                    if (ctes[i].Columns.Count > 0) Append("(").Append(string.Join(", ", ctes[i].Columns.Select(c => Quote(c.Value)))).Append(")");
+                    Append(" AS ("); Query(ctes[i].QueryExpression); Append(") ");
                 }
             }
             var first = st.QueryExpression;
@@ -73,11 +73,11 @@ namespace SqlServerStandIn
                 case QuerySpecification qs: Spec(qs); break;
                 case QueryParenthesisExpression p:
                     if (p.OrderByClause == null && p.OffsetClause == null) { Query(p.QueryExpression); break; }
-                    A("SELECT * FROM ("); Query(p.QueryExpression); A(")"); OrderAndLimit(p, null);
+                    Append("SELECT * FROM ("); Query(p.QueryExpression); Append(")"); OrderAndLimit(p, null);
                     break;
                 case BinaryQueryExpression b:
                     Part(b.FirstQueryExpression);
-                    A(b.BinaryQueryExpressionType == BinaryQueryExpressionType.Union ? (b.All ? " UNION ALL " : " UNION ")
+                    Append(b.BinaryQueryExpressionType == BinaryQueryExpressionType.Union ? (b.All ? " UNION ALL " : " UNION ")
                         : b.BinaryQueryExpressionType == BinaryQueryExpressionType.Except ? " EXCEPT " : " INTERSECT ");
                     Part(b.SecondQueryExpression);
                     OrderAndLimit(b, null);
@@ -90,7 +90,7 @@ namespace SqlServerStandIn
         void Part(QueryExpression q)
         {
             if (q is BinaryQueryExpression || q is QuerySpecification qs && qs.OrderByClause == null && qs.OffsetClause == null && qs.TopRowFilter == null) Query(q);
-            else { A("SELECT * FROM ("); Query(q); A(")"); }
+            else { Append("SELECT * FROM ("); Query(q); Append(")"); }
         }
 
         void Spec(QuerySpecification q)
@@ -164,42 +164,42 @@ namespace SqlServerStandIn
 
         void SpecText(QuerySpecification q)
         {
-            A("SELECT ");
-            if (q.UniqueRowFilter == UniqueRowFilter.Distinct) A("DISTINCT ");
+            Append("SELECT ");
+            if (q.UniqueRowFilter == UniqueRowFilter.Distinct) Append("DISTINCT ");
             for (int i = 0; i < q.SelectElements.Count; i++)
             {
-                if (i > 0) A(", ");
+                if (i > 0) Append(", ");
                 switch (q.SelectElements[i])
                 {
                     case SelectStarExpression st:
-                        if (st.Qualifier != null) A(Q(st.Qualifier.Identifiers.Last().Value)).A(".");
-                        A("*");
+                        if (st.Qualifier != null) Append(Quote(st.Qualifier.Identifiers.Last().Value)).Append(".");
+                        Append("*");
                         break;
                     case SelectScalarExpression se:
                         Expr(se.Expression);
-                        if (se.ColumnName != null) A(" AS ").A(Q(se.ColumnName.Value));
+                        if (se.ColumnName != null) Append(" AS ").Append(Quote(se.ColumnName.Value));
                         break;
                     case SelectSetVariable sv: Expr(sv.Expression); break;
                 }
             }
             if (q.FromClause != null)
             {
-                A(" FROM ");
-                for (int i = 0; i < q.FromClause.TableReferences.Count; i++) { if (i > 0) A(", "); TableRef(q.FromClause.TableReferences[i]); }
+                Append(" FROM ");
+                for (int i = 0; i < q.FromClause.TableReferences.Count; i++) { if (i > 0) Append(", "); TableRef(q.FromClause.TableReferences[i]); }
             }
             Where(q.WhereClause);
             if (q.GroupByClause != null)
             {
-                A(" GROUP BY ");
+                Append(" GROUP BY ");
                 var g = q.GroupByClause.GroupingSpecifications;
                 for (int i = 0; i < g.Count; i++)
                 {
                     if (!(g[i] is ExpressionGroupingSpecification eg)) throw Unsupported(g[i]);
-                    if (i > 0) A(", ");
+                    if (i > 0) Append(", ");
                     Expr(eg.Expression);
                 }
             }
-            if (q.HavingClause != null) { A(" HAVING "); Bool(q.HavingClause.SearchCondition); }
+            if (q.HavingClause != null) { Append(" HAVING "); Bool(q.HavingClause.SearchCondition); }
             OrderAndLimit(q, q.TopRowFilter);
         }
 
@@ -207,52 +207,52 @@ namespace SqlServerStandIn
         {
             if (q.OrderByClause != null)
             {
-                A(" ORDER BY ");
+                Append(" ORDER BY ");
                 var o = q.OrderByClause.OrderByElements;
                 for (int i = 0; i < o.Count; i++)
                 {
-                    if (i > 0) A(", ");
+                    if (i > 0) Append(", ");
                     Expr(o[i].Expression);
-                    if (o[i].SortOrder == SortOrder.Descending) A(" DESC");
+                    if (o[i].SortOrder == SortOrder.Descending) Append(" DESC");
                 }
             }
             if (q.OffsetClause != null)
             {
-                A(" LIMIT ");
-                if (q.OffsetClause.FetchExpression != null) Expr(q.OffsetClause.FetchExpression); else A("-1");
-                A(" OFFSET "); Expr(q.OffsetClause.OffsetExpression);
+                Append(" LIMIT ");
+                if (q.OffsetClause.FetchExpression != null) Expr(q.OffsetClause.FetchExpression); else Append("-1");
+                Append(" OFFSET "); Expr(q.OffsetClause.OffsetExpression);
             }
-            else if (top != null) { A(" LIMIT "); Expr(top.Expression); }
+            else if (top != null) { Append(" LIMIT "); Expr(top.Expression); }
         }
 
         public void Where(WhereClause w)
         {
             if (w == null) return;
             if (w.SearchCondition == null) throw Unsupported(w);
-            A(" WHERE "); Bool(w.SearchCondition);
+            Append(" WHERE "); Bool(w.SearchCondition);
         }
 
         public void TableRef(TableReference t)
         {
             switch (t)
             {
-                case NamedTableReference n: A(Table(n.SchemaObject, n.Alias?.Value)); break;
+                case NamedTableReference n: Append(Table(n.SchemaObject, n.Alias?.Value)); break;
                 case QualifiedJoin j:
                     TableRef(j.FirstTableReference);
-                    A(j.QualifiedJoinType == QualifiedJoinType.Inner ? " JOIN " : j.QualifiedJoinType == QualifiedJoinType.LeftOuter ? " LEFT JOIN "
+                    Append(j.QualifiedJoinType == QualifiedJoinType.Inner ? " JOIN " : j.QualifiedJoinType == QualifiedJoinType.LeftOuter ? " LEFT JOIN "
                         : j.QualifiedJoinType == QualifiedJoinType.RightOuter ? " RIGHT JOIN " : " FULL JOIN ");
                     TableRef(j.SecondTableReference);
-                    A(" ON "); Bool(j.SearchCondition);
+                    Append(" ON "); Bool(j.SearchCondition);
                     break;
                 case UnqualifiedJoin u when u.UnqualifiedJoinType == UnqualifiedJoinType.CrossJoin:
-                    TableRef(u.FirstTableReference); A(" CROSS JOIN "); TableRef(u.SecondTableReference);
+                    TableRef(u.FirstTableReference); Append(" CROSS JOIN "); TableRef(u.SecondTableReference);
                     break;
                 case UnqualifiedJoin u: Apply(u); break;
                 case QueryDerivedTable d when d.Columns.Count == 0:
-                    A("("); Query(d.QueryExpression); A(")");
-                    if (d.Alias != null) A(" AS ").A(Q(d.Alias.Value));
+                    Append("("); Query(d.QueryExpression); Append(")");
+                    if (d.Alias != null) Append(" AS ").Append(Quote(d.Alias.Value));
                     break;
-                case JoinParenthesisTableReference p: A("("); TableRef(p.Join); A(")"); break;
+                case JoinParenthesisTableReference p: Append("("); TableRef(p.Join); Append(")"); break;
                 default: throw Unsupported(t);
             }
         }
@@ -262,10 +262,10 @@ namespace SqlServerStandIn
         {
             string schema = n.SchemaIdentifier?.Value, name = n.BaseIdentifier.Value, db = n.DatabaseIdentifier?.Value;
             string cat = Catalog.View(s, schema, name, db);
-            if (cat != null) return "(" + cat + ") AS " + Q(alias ?? name);
+            if (cat != null) return "(" + cat + ") AS " + Quote(alias ?? name);
             string r = TableName(n);
-            if (alias != null) r += " AS " + Q(alias);
-            else if (schema != null && !Is(schema, "dbo")) r += " AS " + Q(name);
+            if (alias != null) r += " AS " + Quote(alias);
+            else if (schema != null && !Is(schema, "dbo")) r += " AS " + Quote(name);
             return r;
         }
 
@@ -274,7 +274,7 @@ namespace SqlServerStandIn
         {
             string schema = n.SchemaIdentifier?.Value, name = n.BaseIdentifier.Value;
             string local = schema == null || Is(schema, "dbo") ? name : schema + "." + name;
-            return (InView ? "" : s.Schema(n.DatabaseIdentifier?.Value ?? s.Database) + ".") + Q(local);
+            return (InView ? "" : s.Schema(n.DatabaseIdentifier?.Value ?? s.Database) + ".") + Quote(local);
         }
 
         public static string LocalName(SchemaObjectName n) =>
@@ -285,20 +285,20 @@ namespace SqlServerStandIn
         public void Insert(InsertSpecification i)
         {
             if (i.OutputClause != null || i.OutputIntoClause != null || i.TopRowFilter != null || !(i.Target is NamedTableReference t)) throw Unsupported(i);
-            A("INSERT INTO ").A(TableName(t.SchemaObject));
+            Append("INSERT INTO ").Append(TableName(t.SchemaObject));
             var cols = i.Columns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList();
             // Without a column list SQL Server fills all but the identity and computed columns.
             if (cols.Count == 0 && !(i.InsertSource is ValuesInsertSource dv && dv.IsDefaultValues))
                 cols = s.InsertableColumns(s.SchemaName(t.SchemaObject.DatabaseIdentifier?.Value ?? s.Database), LocalName(t.SchemaObject));
-            if (cols.Count > 0) A(" (").A(string.Join(", ", cols.Select(Q))).A(")");
+            if (cols.Count > 0) Append(" (").Append(string.Join(", ", cols.Select(Quote))).Append(")");
             switch (i.InsertSource)
             {
-                case ValuesInsertSource v when v.IsDefaultValues: A(" DEFAULT VALUES"); break;
+                case ValuesInsertSource v when v.IsDefaultValues: Append(" DEFAULT VALUES"); break;
                 case ValuesInsertSource v:
-                    A(" VALUES ");
-                    for (int r = 0; r < v.RowValues.Count; r++) { A(r > 0 ? ", (" : "("); Exprs(v.RowValues[r].ColumnValues); A(")"); }
+                    Append(" VALUES ");
+                    for (int r = 0; r < v.RowValues.Count; r++) { Append(r > 0 ? ", (" : "("); Exprs(v.RowValues[r].ColumnValues); Append(")"); }
                     break;
-                case SelectInsertSource sel: A(" "); Query(sel.Select); break;
+                case SelectInsertSource sel: Append(" "); Query(sel.Select); break;
                 default: throw Unsupported(i.InsertSource);
             }
         }
@@ -317,11 +317,11 @@ namespace SqlServerStandIn
         {
             if (u.OutputClause != null || u.TopRowFilter != null) throw Unsupported(u);
             var t = Target(u.Target, u.FromClause);
-            A("UPDATE ").A(Table(t.SchemaObject, t.Alias?.Value)).A(" SET ");
+            Append("UPDATE ").Append(Table(t.SchemaObject, t.Alias?.Value)).Append(" SET ");
             for (int i = 0; i < u.SetClauses.Count; i++)
             {
                 if (!(u.SetClauses[i] is AssignmentSetClause a) || a.Column == null || a.AssignmentKind != AssignmentKind.Equals) throw Unsupported(u.SetClauses[i]);
-                A(i > 0 ? ", " : "").A(Q(a.Column.MultiPartIdentifier.Identifiers.Last().Value)).A(" = ");
+                Append(i > 0 ? ", " : "").Append(Quote(a.Column.MultiPartIdentifier.Identifiers.Last().Value)).Append(" = ");
                 Expr(a.NewValue);
             }
             Where(u.WhereClause);
@@ -331,7 +331,7 @@ namespace SqlServerStandIn
         {
             if (d.OutputClause != null || d.TopRowFilter != null) throw Unsupported(d);
             var t = Target(d.Target, d.FromClause);
-            A("DELETE FROM ").A(Table(t.SchemaObject, t.Alias?.Value));
+            Append("DELETE FROM ").Append(Table(t.SchemaObject, t.Alias?.Value));
             Where(d.WhereClause);
         }
 
@@ -340,7 +340,7 @@ namespace SqlServerStandIn
         public void Exprs(IEnumerable<ScalarExpression> es)
         {
             bool first = true;
-            foreach (var e in es) { if (!first) A(", "); first = false; Expr(e); }
+            foreach (var e in es) { if (!first) Append(", "); first = false; Expr(e); }
         }
 
         public void Expr(ScalarExpression e)
@@ -348,25 +348,25 @@ namespace SqlServerStandIn
             switch (e)
             {
                 case ColumnReferenceExpression c:
-                    if (c.ColumnType == ColumnType.Wildcard) { A("*"); break; }
+                    if (c.ColumnType == ColumnType.Wildcard) { Append("*"); break; }
                     if (c.MultiPartIdentifier == null) throw Unsupported(c);
                     var ids = c.MultiPartIdentifier.Identifiers;
-                    if (ids.Count >= 2) A(Q(ids[ids.Count - 2].Value)).A(".");
-                    A(Q(ids[ids.Count - 1].Value));
+                    if (ids.Count >= 2) Append(Quote(ids[ids.Count - 2].Value)).Append(".");
+                    Append(Quote(ids[ids.Count - 1].Value));
                     break;
-                case IntegerLiteral i: A(i.Value); break;
-                case NumericLiteral nl: A(nl.Value); break;
-                case RealLiteral r: A(r.Value); break;
-                case MoneyLiteral m: A(m.Value.TrimStart('$', '£', '€', '¥')); break;
-                case StringLiteral sl: A(Str(sl.Value)); break;
-                case NullLiteral _: A("NULL"); break;
-                case BinaryLiteral b: A("X'").A(b.Value.Substring(2)).A("'"); break;
+                case IntegerLiteral i: Append(i.Value); break;
+                case NumericLiteral nl: Append(nl.Value); break;
+                case RealLiteral r: Append(r.Value); break;
+                case MoneyLiteral m: Append(m.Value.TrimStart('$', '£', '€', '¥')); break;
+                case StringLiteral sl: Append(Str(sl.Value)); break;
+                case NullLiteral _: Append("NULL"); break;
+                case BinaryLiteral b: Append("X'").Append(b.Value.Substring(2)).Append("'"); break;
                 case VariableReference v: Param(s.Get(v.Name).Value); break;
                 case GlobalVariableExpression g: Global(g); break;
-                case ParenthesisExpression p: A("("); Expr(p.Expression); A(")"); break;
-                case ScalarSubquery sq: A("("); Query(sq.QueryExpression); A(")"); break;
+                case ParenthesisExpression p: Append("("); Expr(p.Expression); Append(")"); break;
+                case ScalarSubquery sq: Append("("); Query(sq.QueryExpression); Append(")"); break;
                 case UnaryExpression u:
-                    A(u.UnaryExpressionType == UnaryExpressionType.Negative ? "-" : u.UnaryExpressionType == UnaryExpressionType.BitwiseNot ? "~" : "+");
+                    Append(u.UnaryExpressionType == UnaryExpressionType.Negative ? "-" : u.UnaryExpressionType == UnaryExpressionType.BitwiseNot ? "~" : "+");
                     Expr(u.Expression);
                     break;
                 case BinaryExpression b: Binary(b); break;
@@ -376,26 +376,26 @@ namespace SqlServerStandIn
                 case TryCastCall c: Cast(c.Parameter, c.DataType); break;
                 case TryConvertCall c: Cast(c.Parameter, c.DataType); break;
                 case SearchedCaseExpression sc:
-                    A("CASE");
-                    foreach (var w in sc.WhenClauses) { A(" WHEN "); Bool(w.WhenExpression); A(" THEN "); Expr(w.ThenExpression); }
-                    if (sc.ElseExpression != null) { A(" ELSE "); Expr(sc.ElseExpression); }
-                    A(" END");
+                    Append("CASE");
+                    foreach (var w in sc.WhenClauses) { Append(" WHEN "); Bool(w.WhenExpression); Append(" THEN "); Expr(w.ThenExpression); }
+                    if (sc.ElseExpression != null) { Append(" ELSE "); Expr(sc.ElseExpression); }
+                    Append(" END");
                     break;
                 case SimpleCaseExpression sc:
-                    A("CASE "); Expr(sc.InputExpression);
-                    foreach (var w in sc.WhenClauses) { A(" WHEN "); Expr(w.WhenExpression); A(" THEN "); Expr(w.ThenExpression); }
-                    if (sc.ElseExpression != null) { A(" ELSE "); Expr(sc.ElseExpression); }
-                    A(" END");
+                    Append("CASE "); Expr(sc.InputExpression);
+                    foreach (var w in sc.WhenClauses) { Append(" WHEN "); Expr(w.WhenExpression); Append(" THEN "); Expr(w.ThenExpression); }
+                    if (sc.ElseExpression != null) { Append(" ELSE "); Expr(sc.ElseExpression); }
+                    Append(" END");
                     break;
-                case CoalesceExpression co: A("coalesce("); Exprs(co.Expressions); A(")"); break;
-                case NullIfExpression ni: A("nullif("); Expr(ni.FirstExpression); A(", "); Expr(ni.SecondExpression); A(")"); break;
+                case CoalesceExpression co: Append("coalesce("); Exprs(co.Expressions); Append(")"); break;
+                case NullIfExpression ni: Append("nullif("); Expr(ni.FirstExpression); Append(", "); Expr(ni.SecondExpression); Append(")"); break;
                 case IIfCall ii:
-                    A("CASE WHEN "); Bool(ii.Predicate); A(" THEN "); Expr(ii.ThenExpression); A(" ELSE "); Expr(ii.ElseExpression); A(" END");
+                    Append("CASE WHEN "); Bool(ii.Predicate); Append(" THEN "); Expr(ii.ThenExpression); Append(" ELSE "); Expr(ii.ElseExpression); Append(" END");
                     break;
-                case LeftFunctionCall l: A("substr("); Expr(l.Parameters[0]); A(", 1, "); Expr(l.Parameters[1]); A(")"); break;
-                case RightFunctionCall rf: A("substr("); Expr(rf.Parameters[0]); A(", -("); Expr(rf.Parameters[1]); A("))"); break;
+                case LeftFunctionCall l: Append("substr("); Expr(l.Parameters[0]); Append(", 1, "); Expr(l.Parameters[1]); Append(")"); break;
+                case RightFunctionCall rf: Append("substr("); Expr(rf.Parameters[0]); Append(", -("); Expr(rf.Parameters[1]); Append("))"); break;
                 case ParameterlessCall pc:
-                    if (pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp) A("getdate()"); else A(Str(s.User));
+                    if (pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp) Append("getdate()"); else Append(Str(s.User));
                     break;
                 default: throw Unsupported(e);
             }
@@ -405,15 +405,15 @@ namespace SqlServerStandIn
         {
             switch (g.Name.ToUpperInvariant())
             {
-                case "@@IDENTITY": A("last_insert_rowid()"); break;
+                case "@@IDENTITY": Append("last_insert_rowid()"); break;
                 case "@@ROWCOUNT": Param(s.RowCount); break;
                 case "@@OPTIONS": Param(s.Options); break;
                 case "@@TRANCOUNT": Param((long)s.TranCount); break;
-                case "@@ERROR": A("0"); break;
+                case "@@ERROR": Append("0"); break;
                 case "@@SPID": Param((long)s.Spid); break;
-                case "@@VERSION": A(Str("Microsoft SQL Server " + Tds.Version + " (SQLite stand-in)")); break;
-                case "@@SERVERNAME": A(Str(Tds.ServerName)); break;
-                case "@@LANGUAGE": A("'us_english'"); break;
+                case "@@VERSION": Append(Str("Microsoft SQL Server " + Tds.Version + " (SQLite stand-in)")); break;
+                case "@@SERVERNAME": Append(Str(Tds.ServerName)); break;
+                case "@@LANGUAGE": Append("'us_english'"); break;
                 default: throw Unsupported(g);
             }
         }
@@ -425,18 +425,18 @@ namespace SqlServerStandIn
             {
                 case BinaryExpressionType.Add:
                     SqlType t1 = TypeOf(f), t2 = TypeOf(t);
-                    if (t1?.IsString == true || t2?.IsString == true) { A("("); Expr(f); A(" || "); Expr(t); A(")"); }
-                    else if (t1 != null && t2 != null) { A("("); Expr(f); A(" + "); Expr(t); A(")"); }
-                    else { A("tsql_add("); Expr(f); A(", "); Expr(t); A(")"); }
+                    if (t1?.IsString == true || t2?.IsString == true) { Append("("); Expr(f); Append(" || "); Expr(t); Append(")"); }
+                    else if (t1 != null && t2 != null) { Append("("); Expr(f); Append(" + "); Expr(t); Append(")"); }
+                    else { Append("tsql_add("); Expr(f); Append(", "); Expr(t); Append(")"); }
                     return;
                 case BinaryExpressionType.BitwiseXor:
-                    A("(("); Expr(f); A(" | "); Expr(t); A(") - ("); Expr(f); A(" & "); Expr(t); A("))");
+                    Append("(("); Expr(f); Append(" | "); Expr(t); Append(") - ("); Expr(f); Append(" & "); Expr(t); Append("))");
                     return;
             }
             string op = b.BinaryExpressionType == BinaryExpressionType.Subtract ? " - " : b.BinaryExpressionType == BinaryExpressionType.Multiply ? " * "
                 : b.BinaryExpressionType == BinaryExpressionType.Divide ? " / " : b.BinaryExpressionType == BinaryExpressionType.Modulo ? " % "
                 : b.BinaryExpressionType == BinaryExpressionType.BitwiseAnd ? " & " : " | ";
-            A("("); Expr(f); A(op); Expr(t); A(")");
+            Append("("); Expr(f); Append(op); Expr(t); Append(")");
         }
 
         void Cast(ScalarExpression x, DataTypeReference dt)
@@ -445,15 +445,15 @@ namespace SqlServerStandIn
             if (t.IsString)
             {
                 bool len = ((ParameterizedDataTypeReference)dt).Parameters.Count > 0 && t.Length > 0;
-                A(len ? "substr(CAST(" : "CAST("); Expr(x); A(len ? " AS TEXT), 1, " + t.Length + ")" : " AS TEXT)");
+                Append(len ? "substr(CAST(" : "CAST("); Expr(x); Append(len ? " AS TEXT), 1, " + t.Length + ")" : " AS TEXT)");
             }
-            else if (t.Name == "bit") { A("(CAST("); Expr(x); A(" AS INTEGER) <> 0)"); }
-            else if (t.IsExact) { A("CAST("); Expr(x); A(" AS INTEGER)"); }
-            else if (t.Name == "float" || t.Name == "real") { A("CAST("); Expr(x); A(" AS REAL)"); }
-            else if (t.Name == "decimal" || t.Name == "numeric" || t.Name.EndsWith("money")) { A("CAST("); Expr(x); A(" AS NUMERIC)"); }
-            else if (t.IsBinary) { A("CAST("); Expr(x); A(" AS BLOB)"); }
-            else if (t.Name == "uniqueidentifier") { A("upper(CAST("); Expr(x); A(" AS TEXT))"); }
-            else if (t.Name == "date") { A("substr(CAST("); Expr(x); A(" AS TEXT), 1, 10)"); }
+            else if (t.Name == "bit") { Append("(CAST("); Expr(x); Append(" AS INTEGER) <> 0)"); }
+            else if (t.IsExact) { Append("CAST("); Expr(x); Append(" AS INTEGER)"); }
+            else if (t.Name == "float" || t.Name == "real") { Append("CAST("); Expr(x); Append(" AS REAL)"); }
+            else if (t.Name == "decimal" || t.Name == "numeric" || t.Name.EndsWith("money")) { Append("CAST("); Expr(x); Append(" AS NUMERIC)"); }
+            else if (t.IsBinary) { Append("CAST("); Expr(x); Append(" AS BLOB)"); }
+            else if (t.Name == "uniqueidentifier") { Append("upper(CAST("); Expr(x); Append(" AS TEXT))"); }
+            else if (t.Name == "date") { Append("substr(CAST("); Expr(x); Append(" AS TEXT), 1, 10)"); }
             else Expr(x);
         }
 
@@ -469,59 +469,59 @@ namespace SqlServerStandIn
             var ps = f.Parameters;
             switch (n)
             {
-                case "isnull": A("ifnull("); Exprs(ps); A(")"); return;
-                case "len": A("length(rtrim("); Expr(ps[0]); A("))"); return;
-                case "datalength": A("length(CAST("); Expr(ps[0]); A(" AS BLOB))"); return;
-                case "substring": A("substr("); Exprs(ps); A(")"); return;
+                case "isnull": Append("ifnull("); Exprs(ps); Append(")"); return;
+                case "len": Append("length(rtrim("); Expr(ps[0]); Append("))"); return;
+                case "datalength": Append("length(CAST("); Expr(ps[0]); Append(" AS BLOB))"); return;
+                case "substring": Append("substr("); Exprs(ps); Append(")"); return;
                 case "concat": // NULL arguments count as empty strings
-                    A("(");
-                    for (int i = 0; i < ps.Count; i++) { if (i > 0) A(" || "); A("ifnull(CAST("); Expr(ps[i]); A(" AS TEXT), '')"); }
-                    A(")"); return;
-                case "charindex": A("instr("); Expr(ps[1]); A(", "); Expr(ps[0]); A(")"); return;
+                    Append("(");
+                    for (int i = 0; i < ps.Count; i++) { if (i > 0) Append(" || "); Append("ifnull(CAST("); Expr(ps[i]); Append(" AS TEXT), '')"); }
+                    Append(")"); return;
+                case "charindex": Append("instr("); Expr(ps[1]); Append(", "); Expr(ps[0]); Append(")"); return;
                 case "year": case "month": case "day":
-                    A("CAST(strftime('" + (n == "year" ? "%Y" : n == "month" ? "%m" : "%d") + "', "); Expr(ps[0]); A(") AS INTEGER)"); return;
-                case "scope_identity": case "ident_current": A("last_insert_rowid()"); return;
+                    Append("CAST(strftime('" + (n == "year" ? "%Y" : n == "month" ? "%m" : "%d") + "', "); Expr(ps[0]); Append(") AS INTEGER)"); return;
+                case "scope_identity": case "ident_current": Append("last_insert_rowid()"); return;
                 case "count_big": n = "count"; break;
                 case "sysdatetime": case "current_timestamp": n = "getdate"; break;
                 case "sysutcdatetime": n = "getutcdate"; break;
                 case "newsequentialid": n = "newid"; break;
-                case "db_name": if (ps.Count == 0) { A(Str(s.Database)); return; } break;
+                case "db_name": if (ps.Count == 0) { Append(Str(s.Database)); return; } break;
                 case "user_name": case "suser_name": case "suser_sname": case "current_user": case "system_user": case "original_login":
-                    A(Str(s.User)); return;
-                case "host_name": A(Str(Environment.MachineName)); return;
-                case "app_name": A(Str(s.AppName ?? "")); return;
-                case "serverproperty": A(Catalog.ServerProperty(Literal(ps[0]))); return;
-                case "fulltextserviceproperty": case "databasepropertyex": case "is_srvrolemember": case "is_member": A("0"); return;
-                case "object_id": A(Catalog.ObjectId(s, Literal(ps[0]))); return;
-                case "col_length": A(Catalog.ColLength(s, Literal(ps[0]), Literal(ps[1]))); return;
+                    Append(Str(s.User)); return;
+                case "host_name": Append(Str(Environment.MachineName)); return;
+                case "app_name": Append(Str(s.AppName ?? "")); return;
+                case "serverproperty": Append(Catalog.ServerProperty(Literal(ps[0]))); return;
+                case "fulltextserviceproperty": case "databasepropertyex": case "is_srvrolemember": case "is_member": Append("0"); return;
+                case "object_id": Append(Catalog.ObjectId(s, Literal(ps[0]))); return;
+                case "col_length": Append(Catalog.ColLength(s, Literal(ps[0]), Literal(ps[1]))); return;
                 case "db_id":
-                    if (ps.Count == 0) { A(Convert.ToString(Catalog.DbId(s.Database), CultureInfo.InvariantCulture)); return; }
+                    if (ps.Count == 0) { Append(Convert.ToString(Catalog.DbId(s.Database), CultureInfo.InvariantCulture)); return; }
                     break;
             }
             if (!Same.ContainsKey(n)) throw new SqlError(195, "'" + f.FunctionName.Value + "' is not a recognized built-in function name.", 15);
-            A(n).A("(");
-            if (f.UniqueRowFilter == UniqueRowFilter.Distinct) A("DISTINCT ");
+            Append(n).Append("(");
+            if (f.UniqueRowFilter == UniqueRowFilter.Distinct) Append("DISTINCT ");
             for (int i = 0; i < ps.Count; i++)
             {
-                if (i > 0) A(", ");
+                if (i > 0) Append(", ");
                 // DATEADD(day, ...) names its date part as a bare word
                 if (i == 0 && (n == "dateadd" || n == "datediff" || n == "datepart") && ps[0] is ColumnReferenceExpression cr)
-                    A(Str(cr.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant()));
-                else if (ps[i] is IdentifierLiteral il) A(Str(il.Value.ToLowerInvariant()));
+                    Append(Str(cr.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant()));
+                else if (ps[i] is IdentifierLiteral il) Append(Str(il.Value.ToLowerInvariant()));
                 else Expr(ps[i]);
             }
-            A(")");
+            Append(")");
             if (f.OverClause != null)
             {
-                A(" OVER (");
-                if (f.OverClause.Partitions.Count > 0) { A("PARTITION BY "); Exprs(f.OverClause.Partitions); }
+                Append(" OVER (");
+                if (f.OverClause.Partitions.Count > 0) { Append("PARTITION BY "); Exprs(f.OverClause.Partitions); }
                 if (f.OverClause.OrderByClause != null)
                 {
-                    A(" ORDER BY ");
+                    Append(" ORDER BY ");
                     var o = f.OverClause.OrderByClause.OrderByElements;
-                    for (int i = 0; i < o.Count; i++) { if (i > 0) A(", "); Expr(o[i].Expression); if (o[i].SortOrder == SortOrder.Descending) A(" DESC"); }
+                    for (int i = 0; i < o.Count; i++) { if (i > 0) Append(", "); Expr(o[i].Expression); if (o[i].SortOrder == SortOrder.Descending) Append(" DESC"); }
                 }
-                A(")");
+                Append(")");
             }
         }
 
@@ -542,35 +542,35 @@ namespace SqlServerStandIn
                     Compared(c.FirstExpression, c.SecondExpression);
                     switch (c.ComparisonType)
                     {
-                        case BooleanComparisonType.Equals: A(" = "); break;
-                        case BooleanComparisonType.GreaterThan: A(" > "); break;
-                        case BooleanComparisonType.LessThan: A(" < "); break;
-                        case BooleanComparisonType.GreaterThanOrEqualTo: case BooleanComparisonType.NotLessThan: A(" >= "); break;
-                        case BooleanComparisonType.LessThanOrEqualTo: case BooleanComparisonType.NotGreaterThan: A(" <= "); break;
-                        case BooleanComparisonType.NotEqualToBrackets: case BooleanComparisonType.NotEqualToExclamation: A(" <> "); break;
+                        case BooleanComparisonType.Equals: Append(" = "); break;
+                        case BooleanComparisonType.GreaterThan: Append(" > "); break;
+                        case BooleanComparisonType.LessThan: Append(" < "); break;
+                        case BooleanComparisonType.GreaterThanOrEqualTo: case BooleanComparisonType.NotLessThan: Append(" >= "); break;
+                        case BooleanComparisonType.LessThanOrEqualTo: case BooleanComparisonType.NotGreaterThan: Append(" <= "); break;
+                        case BooleanComparisonType.NotEqualToBrackets: case BooleanComparisonType.NotEqualToExclamation: Append(" <> "); break;
                         default: throw Unsupported(c);
                     }
                     Compared(c.SecondExpression, c.FirstExpression);
                     break;
                 case BooleanBinaryExpression bb:
-                    Bool(bb.FirstExpression); A(bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " AND " : " OR "); Bool(bb.SecondExpression);
+                    Bool(bb.FirstExpression); Append(bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " AND " : " OR "); Bool(bb.SecondExpression);
                     break;
-                case BooleanNotExpression n: A("NOT ("); Bool(n.Expression); A(")"); break;
-                case BooleanParenthesisExpression p: A("("); Bool(p.Expression); A(")"); break;
-                case BooleanIsNullExpression isn: Expr(isn.Expression); A(isn.IsNot ? " IS NOT NULL" : " IS NULL"); break;
+                case BooleanNotExpression n: Append("NOT ("); Bool(n.Expression); Append(")"); break;
+                case BooleanParenthesisExpression p: Append("("); Bool(p.Expression); Append(")"); break;
+                case BooleanIsNullExpression isn: Expr(isn.Expression); Append(isn.IsNot ? " IS NOT NULL" : " IS NULL"); break;
                 case InPredicate i:
-                    Expr(i.Expression); A(i.NotDefined ? " NOT IN (" : " IN (");
+                    Expr(i.Expression); Append(i.NotDefined ? " NOT IN (" : " IN (");
                     if (i.Subquery != null) Query(i.Subquery.QueryExpression); else Exprs(i.Values);
-                    A(")");
+                    Append(")");
                     break;
                 case LikePredicate l:
-                    Expr(l.FirstExpression); A(l.NotDefined ? " NOT LIKE " : " LIKE "); Expr(l.SecondExpression);
-                    if (l.EscapeExpression != null) { A(" ESCAPE "); Expr(l.EscapeExpression); }
+                    Expr(l.FirstExpression); Append(l.NotDefined ? " NOT LIKE " : " LIKE "); Expr(l.SecondExpression);
+                    if (l.EscapeExpression != null) { Append(" ESCAPE "); Expr(l.EscapeExpression); }
                     break;
-                case ExistsPredicate ex: A("EXISTS ("); Query(ex.Subquery.QueryExpression); A(")"); break;
+                case ExistsPredicate ex: Append("EXISTS ("); Query(ex.Subquery.QueryExpression); Append(")"); break;
                 case BooleanTernaryExpression t:
-                    Expr(t.FirstExpression); A(t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ");
-                    Expr(t.SecondExpression); A(" AND "); Expr(t.ThirdExpression);
+                    Expr(t.FirstExpression); Append(t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ");
+                    Expr(t.SecondExpression); Append(" AND "); Expr(t.ThirdExpression);
                     break;
                 default: throw Unsupported(b);
             }
@@ -584,7 +584,7 @@ namespace SqlServerStandIn
         {
             if (e is StringLiteral l && TypeOf(other) is SqlType t && t.Name.Contains("date") && t.Name != "datetimeoffset" &&
                 DateTime.TryParse(l.Value, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out var d))
-                A(Str(d.ToString(SqlType.DateFormat, CultureInfo.InvariantCulture)));
+                Append(Str(d.ToString(SqlType.DateFormat, CultureInfo.InvariantCulture)));
             else Expr(e);
         }
 

@@ -58,25 +58,25 @@ namespace SqlServerStandIn
             var name = Server.Find(database) ?? throw new SqlError(911, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
             if (name == "master") return "main";
             int gen = Server.Generation(name);
-            if (attached.TryGetValue(name, out int had) && had != gen) { NonQuery("DETACH DATABASE " + Gen.Q(name)); attached.Remove(name); }
+            if (attached.TryGetValue(name, out int had) && had != gen) { NonQuery("DETACH DATABASE " + Gen.Quote(name)); attached.Remove(name); }
             if (!attached.ContainsKey(name))
             {
                 // SQLite attaches at most ten databases to a connection: a long-lived (pooled) session outside a
                 // transaction lets go of another it attached before
                 if (attached.Count >= 9 && TranCount == 0 && attached.Keys.FirstOrDefault(k => !Is(k, Database)) is string old)
-                { NonQuery("DETACH DATABASE " + Gen.Q(old)); attached.Remove(old); }
-                NonQuery("ATTACH DATABASE ? AS " + Gen.Q(name), Server.PathOf(name)); attached[name] = gen;
+                { NonQuery("DETACH DATABASE " + Gen.Quote(old)); attached.Remove(old); }
+                NonQuery("ATTACH DATABASE ? AS " + Gen.Quote(name), Server.PathOf(name)); attached[name] = gen;
             }
             return name;
         }
 
-        public string Schema(string database) => Gen.Q(SchemaName(database));
+        public string Schema(string database) => Gen.Quote(SchemaName(database));
 
         /// <summary>The columns an INSERT without column list fills: none named when the table has no identity or computed column.</summary>
         public List<string> InsertableColumns(string schema, string table)
         {
             var cols = new List<string>(); bool skipped = false;
-            bool identity = Convert.ToString(Scalar("SELECT sql FROM " + Gen.Q(schema) + ".sqlite_master WHERE type = 'table' AND name = ? COLLATE NOCASE", new object[] { table }))
+            bool identity = Convert.ToString(Scalar("SELECT sql FROM " + Gen.Quote(schema) + ".sqlite_master WHERE type = 'table' AND name = ? COLLATE NOCASE", new object[] { table }))
                 .Contains("AUTOINCREMENT");
             using (var c = Cmd("SELECT name, pk, hidden FROM pragma_table_xinfo(?, ?)", new object[] { table, schema }))
             using (var r = c.ExecuteReader())
@@ -98,7 +98,7 @@ namespace SqlServerStandIn
                 while (r.Read()) { cols[r.GetString(0)] = r.GetString(1); names.Add(r.GetString(0)); }
             // SQLite declares no type for a view's computed columns: take the ones CreateView wrote into the view's text.
             if (cols.Values.Any(t => t.Length == 0) &&
-                Scalar("SELECT sql FROM " + Gen.Q(schema) + ".sqlite_master WHERE type = 'view' AND name = ? COLLATE NOCASE", new object[] { table }) is string sql &&
+                Scalar("SELECT sql FROM " + Gen.Quote(schema) + ".sqlite_master WHERE type = 'view' AND name = ? COLLATE NOCASE", new object[] { table }) is string sql &&
                 sql.IndexOf("/*types:", StringComparison.Ordinal) is int at && at >= 0)
             {
                 var types = sql.Substring(at + 8, sql.IndexOf("*/", at, StringComparison.Ordinal) - at - 8).Split('|');
@@ -327,7 +327,7 @@ namespace SqlServerStandIn
                     break;
                 case AlterTableDropTableElementStatement ad:
                     foreach (var e in ad.AlterTableDropTableElements)
-                        if (e.TableElementType == TableElementType.Column) NonQuery("ALTER TABLE " + g.TableName(ad.SchemaObjectName) + " DROP COLUMN " + Gen.Q(e.Name.Value));
+                        if (e.TableElementType == TableElementType.Column) NonQuery("ALTER TABLE " + g.TableName(ad.SchemaObjectName) + " DROP COLUMN " + Gen.Quote(e.Name.Value));
                     break;
                 default:
                     if (!Accepted.Any(t => t.IsInstanceOfType(st)))
@@ -338,16 +338,16 @@ namespace SqlServerStandIn
 
         object Eval(ScalarExpression e)
         {
-            var g = new Gen(this).A("SELECT ");
+            var g = new Gen(this).Append("SELECT ");
             g.Expr(e);
             return Scalar(g.Text, g.Args);
         }
 
         bool Test(BooleanExpression b)
         {
-            var g = new Gen(this).A("SELECT CASE WHEN ");
+            var g = new Gen(this).Append("SELECT CASE WHEN ");
             g.Bool(b);
-            g.A(" THEN 1 ELSE 0 END");
+            g.Append(" THEN 1 ELSE 0 END");
             return Convert.ToInt64(Scalar(g.Text, g.Args)) == 1;
         }
 
@@ -433,7 +433,7 @@ namespace SqlServerStandIn
         void Rollback(string savepoint)
         {
             if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-            if (savepoint != null && savepoints.Contains(savepoint)) { NonQuery("ROLLBACK TO " + Gen.Q(savepoint)); return; }
+            if (savepoint != null && savepoints.Contains(savepoint)) { NonQuery("ROLLBACK TO " + Gen.Quote(savepoint)); return; }
             TranCount = 0; savepoints.Clear();
             NonQuery("ROLLBACK");
             w.EnvChange(10, new byte[0], BitConverter.GetBytes(tranId));
@@ -442,7 +442,7 @@ namespace SqlServerStandIn
         void Save(string name)
         {
             if (TranCount == 0) throw new SqlError(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-            NonQuery("SAVEPOINT " + Gen.Q(name));
+            NonQuery("SAVEPOINT " + Gen.Quote(name));
             savepoints.Add(name);
         }
 
@@ -470,7 +470,7 @@ namespace SqlServerStandIn
                 throw new SqlError(3701, "Cannot drop the database '" + name + "', because it does not exist or you do not have permission.");
             }
             if (Is(found, Database)) throw new SqlError(3702, "Cannot drop database \"" + found + "\" because it is currently in use.");
-            if (attached.Remove(found)) NonQuery("DETACH DATABASE " + Gen.Q(found));
+            if (attached.Remove(found)) NonQuery("DETACH DATABASE " + Gen.Quote(found));
             Server.Remove(found, false);
         }
 
@@ -479,7 +479,7 @@ namespace SqlServerStandIn
             var found = Server.Find(name);
             if (found == null || found == "master") throw new SqlError(15010, "The database '" + name + "' does not exist. Supply a valid database name.");
             if (Is(found, Database)) throw new SqlError(3703, "Cannot detach the database '" + found + "' because it is currently in use.");
-            if (attached.Remove(found)) NonQuery("DETACH DATABASE " + Gen.Q(found));
+            if (attached.Remove(found)) NonQuery("DETACH DATABASE " + Gen.Quote(found));
             Server.Remove(found, true);
         }
 
@@ -538,8 +538,8 @@ namespace SqlServerStandIn
                 // sp_rename 'T.old', 'new', 'COLUMN' | sp_rename 'T', 'new'
                 var from = Convert.ToString(args[0].Value).Split('.').Select(x => x.Trim('[', ']')).ToList();
                 string to = Convert.ToString(args[1].Value), kind = args.Count > 2 ? Convert.ToString(args[2].Value).ToUpperInvariant() : "OBJECT";
-                string table = Schema(Database) + "." + Gen.Q(kind == "COLUMN" ? from[from.Count - 2] : from.Last());
-                NonQuery("ALTER TABLE " + table + (kind == "COLUMN" ? " RENAME COLUMN " + Gen.Q(from.Last()) + " TO " : " RENAME TO ") + Gen.Q(to));
+                string table = Schema(Database) + "." + Gen.Quote(kind == "COLUMN" ? from[from.Count - 2] : from.Last());
+                NonQuery("ALTER TABLE " + table + (kind == "COLUMN" ? " RENAME COLUMN " + Gen.Quote(from.Last()) + " TO " : " RENAME TO ") + Gen.Quote(to));
             }
             else if (!AcceptedProcs.Contains(n)) throw new SqlError(2812, "Could not find stored procedure '" + name + "'.");
         }
@@ -553,7 +553,7 @@ namespace SqlServerStandIn
             if (g.Args.Count > 0) throw new SqlError(40000, "Variables are not allowed in views.");
             string name = new Gen(this).TableName(v.SchemaObjectName);
             if (replace) NonQuery("DROP VIEW IF EXISTS " + name);
-            string cols = v.Columns.Count > 0 ? " (" + string.Join(", ", v.Columns.Select(c => Gen.Q(c.Value))) + ")" : "";
+            string cols = v.Columns.Count > 0 ? " (" + string.Join(", ", v.Columns.Select(c => Gen.Quote(c.Value))) + ")" : "";
             // The SQL Server types of the select list, kept in the view's text for ColumnTypes.
             string types = g.Types != null ? " /*types:" + string.Join("|", g.Types.Select(t => t?.ToString() ?? "")) + "*/" : "";
             NonQuery("CREATE VIEW " + name + types + cols + " AS " + g.Text);
@@ -578,7 +578,7 @@ namespace SqlServerStandIn
         /// <summary>Where the column's type starts and ends in the CREATE TABLE text the stand-in wrote.</summary>
         static void TypeSpan(string sql, string column, out int start, out int end)
         {
-            string q = Gen.Q(column) + " ";
+            string q = Gen.Quote(column) + " ";
             int at = sql.IndexOf("(" + q, StringComparison.OrdinalIgnoreCase);
             if (at < 0) at = sql.IndexOf(", " + q, StringComparison.OrdinalIgnoreCase) + 1;
             if (at <= 0) throw new SqlError(4924, "ALTER TABLE failed because column '" + column + "' does not exist.");
