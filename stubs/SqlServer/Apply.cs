@@ -110,7 +110,7 @@ namespace SqlServerStandIn
                     FirstExpression = ColRef(new[] { alias, branch }), ComparisonType = BooleanComparisonType.Equals,
                     SecondExpression = new IntegerLiteral { Value = m.ToString() }
                 };
-                on[m] = on[m] == null ? (BooleanExpression)branchIs : new BooleanParenthesisExpression { Expression = And(branchIs, on[m]) };
+                on[m] = on[m] == null ? branchIs : new BooleanParenthesisExpression { Expression = And(branchIs, on[m]) };
             }
             for (int m = 0; m < members.Count; m++)
             {

@@ -77,7 +77,7 @@ namespace Galvinia.Tests.Client
                 using (var form = new AboutForm(context)) form.Show();
 
                 // File > Export (MainDesignForm.m_btnFileExport_ItemClick).
-                var store = (CompuTraceDataStore)agent.DataStore;
+                var store = agent.DataStore;
                 XmlExporter.ExportObjectToXmlFile(new XMLImporter(store).ExportToProjectContainer(store.GetPanelsByProjectID(project.ProjectID)), file);
 
                 // The selector's delete (LocalAgent.DeleteProject), then Import File (CompuTraceApplicationContext.ImportXmlAndOpenProject).

@@ -45,7 +45,7 @@ namespace Galvinia.Tests.ClientModel
             var fluids = CircuitProperties.Default.GetDataSourceList<ProcessFluid>(circuit, context.ReferenceDataStore.ProcessFluids).Where(f => !f.UserDefined).ToList();
 
             Assert.Equal(5, fluids.Count);
-            Assert.Equal((double?)waterMaxTemp, fluids.Single(f => f.ProcessFluidName.EndsWith("Water")).MaxTemp);
+            Assert.Equal(waterMaxTemp, fluids.Single(f => f.ProcessFluidName.EndsWith("Water")).MaxTemp);
         }
 
         /// <summary>Ctrl+D on a circuit the provider refuses (no calculation chosen) shows its error; mended (maintenance,
@@ -196,7 +196,7 @@ namespace Galvinia.Tests.ClientModel
             UserProvider.Instance.CreateUserFromArguments(user);
             IProjectDataStore imported;
             try { imported = (IProjectDataStore)agent.DataStore.ImportToDataStore(new ProjectContainer(agent.DataStore, agent.CurrentUser.UserID, true), xml); }
-            finally { UserProvider.Instance.CreateUserFromArguments((UserInformation)null); }
+            finally { UserProvider.Instance.CreateUserFromArguments(null); }
 
             Assert.Equal(exported, Links(imported.Project.Circuits.Single(c => c.ID == circuit.ID)));
         }

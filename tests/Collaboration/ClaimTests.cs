@@ -35,7 +35,7 @@ namespace Galvinia.Tests.Collaboration
             }
             finally
             {
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }
@@ -69,7 +69,7 @@ namespace Galvinia.Tests.Collaboration
                 circuit.MaintenanceTemp = 77;
                 Sync(() => other.SaveProject(other.ProjectDataStore.Project));
 
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 Sync(() => agent.SaveProject(new Galvinia.Common.DomainObjects.DataObjects.ReferenceObjects.ProjectListItem { ProjectID = project.ProjectID }));
                 agent.LoadNewProjectDataStore(project.ProjectID, string.Empty);
                 agent.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var summary);
@@ -78,7 +78,7 @@ namespace Galvinia.Tests.Collaboration
             }
             finally
             {
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }

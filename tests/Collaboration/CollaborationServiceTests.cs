@@ -286,7 +286,7 @@ namespace Galvinia.Tests.Collaboration
             }
             finally
             {
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }
@@ -485,7 +485,7 @@ namespace Galvinia.Tests.Collaboration
             }
             finally
             {
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }

@@ -70,7 +70,7 @@ namespace Galvinia.Tests.Collaboration
             }
             finally
             {
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }

@@ -58,7 +58,7 @@ namespace Galvinia.Tests.Collaboration
                 Sync(() => first.SaveProject(first.DataStore.Project));
                 model = PanelModel(first, project.ProjectID);
                 model.Panels = model.GetProjectPanelsById(project.ProjectID);
-                string reopened = string.Join(",", model.Panels.Select(p => p.PanelName + " " + ((ProjectCircuitPanel.V3.DomainModel.Interface.IUIPanel)p).OwnerName));
+                string reopened = string.Join(",", model.Panels.Select(p => p.PanelName + " " + p.OwnerName));
                 model.ChangeOwnershipToCurrentUser(model.Panels.Single());
                 Sync(() => first.SaveProject(first.DataStore.Project));
                 first.CollaborationClient.GetProjectCollaborationSummary(project.ProjectID, out var claimedBack);
@@ -73,7 +73,7 @@ namespace Galvinia.Tests.Collaboration
             }
             finally
             {
-                UserProvider.Instance.CreateUserFromArguments((UserInformation)null);
+                UserProvider.Instance.CreateUserFromArguments(null);
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }

@@ -140,11 +140,11 @@ namespace DevExpress.Data.Mask
         public override void SetInitialEditValue(object initialEditValue)
         {
             KillCurrentElementEditor();
-            fCurrentValue = initialEditValue is DateTime d ? d : (allowNull ? (DateTime?)null : DateTime.Today);
+            fCurrentValue = initialEditValue is DateTime d ? d : (allowNull ? null : DateTime.Today);
         }
 
         public override void SetInitialEditText(string initialEditText)
-            => SetInitialEditValue(DateTime.TryParse(initialEditText, fInitialDateTimeFormatInfo, DateTimeStyles.None, out var d) ? d : (object)null);
+            => SetInitialEditValue(DateTime.TryParse(initialEditText, fInitialDateTimeFormatInfo, DateTimeStyles.None, out var d) ? d : null);
 
         public override string GetCurrentEditText() => fCurrentValue.HasValue ? fFormatInfo.Format(fCurrentValue.Value) : string.Empty;
         public override object GetCurrentEditValue() => fCurrentValue;

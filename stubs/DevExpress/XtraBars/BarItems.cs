@@ -187,7 +187,7 @@ namespace DevExpress.XtraBars
         /// <summary>Makes the ToolStripItem showing a link of this item.</summary>
         internal virtual ToolStripItem CreateView(BarItemLink link, LinkPlace place)
         {
-            ToolStripItem view = place == LinkPlace.ToolBar ? new ToolStripButton() : (ToolStripItem)new ToolStripMenuItem();
+            ToolStripItem view = place == LinkPlace.ToolBar ? new ToolStripButton() : new ToolStripMenuItem();
             view.Click += (s, e) => OnClick(link);
             return view;
         }

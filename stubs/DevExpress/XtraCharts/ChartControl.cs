@@ -113,7 +113,7 @@ namespace DevExpress.XtraCharts
             if (value is IEnumerable list)
             {
                 var numbers = list.Cast<object>().Select(v => Number(v, least)).Where(v => v.HasValue).Select(v => v.Value).ToList();
-                return numbers.Count == 0 ? (double?)null : least ? numbers.Min() : numbers.Max();
+                return numbers.Count == 0 ? null : least ? numbers.Min() : numbers.Max();
             }
             try { return Convert.ToDouble(value, CultureInfo.InvariantCulture); }
             catch (Exception ex) when (ex is InvalidCastException || ex is FormatException) { return null; }

@@ -283,7 +283,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Colours and font from Appearance, AppearanceReadOnly/Disabled/Focused by state.</summary>
         protected virtual void UpdateAppearance()
         {
-            var target = (Control)InnerControl ?? this;
+            var target = InnerControl ?? this;
             AppearanceObject a = properties.Appearance;
             if (!Enabled && properties.AppearanceDisabled.Options.UseBackColor) a = properties.AppearanceDisabled;
             else if (properties.ReadOnly && properties.AppearanceReadOnly.Options.UseBackColor) a = properties.AppearanceReadOnly;

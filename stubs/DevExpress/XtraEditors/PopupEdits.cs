@@ -295,7 +295,7 @@ namespace DevExpress.XtraEditors
         protected override object ExtractParsedValue(ConvertEditValueEventArgs e)
         {
             var value = base.ExtractParsedValue(e);
-            if (value is string s) return DateTime.TryParse(s, out var d) ? (object)d : (s.Length == 0 ? null : EditValue);
+            if (value is string s) return DateTime.TryParse(s, out var d) ? d : (s.Length == 0 ? null : EditValue);
             return value;
         }
 

@@ -431,7 +431,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var keys = GetSortKeys();
             if (keys.Count > 0)
             {
-                var values = keys.Select(k => rows.ToDictionary(r => r, r => k.column.SortMode == ColumnSortMode.DisplayText ? (object)GetDisplayText(list[r], k.column) : GetListValue(r, k.column))).ToList();
+                var values = keys.Select(k => rows.ToDictionary(r => r, r => k.column.SortMode == ColumnSortMode.DisplayText ? GetDisplayText(list[r], k.column) : GetListValue(r, k.column))).ToList();
                 rows = rows.Select((r, i) => (r, i)).OrderBy(t => t, Comparer<(int r, int i)>.Create((a, b) =>
                 {
                     for (int k = 0; k < keys.Count; k++)

@@ -322,7 +322,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 form.TopLevel = false;
                 owner.Controls.Add(form);
                 Place();
-                form.SizeChanged += (s, e) => form.BeginInvoke((Action)Place);
+                form.SizeChanged += (s, e) => form.BeginInvoke(Place);
                 form.Show();
                 form.BringToFront();
             }

@@ -588,7 +588,7 @@ namespace DevExpress.XtraTreeList
             var bounds = table.GetCellBounds(focusedNode, c);
             if (bounds.IsEmpty) return;
             var t = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
-            var item = c.ColumnEdit ?? (t == typeof(bool) ? new RepositoryItemCheckEdit() : (RepositoryItem)new RepositoryItemTextEdit());
+            var item = c.ColumnEdit ?? (t == typeof(bool) ? new RepositoryItemCheckEdit() : new RepositoryItemTextEdit());
             var editor = item.CreateEditor();
             editor.EditValue = pd.GetValue(focusedNode.Record);
             editor.IsModified = false;

@@ -66,11 +66,11 @@ namespace DevExpress.XtraEditors.Repository
             switch (Mask.MaskType)
             {
                 case MaskType.Numeric:
-                    if (s.Trim().Length == 0 || s.Trim() == culture.NumberFormat.NegativeSign) return AllowNullInput == DefaultBoolean.False ? (object)0m : null;
-                    return decimal.TryParse(s, System.Globalization.NumberStyles.Any, culture, out var d) ? (object)d : null;
+                    if (s.Trim().Length == 0 || s.Trim() == culture.NumberFormat.NegativeSign) return AllowNullInput == DefaultBoolean.False ? 0m : null;
+                    return decimal.TryParse(s, System.Globalization.NumberStyles.Any, culture, out var d) ? d : null;
                 case MaskType.DateTime:
                 case MaskType.DateTimeAdvancingCaret:
-                    return DateTime.TryParse(s, culture, System.Globalization.DateTimeStyles.None, out var dt) ? (object)dt : null;
+                    return DateTime.TryParse(s, culture, System.Globalization.DateTimeStyles.None, out var dt) ? dt : null;
                 default:
                     return s;
             }
