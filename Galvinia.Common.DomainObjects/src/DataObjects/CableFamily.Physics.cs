@@ -3,7 +3,7 @@ using Galvinia.Common.Base;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
     /// <summary>
-    /// Family groups the physics engine (part 004) asks about.
+    /// Family groups the physics engine (Galvinia.Common.PhysicsProvider) asks about.
     /// </summary>
     public partial class CableFamily
     {

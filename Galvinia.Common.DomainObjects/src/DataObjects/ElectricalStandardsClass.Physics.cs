@@ -3,7 +3,7 @@ using Galvinia.Common.Base;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
     /// <summary>
-    /// Listing and approval questions the physics engine (part 004) asks of a class.
+    /// Listing and approval questions the physics engine (Galvinia.Common.PhysicsProvider) asks of a class.
     /// </summary>
     public partial class ElectricalStandardsClass
     {

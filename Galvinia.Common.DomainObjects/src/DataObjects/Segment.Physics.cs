@@ -3,7 +3,7 @@ using System;
 namespace Galvinia.Common.DomainObjects.DataObjects
 {
     /// <summary>
-    /// Tape check used by the physics engine (part 004) and by DesignSegment.
+    /// Tape check used by the physics engine (Galvinia.Common.PhysicsProvider) and by DesignSegment.
     /// </summary>
     public partial class Segment
     {

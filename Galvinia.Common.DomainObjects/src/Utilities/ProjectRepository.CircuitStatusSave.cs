@@ -4,7 +4,7 @@ using System.Linq;
 // AutoMapper Namespaces
 using AutoMapper;
 // Galvinia.Common Namespaces
-#region VSTS-10626 (Data Module Conversion)
+#region Data Module Conversion
 #endregion
 using Galvinia.Common.Base;
 using Galvinia.Common.EFDataAccess;
