@@ -558,8 +558,7 @@ namespace Galvinia.Common.Base
         {
             // The result is the fourth power of the shifted and scaled value. For example, 40
             // gives (40 + 460) / 100 = 5, and 5 to the fourth power is 625.
-            Double dTempRankine = Math.Pow((dTemperatureImperial + 460) / 100, 4);
-            return dTempRankine;
+            return Math.Pow((dTemperatureImperial + 460) / 100, 4);
         }
 
         /// <summary>

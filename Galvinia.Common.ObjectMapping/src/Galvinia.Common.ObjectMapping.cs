@@ -316,8 +316,7 @@ namespace Galvinia.Common.ObjectMapping
 
         protected virtual PropertyInfo GetPropertyFromType( Type type, string propertyName)
         {
-            PropertyInfo prop = type?.GetProperty(propertyName);
-            return prop;
+            return type?.GetProperty(propertyName);
         }
 
         /// <summary>
@@ -1244,10 +1243,8 @@ namespace Galvinia.Common.ObjectMapping
         protected virtual bool UserItemOwnerKeyIsAssigned(Type type, DomainKeyEntity source)
         {
             object projectIDvalue                   = type?.GetProperty("ProjectID")?.GetValue(source);
-            bool userDefinableKeysHaveBeenAssigned  = ( projectIDvalue != null);
 
-
-            return userDefinableKeysHaveBeenAssigned;
+            return projectIDvalue != null;
         }
 
         protected virtual bool HasUserItemIDBeenCopied(Type type, DomainKeyEntity source)

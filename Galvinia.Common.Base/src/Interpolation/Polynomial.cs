@@ -18,9 +18,7 @@ namespace Galvinia.Common.Base.Interpolation
 			Matrix zXz = zX * zMatrix;
 			Matrix zXy = zX * y;
 
-			Double[] g = (Double[])zXz.SolveFor(zXy);
-
-			return g;
+			return (Double[])zXz.SolveFor(zXy);
 		}
 
 		/// <summary>

@@ -35,8 +35,7 @@ namespace Galvinia.Common.Base.Utils
 				memStream.Seek( 0, SeekOrigin.Begin );
 				using ( StreamReader t_memStreamReader = new StreamReader( memStream, Encoding.UTF8 ) )
 				{
-					string serializedValue = t_memStreamReader.ReadToEnd();
-					return serializedValue;
+					return t_memStreamReader.ReadToEnd();
 				}
 			}
 
@@ -295,9 +294,7 @@ namespace Galvinia.Common.Base.Utils
         {
             // Only this exact format is accepted, e.g. "2000-01-02T03:04:05.0000000"; any other
             // format throws FormatException.
-            DateTime dateTime = DateTime.ParseExact(sInput, "yyyy-MM-ddTHH:mm:ss.fffffff", CultureInfo.InvariantCulture);
-
-            return dateTime;
+            return DateTime.ParseExact(sInput, "yyyy-MM-ddTHH:mm:ss.fffffff", CultureInfo.InvariantCulture);
         }
 
         public static string FromNumberToString( this double d )

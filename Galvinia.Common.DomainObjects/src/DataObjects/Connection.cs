@@ -846,9 +846,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                                                                   .ThenBy(cf => cf.CableFamilyID);
 
                 //Performing any custom ordering that isn't achievable via ordering primitives.
-                var customOrderedCableFamilies = GetCustomOrderedCableFamilies(orderedCableFamilies);
-
-                return customOrderedCableFamilies;
+                return GetCustomOrderedCableFamilies(orderedCableFamilies);
             }
 
             // Series families come back in source order.

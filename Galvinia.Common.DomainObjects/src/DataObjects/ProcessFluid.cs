@@ -648,8 +648,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		{
 			// Always returns a one-item list. That item is null when no owner is attached, so
 			// consumers must tolerate a null entry.
-			var returnValues = new List<IDataObjectsPropertyEvents>() { ProcessFluidOwner };
-			return returnValues;
+			return new List<IDataObjectsPropertyEvents>() { ProcessFluidOwner };
 		}
 
 		#region Custom data members

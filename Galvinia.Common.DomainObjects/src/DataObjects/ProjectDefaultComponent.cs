@@ -146,8 +146,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// </summary>
         protected override IEnumerable<IDataObjectsPropertyEvents> GetFlattenedListOfChildDomainObjects()
         {
-            var list = new List<IDataObjectsPropertyEvents> { this.DefaultComponent };
-            return list;
+            return new List<IDataObjectsPropertyEvents> { this.DefaultComponent };
         }
 
         /// <summary>

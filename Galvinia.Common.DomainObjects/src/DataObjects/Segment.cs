@@ -2837,8 +2837,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             // The value is the allowance alone: length × passes × percent / 100, with a null
             // percentage read as 100. Example: 50 ft, 2 passes and 10 % give 10. The same inputs
             // with no percentage give 100.
-            double dar = this.PipeLengthImperial * numPasses * (double)(ConstructionAllowance ?? 100) / 100;
-            return dar;
+            return this.PipeLengthImperial * numPasses * (ConstructionAllowance ?? 100) / 100;
         }
 
         //For Small Penetration pipes, the Termination Allowance/Termination Loss is not per strip, but rather 4’ per Termination Point. 
@@ -2872,8 +2871,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             }
             // Each termination point adds one full termination allowance. With an allowance of 4,
             // zero, one or two points give 0, 4 or 8. A null allowance gives 0.
-            double TAPerHeaterSet = terminationPoints * this.TerminationAllowanceImperial;
-            return TAPerHeaterSet;
+            return terminationPoints * this.TerminationAllowanceImperial;
         }
 
         /// <summary>

@@ -224,8 +224,7 @@ namespace Galvinia.Common.DomainObjects.DataStores
         public IPipeTypeDataStore GetNewPipeTypeDataStore(Guid? pipeTypeID, string connectionString = null)
         {
             connectionString = connectionString ?? DefaultConnectionString;
-            var dataStore = new PipeTypeDataStore(new ComputraceEntities(connectionString), CompuTraceDataContextType, pipeTypeID, UDEChanging);
-            return dataStore;
+            return new PipeTypeDataStore(new ComputraceEntities(connectionString), CompuTraceDataContextType, pipeTypeID, UDEChanging);
         }
 
         /// <summary>
@@ -309,9 +308,8 @@ namespace Galvinia.Common.DomainObjects.DataStores
         public IInsulationTypeDataStore GetNewInsulationTypeDataStore(Guid? insulationTypeID, string connectionString = null)
         {
             connectionString = connectionString ?? DefaultConnectionString;
-            var dataStore = new InsulationTypeDataStore(new ComputraceEntities(connectionString), CompuTraceDataContextType, insulationTypeID, UDEChanging);
 
-            return dataStore;
+            return new InsulationTypeDataStore(new ComputraceEntities(connectionString), CompuTraceDataContextType, insulationTypeID, UDEChanging);
         }
 
         public IProcessFluidDataStore GetNewProcessFluidDataStore(Guid? processFluidID, string connectionString = null)
@@ -325,25 +323,22 @@ namespace Galvinia.Common.DomainObjects.DataStores
         public IHeatSinkDataStore GetNewHeatSinkDataStore(Guid? heatSinkID, string connectionString = null)
         {
             connectionString = connectionString ?? DefaultConnectionString;
-            var dataStore = new HeatSinkDataStore(new ComputraceEntities(connectionString), CompuTraceDataContextType, heatSinkID, UDEChanging);
 
-            return dataStore;
+            return new HeatSinkDataStore(new ComputraceEntities(connectionString), CompuTraceDataContextType, heatSinkID, UDEChanging);
         }
 
         public IReportTemplateDataStore GetNewReportTemplateDataStore(string connectionString = null)
         {
             connectionString = connectionString ?? DefaultConnectionString;
-            var dataStore = new ReportTemplateDataStore(new ComputraceEntities(connectionString));
 
-            return dataStore;
+            return new ReportTemplateDataStore(new ComputraceEntities(connectionString));
         }
 
         public IUserSettingsDataStore GetNewUserSettingsDataStore(int? userSettingsID, string connectionString = null)
         {
             connectionString = connectionString ?? DefaultConnectionString;
-            var dataStore = new UserSettingsDataStore(new ComputraceEntities(connectionString), userSettingsID);
 
-            return dataStore;
+            return new UserSettingsDataStore(new ComputraceEntities(connectionString), userSettingsID);
         }
 
         /// <summary>
