@@ -260,12 +260,12 @@ namespace Galvinia.Common.DomainObjects.DataStores
             connectionString = connectionString ?? DefaultConnectionString;
 
 
-            var pipeTypeListDataStore = new HeatSinkListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.HeatSink));
+            var heatSinkListDataStore = new HeatSinkListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.HeatSink));
 
-            pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableHeatSinks(referenceDataStore).ToList());
+            heatSinkListDataStore.CompareWithList(projectDataStore.Project.GetAvailableHeatSinks(referenceDataStore).ToList());
 
 
-            return pipeTypeListDataStore;
+            return heatSinkListDataStore;
         }
         public IHeatSinkListDataStore GetNewHeatSinkListDataStore(IEnumerable<HeatSinkListItem> items, IProjectDataStore projectDataStore, IReferenceDataStore referenceDataStore)
         {
@@ -277,11 +277,11 @@ namespace Galvinia.Common.DomainObjects.DataStores
         {
             connectionString = connectionString ?? DefaultConnectionString;
 
-            var pipeTypeListDataStore = new InsulationTypeListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.InsulationType));
+            var insulationTypeListDataStore = new InsulationTypeListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.InsulationType));
 
-            pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableInsulationTypes(referenceDataStore).ToList());
+            insulationTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableInsulationTypes(referenceDataStore).ToList());
 
-            return pipeTypeListDataStore;
+            return insulationTypeListDataStore;
         }
         public IInsulationTypeListDataStore GetNewInsulationTypeListDataStore(IEnumerable<InsulationTypeListItem> items, IProjectDataStore projectDataStore, IReferenceDataStore referenceDataStore)
         {
@@ -293,11 +293,11 @@ namespace Galvinia.Common.DomainObjects.DataStores
         {
             connectionString = connectionString ?? DefaultConnectionString;
 
-            var pipeTypeListDataStore = new ProcessFluidListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.ProcessFluid));
+            var processFluidListDataStore = new ProcessFluidListDataStore(new ComputraceEntities(connectionString), projectID, ImportUnitIDs(projectDataStore, e_ApplicableUnitCategories.ProcessFluid));
 
-            pipeTypeListDataStore.CompareWithList(projectDataStore.Project.GetAvailableProcessFluids(referenceDataStore).ToList());
+            processFluidListDataStore.CompareWithList(projectDataStore.Project.GetAvailableProcessFluids(referenceDataStore).ToList());
 
-            return pipeTypeListDataStore;
+            return processFluidListDataStore;
         }
         public IProcessFluidListDataStore GetNewProcessFluidListDataStore(IEnumerable<ProcessFluidListItem> items, IProjectDataStore projectDataStore, IReferenceDataStore referenceDataStore)
         {
