@@ -121,7 +121,7 @@ namespace Galvinia.Common.Base
             {
                 // convert back to meters
                 //1 feet = 0.305 meters
-                return dblNumber / 3.28;
+                return dblNumber / Constants.FEET_IN_ONE_METER;
             }
 
             // return original data
@@ -140,7 +140,7 @@ namespace Galvinia.Common.Base
             if (eMillimetersOrInchesUnit == e_MillimetersOrInchesUnit.Millimeters)
             {
                 // convert back to millimeters
-                return dblNumber / 0.0393700787; // inches in 1 millimeter
+                return dblNumber / Constants.INCHES_IN_ONE_MILLIMETER; // inches in 1 millimeter
             }
 
             // return original data
@@ -173,7 +173,7 @@ namespace Galvinia.Common.Base
             if (eKilometersOrMilesUnit == e_KilometersOrMilesUnit.Kilometers)
             {
                 // convert back to kilometers
-                return dNumber / 0.621371192;
+                return dNumber / Constants.MILES_IN_ONE_KILOMETER;
             }
 
             // return original data
@@ -234,7 +234,7 @@ namespace Galvinia.Common.Base
             if (eMetersOrFeetUnit == e_MetersOrFeetUnit.Meters)
             {
                 // convert to feet
-                return dblNumber * 3.28;
+                return dblNumber * Constants.FEET_IN_ONE_METER;
             }
 
             // return original data
@@ -253,7 +253,7 @@ namespace Galvinia.Common.Base
             if (eMillimetersOrInchesUnit == e_MillimetersOrInchesUnit.Millimeters)
             {
                 // convert to inches
-                return dblNumber * 0.0393700787; // inches in 1 millimeter
+                return dblNumber * Constants.INCHES_IN_ONE_MILLIMETER; // inches in 1 millimeter
             }
 
             // return original data
@@ -275,7 +275,7 @@ namespace Galvinia.Common.Base
             if (eMillimetersOrInchesUnit == e_MillimetersOrInchesUnit.Inches)
             {
                 // convert to millimeters
-                return dblNumber * 25.4; // number of mm in 1 inch
+                return dblNumber * Constants.MILLIMETERS_IN_ONE_INCH; // number of mm in 1 inch
             }
 
             // return original data
@@ -295,7 +295,7 @@ namespace Galvinia.Common.Base
             {
                 // convert from imperial to metric number
                 //1 feet = 0.305 meters
-                return dblNumber * 0.305;
+                return dblNumber * Constants.METERS_IN_ONE_FOOT;
             }
 
             // return original data
@@ -314,7 +314,7 @@ namespace Galvinia.Common.Base
             if (eKilometersOrMilesUnit == e_KilometersOrMilesUnit.Kilometers)
             {
                 // convert to miles
-                return dNumber * 0.621371192;
+                return dNumber * Constants.MILES_IN_ONE_KILOMETER;
             }
 
             // return original data
@@ -361,7 +361,7 @@ namespace Galvinia.Common.Base
                 case e_ThermalConductivityUnit.MetricMeters:
                     // This uses the same factor as ConvertMetricInsulationKValueToBTUPerHourFoot,
                     // so both paths agree: 1.0 gives 0.57782.
-                    return dNumber * 0.57782;
+                    return dNumber * Constants.BTU_PER_HOUR_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
 
                 default:
                     throw new InvalidEnumArgumentException("eThermalConductivityUnit",
@@ -390,7 +390,7 @@ namespace Galvinia.Common.Base
                     return dNumber;
 
                 case e_ThermalConductivityUnit.MetricMeters:
-                    return dNumber * 6.93333333333;
+                    return dNumber * Constants.BTU_INCH_PER_HOUR_SQUARE_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
 
                 default:
                     throw new InvalidEnumArgumentException("eThermalConductivityUnit",
@@ -415,10 +415,10 @@ namespace Galvinia.Common.Base
             {
                 case e_ThermalConductivityUnit.ImperialFeet:
                     // For example, 0.57782 gives 1.0.
-                    return dNumber / 0.57782;
+                    return dNumber / Constants.BTU_PER_HOUR_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
 
                 case e_ThermalConductivityUnit.ImperialInches:
-                    return dNumber / 6.93333333333;
+                    return dNumber / Constants.BTU_INCH_PER_HOUR_SQUARE_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
 
                 case e_ThermalConductivityUnit.MetricMeters:
                     return dNumber;
@@ -490,7 +490,7 @@ namespace Galvinia.Common.Base
             // gives 1.0; when bIsMetric is false the value is returned as given.
             if (bIsMetric)
             {
-                return dNumber / 4186.363636;
+                return dNumber / Constants.JOULES_PER_KILO_KELVIN_IN_ONE_CALORIE_PER_GRAM_CELCIUS;
             }
             else
             {
@@ -510,7 +510,7 @@ namespace Galvinia.Common.Base
             // returned unchanged.
             if (bIsMetric)
             {
-                return dNumber / 2325.8518430555555;
+                return dNumber / Constants.JOULES_PER_KILO_IN_ONE_BTU_PER_LB;
             }
             else
             {
@@ -531,7 +531,7 @@ namespace Galvinia.Common.Base
         public static Double ConvertInchesToFeet(this Double dLengthInInches)
         {
             // For example, 18 gives 1.5.
-            return dLengthInInches / 12;
+            return dLengthInInches / Constants.INCHES_IN_ONE_FOOT;
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace Galvinia.Common.Base
         public static Double ConvertFeetToInches(this Double dLengthInFeet)
         {
             // For example, 1.5 gives 18.
-            return dLengthInFeet * 12;
+            return dLengthInFeet * Constants.INCHES_IN_ONE_FOOT;
         }
 
         #endregion
@@ -585,7 +585,7 @@ namespace Galvinia.Common.Base
         {
             // This uses the same factor as the MetricMeters case in ConvertToImperialFeet. For
             // example, 1.0 gives 0.57782.
-            return dMetricKVal * 0.57782;
+            return dMetricKVal * Constants.BTU_PER_HOUR_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
         }
         /// <summary>
         /// Converts the Imperial K Value to Metric K Value
@@ -596,7 +596,7 @@ namespace Galvinia.Common.Base
         {
             // This is the inverse of ConvertMetricInsulationKValueToBTUPerHourFoot. For example,
             // 0.57782 gives 1.0.
-            return dImperialKVal / 0.57782;
+            return dImperialKVal / Constants.BTU_PER_HOUR_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
         }
         #endregion
     }

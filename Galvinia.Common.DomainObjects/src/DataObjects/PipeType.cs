@@ -368,12 +368,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 // Divides kg/m³ by this factor to get lb/ft³. For example, 7850 / 16.01846 ≈
                 // 490.1.
-                double metricToImperialDensity = 16.01846;
-
                 // Unit must be set, or this throws. Non-metric values are assumed to be imperial
                 // already.
                 if (Unit.GeneralMetric)
-                    return Density / metricToImperialDensity;
+                    return Density / Base.Constants.KILOGRAMS_PER_CUBIC_METER_IN_ONE_POUND_PER_CUBIC_FOOT;
                 else
                     return Density;
             }
@@ -391,10 +389,8 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 // Multiplies W/m·K by this factor to get the imperial value. For example, 50 ×
                 // 6.9333 ≈ 346.7.
-                double metricToImperialThermalConductivity = 6.93333333333;
-
                 if (Unit.GeneralMetric)
-                    return ThermalConductivity * metricToImperialThermalConductivity;
+                    return ThermalConductivity * Base.Constants.BTU_INCH_PER_HOUR_SQUARE_FOOT_DEGREE_F_IN_ONE_WATT_PER_METER_DEGREE_C;
                 else
                     return ThermalConductivity;
             }
@@ -406,7 +402,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// <value>
         ///   <c>true</c> if this instance is metallic; otherwise, <c>false</c>.
         /// </value>
-        public bool IsMetallic => ThermalConductivity >= (Unit.GeneralMetric ? 10.0961538461587 : 70);
+        public bool IsMetallic => ThermalConductivity >= (Unit.GeneralMetric ? Base.Constants.PIPE_THERMAL_CONDUCTIVITY_THRESHOLD_METRIC : Base.Constants.PIPE_THERMAL_CONDUCTIVITY_THRESHOLD_IMPERIAL);
 
         /// <summary>
         /// Gets the maximum nominal diameter for a plastic pipe. 

@@ -977,7 +977,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             get
             {
                 if (Unit.GeneralMetric)
-                    return Density / 16.01846;
+                    return Density / Constants.KILOGRAMS_PER_CUBIC_METER_IN_ONE_POUND_PER_CUBIC_FOOT;
                 return Density;
             }
         }
