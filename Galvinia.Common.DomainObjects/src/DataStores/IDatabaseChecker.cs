@@ -8,12 +8,12 @@ namespace Galvinia.Common.DomainObjects.DataStores
     public interface IDatabaseChecker
     {
         /// <summary>
-        /// BAS-476/OOFAT-2432 Added a check to check if a database is a client database
+        /// Added a check to check if a database is a client database
         /// </summary>
         bool CheckIsDatabaseClientType(IProjectDatabase projectDatabase);
 
         /// <summary>
-        /// BAS-476/OOFAT-2432 Added a check to check if a database is a server database
+        /// Added a check to check if a database is a server database
         /// </summary>
         bool CheckIsDatabaseServerType(IProjectDatabase projectDatabase);
 
