@@ -1381,7 +1381,7 @@ namespace Galvinia.Common.ObjectMapping
                     id                              = fieldInfo.GetValue(source);
                 }
             }
-            return (object)id;
+            return id;
         }
 
         /// <summary>
@@ -1496,14 +1496,14 @@ namespace Galvinia.Common.ObjectMapping
             object sourceObject         = null;
             if (!objectRepo.TryGetValue(sourceID, out sourceObject))
             {
-                target                  = (object)targetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
+                target                  = targetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
                 objectRepo.Add(sourceID, target);
 
                 MethodInfo methodInfo   = sourceType.GetMethod("Map", new Type[] { });
                 if (methodInfo == null)
                     throw (new InvalidOperationException("No Map() method found for " + sourceType.FullName));
 
-                target                  = (object)methodInfo.Invoke(source, new object[] { });
+                target                  = methodInfo.Invoke(source, new object[] { });
             } else
             {
                 target                  = sourceObject;

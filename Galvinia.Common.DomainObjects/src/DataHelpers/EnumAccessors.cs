@@ -20,7 +20,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         {
             // A null context falls back to the shared default reference store. The enum's integer
             // value must equal the record's key in that table.
-            return (AluminumTape)(context ?? DataStoreFactory.DefaultReferenceDataStore).AluminumTapes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).AluminumTapes.Get((int)id);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static AnalysisType GetEntity(this e_AnalysisType id, IReferenceDataStore context = null)
         {
-            return (AnalysisType)(context ?? DataStoreFactory.DefaultReferenceDataStore).AnalysisTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).AnalysisTypes.Get((int)id);
         }
 
 
@@ -43,7 +43,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static CableFamily GetEntity(this e_CableFamily id, IReferenceDataStore context = null)
         {
-            return (CableFamily)(context ?? DataStoreFactory.DefaultReferenceDataStore).CableFamilies.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CableFamilies.Get((int)id);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static CatalogPart GetEntity(this e_CatalogPart id, IReferenceDataStore context = null)
         {
-            return (CatalogPart)(context ?? DataStoreFactory.DefaultReferenceDataStore).CatalogParts.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CatalogParts.Get((int)id);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static ChemicalExposure GetEntity(this e_ChemicalExposure id, IReferenceDataStore context = null)
         {
-            return (ChemicalExposure)(context ?? DataStoreFactory.DefaultReferenceDataStore).ChemicalExposures.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).ChemicalExposures.Get((int)id);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static CircuitBreakerType GetEntity(this e_CircuitBreakerType id, IReferenceDataStore context = null)
         {
-            return (CircuitBreakerType)(context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitBreakerTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitBreakerTypes.Get((int)id);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static CircuitConfiguration GetEntity(this e_CircuitConfiguration id, IReferenceDataStore context = null)
         {
-            return (CircuitConfiguration)(context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitConfigurations.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitConfigurations.Get((int)id);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static CircumferentialFixingTape GetEntity(this e_CircumferentialFixingTape id, IReferenceDataStore context = null)
         {
-            return (CircumferentialFixingTape)(context ?? DataStoreFactory.DefaultReferenceDataStore).CircumferentialFixingTapes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CircumferentialFixingTapes.Get((int)id);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static ElectricalStandardsAgency GetEntity(this e_ElectricalStandardsAgency id, IReferenceDataStore context = null)
         {
-            return (ElectricalStandardsAgency)(context ?? DataStoreFactory.DefaultReferenceDataStore).ElectricalStandardsAgencies.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).ElectricalStandardsAgencies.Get((int)id);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static ElectricalStandardsClass GetEntity(this e_ElectricalStandardsClass id, IReferenceDataStore context = null)
         {
-            return (ElectricalStandardsClass)(context ?? DataStoreFactory.DefaultReferenceDataStore).ElectricalStandardsClasses.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).ElectricalStandardsClasses.Get((int)id);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static HeatSinkCableCalculation GetEntity(this e_HeatSinkCableCalculation id, IReferenceDataStore context = null)
         {
-            return (HeatSinkCableCalculation)(context ?? DataStoreFactory.DefaultReferenceDataStore).HeatSinkCableCalculations.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).HeatSinkCableCalculations.Get((int)id);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static HeatSinkType GetEntity(this e_HeatSinkType id, IReferenceDataStore context = null)
         {
-            return (HeatSinkType)(context ?? DataStoreFactory.DefaultReferenceDataStore).HeatSinkTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).HeatSinkTypes.Get((int)id);
         }
 
 
@@ -168,7 +168,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static InstallationMethod GetEntity(this e_InstallationMethod id, IReferenceDataStore context = null)
         {
-            return (InstallationMethod)(context ?? DataStoreFactory.DefaultReferenceDataStore).InstallationMethods.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).InstallationMethods.Get((int)id);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static InsulationSize GetEntity(this e_InsulationSize id, IReferenceDataStore context = null)
         {
-            return (InsulationSize)(context ?? DataStoreFactory.DefaultReferenceDataStore).InsulationSizes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).InsulationSizes.Get((int)id);
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static MIQQuickDisconnect GetEntity(this e_MIQQuickDisconnect id, IReferenceDataStore context = null)
         {
-            return (MIQQuickDisconnect)(context ?? DataStoreFactory.DefaultReferenceDataStore).MIQQuickDisconnects.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).MIQQuickDisconnects.Get((int)id);
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static MIQUsageMarking GetEntity(this e_MIQUsageMarking id, IReferenceDataStore context = null)
         {
-            return (MIQUsageMarking)(context ?? DataStoreFactory.DefaultReferenceDataStore).MIQUsageMarkings.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).MIQUsageMarkings.Get((int)id);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static MIQMethodOfProtection GetEntity(this e_MIQMethodOfProtection id, IReferenceDataStore context = null)
         {
-            return (MIQMethodOfProtection)(context ?? DataStoreFactory.DefaultReferenceDataStore).MIQMethodOfProtections.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).MIQMethodOfProtections.Get((int)id);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static NodeType GetEntity(this e_NodeType id, IReferenceDataStore context = null)
         {
-            return (NodeType)(context ?? DataStoreFactory.DefaultReferenceDataStore).NodeTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).NodeTypes.Get((int)id);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static TClass GetEntity(this Base.e_TClass id, IReferenceDataStore context = null)
         {
-            return (TClass)(context ?? DataStoreFactory.DefaultReferenceDataStore).TClasses.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).TClasses.Get((int)id);
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static TemperatureControlType GetEntity(this e_TemperatureControl id, IReferenceDataStore context = null)
         {
-            return (TemperatureControlType)(context ?? DataStoreFactory.DefaultReferenceDataStore).TemperatureControlTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).TemperatureControlTypes.Get((int)id);
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static WeatherBarrier GetEntity(this e_WeatherBarrier id, IReferenceDataStore context = null)
         {
-            return (WeatherBarrier)(context ?? DataStoreFactory.DefaultReferenceDataStore).WeatherBarriers.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).WeatherBarriers.Get((int)id);
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// <returns></returns>
         public static CircuitEquipmentCoordinatesType GetEntity(this e_CircuitEquipmentCoordinatesType id, IReferenceDataStore context = null)
         {
-            return (CircuitEquipmentCoordinatesType)(context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitEquipmentCoordinatesTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitEquipmentCoordinatesTypes.Get((int)id);
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         {
             // This table is converted with AsQueryable first, unlike the others, so that the Get
             // extension can apply to it.
-            return (CircuitReferenceDrawingType)(context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitReferenceDrawingTypes.AsQueryable().Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).CircuitReferenceDrawingTypes.AsQueryable().Get((int)id);
         }
 
 
@@ -294,7 +294,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         {
             // This is the one accessor where the enum name, ComponentFieldType, differs from the
             // returned entity, ComponentField.
-            return (ComponentField)(context ?? DataStoreFactory.DefaultReferenceDataStore).ComponentFieldTypes.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).ComponentFieldTypes.Get((int)id);
         }
 
 
@@ -304,7 +304,7 @@ namespace Galvinia.Common.DomainObjects.DataHelpers
         /// </summary>
         public static DefaultTagField GetEntity(this Base.e_DefaultTagField id, IReferenceDataStore context = null)
         {
-            return (DefaultTagField)(context ?? DataStoreFactory.DefaultReferenceDataStore).DefaultTagFields.Get((int)id);
+            return (context ?? DataStoreFactory.DefaultReferenceDataStore).DefaultTagFields.Get((int)id);
         }
     }
 }

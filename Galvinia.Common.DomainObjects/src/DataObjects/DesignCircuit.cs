@@ -471,7 +471,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects {
 		{
 			// The lowest segment factor governs, and a segment without a design counts as 0,
 			// pulling the minimum to 0. Min throws if the circuit has no segments.
-			get { return Circuit.Segments.Min(get => ((double?)get.DesignSegment?.ActualSafetyFactor) ?? 0.0); }
+			get { return Circuit.Segments.Min(get => get.DesignSegment?.ActualSafetyFactor ?? 0.0); }
 		}
 
 		public IElectricalCircuitBreakerEntity CircuitBreaker { get { return DesignCircuitBreaker; } }

@@ -288,7 +288,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 		/// Holds a reference to the user that owns or has created this data object instance.
 		/// </summary>
 		public IOwnedEntity OwnedEntity {
-			get { return (IOwnedEntity)ProcessFluid; }
+			get { return ProcessFluid; }
 		}
 
 		#endregion Core

@@ -79,7 +79,7 @@ namespace Galvinia.Common.DomainObjects.Utilities
             {
                 if (obj != null)
                 {
-                    id = ((IKeyEntity<Guid>)obj).ID;
+                    id = obj.ID;
                 }
             }
             catch (Exception ex0) //-V6051

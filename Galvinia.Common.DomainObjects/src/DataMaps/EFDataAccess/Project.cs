@@ -133,7 +133,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                         // The back-reference is set before the circuit is added, so the circuit
                         // already points at its project when it joins the collection.
                         dtoCircuit.Project = dest;
-                        dest.Circuits.Add((DomainObjects.DataObjects.Circuit)dtoCircuit);
+                        dest.Circuits.Add(dtoCircuit);
                     }
 
                     // Each panel is mapped and given a back-reference to the domain project.
@@ -160,7 +160,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                     {
                         DomainObjects.DataObjects.BillOfMaterialsCustomEntry dtoEntry = 
                             AutoMapper.Mapper.Map<EFDataAccess.Model.BillOfMaterialsCustomEntry, DomainObjects.DataObjects.BillOfMaterialsCustomEntry>(entry);
-                        dest.ProjectConfiguration.CustomBomEntries.Add((DomainObjects.DataObjects.BillOfMaterialsCustomEntry)dtoEntry);
+                        dest.ProjectConfiguration.CustomBomEntries.Add(dtoEntry);
                     }
 
                     // Available components are held in ProjectConfiguration and get no
@@ -169,7 +169,7 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                     {
                         DomainObjects.DataObjects.AvailableComponent dtoComponent = 
                             AutoMapper.Mapper.Map<EFDataAccess.Model.AvailableComponent, DomainObjects.DataObjects.AvailableComponent>(component);
-                        dest.ProjectConfiguration.AvailableComponents.Add((DomainObjects.DataObjects.AvailableComponent)dtoComponent);
+                        dest.ProjectConfiguration.AvailableComponents.Add(dtoComponent);
                     }
 
                     // Reference drawings get a back-reference to the project and are then stored
