@@ -247,17 +247,17 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
             var imperialLimit = limits.FirstOrDefault(l => l.UnitType == "Imperial");
             // When no imperial row matches, a fresh state with default values is still assigned.
-            var inpL = new HTSXState(_controller);
+            var imperialLimits = new HTSXState(_controller);
 
             if (imperialLimit != null)
             {
-                inpL.MeasurementType = imperialLimit.UnitType;
-                inpL.MaintenanceTemp = imperialLimit.MaintenanceTemperature ?? 0;
-                inpL.MaxExposureTemp = imperialLimit.MaxExposure ?? 0;
-                inpL.MaxIntermittentExposureTemp = imperialLimit.IntermittentExposure ?? 0;
+                imperialLimits.MeasurementType = imperialLimit.UnitType;
+                imperialLimits.MaintenanceTemp = imperialLimit.MaintenanceTemperature ?? 0;
+                imperialLimits.MaxExposureTemp = imperialLimit.MaxExposure ?? 0;
+                imperialLimits.MaxIntermittentExposureTemp = imperialLimit.IntermittentExposure ?? 0;
             }
 
-            ImperialLimits = inpL;
+            ImperialLimits = imperialLimits;
         }
 
     }

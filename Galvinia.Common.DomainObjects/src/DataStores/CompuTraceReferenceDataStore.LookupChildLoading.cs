@@ -18,23 +18,23 @@ namespace Galvinia.Common.DomainObjects.DataStores
             // sensor below is matched without rescanning the dictionary. A key that has no group
             // gives an empty sequence, not an exception.
             var cCatalogPartSensorCompatibilityTClasses = this.CatalogPartSensorCompatibilityDictionary.Values.ToLookup(o => o.CatalogPartSensorID);
-            foreach (var oCatalogPartSensorTemperatureTypes in this.CatalogPartSensorDictionaryByCatalogPartID.Values)
+            foreach (var oCatalogPartSensor in this.CatalogPartSensorDictionaryByCatalogPartID.Values)
             {
                 // A CatalogPartID with no matching catalog part is skipped silently and the link
                 // stays unset. The record is still marked unchanged.
-                if (this.CatalogPartDictionary.ContainsKey(oCatalogPartSensorTemperatureTypes.CatalogPartID))
+                if (this.CatalogPartDictionary.ContainsKey(oCatalogPartSensor.CatalogPartID))
                 {
-                    oCatalogPartSensorTemperatureTypes.SetCatalogPart(this.CatalogPartDictionary[oCatalogPartSensorTemperatureTypes.CatalogPartID]);
+                    oCatalogPartSensor.SetCatalogPart(this.CatalogPartDictionary[oCatalogPartSensor.CatalogPartID]);
                 }
-                if (cCatalogPartSensorCompatibilityTClasses.Contains(oCatalogPartSensorTemperatureTypes.CatalogPartID))
+                if (cCatalogPartSensorCompatibilityTClasses.Contains(oCatalogPartSensor.CatalogPartID))
                 {
                     // AddRange appends to whatever the collection already holds. Running this
                     // method a second time on the same objects would add every child again.
-                    oCatalogPartSensorTemperatureTypes.CatalogPartSensorCompatibilities.AddRange(cCatalogPartSensorCompatibilityTClasses[oCatalogPartSensorTemperatureTypes.CatalogPartID]);
+                    oCatalogPartSensor.CatalogPartSensorCompatibilities.AddRange(cCatalogPartSensorCompatibilityTClasses[oCatalogPartSensor.CatalogPartID]);
                 }
                 // MarkOld runs only after the part and the compatibilities have been attached, so
                 // the record ends up marked unchanged with its links already in place.
-                oCatalogPartSensorTemperatureTypes.MarkOld(false);
+                oCatalogPartSensor.MarkOld(false);
             }
         }
 
@@ -44,13 +44,13 @@ namespace Galvinia.Common.DomainObjects.DataStores
         /// </summary>
         private void LoadChildrenForCompatibilityCableSelectEntry()
         {
-            foreach (var oComponentCableSchedulingEntry in this.CompatibilityCableSelectEntryDictionary.Values)
+            foreach (var oCompatibilityCableSelectEntry in this.CompatibilityCableSelectEntryDictionary.Values)
             {
-                if (this.CatalogPartDictionary.ContainsKey(oComponentCableSchedulingEntry.CatalogPartID))
+                if (this.CatalogPartDictionary.ContainsKey(oCompatibilityCableSelectEntry.CatalogPartID))
                 {
-                    oComponentCableSchedulingEntry.SetCatalogPart(this.CatalogPartDictionary[oComponentCableSchedulingEntry.CatalogPartID]);
+                    oCompatibilityCableSelectEntry.SetCatalogPart(this.CatalogPartDictionary[oCompatibilityCableSelectEntry.CatalogPartID]);
                 }
-                oComponentCableSchedulingEntry.MarkOld(false);
+                oCompatibilityCableSelectEntry.MarkOld(false);
             }
         }
 
