@@ -150,7 +150,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_ItemNumber != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_ItemNumber = value;
@@ -168,7 +167,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_PartNumber != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_PartNumber = value;
@@ -186,7 +184,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_CatalogNumber != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_CatalogNumber = value;
@@ -204,7 +201,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Description != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Description = value;
@@ -222,7 +218,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_DescriptionShort != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_DescriptionShort = value;
@@ -244,7 +239,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Quantity != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Quantity = value;
@@ -262,7 +256,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Unit != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Unit = value;
@@ -280,7 +273,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Comment != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Comment = value;
@@ -305,7 +297,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 ExternalLoadCircuit oldValue = _ExternalLoadCircuit;
                 if (oldValue != value)
                 {
-                    bool changesEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
 
                     if (oldValue != null)

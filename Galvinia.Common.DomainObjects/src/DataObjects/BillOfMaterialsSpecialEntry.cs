@@ -124,7 +124,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_BillOfMaterialsSpecialEntryID != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_BillOfMaterialsSpecialEntryID = value;
@@ -145,7 +144,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_ItemNumber != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_ItemNumber = value;
@@ -163,7 +161,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_PartNumber != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_PartNumber = value;
@@ -181,7 +178,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Description != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Description = value;
@@ -199,7 +195,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Quantity != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Quantity = value;
@@ -217,7 +212,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Unit != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Unit = value;
@@ -235,7 +229,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_Comment != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_Comment = value;
@@ -253,7 +246,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_CatalogNumber != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_CatalogNumber = value;
@@ -271,7 +263,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_SystemDefined != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_SystemDefined = value;
@@ -289,7 +280,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         	{
 				if(_CustomConnector != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
         		
 		        	_CustomConnector = value;
@@ -312,7 +302,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 				Segment oldValue = _Segment;
 				if(oldValue != value)
 				{
-		        	bool changesEnabled = PropertyChangeEventsEnabled;
 		        	SendPropertyChanging();
 
                     // The new value is stored before the entry is removed from the old segment, so

@@ -788,15 +788,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // column property below.
                 if (_CableFamilyID != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._CableFamilyID = value;
 
                     this.SendPropertyChanged( "CableFamilyID" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -810,15 +806,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CableFamilyName != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._CableFamilyName = value;
 
                     this.SendPropertyChanged( "CableFamilyName" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -838,15 +830,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_Description != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._Description = value;
 
                     this.SendPropertyChanged( "Description" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -860,15 +848,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_IsParallel != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._IsParallel = value;
 
                     this.SendPropertyChanged( "IsParallel" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -882,15 +866,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_NumberOfConductors != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._NumberOfConductors = value;
 
                     this.SendPropertyChanged( "NumberOfConductors" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -904,15 +884,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_Zoned != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._Zoned = value;
 
                     this.SendPropertyChanged( "Zoned" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -926,15 +902,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxMaintainTempF != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxMaintainTempF = value;
 
                     this.SendPropertyChanged( "MaxMaintainTempF" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -948,15 +920,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxMaintainTempC != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxMaintainTempC = value;
 
                     this.SendPropertyChanged( "MaxMaintainTempC" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -970,15 +938,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxExposureTempF != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxExposureTempF = value;
 
                     this.SendPropertyChanged( "MaxExposureTempF" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -992,15 +956,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxExposureTempC != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxExposureTempC = value;
 
                     this.SendPropertyChanged( "MaxExposureTempC" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1014,15 +974,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxIntermittentOffTempF != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxIntermittentOffTempF = value;
 
                     this.SendPropertyChanged( "MaxIntermittentOffTempF" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1036,15 +992,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxIntermittentOffTempC != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxIntermittentOffTempC = value;
 
                     this.SendPropertyChanged( "MaxIntermittentOffTempC" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1058,15 +1010,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxIntermittentOnTempF != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxIntermittentOnTempF = value;
 
                     this.SendPropertyChanged( "MaxIntermittentOnTempF" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1080,15 +1028,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxIntermittentOnTempC != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxIntermittentOnTempC = value;
 
                     this.SendPropertyChanged( "MaxIntermittentOnTempC" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1102,15 +1046,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MaxWattDensityPerFoot != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MaxWattDensityPerFoot = value;
 
                     this.SendPropertyChanged( "MaxWattDensityPerFoot" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1124,15 +1064,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_ConductorCoefficient1 != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._ConductorCoefficient1 = value;
 
                     this.SendPropertyChanged( "ConductorCoefficient1" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1146,15 +1082,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_ConductorCoefficient2 != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._ConductorCoefficient2 = value;
 
                     this.SendPropertyChanged( "ConductorCoefficient2" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1168,15 +1100,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_ConductorCoefficient3 != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._ConductorCoefficient3 = value;
 
                     this.SendPropertyChanged( "ConductorCoefficient3" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1190,15 +1118,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_BusWireOhmsPerFootAt68F != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._BusWireOhmsPerFootAt68F = value;
 
                     this.SendPropertyChanged( "BusWireOhmsPerFootAt68F" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1212,15 +1136,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_BusWireAlphaCoefficient != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._BusWireAlphaCoefficient = value;
 
                     this.SendPropertyChanged( "BusWireAlphaCoefficient" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1234,15 +1154,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_StandardChannelHeight != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._StandardChannelHeight = value;
 
                     this.SendPropertyChanged( "StandardChannelHeight" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1256,15 +1172,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_SpiralChannelHeight != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._SpiralChannelHeight = value;
 
                     this.SendPropertyChanged( "SpiralChannelHeight" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1278,15 +1190,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_IsUSPartNumber != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._IsUSPartNumber = value;
 
                     this.SendPropertyChanged( "IsUSPartNumber" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1300,15 +1208,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CatalogFormatArg0 != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._CatalogFormatArg0 = value;
 
                     this.SendPropertyChanged( "CatalogFormatArg0" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1322,15 +1226,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_HasOptionFOJ != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._HasOptionFOJ = value;
 
                     this.SendPropertyChanged( "HasOptionFOJ" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1344,15 +1244,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_SupportsOrganicsExposure != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._SupportsOrganicsExposure = value;
 
                     this.SendPropertyChanged( "SupportsOrganicsExposure" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1366,15 +1262,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MetallicPipeChannelDeratingFactor != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MetallicPipeChannelDeratingFactor = value;
 
                     this.SendPropertyChanged( "MetallicPipeChannelDeratingFactor" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1388,15 +1280,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_NonMetallicPipeChannelDeratingFactor != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._NonMetallicPipeChannelDeratingFactor = value;
 
                     this.SendPropertyChanged( "NonMetallicPipeChannelDeratingFactor" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1410,15 +1298,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_IsValidForNonMetallicPipe != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._IsValidForNonMetallicPipe = value;
 
                     this.SendPropertyChanged( "IsValidForNonMetallicPipe" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1432,15 +1316,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_DescriptionShort != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._DescriptionShort = value;
 
                     this.SendPropertyChanged( "DescriptionShort" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1454,15 +1334,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_MetallicPipeChannelDeratingFactorTop != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._MetallicPipeChannelDeratingFactorTop = value;
 
                     this.SendPropertyChanged( "MetallicPipeChannelDeratingFactorTop" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1476,15 +1352,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_Deprecated != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._Deprecated = value;
 
                     this.SendPropertyChanged( "Deprecated" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1497,15 +1369,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_NextOrdinalID != value)
                 {
-                    bool shouldRaiseEvents = this.PropertyChangeEventsEnabled;
-
                     this.SendPropertyChanging();
 
                     this._NextOrdinalID = value;
 
                     this.SendPropertyChanged( "NextOrdinalID" );
-
-                    shouldRaiseEvents = this.PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -102,11 +102,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitBreakerTypeID != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitBreakerTypeID = value;
                     SendPropertyChanged("CircuitBreakerTypeID");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -118,11 +116,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitBreakerTypeName != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitBreakerTypeName = value;
                     SendPropertyChanged("CircuitBreakerTypeName");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -267,11 +263,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitConfigurationID != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitConfigurationID = value;
                     SendPropertyChanged("CircuitConfigurationID");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -292,11 +286,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitConfigurationName != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitConfigurationName = value;
                     SendPropertyChanged("CircuitConfigurationName");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -526,11 +518,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitEquipmentCoordinatesID != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitEquipmentCoordinatesID = value;
                     SendPropertyChanged("CircuitEquipmentCoordinatesID");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -542,11 +532,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_HeaterNumber != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HeaterNumber = value;
                     SendPropertyChanged("HeaterNumber");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -558,11 +546,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_East != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _East = value;
                     SendPropertyChanged("East");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -574,11 +560,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_North != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _North = value;
                     SendPropertyChanged("North");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -590,11 +574,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_Elevation != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Elevation = value;
                     SendPropertyChanged("Elevation");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -606,11 +588,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_UserTag != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _UserTag = value;
                     SendPropertyChanged("UserTag");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -622,11 +602,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitEquipmentCoordinatesType != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitEquipmentCoordinatesType = value;
                     SendPropertyChanged("CircuitEquipmentCoordinatesType");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -645,7 +623,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 Circuit previousValue = _Circuit;
                 if (previousValue != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
 
                     if (previousValue != null)
@@ -666,7 +643,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     }
 
                     SendPropertyChanged("Circuit");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -767,11 +743,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitEquipmentCoordinatesTypeID != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitEquipmentCoordinatesTypeID = value;
                     SendPropertyChanged("CircuitEquipmentCoordinatesTypeID");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -790,11 +764,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_EquipmentCoordinatesTypeName != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _EquipmentCoordinatesTypeName = value;
                     SendPropertyChanged("EquipmentCoordinatesTypeName");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1035,11 +1007,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 if ((_ServerRevision.HasValue != value.HasValue) ||
                     (_ServerRevision.HasValue && _ServerRevision.GetValueOrDefault() != value.GetValueOrDefault()))
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ServerRevision = value;
                     SendPropertyChanged("ServerRevision");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1054,11 +1024,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 if ((_ServerRevisionDate.HasValue != value.HasValue) ||
                     (_ServerRevisionDate.HasValue && _ServerRevisionDate.GetValueOrDefault() != value.GetValueOrDefault()))
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ServerRevisionDate = value;
                     SendPropertyChanged("ServerRevisionDate");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1071,11 +1039,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // Reading Value here may trigger the deferred load before the comparison is made.
                 if (_HashValue.Value != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HashValue.Value = value;
                     SendPropertyChanged("HashValue");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1088,11 +1054,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 if ((_ClientRevision.HasValue != value.HasValue) ||
                     (_ClientRevision.HasValue && _ClientRevision.GetValueOrDefault() != value.GetValueOrDefault()))
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ClientRevision = value;
                     SendPropertyChanged("ClientRevision");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1107,11 +1071,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 if ((_IsConflict.GetValueOrDefault() != value.GetValueOrDefault()) ||
                     (_IsConflict.HasValue != value.HasValue))
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _IsConflict = value;
                     SendPropertyChanged("IsConflict");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1128,7 +1090,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 User previousValue = _User;
                 if (previousValue != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
 
                     if (previousValue != null)
@@ -1138,7 +1099,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
                     _User = value;
                     SendPropertyChanged("User");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1162,7 +1122,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 Circuit previousValue = _Circuit;
                 if (previousValue != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
 
                     if (previousValue != null)
@@ -1176,7 +1135,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     _Circuit = value;
 
                     SendPropertyChanged("Circuit");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1322,11 +1280,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_CircuitReferenceID != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _CircuitReferenceID = value;
                     SendPropertyChanged("CircuitReferenceID");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1338,11 +1294,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_ReferenceNumber != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ReferenceNumber = value;
                     SendPropertyChanged("ReferenceNumber");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1364,7 +1318,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 Circuit previousValue = _Circuit;
                 if (previousValue != value)
                 {
-                    var val = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
 
                     if (previousValue != null)
@@ -1375,7 +1328,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     _Circuit = value;
 
                     SendPropertyChanged("Circuit");
-                    var val2 = PropertyChangeEventsEnabled;
                 }
             }
         }

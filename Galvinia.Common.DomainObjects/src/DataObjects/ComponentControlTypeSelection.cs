@@ -89,13 +89,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // fire for it.
                 if ((this._ComponentControlTypeSelectionID != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     // Changing is raised before the field is written so listeners can still read
                     // the old value.
                     this.SendPropertyChanging();
                     this._ComponentControlTypeSelectionID = value;
                     this.SendPropertyChanged("ComponentControlTypeSelectionID");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -118,11 +116,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ControlTypeSelectionName != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ControlTypeSelectionName = value;
                     this.SendPropertyChanged("ControlTypeSelectionName");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -193,11 +189,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // change and raises events.
                 if (((object)this._CatalogPartControlType != (object)value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._CatalogPartControlType = value;
                     this.SendPropertyChanged("CatalogPartControlType");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -59,12 +59,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // A value equal to the current one is ignored, so no events fire.
                 if ((this._ComponentFieldID != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     // Changing is raised before the write so listeners see the old value.
                     this.SendPropertyChanging();
                     this._ComponentFieldID = value;
                     this.SendPropertyChanged("ComponentFieldID");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -81,11 +79,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ComponentFieldType != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ComponentFieldType = value;
                     this.SendPropertyChanged("ComponentFieldType");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -83,12 +83,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // A value equal to the current one is ignored, so no events fire.
                 if ((this._ComponentTypeID != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     // Changing is raised before the write so listeners see the old value.
                     this.SendPropertyChanging();
                     this._ComponentTypeID = value;
                     this.SendPropertyChanged("ComponentTypeID");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -104,11 +102,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ComponentConfiguration != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ComponentConfiguration = value;
                     this.SendPropertyChanged("ComponentConfiguration");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -130,11 +126,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // change and raises events.
                 if ((this._CableConnectionsPerCablePass != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._CableConnectionsPerCablePass = value;
                     this.SendPropertyChanged("CableConnectionsPerCablePass");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -156,11 +150,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ComponentTypeName != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ComponentTypeName = value;
                     this.SendPropertyChanged("ComponentTypeName");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -180,11 +172,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ComponentTypeDescription != value))
                 {
-                    bool eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ComponentTypeDescription = value;
                     this.SendPropertyChanged("ComponentTypeDescription");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }

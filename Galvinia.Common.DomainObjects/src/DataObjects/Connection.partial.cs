@@ -297,7 +297,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // Setters only notify on a real change. Setting the same value raises nothing.
                     if (_ConnectionID != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._ConnectionID = value;
                         this.SendPropertyChanged("ConnectionID");
@@ -314,7 +313,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_ConnectionName != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._ConnectionName = value;
                         this.SendPropertyChanged("ConnectionName");
@@ -347,7 +345,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_UserSpecifiedTraceRatio != value)
                     {
-                            bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._UserSpecifiedTraceRatio = value;
                         this.SendPropertyChanged("UserSpecifiedTraceRatio");
@@ -372,7 +369,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._NumberOfHeaterSets != value)
                     {
-                        bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._NumberOfHeaterSets = value;
                         this.SendPropertyChanged("NumberOfHeaterSets");
@@ -389,7 +385,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._TraceRatioPerHeaterSet != value)
                     {                        
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._TraceRatioPerHeaterSet = value;
                         this.SendPropertyChanged("TraceRatioPerHeaterSet");
@@ -428,7 +423,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_IsParallelHeater != value)
                     {
-                            bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._IsParallelHeater = value;
                         this.SendPropertyChanged("IsParallelHeater");
@@ -469,7 +463,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_IsCableFamilyUserSelected != value)
                     {
-                              bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._IsCableFamilyUserSelected = value;
                         this.SendPropertyChanged("IsCableFamilyUserSelected");
@@ -505,7 +498,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_UseSameHeaterForAllSegments != value)
                     {
-                            bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._UseSameHeaterForAllSegments = value;
                         this.SendPropertyChanged("UseSameHeaterForAllSegments");
@@ -525,7 +517,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_ConnectionOrder != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._ConnectionOrder = value;
                         this.SendPropertyChanged("ConnectionOrder");
@@ -542,7 +533,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_MaxExposureTemp != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._MaxExposureTemp = value;
                         this.SendPropertyChanged("MaxExposureTemp");
@@ -559,7 +549,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_MaxProductTemp != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._MaxProductTemp = value;
                         this.SendPropertyChanged("MaxProductTemp");
@@ -576,7 +565,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_ForceTESHColdLeads != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._ForceTESHColdLeads = value;
                         this.SendPropertyChanged("ForceTESHColdLeads");
@@ -593,7 +581,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._MaxIntermittentExposure != value)
                     {
-                        bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._MaxIntermittentExposure = value;
                         this.SendPropertyChanged("MaxIntermittentExposure");
@@ -610,7 +597,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._IsChannelAboveCenterline != value)
                     {
-                        bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._IsChannelAboveCenterline = value;
                         this.SendPropertyChanged("IsChannelAboveCenterline");
@@ -627,7 +613,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_MinAmbientTemp != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._MinAmbientTemp = value;
                         this.SendPropertyChanged("MinAmbientTemp");
@@ -644,7 +629,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_MaxAmbientTemp != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._MaxAmbientTemp = value;
                         this.SendPropertyChanged("MaxAmbientTemp");
@@ -661,7 +645,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._StartUpAmbientTemp != value)
                     {
-                        bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._StartUpAmbientTemp = value;
                         this.SendPropertyChanged("StartUpAmbientTemp");
@@ -678,7 +661,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._Wind != value)
                     {
-                        bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._Wind = value;
                         this.SendPropertyChanged("Wind");
@@ -833,7 +815,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (_Circuit != value)
                     {
-                         bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._Circuit = value;
                         this.SendPropertyChanged("Circuit");
@@ -947,7 +928,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 
                     if (this._CableFamily != value)
                     {
-                        bool bNotifying = this.PropertyChangeEventsEnabled;
                         this.SendPropertyChanging();
                         this._CableFamily = value;
                         this.SendPropertyChanged("CableFamily");

@@ -84,7 +84,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var prev = _DefaultComponent;
                 if (!ReferenceEquals(prev, value))
                 {
-                    var port = PropertyChangeEventsEnabled;
                         SendPropertyChanging();
                     
                     //Detatch old property
@@ -110,7 +109,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var prev = _Connection;
                 if (!ReferenceEquals(prev, value))
                 {
-                    var port = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     //Detatch old property
                     if (prev != null)

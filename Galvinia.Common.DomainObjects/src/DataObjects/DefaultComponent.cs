@@ -173,7 +173,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// Fires changing and changed only when the value differs, so assigning the same ID records
         /// no edit.
         /// </summary>
-        public System.Guid DefaultComponentID { get { return _DefaultComponentID; } set { if (_DefaultComponentID != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _DefaultComponentID = value; SendPropertyChanged("DefaultComponentID"); } } }
+        public System.Guid DefaultComponentID { get { return _DefaultComponentID; } set { if (_DefaultComponentID != value) { SendPropertyChanging(); _DefaultComponentID = value; SendPropertyChanged("DefaultComponentID"); } } }
 
         [Parent] public System.Collections.Generic.List<ConnectionDefaultComponent> ConnectionDefaultComponents
         {
@@ -223,17 +223,17 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// The setters compare by reference, so assigning an equal but distinct instance still
         /// counts as a change.
         /// </summary>
-        public SelectableCatalogPart CatalogPartLocalControl { get { return _CatalogPartLocalControl; } set { if (!ReferenceEquals(_CatalogPartLocalControl, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _CatalogPartLocalControl = value; SendPropertyChanged("CatalogPartLocalControl"); } } }
-        public SelectableCatalogPart CatalogPartSensor { get { return _CatalogPartSensor; } set { if (!ReferenceEquals(_CatalogPartSensor, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _CatalogPartSensor = value; SendPropertyChanged("CatalogPartSensor"); } } }
+        public SelectableCatalogPart CatalogPartLocalControl { get { return _CatalogPartLocalControl; } set { if (!ReferenceEquals(_CatalogPartLocalControl, value)) { SendPropertyChanging(); _CatalogPartLocalControl = value; SendPropertyChanged("CatalogPartLocalControl"); } } }
+        public SelectableCatalogPart CatalogPartSensor { get { return _CatalogPartSensor; } set { if (!ReferenceEquals(_CatalogPartSensor, value)) { SendPropertyChanging(); _CatalogPartSensor = value; SendPropertyChanged("CatalogPartSensor"); } } }
         /// <summary>
         /// The end, power, splice and tee setters report foreign-key style names rather than the
         /// property name; listeners matching on property names must use these strings.
         /// </summary>
-        public SelectableCatalogPart EndComponentCatalogPart { get { return _EndComponentCatalogPart; } set { if (!ReferenceEquals(_EndComponentCatalogPart, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _EndComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_EndComponentCatalogPartID"); } } }
-        public SelectableCatalogPart PowerComponentCatalogPart { get { return _PowerComponentCatalogPart; } set { if (!ReferenceEquals(_PowerComponentCatalogPart, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _PowerComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_PowerComponentCatalogPartID"); } } }
-        public SelectableCatalogPart SpliceComponentCatalogPart { get { return _SpliceComponentCatalogPart; } set { if (!ReferenceEquals(_SpliceComponentCatalogPart, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _SpliceComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_SpliceComponentCatalogPartID"); } } }
-        public SelectableCatalogPart TeeComponentCatalogPart { get { return _TeeComponentCatalogPart; } set { if (!ReferenceEquals(_TeeComponentCatalogPart, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _TeeComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_TeeComponentCatalogPartID"); } } }
-        public ComponentControlTypeSelection ComponentControlTypeSelection { get { return _ComponentControlTypeSelection; } set { if (!ReferenceEquals(_ComponentControlTypeSelection, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _ComponentControlTypeSelection = value; SendPropertyChanged("ComponentControlTypeSelection"); } } }
+        public SelectableCatalogPart EndComponentCatalogPart { get { return _EndComponentCatalogPart; } set { if (!ReferenceEquals(_EndComponentCatalogPart, value)) { SendPropertyChanging(); _EndComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_EndComponentCatalogPartID"); } } }
+        public SelectableCatalogPart PowerComponentCatalogPart { get { return _PowerComponentCatalogPart; } set { if (!ReferenceEquals(_PowerComponentCatalogPart, value)) { SendPropertyChanging(); _PowerComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_PowerComponentCatalogPartID"); } } }
+        public SelectableCatalogPart SpliceComponentCatalogPart { get { return _SpliceComponentCatalogPart; } set { if (!ReferenceEquals(_SpliceComponentCatalogPart, value)) { SendPropertyChanging(); _SpliceComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_SpliceComponentCatalogPartID"); } } }
+        public SelectableCatalogPart TeeComponentCatalogPart { get { return _TeeComponentCatalogPart; } set { if (!ReferenceEquals(_TeeComponentCatalogPart, value)) { SendPropertyChanging(); _TeeComponentCatalogPart = value; SendPropertyChanged("ComponentCatalogPart_TeeComponentCatalogPartID"); } } }
+        public ComponentControlTypeSelection ComponentControlTypeSelection { get { return _ComponentControlTypeSelection; } set { if (!ReferenceEquals(_ComponentControlTypeSelection, value)) { SendPropertyChanging(); _ComponentControlTypeSelection = value; SendPropertyChanged("ComponentControlTypeSelection"); } } }
 
         /// <summary>
         /// Throws when no power part or no catalog part is loaded; it does not fall back to the raw

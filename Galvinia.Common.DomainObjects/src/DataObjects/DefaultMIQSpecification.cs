@@ -107,22 +107,22 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         internal void SetMIQQuickDisconnect(MIQQuickDisconnect miqQuickDisconnect)
             => _MIQQuickDisconnect = miqQuickDisconnect;
 
-        public System.Guid DefaultMIQSpecificationID { get { return _DefaultMIQSpecificationID; } set { if (_DefaultMIQSpecificationID != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _DefaultMIQSpecificationID = value; SendPropertyChanged("DefaultMIQSpecificationID"); } } }
-        public bool IsLaserWeld { get { return _IsLaserWeld; } set { if (_IsLaserWeld != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsLaserWeld = value; SendPropertyChanged("IsLaserWeld"); } } }
-        public bool IsPullingEye { get { return _IsPullingEye; } set { if (_IsPullingEye != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsPullingEye = value; SendPropertyChanged("IsPullingEye"); } } }
-        public bool IsReverseGland { get { return _IsReverseGland; } set { if (_IsReverseGland != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsReverseGland = value; SendPropertyChanged("IsReverseGland"); } } }
-        public bool IsGlandThreadTypeMetric { get { return _IsGlandThreadTypeMetric; } set { if (_IsGlandThreadTypeMetric != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsGlandThreadTypeMetric = value; SendPropertyChanged("IsGlandThreadTypeMetric"); } } }
-        public bool IsAttachmentMethodTieWire { get { return _IsAttachmentMethodTieWire; } set { if (_IsAttachmentMethodTieWire != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsAttachmentMethodTieWire = value; SendPropertyChanged("IsAttachmentMethodTieWire"); } } }
+        public System.Guid DefaultMIQSpecificationID { get { return _DefaultMIQSpecificationID; } set { if (_DefaultMIQSpecificationID != value) { SendPropertyChanging(); _DefaultMIQSpecificationID = value; SendPropertyChanged("DefaultMIQSpecificationID"); } } }
+        public bool IsLaserWeld { get { return _IsLaserWeld; } set { if (_IsLaserWeld != value) { SendPropertyChanging(); _IsLaserWeld = value; SendPropertyChanged("IsLaserWeld"); } } }
+        public bool IsPullingEye { get { return _IsPullingEye; } set { if (_IsPullingEye != value) { SendPropertyChanging(); _IsPullingEye = value; SendPropertyChanged("IsPullingEye"); } } }
+        public bool IsReverseGland { get { return _IsReverseGland; } set { if (_IsReverseGland != value) { SendPropertyChanging(); _IsReverseGland = value; SendPropertyChanged("IsReverseGland"); } } }
+        public bool IsGlandThreadTypeMetric { get { return _IsGlandThreadTypeMetric; } set { if (_IsGlandThreadTypeMetric != value) { SendPropertyChanging(); _IsGlandThreadTypeMetric = value; SendPropertyChanged("IsGlandThreadTypeMetric"); } } }
+        public bool IsAttachmentMethodTieWire { get { return _IsAttachmentMethodTieWire; } set { if (_IsAttachmentMethodTieWire != value) { SendPropertyChanging(); _IsAttachmentMethodTieWire = value; SendPropertyChanged("IsAttachmentMethodTieWire"); } } }
         /// <summary>
         /// String comparison here is by value, so assigning equal text records no edit.
         /// </summary>
-        public string Notes { get { return _Notes; } set { if (_Notes != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _Notes = value; SendPropertyChanged("Notes"); } } }
+        public string Notes { get { return _Notes; } set { if (_Notes != value) { SendPropertyChanging(); _Notes = value; SendPropertyChanged("Notes"); } } }
         /// <summary>
         /// Decimal equality ignores scale, so assigning 1.0 over 1.00 is not a change.
         /// </summary>
-        public decimal ColdLeadLength { get { return _ColdLeadLength; } set { if (_ColdLeadLength != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _ColdLeadLength = value; SendPropertyChanged("ColdLeadLength"); } } }
-        public bool IsColdLeadLengthMetric { get { return _IsColdLeadLengthMetric; } set { if (_IsColdLeadLengthMetric != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsColdLeadLengthMetric = value; SendPropertyChanged("IsColdLeadLengthMetric"); } } }
-        public bool IsColdLeadLengthCustom { get { return _IsColdLeadLengthCustom; } set { if (_IsColdLeadLengthCustom != value) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _IsColdLeadLengthCustom = value; SendPropertyChanged("IsColdLeadLengthCustom"); } } }
+        public decimal ColdLeadLength { get { return _ColdLeadLength; } set { if (_ColdLeadLength != value) { SendPropertyChanging(); _ColdLeadLength = value; SendPropertyChanged("ColdLeadLength"); } } }
+        public bool IsColdLeadLengthMetric { get { return _IsColdLeadLengthMetric; } set { if (_IsColdLeadLengthMetric != value) { SendPropertyChanging(); _IsColdLeadLengthMetric = value; SendPropertyChanged("IsColdLeadLengthMetric"); } } }
+        public bool IsColdLeadLengthCustom { get { return _IsColdLeadLengthCustom; } set { if (_IsColdLeadLengthCustom != value) { SendPropertyChanging(); _IsColdLeadLengthCustom = value; SendPropertyChanged("IsColdLeadLengthCustom"); } } }
 
         [Parent] public System.Collections.Generic.List<ConnectionDefaultMIQSpecification> ConnectionDefaultMIQSpecifications_DefaultMIQSpecificationID
         {
@@ -168,9 +168,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         /// Like the part setters, these compare by reference and do not update the raw IDs; those
         /// only serve as the fallback.
         /// </summary>
-        public MIQColdLeadSize MIQColdLeadSize { get { return _MIQColdLeadSize; } set { var prev = _MIQColdLeadSize; if (!ReferenceEquals(prev, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _MIQColdLeadSize = value; SendPropertyChanged("MIQColdLeadSize"); } } }
-        public MIQMethodOfProtection MIQMethodOfProtection { get { return _MIQMethodOfProtection; } set { var prev = _MIQMethodOfProtection; if (!ReferenceEquals(prev, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _MIQMethodOfProtection = value; SendPropertyChanged("MIQMethodOfProtection"); } } }
-        public MIQQuickDisconnect MIQQuickDisconnect { get { return _MIQQuickDisconnect; } set { var prev = _MIQQuickDisconnect; if (!ReferenceEquals(prev, value)) { var port = PropertyChangeEventsEnabled; SendPropertyChanging(); _MIQQuickDisconnect = value; SendPropertyChanged("MIQQuickDisconnect"); } } }
+        public MIQColdLeadSize MIQColdLeadSize { get { return _MIQColdLeadSize; } set { var prev = _MIQColdLeadSize; if (!ReferenceEquals(prev, value)) { SendPropertyChanging(); _MIQColdLeadSize = value; SendPropertyChanged("MIQColdLeadSize"); } } }
+        public MIQMethodOfProtection MIQMethodOfProtection { get { return _MIQMethodOfProtection; } set { var prev = _MIQMethodOfProtection; if (!ReferenceEquals(prev, value)) { SendPropertyChanging(); _MIQMethodOfProtection = value; SendPropertyChanged("MIQMethodOfProtection"); } } }
+        public MIQQuickDisconnect MIQQuickDisconnect { get { return _MIQQuickDisconnect; } set { var prev = _MIQQuickDisconnect; if (!ReferenceEquals(prev, value)) { SendPropertyChanging(); _MIQQuickDisconnect = value; SendPropertyChanged("MIQQuickDisconnect"); } } }
 
         /// <summary>
         /// The numbers are fixed per member and must stay stable.

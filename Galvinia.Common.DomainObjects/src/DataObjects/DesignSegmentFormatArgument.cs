@@ -80,11 +80,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // Assigning the same ID again raises no notifications.
                 if (_DesignSegmentFormatArgumentID != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _DesignSegmentFormatArgumentID = value;
                     SendPropertyChanged("DesignSegmentFormatArgumentID");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -107,11 +105,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // position is silent.
                 if (_FormatPosition != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _FormatPosition = value;
                     SendPropertyChanged("FormatPosition");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -134,11 +130,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // empty count as different.
                 if (_FormatArgument != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _FormatArgument = value;
                     SendPropertyChanged("FormatArgument");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -162,7 +156,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // Reference comparison: reassigning the same segment instance is silent.
                 if (_oldValue != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     if (_oldValue != null)
                     {
@@ -170,7 +163,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     }
                     _DesignSegment = value;
                     SendPropertyChanged("DesignSegment");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }

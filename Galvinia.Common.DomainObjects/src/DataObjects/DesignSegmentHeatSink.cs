@@ -77,11 +77,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_HeatLossPerHeatSink != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HeatLossPerHeatSink = value;
                     SendPropertyChanged("HeatLossPerHeatSink");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -102,11 +100,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_AllocationPerHeatSink != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _AllocationPerHeatSink = value;
                     SendPropertyChanged("AllocationPerHeatSink");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -131,7 +127,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // round trip.
                 if (_oldValue != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     if (_oldValue != null)
                     {
@@ -143,7 +138,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // value unchanged.
                     if (value != null) { value.DesignSegmentHeatSink = this; }
                     SendPropertyChanged("SegmentHeatSink");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -77,11 +77,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_DesignSegmentHeatUpCoolDownPointID != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _DesignSegmentHeatUpCoolDownPointID = value;
                     SendPropertyChanged("DesignSegmentHeatUpCoolDownPointID");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -104,11 +102,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // raises notifications.
                 if (_Temperature != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Temperature = value;
                     SendPropertyChanged("Temperature");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -131,11 +127,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // rounding still raise notifications.
                 if (_Time != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Time = value;
                     SendPropertyChanged("Time");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -156,11 +150,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_IsPhaseChangePoint != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _IsPhaseChangePoint = value;
                     SendPropertyChanged("IsPhaseChangePoint");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -183,7 +175,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var _oldValue = _DesignSegment;
                 if (_oldValue != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     if (_oldValue != null)
                     {
@@ -191,7 +182,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     }
                     _DesignSegment = value;
                     SendPropertyChanged("DesignSegment");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -71,13 +71,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_DesignSegmentHeaterSetID != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
                     _DesignSegmentHeaterSetID = value;
                     SendPropertyChanged(nameof(DesignSegmentHeaterSetID));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -91,8 +87,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var prevItem = _DesignHeaterSet;
                 if (prevItem != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
 
                     // The field is cleared before leaving the old parent's collection, so anything
@@ -111,8 +105,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         value.DesignSegmentHeaterSets.Add(this);
                     }                           
                     SendPropertyChanged(nameof(DesignHeaterSet));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -126,8 +118,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var prevItem = _DesignSegment;
                 if (prevItem != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
                     if (prevItem != null)
                     {               
@@ -143,8 +133,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         value.DesignSegmentHeaterSets.Add(this);
                     }                           
                     SendPropertyChanged(nameof(DesignSegment));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }

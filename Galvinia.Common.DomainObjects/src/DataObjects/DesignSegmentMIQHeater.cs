@@ -82,13 +82,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_DesignSegmentMIQHeaterID != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
                     _DesignSegmentMIQHeaterID = value;
                     SendPropertyChanged(nameof(DesignSegmentMIQHeaterID));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }                      
@@ -100,13 +96,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_DesignMIQHeaterID != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
                     _DesignMIQHeaterID = value;
                     SendPropertyChanged(nameof(DesignMIQHeaterID));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }        
@@ -123,8 +115,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var prevItem = _DesignMIQHeater;
                 if (prevItem != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
                     if (prevItem != null)
                     {               
@@ -133,8 +123,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                                         
                     _DesignMIQHeater = value;                                                            
                     SendPropertyChanged(nameof(DesignMIQHeater));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -152,8 +140,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var prevItem = _DesignSegment;
                 if (prevItem != value)
                 {
-                    var enabled = PropertyChangeEventsEnabled;
-
                     SendPropertyChanging();
                     if (prevItem != null)
                     {               
@@ -162,8 +148,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                                         
                     _DesignSegment = value;                                                            
                     SendPropertyChanged(nameof(DesignSegment));
-
-                    enabled = PropertyChangeEventsEnabled;
                 }
             }
         }

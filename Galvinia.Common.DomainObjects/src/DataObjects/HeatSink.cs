@@ -100,7 +100,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_HeatSinkID != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HeatSinkID = value;
                     SendPropertyChanged("HeatSinkID");
@@ -125,7 +124,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_HeatSinkName != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HeatSinkName = value;
                     SendPropertyChanged("HeatSinkName");
@@ -148,7 +146,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_DisplayName != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _DisplayName = value;
                     SendPropertyChanged("DisplayName");
@@ -171,7 +168,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_Description != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Description = value;
                     SendPropertyChanged("Description");
@@ -190,7 +186,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_UserDefined != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _UserDefined = value;
                     SendPropertyChanged("UserDefined");
@@ -209,7 +204,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_IsNotchedSupport != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _IsNotchedSupport = value;
                     SendPropertyChanged("IsNotchedSupport");
@@ -228,7 +222,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_LastModified != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _LastModified = value;
                     SendPropertyChanged("LastModified");
@@ -247,7 +240,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_DescriptionShort != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _DescriptionShort = value;
                     SendPropertyChanged("DescriptionShort");
@@ -266,7 +258,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_ParentID != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ParentID = value;
                     SendPropertyChanged("ParentID");
@@ -285,7 +276,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_Promoted != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Promoted = value;
                     SendPropertyChanged("Promoted");
@@ -304,7 +294,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_ProjectID != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ProjectID = value;
                     SendPropertyChanged("ProjectID");
@@ -324,7 +313,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((_HeatSinkOwner != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HeatSinkOwner = value;
                     SendPropertyChanged("HeatSinkOwner");
@@ -370,7 +358,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 HeatSinkCableCalculation loc_valHeatSinkCableCalculation = _HeatSinkCableCalculation;
                 if ((loc_valHeatSinkCableCalculation != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     if ((loc_valHeatSinkCableCalculation != null))
                     {
@@ -395,7 +382,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 HeatSinkType loc_valHeatSinkType = _HeatSinkType;
                 if ((loc_valHeatSinkType != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     if ((loc_valHeatSinkType != null))
                     {
@@ -421,7 +407,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // only the changing event.
                 if ((_Unit != value))
                 {
-                    bool loc_bPropertyChangeEventsEnabled = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Unit = value;
                     if ((value != null))

@@ -128,11 +128,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_PipeSize != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_PipeSize = value;
 					SendPropertyChanged("PipeSize");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -144,11 +142,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_HeaterLength != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_HeaterLength = value;
 					SendPropertyChanged("HeaterLength");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -160,11 +156,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_TotalWatts != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_TotalWatts = value;
 					SendPropertyChanged("TotalWatts");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -176,11 +170,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_EquivalentPipeLength != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_EquivalentPipeLength = value;
 					SendPropertyChanged("EquivalentPipeLength");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -192,11 +184,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_FaceToFaceDimension != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_FaceToFaceDimension = value;
 					SendPropertyChanged("FaceToFaceDimension");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -208,11 +198,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_FlangeDiameter != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_FlangeDiameter = value;
 					SendPropertyChanged("FlangeDiameter");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -224,11 +212,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_StemDiameter != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_StemDiameter = value;
 					SendPropertyChanged("StemDiameter");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -240,11 +226,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_FinThermalConductivity != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_FinThermalConductivity = value;
 					SendPropertyChanged("FinThermalConductivity");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -256,11 +240,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_SupportLength != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_SupportLength = value;
 					SendPropertyChanged("SupportLength");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -272,11 +254,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_SupportThickness != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_SupportThickness = value;
 					SendPropertyChanged("SupportThickness");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -288,11 +268,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_NotchLength != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_NotchLength = value;
 					SendPropertyChanged("NotchLength");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -304,11 +282,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_NotchDepth != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_NotchDepth = value;
 					SendPropertyChanged("NotchDepth");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -320,11 +296,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_MaxRecommendedLength != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_MaxRecommendedLength = value;
 					SendPropertyChanged("MaxRecommendedLength");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -336,11 +310,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 			{
 				if (_Deprecated != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					SendPropertyChanging();
 					_Deprecated = value;
 					SendPropertyChanged("Deprecated");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}
@@ -380,7 +352,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 				var oldValue = _HeatSink;
 				if (oldValue != value)
 				{
-					var isEnabled = PropertyChangeEventsEnabled;
 					// The changing event is raised once, before both the removal and the add.
 					SendPropertyChanging();
 					if (oldValue != null)
@@ -395,7 +366,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 
 					}
                     SendPropertyChanged("HeatSink");
-					isEnabled = PropertyChangeEventsEnabled;
 				}
 			}
 		}

@@ -95,7 +95,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     if (oldValue != null)
                     {
@@ -106,7 +105,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // here.
                     DefaultComponentID = _DefaultComponent.DefaultComponentID;
                     SendPropertyChanged("DefaultComponent");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -121,7 +119,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     // Clears the old project's back-reference, so a project never keeps pointing
                     // at a default component that has moved elsewhere.
@@ -132,7 +129,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     }
                     this._Project = value;
                     SendPropertyChanged("Project");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -115,11 +115,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // a no-op.
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ServerRevision = value;
                     SendPropertyChanged("ServerRevision");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -133,11 +131,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ServerRevisionDate = value;
                     SendPropertyChanged("ServerRevisionDate");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -153,11 +149,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // instance still raises change events.
                 if ((oldValue != newValue))
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._HashValue.Value = value;
                     SendPropertyChanged("HashValue");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -171,11 +165,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ClientRevision = value;
                     SendPropertyChanged("ClientRevision");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -189,11 +181,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ClientLastSynchronizedDate = value;
                     SendPropertyChanged("ClientLastSynchronizedDate");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -207,11 +197,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._IsDeactivated = value;
                     SendPropertyChanged("IsDeactivated");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -226,11 +214,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._Project = value;
                     SendPropertyChanged("Project");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -244,11 +230,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var newValue = value;
                 if (oldValue != newValue)
                 {
-                    var eventsEnabled = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._User = value;
                     SendPropertyChanged("User");
-                    eventsEnabled = this.PropertyChangeEventsEnabled;
                 }
             }
         }

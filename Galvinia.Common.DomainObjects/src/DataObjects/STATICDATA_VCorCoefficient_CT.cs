@@ -119,11 +119,9 @@ this._FieldName = other.FieldName;
 		{
 			if (_FieldName != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._FieldName = value;
                 this.SendPropertyChanged("FieldName");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -138,11 +136,9 @@ this._FieldName = other.FieldName;
 		{
 			if (_ArrayPosition != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._ArrayPosition = value;
                 this.SendPropertyChanged("ArrayPosition");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -159,11 +155,9 @@ this._FieldName = other.FieldName;
 			// assigning NaN raises the events again every time because NaN never equals itself.
 			if (_coef1 != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._coef1 = value;
                 this.SendPropertyChanged("coef1");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -178,11 +172,9 @@ this._FieldName = other.FieldName;
 		{
 			if (_coef2 != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._coef2 = value;
                 this.SendPropertyChanged("coef2");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -197,11 +189,9 @@ this._FieldName = other.FieldName;
 		{
 			if (_coef3 != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._coef3 = value;
                 this.SendPropertyChanged("coef3");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -216,11 +206,9 @@ this._FieldName = other.FieldName;
 		{
 			if (_coef4 != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._coef4 = value;
                 this.SendPropertyChanged("coef4");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -235,11 +223,9 @@ this._FieldName = other.FieldName;
 		{
 			if (_coef5 != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._coef5 = value;
                 this.SendPropertyChanged("coef5");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}

@@ -743,11 +743,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._SegmentID != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._SegmentID = value;
                     this.SendPropertyChanged("SegmentID");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -762,11 +760,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._SegmentName != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._SegmentName = value;
                     this.SendPropertyChanged("SegmentName");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -781,11 +777,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._SegmentComment != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._SegmentComment = value;
                     this.SendPropertyChanged("SegmentComment");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -817,12 +811,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._PipeLength != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._PipeLength = value;
                     this.SendPropertyChanged("PipeLength");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     // The handler runs after the changed notification, so the cascade it starts
                     // sees the new value already stored.
                     if (this.PropertyChangeEventsEnabled)
@@ -841,11 +833,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._SafetyFactor != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._SafetyFactor = value;
                     this.SendPropertyChanged("SafetyFactor");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -860,11 +850,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._Overvoltage != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._Overvoltage = value;
                     this.SendPropertyChanged("Overvoltage");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -879,11 +867,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._TerminationAllowance != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._TerminationAllowance = value;
                     this.SendPropertyChanged("TerminationAllowance");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -898,11 +884,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ConstructionAllowance != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ConstructionAllowance = value;
                     this.SendPropertyChanged("ConstructionAllowance");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -917,11 +901,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._MiscAllowance != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._MiscAllowance = value;
                     this.SendPropertyChanged("MiscAllowance");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -936,11 +918,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._AdditionalPowerRequired != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._AdditionalPowerRequired = value;
                     this.SendPropertyChanged("AdditionalPowerRequired");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -955,11 +935,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._IsTemperatureSensingSegment != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._IsTemperatureSensingSegment = value;
                     this.SendPropertyChanged("IsTemperatureSensingSegment");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1001,12 +979,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._IsCableUserSelected != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._IsCableUserSelected = value;
                     this.SendPropertyChanged("IsCableUserSelected");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnIsCableUserSelectedChanged();
                 }
@@ -1023,11 +999,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._Module != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._Module = value;
                     this.SendPropertyChanged("Module");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
 
             }
@@ -1043,11 +1017,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._WorkPackage != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._WorkPackage = value;
                     this.SendPropertyChanged("WorkPackage");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1062,11 +1034,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._Area != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._Area = value;
                     this.SendPropertyChanged("Area");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1081,11 +1051,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._CustomerLineNumber != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._CustomerLineNumber = value;
                     this.SendPropertyChanged("CustomerLineNumber");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1140,12 +1108,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._TagNumber != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._TagNumber = value;
                     this.SendPropertyChanged("TagNumber");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnTagNumberChanged();
                 }
@@ -1162,11 +1128,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._SegmentOrder != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._SegmentOrder = value;
                     this.SendPropertyChanged("SegmentOrder");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1181,11 +1145,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._ExternalReferenceNumber != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._ExternalReferenceNumber = value;
                     this.SendPropertyChanged("ExternalReferenceNumber");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1216,12 +1178,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._DrawingNumber != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._DrawingNumber = value;
                     this.SendPropertyChanged("DrawingNumber");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnDrawingNumberChanged();
                 }
@@ -1238,11 +1198,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._DrawingRevision != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._DrawingRevision = value;
                     this.SendPropertyChanged("DrawingRevision");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1257,11 +1215,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._DrawingSheet != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._DrawingSheet = value;
                     this.SendPropertyChanged("DrawingSheet");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1276,11 +1232,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._DrawingSheets != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._DrawingSheets = value;
                     this.SendPropertyChanged("DrawingSheets");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1295,11 +1249,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._CustomerDrawingNumber != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._CustomerDrawingNumber = value;
                     this.SendPropertyChanged("CustomerDrawingNumber");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1314,11 +1266,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._DrawingDataImported != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._DrawingDataImported = value;
                     this.SendPropertyChanged("DrawingDataImported");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1381,7 +1331,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._DesignSegment != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._DesignSegment = value;
                     if (value != null)
@@ -1390,7 +1339,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         value.Segment = this;
                     }
                     this.SendPropertyChanged("DesignSegment");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1468,11 +1416,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._Cable != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._Cable = value;
                     this.SendPropertyChanged("Cable");
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnCableChanged();
                 }
@@ -1489,11 +1435,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._InsulationSize != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._InsulationSize = value;
                     this.SendPropertyChanged("InsulationSize");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1510,7 +1454,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 Node prevValue = this._NodeEnd;
                 if ((prevValue != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     // A node has one incoming segment. The old node is unlinked only if it still
                     // points here, so a link taken over by another segment is left alone.
@@ -1526,7 +1469,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         value.IncomingSegment = this;
                     }
                     this.SendPropertyChanged("NodeEnd");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1543,7 +1485,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 Node prevValue = this._NodeStart;
                 if ((prevValue != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     if (prevValue != null)
                     {
@@ -1560,7 +1501,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         value.OutgoingSegments.Add(this);
                     }
                     this.SendPropertyChanged("NodeStart");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1575,12 +1515,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._NonPipeTouchingInsulationDimension != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._NonPipeTouchingInsulationDimension = value;
                     this.SendPropertyChanged("NonPipeTouchingInsulationDimension");
-
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1614,12 +1551,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._NonPipeTouchingInsulationType != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._NonPipeTouchingInsulationType = value;
                     this.SendPropertyChanged("NonPipeTouchingInsulationType");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnInsulationType_NonPipeTouchingInsulationTypeIDChanged();
                 }
@@ -1650,12 +1585,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._PipeType != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._PipeType = value;
                     this.SendPropertyChanged("PipeType");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnPipeTypeChanged();
 
@@ -1730,12 +1663,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._PipeTouchingInsulationDimension != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._PipeTouchingInsulationDimension = value;
                     this.SendPropertyChanged("PipeTouchingInsulationDimension");
-
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1766,12 +1696,10 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._PipeTouchingInsulationType != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._PipeTouchingInsulationType = value;
                     this.SendPropertyChanged("PipeTouchingInsulationType");
 
-                    temp = this.PropertyChangeEventsEnabled;
                     if (this.PropertyChangeEventsEnabled)
                         this.OnInsulationType_PipeTouchingInsulationTypeIDChanged();
                 }
@@ -1788,12 +1716,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if ((this._WeatherBarrier != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     this._WeatherBarrier = value;
                     this.SendPropertyChanged("WeatherBarrier");
-
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -1810,7 +1735,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 Connection prevValue = this._Connection;
                 if ((prevValue != value))
                 {
-                    bool temp = this.PropertyChangeEventsEnabled;
                     this.SendPropertyChanging();
                     if ((prevValue != null))
                     {
@@ -1825,7 +1749,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                         value.Segments.Add(this);
                     }
                     this.SendPropertyChanged("Connection");
-                    temp = this.PropertyChangeEventsEnabled;
                 }
             }
         }

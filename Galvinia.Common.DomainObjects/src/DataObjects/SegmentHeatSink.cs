@@ -91,11 +91,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_SegmentHeatSinkID != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _SegmentHeatSinkID = value;
                     SendPropertyChanged("SegmentHeatSinkID");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -116,11 +114,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_Quantity != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _Quantity = value;
                     SendPropertyChanged("Quantity");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -149,7 +145,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_SupportSpacing != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _SupportSpacing = value;
                     SendPropertyChanged("SupportSpacing");
@@ -188,11 +183,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_AllocationMultiplier != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _AllocationMultiplier = value;
                     SendPropertyChanged("AllocationMultiplier");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -215,7 +208,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var _oldValue = _Segment;
                 if (_oldValue != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     // Clears the field before removing from the old segment's list, so any
                     // callback reached through that Remove sees this record as already detached.
@@ -229,7 +221,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // segment's collection already holds it.
                     if (value != null && !value.SegmentHeatSinks.Contains(this)) { value.SegmentHeatSinks.Add(this); }
                     SendPropertyChanged("Segment");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -245,11 +236,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             set {
                 if (_HeatSinkPipeProperty != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _HeatSinkPipeProperty = value;
                     SendPropertyChanged("HeatSinkPipeProperty");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -271,7 +260,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 var _oldValue = _DesignSegmentHeatSink;
                 if (_oldValue != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     // Clearing the field before setting the old child's back reference to null
                     // makes that child's setter see a changed value once, and the round trip stops
@@ -286,7 +274,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     // is already equal and the call does nothing.
                     if (value != null) { value.SegmentHeatSink = this; }
                     SendPropertyChanged("DesignSegmentHeatSink");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }

@@ -74,11 +74,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             {
                 if (_SegmentReferenceID != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _SegmentReferenceID = value;
                     SendPropertyChanged("SegmentReferenceID");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -100,11 +98,9 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // Value comparison of strings: assigning an equal reference number is silent.
                 if (_ReferenceNumber != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     _ReferenceNumber = value;
                     SendPropertyChanged("ReferenceNumber");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }
@@ -128,7 +124,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                 // Reference comparison: reassigning the same instance does nothing.
                 if (_oldValue != value)
                 {
-                    var __x = PropertyChangeEventsEnabled;
                     SendPropertyChanging();
                     if (_oldValue != null)
                     {
@@ -136,7 +131,6 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     }
                     _Segment = value;
                     SendPropertyChanged("Segment");
-                    var __y = PropertyChangeEventsEnabled;
                 }
             }
         }

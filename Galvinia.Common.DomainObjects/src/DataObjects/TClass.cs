@@ -176,11 +176,9 @@ this._TClassName = other.TClassName;
 		{
 			if (_TClassID != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._TClassID = value;
                 this.SendPropertyChanged("TClassID");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -195,11 +193,9 @@ this._TClassName = other.TClassName;
 		{
 			if (_TClassName != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._TClassName = value;
                 this.SendPropertyChanged("TClassName");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -214,11 +210,9 @@ this._TClassName = other.TClassName;
 		{
 			if (_AutoIgnitionTempF != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._AutoIgnitionTempF = value;
                 this.SendPropertyChanged("AutoIgnitionTempF");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}

@@ -126,11 +126,9 @@ this._TemperatureControlTypeName = other.TemperatureControlTypeName;
 		{
 			if (_TemperatureControlTypeID != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._TemperatureControlTypeID = value;
                 this.SendPropertyChanged("TemperatureControlTypeID");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -154,11 +152,9 @@ this._TemperatureControlTypeName = other.TemperatureControlTypeName;
 		{
 			if (_TemperatureControlTypeName != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._TemperatureControlTypeName = value;
                 this.SendPropertyChanged("TemperatureControlTypeName");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
@@ -175,11 +171,9 @@ this._TemperatureControlTypeName = other.TemperatureControlTypeName;
 			// to null, counts as a change. Null equals null, so that raises nothing.
 			if (_SortOrder != value)
 			{
-                bool publishEvent = this.PropertyChangeEventsEnabled;
                 this.SendPropertyChanging();
 				this._SortOrder = value;
                 this.SendPropertyChanged("SortOrder");
-                publishEvent = this.PropertyChangeEventsEnabled;
 							}
 		}
 	}
