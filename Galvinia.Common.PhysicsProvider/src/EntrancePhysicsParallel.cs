@@ -652,8 +652,7 @@ namespace Galvinia.Common.PhysicsProvider
                                 if (hss.SegmentCalcs.Keys.Contains(oTemp))
                                 {
                                     ParcableCalculations calculation = hss.SegmentCalcs[oTemp];
-                                    ParcableCalculations oTempCalcs = calculation;
-                                    oTempCalcs.NumberOfHeaterSets++;
+                                    calculation.NumberOfHeaterSets++;
                                     HeatLossValues heatloss = Heatloss.CalculateDesignHeatLoss(
                                         calculation.Segment,
                                         calculation.PipeTraceRatio,
@@ -666,7 +665,7 @@ namespace Galvinia.Common.PhysicsProvider
                                     calculation.HeatLossImperial = heatloss.WithSafetyFactor;
                                     calculation.ActualHeatLossImperial = heatloss.Actual;
 
-                                    iNumberOfHeaterSets = oTempCalcs.NumberOfHeaterSets;
+                                    iNumberOfHeaterSets = calculation.NumberOfHeaterSets;
                                     dHeatLoss = calculation.HeatLossImperial;
                                     dActualHeatLoss = calculation.ActualHeatLossImperial;
                                     iCableNumber = calculation.CableNumber;
