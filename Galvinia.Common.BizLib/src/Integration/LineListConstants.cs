@@ -106,11 +106,14 @@ namespace Galvinia.Common.BizLib.Integration
         /// <summary>
         /// Maps each header's wording to a column field. Matching is by lower-cased substring, so
         /// one header can set several fields. When several headers match the same field, the later
-        /// column wins. Fields are only ever assigned here and never reset. A field whose header is
-        /// absent keeps 0, or whatever value an earlier call left in it.
+        /// column wins. Every field is first reset to 0, so a field whose header is absent is 0,
+        /// whatever an earlier line list set.
         /// </summary>
         public static void SetColumnOrder(List<string> headersList)
         {
+            foreach (var field in typeof(LineListConstants).GetFields().Where(f => f.Name.StartsWith("COL_")))
+                field.SetValue(null, 0);
+
             // Shifts the list so each index equals the 1-based spreadsheet column number, which
             // leaves 0 free to mean "not found". This changes the caller's list. Every header ends
             // up one position later, so calling it twice on the same list shifts it twice.
