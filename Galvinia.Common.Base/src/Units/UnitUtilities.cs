@@ -233,6 +233,7 @@ namespace Galvinia.Common.Base.Units
                 case UnitType.Temperature:
                     return ProjectPreferenceCategory.Temperature;
 
+                case UnitType.Length:
                 case UnitType.Density:
                 case UnitType.SpecificHeat:
                 case UnitType.Speed:
