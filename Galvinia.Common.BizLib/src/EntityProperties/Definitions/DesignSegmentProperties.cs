@@ -87,7 +87,7 @@ namespace Galvinia.Common.BizLib.EntityProperties.Definitions
 
                 // SpiralRatio is the only entry declared as NumberType.Integer. All the others
                 // here are Double.
-                yield return PropertyFactory.UnitProperty(s => s.SpiralRatio, NumberType.Integer, UnitType.Length, ProjectPreferenceCategory.General, ValidatorType.None);
+                yield return PropertyFactory.UnitProperty(s => s.SpiralRatio, NumberType.Integer, UnitType.Ratio, ProjectPreferenceCategory.General, ValidatorType.None);
                 yield return PropertyFactory.UnitProperty(s => s.PowerOutput, NumberType.DecimalVariable2, UnitType.Power, ProjectPreferenceCategory.General, ValidatorType.None);
                 // Temperature values convert through UnitType.Temperature and use the Temperature
                 // preference category.
