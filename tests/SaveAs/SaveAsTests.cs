@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using Galvinia.Common.Base;
+using Galvinia.Common.Base.Utils;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.CompuTrace.API.Infrastructure;
 using Newtonsoft.Json;
@@ -119,6 +121,23 @@ namespace Galvinia.Tests.SaveAs
 
             var readSegment = Assert.Single(Assert.Single(Assert.Single(read.Circuits).Connections).Segments);
             Assert.Equal(0, readSegment.ConstructionAllowance);
+        }
+
+        public class Setting
+        {
+            public string Name { get; set; }
+            public int Value { get; set; }
+        }
+
+        [Fact]
+        public void AnObjectSavedAsXmlReadsBackFromTheFile()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            GenericSerializer.SaveAs(new Setting { Name = "Plant", Value = 12 }, path);
+
+            var read = (Setting)GenericSerializer.DeserializeObjectFromXmlFile(path, typeof(Setting));
+
+            Assert.Equal(new object[] { "Plant", 12 }, new object[] { read.Name, read.Value });
         }
     }
 }

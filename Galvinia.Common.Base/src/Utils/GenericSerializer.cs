@@ -191,11 +191,10 @@ namespace Galvinia.Common.Base.Utils
 			{
 				return null;
 			}
-			// The file's InnerText is deserialized, not its markup, so the object's XML must be
-			// stored as escaped text inside the file.
+			// The file's markup is deserialized, as SaveAs writes it.
 			XmlDocument xmldoc = new XmlDocument();
 			xmldoc.Load( sFileName );
-			return DeserializeObjectFromXmlString( xmldoc.InnerText, objectType );
+			return DeserializeObjectFromXmlString( xmldoc.OuterXml, objectType );
 		}
 
 		public static void SaveAs<T>( T Obj, string FileName, Encoding encoding, Type[] extraTypes )
