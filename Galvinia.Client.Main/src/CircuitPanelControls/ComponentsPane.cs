@@ -247,10 +247,14 @@ namespace Galvinia.Client.Main.CircuitPanelControls
 
                     if (EnumHelper.ValueIn(ModelContext.Circuit.TemperatureControlType.EnumValue, e_TemperatureControl.CW_SS) || ModelContext.Circuit.TemperatureControlType.EnumValue == e_TemperatureControl.CUVectorPS)
                     {
-                        if (componentControlSelectionItem.EnumValue == e_ComponentControlTypeSelection.IECExTested)
+                        if (componentControlSelectionItem.EnumValue == e_ComponentControlTypeSelection.MechanicalThermostat)
                         {
                             radioItem.Enabled = false;
                         }
+                    }
+                    else if (componentControlSelectionItem.EnumValue == e_ComponentControlTypeSelection.MechanicalThermostat)
+                    {
+                        radioItem.Enabled = true;
                     }
                 }
             }
