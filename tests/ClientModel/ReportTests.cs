@@ -6,6 +6,7 @@ using Galvinia.Client.Model.Reports;
 using Galvinia.Client.Model.Reports.CustomReports;
 using Galvinia.Client.Model.Reports.Localization;
 using Galvinia.Common.Base;
+using Galvinia.Common.Base.Units;
 using Galvinia.Common.BizLib.CircuitOperations;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Tests.BizLib;
@@ -164,6 +165,18 @@ namespace Galvinia.Tests.ClientModel
 
             Assert.Contains("80.0", texts);
             Assert.DoesNotContain("65.0", texts);
+        }
+
+        /// <summary>A derived double whose unit has no number format (NumberType None) keeps its decimals, as a derived
+        /// nullable double does.</summary>
+        [Fact]
+        public void DerivedDoubleWithoutANumberFormatIsNotRounded()
+        {
+            var unit = new UnitSpecification(NumberType.None, NumberType.None, UnitType.Length, ProjectPreferenceCategory.General, UnitScale.None, UnitSystem.Imperial);
+
+            object value = new DerivedProperty<string, double>("Ratio", s => 0.1234567891234, unit).GetValue("segment");
+
+            Assert.Equal(0.1234567891234, value);
         }
 
         [Fact]

@@ -89,9 +89,8 @@ namespace Galvinia.Client.Model.Reports.Localization
                 }
                 else
                 {
-                    // Unlike the nullable branch, a NumberType of None is not skipped here; it
-                    // still rounds to its value modulo 10.
-                    if ((typeof(ReturnType) == typeof(double)) && (usUnitSpecification != null))
+                    // As in the nullable branch, a NumberType of None is not rounded.
+                    if ((typeof(ReturnType) == typeof(double)) && (usUnitSpecification != null) && usUnitSpecification.NumberType != NumberType.None)
                     {
                         var value = (double)(object)getValue(e);
                         var decimals = (((int)usUnitSpecification.NumberType) % 10);
