@@ -167,6 +167,23 @@ namespace Galvinia.Tests.ClientModel
             Assert.DoesNotContain("65.0", texts);
         }
 
+        /// <summary>The circuit segment report names each segment beside its Segment Data header.</summary>
+        [Fact]
+        public void CircuitSegmentReportNamesTheSegmentBesideItsHeader()
+        {
+            var store = BizLibFixture.NewStore();
+            var circuit = DesignedProject(store).Circuits.First();
+            string written = new CircuitSegmentReport(circuit).Render(NewFile());
+
+            using (var package = new ExcelPackage(new FileInfo(written)))
+            {
+                var sheet = package.Workbook.Worksheets.Single();
+                var header = sheet.Cells.First(c => c.Text == ReportHeaderLocalizer.GetLocalizedString(ReportHeaderType.SegmentData)).Start;
+                Assert.Equal("S1", sheet.Cells[header.Row, 4].Text);
+            }
+            File.Delete(written);
+        }
+
         /// <summary>A derived double whose unit has no number format (NumberType None) keeps its decimals, as a derived
         /// nullable double does.</summary>
         [Fact]

@@ -54,8 +54,8 @@ namespace Galvinia.Client.Model.Reports.ReportSections
                 style.Style.Font.Bold = true;
                 style.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
             }
-            // The header drops its right border and the end style drops its left border, so the
-            // two parts join with no line between them.
+            // The header drops its right border and the end style drops its left border; the name
+            // between them draws both lines.
             if (style.Name == REPORT_HEADER_STYLE)
             {
                 style.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
@@ -77,20 +77,21 @@ namespace Galvinia.Client.Model.Reports.ReportSections
         [CLSCompliant(false)]
         protected internal override void RenderBase(ref ExcelWorksheet activeWorksheet, int iFirstDisplayRow)
         {
-            // The same range as the header sections, A to F, but filled with the fixed SegmentData
-            // text; SegmentName is not written.
-            var range = activeWorksheet.Cells[iFirstDisplayRow, 1, iFirstDisplayRow, 6];
+            // The fixed SegmentData text fills A to C, the segment's name D to E and the end style
+            // closes the row in F, within the six columns of the header sections.
+            var range = activeWorksheet.Cells[iFirstDisplayRow, 1, iFirstDisplayRow, 3];
             range.Merge = true;
             range.Value = ReportHeaderLocalizer.GetLocalizedString(ReportHeaderType.SegmentData);
             range.StyleName = REPORT_HEADER_STYLE;
 
-            // Column F is inside the merge above, so this check is already true and F keeps the
-            // end style over the shared merged area.
+            range = activeWorksheet.Cells[iFirstDisplayRow, 4, iFirstDisplayRow, 5];
+            range.Merge = true;
+            range.Value = SegmentName;
+            range.StyleName = REPORT_NAME_STYLE;
+
             range = activeWorksheet.Cells[iFirstDisplayRow, 6, iFirstDisplayRow, 6];
             if (!range.Merge)
                 range.Merge = true;
-            // Giving F the end style after the whole range was styled sets F's look on top of the
-            // header style.
             range.StyleName = REPORT_HEADER_END_STYLE;
         }
 
