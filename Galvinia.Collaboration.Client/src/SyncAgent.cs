@@ -617,7 +617,15 @@ namespace Galvinia.Collaboration.Client
 
 		public IAgentActionResult ApplyProject(Guid projectID)
 		{
-			CollaborationResponse collaborationResponse = CollaborationClient.GetFullProject(projectID, out ProjectContainerWrapper _);
+			CollaborationResponse collaborationResponse = CollaborationClient.GetFullProject(projectID, out ProjectContainerWrapper projectContainerWrapper);
+			if (collaborationResponse.IsSuccess)
+			{
+				SaveProjectToLocal(new ProjectContainerSync
+				{
+					Container = projectContainerWrapper.ProjectContainer,
+					Owners = projectContainerWrapper.Owners
+				});
+			}
 			return ProcessResponse(collaborationResponse);
 		}
 

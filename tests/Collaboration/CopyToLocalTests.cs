@@ -74,6 +74,30 @@ namespace Galvinia.Tests.Collaboration
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// A second installation lists a project the first made on the server and downloads it (the server projects
+        /// dialog's connect: SyncAgent.DownloadProjects of the ticked summaries); gives the names its sync database then lists.
+        /// </summary>
+        public string[] DownloadListedProject(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var other = new UserInformation(Guid.NewGuid(), "loader", "Loader", "S-1-5-21-49", Path.GetTempPath(), Path.GetTempPath());
+            try
+            {
+                var project = CreateServerProject(Agent(), name, "DP-1");
+                var agent = OtherInstallation(other, "CompuTraceSyncDownload");
+                Check(agent.GetProjectCollaborationSummaries(false, out var summaries));
+                Sync(() => agent.DownloadProjects(summaries.Where(s => s.ID == project.ProjectID).ToList()));
+                return agent.ProjectListItems.Select(p => p.ProjectName).ToArray();
+            }
+            finally
+            {
+                UserProvider.Instance.CreateUserFromArguments(null);
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
     }
 
     /// <summary>The selector's copy to local and disconnect of server projects, against a service of their own.</summary>
@@ -86,6 +110,12 @@ namespace Galvinia.Tests.Collaboration
         public void ServerProjectCopiesToLocalWithItsPanelsAndBreakers()
         {
             Assert.Equal(new[] { "2", "PNL-A 15000 Breaker 1/Breaker 2", "PNL-B  Breaker 1/Breaker 2" }, scenario.CopyProjectWithPanelsToLocal("Substation"));
+        }
+
+        [Fact]
+        public void DownloadOfAListedServerProjectStoresItInTheSyncDatabase()
+        {
+            Assert.Contains("Cooling tower", scenario.DownloadListedProject("Cooling tower"));
         }
 
         [Fact]
