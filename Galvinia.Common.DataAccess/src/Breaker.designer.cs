@@ -18,7 +18,7 @@ namespace Galvinia.Common.DataAccess
 
         private const string c_Breaker = "breaker";
 
-        private int m_nObjectVersion = 2;
+        private int m_nObjectVersion = 3;
 
         #endregion xml serialization constants
 		
@@ -470,6 +470,8 @@ namespace Galvinia.Common.DataAccess
 
             this.PanelID = reader.ReadPropertyMember<System.Guid>(PropertyMembers.PanelID, this.PanelID);
             this.BreakerNumber = reader.ReadPropertyMember(PropertyMembers.BreakerNumber, this.BreakerNumber);
+            if (nObjectVersion >= 3)
+                this.ControlPoint = reader.ReadPropertyMember(PropertyMembers.ControlPoint, this.ControlPoint);
 
             //
             // Read the entity set members
@@ -515,6 +517,8 @@ namespace Galvinia.Common.DataAccess
 
             writer.WritePropertyMember(PropertyMembers.PanelID, this.PanelID);
             writer.WritePropertyMember(PropertyMembers.BreakerNumber, this.BreakerNumber);
+            if (m_nObjectVersion >= 3)
+                writer.WritePropertyMember(PropertyMembers.ControlPoint, this.ControlPoint);
 
             //
             // Serialize the entity sets
