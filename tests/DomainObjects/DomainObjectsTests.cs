@@ -95,6 +95,18 @@ namespace Galvinia.Tests.DomainObjects
             Assert.Equal("HT-101", back.CircuitName);
             Assert.Same(roundTrip, back.Project);
         }
+
+        [Fact]
+        public void AProjectDefaultComponentSavedOverItsStoredRowUpdatesTheStoredComponentInPlace()
+        {
+            var domain = new ProjectDefaultComponent { DefaultComponent = new DefaultComponent { DefaultComponentID = Guid.NewGuid() } };
+            var storedComponent = new EF.DefaultComponent { DefaultComponentID = domain.DefaultComponentID };
+            var stored = new EF.ProjectDefaultComponent { DefaultComponentID = domain.DefaultComponentID, DefaultComponent = storedComponent };
+
+            Mapper.Map(domain, stored);
+
+            Assert.Same(storedComponent, stored.DefaultComponent);
+        }
         [Fact]
         public void ADrawingTypeChosenInTheGridIsTheKeySaved()
         {
