@@ -157,13 +157,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         public DesignSegmentMIQHeater() { }
 
         /// <summary>
-        /// The link ID and its heater's ID are taken from the imported record; the segment's ID
-        /// stays Guid.Empty and dataStore is not read.
+        /// The link ID, its heater's ID and its segment's ID are taken from the imported record;
+        /// dataStore is not read.
         /// </summary>
         public DesignSegmentMIQHeater(Galvinia.Common.ImportExportObjects.Models.DesignSegmentMIQHeater dsmiqh, IReferenceDataStore dataStore)
         {            
             _DesignSegmentMIQHeaterID = dsmiqh.DesignSegmentMIQHeaterID; 
             _DesignMIQHeaterID = dsmiqh.DesignMIQHeaterID;
+            _designSegmentID = dsmiqh.DesignSegmentID;
         }
 
         /// <summary>
