@@ -135,5 +135,13 @@ namespace Galvinia.Tests.DomainObjects
             var ambient = new TemperatureControlType { TemperatureControlTypeID = (int)Galvinia.Common.Base.e_TemperatureControl.AmbientSensed };
             Assert.Equal(250, htsx.MaxMaintainTemp(false, 240, true, ambient));
         }
+
+        [Fact]
+        public void AnOwnerSetToNoLoadLetsGoOfIt()
+        {
+            var owner = new ExternalLoadCircuitOwner { ExternalLoadCircuit = new ExternalLoadCircuit { ExternalLoadCircuitID = Guid.NewGuid() } };
+            owner.ExternalLoadCircuit = null;
+            Assert.Null(owner.ExternalLoadCircuit);
+        }
     }
 }

@@ -194,14 +194,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
 				if ((object)_ExternalLoadCircuit != (object)value)
 				{
 					SendPropertyChanging();
+					_ExternalLoadCircuit = value;
 					if (value != null)
 					{
-						_ExternalLoadCircuit = value;
+						value.ExternalLoadCircuitOwner = this;
 					}
-
-					// value is dereferenced whether or not it is null, so assigning null raises
-					// NullReferenceException after SendPropertyChanging has already fired.
-					value.ExternalLoadCircuitOwner = this;
 					
 					SendPropertyChanged("ExternalLoadCircuit");
 				}
