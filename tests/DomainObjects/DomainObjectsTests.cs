@@ -143,5 +143,33 @@ namespace Galvinia.Tests.DomainObjects
             owner.ExternalLoadCircuit = null;
             Assert.Null(owner.ExternalLoadCircuit);
         }
+
+        /// <summary>Opens the controller's pick of a state for the circuit's voltage and agency.</summary>
+        class HtsxStatePicker : TemperatureController
+        {
+            public void PickState() => GetHtsxState((TemperatureControlState)CurrentState);
+        }
+
+        [Fact]
+        public void TheHtsxControllerTakesTheStateOfItsAgencyVoltageAndArea()
+        {
+            // An NEC Class I Division 1 circuit raised to 480 V takes the 480 V Class I Division 1 state.
+            var nec = new TemperatureController { Agency = "NEC" };
+            nec.CurrentState.Class = "ClassI";
+            nec.CurrentState.Division = "Division1";
+            nec.ChangeState(nec.HtsxNECState.MapFrom(nec.CurrentState));
+            nec.ChangeVoltage(480);
+            Assert.Same(nec.Htsx480VNECClassIDiv1State, nec.CurrentState);
+
+            // ATEX below 480 V takes the ATEX state, and NEC at 480 V the 480 V NEC state.
+            var atex = new HtsxStatePicker { Agency = "ATEX" };
+            atex.CurrentState.Voltage = 240;
+            atex.PickState();
+            Assert.Same(atex.HTSXATEXState, atex.CurrentState);
+            var nec480 = new HtsxStatePicker { Agency = "NEC" };
+            nec480.CurrentState.Voltage = 480;
+            nec480.PickState();
+            Assert.Same(nec480.Htsx480VNECState, nec480.CurrentState);
+        }
     }
 }

@@ -11,15 +11,15 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
-        /// Once mapped, a Class I Division 1 state switches the controller to the low-voltage Class
-        /// I Division 1 state.
+        /// Once mapped, a Class I Division 1 state is handed on to the 480 V Class I Division 1
+        /// state, which is returned in place of this one.
         /// </summary>
         public override ITemperatureControlState MapFrom(ITemperatureControlState tempControlState)
         {
             base.MapFrom(tempControlState);
 
             if (String.Compare(Class, "ClassI", true) == 0 && String.Compare(Division, "Division1", true) == 0)
-                _controller.ChangeState(_controller.HtsxNECClassIDiv1State.MapFrom(this));
+                return _controller.Htsx480VNECClassIDiv1State.MapFrom(this);
 
             return this;
         }

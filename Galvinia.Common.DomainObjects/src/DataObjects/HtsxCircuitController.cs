@@ -174,13 +174,13 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             if (temperatureControl.Voltage < 480)
             {
                 if (string.Compare(Agency, "ATEX", true) == 0)
-                    ChangeState(HTSX480VATEXState.MapFrom(controllerState));
+                    ChangeState(HTSXATEXState.MapFrom(controllerState));
                 else
                     ChangeState(HtsxState.MapFrom(controllerState));
             }
             else
             {
-                ChangeState(HTSXATEXState.MapFrom(controllerState));
+                ChangeState(Htsx480VState.ChangeFrom(controllerState));
             }
         }
     }
