@@ -171,5 +171,12 @@ namespace Galvinia.Tests.DomainObjects
             nec480.PickState();
             Assert.Same(nec480.Htsx480VNECState, nec480.CurrentState);
         }
+
+        [Fact]
+        public void InsulationSizesTakeTheInsulationUnits()
+        {
+            Assert.Equal(Galvinia.Common.Base.Units.ProjectPreferenceCategory.Insulation,
+                UnitPropertyDefinitions.GetProjectPreferenceCategoryForPropertyMember(InsulationDimension.PropertyMembers.Thickness));
+        }
     }
 }

@@ -116,14 +116,14 @@ namespace Galvinia.Common.DomainObjects.DataObjects
                     InsulationType.PropertyMembers.MaxTemp,
                     InsulationType.PropertyMembers.MinTemp
                 }.ForEach(prop => InsulationTypePropertyUnits[prop] = ProjectPreferenceCategory.Temperature);
-            // Every member in this group is assigned SurfaceArea.
+            // Insulation sizes and diameters take the insulation units.
             new []
                 {
                     InsulationDimension.PropertyMembers.NominalInsulationSize,
                     InsulationDimension.PropertyMembers.Thickness,
                     InsulationDimension.PropertyMembers.ActualInnerDiameter,
                     InsulationDimension.PropertyMembers.ActualOuterDiameter
-                }.ForEach(prop => InsulationDimensionPropertyUnits[prop] = ProjectPreferenceCategory.General);
+                }.ForEach(prop => InsulationDimensionPropertyUnits[prop] = ProjectPreferenceCategory.Insulation);
             new []
                 {
                     InsulationKValue.PropertyMembers.KValueTemp
