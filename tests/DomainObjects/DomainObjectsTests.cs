@@ -178,5 +178,12 @@ namespace Galvinia.Tests.DomainObjects
             Assert.Equal(Galvinia.Common.Base.Units.ProjectPreferenceCategory.Insulation,
                 UnitPropertyDefinitions.GetProjectPreferenceCategoryForPropertyMember(InsulationDimension.PropertyMembers.Thickness));
         }
+
+        [Fact]
+        public void AWeatherBarrierIsLookedUpInTheDefaultStore()
+        {
+            var store = Galvinia.Tests.BizLib.BizLibFixture.NewStore();
+            Assert.Same(store.WeatherBarriers.Single(), WeatherBarrier.GetWeatherBarrierByID((int)Galvinia.Common.Base.e_WeatherBarrier.NoHeatLoss));
+        }
     }
 }

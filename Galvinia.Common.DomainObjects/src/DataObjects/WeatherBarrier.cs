@@ -145,12 +145,12 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
-        /// The store parameter defaults to null, so calling without it throws
-        /// NullReferenceException. SingleOrDefault returns null when there is no match and throws
-        /// when two barriers share the ID.
+        /// Without a store the default reference store is searched. SingleOrDefault returns null
+        /// when there is no match and throws when two barriers share the ID.
         /// </summary>
         static public WeatherBarrier GetWeatherBarrierByID(int iWeatherBarrierID, IReferenceDataStore computracedatastore = null)
         {
+            computracedatastore = computracedatastore ?? DataStoreFactory.DefaultReferenceDataStore;
             return computracedatastore.WeatherBarriers.SingleOrDefault(wb => wb.WeatherBarrierID == iWeatherBarrierID);
         }
 
