@@ -32,6 +32,15 @@ namespace Galvinia.Common.DomainObjects.DataMaps.EFDataAccess
                    .AfterMap((src, dest, context) => { Galvinia.Common.DomainObjects.DataObjects.DefaultComponent sourceItem = src.DefaultComponent; Galvinia.Common.EFDataAccess.Model.DefaultComponent destinationItem = dest.DefaultComponent; dest.DefaultComponent = Mapper.Map<Galvinia.Common.DomainObjects.DataObjects.DefaultComponent, Galvinia.Common.EFDataAccess.Model.DefaultComponent>(sourceItem, destinationItem); })
                .ForMember(dest => dest.DefaultComponentID, opt => opt.MapFrom(src => src.DefaultComponent.DefaultComponentID))
                 .ForAllOtherMembers(opt => opt.Ignore());
+
+
+            // Like the registration above for the same pair, this updates the
+            // destination's DefaultComponent in place, and it leaves Project untouched.
+            cfg.CreateMap<Common.DomainObjects.DataObjects.ProjectDefaultComponent, Galvinia.Common.EFDataAccess.Model.ProjectDefaultComponent>()
+                   .AfterMap((src, dest, context) => { Galvinia.Common.DomainObjects.DataObjects.DefaultComponent sourceItem = src.DefaultComponent; dest.DefaultComponent = Mapper.Map(sourceItem, dest.DefaultComponent); })
+               .ForMember(dest => dest.DefaultComponentID, opt => opt.MapFrom(src => src.DefaultComponent.DefaultComponentID))
+               .ForMember(dest => dest.Project, opt => opt.Ignore())
+                .ForAllOtherMembers(opt => opt.Ignore());
         }
     }
 
