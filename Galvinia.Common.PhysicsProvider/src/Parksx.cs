@@ -24,11 +24,11 @@ namespace Galvinia.Common.PhysicsProvider
 
         internal double vcorr_ksx_240(double Qcable, double voltage, int cable_number, int out_or_max_flag)
         {
-            double vcorr240 = 1.0;
+            double vcorr240 = Qcable;
 
             // These cases reuse the htsx 240 V fits, mapped as 4 to htsx 6/7, 5 to 8, 6 to 10 and
-            // 7 to 11. The htsx type 9 fit has no counterpart here. Any other type returns 1.0,
-            // which becomes the output.
+            // 7 to 11. The htsx type 9 fit has no counterpart here. Any other type has no fit and
+            // keeps its uncorrected output.
             switch (cable_number)
             {
                 case 4:

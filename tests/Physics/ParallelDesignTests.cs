@@ -133,6 +133,17 @@ namespace Galvinia.Tests.Physics
         }
 
         [Fact]
+        public void KsxOutputOffNominalVoltageStillFallsWithTemperature()
+        {
+            // A type 1 cable not flagged 120 V, run at 208 V: no 240 V correction fit covers it.
+            var family = new CableFamily(new CableFamilyModel { CableFamilyID = (int)e_CableFamily.KSX, IsParallel = true });
+            var cable = new Cable(new CableModel { CableNumber = 1 }) { CableFamily = family };
+            double dCold = new Parksx().CalculateQout(50, null, cable, 208, ParcableConstants.HEATER_OUTPUT);
+            double dHot = new Parksx().CalculateQout(150, null, cable, 208, ParcableConstants.HEATER_OUTPUT);
+            Assert.True(dCold > dHot, dCold + " W/ft at 50 °F is not above " + dHot + " W/ft at 150 °F");
+        }
+
+        [Fact]
         public void TheCalculationDetailListenerTakesThePhysicsTrace()
         {
             var detail = new System.Text.StringBuilder();
