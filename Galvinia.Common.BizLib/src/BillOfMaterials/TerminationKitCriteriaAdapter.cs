@@ -101,11 +101,11 @@ namespace Galvinia.Common.BizLib.BillOfMaterials
                     if (maxJbox != null)
                     {
                         int maximumAllowedJbox = maxJbox.Value;
-                        // The lower of pipe and exposure temperature is compared, so a kit is
-                        // dropped only when both exceed the limit. For an FGC cable in metric,
-                        // pipe 230 and exposure 225 drops the kit (225 > 220), while pipe 230 and
+                        // The higher of pipe and exposure temperature is compared, so a kit is
+                        // dropped when either exceeds the limit. For an FGC cable in metric,
+                        // pipe 230 and exposure 210 drops the kit (230 > 220), while pipe 215 and
                         // exposure 210 keeps it. In imperial units the limit is converted first.
-                        if (Math.Min(MaxPipeTemp, MaxExposureTemp) > 
+                        if (Math.Max(MaxPipeTemp, MaxExposureTemp) > 
                             (IsMetricTemp ? maximumAllowedJbox : maximumAllowedJbox.ConvertToImperial(e_TemperatureUnits.Celsius)))
                             validTerminationKit = null;
                     }
