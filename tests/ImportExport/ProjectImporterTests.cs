@@ -2,11 +2,13 @@ using System;
 using System.Data.Linq;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.ImportExportObjects.Models;
 using Xunit;
+using Dom = Galvinia.Common.DomainObjects.DataObjects;
 
 namespace Galvinia.Tests.ImportExport
 {
@@ -210,6 +212,28 @@ namespace Galvinia.Tests.ImportExport
             Assert.Equal(copy.CircuitID, Assert.Single(target.Container.DesignCircuits).CircuitID);
             Assert.Equal(copy.Connections.Single().ConnectionID, Assert.Single(target.Container.DesignConnections).ConnectionID);
             Assert.Equal(copy.Connections.Single().Segments.Select(s => s.SegmentID), target.Container.DesignSegments.Select(d => d.SegmentID));
+        }
+
+        // The merge import of a connection into the stored one, both holding the same usage
+        // marking on their MIQ specification.
+        [Fact]
+        public void MergedConnectionKeepsItsExistingUsageMarkingOnce()
+        {
+            var marking = new Dom.MIQUsageMarking { MIQUsageMarkingID = 1 };
+            Guid id = Guid.NewGuid();
+            Dom.Connection NewConnection()
+            {
+                var connection = new Dom.Connection { ConnectionID = id };
+                var specification = new Dom.ConnectionMIQSpecification { Connection = connection };
+                specification.ConnectionMIQUsageMarkings.Add(new Dom.ConnectionMIQUsageMarking { ConnectionMIQUsageMarkingID = Guid.NewGuid(), MIQUsageMarking = marking, ConnectionID = id });
+                return connection;
+            }
+            Dom.Connection stored = NewConnection();
+
+            typeof(Galvinia.Common.BizLib.Collaboration.ProjectContainer).GetMethod("ImportConnectionMIQSpecification", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new Galvinia.Common.BizLib.Collaboration.ProjectContainer(null, null, null), new object[] { NewConnection(), stored });
+
+            Assert.Single(stored.ConnectionMIQSpecification.ConnectionMIQUsageMarkings);
         }
     }
 }

@@ -79,9 +79,9 @@ namespace Galvinia.Common.BizLib.Collaboration
                                 ConnectionID = xmlConnection.ConnectionID
                             };
                             changesMade = true;
-                        }
 
-                        dbMiqSpec.ConnectionMIQUsageMarkings.Add(jncUsageMarking);
+                            dbMiqSpec.ConnectionMIQUsageMarkings.Add(jncUsageMarking);
+                        }
                     }
                 }
                 else
