@@ -84,7 +84,7 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                 dataStore.PipeTypes.Where(hs => hs.ProjectID == sourceProject.ProjectID).ForEach(hs => ClonePipeType(hs, newProject, currentUser));
                 dataStore.InsulationTypes.Where(hs => hs.ProjectID == sourceProject.ProjectID).ForEach(hs => CloneInsulationType(hs, newProject, currentUser));
 
-                newProject.ProjectConfiguration = CloneProjectConfiguration(sourceProject.ProjectConfiguration);
+                newProject.ProjectConfiguration = CloneProjectConfiguration(sourceProject.ProjectConfiguration, newProject);
             }
             catch (Exception ex)
             {
@@ -712,27 +712,85 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             }
         }
 
-        private static ProjectConfiguration CloneProjectConfiguration(ProjectConfiguration sourceProjectConfiguration)
+        /// <summary>
+        /// Each entry is copied under a new ID, so the source project keeps its own entries. The
+        /// components and extra requirements that name one of the project's parts are pointed at
+        /// its copy; a default part keeps its ID.
+        /// </summary>
+        private static ProjectConfiguration CloneProjectConfiguration(ProjectConfiguration sourceProjectConfiguration, Project newProject)
         {
+            Dictionary<Guid, SelectableCatalogPart>
+                partMap = sourceProjectConfiguration.SelectableCatalogParts.ToDictionary(
+                    scp => scp.SelectableCatalogPartID,
+                    scp => new SelectableCatalogPart
+                           {
+                               SelectableCatalogPartID = Guid.NewGuid(),
+                               SelectableCatalogPartDisplayName = scp.SelectableCatalogPartDisplayName,
+                               CatalogNumber = scp.CatalogNumber,
+                               PartNumber = scp.PartNumber,
+                               Description = scp.Description,
+                               ComponentField = scp.ComponentField,
+                               CatalogPart = scp.CatalogPart,
+                               CatalogPartID = scp.CatalogPartID,
+                               Project = newProject
+                           });
+            Func<Guid, Guid>
+                newPartID = id => partMap.ContainsKey(id) ? partMap[id].SelectableCatalogPartID : id;
+
             ProjectConfiguration
-                projectConfiguration = new ProjectConfiguration {SelectableCatalogParts = sourceProjectConfiguration.SelectableCatalogParts};
+                projectConfiguration = new ProjectConfiguration {SelectableCatalogParts = sourceProjectConfiguration.SelectableCatalogParts.Select(scp => partMap[scp.SelectableCatalogPartID]).ToList()};
 
-            projectConfiguration.SelectableCatalogParts.ForEach(scp => scp.SelectableCatalogPartID = new Guid());
+            sourceProjectConfiguration.AvailableComponents.ForEach(scp => projectConfiguration.AvailableComponents.Add(new AvailableComponent
+                                                                   {
+                                                                       AvailableComponentID = Guid.NewGuid(),
+                                                                       IsParallel = scp.IsParallel,
+                                                                       Ordinal = scp.Ordinal,
+                                                                       ComponentField = scp.ComponentField,
+                                                                       SelectableCatalogPartID = newPartID(scp.SelectableCatalogPartID),
+                                                                       SelectableCatalogPart = partMap.ContainsKey(scp.SelectableCatalogPartID) ? partMap[scp.SelectableCatalogPartID] : scp.SelectableCatalogPart
+                                                                   }));
 
-            projectConfiguration.AvailableComponents = sourceProjectConfiguration.AvailableComponents;
-            projectConfiguration.AvailableComponents.ForEach(scp => scp.AvailableComponentID = new Guid());
+            sourceProjectConfiguration.CatalogPartExtraRequirements.ForEach(scp => projectConfiguration.CatalogPartExtraRequirements.Add(new ProjectCatalogPartExtraRequirement
+                                                                            {
+                                                                                ProjectCatalogPartExtraRequirementID = Guid.NewGuid(),
+                                                                                ParentCatalogPartID = newPartID(scp.ParentCatalogPartID),
+                                                                                RequiredCatalogPartID = newPartID(scp.RequiredCatalogPartID),
+                                                                                Numerator = scp.Numerator,
+                                                                                Denominator = scp.Denominator,
+                                                                                RoundUp = scp.RoundUp
+                                                                            }));
 
-            projectConfiguration.CatalogPartExtraRequirements = sourceProjectConfiguration.CatalogPartExtraRequirements;
-            projectConfiguration.CatalogPartExtraRequirements.ForEach(scp => scp.ProjectCatalogPartExtraRequirementID = new Guid());
+            sourceProjectConfiguration.CircuitReferenceDrawings.ForEach(scp => projectConfiguration.CircuitReferenceDrawings.Add(new CircuitReferenceDrawing
+                                                                        {
+                                                                            CircuitReferenceDrawingID = Guid.NewGuid(),
+                                                                            Number = scp.Number,
+                                                                            UserReferenceDrawingType = scp.UserReferenceDrawingType,
+                                                                            Revision = scp.Revision,
+                                                                            Received = scp.Received,
+                                                                            CircuitReferenceDrawingTypeID = scp.CircuitReferenceDrawingTypeID,
+                                                                            CircuitReferenceDrawingType = scp.CircuitReferenceDrawingType,
+                                                                            Project = newProject
+                                                                        }));
 
-            projectConfiguration.CircuitReferenceDrawings = sourceProjectConfiguration.CircuitReferenceDrawings;
-            projectConfiguration.CircuitReferenceDrawings.ForEach(scp => scp.CircuitReferenceDrawingID = new Guid());
+            sourceProjectConfiguration.CustomBomEntries.ForEach(scp => projectConfiguration.CustomBomEntries.Add(new BillOfMaterialsCustomEntry
+                                                                {
+                                                                    BillOfMaterialsCustomEntryID = Guid.NewGuid(),
+                                                                    ItemNumber = scp.ItemNumber,
+                                                                    PartNumber = scp.PartNumber,
+                                                                    Description = scp.Description,
+                                                                    Unit = scp.Unit,
+                                                                    Comment = scp.Comment,
+                                                                    CatalogNumber = scp.CatalogNumber
+                                                                }));
 
-            projectConfiguration.CustomBomEntries = sourceProjectConfiguration.CustomBomEntries;
-            projectConfiguration.CustomBomEntries.ForEach(scp => scp.BillOfMaterialsCustomEntryID = new Guid());
-
-            projectConfiguration.ProjectDefaultTagNames = sourceProjectConfiguration.ProjectDefaultTagNames;
-            projectConfiguration.ProjectDefaultTagNames.ForEach(scp => scp.ProjectDefaultTagNameID = new Guid());
+            sourceProjectConfiguration.ProjectDefaultTagNames.ForEach(scp => projectConfiguration.ProjectDefaultTagNames.Add(new ProjectDefaultTagName
+                                                                      {
+                                                                          ProjectDefaultTagNameID = Guid.NewGuid(),
+                                                                          DefaultTagFieldID = scp.DefaultTagFieldID,
+                                                                          DefaultTagField = scp.DefaultTagField,
+                                                                          DefaultTagFormat = scp.DefaultTagFormat,
+                                                                          ProjectID = newProject.ProjectID
+                                                                      }));
 
             return projectConfiguration;
         }
