@@ -6,6 +6,7 @@ using System.Reflection;
 using Galvinia.Common.BizLib.EntityProperties.DefaultValues;
 using Galvinia.Common.Base;
 using Galvinia.Common.Resources;
+using Galvinia.Common.DomainObjects.DataModels.Project;
 using Galvinia.Common.DomainObjects.DataObjects;
 using Galvinia.Common.DomainObjects.DataStores;
 using ExternalMessages = Galvinia.Common.Resources.ExternalMessages;
@@ -740,13 +741,18 @@ namespace Galvinia.Common.BizLib.CircuitOperations
             ProjectConfiguration
                 projectConfiguration = new ProjectConfiguration {SelectableCatalogParts = sourceProjectConfiguration.SelectableCatalogParts.Select(scp => partMap[scp.SelectableCatalogPartID]).ToList()};
 
-            sourceProjectConfiguration.AvailableComponents.ForEach(scp => projectConfiguration.AvailableComponents.Add(new AvailableComponent
+            // The project ID of a component or custom entry is read-only; the storage model sets it.
+            sourceProjectConfiguration.AvailableComponents.ForEach(scp => projectConfiguration.AvailableComponents.Add(new AvailableComponent(new AvailableComponentModel
                                                                    {
                                                                        AvailableComponentID = Guid.NewGuid(),
                                                                        IsParallel = scp.IsParallel,
                                                                        Ordinal = scp.Ordinal,
+                                                                       ComponentFieldID = scp.ComponentFieldID,
+                                                                       ProjectID = newProject.ProjectID,
+                                                                       SelectableCatalogPartID = newPartID(scp.SelectableCatalogPartID)
+                                                                   })
+                                                                   {
                                                                        ComponentField = scp.ComponentField,
-                                                                       SelectableCatalogPartID = newPartID(scp.SelectableCatalogPartID),
                                                                        SelectableCatalogPart = partMap.ContainsKey(scp.SelectableCatalogPartID) ? partMap[scp.SelectableCatalogPartID] : scp.SelectableCatalogPart
                                                                    }));
 
@@ -772,16 +778,17 @@ namespace Galvinia.Common.BizLib.CircuitOperations
                                                                             Project = newProject
                                                                         }));
 
-            sourceProjectConfiguration.CustomBomEntries.ForEach(scp => projectConfiguration.CustomBomEntries.Add(new BillOfMaterialsCustomEntry
+            sourceProjectConfiguration.CustomBomEntries.ForEach(scp => projectConfiguration.CustomBomEntries.Add(new BillOfMaterialsCustomEntry(new BillOfMaterialsCustomEntryModel
                                                                 {
                                                                     BillOfMaterialsCustomEntryID = Guid.NewGuid(),
+                                                                    ProjectID = newProject.ProjectID,
                                                                     ItemNumber = scp.ItemNumber,
                                                                     PartNumber = scp.PartNumber,
                                                                     Description = scp.Description,
                                                                     Unit = scp.Unit,
                                                                     Comment = scp.Comment,
                                                                     CatalogNumber = scp.CatalogNumber
-                                                                }));
+                                                                })));
 
             sourceProjectConfiguration.ProjectDefaultTagNames.ForEach(scp => projectConfiguration.ProjectDefaultTagNames.Add(new ProjectDefaultTagName
                                                                       {
