@@ -107,6 +107,7 @@ namespace Galvinia.Common.PhysicsProvider
             {
             case e_CableFamily.BSX:
                 return new Parbsx();
+            case e_CableFamily.HPT_OJ:
             case e_CableFamily.HPT:
                 return new Parhpt();
             case e_CableFamily.HTSX:

@@ -144,6 +144,20 @@ namespace Galvinia.Tests.Physics
         }
 
         [Fact]
+        public void XkhEquivalentSteelTemperatureMatchesItsMaximumOutput()
+        {
+            // The 10 kW XKH cable at 240 V, whose calculator it shares with HPT: the temperature at
+            // which it gives its maximum output at 100 °F is 100 °F (the search stops within 0.05 W,
+            // some 4 °F on this flat curve).
+            typeof(DataStoreFactory).GetField("_DefaultReferenceDataStore", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, new Galvinia.Tests.BizLib.FakeDataStore());
+            var family = new CableFamily(new CableFamilyModel { CableFamilyID = (int)e_CableFamily.HPT_OJ, IsParallel = true });
+            var cable = new Cable(new CableModel { CableNumber = 1 }) { CableFamily = family };
+            double dMax = new Parhpt().CalculateQout(100, null, cable, 240, 1);
+            Assert.InRange(Parcable.CalcEquivSteelTemp(dMax, 240, 50, cable, null), 95, 105);
+        }
+
+        [Fact]
         public void TheCalculationDetailListenerTakesThePhysicsTrace()
         {
             var detail = new System.Text.StringBuilder();
