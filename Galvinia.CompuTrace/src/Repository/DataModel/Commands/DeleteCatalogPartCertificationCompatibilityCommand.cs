@@ -100,7 +100,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         #region DeleteCatalogPartCertificationCompatibilityCommand(...)
 
-        public DeleteCatalogPartCertificationCompatibilityCommand(IElectricalStandardsGroup source)
+        public DeleteCatalogPartCertificationCompatibilityCommand(ICatalogPartCertificationCompatibility source)
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
