@@ -31,5 +31,25 @@ namespace Galvinia.Tests.CompuTraceRepository
                 Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM CatalogPartCertificationCompatibility WHERE CatalogPartCertificationCompatibilityID = @CatalogPartCertificationCompatibilityID", compatibility, transaction));
             }
         }
+
+        [Fact]
+        public void AnInsulationTypeIsDeletedByItsKeyWithTheSegmentsThatUsedIt()
+        {
+            var insulationType = new InsulationType
+            {
+                InsulationTypeID = Guid.NewGuid(), InsulationTypeName = "Foam", Description = "Foam", UserDefined = true, MaxTemp = 120, LastModified = DateTime.Now, UnitID = 1,
+            };
+            using (var c = f.Open("CompuTrace"))
+            using (var transaction = c.BeginTransaction())
+            {
+                new AddInsulationTypeCommand(insulationType).Add(c, transaction);
+                // As a project delete has it: the segment that used the type went with its circuit before the types.
+                insulationType.Segments.Add(new Segment { SegmentID = Guid.NewGuid(), PipeTouchingInsulationTypeID = insulationType.InsulationTypeID });
+
+                new DeleteInsulationTypeCommand(insulationType).Delete(c, transaction);
+
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM InsulationType WHERE InsulationTypeID = @InsulationTypeID", new { insulationType.InsulationTypeID }, transaction));
+            }
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Segments are matched through PipeTouchingInsulationTypeID, not a column named
 		/// InsulationTypeID.
 		/// </summary>
-		private string _whereSegment = " WHERE Segment.PipeTouchingInsulationTypeID = @InsulationTypeID";
+		private string _whereSegment = " WHERE Segment.PipeTouchingInsulationTypeID = @PipeTouchingInsulationTypeID";
 
 		/// <summary>
 		/// The text after DELETE FROM is always supplied by a constructor, either the caller's
@@ -92,7 +92,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeleteInsulationTypeCommand(IUnit source)
+		public DeleteInsulationTypeCommand(IInsulationType source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;
