@@ -51,5 +51,28 @@ namespace Galvinia.Tests.CompuTraceRepository
                 Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM InsulationType WHERE InsulationTypeID = @InsulationTypeID", new { insulationType.InsulationTypeID }, transaction));
             }
         }
+
+        [Fact]
+        public void ASelectableCatalogPartIsDeletedByItsKeyAfterTheDefaultComponentsUsingIt()
+        {
+            using (var c = f.Open("CompuTrace"))
+            using (var transaction = c.BeginTransaction())
+            {
+                var part = new SelectableCatalogPart
+                {
+                    SelectableCatalogPartID = Guid.NewGuid(), ComponentFieldID = c.ExecuteScalar<int>("SELECT MIN([ComponentFieldID]) FROM [ComponentField]", null, transaction),
+                    CatalogNumber = "X-1", Description = "Tee kit",
+                };
+                new AddSelectableCatalogPartCommand(part).Add(c, transaction);
+                var defaultComponent = new DefaultComponent { DefaultComponentID = Guid.NewGuid(), TeeComponentCatalogPartID = part.SelectableCatalogPartID };
+                new AddDefaultComponentCommand(defaultComponent).Add(c, transaction);
+                part.DefaultComponents.Add(defaultComponent);
+
+                new DeleteSelectableCatalogPartCommand(part).Delete(c, transaction);
+
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM SelectableCatalogPart WHERE SelectableCatalogPartID = @SelectableCatalogPartID", new { part.SelectableCatalogPartID }, transaction));
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM DefaultComponent WHERE DefaultComponentID = @DefaultComponentID", new { defaultComponent.DefaultComponentID }, transaction));
+            }
+        }
     }
 }

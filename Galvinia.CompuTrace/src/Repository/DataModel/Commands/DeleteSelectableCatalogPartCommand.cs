@@ -17,13 +17,13 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Connection and default components refer to the part through TeeComponentCatalogPartID,
 		/// so these filters use that column instead of SelectableCatalogPartID.
 		/// </summary>
-		private string _whereConnectionComponent = " WHERE ConnectionComponent.TeeComponentCatalogPartID = @SelectableCatalogPartID";
-		private string _whereDefaultComponent = " WHERE DefaultComponent.TeeComponentCatalogPartID = @SelectableCatalogPartID";
+		private string _whereConnectionComponent = " WHERE ConnectionComponent.TeeComponentCatalogPartID = @TeeComponentCatalogPartID";
+		private string _whereDefaultComponent = " WHERE DefaultComponent.TeeComponentCatalogPartID = @TeeComponentCatalogPartID";
 		/// <summary>
 		/// Extra requirements are matched on RequiredCatalogPartID, meaning the rows that require
 		/// this part, not the rows owned by it.
 		/// </summary>
-		private string _whereProjectCatalogPartExtraRequirement = " WHERE ProjectCatalogPartExtraRequirement.RequiredCatalogPartID = @SelectableCatalogPartID";
+		private string _whereProjectCatalogPartExtraRequirement = " WHERE ProjectCatalogPartExtraRequirement.RequiredCatalogPartID = @RequiredCatalogPartID";
 
 		private readonly string deleteSql =
 			@"
@@ -102,7 +102,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeleteSelectableCatalogPartCommand(IProject source)
+		public DeleteSelectableCatalogPartCommand(ISelectableCatalogPart source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;
