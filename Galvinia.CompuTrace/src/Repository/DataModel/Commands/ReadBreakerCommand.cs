@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [Breaker].[BreakerID] = @BreakerID
+                WHERE [Breaker].[PanelID] = @PanelID
                 ";
 
         /// <summary>

@@ -1,0 +1,125 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using Dapper;
+using Galvinia.CompuTrace.Data.DTO;
+using Galvinia.CompuTrace.Repository.DataModel.Commands;
+using Galvinia.Tests.Database;
+using Xunit;
+
+namespace Galvinia.Tests.CompuTraceRepository
+{
+    /// <summary>The Read commands built from their parent alone (no criteria), on a project added to the client database
+    /// the tool creates: two panels with breakers, two designed circuits linked to them, and a connection whose two
+    /// design segments are each linked to one MIQ heater. The Read commands take no transaction, so the rows are
+    /// committed and deleted again after each test.</summary>
+    [Collection("Database")]
+    public class ReadCommandParentSourceTests : IDisposable
+    {
+        readonly SqlConnection c;
+        readonly Project project;
+
+        public ReadCommandParentSourceTests(DatabaseFixture fixture)
+        {
+            c = fixture.Open("CompuTrace");
+            T First<T>(string table) => c.ExecuteScalar<T>("SELECT TOP 1 [" + table + "ID] FROM [" + table + "]");
+            project = new Project
+            {
+                ProjectID = Guid.NewGuid(), ProjectName = "Plant", ProjectNumber = "P-1", LastModified = DateTime.Now, DateEntered = DateTime.Now, UnitID = 1,
+                WarningLabelInterval = 10, MaxSpiralRatio = 1, CircumferentialFixingTapeID = First<int>("CircumferentialFixingTape"), AluminumTapeID = First<int>("AluminumTape"),
+                ElectricalStandardsAgencyID = First<int>("ElectricalStandardsAgency"), CultureID = First<int>("Culture"),
+            };
+            for (int n = 1; n <= 2; n++)
+            {
+                var circuit = new Circuit
+                {
+                    CircuitID = Guid.NewGuid(), ProjectID = project.ProjectID, CircuitName = "C" + n, CircuitOrder = n, AnalysisTypeID = First<int>("AnalysisType"),
+                    CircuitConfigurationID = First<int>("CircuitConfiguration"), Voltage = 120, CircuitBreakerSize = 20, CircuitBreakerTypeID = First<int>("CircuitBreakerType"),
+                    TemperatureControlTypeID = First<int>("TemperatureControlType"), MaintenanceTemp = 10, LastModified = DateTime.Now,
+                };
+                circuit.DesignCircuits.Add(new DesignCircuit { CircuitID = circuit.CircuitID });
+                project.Circuits.Add(circuit);
+                // Panel n has n breakers, each linked to circuit n.
+                var panel = new Panel { PanelID = Guid.NewGuid(), ProjectID = project.ProjectID, PanelName = "P" + n, LastModified = DateTime.Now };
+                for (int b = 1; b <= n; b++)
+                {
+                    var breaker = new Breaker { BreakerID = Guid.NewGuid(), PanelID = panel.PanelID, BreakerNumber = b.ToString() };
+                    breaker.DesignCircuitBreakers.Add(new DesignCircuitBreaker { DesignCircuitBreakerID = Guid.NewGuid(), DesignCircuitID = circuit.CircuitID, BreakerID = breaker.BreakerID });
+                    panel.Breakers.Add(breaker);
+                }
+                project.Panels.Add(panel);
+            }
+
+            var connection = new Connection
+            {
+                ConnectionID = Guid.NewGuid(), CircuitID = project.Circuits[0].CircuitID, ConnectionName = "1", InstallationMethodID = First<int>("InstallationMethod"),
+                ChemicalExposureID = First<int>("ChemicalExposure"),
+            };
+            var heaterSet = new DesignHeaterSet { DesignHeaterSetID = Guid.NewGuid(), DesignConnectionID = connection.ConnectionID };
+            var designConnection = new DesignConnection { ConnectionID = connection.ConnectionID };
+            designConnection.DesignHeaterSets.Add(heaterSet);
+            connection.DesignConnections.Add(designConnection);
+            var pipeSizeID = First<Guid>("PipeSize");
+            var nodes = Enumerable.Range(0, 3).Select(x => new Node { NodeID = Guid.NewGuid(), NodeTypeID = First<int>("NodeType"), XLocation = x }).ToList();
+            for (int n = 1; n <= 2; n++)
+            {
+                var heater = new DesignMIQHeater { DesignMIQHeaterID = Guid.NewGuid(), DesignHeaterSetID = heaterSet.DesignHeaterSetID, CableID = First<int>("Cable"), HeaterOrder = n };
+                heaterSet.DesignMIQHeaters.Add(heater);
+                var segment = new Segment
+                {
+                    SegmentID = Guid.NewGuid(), ConnectionID = connection.ConnectionID, NodeStartID = nodes[n - 1].NodeID, NodeEndID = nodes[n].NodeID, SegmentName = "S" + n,
+                    SegmentOrder = n, PipeSizeID = pipeSizeID, PipeTypeID = c.ExecuteScalar<Guid>("SELECT PipeTypeID FROM PipeSize WHERE PipeSizeID = @pipeSizeID", new { pipeSizeID }),
+                    PipeTouchingInsulationTypeID = First<Guid>("InsulationType"), PipeTouchingInsulationDimensionID = First<Guid>("InsulationDimension"),
+                    InsulationSizeID = First<int>("InsulationSize"), WeatherBarrierID = First<int>("WeatherBarrier"),
+                };
+                segment.Nodes.AddRange(nodes.Skip(n == 1 ? 0 : 2).Take(n == 1 ? 2 : 1));
+                var designSegment = new DesignSegment { SegmentID = segment.SegmentID };
+                designSegment.DesignSegmentMIQHeaters.Add(new DesignSegmentMIQHeater { DesignSegmentMIQHeaterID = Guid.NewGuid(), DesignMIQHeaterID = heater.DesignMIQHeaterID, DesignSegmentID = segment.SegmentID });
+                segment.DesignSegments.Add(designSegment);
+                connection.Segments.Add(segment);
+            }
+            project.Circuits[0].Connections.Add(connection);
+            new AddProjectCommand(project).Add(c, null);
+        }
+
+        public void Dispose()
+        {
+            var connection = project.Circuits[0].Connections[0];
+            foreach (var segment in connection.Segments)
+            {
+                c.Execute("DELETE FROM DesignSegmentMIQHeater WHERE DesignSegmentID = @SegmentID", segment);
+                c.Execute("DELETE FROM DesignSegment WHERE SegmentID = @SegmentID", segment);
+                c.Execute("DELETE FROM Segment WHERE SegmentID = @SegmentID", segment);
+            }
+            connection.Segments.SelectMany(segment => segment.Nodes).ToList().ForEach(node => c.Execute("DELETE FROM Node WHERE NodeID = @NodeID", node));
+            c.Execute("DELETE FROM DesignMIQHeater WHERE DesignHeaterSetID = @DesignHeaterSetID", connection.DesignConnections[0].DesignHeaterSets[0]);
+            c.Execute("DELETE FROM DesignHeaterSet WHERE DesignConnectionID = @ConnectionID", connection);
+            c.Execute("DELETE FROM DesignConnection WHERE ConnectionID = @ConnectionID", connection);
+            c.Execute("DELETE FROM Connection WHERE ConnectionID = @ConnectionID", connection);
+            foreach (var panel in project.Panels)
+            {
+                panel.Breakers.ForEach(breaker => c.Execute("DELETE FROM DesignCircuitBreaker WHERE BreakerID = @BreakerID", breaker));
+                c.Execute("DELETE FROM Breaker WHERE PanelID = @PanelID", panel);
+                c.Execute("DELETE FROM Panel WHERE PanelID = @PanelID", panel);
+            }
+            foreach (var circuit in project.Circuits)
+            {
+                c.Execute("DELETE FROM DesignCircuit WHERE CircuitID = @CircuitID", circuit);
+                c.Execute("DELETE FROM Circuit WHERE CircuitID = @CircuitID", circuit);
+            }
+            c.Execute("DELETE FROM Project WHERE ProjectID = @ProjectID", project);
+            c.Dispose();
+        }
+
+        [Fact]
+        public void BreakerReadFromAPanelGetsThatPanelsBreakersWithTheirCircuitLinks()
+        {
+            var panel = project.Panels[1];
+
+            var breakers = new ReadBreakerCommand(panel).Get(c).ToList();
+
+            Assert.Equal(panel.Breakers.Select(b => b.BreakerID).OrderBy(id => id), breakers.Select(b => b.BreakerID).OrderBy(id => id));
+            Assert.All(breakers, b => Assert.Equal(project.Circuits[1].CircuitID, Assert.Single(b.DesignCircuitBreakers).DesignCircuitID));
+        }
+    }
+}
