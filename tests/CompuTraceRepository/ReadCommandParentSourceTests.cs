@@ -121,5 +121,16 @@ namespace Galvinia.Tests.CompuTraceRepository
             Assert.Equal(panel.Breakers.Select(b => b.BreakerID).OrderBy(id => id), breakers.Select(b => b.BreakerID).OrderBy(id => id));
             Assert.All(breakers, b => Assert.Equal(project.Circuits[1].CircuitID, Assert.Single(b.DesignCircuitBreakers).DesignCircuitID));
         }
+
+        [Fact]
+        public void DesignCircuitBreakerReadFromADesignCircuitGetsItsBreakerLinks()
+        {
+            var designCircuit = project.Circuits[1].DesignCircuits[0];
+
+            var links = new ReadDesignCircuitBreakerCommand(designCircuit).Get(c).ToList();
+
+            Assert.Equal(project.Panels[1].Breakers.Select(b => b.BreakerID).OrderBy(id => id), links.Select(l => l.BreakerID).OrderBy(id => id));
+            Assert.All(links, l => Assert.Equal(designCircuit.CircuitID, l.DesignCircuitID));
+        }
     }
 }

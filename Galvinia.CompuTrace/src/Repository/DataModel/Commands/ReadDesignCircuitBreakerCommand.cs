@@ -11,8 +11,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
     public class ReadDesignCircuitBreakerCommand : ReadCommand<Data.DTO.DesignCircuitBreaker>
     {
         /// <summary>
-        /// The breaker-side and circuit-side constructors both need explicit criteria, because the
-        /// default key filter only fits a DesignCircuitBreaker ID.
+        /// The breaker-side and circuit-side constructors take explicit criteria; the default filter
+        /// matches the link rows of the source design circuit.
         /// </summary>
         public ReadDesignCircuitBreakerCommand(Data.DTO.Interface.IBreaker parent, string criteria)
             : base(parent)
@@ -36,7 +36,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadDesignCircuitBreakerCommand(Data.DTO.Interface.IDesignCircuit source)
             : base(source)
         {
-            // This filter needs @DesignCircuitBreakerID to bind from the design circuit source.
+            // This filter binds @CircuitID from the design circuit source.
             _executeSql = selectSql + " " + whereSql;
         }
         
@@ -46,7 +46,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [DesignCircuitBreaker].[DesignCircuitBreakerID] = @DesignCircuitBreakerID
+                WHERE [DesignCircuitBreaker].[DesignCircuitID] = @CircuitID
                 ";
 
         private IDesignCircuitBreaker _instance
