@@ -132,5 +132,16 @@ namespace Galvinia.Tests.CompuTraceRepository
             Assert.Equal(project.Panels[1].Breakers.Select(b => b.BreakerID).OrderBy(id => id), links.Select(l => l.BreakerID).OrderBy(id => id));
             Assert.All(links, l => Assert.Equal(designCircuit.CircuitID, l.DesignCircuitID));
         }
+
+        [Fact]
+        public void DesignSegmentMIQHeaterReadFromADesignSegmentGetsItsHeaterLink()
+        {
+            var designSegment = project.Circuits[0].Connections[0].Segments[1].DesignSegments[0];
+
+            var link = Assert.Single(new ReadDesignSegmentMIQHeaterCommand(designSegment).Get(c));
+
+            Assert.Equal(designSegment.DesignSegmentMIQHeaters[0].DesignSegmentMIQHeaterID, link.DesignSegmentMIQHeaterID);
+            Assert.Equal(designSegment.DesignSegmentMIQHeaters[0].DesignMIQHeaterID, link.DesignMIQHeaterID);
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [DesignSegmentMIQHeater].[DesignSegmentMIQHeaterID] = @DesignSegmentMIQHeaterID
+                WHERE [DesignSegmentMIQHeater].[DesignSegmentID] = @SegmentID
                 ";
 
         public ReadDesignSegmentMIQHeaterCommand(IDesignMIQHeater parent, string criteria) : base(parent)
