@@ -427,7 +427,7 @@ VALUES('74a7ffd1-04b1-4d09-a815-b6166990115a', '40dc0305-179f-4ffb-9da5-1f933785
 
             Sql(@"
 INSERT INTO [ct_660].[FluidRegions]([guid],[Location_Guid],[Description],[FluidDetectionCableLength],[AlarmOnRelayContacts],[SensorResponseTime],[LowLiquidLevelVoltsLimit],[HighLiquidLevelVoltsLimit],[LowLiquidLevelAlarmDelay],[HighLiquidLevelAlarmDelay],[LowAlarmDelay],[HighAlarmDelay],[LowAlarmErrorLimit],[HighAlarmErrorLimit],[LowLiquidLevelErrorDelay],[HighLiquidLevelErrorDelay],[LowErrorDelay],[HighErrorDelay],[AVFCalib_LowLimit],[AVFCalib_HighLimit])
-VALUES('7850bdbf-c0e1-46d7-8f65-097200e55a91', '49c00f86-03dd-49cc-87fb-f813c9dab476', 'Fluid Region 1', 2.18, 1, 15, 0.499 ,9.99 ,30.0 ,40.0 ,50.0 ,60.0 ,70.0 ,80.0 ,90.0 ,18.0 ,10.0 ,20.0 ,3.3 ,32.0 )
+VALUES('7850bdbf-c0e1-46d7-8f65-097200e55a91', 'a516ae59-5a21-4c67-9b69-ab0051627414', 'Fluid Region 1', 2.18, 1, 15, 0.499 ,9.99 ,30.0 ,40.0 ,50.0 ,60.0 ,70.0 ,80.0 ,90.0 ,18.0 ,10.0 ,20.0 ,3.3 ,32.0 )
 ");
             Sql(@"
 INSERT INTO [ct_660].[Locations]([guid],[Name],[Description],[Address],[Latitude],[Longitude],[CustomerReference],[StdWeather_Guid],[Parent_guid],[CreationDate],[Creator_guid])
