@@ -197,10 +197,9 @@ namespace Galvinia.Common.ImportExportObjects.Models
 
             UseStandardDimensions = reader.ReadPropertyMember<bool>(PropertyMembers.UseStandardDimensions, UseStandardDimensions);
 
-            // The value is still read so the reader moves past the element, but ParentID ends up
-            // null after the next line.
-            ParentID = reader.ReadElementString(PropertyMembers.ParentID.ToString()).FromStringToNullableGuid();
+            // ParentID is cleared and then overwritten with the value read on the next line.
             ParentID = null;
+            ParentID = reader.ReadElementString(PropertyMembers.ParentID.ToString()).FromStringToNullableGuid();
             ProjectID = reader.ReadElementString(PropertyMembers.ProjectID.ToString()).FromStringToNullableGuid();
             LastModified = reader.ReadElementString(PropertyMembers.LastModified.ToString()).FromStringToDateTime();
 

@@ -209,10 +209,9 @@ namespace Galvinia.Common.ImportExportObjects.Models
             ThermalConductivity = reader.ReadPropertyMember<double>(PropertyMembers.ThermalConductivity, ThermalConductivity);
 
 
-            // The element is consumed so the reader stays aligned, but ParentID is set to null on
-            // the next line.
-            ParentID = reader.ReadElementString(PropertyMembers.ParentID.ToString()).FromStringToNullableGuid();
+            // ParentID is cleared and then overwritten with the value read on the next line.
             ParentID = null;
+            ParentID = reader.ReadElementString(PropertyMembers.ParentID.ToString()).FromStringToNullableGuid();
             ProjectID = reader.ReadElementString(PropertyMembers.ProjectID.ToString()).FromStringToNullableGuid();
             LastModified = reader.ReadElementString(PropertyMembers.LastModified.ToString()).FromStringToDateTime();
 
