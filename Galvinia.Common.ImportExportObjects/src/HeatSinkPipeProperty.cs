@@ -123,6 +123,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             NotchLength = reader.TryReadPropertyMember(PropertyMembers.NotchLength, NotchLength);
             NotchDepth = reader.TryReadPropertyMember(PropertyMembers.NotchDepth, NotchDepth);
             MaxRecommendedLength = reader.ReadPropertyMember(PropertyMembers.MaxRecommendedLength, MaxRecommendedLength);
+            Deprecated = reader.TryReadPropertyMember(PropertyMembers.Deprecated, Deprecated);
             reader.ReadEndElement();
         }
 
@@ -152,6 +153,7 @@ namespace Galvinia.Common.ImportExportObjects.Models
             writer.WritePropertyMember(PropertyMembers.NotchLength, this.NotchLength);
             writer.WritePropertyMember(PropertyMembers.NotchDepth, this.NotchDepth);
             writer.WritePropertyMember(PropertyMembers.MaxRecommendedLength, this.MaxRecommendedLength);
+            writer.WritePropertyMember(PropertyMembers.Deprecated, this.Deprecated);
             writer.WriteEndElement();
         }
         #endregion

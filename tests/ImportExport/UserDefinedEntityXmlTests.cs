@@ -35,5 +35,16 @@ namespace Galvinia.Tests.ImportExport
             Assert.Equal(insulationParent, RoundTrip(new UDEWrapperInsulationType { UserDefinedEntity = insulationType }).UserDefinedEntity.ParentID);
         }
 
+        [Fact]
+        public void HeatSinkPipePropertyReadsBackItsDeprecatedFlag()
+        {
+            var heatSink = new HeatSink { HeatSinkID = Guid.NewGuid(), HeatSinkName = "Shoe", Description = "d", DescriptionShort = "s", UnitID = 1, HeatSinkPipeProperties = new EntitySet<HeatSinkPipeProperty>() };
+            heatSink.HeatSinkPipeProperties.Add(new HeatSinkPipeProperty { HeatSinkPipePropertyID = Guid.NewGuid(), HeatSinkID = heatSink.HeatSinkID, PipeSize = 2, MaxRecommendedLength = 3, Deprecated = true });
+            heatSink.HeatSinkPipeProperties.Add(new HeatSinkPipeProperty { HeatSinkPipePropertyID = Guid.NewGuid(), HeatSinkID = heatSink.HeatSinkID, PipeSize = 4, MaxRecommendedLength = 3 });
+
+            var read = RoundTrip(new UDEWrapperHeatSink { UserDefinedEntity = heatSink }).UserDefinedEntity.HeatSinkPipeProperties;
+
+            Assert.Equal(new[] { true, false }, new[] { read[0].Deprecated, read[1].Deprecated });
+        }
     }
 }
