@@ -123,6 +123,22 @@ namespace Galvinia.Tests.SaveAs
             Assert.Equal(0, readSegment.ConstructionAllowance);
         }
 
+        [Fact]
+        public void AStandardsGroupMappedToItsDtoAndBackKeepsItsCableFamilyCompatibilities()
+        {
+            var group = new ElectricalStandardsGroup { ElectricalStandardsGroupID = 3, GroupName = "IIC",
+                ElectricalStandardsClass = new ElectricalStandardsClass { ElectricalStandardsClassID = 1, ClassName = "I", ElectricalStandardsAgency = new ElectricalStandardsAgency { ElectricalStandardsAgencyID = 1, ElectricalStandardsClassificationType = new ElectricalStandardsClassificationType() } } };
+            group.CableFamilyCertificationCompatibilities.Add(new CableFamilyCertificationCompatibility { CableFamilyCertificationCompatibilityID = 7, CableFamilyCertificationID = 2, ElectricalStandardsGroupID = 3 });
+
+            Galvinia.Common.ObjectMapping.DomainKeyEntity.ClearInstanceRepository();
+            new Dto.Project(new DomainReferenceRepository());
+            var dto = new Dto.ElectricalStandardsGroup().Map(group);
+            Galvinia.Common.ObjectMapping.DomainKeyEntity.ClearInstanceRepository();
+            var mapped = dto.Map();
+
+            Assert.Equal(7, Assert.Single(mapped.CableFamilyCertificationCompatibilities).CableFamilyCertificationCompatibilityID);
+        }
+
         public class Setting
         {
             public string Name { get; set; }

@@ -22,8 +22,8 @@ namespace Galvinia.CompuTrace.API.DTO
                 return null;
             }
             CopyTypeIDValue(source);
-            // The cable-family list is always reset to empty and not filled from the source, so
-            // the parameterless Map writes back an empty list unless a caller adds items.
+            // The cable-family list is reset to empty before AddToList fills it from the source,
+            // so items from an earlier copy are not kept.
             CableFamilyCertificationCompatibilities = new List<CableFamilyCertificationCompatibility>();
             ElectricalStandardsClassID = source.ElectricalStandardsClassID;
             ElectricalStandardsGroupID = source.ElectricalStandardsGroupID;
@@ -35,6 +35,7 @@ namespace Galvinia.CompuTrace.API.DTO
             // Copying the parent class also copies its external load circuits; the class's own
             // division, zone and group lists come back empty.
             ElectricalStandardsClass = CreateIfNotNull<DataObjects.ElectricalStandardsClass, ElectricalStandardsClass>(source.ElectricalStandardsClass);
+            AddToList(source?.CableFamilyCertificationCompatibilities, CableFamilyCertificationCompatibilities);
             return this;
         }
 
@@ -60,6 +61,7 @@ namespace Galvinia.CompuTrace.API.DTO
             ID = source.ID;
             InstanceID = source.InstanceID;
             ElectricalStandardsClass = CreateIfNotNull<DataObjects.ElectricalStandardsClass, ElectricalStandardsClass>(source.ElectricalStandardsClass);
+            AddToList(source?.CableFamilyCertificationCompatibilities, CableFamilyCertificationCompatibilities);
             return this;
         }
 
