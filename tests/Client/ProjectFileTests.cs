@@ -101,5 +101,48 @@ namespace Galvinia.Tests.Client
                 File.Delete(file);
             }
         }
+
+        // A saved project with one circuit, loaded in the agent's store as the main form holds it; each
+        // a user of its own (a second agent of one user doesn't create projects).
+        (IAgent agent, Project project, Connection connection) NewProjectWithACircuit(string name)
+        {
+            var factory = new DataStoreFactory(connectionString);
+            var user = new UserInformation(Guid.NewGuid(), "designer" + name, "Designer", "S-1-5-21-" + Guid.NewGuid().GetHashCode(), null);
+            var agent = new AgentFactory(null, user).CreateLocalAgent(factory, factory.GetNewApplicationDataStore(connectionString, false));
+            var project = new Project(agent.DataStore, agent.CurrentUser) { ProjectName = name, ProjectNumber = name, Unit = agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow };
+            agent.CreateProject(project);
+            agent.LoadProject(project.ProjectID);
+            var context = new DomainObjectHeatTraceContext(agent, project.ProjectID, new PhysicsContext(agent.DataStore, agent.DataStore));
+            context.Initialize();
+            var circuit = context.CreateCircuit(true);
+            Assert.True(context.SaveChanges().IsSuccessful);
+            return (agent, project, circuit.Segments.Single().Connection);
+        }
+
+        // A connection given a default MIQ specification and none of its own, exported by File > Export
+        // and by the sync agent's export.
+        [Fact]
+        public void ExportWritesAConnectionsDefaultMIQSpecification()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var (agent, project, connection) = NewProjectWithACircuit("Plant Delta");
+                connection.ConnectionDefaultMIQSpecification = new ConnectionDefaultMIQSpecification { DefaultMIQSpecification = new DefaultMIQSpecification { Notes = "default", IsLaserWeld = true, ColdLeadLength = 7 } };
+                var store = agent.DataStore;
+                var panels = store.GetPanelsByProjectID(project.ProjectID);
+
+                foreach (var container in new[] { new XMLImporter(store).ExportToProjectContainer(panels), store.ExportToProjectContainer(panels) })
+                {
+                    var specification = container.Project.Circuits.Single().Connections.Single().ConnectionMIQSpecification;
+                    Assert.Equal(("default", true, 7m), (specification.Notes, specification.IsLaserWeld, specification.ColdLeadLength));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -614,24 +614,26 @@ namespace Galvinia.Common.DomainObjects.DataStores
 
                     // When a default MIQ specification exists, this replaces the object set on
                     // conn.ConnectionMIQSpecification above, so only one specification is exported
-                    // per connection.
+                    // per connection. The default specification has no usage markings, so the
+                    // connection's own are kept.
                     if (projConn.ConnectionDefaultMIQSpecification != null)
                     {
+                        Common.DomainObjects.DataObjects.DefaultMIQSpecification defaultMiqSpec = projConn.ConnectionDefaultMIQSpecification.DefaultMIQSpecification;
                         Common.ImportExportObjects.Models.ConnectionMIQSpecification miq = new ImportExportObjects.Models.ConnectionMIQSpecification();
-                        miq.IsAttachmentMethodTieWire = projConn.ConnectionMIQSpecification.IsAttachmentMethodTieWire;
-                        miq.IsGlandThreadTypeMetric = projConn.ConnectionMIQSpecification.IsGlandThreadTypeMetric;
-                        miq.IsLaserWeld = projConn.ConnectionMIQSpecification.IsLaserWeld;
-                        miq.IsPullingEye = projConn.ConnectionMIQSpecification.IsPullingEye;
-                        miq.IsReverseGland = projConn.ConnectionMIQSpecification.IsReverseGland;
-                        miq.ColdLeadLength = projConn.ConnectionMIQSpecification.ColdLeadLength;
-                        miq.MIQColdLeadSizeID = projConn.ConnectionMIQSpecification.MIQColdLeadSize.MIQColdLeadSizeID;
-                        miq.IsColdLeadLengthCustom = projConn.ConnectionMIQSpecification.IsColdLeadLengthCustom;
-                        miq.IsColdLeadLengthMetric = projConn.ConnectionMIQSpecification.IsColdLeadLengthMetric;
-                        miq.Notes = projConn.ConnectionMIQSpecification.Notes;
-                        miq.MIQQuickDisconnectID = projConn.ConnectionMIQSpecification.MIQQuickDisconnect.MIQQuickDisconnectID;
-                        miq.MIQMethodOfProtectionID = projConn.ConnectionMIQSpecification.MIQMethodOfProtection?.MIQMethodOfProtectionID;
+                        miq.IsAttachmentMethodTieWire = defaultMiqSpec.IsAttachmentMethodTieWire;
+                        miq.IsGlandThreadTypeMetric = defaultMiqSpec.IsGlandThreadTypeMetric;
+                        miq.IsLaserWeld = defaultMiqSpec.IsLaserWeld;
+                        miq.IsPullingEye = defaultMiqSpec.IsPullingEye;
+                        miq.IsReverseGland = defaultMiqSpec.IsReverseGland;
+                        miq.ColdLeadLength = defaultMiqSpec.ColdLeadLength;
+                        miq.MIQColdLeadSizeID = defaultMiqSpec.MIQColdLeadSizeID;
+                        miq.IsColdLeadLengthCustom = defaultMiqSpec.IsColdLeadLengthCustom;
+                        miq.IsColdLeadLengthMetric = defaultMiqSpec.IsColdLeadLengthMetric;
+                        miq.Notes = defaultMiqSpec.Notes;
+                        miq.MIQQuickDisconnectID = defaultMiqSpec.MIQQuickDisconnectID;
+                        miq.MIQMethodOfProtectionID = defaultMiqSpec.MIQMethodOfProtectionID;
                         miq.ConnectionMIQUsageMarkings = new EntitySet<ImportExportObjects.Models.ConnectionMIQUsageMarking>();
-                        miq.ConnectionMIQUsageMarkings.AddRange(projConn.ConnectionMIQSpecification.ConnectionMIQUsageMarkings.Select(projCmum => 
+                        miq.ConnectionMIQUsageMarkings.AddRange((projConn.ConnectionMIQSpecification?.ConnectionMIQUsageMarkings ?? new List<Common.DomainObjects.DataObjects.ConnectionMIQUsageMarking>()).Select(projCmum => 
                             new ImportExportObjects.Models.ConnectionMIQUsageMarking
                             {
                                 ConnectionMIQUsageMarkingID = projCmum.ConnectionMIQUsageMarkingID,

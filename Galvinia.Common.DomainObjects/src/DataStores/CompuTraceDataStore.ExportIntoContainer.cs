@@ -655,32 +655,31 @@ namespace Galvinia.Common.DomainObjects.DataStores
                     }));
 
                     // When a default MIQ specification exists, it replaces any
-                    // ConnectionMIQSpecification assigned above. The values are still read from
-                    // projConn.ConnectionMIQSpecification, so that must be non-null whenever the
-                    // default is present.
+                    // ConnectionMIQSpecification assigned above. The values are read from the
+                    // default specification; it has no usage markings, so the connection's own
+                    // are kept.
                     if (projConn.ConnectionDefaultMIQSpecification != null)
                     {
+                        var defaultMiqSpec = projConn.ConnectionDefaultMIQSpecification.DefaultMIQSpecification;
                         var defaultConnSpec = new ConnectionMIQSpecification
                         {
-                            IsAttachmentMethodTieWire = projConn.ConnectionMIQSpecification.IsAttachmentMethodTieWire,
-                            IsGlandThreadTypeMetric = projConn.ConnectionMIQSpecification.IsGlandThreadTypeMetric,
-                            IsLaserWeld = projConn.ConnectionMIQSpecification.IsLaserWeld,
-                            IsPullingEye = projConn.ConnectionMIQSpecification.IsPullingEye,
-                            IsReverseGland = projConn.ConnectionMIQSpecification.IsReverseGland,
-                            ColdLeadLength = projConn.ConnectionMIQSpecification.ColdLeadLength,
-                            MIQColdLeadSizeID = projConn.ConnectionMIQSpecification.MIQColdLeadSize.MIQColdLeadSizeID,
-                            IsColdLeadLengthCustom = projConn.ConnectionMIQSpecification.IsColdLeadLengthCustom,
-                            IsColdLeadLengthMetric = projConn.ConnectionMIQSpecification.IsColdLeadLengthMetric,
-                            Notes = projConn.ConnectionMIQSpecification.Notes,
-                            MIQQuickDisconnectID = projConn.ConnectionMIQSpecification.MIQQuickDisconnect
-                                .MIQQuickDisconnectID,
-                            MIQMethodOfProtectionID = projConn.ConnectionMIQSpecification.MIQMethodOfProtection
-                                ?.MIQMethodOfProtectionID,
+                            IsAttachmentMethodTieWire = defaultMiqSpec.IsAttachmentMethodTieWire,
+                            IsGlandThreadTypeMetric = defaultMiqSpec.IsGlandThreadTypeMetric,
+                            IsLaserWeld = defaultMiqSpec.IsLaserWeld,
+                            IsPullingEye = defaultMiqSpec.IsPullingEye,
+                            IsReverseGland = defaultMiqSpec.IsReverseGland,
+                            ColdLeadLength = defaultMiqSpec.ColdLeadLength,
+                            MIQColdLeadSizeID = defaultMiqSpec.MIQColdLeadSizeID,
+                            IsColdLeadLengthCustom = defaultMiqSpec.IsColdLeadLengthCustom,
+                            IsColdLeadLengthMetric = defaultMiqSpec.IsColdLeadLengthMetric,
+                            Notes = defaultMiqSpec.Notes,
+                            MIQQuickDisconnectID = defaultMiqSpec.MIQQuickDisconnectID,
+                            MIQMethodOfProtectionID = defaultMiqSpec.MIQMethodOfProtectionID,
                             ConnectionMIQUsageMarkings = new EntitySet<ConnectionMIQUsageMarking>()
                         };
 
-                        defaultConnSpec.ConnectionMIQUsageMarkings.AddRange(projConn.ConnectionMIQSpecification
-                            .ConnectionMIQUsageMarkings.Select(projCmum => new ConnectionMIQUsageMarking
+                        defaultConnSpec.ConnectionMIQUsageMarkings.AddRange((projConn.ConnectionMIQSpecification?.ConnectionMIQUsageMarkings
+                            ?? new List<Galvinia.Common.DomainObjects.DataObjects.ConnectionMIQUsageMarking>()).Select(projCmum => new ConnectionMIQUsageMarking
                             {
                                 ConnectionMIQUsageMarkingID = projCmum.ConnectionMIQUsageMarkingID,
                                 MIQUsageMarkingID = projCmum.MIQUsageMarking.MIQUsageMarkingID
