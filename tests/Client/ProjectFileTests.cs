@@ -144,5 +144,37 @@ namespace Galvinia.Tests.Client
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        // An imported connection designed with two heater sets, its segment traced by both.
+        [Fact]
+        public void ImportedHeaterSetsKeepOnlyTheirOwnSegmentHeaterSets()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var (agent, project, connection) = NewProjectWithACircuit("Plant Epsilon");
+                var store = agent.DataStore;
+                var container = (ProjectContainer)new XMLImporter(store).ExportToProjectContainer(store.GetPanelsByProjectID(project.ProjectID));
+                Guid segmentID = connection.Segments.Single().SegmentID;
+                Guid[] heaterSetIDs = { Guid.NewGuid(), Guid.NewGuid() };
+                var designConnection = new Galvinia.Common.ImportExportObjects.Models.DesignConnection { ConnectionID = connection.ConnectionID, DesignHeaterSets = new System.Data.Linq.EntitySet<Galvinia.Common.ImportExportObjects.Models.DesignHeaterSet>() };
+                designConnection.DesignHeaterSets.AddRange(heaterSetIDs.Select(id => new Galvinia.Common.ImportExportObjects.Models.DesignHeaterSet { DesignHeaterSetID = id, DesignConnectionID = connection.ConnectionID }));
+                container.DesignConnections.Add(designConnection);
+                var designSegment = new Galvinia.Common.ImportExportObjects.Models.DesignSegment { SegmentID = segmentID };
+                designSegment.DesignSegmentHeaterSets.AddRange(heaterSetIDs.Select(id => new Galvinia.Common.ImportExportObjects.Models.DesignSegmentHeaterSet { DesignSegmentHeaterSetID = Guid.NewGuid(), DesignHeaterSetID = id, DesignSegmentID = segmentID }));
+                container.DesignSegments.Add(designSegment);
+
+                var imported = store.ConvertXmlProjectToDomain(container, agent.CurrentUser, agent.ReferenceDataStore);
+
+                var heaterSets = imported.Circuits.Single().Connections.Single().DesignConnection.DesignHeaterSets;
+                Assert.Equal(heaterSetIDs, heaterSets.Select(h => h.DesignHeaterSetID));
+                Assert.All(heaterSets, h => Assert.Equal(h.DesignHeaterSetID, Assert.Single(h.DesignSegmentHeaterSets).DesignHeaterSetID));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -143,10 +143,10 @@ namespace Galvinia.Common.DomainObjects.DataStores
                     // temporary workaround to handle importing heater sets and tapes via XML data when project context is available
                     projConnection.DesignConnection.DesignHeaterSets.ForEach(dhs =>
                     {
-                        // Every heater set on a connection receives the segment heater sets of all
-                        // that connection's design segments, not only the ones that belong to it.
-                        // Each MIQ heater is given the segment MIQ heaters that name it.
-                        dhs.DesignSegmentHeaterSets = projConnection.DesignConnection.DesignSegments.SelectMany(ds => ds.DesignSegmentHeaterSets).ToList();
+                        // Each heater set receives the segment heater sets of the connection's
+                        // design segments that name it, and each MIQ heater the segment MIQ heaters
+                        // that name it.
+                        dhs.DesignSegmentHeaterSets = projConnection.DesignConnection.DesignSegments.SelectMany(ds => ds.DesignSegmentHeaterSets).Where(dsh => dsh.DesignHeaterSetID == dhs.DesignHeaterSetID).ToList();
                         dhs.DesignMIQHeaters.ForEach(dmh =>
                         {
                             dmh.DesignHeaterSet = dhs;
