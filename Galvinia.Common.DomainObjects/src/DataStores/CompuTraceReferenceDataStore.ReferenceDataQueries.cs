@@ -205,9 +205,11 @@ namespace Galvinia.Common.DomainObjects.DataStores {
                         // Reads CompatibilityCatalogPartEntry directly, with no model type and no
                         // CreateFromModel mapping, unlike the other entries. Keyed by
                         // CatalogPartID, so each part may appear only once in this result set.
+                        // These plain records have no links of their own (the catalog parts read
+                        // their entry IDs from here), so this table gets no child-linking step.
                         CompatibilityCatalogPartEntryDictionaryByCatalogPartID = d.Read<CompatibilityCatalogPartEntry>().ToDictionary(po => po.CatalogPartID);
                     },
-                    LoadChildrenForCompatibilityCableSelectEntry),
+                    null),
                 new DataQuery(_compatibilityEntrySelectSql, d =>
                     {
                         CompatibilityEntryDictionary = d.Read<CompatibilityEntryModel>().Select(CompatibilityEntry.CreateFromModel).ToDictionary(o => o.CompatibilityEntryID);
