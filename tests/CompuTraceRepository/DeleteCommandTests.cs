@@ -74,5 +74,32 @@ namespace Galvinia.Tests.CompuTraceRepository
                 Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM DefaultComponent WHERE DefaultComponentID = @DefaultComponentID", new { defaultComponent.DefaultComponentID }, transaction));
             }
         }
+
+        [Fact]
+        public void APipeTypeAProcessFluidAndADesignCircuitAreDeletedByTheirKeys()
+        {
+            var pipeType = new PipeType
+            {
+                PipeTypeID = Guid.NewGuid(), PipeTypeName = "Copper", Description = "Copper", UserDefined = true, Density = 8960, SpecificHeat = 385,
+                MaxTemp = 200, ThermalConductivity = 400, LastModified = DateTime.Now, UnitID = 1,
+            };
+            var processFluid = new ProcessFluid { ProcessFluidID = Guid.NewGuid(), ProcessFluidName = "Brine", Description = "Brine", Density = 1200, SpecificHeat = 3500, UserDefined = true, LastModified = DateTime.Now, UnitID = 1 };
+            using (var c = f.Open("CompuTrace"))
+            using (var transaction = c.BeginTransaction())
+            {
+                new AddPipeTypeCommand(pipeType).Add(c, transaction);
+                new AddProcessFluidCommand(processFluid).Add(c, transaction);
+                // As a circuit delete has it: the design circuit's breaker links go before it.
+                var designCircuit = new DesignCircuit { DesignCircuitID = Guid.NewGuid(), CircuitID = Guid.NewGuid() };
+                designCircuit.DesignCircuitBreakers.Add(new DesignCircuitBreaker { DesignCircuitBreakerID = Guid.NewGuid(), DesignCircuitID = designCircuit.DesignCircuitID });
+
+                new DeletePipeTypeCommand(pipeType).Delete(c, transaction);
+                new DeleteProcessFluidCommand(processFluid).Delete(c, transaction);
+                new DeleteDesignCircuitCommand(designCircuit).Delete(c, transaction);
+
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM PipeType WHERE PipeTypeID = @PipeTypeID", new { pipeType.PipeTypeID }, transaction));
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM ProcessFluid WHERE ProcessFluidID = @ProcessFluidID", new { processFluid.ProcessFluidID }, transaction));
+            }
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
     	/// <summary>
     	/// Keyed delete that uses whereSql instead of caller-supplied criteria.
     	/// </summary>
-    	public DeleteAvailableComponentCommand(Galvinia.CompuTrace.Data.DTO.Interface.ISelectableCatalogPart source) : base (source)
+    	public DeleteAvailableComponentCommand(Galvinia.CompuTrace.Data.DTO.Interface.IAvailableComponent source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

@@ -40,7 +40,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = this.deleteSql + " " + criteria;
         }
 
-    	public DeleteBillOfMaterialsCustomEntryCommand(Galvinia.CompuTrace.Data.DTO.Interface.IProject source) : base (source)
+    	public DeleteBillOfMaterialsCustomEntryCommand(Galvinia.CompuTrace.Data.DTO.Interface.IBillOfMaterialsCustomEntry source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

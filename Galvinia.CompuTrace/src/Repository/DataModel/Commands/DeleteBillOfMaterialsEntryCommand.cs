@@ -51,7 +51,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = deleteSql + " " + criteria;
 		}                
 		
-		public DeleteBillOfMaterialsEntryCommand(ISegment source) : base(source)
+		public DeleteBillOfMaterialsEntryCommand(IBillOfMaterialsEntry source) : base(source)
 		{
             this._executeSql = deleteSql + " " + whereSql; 
 		}                

@@ -45,11 +45,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteBillOfMaterialsExternalLoadEntryCommand(IExternalLoadCircuit source) 
+		public DeleteBillOfMaterialsExternalLoadEntryCommand(IBillOfMaterialsExternalLoadEntry source) 
 			: base(source)
 		{
-			// Binds @BillOfMaterialsExternalLoadEntryID from the source object, although the
-			// source here is typed as a circuit.
+			// Binds @BillOfMaterialsExternalLoadEntryID from the source entry.
 			_executeSql = deleteSql + " " + whereSql;
 		}
 

@@ -52,7 +52,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = deleteSql + " " + criteria;
 		}                
 		
-		public DeleteBillOfMaterialsSpecialEntryCommand(ISegment source) : base(source)
+		public DeleteBillOfMaterialsSpecialEntryCommand(IBillOfMaterialsSpecialEntry source) : base(source)
 		{
             this._executeSql = deleteSql + " " + whereSql; 
 		}                

@@ -60,7 +60,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteBreakerCommand(IPanel source) 
+		public DeleteBreakerCommand(IBreaker source) 
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;

@@ -62,13 +62,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			/// <summary>
 			/// Creates a new instance of the <see cref="DeleteCableCoefficientCommand">DeleteCableCoefficientCommand</see> class for deleting multiple related CableCoefficient instances based upon the criteria specified.
 			/// </summary>
-			/// <param name="source">The instance of the Cable class on which delete was called.</param>
-			public DeleteCableCoefficientCommand(Data.DTO.Interface.ICable source)
+			/// <param name="source">The instance of the CableCoefficient class on which delete was called.</param>
+			public DeleteCableCoefficientCommand(Data.DTO.Interface.ICableCoefficient source)
                 : base(source)
                 {
                      //Create the SQL statement with the criteria in the where clause
-                     // even though this delete is keyed off a Cable, the CableCoefficient
-                     // is mostly keyed off its primary key, CableCoefficientID.
+                     // the CableCoefficient is keyed off its primary key, CableCoefficientID.
 			         _executeSql = deleteSql + " " + whereSql;
                 }
 

@@ -101,7 +101,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         #region DeleteCableFamilyCertificationCompatibilityCommand(...)
 
-        public DeleteCableFamilyCertificationCompatibilityCommand(IElectricalStandardsGroup source)
+        public DeleteCableFamilyCertificationCompatibilityCommand(ICableFamilyCertificationCompatibility source)
 			: base(source)
 		{
 			// Result: "DELETE FROM [CableFamilyCertificationCompatibility] WHERE

@@ -61,7 +61,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Key-based delete: the fixed WHERE on CablePartTClassCompatibilityID is used, so at most
 		/// the rows with that key are removed.
 		/// </summary>
-		public DeleteCablePartTClassCompatibilityCommand(ITClassCompatibility source)
+		public DeleteCablePartTClassCompatibilityCommand(ICablePartTClassCompatibility source)
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;

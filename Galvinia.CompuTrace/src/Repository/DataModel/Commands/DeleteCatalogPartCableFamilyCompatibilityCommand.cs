@@ -58,7 +58,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCatalogPartCableFamilyCompatibilityCommand(ICatalogPart source)
+		public DeleteCatalogPartCableFamilyCompatibilityCommand(ICatalogPartCableFamilyCompatibility source)
 			: base(source)
 		{  
 			// Binds @CatalogPartCableFamilyCompatibilityID, so the object given to the base must

@@ -43,7 +43,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCatalogPartControlMaxAmbientSwitchRatingCommand(ICatalogPartLocalControl source)
+		public DeleteCatalogPartControlMaxAmbientSwitchRatingCommand(ICatalogPartControlMaxAmbientSwitchRating source)
 			: base(source)
 		{  
 			// Binds @CatalogPartControlMaxAmbientSwitchRatingID, which must be supplied by the

@@ -43,7 +43,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCatalogPartControlSwitchRatingCommand(ICatalogPartLocalControl source)
+		public DeleteCatalogPartControlSwitchRatingCommand(ICatalogPartControlSwitchRating source)
 			: base(source)
 		{  
 			// Binds @CatalogPartControlSwitchRatingID, which the object given to the base must

@@ -56,7 +56,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCatalogPartLocalControlCommand(ICatalogPartLocalControlGroup source) : base(source)
+		public DeleteCatalogPartLocalControlCommand(ICatalogPartLocalControl source) : base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
 		}

@@ -96,13 +96,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			/// <summary>
 			/// Creates a new instance of the DeleteCatalogPartLocalControlGroupCommand class for deleting one and only CatalogPartLocalControlGroup.
 			/// </summary>
-			/// <param name="source">The instance of the CatalogPartImage class on which delete was called.</param>
-			public DeleteCatalogPartLocalControlGroupCommand(Data.DTO.Interface.ICatalogPartImage source)
+			/// <param name="source">The instance of the CatalogPartLocalControlGroup class on which delete was called.</param>
+			public DeleteCatalogPartLocalControlGroupCommand(Data.DTO.Interface.ICatalogPartLocalControlGroup source)
                 : base(source)
                 {
                      //Create the SQL statement with the criteria in the where clause
-                     // even though this delete is keyed off a CatalogPartImage, the CatalogPartLocalControlGroup
-                     // is mostly keyed off its primary key, CatalogPartLocalControlGroupID.
+                     // the CatalogPartLocalControlGroup is keyed off its primary key, CatalogPartLocalControlGroupID.
 			         _executeSql = deleteSql + " " + whereSql;
                 }
 

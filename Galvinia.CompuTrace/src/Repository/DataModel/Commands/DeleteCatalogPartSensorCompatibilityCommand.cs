@@ -57,7 +57,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCatalogPartSensorCompatibilityCommand(ICatalogPartSensor source)
+		public DeleteCatalogPartSensorCompatibilityCommand(ICatalogPartSensorCompatibility source)
 			: base(source)
 		{  
 			// Binds @CatalogPartSensorCompatibilityID, which must be readable from the object

@@ -73,12 +73,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper CircuitEquipmentCoordinates.
 		/// </summary>
-		public DeleteCircuitEquipmentCoordinatesCommand(ICircuitEquipmentCoordinatesType source) 
+		public DeleteCircuitEquipmentCoordinatesCommand(ICircuitEquipmentCoordinates source) 
 			: base(source) 
         {
-			// The parent-only constructor always uses the key filter, never parent-based criteria.
+			// The key-only constructor always uses the key filter, never parent-based criteria.
 			_executeSql = this.deleteSql + " " + this.whereSql;
         }
 

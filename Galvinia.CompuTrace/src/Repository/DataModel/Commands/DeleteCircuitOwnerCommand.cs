@@ -71,9 +71,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper CircuitOwner.
 		/// </summary>
-		public DeleteCircuitOwnerCommand(IUser source) 
+		public DeleteCircuitOwnerCommand(ICircuitOwner source) 
 			: base(source) 
         {
 			// This deletes all rows whose CircuitID equals @CircuitID.

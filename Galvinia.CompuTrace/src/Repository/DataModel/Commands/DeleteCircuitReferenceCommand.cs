@@ -40,7 +40,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = this.deleteSql + " " + criteria;
         }
 
-    	public DeleteCircuitReferenceCommand(Galvinia.CompuTrace.Data.DTO.Interface.ICircuit source) : base (source)
+    	public DeleteCircuitReferenceCommand(Galvinia.CompuTrace.Data.DTO.Interface.ICircuitReference source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

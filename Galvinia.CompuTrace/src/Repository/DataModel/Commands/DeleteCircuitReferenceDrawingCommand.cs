@@ -63,7 +63,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = this.deleteSql + " " + criteria;
         }
 
-    	public DeleteCircuitReferenceDrawingCommand(Galvinia.CompuTrace.Data.DTO.Interface.IProject source) : base (source)
+    	public DeleteCircuitReferenceDrawingCommand(Galvinia.CompuTrace.Data.DTO.Interface.ICircuitReferenceDrawing source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

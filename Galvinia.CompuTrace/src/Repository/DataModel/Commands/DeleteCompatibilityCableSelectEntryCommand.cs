@@ -67,7 +67,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCompatibilityCableSelectEntryCommand(ICompatibilityEntry source)
+		public DeleteCompatibilityCableSelectEntryCommand(ICompatibilityCableSelectEntry source)
 			: base(source)
 		{  
 			// Filters on @CompatibilityCableSelectEntryID, so the object passed to the base must

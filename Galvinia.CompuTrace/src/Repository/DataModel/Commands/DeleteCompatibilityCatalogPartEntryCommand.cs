@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCompatibilityCatalogPartEntryCommand(ICompatibilityEntry source)
+		public DeleteCompatibilityCatalogPartEntryCommand(ICompatibilityCatalogPartEntry source)
 			: base(source)
 		{  
 			// Keyed by CatalogPartID, so every entry for one catalog part is removed together, not

@@ -85,7 +85,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		} // Constructor()
 
-		public DeleteCompatibilityCommand(ITemperatureControlType source) : base(source)
+		public DeleteCompatibilityCommand(ICompatibility source) : base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
 		} // Constructor()

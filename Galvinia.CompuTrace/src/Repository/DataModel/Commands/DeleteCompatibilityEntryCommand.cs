@@ -56,7 +56,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCompatibilityEntryCommand(ICompatibilityEntryType source) : base(source)
+		public DeleteCompatibilityEntryCommand(ICompatibilityEntry source) : base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
 		}

@@ -69,13 +69,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			/// <summary>
 			/// Creates a new instance of the DeleteCompatibilityEntryTypeCommand class for deleting one and only CompatibilityEntryType.
 			/// </summary>
-			/// <param name="source">The instance of the CompatibilityEntry class on which delete was called.</param>
-			public DeleteCompatibilityEntryTypeCommand(Data.DTO.Interface.ICompatibilityEntry source)
+			/// <param name="source">The instance of the CompatibilityEntryType class on which delete was called.</param>
+			public DeleteCompatibilityEntryTypeCommand(Data.DTO.Interface.ICompatibilityEntryType source)
                 : base(source)
                 {
                      //Create the SQL statement with the criteria in the where clause
-                     // even though this delete is keyed off a CompatibilityEntry, the CompatibilityEntryType
-                     // is mostly keyed off its primary key, CompatibilityEntryTypeID.
+                     // the CompatibilityEntryType is keyed off its primary key, CompatibilityEntryTypeID.
 			         _executeSql = deleteSql + " " + whereSql;
                 }
 

@@ -82,8 +82,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			/// <summary>
 			/// Creates a new instance of the <see cref="DeleteCompatibilityLocalControlGroupEntryCommand">DeleteCompatibilityLocalControlGroupEntryCommand</see> class for deleting multiple related CompatibilityLocalControlGroupEntry instances based upon the criteria specified.
 			/// </summary>
-			/// <param name="source">The instance of the CompatibilityEntry class on which delete was called.</param>
-			public DeleteCompatibilityLocalControlGroupEntryCommand(Data.DTO.Interface.ICompatibilityEntry source)
+			/// <param name="source">The instance of the CompatibilityLocalControlGroupEntry class on which delete was called.</param>
+			public DeleteCompatibilityLocalControlGroupEntryCommand(Data.DTO.Interface.ICompatibilityLocalControlGroupEntry source)
                 : base(source)
                 {
                      //Create the SQL statement with the criteria in the where clause

@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteCompatibilityVoltageSelectEntryCommand(ICompatibilityEntry source)
+		public DeleteCompatibilityVoltageSelectEntryCommand(ICompatibilityVoltageSelectEntry source)
 			: base(source)
 		{  
 			// Filters on @CatalogPartID, so all voltage-select entries for that part go at once.

@@ -54,7 +54,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteComponentCatalogPartCommand(IComponent source)
+		public DeleteComponentCatalogPartCommand(IComponentCatalogPart source)
 			: base(source)
 		{  
 			// Binds @ComponentCatalogPartID, which must be readable from the object given to the

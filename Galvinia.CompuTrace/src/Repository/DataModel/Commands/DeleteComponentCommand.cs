@@ -86,13 +86,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			/// <summary>
 			/// Creates a new instance of the DeleteComponentCommand class for deleting one and only Component.
 			/// </summary>
-			/// <param name="source">The instance of the ComponentType class on which delete was called.</param>
-			public DeleteComponentCommand(Data.DTO.Interface.IComponentType source)
+			/// <param name="source">The instance of the Component class on which delete was called.</param>
+			public DeleteComponentCommand(Data.DTO.Interface.IComponent source)
                 : base(source)
                 {
                      //Create the SQL statement with the criteria in the where clause
-                     // even though this delete is keyed off a ComponentType, the Component
-                     // is mostly keyed off its primary key, ComponentID.
+                     // the Component is keyed off its primary key, ComponentID.
 			         _executeSql = deleteSql + " " + whereSql;
                 }
 

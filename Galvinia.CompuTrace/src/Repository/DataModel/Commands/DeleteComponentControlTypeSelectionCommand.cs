@@ -74,7 +74,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = deleteSql + " " + criteria;
 		}                
 		
-		public DeleteComponentControlTypeSelectionCommand(IDefaultComponent source) : base(source)
+		public DeleteComponentControlTypeSelectionCommand(IComponentControlTypeSelection source) : base(source)
 		{
             this._executeSql = deleteSql + " " + whereSql; 
 		}                

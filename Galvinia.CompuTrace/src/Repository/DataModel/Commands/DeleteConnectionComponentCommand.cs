@@ -83,7 +83,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteConnectionComponentCommand(ISelectableCatalogPart source) 
+		public DeleteConnectionComponentCommand(IConnectionComponent source) 
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;

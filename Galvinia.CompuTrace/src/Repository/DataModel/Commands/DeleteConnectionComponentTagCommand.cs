@@ -79,7 +79,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteConnectionComponentTagCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteConnectionComponentTagCommand(Data.DTO.Interface.IConnectionComponent source)
+		public DeleteConnectionComponentTagCommand(Data.DTO.Interface.IConnectionComponentTag source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by one ConnectionComponentTagID.

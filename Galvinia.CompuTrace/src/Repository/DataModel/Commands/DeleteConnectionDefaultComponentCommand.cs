@@ -78,7 +78,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteConnectionDefaultComponentCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteConnectionDefaultComponentCommand(Data.DTO.Interface.IDefaultComponent source)
+		public DeleteConnectionDefaultComponentCommand(Data.DTO.Interface.IConnectionDefaultComponent source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by one ConnectionDefaultComponentID.

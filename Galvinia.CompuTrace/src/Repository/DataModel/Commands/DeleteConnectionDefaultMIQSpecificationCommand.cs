@@ -20,7 +20,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
 		/// <summary>
 		/// Filters on ConnectionID, not on a row ID, so every row for that connection is removed.
-		/// Used only by the IDefaultMIQSpecification single-argument overload.
+		/// Used only by the IConnectionDefaultMIQSpecification single-argument overload.
 		/// </summary>
 		private readonly string whereSql = @"WHERE [ConnectionDefaultMIQSpecification].[ConnectionID] = @ConnectionID";
 
@@ -82,7 +82,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteConnectionDefaultMIQSpecificationCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteConnectionDefaultMIQSpecificationCommand(Data.DTO.Interface.IDefaultMIQSpecification source)
+		public DeleteConnectionDefaultMIQSpecificationCommand(Data.DTO.Interface.IConnectionDefaultMIQSpecification source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes every row sharing one @ConnectionID.

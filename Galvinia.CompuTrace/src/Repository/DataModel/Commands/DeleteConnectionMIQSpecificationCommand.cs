@@ -22,7 +22,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
 		/// <summary>
 		/// Filters on ConnectionID, so every specification row for the connection goes at once.
-		/// Used only by the IMIQQuickDisconnect single-argument overload.
+		/// Used only by the IConnectionMIQSpecification single-argument overload.
 		/// </summary>
 		private readonly string whereSql = @"WHERE [ConnectionMIQSpecification].[ConnectionID] = @ConnectionID";
 
@@ -114,7 +114,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteConnectionMIQSpecificationCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteConnectionMIQSpecificationCommand(Data.DTO.Interface.IMIQQuickDisconnect source)
+		public DeleteConnectionMIQSpecificationCommand(Data.DTO.Interface.IConnectionMIQSpecification source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by @ConnectionID.

@@ -75,11 +75,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeleteConnectionMIQUsageMarkingCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IMIQUsageMarking" /></param>
-        public DeleteConnectionMIQUsageMarkingCommand(IMIQUsageMarking source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IConnectionMIQUsageMarking" /></param>
+        public DeleteConnectionMIQUsageMarkingCommand(IConnectionMIQUsageMarking source) : base(source)
         {
-            // Key-based form: @ConnectionMIQUsageMarkingID must be readable from the usage marking
-            // passed in.
+            // Key-based form: @ConnectionMIQUsageMarkingID must be readable from the connection usage
+            // marking passed in.
             _executeSql = deleteSql + " " + whereSql;
         }
 

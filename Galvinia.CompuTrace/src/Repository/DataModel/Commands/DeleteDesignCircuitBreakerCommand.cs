@@ -78,7 +78,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteDesignCircuitBreakerCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteDesignCircuitBreakerCommand(Data.DTO.Interface.IDesignCircuit source)
+		public DeleteDesignCircuitBreakerCommand(Data.DTO.Interface.IDesignCircuitBreaker source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by one DesignCircuitBreakerID.

@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		private string deleteSql = @"
 				DELETE FROM [DesignCircuit] ";
 
-		private string _whereDesignCircuitBreaker = " WHERE DesignCircuitBreaker.DesignCircuitID = @CircuitID";
+		private string _whereDesignCircuitBreaker = " WHERE DesignCircuitBreaker.DesignCircuitID = @DesignCircuitID";
 		/// <summary>
 		/// DesignCircuit is keyed by CircuitID.
 		/// </summary>
@@ -103,9 +103,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper DesignCircuit.
 		/// </summary>
-		public DeleteDesignCircuitCommand(ILogEntry source) 
+		public DeleteDesignCircuitCommand(IDesignCircuit source) 
 			: base(source) 
         {
 			// Limits the delete to the DesignCircuit row whose CircuitID matches.
@@ -125,7 +125,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		#region "Extended Properties"
 		/// <summary>
 		/// Where criteria for the relationship between DesignCircuit and DesignCircuitBreaker.
-		/// Default criteria is "WHERE DesignCircuitBreaker.DesignCircuitID = @CircuitID"
+		/// Default criteria is "WHERE DesignCircuitBreaker.DesignCircuitID = @DesignCircuitID"
 		/// </summary>
 		public virtual string DesignCircuitBreakerCriteria
         {

@@ -25,7 +25,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 				DELETE FROM [DesignConnection] ";
 
 		/// <summary>
-		/// Filters on ConnectionID. Used only by the IDesignHeaterSet single-argument overload.
+		/// Filters on ConnectionID. Used only by the IDesignConnection single-argument overload.
 		/// </summary>
 		private readonly string whereSql = @"WHERE [DesignConnection].[ConnectionID] = @ConnectionID";
 
@@ -102,7 +102,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteDesignConnectionCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteDesignConnectionCommand(Data.DTO.Interface.IDesignHeaterSet source)
+		public DeleteDesignConnectionCommand(Data.DTO.Interface.IDesignConnection source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by @ConnectionID.

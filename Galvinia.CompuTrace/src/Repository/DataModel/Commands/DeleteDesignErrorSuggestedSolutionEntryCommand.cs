@@ -61,15 +61,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
 
 			/// <summary>
-			/// Creates a new instance of the <see cref="DeleteDesignErrorSuggestedSolutionEntryCommand">DeleteDesignErrorSuggestedSolutionEntryCommand</see> class for deleting multiple related DesignErrorSuggestedSolutionEntry instances related to this DesignError.
+			/// Creates a new instance of the <see cref="DeleteDesignErrorSuggestedSolutionEntryCommand">DeleteDesignErrorSuggestedSolutionEntryCommand</see> class for deleting one and only DesignErrorSuggestedSolutionEntry.
 			/// </summary>
-			/// <param name="source">The instance of the DesignError class on which delete was called.</param>
-			public DeleteDesignErrorSuggestedSolutionEntryCommand(Data.DTO.Interface.IDesignError source)
+			/// <param name="source">The instance of the DesignErrorSuggestedSolutionEntry class on which delete was called.</param>
+			public DeleteDesignErrorSuggestedSolutionEntryCommand(Data.DTO.Interface.IDesignErrorSuggestedSolutionEntry source)
                 : base(source)
                 {
                      //Create the SQL statement with the criteria in the where clause
-                     // even though this delete is keyed off a DesignError, the DesignErrorSuggestedSolutionEntry
-                     // is mostly keyed off its primary key, DesignErrorSuggestedSolutionEntryID.
+                     // the DesignErrorSuggestedSolutionEntry is keyed off its primary key, DesignErrorSuggestedSolutionEntryID.
 			         _executeSql = deleteSql + " " + whereSql;
                 }
 

@@ -79,7 +79,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteDesignHeaterSetBreakerCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteDesignHeaterSetBreakerCommand(Data.DTO.Interface.IDesignHeaterSet source)
+		public DeleteDesignHeaterSetBreakerCommand(Data.DTO.Interface.IDesignHeaterSetBreaker source)
 			: base(source)
 		{
 			// This overload needs no criteria and always filters on a single

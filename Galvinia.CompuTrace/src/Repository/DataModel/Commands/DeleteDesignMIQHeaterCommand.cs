@@ -48,7 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteDesignMIQHeaterCommand(IDesignHeaterSet source) : base(source)
+		public DeleteDesignMIQHeaterCommand(IDesignMIQHeater source) : base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
 		}

@@ -59,11 +59,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeleteDesignSegmentFormatArgumentCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegment" /></param>
-        public DeleteDesignSegmentFormatArgumentCommand(IDesignSegment source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegmentFormatArgument" /></param>
+        public DeleteDesignSegmentFormatArgumentCommand(IDesignSegmentFormatArgument source) : base(source)
         {
-            // Key-based form: @DesignSegmentFormatArgumentID must be readable from the segment
-            // passed in.
+            // Key-based form: @DesignSegmentFormatArgumentID must be readable from the format
+            // argument passed in.
             _executeSql = deleteSql + " " + whereSql;
         }
 

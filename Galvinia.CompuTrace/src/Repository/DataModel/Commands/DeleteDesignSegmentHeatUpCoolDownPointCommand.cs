@@ -59,11 +59,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeleteDesignSegmentHeatUpCoolDownPointCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegment" /></param>
-        public DeleteDesignSegmentHeatUpCoolDownPointCommand(IDesignSegment source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegmentHeatUpCoolDownPoint" /></param>
+        public DeleteDesignSegmentHeatUpCoolDownPointCommand(IDesignSegmentHeatUpCoolDownPoint source) : base(source)
         {
             // Key-based form: @DesignSegmentHeatUpCoolDownPointID must be readable from the
-            // segment passed in.
+            // point passed in.
             _executeSql = deleteSql + " " + whereSql;
         }
 

@@ -73,10 +73,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeleteDesignSegmentHeaterSetCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegment" /></param>
-        public DeleteDesignSegmentHeaterSetCommand(IDesignSegment source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegmentHeaterSet" /></param>
+        public DeleteDesignSegmentHeaterSetCommand(IDesignSegmentHeaterSet source) : base(source)
         {
-            // Key-based form: @DesignSegmentHeaterSetID is read from the segment passed in.
+            // Key-based form: @DesignSegmentHeaterSetID is read from the link row passed in.
             _executeSql = deleteSql + " " + whereSql;
         }
 

@@ -72,10 +72,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeleteDesignSegmentMIQHeaterCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegment" /></param>
-        public DeleteDesignSegmentMIQHeaterCommand(IDesignSegment source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignSegmentMIQHeater" /></param>
+        public DeleteDesignSegmentMIQHeaterCommand(IDesignSegmentMIQHeater source) : base(source)
         {
-            // Key-based form: @DesignSegmentMIQHeaterID is read from the segment passed in.
+            // Key-based form: @DesignSegmentMIQHeaterID is read from the link row passed in.
             _executeSql = deleteSql + " " + whereSql;
         }
 

@@ -63,7 +63,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         #region DeleteElectricalStandardsClassificationTypeCommand(...)
 
-        public DeleteElectricalStandardsClassificationTypeCommand(IElectricalStandardsAgency source)
+        public DeleteElectricalStandardsClassificationTypeCommand(IElectricalStandardsClassificationType source)
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;

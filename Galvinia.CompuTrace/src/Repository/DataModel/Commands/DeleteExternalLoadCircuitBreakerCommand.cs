@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteExternalLoadCircuitBreakerCommand(IExternalLoadCircuit source) 
+		public DeleteExternalLoadCircuitBreakerCommand(IExternalLoadCircuitBreaker source) 
 			: base(source)
 		{
 			// The fixed key clause binds @ExternalLoadCircuitBreakerID, so the source object has

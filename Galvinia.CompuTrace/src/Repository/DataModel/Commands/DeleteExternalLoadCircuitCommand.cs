@@ -92,7 +92,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = this.deleteSql + " " + criteria;
         }
 
-    	public DeleteExternalLoadCircuitCommand(Galvinia.CompuTrace.Data.DTO.Interface.ITClass source) : base (source)
+    	public DeleteExternalLoadCircuitCommand(Galvinia.CompuTrace.Data.DTO.Interface.IExternalLoadCircuit source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

@@ -58,11 +58,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteExternalLoadCircuitOwnerCommand(IUser source) 
+		public DeleteExternalLoadCircuitOwnerCommand(IExternalLoadCircuitOwner source) 
 			: base(source)
 		{
-			// The source here is typed as a user, but the clause still binds
-			// @ExternalLoadCircuitID.
+			// The clause binds @ExternalLoadCircuitID from the owner row.
 			_executeSql = deleteSql + " " + whereSql;
 		}
 

@@ -81,7 +81,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = this.deleteSql + " " + criteria;
         }
 
-    	public DeleteHeatSinkCommand(Galvinia.CompuTrace.Data.DTO.Interface.IUnit source) : base (source)
+    	public DeleteHeatSinkCommand(Galvinia.CompuTrace.Data.DTO.Interface.IHeatSink source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

@@ -53,10 +53,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteHeatSinkOwnerCommand(IUser source) 
+		public DeleteHeatSinkOwnerCommand(IHeatSinkOwner source) 
 			: base(source)
 		{
-			// @HeatSinkID is bound from the source object, which here is typed as a user.
+			// @HeatSinkID is bound from the owner row.
 			_executeSql = deleteSql + " " + whereSql;
 		}
 

@@ -68,11 +68,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteInsulationDimensionCommand(ISegment source) 
+		public DeleteInsulationDimensionCommand(IInsulationDimension source) 
 			: base(source)
 		{
-			// The key clause binds @InsulationDimensionID from a source that is typed as a
-			// segment.
+			// The key clause binds @InsulationDimensionID from the dimension.
 			_executeSql = deleteSql + " " + whereSql;
 		}
 

@@ -20,7 +20,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 				DELETE FROM [InsulationKValue] ";
 
 		/// <summary>
-		/// Used only by the parent-only constructor. It has no leading space, because the
+		/// Used only by the key-only constructor. It has no leading space, because the
 		/// constructor inserts one when joining.
 		/// </summary>
 		private string whereSql = "WHERE [InsulationKValue].[InsulationKValueID] = @InsulationKValueID";
@@ -60,9 +60,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper InsulationKValue.
 		/// </summary>
-		public DeleteInsulationKValueCommand(IInsulationType source) 
+		public DeleteInsulationKValueCommand(IInsulationKValue source) 
 			: base(source) 
         {
 			// The filter is bound to the single InsulationKValueID supplied when Execute runs.

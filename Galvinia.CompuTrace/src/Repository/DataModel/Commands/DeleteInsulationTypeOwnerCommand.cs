@@ -55,10 +55,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteInsulationTypeOwnerCommand(IUser source) 
+		public DeleteInsulationTypeOwnerCommand(IInsulationTypeOwner source) 
 			: base(source)
 		{
-			// @InsulationTypeID is bound from the source, which here is typed as a user.
+			// @InsulationTypeID is bound from the owner row.
 			_executeSql = deleteSql + " " + whereSql;
 		}
 

@@ -63,7 +63,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = deleteSql + " " + criteria;
 		}                
 		
-		public DeleteLogEntryCommand(ILogEntryType source) : base(source)
+		public DeleteLogEntryCommand(ILogEntry source) : base(source)
 		{
             this._executeSql = deleteSql + " " + whereSql; 
 		}                

@@ -101,12 +101,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper MIQCircuitOverride.
 		/// </summary>
-		public DeleteMIQCircuitOverrideCommand(IMIQQuickDisconnect source) 
+		public DeleteMIQCircuitOverrideCommand(IMIQCircuitOverride source) 
 			: base(source) 
         {
-			// The parent-only form always filters by the override's own key.
+			// The key-only form always filters by the override's own key.
 			_executeSql = this.deleteSql + " " + this.whereSql;
         }
 

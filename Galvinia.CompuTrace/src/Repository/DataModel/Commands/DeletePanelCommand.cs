@@ -67,7 +67,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeletePanelCommand(IProject source)
+		public DeletePanelCommand(IPanel source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;

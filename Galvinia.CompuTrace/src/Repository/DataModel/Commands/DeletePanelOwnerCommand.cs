@@ -73,9 +73,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper PanelOwner.
 		/// </summary>
-		public DeletePanelOwnerCommand(IUser source) 
+		public DeletePanelOwnerCommand(IPanelOwner source) 
 			: base(source) 
         {
 			// This deletes all PanelOwner rows whose PanelID equals @PanelID.

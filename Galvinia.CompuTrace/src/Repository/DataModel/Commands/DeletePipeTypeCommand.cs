@@ -92,10 +92,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeletePipeTypeCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IUnit" /></param>
-        public DeletePipeTypeCommand(IUnit source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IPipeType" /></param>
+        public DeletePipeTypeCommand(IPipeType source) : base(source)
         {
-            // Key-based form: the @PipeTypeID value must be readable from the unit passed in, or
+            // Key-based form: the @PipeTypeID value must be readable from the pipe type passed in, or
             // the statement fails at execution.
             _executeSql = deleteSql + " " + whereSql;
         }

@@ -47,7 +47,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeletePipeTypeOwnerCommand(IUser source) : base(source)
+		public DeletePipeTypeOwnerCommand(IPipeTypeOwner source) : base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
 		}

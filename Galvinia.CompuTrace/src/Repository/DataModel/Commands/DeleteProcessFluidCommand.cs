@@ -68,7 +68,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeleteProcessFluidCommand(IUnit source)
+		public DeleteProcessFluidCommand(IProcessFluid source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;

@@ -56,10 +56,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 
-		public DeleteProcessFluidOwnerCommand(IUser source) 
+		public DeleteProcessFluidOwnerCommand(IProcessFluidOwner source) 
 			: base(source)
 		{
-			// The clause binds @ProcessFluidID from a source that is typed as a user.
+			// The clause binds @ProcessFluidID from the owner row.
 			_executeSql = deleteSql + " " + whereSql;
 		}
 

@@ -56,7 +56,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeleteProjectCatalogPartExtraRequirementCommand(ISelectableCatalogPart source)
+		public DeleteProjectCatalogPartExtraRequirementCommand(IProjectCatalogPartExtraRequirement source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;

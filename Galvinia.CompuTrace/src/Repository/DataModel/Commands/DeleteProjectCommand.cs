@@ -138,7 +138,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		} // Constructor()
 
-		public DeleteProjectCommand(IUnit source) : base(source)
+		public DeleteProjectCommand(IProject source) : base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
 		} // Constructor()

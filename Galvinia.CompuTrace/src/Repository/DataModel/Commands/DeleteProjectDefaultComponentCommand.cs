@@ -42,10 +42,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
       }
 
       /// <summary>
-      /// This overload uses the fixed ProjectID plus DefaultComponentID filter; with a project as the
-      /// source, _instance is null and Delete skips the default components.
+      /// This overload uses the fixed ProjectID plus DefaultComponentID filter, both read from the
+      /// link row passed in.
       /// </summary>
-      public DeleteProjectDefaultComponentCommand(IProject source)
+      public DeleteProjectDefaultComponentCommand(IProjectDefaultComponent source)
          : base(source)
       {
          _executeSql = deleteSql + " " + whereSql;

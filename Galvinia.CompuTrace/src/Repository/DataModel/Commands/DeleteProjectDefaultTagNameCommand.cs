@@ -54,7 +54,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeleteProjectDefaultTagNameCommand(IProject source)
+		public DeleteProjectDefaultTagNameCommand(IProjectDefaultTagName source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;

@@ -70,7 +70,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         #region DeleteProjectOwnerCommand(...)
 
-        public DeleteProjectOwnerCommand(IUser source)
+        public DeleteProjectOwnerCommand(IProjectOwner source)
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;

@@ -111,7 +111,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
       /// <summary>
       /// This overload uses the built-in SegmentID filter instead of caller criteria.
       /// </summary>
-      public DeleteSegmentCommand(IWeatherBarrier source)
+      public DeleteSegmentCommand(ISegment source)
          : base(source)
       {
          _executeSql = deleteSql + " " + whereSql;

@@ -84,7 +84,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteSegmentHeatSinkCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteSegmentHeatSinkCommand(Data.DTO.Interface.ISegment source)
+		public DeleteSegmentHeatSinkCommand(Data.DTO.Interface.ISegmentHeatSink source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by one SegmentHeatSinkID.

@@ -66,7 +66,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_executeSql = deleteSql + " " + criteria;
 		}
 		
-		public DeleteSegmentProjectPipeTypeCommand(ISegment source)
+		public DeleteSegmentProjectPipeTypeCommand(ISegmentProjectPipeType source)
 			: base(source)
 		{
 			_executeSql = deleteSql +" "+ whereSql;

@@ -48,7 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = deleteSql + " " + criteria;
 		}                
 		
-		public DeleteSegmentReferenceCommand(ISegment source) : base(source)
+		public DeleteSegmentReferenceCommand(ISegmentReference source) : base(source)
 		{
             this._executeSql = deleteSql + " " + whereSql; 
 		}                

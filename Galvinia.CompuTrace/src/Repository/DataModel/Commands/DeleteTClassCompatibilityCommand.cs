@@ -53,7 +53,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
             this._executeSql = this.deleteSql + " " + criteria;
         }
 
-    	public DeleteTClassCompatibilityCommand(Galvinia.CompuTrace.Data.DTO.Interface.ITClass source) : base (source)
+    	public DeleteTClassCompatibilityCommand(Galvinia.CompuTrace.Data.DTO.Interface.ITClassCompatibility source) : base (source)
     	{
 		    this._executeSql = this.deleteSql + " " + this.whereSql;
     	}

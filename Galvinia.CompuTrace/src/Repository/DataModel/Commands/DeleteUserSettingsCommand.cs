@@ -87,7 +87,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 
         #region DeleteUserSettingsCommand(...)
 
-        public DeleteUserSettingsCommand(IUserSettingDefaultPaperType source)
+        public DeleteUserSettingsCommand(IUserSettings source)
 			: base(source)
 		{
 			_executeSql = deleteSql + " " + whereSql;
