@@ -168,9 +168,9 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
 		/// <summary>
-		/// Public instantiation that requires a proper parent.
+		/// Public instantiation that requires a proper Connection.
 		/// </summary>
-		public DeleteConnectionCommand(ISegment source) 
+		public DeleteConnectionCommand(IConnection source) 
 			: base(source) 
         {
 			// Deletes only the Connection row matching @ConnectionID.

@@ -85,10 +85,10 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// <summary>
 		/// Initializes a new instance of the DeleteDesignHeaterSetCommand class.
 		/// </summary>
-		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignMIQHeater" /></param>
-        public DeleteDesignHeaterSetCommand(IDesignMIQHeater source) : base(source)
+		/// <param name="source">The instance of the <see cref="Galvinia.CompuTrace.Data.DTO.Interface.IDesignHeaterSet" /></param>
+        public DeleteDesignHeaterSetCommand(IDesignHeaterSet source) : base(source)
         {
-            // Key-based form: @DesignHeaterSetID is read from the heater passed in.
+            // Key-based form: @DesignHeaterSetID is read from the heater set passed in.
             _executeSql = deleteSql + " " + whereSql;
         }
 

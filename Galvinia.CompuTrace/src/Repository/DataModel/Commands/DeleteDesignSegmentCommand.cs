@@ -120,7 +120,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		/// Initializes a new instance of the DeleteDesignSegmentCommand
 		/// </summary>
 		/// <param name="source"></param>
-		public DeleteDesignSegmentCommand(Data.DTO.Interface.ISegment source)
+		public DeleteDesignSegmentCommand(Data.DTO.Interface.IDesignSegment source)
 			: base(source)
 		{
 			// This overload needs no criteria and deletes by @SegmentID.
