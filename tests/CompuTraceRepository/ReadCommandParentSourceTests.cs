@@ -11,8 +11,8 @@ namespace Galvinia.Tests.CompuTraceRepository
 {
     /// <summary>The Read commands built from their parent alone (no criteria), on a project added to the client database
     /// the tool creates: two panels with breakers, two designed circuits linked to them, and a connection whose two
-    /// design segments are each linked to one MIQ heater. The Read commands take no transaction, so the rows are
-    /// committed and deleted again after each test.</summary>
+    /// segments each carry one reference and whose design segments are each linked to one MIQ heater. The Read commands take
+    /// no transaction, so the rows are committed and deleted again after each test.</summary>
     [Collection("Database")]
     public class ReadCommandParentSourceTests : IDisposable
     {
@@ -76,6 +76,7 @@ namespace Galvinia.Tests.CompuTraceRepository
                 var designSegment = new DesignSegment { SegmentID = segment.SegmentID };
                 designSegment.DesignSegmentMIQHeaters.Add(new DesignSegmentMIQHeater { DesignSegmentMIQHeaterID = Guid.NewGuid(), DesignMIQHeaterID = heater.DesignMIQHeaterID, DesignSegmentID = segment.SegmentID });
                 segment.DesignSegments.Add(designSegment);
+                segment.SegmentReferences.Add(new SegmentReference { SegmentReferenceID = Guid.NewGuid(), SegmentID = segment.SegmentID, ReferenceNumber = "R" + n });
                 connection.Segments.Add(segment);
             }
             project.Circuits[0].Connections.Add(connection);
@@ -89,6 +90,7 @@ namespace Galvinia.Tests.CompuTraceRepository
             {
                 c.Execute("DELETE FROM DesignSegmentMIQHeater WHERE DesignSegmentID = @SegmentID", segment);
                 c.Execute("DELETE FROM DesignSegment WHERE SegmentID = @SegmentID", segment);
+                c.Execute("DELETE FROM SegmentReference WHERE SegmentID = @SegmentID", segment);
                 c.Execute("DELETE FROM Segment WHERE SegmentID = @SegmentID", segment);
             }
             connection.Segments.SelectMany(segment => segment.Nodes).ToList().ForEach(node => c.Execute("DELETE FROM Node WHERE NodeID = @NodeID", node));
@@ -142,6 +144,20 @@ namespace Galvinia.Tests.CompuTraceRepository
 
             Assert.Equal(designSegment.DesignSegmentMIQHeaters[0].DesignSegmentMIQHeaterID, link.DesignSegmentMIQHeaterID);
             Assert.Equal(designSegment.DesignSegmentMIQHeaters[0].DesignMIQHeaterID, link.DesignMIQHeaterID);
+        }
+
+        [Fact]
+        public void SiblingReadsFromTheirParentAloneGetThatParentsRows()
+        {
+            var connection = project.Circuits[0].Connections[0];
+            var segment = connection.Segments[1];
+
+            var reference = Assert.Single(new ReadSegmentReferenceCommand(segment).Get(c));
+            var heaterSet = Assert.Single(new ReadDesignHeaterSetCommand(connection.DesignConnections[0]).Get(c));
+
+            Assert.Equal(segment.SegmentReferences[0].SegmentReferenceID, reference.SegmentReferenceID);
+            Assert.Equal("R2", reference.ReferenceNumber);
+            Assert.Equal(connection.DesignConnections[0].DesignHeaterSets[0].DesignHeaterSetID, heaterSet.DesignHeaterSetID);
         }
     }
 }

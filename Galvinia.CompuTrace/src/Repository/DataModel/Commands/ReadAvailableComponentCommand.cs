@@ -21,7 +21,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
         
         private readonly string whereSql = @"
-                WHERE [AvailableComponent].[AvailableComponentID] = @AvailableComponentID
+                WHERE [AvailableComponent].[SelectableCatalogPartID] = @SelectableCatalogPartID
                 ";
         
         /// <summary>

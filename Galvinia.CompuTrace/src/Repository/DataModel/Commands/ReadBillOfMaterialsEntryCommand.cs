@@ -23,7 +23,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [BillOfMaterialsEntry].[BillOfMaterialsEntryID] = @BillOfMaterialsEntryID
+                WHERE [BillOfMaterialsEntry].[SegmentID] = @SegmentID
                 ";
 
         #endregion //Fields

@@ -23,7 +23,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [BillOfMaterialsSpecialEntry].[BillOfMaterialsSpecialEntryID] = @BillOfMaterialsSpecialEntryID
+                WHERE [BillOfMaterialsSpecialEntry].[SegmentID] = @SegmentID
                 ";
 
         #endregion //Fields

@@ -22,7 +22,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [ConnectionComponent].[ConnectionID] = @ConnectionID
+                WHERE [ConnectionComponent].[TeeComponentCatalogPartID] = @SelectableCatalogPartID
                 ";
 
         private string _whereConnectionComponentTag = " WHERE ConnectionComponentTag.ConnectionComponentID = @ConnectionID";
@@ -52,8 +52,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
         /// <summary>
-        /// With a catalog part as the source, the query uses the single-connection filter in
-        /// whereSql.
+        /// With a catalog part as the source, the query reads the connection components whose tee
+        /// component is that part, as the catalog part's own read does.
         /// </summary>
         public ReadConnectionComponentCommand(ISelectableCatalogPart source) : base(source)
         {

@@ -24,7 +24,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [ConnectionComponentTag].[ConnectionComponentTagID] = @ConnectionComponentTagID
+                WHERE [ConnectionComponentTag].[ConnectionComponentID] = @ConnectionID
                 ";
 
         #endregion //Fields

@@ -35,8 +35,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadConnectionDefaultComponentCommand(Data.DTO.Interface.IDefaultComponent source)
             : base(source)
         {
-            // The key filter matches both @ConnectionID and @DefaultComponentID, so the source
-            // must supply both values.
+            // The filter binds @DefaultComponentID from the default component source.
             _executeSql = selectSql + " " + whereSql;
         }
         
@@ -46,8 +45,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [ConnectionDefaultComponent].[ConnectionID] = @ConnectionID 
-                AND [ConnectionDefaultComponent].[DefaultComponentID] = @DefaultComponentID
+                WHERE [ConnectionDefaultComponent].[DefaultComponentID] = @DefaultComponentID
                 ";
 
         private IConnectionDefaultComponent _instance

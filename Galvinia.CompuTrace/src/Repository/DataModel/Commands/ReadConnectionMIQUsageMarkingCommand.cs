@@ -11,8 +11,8 @@ using DTO = Galvinia.CompuTrace.Data.DTO;
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {
     /// <summary>
-    /// Reads ConnectionMIQUsageMarking rows, either by their own key or through a WHERE clause
-    /// supplied by the caller.
+    /// Reads ConnectionMIQUsageMarking rows, either those of the source specification's connection
+    /// or through a WHERE clause supplied by the caller.
     /// </summary>
     public class ReadConnectionMIQUsageMarkingCommand
                           : ReadCommand<DTO.ConnectionMIQUsageMarking>
@@ -23,7 +23,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [ConnectionMIQUsageMarking]
                 ";
         private readonly string whereSql               = @"
-                WHERE [ConnectionMIQUsageMarking].[ConnectionMIQUsageMarkingID] = @ConnectionMIQUsageMarkingID
+                WHERE [ConnectionMIQUsageMarking].[ConnectionID] = @ConnectionID
                 ";
         #endregion
 
@@ -48,7 +48,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                                        : base
                                             ( source )
         {
-            // Matches on @ConnectionMIQUsageMarkingID, bound by name from the source.
+            // Matches on @ConnectionID, bound by name from the source.
             _executeSql         = selectSql + " " + whereSql;
         }
         #endregion Constructors

@@ -52,12 +52,12 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         }
 
         /// <summary>
-        /// This overload and the next two differ only in the source type passed to the base. All
-        /// three execute the same single-record query.
+        /// This overload reads the default components whose tee component is the source part, as
+        /// the catalog part's own read does; the next two execute the single-record query.
         /// </summary>
         public ReadDefaultComponentCommand(ISelectableCatalogPart source) : base(source)
         {
-            this._executeSql = this.selectSql + " " + this.whereSql;
+            this._executeSql = this.selectSql + " WHERE [DefaultComponent].[TeeComponentCatalogPartID] = @SelectableCatalogPartID";
         }
 
         public ReadDefaultComponentCommand(IConnectionDefaultComponent source) : base(source)

@@ -22,7 +22,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [DesignHeaterSet].[DesignHeaterSetID] = @DesignHeaterSetID
+                WHERE [DesignHeaterSet].[DesignConnectionID] = @ConnectionID
                 ";
 
         public ReadDesignHeaterSetCommand(IDesignConnection parent, string criteria) : base(parent)

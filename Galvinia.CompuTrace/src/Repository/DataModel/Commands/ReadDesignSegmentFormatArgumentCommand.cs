@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [DesignSegmentFormatArgument].[DesignSegmentFormatArgumentID] = @DesignSegmentFormatArgumentID
+                WHERE [DesignSegmentFormatArgument].[DesignSegmentID] = @SegmentID
                 ";
 
         /// <summary>

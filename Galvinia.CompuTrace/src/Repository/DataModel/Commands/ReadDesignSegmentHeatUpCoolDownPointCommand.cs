@@ -19,7 +19,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [DesignSegmentHeatUpCoolDownPoint].[DesignSegmentHeatUpCoolDownPointID] = @DesignSegmentHeatUpCoolDownPointID
+                WHERE [DesignSegmentHeatUpCoolDownPoint].[DesignSegmentID] = @SegmentID
                 ";
 
         /// <summary>

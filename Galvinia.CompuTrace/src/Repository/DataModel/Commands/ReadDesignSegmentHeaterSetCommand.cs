@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [DesignSegmentHeaterSet].[DesignSegmentHeaterSetID] = @DesignSegmentHeaterSetID
+                WHERE [DesignSegmentHeaterSet].[DesignSegmentID] = @SegmentID
                 ";
 
         public ReadDesignSegmentHeaterSetCommand(IDesignHeaterSet parent, string criteria) : base(parent)

@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         private readonly string whereSql = @"
-                WHERE [HeatSinkPipeProperty].[HeatSinkPipePropertyID] = @HeatSinkPipePropertyID
+                WHERE [HeatSinkPipeProperty].[HeatSinkID] = @HeatSinkID
                 ";
 
         private string _whereSegmentHeatSink = @" WHERE SegmentHeatSink.HeatSinkPipePropertyID = @HeatSinkPipePropertyID";
@@ -38,7 +38,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadHeatSinkPipePropertyCommand(IHeatSink source)
             : base(source)
         {
-            // The default filter matches on the property row key, not on HeatSinkID.
+            // The default filter matches the source heat sink's rows on HeatSinkID.
             _executeSql = selectSql + " " + whereSql;
         }
 

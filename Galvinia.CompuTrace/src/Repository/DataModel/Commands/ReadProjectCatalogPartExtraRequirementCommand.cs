@@ -58,7 +58,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [ProjectCatalogPartExtraRequirement]
                 ";
         private readonly string whereSql = @"
-                WHERE [ProjectCatalogPartExtraRequirement].[ProjectCatalogPartExtraRequirementID] = @ProjectCatalogPartExtraRequirementID
+                WHERE [ProjectCatalogPartExtraRequirement].[RequiredCatalogPartID] = @SelectableCatalogPartID
                 ";
         #endregion
 

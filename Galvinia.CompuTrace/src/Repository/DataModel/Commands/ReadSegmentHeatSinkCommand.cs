@@ -30,7 +30,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [SegmentHeatSink].[SegmentHeatSinkID] = @SegmentHeatSinkID
+                WHERE [SegmentHeatSink].[SegmentID] = @SegmentID
                 ";
 
         #endregion //Fields

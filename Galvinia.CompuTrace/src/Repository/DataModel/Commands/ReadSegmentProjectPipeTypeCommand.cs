@@ -20,7 +20,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 FROM [SegmentProjectPipeType]
                 ";
         private readonly string whereSql = @"
-                WHERE [SegmentProjectPipeType].[SegmentProjectPipeTypeID] = @SegmentProjectPipeTypeID
+                WHERE [SegmentProjectPipeType].[SegmentID] = @SegmentID
                 ";
         
         
@@ -66,8 +66,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         public ReadSegmentProjectPipeTypeCommand(ISegment source) : 
             base(source)
         {
-            // The default filter keys on SegmentProjectPipeTypeID, not SegmentID. The parameter
-            // has to resolve from the segment source passed in.
+            // The default filter keys on SegmentID, which resolves from the segment source passed in.
             _executeSql = selectSql + " " + whereSql;
         }        
 

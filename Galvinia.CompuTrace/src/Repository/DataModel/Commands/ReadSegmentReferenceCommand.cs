@@ -23,7 +23,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
                 ";
 
         readonly string whereSql = @"
-                WHERE [SegmentReference].[SegmentReferenceID] = @SegmentReferenceID
+                WHERE [SegmentReference].[SegmentID] = @SegmentID
                 ";
 
         #endregion //Fields
