@@ -91,6 +91,7 @@ namespace Galvinia.Tests.CompuTraceRepository
                 c.Execute("DELETE FROM DesignSegmentMIQHeater WHERE DesignSegmentID = @SegmentID", segment);
                 c.Execute("DELETE FROM DesignSegment WHERE SegmentID = @SegmentID", segment);
                 c.Execute("DELETE FROM SegmentReference WHERE SegmentID = @SegmentID", segment);
+                c.Execute("DELETE FROM BillOfMaterialsEntry WHERE SegmentID = @SegmentID", segment);
                 c.Execute("DELETE FROM Segment WHERE SegmentID = @SegmentID", segment);
             }
             connection.Segments.SelectMany(segment => segment.Nodes).ToList().ForEach(node => c.Execute("DELETE FROM Node WHERE NodeID = @NodeID", node));
@@ -158,6 +159,27 @@ namespace Galvinia.Tests.CompuTraceRepository
             Assert.Equal(segment.SegmentReferences[0].SegmentReferenceID, reference.SegmentReferenceID);
             Assert.Equal("R2", reference.ReferenceNumber);
             Assert.Equal(connection.DesignConnections[0].DesignHeaterSets[0].DesignHeaterSetID, heaterSet.DesignHeaterSetID);
+        }
+
+        [Fact]
+        public void CircuitReadFromAProjectGetsTheBillOfMaterialsEntryAddedAndUpdatedOnItsSegment()
+        {
+            var segment = project.Circuits[0].Connections[0].Segments[1];
+            var entry = new BillOfMaterialsEntry
+            {
+                BillOfMaterialsEntryID = Guid.NewGuid(), SegmentID = segment.SegmentID, ItemNumber = 1, PartNumber = "10-001", CatalogNumber = "PK-1",
+                Description = "Power connection kit", DescriptionShort = "Power kit", Quantity = 1, Unit = "ea",
+            };
+            new AddBillOfMaterialsEntryCommand(entry).Add(c, null);
+            entry.Quantity = 2;
+            new UpdateBillOfMaterialsEntryCommand(entry).Update(c);
+
+            var circuit = new ReadCircuitCommand(project).Get(c).Single(x => x.CircuitID == project.Circuits[0].CircuitID);
+
+            var read = Assert.Single(Assert.Single(circuit.Connections).Segments.Single(x => x.SegmentID == segment.SegmentID).BillOfMaterialsEntries);
+            Assert.Equal(entry.BillOfMaterialsEntryID, read.BillOfMaterialsEntryID);
+            Assert.Equal("PK-1", read.CatalogNumber);
+            Assert.Equal(2, read.Quantity);
         }
     }
 }

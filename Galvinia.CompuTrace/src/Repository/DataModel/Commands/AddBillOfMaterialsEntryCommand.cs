@@ -16,7 +16,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
     /// Stores the part, catalog and description text directly on the entry alongside CatalogPartID
     /// and CablePartID, so later changes to the catalog do not alter saved entries.
     /// </summary>
-    private readonly string insertSql = @"INSERT [BillOfMaterialsEntry] ([BillOfMaterialsEntryID], [SegmentID], [ItemNumber], [PartNumber], [CatalogNumber], [Description], [DescriptionShort], [Quantity], [Unit], [Comment], [CatalogPartID], [CablePartID], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn]) SELECT @BillOfMaterialsEntryID, @SegmentID, @ItemNumber, @PartNumber, @CatalogNumber, @Description, @DescriptionShort, @Quantity, @Unit, @Comment, @CatalogPartID, @CablePartID, @CreatedBy, @CreatedOn, @UpdatedBy, @UpdatedOn";
+    private readonly string insertSql = @"INSERT [BillOfMaterialsEntry] ([BillOfMaterialsEntryID], [SegmentID], [ItemNumber], [PartNumber], [CatalogNumber], [Description], [DescriptionShort], [Quantity], [Unit], [Comment], [CatalogPartID], [CablePartID]) SELECT @BillOfMaterialsEntryID, @SegmentID, @ItemNumber, @PartNumber, @CatalogNumber, @Description, @DescriptionShort, @Quantity, @Unit, @Comment, @CatalogPartID, @CablePartID";
 
     public AddBillOfMaterialsEntryCommand(IBillOfMaterialsEntry source) : base(source)
     {

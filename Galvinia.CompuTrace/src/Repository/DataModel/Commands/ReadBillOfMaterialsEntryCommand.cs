@@ -18,7 +18,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
         #region Fields
 
         readonly string selectSql = @"
-                SELECT [BillOfMaterialsEntryID], [SegmentID], [ItemNumber], [PartNumber], [CatalogNumber], [Description], [DescriptionShort], [Quantity], [Unit], [Comment], [CatalogPartID], [CablePartID], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn]
+                SELECT [BillOfMaterialsEntryID], [SegmentID], [ItemNumber], [PartNumber], [CatalogNumber], [Description], [DescriptionShort], [Quantity], [Unit], [Comment], [CatalogPartID], [CablePartID]
                 FROM [BillOfMaterialsEntry]
                 ";
 

@@ -10,7 +10,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
     public class UpdateBillOfMaterialsEntryCommand : UpdateCommand<Data.DTO.BillOfMaterialsEntry>
     {
         private readonly String updateSql = @"
-            UPDATE [BillOfMaterialsEntry] SET [SegmentID] = @SegmentID, [ItemNumber] = @ItemNumber, [PartNumber] = @PartNumber, [CatalogNumber] = @CatalogNumber, [Description] = @Description, [DescriptionShort] = @DescriptionShort, [Quantity] = @Quantity, [Unit] = @Unit, [Comment] = @Comment, [CatalogPartID] = @CatalogPartID, [CablePartID] = @CablePartID, [CreatedBy] = @CreatedBy, [CreatedOn] = @CreatedOn, [UpdatedBy] = @UpdatedBy, [UpdatedOn] = @UpdatedOn  WHERE BillOfMaterialsEntry.BillOfMaterialsEntryID = @BillOfMaterialsEntryID
+            UPDATE [BillOfMaterialsEntry] SET [SegmentID] = @SegmentID, [ItemNumber] = @ItemNumber, [PartNumber] = @PartNumber, [CatalogNumber] = @CatalogNumber, [Description] = @Description, [DescriptionShort] = @DescriptionShort, [Quantity] = @Quantity, [Unit] = @Unit, [Comment] = @Comment, [CatalogPartID] = @CatalogPartID, [CablePartID] = @CablePartID  WHERE BillOfMaterialsEntry.BillOfMaterialsEntryID = @BillOfMaterialsEntryID
             ";
 
         private readonly String whereSql = @"
