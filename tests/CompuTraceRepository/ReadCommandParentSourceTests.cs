@@ -162,6 +162,32 @@ namespace Galvinia.Tests.CompuTraceRepository
         }
 
         [Fact]
+        public void AnInsulationTypeIsDeletedWithTheSegmentThatUsesOneOfItsDimensions()
+        {
+            var segment = project.Circuits[0].Connections[0].Segments[1];
+            var insulationType = new InsulationType
+            {
+                InsulationTypeID = Guid.NewGuid(), InsulationTypeName = "Foam", Description = "Foam", UserDefined = true, MaxTemp = 120, LastModified = DateTime.Now, UnitID = 1,
+            };
+            var dimension = new InsulationDimension { InsulationDimensionID = Guid.NewGuid(), InsulationTypeID = insulationType.InsulationTypeID, NominalInsulationSize = 1, Thickness = 1, ActualInnerDiameter = 1, ActualOuterDiameter = 3 };
+            insulationType.InsulationDimensions.Add(dimension);
+            // Rolled back at the end, so the segment is there again for Dispose.
+            using (var transaction = c.BeginTransaction())
+            {
+                new AddInsulationTypeCommand(insulationType).Add(c, transaction);
+                segment.PipeTouchingInsulationTypeID = insulationType.InsulationTypeID;
+                segment.PipeTouchingInsulationDimensionID = dimension.InsulationDimensionID;
+                new UpdateSegmentCommand(segment).Update(c, transaction);
+                insulationType.Segments.Add(segment);
+
+                new DeleteInsulationTypeCommand(insulationType).Delete(c, transaction);
+
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM Segment WHERE SegmentID = @SegmentID", segment, transaction));
+                Assert.Equal(0, c.ExecuteScalar<int>("SELECT COUNT(*) FROM InsulationType WHERE InsulationTypeID = @InsulationTypeID", insulationType, transaction));
+            }
+        }
+
+        [Fact]
         public void CircuitReadFromAProjectGetsTheBillOfMaterialsEntryAddedAndUpdatedOnItsSegment()
         {
             var segment = project.Circuits[0].Connections[0].Segments[1];

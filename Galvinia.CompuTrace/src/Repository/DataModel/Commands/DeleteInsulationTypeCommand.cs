@@ -6,7 +6,7 @@ using Galvinia.CompuTrace.Data.DTO.Interface;
 namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 {
 	/// <summary>
-	/// Deletes InsulationType rows, first removing the dimension, k-value, owner and segment rows
+	/// Deletes InsulationType rows, first removing the segment, dimension, k-value and owner rows
 	/// that refer to the type, all on the caller's connection and transaction.
 	/// </summary>
 	public class DeleteInsulationTypeCommand : 
@@ -128,11 +128,17 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 		}
 		
 		/// <summary>
-		/// Children go first, so no row still refers to the type when its own DELETE runs; with
-		/// foreign keys, the reverse order would fail.
+		/// Children go first, segments before the dimensions they reference, so no row still refers
+		/// to the type when its own DELETE runs; with foreign keys, the reverse order would fail.
 		/// </summary>
 		public virtual void Delete(SqlConnection connection, SqlTransaction dbTransaction)
 		{
+			// Each segment is deleted through DeleteSegmentCommand, so that command also removes
+			// the segment's own dependents.
+			_instance.Segments.ForEach(
+				i => new DeleteSegmentCommand(
+				i,SegmentCriteria).Delete(connection,dbTransaction));
+			
 			_instance.InsulationDimensions.ForEach(
 				i => new DeleteInsulationDimensionCommand(
 				i,InsulationDimensionCriteria).Delete(connection,dbTransaction));
@@ -144,12 +150,6 @@ namespace Galvinia.CompuTrace.Repository.DataModel.Commands
 			_instance.InsulationTypeOwners.ForEach(
 				i => new DeleteInsulationTypeOwnerCommand(
 				i,InsulationTypeOwnerCriteria).Delete(connection,dbTransaction));
-			
-			// Each segment is deleted through DeleteSegmentCommand, so that command also removes
-			// the segment's own dependents.
-			_instance.Segments.ForEach(
-				i => new DeleteSegmentCommand(
-				i,SegmentCriteria).Delete(connection,dbTransaction));
 			
 			// If any child delete throws, this DELETE never runs, and the caller's transaction
 			// decides what is rolled back.
