@@ -278,7 +278,11 @@ namespace Galvinia.Collaboration.Client
 
 		private ProjectCollaborationSummary GetProjectSummaryFromServer(Guid id)
 		{
-			CollaborationClient.GetProjectCollaborationSummary(id, out var collaborationSummary);
+			CollaborationResponse collaborationResponse = CollaborationClient.GetProjectCollaborationSummary(id, out var collaborationSummary);
+			if (!collaborationResponse.IsSuccess)
+			{
+				throw new SynchronizationException(ProcessResponse(collaborationResponse));
+			}
 			return collaborationSummary;
 		}
 
