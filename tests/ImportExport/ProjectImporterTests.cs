@@ -235,5 +235,28 @@ namespace Galvinia.Tests.ImportExport
 
             Assert.Single(stored.ConnectionMIQSpecification.ConnectionMIQUsageMarkings);
         }
+
+        [Fact]
+        public void MergedSegmentWhoseNameIsTakenIsAddedUnderTheNameTheUserGives()
+        {
+            var stored = new Dom.Connection { ConnectionID = Guid.NewGuid() };
+            var existing = new Dom.Segment { SegmentID = Guid.NewGuid(), SegmentName = "Segment 1" };
+            stored.Segments.Add(existing);
+            var imported = new Dom.Segment { SegmentID = Guid.NewGuid(), SegmentName = "Segment 1" };
+            var container = new Galvinia.Common.BizLib.Collaboration.ProjectContainer(null, null, null);
+            typeof(Galvinia.Common.BizLib.Collaboration.ProjectContainer).GetField("m_ImportedSegments", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(container, new System.Collections.Generic.Dictionary<Guid, Dom.Segment>());
+            // The import dialog's answer to a name already used: import under the name typed.
+            Galvinia.Common.Base.UserQueries.Conflict.QueryUserForConflict rename = (Galvinia.Common.Base.UserQueries.Conflict.e_ConflictType type, Type objectType, string current, System.Collections.Generic.IList<string> names, ref string name) =>
+            {
+                name = "Segment 2";
+                return Galvinia.Common.Base.UserQueries.Conflict.e_ConflictResolutionType.Rename;
+            };
+
+            typeof(Galvinia.Common.BizLib.Collaboration.ProjectContainer).GetMethod("ImportSegments", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(container, new object[] { stored, new System.Collections.Generic.List<Dom.Segment> { existing, imported }, rename });
+
+            Assert.Equal(new[] { "Segment 1", "Segment 2" }, stored.Segments.Select(s => s.SegmentName));
+        }
     }
 }

@@ -278,6 +278,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                 }
                 else if (!isImportExistingCircuit)
                 {
+                    dbCircuit = xmlCircuit;
                     dbCircuit.CircuitName = strChoosenCircuitName;
                 }
 
@@ -398,6 +399,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                 }
                 else if (!isImportExistingConnection)
                 {
+                    dbConnection = xmlConnection;
                     dbConnection.ConnectionName = strChoosenConnectionName;
                 }
 

@@ -182,6 +182,7 @@ namespace Galvinia.Common.BizLib.Collaboration
                     //Check to see if we are going to use a NEW segment - if so we need to assign it
                     if (!hasSegmentMatch)
                     {
+                        dbSegment = xmlSegment;
                         //Maintains the record of the original segment name
                         dbSegment.SegmentName = segNameString;
                     }
