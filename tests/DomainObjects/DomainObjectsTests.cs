@@ -97,6 +97,17 @@ namespace Galvinia.Tests.DomainObjects
         }
 
         [Fact]
+        public void AProjectWithoutAnOwnerConvertsToAnEntityWithoutOne()
+        {
+            var project = new Project { ProjectID = Guid.NewGuid(), ProjectName = "Plant B", AluminumTape = new AluminumTape { AluminumTapeID = 2 } };
+
+            EF.Project entity = project.ToEntity();
+
+            Assert.Equal("Plant B", entity.ProjectName);
+            Assert.Null(entity.ProjectOwner);
+        }
+
+        [Fact]
         public void AProjectDefaultComponentSavedOverItsStoredRowUpdatesTheStoredComponentInPlace()
         {
             var domain = new ProjectDefaultComponent { DefaultComponent = new DefaultComponent { DefaultComponentID = Guid.NewGuid() } };

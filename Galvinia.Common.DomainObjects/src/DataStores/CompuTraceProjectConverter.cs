@@ -629,11 +629,12 @@ namespace Galvinia.Common.DomainObjects.DataStores
                        item.MIQCircuitOverrides = ef_circuitMIQCircuitOverrideLookup[id].ToList();
                }
            }, () =>{
-               // This action dereferences the owner without a null check, so the conversion
-               // requires a ProjectOwner to be present. With none, it throws and the failure
-               // surfaces through Parallel.Invoke.
-               ef_ProjectOwner.Project = ef_project;
-               ef_ProjectOwner.ProjectID = ef_project.ProjectID;
+               // ProjectOwner; a graph without one leaves the project without an owner.
+               if (ef_ProjectOwner != null)
+               {
+                   ef_ProjectOwner.Project = ef_project;
+                   ef_ProjectOwner.ProjectID = ef_project.ProjectID;
+               }
            }, () =>{
                // Project
                ef_project.ProjectOwner = ef_ProjectOwner;
