@@ -32,9 +32,8 @@ namespace Galvinia.Common.Base.Utils
       public static T[] FromString<T>(string Values)
       {
 
-         // An empty input still yields one element, so an empty string converts like a single
-         // empty value.
-         string[] taskParams = Values.Split(',');
+         // An empty input yields no elements, as ToString writes an empty array.
+         string[] taskParams = Values.Length == 0 ? new string[0] : Values.Split(',');
          int numParams = taskParams.Length;
          int index = 0;
 
