@@ -155,5 +155,17 @@ namespace Galvinia.Tests.SaveAs
 
             Assert.Equal(new object[] { "Plant", 12 }, new object[] { read.Name, read.Value });
         }
+
+        [Fact]
+        public void ASaveThatFailsKeepsTheFileSavedBefore()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            GenericSerializer.SaveAs(new Setting { Name = "Plant", Value = 12 }, path);
+
+            // Saved as an object, a Setting is a type the serializer was not told of, so it throws.
+            Assert.Throws<InvalidOperationException>(() => GenericSerializer.SaveAs<object>(new Setting { Name = "Unit", Value = 3 }, path));
+
+            Assert.Equal("Plant", ((Setting)GenericSerializer.DeserializeObjectFromXmlFile(path, typeof(Setting))).Name);
+        }
     }
 }

@@ -199,13 +199,6 @@ namespace Galvinia.Common.Base.Utils
 
 		public static void SaveAs<T>( T Obj, string FileName, Encoding encoding, Type[] extraTypes )
 		{
-			// An existing file is deleted before the write starts, so a failure during
-			// serialization leaves no file at all.
-			if ( File.Exists( FileName ) )
-			{
-				File.Delete( FileName );
-			}
-
 			//create the folder if it does not exist
 			DirectoryInfo dir = new DirectoryInfo( Path.GetDirectoryName( FileName ));
 			if ( ! ( dir.Exists )){
@@ -222,7 +215,9 @@ namespace Galvinia.Common.Base.Utils
 				CheckCharacters = false
 			};
 			// Disposing the writer also closes the file stream, because CloseOutput is true.
-			using ( XmlWriter writer = XmlWriter.Create( FileName, settings ) )
+			// The object is written to a file beside the existing one, which is replaced only
+			// once serialization has succeeded, so a failure leaves the existing file as it was.
+			using ( XmlWriter writer = XmlWriter.Create( FileName + ".tmp", settings ) )
 			{
 				if ( extraTypes != null )
 					Serialize( Obj, writer, extraTypes );
@@ -232,6 +227,11 @@ namespace Galvinia.Common.Base.Utils
 				writer.Flush();
 				doc.Save( writer );
 			}
+			if ( File.Exists( FileName ) )
+			{
+				File.Delete( FileName );
+			}
+			File.Move( FileName + ".tmp", FileName );
 		}
 
 		public static void SaveAs<T>( T Obj, string FileName, Type[] extraTypes )
