@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using Galvinia.Common.Base;
 using Galvinia.Common.Base.Utils;
 using Galvinia.Common.DomainObjects.DataObjects;
@@ -166,6 +167,18 @@ namespace Galvinia.Tests.SaveAs
             Assert.Throws<InvalidOperationException>(() => GenericSerializer.SaveAs<object>(new Setting { Name = "Unit", Value = 3 }, path));
 
             Assert.Equal("Plant", ((Setting)GenericSerializer.DeserializeObjectFromXmlFile(path, typeof(Setting))).Name);
+        }
+
+        [Fact]
+        public void ASettingReadAgainFromXmlBuildsNoNewSerializer()
+        {
+            Func<Setting> read = () => { using (var reader = XmlReader.Create(new StringReader("<Setting><Name>Plant</Name></Setting>"))) return reader.Deserialize<Setting>(); };
+            read();
+            int loaded = AppDomain.CurrentDomain.GetAssemblies().Length;
+
+            for (int i = 0; i < 3; i++) Assert.Equal("Plant", read().Name);
+
+            Assert.Equal(loaded, AppDomain.CurrentDomain.GetAssemblies().Length);
         }
     }
 }

@@ -15,6 +15,28 @@ namespace Galvinia.Common.Base.Utils
 	/// </summary>
 	public static class GenericSerializer
 	{
+		// XmlSerializer reuses the assembly it generates only when built from a type alone (or with a
+		// namespace); one built with a root attribute or extra types generates a new assembly, never
+		// unloaded, on each construction. Those are kept here by type, root element name and extra types.
+		private static readonly Dictionary<string, XmlSerializer> s_serializers = new Dictionary<string, XmlSerializer>();
+
+		private static XmlSerializer CachedSerializer( Type type, XmlRootAttribute xmlRoot, Type[] extraTypes )
+		{
+			string key = type.AssemblyQualifiedName + "|" + ( xmlRoot == null ? null : "<" + xmlRoot.ElementName + ">" );
+			foreach ( Type extraType in extraTypes ?? Type.EmptyTypes )
+				key += "|" + extraType.AssemblyQualifiedName;
+			lock ( s_serializers )
+			{
+				XmlSerializer serializer;
+				if ( !s_serializers.TryGetValue( key, out serializer ) )
+				{
+					serializer = new XmlSerializer( type, null, extraTypes ?? Type.EmptyTypes, xmlRoot, null );
+					s_serializers.Add( key, serializer );
+				}
+				return serializer;
+			}
+		}
+
 		/// <summary>
 		/// Writes through XmlSerializer's default encoding and reads the bytes back as UTF-8.
 		/// Returns null for a null object.
@@ -119,7 +141,7 @@ namespace Galvinia.Common.Base.Utils
 			// Overrides the root element name, so the document root must be elementName rather
 			// than the type's default name.
 			XmlRootAttribute xmlRoot = new XmlRootAttribute() { ElementName = elementName, IsNullable = true };
-			XmlSerializer serializer = new XmlSerializer( typeof( T ), xmlRoot );
+			XmlSerializer serializer = CachedSerializer( typeof( T ), xmlRoot, null );
 
 			using ( XmlNodeReader reader = new XmlNodeReader( doc ) )
 			{
@@ -141,7 +163,7 @@ namespace Galvinia.Common.Base.Utils
       {
          // No element name is given here, so the root element must carry the type's default name.
          XmlRootAttribute xmlRoot = new XmlRootAttribute() { IsNullable = true };
-         XmlSerializer serializer = new XmlSerializer( typeof( T ), xmlRoot );
+         XmlSerializer serializer = CachedSerializer( typeof( T ), xmlRoot, null );
 
          return (T)serializer.Deserialize( reader );
 
@@ -149,7 +171,7 @@ namespace Galvinia.Common.Base.Utils
 
       public static T Deserialize<T>( this XmlReader reader, Type[] extraTypes )
       {
-         XmlSerializer serializer = new XmlSerializer( typeof( T ), extraTypes );
+         XmlSerializer serializer = CachedSerializer( typeof( T ), null, extraTypes );
          return (T)serializer.Deserialize( reader );
       }
       /// <summary>
