@@ -47,8 +47,6 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
                         APIGatewayEndPoint = c.String(maxLength: 50),
                     })
                 .PrimaryKey(t => t.ClientId)
-                .ForeignKey("dbo.City", t => t.ClientId, cascadeDelete: true)
-                .ForeignKey("dbo.State", t => t.ClientId, cascadeDelete: true)
                 .Index(t => t.ClientId);
             
             CreateTable(
@@ -194,8 +192,6 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._12._13.Migratio
             DropForeignKey("dbo.UserGroupRole", "UserGroupId", "dbo.UserGroup");
             DropForeignKey("dbo.RefreshToken", "UserId", "dbo.User");
             DropForeignKey("dbo.RefreshToken", "ClientId", "dbo.Client");
-            DropForeignKey("dbo.Client", "ClientId", "dbo.State");
-            DropForeignKey("dbo.Client", "ClientId", "dbo.City");
             DropForeignKey("dbo.AccessToken", "ClientId", "dbo.Client");
             DropIndex("dbo.UserGroupUser", new[] { "UserId" });
             DropIndex("dbo.UserGroupUser", new[] { "UserGroupId" });

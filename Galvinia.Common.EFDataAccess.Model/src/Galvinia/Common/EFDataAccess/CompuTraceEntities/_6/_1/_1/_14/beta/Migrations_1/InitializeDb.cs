@@ -53,8 +53,6 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._1._14.beta.Migr
                         APIGatewayEndPoint = c.String(maxLength: 50),
                     })
                 .PrimaryKey(t => t.ClientId)
-                .ForeignKey("dbo.City", t => t.ClientId, cascadeDelete: true)
-                .ForeignKey("dbo.State", t => t.ClientId, cascadeDelete: true)
                 .Index(t => t.ClientId);
             
             CreateTable(
@@ -214,8 +212,6 @@ namespace Galvinia.Common.EFDataAccess.CompuTraceEntities._6._1._1._14.beta.Migr
             DropForeignKey("dbo.UserGroupRole", "UserGroupId", "dbo.UserGroup");
             DropForeignKey("dbo.RefreshToken", "UserId", "dbo.User");
             DropForeignKey("dbo.RefreshToken", "ClientId", "dbo.Client");
-            DropForeignKey("dbo.Client", "ClientId", "dbo.State");
-            DropForeignKey("dbo.Client", "ClientId", "dbo.City");
             DropForeignKey("dbo.AccessToken", "ClientId", "dbo.Client");
             // Each index name is derived from its column list, such as IX_UserId, so these column
             // lists must match the Index calls in Up or the index will not be found.
