@@ -1500,18 +1500,15 @@ namespace ProjectCircuitPanel.V3.DomainModel
         protected virtual void RemoveBreakerAssignmentByBreakerID(Guid breakerId)
         {
 
-            var designHeaterSetBreaker = _projectRepository.DesignHeaterSetBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
-            if (designHeaterSetBreaker != null)
+            foreach (var designHeaterSetBreaker in _projectRepository.DesignHeaterSetBreakers.Find(b => b.BreakerID == breakerId).ToList())
             {
                 _projectRepository.DesignHeaterSetBreakers.Remove(designHeaterSetBreaker);
             }
-            var designCircuitBreaker = _projectRepository.DesignCircuitBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
-            if (designCircuitBreaker != null)
+            foreach (var designCircuitBreaker in _projectRepository.DesignCircuitBreakers.Find(b => b.BreakerID == breakerId).ToList())
             {
                 _projectRepository.DesignCircuitBreakers.Remove(designCircuitBreaker);
             }
-            var externalLoadCircuitBreaker = _projectRepository.ExternalLoadCircuitBreakers.Find(b => b.BreakerID == breakerId).FirstOrDefault();
-            if (externalLoadCircuitBreaker != null)
+            foreach (var externalLoadCircuitBreaker in _projectRepository.ExternalLoadCircuitBreakers.Find(b => b.BreakerID == breakerId).ToList())
             {
                 _projectRepository.ExternalLoadCircuitBreakers.Remove(externalLoadCircuitBreaker);
             }

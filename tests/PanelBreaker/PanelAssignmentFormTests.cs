@@ -201,6 +201,36 @@ namespace Galvinia.Tests.PanelBreaker
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary>Delete Breaker on a saved breaker that carries both circuits takes the breaker and both assignments away.</summary>
+        [Fact]
+        public void BreakerWithTwoCircuitsIsDeleted()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: true, "CompuTracePanelsBreaker");
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    Enter(form, "tbPanelName", "PNL-A");
+                    Enter(form, "tbNumberOfBreakers", "2");
+                    ((IButtonControl)Find(form, "btnAddPanel")).PerformClick();
+                    ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                    var breaker = presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().First();
+                    foreach (var circuit in presenter.CircuitTreeRecords.ToList()) presenter.AssignCircuitToBreaker(circuit, breaker);
+                    presenter.Delete_Clicked((object)presenter.PanelTreeRecords.Single(r => r.GetType() == typeof(BreakerTreeRecord) && r.BreakerID == breaker.BreakerID));
+                }
+
+                using (var form = OpenForm(context, 2))
+                {
+                    Assert.Single(form.Presenter.PanelTreeRecords.OfType<BreakerTreeRecord>());
+                    Assert.All(form.Presenter.CircuitTreeRecords, c => Assert.True(string.IsNullOrEmpty(c.BreakerNumber), c.BreakerNumber));
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         [Fact]
         public void FormOpensOnAProjectWithNoDesignedCircuit()
         {
