@@ -1002,6 +1002,8 @@ namespace ProjectCircuitPanel.V3.DomainModel
                     foreach (var ckt in loadCircuitData.OrderBy(c => c.Name))
                     {
                         var load = panelLoads.FirstOrDefault(c2 => c2 != null && c2.LoadID == ckt.ExternalLoadCircuitID);
+                        // As with design circuits, a load circuit with no panel circuit load row is skipped.
+                        if (load == null) continue;
                         var loadList = GetCircuitLoad(load.CircuitID, panelLoads);
                         result.Add(new DomainModel.PanelBreaker.Circuit(load)
                         {

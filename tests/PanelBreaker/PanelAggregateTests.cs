@@ -102,6 +102,27 @@ namespace Galvinia.Tests.PanelBreaker
             Assert.Equal(1, _aggregate.AddBreaker(empty).SpaceNumber);
         }
 
+        /// <summary>A project whose one external load circuit has no vw_CircuitLoads row; the cables and rows are held in memory.</summary>
+        private sealed class UnlistedLoadAggregate : PanelAggregate
+        {
+            private sealed class Repository : ProjectRepository, IProjectRepositoryFactory
+            {
+                public Repository() : base(new PanelContext(NoDatabase)) { }
+                public global::CompuTrace.Repository.Interface.IProjectRepository Create(string connectionString) => this;
+                public override IEnumerable<Cable> GetCables() => new List<Cable>();
+            }
+
+            public UnlistedLoadAggregate() : base(new PanelViewBreakerRepository(NoDatabase), new Repository()) { }
+            protected override IEnumerable<PanelCircuitLoad> GetPanelCircuitLoads(Guid projectId) => new List<PanelCircuitLoad>();
+            protected override IEnumerable<Domain.ProjectCircuit.Panel.Circuit> GetCircuitData(Guid projectId) => new List<Domain.ProjectCircuit.Panel.Circuit>();
+            protected override IEnumerable<ExternalLoadCircuit> GetExernalLoadCircuitData(Guid projectId)
+                => new[] { new ExternalLoadCircuit { ExternalLoadCircuitID = Guid.NewGuid(), ProjectID = projectId, Name = "EL-1" } };
+            public IEnumerable<Circuit> CircuitsOf(Guid projectId) => GetCircuits(new DomainProject { ProjectID = projectId });
+        }
+
+        [Fact]
+        public void ExternalLoadWithoutACircuitLoadRowIsSkipped() => Assert.Empty(new UnlistedLoadAggregate().CircuitsOf(_projectId));
+
         [Fact]
         public void PhaseBalanceOverThreeBreakers()
         {
