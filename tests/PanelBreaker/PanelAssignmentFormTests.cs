@@ -231,6 +231,10 @@ namespace Galvinia.Tests.PanelBreaker
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary>A form closed before a presenter was loaded is disposed without an error.</summary>
+        [Fact]
+        public void FormWithoutAPresenterIsDisposed() => new ProjectCircuitPanelForm(null).Dispose();
+
         [Fact]
         public void FormOpensOnAProjectWithNoDesignedCircuit()
         {

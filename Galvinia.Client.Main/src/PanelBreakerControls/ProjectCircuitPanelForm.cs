@@ -822,15 +822,18 @@ namespace Galvinia.Client.Main.PanelBreakerControls
         #region Destructor
         /// <summary>
         /// The handler is removed before the presenter is disposed, so a late Panel_Validated
-        /// cannot reach this form. The presenter is cleaned up only when disposing and components
-        /// is not null.
+        /// cannot reach this form. The presenter is cleaned up only when disposing, components
+        /// is not null and a presenter was loaded.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
             {
-                Presenter.Panel_Validated -= OnPresenterPanel_Validated;
-                Presenter.Dispose();
+                if (Presenter != null)
+                {
+                    Presenter.Panel_Validated -= OnPresenterPanel_Validated;
+                    Presenter.Dispose();
+                }
                 Presenter = null;
                 components.Dispose();
             }
