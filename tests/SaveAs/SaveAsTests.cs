@@ -140,6 +140,21 @@ namespace Galvinia.Tests.SaveAs
             Assert.Equal(7, Assert.Single(mapped.CableFamilyCertificationCompatibilities).CableFamilyCertificationCompatibilityID);
         }
 
+        [Fact]
+        public void ACertificationMappedToItsDtoAndBackKeepsItsCompatibilities()
+        {
+            var certification = new CableFamilyCertification { CableFamilyCertificationID = 2, CableFamilyID = 1, CatalogNumberFormat = "{0}" };
+            certification.CableFamilyCertificationCompatibilities.Add(new CableFamilyCertificationCompatibility { CableFamilyCertificationCompatibilityID = 7, CableFamilyCertificationID = 2, ElectricalStandardsGroupID = 3 });
+
+            Galvinia.Common.ObjectMapping.DomainKeyEntity.ClearInstanceRepository();
+            new Dto.Project(new DomainReferenceRepository());
+            var dto = new Dto.CableFamilyCertification().Map(certification);
+            Galvinia.Common.ObjectMapping.DomainKeyEntity.ClearInstanceRepository();
+            var mapped = dto.Map();
+
+            Assert.Equal(7, Assert.Single(mapped.CableFamilyCertificationCompatibilities).CableFamilyCertificationCompatibilityID);
+        }
+
         public class Setting
         {
             public string Name { get; set; }

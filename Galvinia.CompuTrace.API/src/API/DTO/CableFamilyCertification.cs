@@ -63,8 +63,8 @@ namespace Galvinia.CompuTrace.API.DTO
         }
 
         /// <summary>
-        /// Hides the base Map. The compatibility list is not carried over, so the returned domain
-        /// object holds only the scalar fields and the validation result.
+        /// Hides the base Map. The returned domain object holds the scalar fields, the validation
+        /// result and the compatibility list.
         /// </summary>
         public new Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertification Map()
         {
@@ -78,6 +78,7 @@ namespace Galvinia.CompuTrace.API.DTO
             // the filled object.
             AddTargetToInstanceRepository<CableFamilyCertification, Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertification>(target);
             target.LastValidationResult = this.LastValidationResult;
+            AddToList<CableFamilyCertificationCompatibility, Galvinia.Common.DomainObjects.DataObjects.CableFamilyCertificationCompatibility>(this.CableFamilyCertificationCompatibilities, target.CableFamilyCertificationCompatibilities);
 
             return target;
         }
