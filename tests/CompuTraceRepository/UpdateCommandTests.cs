@@ -7,6 +7,7 @@ using System.Linq;
 using Dapper;
 using Galvinia.CompuTrace.Data;
 using Galvinia.CompuTrace.Data.DTO;
+using Galvinia.CompuTrace.Repository.DataModel;
 using Galvinia.CompuTrace.Repository.DataModel.Commands;
 using Galvinia.Tests.ClientModel;
 using Galvinia.Tests.Database;
@@ -82,6 +83,22 @@ namespace Galvinia.Tests.CompuTraceRepository
 
             Assert.EndsWith("WHERE StandardsClass.ID = @ID", cn.Last.CommandText);
             Assert.Equal(standardsClass.ID, cn.Last.Sent["ID"]);
+        }
+
+        // Two types of the same short name, as a domain type and its transfer object are; each maps from the other.
+        public class Stored { public class Part : DomainKeyEntity { public Guid PartID { get; set; } public void Map(Sent.Part source) { PartID = source.PartID; } } }
+        public class Sent { public class Part : DomainKeyEntity { public Guid PartID { get; set; } public void Map(Stored.Part source) { PartID = source.PartID; } } }
+        private class Mapper : DomainKeyEntity { public List<TTarget> MapList<TSource, TTarget>(List<TSource> source) where TSource : class => AddToList(source, new List<TTarget>()); }
+
+        [Fact]
+        public void APartMappedToItsNamesakeAndBackIsOfItsOwnType()
+        {
+            var part = new Stored.Part { PartID = Guid.NewGuid() };
+            var sent = Assert.Single(new Mapper().MapList<Stored.Part, Sent.Part>(new List<Stored.Part> { part }));
+
+            var back = Assert.Single(new Mapper().MapList<Sent.Part, Stored.Part>(new List<Sent.Part> { sent }));
+
+            Assert.Equal(part.PartID, back.PartID);
         }
     }
 

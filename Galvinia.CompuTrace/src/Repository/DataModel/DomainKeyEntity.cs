@@ -740,7 +740,8 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 		/// <summary>
 		/// Returns the one target instance for source, creating and registering it on first sight.
 		/// Repository entries are keyed by source type name and id, so a source seen twice in a
-		/// graph maps to the same target.
+		/// graph maps to the same target. An entry that is no targetType (left by a source type of
+		/// the same short name mapped the other way) is replaced, as in the other lookups by source.
 		/// </summary>
 		protected object GetInstance(Type sourceType, Type targetType, object source)
 		{
@@ -765,7 +766,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			Object id = GetTypeIDValue(sourceType, targetType, source);
 			Object obj = null;
 			// A null id means an unsaved source; its target is built but not registered.
-			if (id == null || !repository.TryGetValue(id, out obj))
+			if (id == null || !repository.TryGetValue(id, out obj) || !targetType.IsInstanceOfType(obj))
 			{
 				ConstructorInfo sourceConstructor = sourceType.GetConstructor(new Type[] { sourceType });
 				destination = targetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
@@ -774,7 +775,7 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 				// The new target is registered before Map runs, so cycles back to this source
 				// during mapping find this instance instead of recursing without end.
 				if (id != null)
-					repository.Add(id, destination);
+					repository[id] = destination;
 
 				MethodInfo map = targetType.GetMethod("Map", new Type[] { sourceType });
 				if (map != null)
@@ -881,11 +882,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			if (id != null)
 			{
 				Object obj = null;
-				if (!repository.TryGetValue(id, out obj))
+				if (!repository.TryGetValue(id, out obj) || !(obj is TTarget))
 				{
 					ConstructorInfo constructor = tTargetType.GetConstructor(new Type[] { typeof(TSource) });
 					target = (TTarget)tTargetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
-					repository.Add(id, target);
+					repository[id] = target;
 
 					MethodInfo map = tTargetType.GetMethod("Map", new Type[] { typeof(TSource) });
 					if (map != null)
@@ -1123,14 +1124,14 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 
 
 				object obj = null;
-				if (id == null || !repository.TryGetValue(id, out obj))
+				if (id == null || !repository.TryGetValue(id, out obj) || !(obj is TTarget))
 				{
 					target = (TTarget)tTargetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
 					this.TurnOffChangeEventHandling(tTargetType, target);
 					// Placeholder is registered before Map() so recursive mapping reuses it;
 					// Map()'s result then replaces it, and events are switched off on both.
 					if (id != null)
-						repository.Add(id, target);
+						repository[id] = target;
 					MethodInfo map = tSourceType.GetMethod("Map", new Type[] { });
 					if (map == null)
 					{
@@ -1191,11 +1192,11 @@ namespace Galvinia.CompuTrace.Repository.DataModel
 			Object id = GetTypeIDValue(sourceType, targetType, source);
 
 			Object obj = null;
-			if (id == null || !repository.TryGetValue(id, out obj))
+			if (id == null || !repository.TryGetValue(id, out obj) || !targetType.IsInstanceOfType(obj))
 			{
 				destination = targetType.GetConstructor(new Type[] { }).Invoke(new object[] { });
 				if (id != null)
-					repository.Add(id, destination);
+					repository[id] = destination;
 				MethodInfo map = sourceType.GetMethod("Map", new Type[] { });
 				if (map != null)
 				{
