@@ -1104,9 +1104,9 @@ namespace Galvinia.Collaboration.Client
 
 		private IAgentActionResult SyncEntity(SyncItem syncItem)
 		{
-			// For projects, external loads, panels, process fluids and insulation types a conflict
-			// is resolved by taking the server copy. Only the remaining types go through
-			// CopyConflictEntity, and that method handles only circuits.
+			// For projects, external loads, panels, process fluids, insulation types, pipe types and
+			// heat sinks a conflict is resolved by taking the server copy. Only the remaining types go
+			// through CopyConflictEntity, and that method handles only circuits.
 			return syncItem.SyncAction switch
 			{
 				e_CollaborationSyncAction.NoSync => AgentActionResult.Success, 
@@ -1116,7 +1116,7 @@ namespace Galvinia.Collaboration.Client
 				e_CollaborationSyncAction.UpdateServer => UpdateServerEntity(syncItem.Entity), 
 				e_CollaborationSyncAction.DeleteLocal => DeleteLocalEntity(syncItem.Entity), 
 				e_CollaborationSyncAction.DeleteServer => DeleteServerEntity(syncItem.Entity), 
-				e_CollaborationSyncAction.Conflict => (!(syncItem.Entity is Project)) ? ((syncItem.Entity is ExternalLoadCircuit || syncItem.Entity is Panel) ? UpdateLocalEntity(syncItem.Entity) : ((syncItem.Entity is ProcessFluid || syncItem.Entity is InsulationType) ? UpdateLocalEntity(syncItem.Entity) : CopyConflictEntity(syncItem.Entity))) : UpdateLocalEntity(syncItem.Entity), 
+				e_CollaborationSyncAction.Conflict => (!(syncItem.Entity is Project)) ? ((syncItem.Entity is ExternalLoadCircuit || syncItem.Entity is Panel) ? UpdateLocalEntity(syncItem.Entity) : ((syncItem.Entity is ProcessFluid || syncItem.Entity is InsulationType || syncItem.Entity is PipeType || syncItem.Entity is HeatSink) ? UpdateLocalEntity(syncItem.Entity) : CopyConflictEntity(syncItem.Entity))) : UpdateLocalEntity(syncItem.Entity), 
 				_ => throw new NotImplementedException("Sync action not supported: " + syncItem.SyncAction), 
 			};
 		}

@@ -344,6 +344,27 @@ namespace Galvinia.Tests.Collaboration
             }, agent.ReferenceDataStore);
         }
 
+        /// <summary>
+        /// The sync of the user's entries (SyncUserDefinedEntities, in the server projects dialog's download) on a pipe
+        /// type the library's Copy made and never synced, which the server lists at a revision of its own: a conflict;
+        /// gives the sync's result code (the server copy is asked for, and this service holds none).
+        /// </summary>
+        public string PipeTypeInConflictSyncs(string name)
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var agent = Agent();
+                var project = CreateServerProject(agent, name, "PT-1");
+                var pipeType = project.GetAvailablePipeTypes(agent.ReferenceDataStore).First().CopyUserDefinedEntity(project, agent.CurrentUser, false, false);
+                var summary = new UserDefinedEntityCollaborationSummary { ID = pipeType.Key, Name = pipeType.Name, RevisionID = Guid.NewGuid(), OwnerUserInformation = user };
+                var sync = typeof(SyncAgent).GetMethod("SyncEntity", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(Galvinia.Common.DomainObjects.DataObjects.Interfaces.IOwnedEntity), typeof(EntityCollaborationSummary) }, null);
+                return ((Galvinia.Collaboration.Common.Agents.IAgentActionResult)sync.Invoke(agent, new object[] { pipeType, summary })).ResponseCode.ToString();
+            }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+        }
+
         /// <summary>A client of another compatibility revision starts a synchronization.</summary>
         public string StartWithCompatibilityRevision(int revision)
         {
@@ -587,6 +608,12 @@ namespace Galvinia.Tests.Collaboration
 
             Assert.NotEmpty(heaters[0]);
             Assert.Equal(heaters[0], heaters[1]);
+        }
+
+        [Fact]
+        public void PipeTypeInConflictTakesTheServerCopy()
+        {
+            Assert.Equal(e_CollaborationResponseCode.UnknownEntity.ToString(), scenario.PipeTypeInConflictSyncs("Heat exchanger"));
         }
 
         [Fact]
