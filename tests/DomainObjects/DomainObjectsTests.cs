@@ -184,6 +184,19 @@ namespace Galvinia.Tests.DomainObjects
         }
 
         [Fact]
+        public void ACecStateRaisedTo480VCarriesItsSettingsIntoThe480VState()
+        {
+            foreach (string agency in new[] { "CEC", "NEC" })
+            {
+                var controller = new TemperatureController { Agency = agency };
+                controller.ChangeState(new HTSXCECState(controller) { Class = "ClassII" });
+                controller.ChangeVoltage(480);
+                Assert.Equal(480, controller.CurrentState.Voltage);
+                Assert.Equal("ClassII", controller.CurrentState.Class);
+            }
+        }
+
+        [Fact]
         public void InsulationSizesTakeTheInsulationUnits()
         {
             Assert.Equal(Galvinia.Common.Base.Units.ProjectPreferenceCategory.Insulation,

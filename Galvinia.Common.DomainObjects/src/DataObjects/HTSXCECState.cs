@@ -11,8 +11,7 @@ namespace Galvinia.Common.DomainObjects.DataObjects
         }
 
         /// <summary>
-        /// NEC and the fallback branch switch state without mapping, so the target state keeps
-        /// whatever values it had before.
+        /// At 480 V each agency's state takes this state's values through MapFrom.
         /// </summary>
         public override void ChangeVoltage(int voltage)
         {
@@ -21,11 +20,11 @@ namespace Galvinia.Common.DomainObjects.DataObjects
             if (voltage >= RANGE_480V)
             {
                 if (String.Compare(_controller.Agency, "NEC", true) == 0)
-                    _controller.ChangeState(_controller.Htsx480VNECState);
+                    _controller.ChangeState(_controller.Htsx480VNECState.MapFrom(this));
                 else if (String.Compare(_controller.Agency, "ATEX", true) == 0)
                     _controller.ChangeState(_controller.HTSX480VATEXState.MapFrom(this));
                 else
-                    _controller.ChangeState(_controller.Htsx480VState);
+                    _controller.ChangeState(_controller.Htsx480VState.MapFrom(this));
             }
         }
     }
