@@ -15,13 +15,13 @@ namespace Galvinia.Common.Base
     public static class StaticClassJsonSerializer
     {
         /// <summary>
-        /// The output is not closed with a brace here; SerializeEnums appends the closing "}" when
-        /// both are joined.
+        /// The output is not closed with a brace here; SerializeEnums appends the comma after the
+        /// last field and the closing "}" when both are joined.
         /// </summary>
         public static string Serialize(Type type, object instance = null)
         {
-            // Every field ends with ",\r\n", so the last one leaves a trailing comma.
-            return "{\r\n" + string.Join("", GetJSONFields(type, instance).ToArray()) + "\r\n";
+            // Fields are separated by ",\r\n", so the last one has no trailing comma.
+            return "{\r\n" + string.Join(",\r\n", GetJSONFields(type, instance).ToArray()) + "\r\n";
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Galvinia.Common.Base
                 .Where(t => t.IsEnum == true && t.IsPublic == true)
                 .Where(t=> t.ToString().Contains("Galvinia")));
             }
-            return "\r\n" + string.Join("\r\n", StaticClassJsonSerializer.GetJSONEnums(PublicEnums)) + "\r\n}";
+            return ",\r\n" + string.Join(",\r\n", StaticClassJsonSerializer.GetJSONEnums(PublicEnums)) + "\r\n}";
         }
 
         #endregion
@@ -88,7 +88,7 @@ namespace Galvinia.Common.Base
                     var enumValues = enumValue.GetFields();
                     // Name already excludes the namespace, so the Replace call has no effect on
                     // it.
-                    yield return FormatField(enumValue.Name.Replace("Galvinia.Common.Base.", ""), "{\r\n" + string.Join("", GetJSONEnumFields(enumValue, enumValues).ToArray()) + "\r\n}");
+                    yield return FormatField(enumValue.Name.Replace("Galvinia.Common.Base.", ""), "{\r\n" + string.Join(",\r\n", GetJSONEnumFields(enumValue, enumValues).ToArray()) + "\r\n}");
                 }
             }
         }
@@ -144,7 +144,7 @@ namespace Galvinia.Common.Base
         private static string FormatField(string name, string value)
         {
             // "name":value
-            return string.Format("\"{0}\":{1},\r\n", name, value);
+            return string.Format("\"{0}\":{1}", name, value);
         }
 
         #endregion
