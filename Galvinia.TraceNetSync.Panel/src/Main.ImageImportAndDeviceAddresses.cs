@@ -78,7 +78,9 @@ namespace Galvinia.TraceNetSync.Panel
                 }
 
                 // Existing package images and every circuit's list are cleared before the import.
-                // Everything the user kept in the dialog is imported again from its path.
+                // Everything the user kept in the dialog is imported again from its path. The lists
+                // as they were are kept for a canceled import.
+                Dictionary<int, List<string>> previousISOs = ISOs.ToDictionary(circuit => circuit.Key, circuit => new List<string>(circuit.Value));
                 CleanISOsDirectory();
 
                 foreach (int circuitId in ISOs.Keys)
@@ -106,8 +108,8 @@ namespace Galvinia.TraceNetSync.Panel
 
                     int importFileCounter = 0;
                     // This local dictionary shadows the ISOs field. The field is only written back
-                    // through this.ISOs once every file has been processed, so a cancelled import
-                    // leaves the cleared lists in the field.
+                    // through this.ISOs once every file has been processed; a cancelled import puts
+                    // back the lists it had.
                     Dictionary<int, List<string>> ISOs = new Dictionary<int, List<string>>();
 
                     foreach (CircuitISO circuit in circuits)
@@ -145,9 +147,22 @@ namespace Galvinia.TraceNetSync.Panel
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
 
-                                // Worker-thread failure path. The dialog is closed and disposed
-                                // through BeginInvoke on its own thread, and the method returns
-                                // before the field lists are rebuilt.
+                                // Worker-thread failure path. The circuits of the dialog get back
+                                // their lists and drawings (copied to the temporary folder when the
+                                // dialog was filled), the dialog is closed and disposed through
+                                // BeginInvoke on its own thread, and the method returns.
+                                CleanISOsDirectory();
+
+                                foreach (CircuitISO canceledCircuit in circuits)
+                                {
+                                    this.ISOs[canceledCircuit.GetCircuitID()] = previousISOs[canceledCircuit.GetCircuitID()];
+
+                                    foreach (string iso in previousISOs[canceledCircuit.GetCircuitID()].Where(i => File.Exists(Path.Combine(tempDirectory, Path.GetFileName(i)))))
+                                    {
+                                        File.Copy(Path.Combine(tempDirectory, Path.GetFileName(iso)), Path.Combine(ISOsPath, Path.GetFileName(iso)), true);
+                                    }
+                                }
+
                                 if (progressDialog.InvokeRequired)
                                 {
                                     progressDialog.BeginInvoke(new Action(() =>

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Galvinia.TraceNetSync.Panel;
+using Galvinia.TraceNetSync.Panel.Forms;
 using IPAddressEditor;
 using MindFusion.Spreadsheet;
 using Newtonsoft.Json;
@@ -251,6 +253,35 @@ namespace Galvinia.Tests.TraceNetSync
             panel.Circuits.Cells[13, 0].Data = $"rtd({address},{subAddress})";
 
             Assert.Equal($"RTD({address},{subAddress})", panel.Circuits.Cells[13, 0].Data);
+        }
+
+        [Fact]
+        public void AnImportCanceledByAFileThatFailsKeepsTheDrawingsTheCircuitHad()
+        {
+            panel.Circuits.Cells[14, 0].Data = "Heater Enabled";
+            panel.Circuits.Cells[2, 0].Data = "Tank 1";
+            int circuit = Convert.ToInt32(panel.Circuits.Cells[0, 0].Data);
+            string old = Path.Combine(panel.Field<string>("ISOsPath"), "Old.png");
+            File.WriteAllText(old, "png");
+            panel.Field<Dictionary<int, List<string>>>("ISOs")[circuit].Add("ISOs/Old.png");
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // The dialog takes a drawing whose file is gone meanwhile; the failure's message is closed.
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != panel.Main && !(f is ProgressModal)).ToList().ForEach(f =>
+                {
+                    if (f is AssignISOsForm assign)
+                    {
+                        assign.circuits[0].GetISOs().Add(new ISOImage(Path.Combine(Path.GetTempPath(), "Gone.png")));
+                        assign.DialogResult = DialogResult.OK;
+                    }
+                    else f.BeginInvoke(new Action(f.Close));
+                });
+                timer.Start();
+                panel.Call("importImagesToolStripItem_Click", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(new[] { "ISOs/Old.png" }, panel.Field<Dictionary<int, List<string>>>("ISOs")[circuit]);
+            Assert.True(File.Exists(old));
         }
     }
 }
