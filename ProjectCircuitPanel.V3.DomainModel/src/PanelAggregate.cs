@@ -691,7 +691,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
                 // Both repositories are disposed even when disposing is false.
                 _panelViewRepository.Dispose();
-                _panelCircuitRepository.Dispose();
+                _panelCircuitRepository?.Dispose();
                 disposedValue = true;
             }
         }

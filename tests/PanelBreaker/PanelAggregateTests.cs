@@ -121,6 +121,9 @@ namespace Galvinia.Tests.PanelBreaker
         }
 
         [Fact]
+        public void AggregateWithoutACircuitRepositoryIsDisposed() => _aggregate.Dispose();
+
+        [Fact]
         public void ExternalLoadWithoutACircuitLoadRowIsSkipped() => Assert.Empty(new UnlistedLoadAggregate().CircuitsOf(_projectId));
 
         [Fact]
