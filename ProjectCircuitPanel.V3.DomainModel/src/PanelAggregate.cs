@@ -392,7 +392,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
         public virtual IPanel AddPanel(Guid projectId, string panelName, int numberOfBreakers = 3, int transformerSize = 0, int mainBreakerSize = 0, int panelControllerTypeID = 1)
         {
-            var dataPanel = new DomainModel.PanelBreaker.Panel
+            var dataPanel = new DomainModel.PanelBreaker.Panel(_panelControllerTypes, _breakerPhaseTypes, numberOfBreakers)
             {
                 ProjectID = projectId,
                 PanelName = panelName,
@@ -401,6 +401,8 @@ namespace ProjectCircuitPanel.V3.DomainModel
                 MainBreakerSize = mainBreakerSize,
                 PanelControllerTypeID = panelControllerTypeID,
             };
+
+            CreateBreakers(dataPanel, numberOfBreakers);
 
             Panels.Add(dataPanel);
             return dataPanel;

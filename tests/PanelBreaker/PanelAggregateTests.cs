@@ -124,6 +124,9 @@ namespace Galvinia.Tests.PanelBreaker
         public void AggregateWithoutACircuitRepositoryIsDisposed() => _aggregate.Dispose();
 
         [Fact]
+        public void PanelAddedByNameHasItsBreakers() => Assert.Equal(4, _aggregate.AddPanel(_projectId, "P2", 4).Breakers.Count);
+
+        [Fact]
         public void ExternalLoadWithoutACircuitLoadRowIsSkipped() => Assert.Empty(new UnlistedLoadAggregate().CircuitsOf(_projectId));
 
         [Fact]
