@@ -452,7 +452,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
             Panels.Add(dataPanel);
             // Panel_Added stores the panel in the repository; if there is no owner matching the
-            // SID, the handler throws.
+            // SID, the handler takes the panel out of Panels again and throws.
             if (Panel_Added != null) Panel_Added(dataPanel, new EventArgs());
 
             return dataPanel;
@@ -797,6 +797,13 @@ namespace ProjectCircuitPanel.V3.DomainModel
             try
             {
                 var owner = GetUsers().FirstOrDefault(usr => usr.WindowsUserSecurityIdentifier == newPanel.PanelOwnerUserSID);
+                if (owner == null)
+                {
+                    // A panel is stored only with an owner, so without one it leaves the in-memory
+                    // list too.
+                    Panels.Remove(newPanel);
+                    throw new InvalidOperationException($"UserSID {newPanel.PanelOwnerUserSID} not found");
+                }
                 global::Domain.ProjectCircuit.Panel.PanelOwner newOwner = new global::Domain.ProjectCircuit.Panel.PanelOwner
                 {
                     UserID = owner.UserID,

@@ -231,6 +231,26 @@ namespace Galvinia.Tests.PanelBreaker
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary>A panel whose owner is no known user is refused and not kept, as it can't be stored.</summary>
+        [Fact]
+        public void PanelOfAnUnknownOwnerIsRefused()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: false, "CompuTracePanelsOwner");
+                Guid projectID = context.ProjectDataStore.Project.ProjectID;
+                var factory = new PanelFactory();
+                using (var aggregate = new PanelAggregate(factory.CreatePanelRepository(connectionStringOf(context)), factory.CreateCircuitRepository(connectionStringOf(context)), projectID))
+                {
+                    Assert.Throws<InvalidOperationException>(() => aggregate.AddPanel(new NewPanel { ProjectID = projectID, PanelName = "PNL-A", PanelOwnerUserSID = "S-1-5-21-99" }));
+                    Assert.Empty(aggregate.Panels);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         /// <summary>A form closed before a presenter was loaded is disposed without an error.</summary>
         [Fact]
         public void FormWithoutAPresenterIsDisposed() => new ProjectCircuitPanelForm(null).Dispose();
