@@ -1372,7 +1372,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             if (breakerAssignment != null)
             {
                 breaker.BreakerCircuitLoad.Remove(breakerAssignment);
-                RemoveBreakerAssignment(loadCircuit);
+                RemoveBreakerAssignment(loadCircuit, breakerId);
                 panel.ValidateBreakerLoad(breaker, loadCircuit);
                 // When the last load leaves the breaker, its size, pole count and header are reset
                 // so any circuit can be assigned again.
@@ -1468,16 +1468,17 @@ namespace ProjectCircuitPanel.V3.DomainModel
 
         }
 
-        protected virtual void RemoveBreakerAssignment(ILoad assignedLoad)
+        protected virtual void RemoveBreakerAssignment(ILoad assignedLoad, Guid breakerId)
         {
             var headerLoadCircuit = assignedLoad as IDesignHeaterSet;
             var loadCircuit = assignedLoad as IDesignCircuit;
             var loadExtCircuit = assignedLoad as IExternalLoadCircuit;
-            // Only the first stored row for the load is removed in each table.
+            // The load's row on this breaker is removed in each table; a multi-pole load keeps its
+            // rows on its other breakers.
             Guid loadID = assignedLoad.ID;
             if (headerLoadCircuit != null)
             {
-                var circuit = _projectRepository.DesignHeaterSetBreakers.Find(b => b.DesignHeaterSetID == loadID).FirstOrDefault();
+                var circuit = _projectRepository.DesignHeaterSetBreakers.Find(b => b.DesignHeaterSetID == loadID && b.BreakerID == breakerId).FirstOrDefault();
                 if (circuit != null)
                 {
                     _projectRepository.DesignHeaterSetBreakers.Remove(circuit);
@@ -1486,7 +1487,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             }
             if (loadCircuit != null)
             {
-                var circuit = _projectRepository.DesignCircuitBreakers.Find(b => b.DesignCircuitID == loadID).FirstOrDefault();
+                var circuit = _projectRepository.DesignCircuitBreakers.Find(b => b.DesignCircuitID == loadID && b.BreakerID == breakerId).FirstOrDefault();
                 if (circuit != null)
                 {
                     _projectRepository.DesignCircuitBreakers.Remove(circuit);
@@ -1495,7 +1496,7 @@ namespace ProjectCircuitPanel.V3.DomainModel
             }
             if (loadExtCircuit != null)
             {
-                var circuit = _projectRepository.ExternalLoadCircuitBreakers.Find(b => b.ExternalLoadCircuitID == loadID).FirstOrDefault();
+                var circuit = _projectRepository.ExternalLoadCircuitBreakers.Find(b => b.ExternalLoadCircuitID == loadID && b.BreakerID == breakerId).FirstOrDefault();
                 if (circuit != null)
                 {
                     _projectRepository.ExternalLoadCircuitBreakers.Remove(circuit);

@@ -251,6 +251,40 @@ namespace Galvinia.Tests.PanelBreaker
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary>A two-pole circuit on breakers 1 and 2, unassigned from breaker 2, keeps its stored row on breaker 1.</summary>
+        [Fact]
+        public void TwoPoleCircuitUnassignedFromOneBreakerStaysOnTheOther()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: true, "CompuTracePanelsPoles");
+                var designed = context.ProjectDataStore.Project.Circuits.Single(c => c.CircuitName == "HT-1");
+                designed.Voltage = 240;
+                context.Physics.DesignCircuit(designed);
+                context.SaveChanges();
+                using (var form = OpenForm(context, 2))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    Enter(form, "tbPanelName", "PNL-A");
+                    Enter(form, "tbNumberOfBreakers", "2");
+                    ((IButtonControl)Find(form, "btnAddPanel")).PerformClick();
+                    ((IButtonControl)Find(form, "btnSavePanel")).PerformClick();
+                    var breakers = presenter.PanelTreeRecords.OfType<BreakerTreeRecord>().ToList();
+                    var circuit = presenter.CircuitTreeRecords.Single(c => c.CircuitName == "HT-1");
+                    presenter.AssignCircuitToBreaker(circuit, breakers[0]);
+                    presenter.AssignCircuitToBreaker(circuit, breakers[1]);
+                    Assert.Equal("PNL-A:  Breaker 1,  Breaker 2", circuit.BreakerNumber);
+                    presenter.Delete_Clicked((object)presenter.PanelTreeRecords.OfType<IAssignedCircuitTreeRecord>().Single(r => r.BreakerID == breakers[1].BreakerID));
+                }
+
+                using (var form = OpenForm(context, 2))
+                    Assert.Equal("PNL-A - Breaker 1", form.Presenter.CircuitTreeRecords.Single(c => c.CircuitName == "HT-1").BreakerNumber);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         /// <summary>A form closed before a presenter was loaded is disposed without an error.</summary>
         [Fact]
         public void FormWithoutAPresenterIsDisposed() => new ProjectCircuitPanelForm(null).Dispose();
