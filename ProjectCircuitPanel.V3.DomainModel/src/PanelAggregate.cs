@@ -236,9 +236,9 @@ namespace ProjectCircuitPanel.V3.DomainModel
         public virtual IProject GetProject(Guid projectId)
         {
 
-            // Projects is built once; later calls return the first cached project whatever id is
-            // passed.
-            if (Projects == null)
+            // Projects is built again when its first project is not the one asked for, so a call
+            // with another id returns that project.
+            if (Projects == null || Projects.FirstOrDefault()?.ProjectID != projectId)
             {
                 List<DomainModel.PanelBreaker.Project> projects = new List<DomainModel.PanelBreaker.Project>();
                 List<global::Domain.ProjectCircuit.Panel.Project> comProjects = new List<global::Domain.ProjectCircuit.Panel.Project>();

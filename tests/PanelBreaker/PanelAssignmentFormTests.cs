@@ -285,6 +285,29 @@ namespace Galvinia.Tests.PanelBreaker
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        /// <summary>LoadProject with another project of the database lists that project's circuits, not the open one's.</summary>
+        [Fact]
+        public void LoadProjectShowsTheProjectGiven()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var context = SavedProject(design: true, "CompuTracePanelsOther");
+                var designed = context.ProjectDataStore.Project.ProjectID;
+                // The context moves on to the new, empty project, which the form then opens.
+                context.Agent.CreateProject(new Project(context.Agent.DataStore, context.Agent.CurrentUser) { ProjectName = "Other", ProjectNumber = "PB-39", Unit = context.Agent.CurrentUser.DefaultUnit, DateEntered = DateTime.Today, LastModified = DateTime.UtcNow });
+                using (var form = OpenForm(context, 0))
+                {
+                    var presenter = (PanelPresenter)form.Presenter;
+                    presenter.LoadProject(designed);
+                    Assert.Equal(designed, presenter.ProjectId);
+                    Assert.Equal(new[] { "HT-1", "HT-2" }, presenter.CircuitTreeRecords.Select(c => c.CircuitName));
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         /// <summary>A form closed before a presenter was loaded is disposed without an error.</summary>
         [Fact]
         public void FormWithoutAPresenterIsDisposed() => new ProjectCircuitPanelForm(null).Dispose();

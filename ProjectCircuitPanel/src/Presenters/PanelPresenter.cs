@@ -409,6 +409,7 @@ namespace ProjectCircuitPanel.Presenters
         public virtual void LoadProject(Guid projectId)
         {
             Model.LoadProject(projectId);
+            SelectedProject = Model.GetProject(projectId);
             Load(projectId);
         }
 
