@@ -155,11 +155,12 @@ namespace Galvinia.TraceNetSync.Panel
 
                                 foreach (CircuitISO canceledCircuit in circuits)
                                 {
-                                    this.ISOs[canceledCircuit.GetCircuitID()] = previousISOs[canceledCircuit.GetCircuitID()];
+                                    List<string> previous = previousISOs[canceledCircuit.GetCircuitID()];
+                                    this.ISOs[canceledCircuit.GetCircuitID()] = previous;
 
-                                    foreach (string iso in previousISOs[canceledCircuit.GetCircuitID()].Where(i => File.Exists(Path.Combine(tempDirectory, Path.GetFileName(i)))))
+                                    foreach (string copy in previous.Select(iso => Path.Combine(tempDirectory, Path.GetFileName(iso))).Where(File.Exists))
                                     {
-                                        File.Copy(Path.Combine(tempDirectory, Path.GetFileName(iso)), Path.Combine(ISOsPath, Path.GetFileName(iso)), true);
+                                        File.Copy(copy, Path.Combine(ISOsPath, Path.GetFileName(copy)), true);
                                     }
                                 }
 
